@@ -1,0 +1,43 @@
+using System.IO;
+using Ralbenex.GALRONEX.Common.IO;
+using Newtonsoft.Json;
+
+namespace Ralbenex.GALRONEX.Common.WebRequest
+{
+    public static class JsonHelper
+    {
+        /// <summary>
+        /// Passes through a fixed temp file, so concurrent calls can read each other's content.
+        /// </summary>
+        public static T DeserializeString<T>(string json)
+        {
+            string file = Path.Combine(RalbenexPath.LocalTempMicenServicesPath, "jsonreponse");
+            FileUtil.WriteFile(file, json);
+            FileUtil.WaitForFile(file);
+            return DeserializeFile<T>(file);
+        }
+
+        /// <summary>
+        /// Newtonsoft reads directly from the stream, which avoids loading the whole text into one
+        /// string.
+        /// </summary>
+        public static T DeserializeFile<T>(string filePath)
+        {
+            using (StreamReader sr = File.OpenText(filePath))
+            {
+                JsonSerializer oJsonSerializer = new JsonSerializer();
+                var oRetour = (T) oJsonSerializer.Deserialize(sr, typeof(T));
+                return oRetour;
+            }
+        }
+
+        internal static void SerializeToFile(string outPath, object obj)
+        {
+            using (StreamWriter sw = File.CreateText(outPath))
+            {
+                JsonSerializer serializer = new JsonSerializer();
+                serializer.Serialize(sw, obj);
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// Aucun is 0, so a field that was never set reads as Aucun.
+    /// </summary>
+    public enum CleRealEtat
+    {
+        Aucun,
+        LectureEnCours,
+        Lue,
+        EchecLecture
+    }
+}

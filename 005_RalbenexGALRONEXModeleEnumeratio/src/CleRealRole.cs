@@ -1,0 +1,12 @@
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// Aucun is 0, so a field that was never set reads as Aucun.
+    /// </summary>
+    public enum CleRealRole
+    {
+        Aucun,
+        Notaire,
+        Collaborateur
+    }
+}

@@ -1,0 +1,51 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+using Ralbenex.GALRONEX.Modele.Enumerations.Attributes;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name = "EtatSeanceSignatureADistance", Namespace = "http://schemas.datacontract.org/2004/07/Ralbenex.GALRONEX.Modele.Enumerations")]
+    public enum EtatSeanceSignatureADistance
+    {
+        [Description("-")]
+        [DescriptionItemCollection("-")]
+        [EnumMember]
+        Aucun = 0,
+
+        [Description("La séance est initialisée")]
+        [DescriptionItemCollection("Séances à distance initialisées")]
+        [EnumMember]
+        Initialisee = 10,
+
+        [Description("La séance est préparée")]
+        [DescriptionItemCollection("Séances à distance préparées")]
+        [EnumMember]
+        Preparee = 20,
+
+        [Description("La séance est active")]
+        [DescriptionItemCollection("Séances à distance actives")]
+        [EnumMember]
+        Active = 30,
+
+        [Description("La séance est suspendue")]
+        [DescriptionItemCollection("Séances à distance suspendues")]
+        [EnumMember]
+        Suspendue = 40,
+
+        [Description("La séance est cloturée")]
+        [DescriptionItemCollection("Séances à distance cloturées")]
+        [EnumMember]
+        Cloturee = 50,
+
+        [Description("La séance est supprimée")]
+        [DescriptionItemCollection("Séances à distance supprimées")]
+        [EnumMember]
+        Supprimee = 60,
+        
+        [Description("La séance est purgée")]
+        [DescriptionItemCollection("Séances à distance purgées")]
+        [EnumMember]
+        Purgee = 70
+    }
+}

@@ -1,0 +1,22 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name = "FormatDateSignature", Namespace = "http://schemas.datacontract.org/2004/07/Ralbenex.GALRONEX.Modele.Enumerations")]
+    public enum FormatDateSignature
+    {
+        [EnumMember]
+        EnToutesLettresAvecMille,
+
+        [EnumMember]
+        EnToutesLettresAvecMil,
+
+        [EnumMember]
+        EnChiffres,
+
+        [EnumMember]
+        ddMMMMyyyy
+    }
+}

@@ -1,0 +1,22 @@
+using Ralbenex.GALRONEX.Modele.Enumerations.Attributes;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// No data contract and implicit values from 0; the Aucun member carries an empty description
+    /// for the no-party case.
+    /// </summary>
+    public enum NaturePartie
+    {
+        [Description("")]
+        Aucun,
+        [Description("PartieTemoin")]
+        PartieTemoin,
+        [Description("Notaire Instrumentaire")]
+        NotaireInstrumentaire,
+        [Description("Clerc habilité")]
+        Clerc,
+        [Description("Notaire Participant")]
+        NotaireParticipant,
+    }
+}

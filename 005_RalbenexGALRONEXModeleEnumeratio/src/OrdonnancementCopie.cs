@@ -1,0 +1,19 @@
+using Ralbenex.GALRONEX.Modele.Enumerations.Attributes;
+using System.Runtime.Serialization;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// Numbering starts at 4, so the default value 0 of this type matches no member.
+    /// </summary>
+    [DataContract()]
+    public enum OrdonnancementCopie
+    {
+        [EnumMember()]
+        ActeAnnexesMentionsMentionConformiteNotes = 4,
+        [EnumMember()]
+        ActeMentionsAnnexesMentionConformiteNotes = 5,
+        [EnumMember()]
+        ActeMentionsMentionConformiteAnnexesNotes = 6
+    }
+}

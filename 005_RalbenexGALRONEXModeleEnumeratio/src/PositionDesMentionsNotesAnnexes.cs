@@ -1,0 +1,17 @@
+using Ralbenex.GALRONEX.Modele.Enumerations.Attributes;
+using System.Runtime.Serialization;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    [DataContract()]
+    public enum PositionDesMentionsNotesAnnexes
+    {
+        /// <summary>
+        /// Implicit values: MentionsAnnexesNotes is 0, AnnexesMentionsNotes is 1.
+        /// </summary>
+        [EnumMember()]
+        MentionsAnnexesNotes,
+        [EnumMember()]
+        AnnexesMentionsNotes,
+    }
+}

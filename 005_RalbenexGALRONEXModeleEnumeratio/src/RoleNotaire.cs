@@ -1,0 +1,22 @@
+using Ralbenex.GALRONEX.Modele.Enumerations.Attributes;
+using System.Runtime.Serialization;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    [DataContract()]
+    public enum RoleNotaire
+    {
+        /// <summary>
+        /// Aucun at 0 with an empty description stands for no role and is the default value.
+        /// </summary>
+        [Description("")]
+        [EnumMember()]
+        Aucun = 0,
+        [Description("Notaire Instrumentaire")]
+        [EnumMember()]
+        NotaireInstrumentaire  = 1,
+        [Description("Notaire Participant")]
+        [EnumMember()]
+        NotaireParticipant  = 2,
+    }
+}

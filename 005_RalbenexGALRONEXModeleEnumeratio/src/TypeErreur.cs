@@ -1,0 +1,28 @@
+using Ralbenex.GALRONEX.Modele.Enumerations.Attributes;
+using System.Runtime.Serialization;
+
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// PasDErreur at 0 means success, so an unset value reads as no error; codes 4 to 6 concern the
+    /// Micen platform.
+    /// </summary>
+    [DataContract]
+    public enum TypeErreur
+    {
+        [Description("Pas d'erreur")]
+        PasDErreur = 0,
+        [Description("Requête mal formulée")]
+        RequeteMalFormulee = 1,
+        [Description("Utilisateur pas authentifié")]
+        PasAuthentifie = 2,
+        [Description("Utilisateur n'a pas les droits")]
+        PasLesDroits = 3,
+        [Description("Mention non présente sur la plateforme Micen")]
+        MentionNonPresentePlateforme = 4,
+        [Description("Erreur de la plateforme Micen")]
+        ErreurPlateforme = 5,
+        [Description("Note non présente sur la plateforme Micen")]
+        NoteNonPresentePlateforme = 6,
+    }
+}

@@ -1,0 +1,98 @@
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TypeProjetSignature", Namespace="http://schemas.datacontract.org/2004/07/Ralbenex.GALRONEX.Modele.Enumerations")]
+    public enum TypeProjetSignature
+    {
+        /// <summary>
+        /// Numéro : 0
+        /// Acte à signer en local
+        /// Signature S^, identification SSP ou fréquentielle locale à un lecteur
+        /// Intervention d'un notaire
+        /// Dépot possible SAE, GED, QP, Minute.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ActeASignerLocal = 0,
+
+        /// <summary>
+        /// Numéro : 1
+        /// Mention postérieure à signer en local
+        /// Liasse avec une constatation, une note ou une mainlevée
+        /// Signature S^, identification SSP ou fréquentielle locale à un lecteur
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MentionPosterieureASigner = 1,
+
+        /// <summary>
+        /// Numéro : 3
+        /// Copie simple, à partir d'une minute ou d'un acte signé
+        /// Assisté par un notaire
+        /// Signature fréquentielle avec injection de données.
+        /// Pas de signature, pas d'horodatage
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CopieSimple = 3,
+
+        /// <summary>
+        /// Numéro : 6
+        /// Copie authentique papier, à partir d'une minute ou d'un acte signé
+        /// Assisté par un notaire
+        /// Signature S^ avec injection de données réellement mise en oeuvre
+        /// Signature S^ et horodatage
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CopieAuthentiquePapier = 6,
+
+        /// <summary>
+        /// Numéro : 9
+        /// Copie exécutoire papier, à partir d'une minute ou d'un acte signé
+        /// Assisté par un notaire
+        /// Signature S^ avec injection de données réellement mise en oeuvre
+        /// Signature S^ et horodatage
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CopieExecutoirePapier = 9,
+
+        /// <summary>
+        /// Numéro : 10
+        /// Note postérieure à signer en local
+        /// Liasse avec une constatation, une note ou une mainlevée
+        /// Signature S^, identification SSP ou fréquentielle locale à un lecteur
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NoteASigner = 10,
+
+        /// <summary>
+        /// Numéro : 11
+        /// Acte à signer en signature distante synchrone
+        /// Signature S^, identification SSP ou fréquentielle locale à un lecteur
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ActeASignerADistanceSynchrone = 11,
+
+        /// <summary>
+        /// Numéro : 12
+        /// Acte à signer en signature distante asynchrone
+        /// Signature S^, identification SSP ou fréquentielle locale à un lecteur
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ActeASignerADistanceAsynchrone = 12,
+
+        /// <summary>
+        /// Numéro : 13
+        /// Copie simple intégrale, à partir d'une minute ou d'un acte signé
+        /// Assisté par un notaire
+        /// Signature fréquentielle avec injection de données.
+        /// Pas de signature, pas d'horodatage
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CopieSimpleIntegrale = 13,
+    
+        /// <summary>
+        /// Numéro: 14
+        /// Copie authentique dématérialisée
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CopieAuthentiqueDematerialisee = 14
+    }
+}

@@ -1,0 +1,18 @@
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// Metadonnees is 0, so an unset field defaults to returning metadata only.
+    /// </summary>
+    public enum TypeRetourSouhaite
+    {
+        /// <summary>
+        /// Retourner uniquement les metadonnées
+        /// </summary>
+        Metadonnees,
+
+        /// <summary>
+        /// Retourner les metadonnées et les binaires
+        /// </summary>
+        Binaires
+    }
+}

@@ -1,0 +1,23 @@
+namespace Ralbenex.GALRONEX.Modele.Enumerations
+{
+    /// <summary>
+    /// Mode d'utilisation de l'image de signature
+    /// </summary>
+    public enum UseImageSignature
+    {
+        /// <summary>
+        /// L'image de la signature ne doit pas être utilisé
+        /// </summary>
+        Jamais,
+
+        /// <summary>
+        /// L'image de la signature peut être utilisé
+        /// </summary>
+        SiPossible,
+
+        /// <summary>
+        /// L'image de la signature doit être utilisé
+        /// </summary>
+        Toujours
+    }
+}

@@ -1,0 +1,33 @@
+using Ralbenex.GALRONEX.Modele.CommonModel.Extension;
+using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
+using Ralbenex.GALRONEX.Services.APIRest.References.DeposerRecueilSignatureIncompletActeADistance;
+using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
+
+namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.ActeADistance
+{
+    /// <summary>
+    /// No payload is returned. Only the status and errors matter.
+    /// </summary>
+    public class DeposerRecueilSignatureIncompletResponse : ParameterResponseWithDTO<NoneObject>
+    {
+        public DeposerRecueilSignatureIncompletResponse(ReponseService reponse)
+            : base(reponse)
+        { }
+
+        /// <summary>
+        /// Only the base analysis runs.
+        /// </summary>
+        protected override void AnalyseData()
+        {
+            base.AnalyseData();
+        }
+
+        /// <summary>
+        /// Writes the general trace to Synthese.xml.
+        /// </summary>
+        public override void Trace()
+        {
+            ReponseService.TraceController.Trace("Synthese.xml", this.ToGeneralTrace());
+        }
+    }
+}

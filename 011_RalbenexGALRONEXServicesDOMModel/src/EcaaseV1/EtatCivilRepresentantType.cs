@@ -1,0 +1,54 @@
+namespace Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV1
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://ecaase.real.not/parties/2007/06")]
+    public class EtatCivilRepresentantType
+    {
+
+        private CiviliteType civiliteField;
+
+        private string nomField;
+
+        private PrenomEtatCivilType[] prenomEtatCivilField;
+
+        public CiviliteType Civilite
+        {
+            get
+            {
+                return this.civiliteField;
+            }
+            set
+            {
+                this.civiliteField = value;
+            }
+        }
+
+        public string Nom
+        {
+            get
+            {
+                return this.nomField;
+            }
+            set
+            {
+                this.nomField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("PrenomEtatCivil")]
+        public PrenomEtatCivilType[] PrenomEtatCivil
+        {
+            get
+            {
+                return this.prenomEtatCivilField;
+            }
+            set
+            {
+                this.prenomEtatCivilField = value;
+            }
+        }
+    }
+}

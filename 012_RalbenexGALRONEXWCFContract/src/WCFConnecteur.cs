@@ -1,0 +1,259 @@
+using System;
+using System.Reflection;
+using System.ServiceModel;
+using System.Threading.Tasks;
+using System.ServiceModel.Web;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Ralbenex.GALRONEX.Modele.Enumerations;
+
+using Ralbenex.GALRONEX.Common.LocalMachine;
+using Ralbenex.GALRONEX.Services.DataContracts.Common;
+using Ralbenex.GALRONEX.Services.DataContracts.OSF;
+
+namespace Ralbenex.GALRONEX.WCFContract
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComDefaultInterface(typeof(ISignatureContract))]
+    [Guid("CD56CE27-58E3-4A34-B97E-5B4200CBAB52")]
+    [ComVisible(true)]
+    [Serializable]
+    public partial class WCFConnecteur : ISignatureContract
+    {
+        /// <summary>
+        /// Defaults to Auto. Only the two-argument constructor sets it to another value. The
+        /// parameterless constructor keeps Auto and leaves BaseAddress null until a caller assigns
+        /// it.
+        /// </summary>
+        public CommunicationTechnology CommunicationTechnology { get; set; } = CommunicationTechnology.Auto;
+
+        public string BaseAddress { get; set; }
+
+        /// <summary>
+        /// The parameterless constructor is kept because the class is ComVisible, and COM clients
+        /// create instances only through a public parameterless constructor. BaseAddress must be
+        /// set before any call.
+        /// </summary>
+        public WCFConnecteur()
+        { }
+
+        /// <summary>
+        /// A null, empty or whitespace-only baseAddress falls back to the default OSF address built
+        /// for port "9002". Any other value is stored unchanged.
+        /// </summary>
+        public WCFConnecteur(CommunicationTechnology mode, string baseAddress = null)
+        {
+            CommunicationTechnology = mode;
+            if (string.IsNullOrWhiteSpace(baseAddress)) baseAddress = ServicesAddresses.WCFBaseAddressOSF(null, "9002");
+            BaseAddress = baseAddress;
+        }
+
+        /// <summary>
+        /// CallerMemberName fills methodName with the name of the calling member, so a call from
+        /// OuvrirDossierAsync looks up "OuvrirDossierAsync" on ISignatureContract. That name must
+        /// match an interface member exactly, or GetMethod returns null and the chained call throws
+        /// NullReferenceException.
+        /// </summary>
+        public WebInvokeAttribute GetWebInvokeAttribute([CallerMemberName] string methodName = "")
+        {
+            // An empty name can only come from an explicit "" argument, because the compiler
+            // always supplies a name. Null is returned instead of reflecting on an empty method
+            // name.
+            if (methodName == "")
+                return null;
+
+            // Indexing [0] assumes the interface method carries at least one WebInvokeAttribute. A
+            // method without one throws IndexOutOfRangeException. Renaming either the interface or
+            // a contract method breaks this lookup at run time, not at compile time.
+            return (WebInvokeAttribute)typeof(WCFConnecteur).GetInterface("ISignatureContract").GetMethod(methodName).GetCustomAttributes(typeof(WebInvokeAttribute), true)[0];
+        }
+
+        /// <summary>
+        /// Returns the caller's own name through CallerMemberName, so code can learn which
+        /// operation it is serving without a hard-coded string.
+        /// </summary>
+        public string GetMethodName([CallerMemberName] string methodName = "")
+        {
+            return methodName;
+        }
+
+        public async Task<PingContractReponse> PingAsync(PingContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<PingContractParameter, PingContractReponse>(this, parameter);
+
+        }
+        /// <summary>
+        /// .Result blocks the calling thread until the POST completes. If the await inside
+        /// PingAsync needs to resume on a context held by this blocked thread, the call never
+        /// returns.
+        /// </summary>
+        public PingContractReponse Ping(PingContractParameter parameter) => PingAsync(parameter).Result;
+
+        public async Task<OuvrirConfigurationOSFContractReponse> OuvrirConfigurationOSFAsync(OuvrirConfigurationOSFContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<OuvrirConfigurationOSFContractParameter, OuvrirConfigurationOSFContractReponse>(this, parameter);
+        }
+
+        public OuvrirConfigurationOSFContractReponse OuvrirConfigurationOSF(OuvrirConfigurationOSFContractParameter parameter) => OuvrirConfigurationOSFAsync(parameter).Result;
+
+        /// <summary>
+        /// The blocking FermerDossier is declared apart from FermerDossierAsync further below, but
+        /// it behaves like every other pair.
+        /// </summary>
+        public FermerDossierContractReponse FermerDossier(FermerDossierContractParameter parameter) => FermerDossierAsync(parameter).Result;
+
+        public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetAnnuaireOfficesContractParameter, GetAnnuaireOfficesContractReponse>(this, parameter);
+        }
+
+        public GetAnnuaireOfficesContractReponse GetAnnuaireOffices(GetAnnuaireOfficesContractParameter parameter) => GetAnnuaireOfficesAsync(parameter).Result;
+
+        public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetAttestationSignatureActeContractParameter, GetAttestationSignatureActeContractReponse>(this, parameter);
+        }
+
+        public GetAttestationSignatureActeContractReponse GetAttestationSignatureActe(GetAttestationSignatureActeContractParameter parameter) => GetAttestationSignatureActeAsync(parameter).Result;
+
+        public async Task<GetChronoMicenContractReponse> GetChronoMicenAsync(GetChronoMicenContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetChronoMicenContractParameter, GetChronoMicenContractReponse>(this, parameter);
+        }
+
+        public GetChronoMicenContractReponse GetChronoMicen(GetChronoMicenContractParameter parameter) => GetChronoMicenAsync(parameter).Result;
+
+        public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<SearchActeContractParameter, SearchActeContractReponse>(this, parameter);
+        }
+
+        public SearchActeContractReponse SearchActe(SearchActeContractParameter parameter) => SearchActeAsync(parameter).Result;
+
+        /// <summary>
+        /// Sends an OuvrirDossierContractParameter, like OuvrirDossierAsync and the Valider*
+        /// operations. CallMethod is passed this, so the operation it targets follows from the
+        /// calling member and not from the parameter type alone.
+        /// </summary>
+        public async Task<ContractReponseBase> GetCopieSimpleIntegraleAsync(OuvrirDossierContractParameter parameter)
+        {
+            // The reply is typed only as ContractReponseBase, so callers get just the fields of
+            // the base reply.
+            return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ContractReponseBase>(this, parameter);
+        }
+
+        public ContractReponseBase GetCopieSimpleIntegrale(OuvrirDossierContractParameter parameter) => GetCopieSimpleIntegraleAsync(parameter).Result;
+
+        public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetPreuveDepotActeContractParameter, GetPreuveDepotActeContractReponse>(this, parameter);
+        }
+
+        public GetPreuveDepotActeContractReponse GetPreuveDepotActe(GetPreuveDepotActeContractParameter parameter) => GetPreuveDepotActeAsync(parameter).Result;
+
+        public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<InitialiserSeanceADistanceContractParameter, InitialiserSeanceADistanceContractReponse>(this, parameter);
+        }
+
+        public InitialiserSeanceADistanceContractReponse InitialiserSeanceADistance(InitialiserSeanceADistanceContractParameter parameter) => InitialiserSeanceADistanceAsync(parameter).Result;
+
+        public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<ListeSeancesSignatureADistanceContractParameter, ListeSeancesSignatureADistanceContractReponse>(this, parameter);
+        }
+
+        public ListeSeancesSignatureADistanceContractReponse ListeSeancesSignatureADistance(ListeSeancesSignatureADistanceContractParameter parameter) => ListeSeancesSignatureADistanceAsync(parameter).Result;
+
+
+        public async Task<MoveActeContractReponse> MoveActeAsync(MoveActeContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<MoveActeContractParameter, MoveActeContractReponse>(this, parameter);
+        }
+
+        public MoveActeContractReponse MoveActe(MoveActeContractParameter parameter) => MoveActeAsync(parameter).Result;
+
+        public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ContractReponseBase>(this, parameter);
+        }
+
+        public ContractReponseBase OuvrirDossier(OuvrirDossierContractParameter parameter) => OuvrirDossierAsync(parameter).Result;
+
+
+        public async Task<SelectMembreOfficeContractReponse> SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<SelectMembreOfficeContractParameter, SelectMembreOfficeContractReponse>(this, parameter);
+        }
+
+        public SelectMembreOfficeContractReponse SelectMembreOffice(SelectMembreOfficeContractParameter parameter) => SelectMembreOfficeAsync(parameter).Result;
+
+
+        /// <summary>
+        /// The Valider* operations all take an OuvrirDossierContractParameter and differ only by
+        /// member name and reply type. Renaming one of these methods changes which operation is
+        /// called.
+        /// </summary>
+        public async Task<ValiderActeASignerContractReponse> ValiderActeASignerAsync(OuvrirDossierContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderActeASignerContractReponse>(this, parameter);
+        }
+
+        public ValiderActeASignerContractReponse ValiderActeASigner(OuvrirDossierContractParameter parameter) => ValiderActeASignerAsync(parameter).Result;
+
+        public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderMentionASignerContractReponse>(this, parameter);
+        }
+
+        public ValiderMentionASignerContractReponse ValiderMentionASigner(OuvrirDossierContractParameter parameter) => ValiderMentionASignerAsync(parameter).Result;
+
+        public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderCopieExecutoireContractReponse>(this, parameter);
+        }
+
+        public ValiderCopieExecutoireContractReponse ValiderCopieExecutoire(OuvrirDossierContractParameter parameter) => ValiderCopieExecutoireAsync(parameter).Result;
+
+        public async Task<ValiderNoteASignerContractReponse> ValiderNoteASignerAsync(OuvrirDossierContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderNoteASignerContractReponse>(this, parameter);
+        }
+
+        public ValiderNoteASignerContractReponse ValiderNoteASigner(OuvrirDossierContractParameter parameter) => ValiderNoteASignerAsync(parameter).Result;
+
+        public async Task<FermerDossierContractReponse> FermerDossierAsync(FermerDossierContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<FermerDossierContractParameter, FermerDossierContractReponse>(this, parameter);
+        }
+
+        public async Task<GetListeNotesContractReponse> GetListeNotesAsync(GetListeNotesContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetListeNotesContractParameter, GetListeNotesContractReponse>(this, parameter);
+        }
+
+        public GetListeNotesContractReponse GetListeNotes(GetListeNotesContractParameter parameter) => GetListeNotesAsync(parameter).Result;
+
+        public async Task<GetCopieNoteContractReponse> GetCopieNoteAsync(GetCopieNoteContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetCopieNoteContractParameter, GetCopieNoteContractReponse>(this, parameter);
+        }
+
+        public GetCopieNoteContractReponse GetCopieNote(GetCopieNoteContractParameter parameter) => GetCopieNoteAsync(parameter).Result;
+
+        public async Task<GetAttestationSignatureNoteContractReponse> GetAttestationSignatureNoteAsync(GetAttestationSignatureNoteContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetAttestationSignatureNoteContractParameter, GetAttestationSignatureNoteContractReponse>(this, parameter);
+        }
+
+        public GetAttestationSignatureNoteContractReponse GetAttestationSignatureNote(GetAttestationSignatureNoteContractParameter parameter) => GetAttestationSignatureNoteAsync(parameter).Result;
+
+        public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMentionAsync(GetAttestationSignatureMentionContractParameter parameter)
+        {
+            return await HttpPostJson.CallMethod<GetAttestationSignatureMentionContractParameter, GetAttestationSignatureMentionContractReponse>(this, parameter);
+        }
+
+        public GetAttestationSignatureMentionContractReponse GetAttestationSignatureMention(GetAttestationSignatureMentionContractParameter parameter) => GetAttestationSignatureMentionAsync(parameter).Result;
+
+    }
+}

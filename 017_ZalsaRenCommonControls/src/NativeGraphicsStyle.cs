@@ -1,0 +1,13 @@
+namespace ZalsaRen.Common.Controls
+{
+    /// <summary>
+    /// Implicit values 0 to 3. Inserting members mid-list shifts every stored value.
+    /// </summary>
+    public enum NativeGraphicsStyle
+    {
+        WindowDC,
+        ClientDC,
+        WmPaint,
+        WmEraseBkgnd
+    }
+}

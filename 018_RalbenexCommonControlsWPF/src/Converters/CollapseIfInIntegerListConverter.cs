@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using System.Windows;
+using System.Collections.Generic;
+
+namespace Ralbenex.Common.Controls.WPF.Converters
+{
+    public class CollapseIfInIntegerListConverter : ValueConverter
+    {
+        public override object Convert(object value, Type typeTarget, object param, CultureInfo culture)
+        {
+            // A null value or parameter leaves the element visible.
+            if (value == null || param == null) return Visibility.Visible;
+            // Here the value is the int and the parameter is the list, the reverse of
+            // CollapseIfNotInIntegerListConverter.
+            var valeur = (int)value;
+            var listes = (param as IEnumerable).Cast<int>().ToList();
+            if (listes != null && listes.Contains(valeur)) return Visibility.Collapsed;
+            else return Visibility.Visible;
+        }
+
+        public override object ConvertBack(object value, Type typeTarget, object param, CultureInfo culture)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Ralbenex.Common.Data
+{
+	/// <summary>
+	/// Each state selects one step of exchanging field data.
+	/// </summary>
+	public enum FieldExchangeState
+	{
+		GetPrimaryKeys,
+		GetRenamedPrimaryKeys,
+		GetNames,
+		GetValues,
+		SetValues,
+		GetSqlUpdate,
+		GetSqlInsert,
+		UpdateCache,
+		BuildPrimaryKeysMapping,
+		RestoreState
+	}
+}

@@ -1,0 +1,23 @@
+namespace Ralbenex.Common.WinUI.Enumerations
+{
+	/// <summary>
+	/// Style des coins du contour.
+	/// </summary>
+	public enum CornerStyle
+	{
+		/// <summary>
+		/// Angle droit
+		/// </summary>
+		AngleDroit = 0,
+
+		/// <summary>
+		/// Arc
+		/// </summary>
+		Arc = 1,
+
+		/// <summary>
+		/// Biseau
+		/// </summary>
+		Biseau = 2
+	}
+}

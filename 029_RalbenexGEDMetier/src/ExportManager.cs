@@ -1,0 +1,39 @@
+using System;
+using Ralbenex.Common;
+using Ralbenex.Common.Data;
+using System.IO;
+using Ralbenex.GED.Common;
+using System.Management;
+
+
+namespace Ralbenex.GED.Metier
+{
+    public class ExportManager
+    {
+        public static bool VerifierEspaceDisqueDisponible(string destinationChemin, Int64 longueurFichiersOctets)
+        {
+            // The drive comes from the first two characters, e.g. "D:" from "D:\Export"; the path
+            // must start with a drive letter and colon.
+            String deviceID = destinationChemin.Substring(0, 2);
+            ManagementObject disk = new ManagementObject("win32_logicaldisk.deviceid=\"" + deviceID + "\"");
+            disk.Get();
+
+            Int64 espaceDisqueLibreOctets = Convert.ToInt64(disk["FreeSpace"]);
+            
+            // Example: 60,000 bytes free and 55,000 to copy leave 5,000, under 10,000, so it
+            // throws.
+            if (espaceDisqueLibreOctets - longueurFichiersOctets < Messages.EspaceDisqueMinimumRequis)
+                throw new ExceptionMetier(Messages.EspaceDisqueFaible);
+
+            return true;
+        }
+
+        public static bool VerifierCheminRepertoire(string destinationChemin)
+        {
+            if (!Directory.Exists(destinationChemin))
+                throw new ExceptionMetier(Messages.CheminRepertoireNonValide);
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace CyteTra.Entities
+{
+    [GeneratedCode("System.Xml", "4.7.2102.0"), Serializable, XmlType(Namespace="http://label.flux.teleactes.copernic.finances.gouv.fr/v2009"), XmlRoot(Namespace="http://label.flux.teleactes.copernic.finances.gouv.fr/v2009", IsNullable=false)]
+    public enum Code_Systeme_Emetteur_Type
+    {
+        [XmlEnum("")]
+        _,
+        P
+    }
+}

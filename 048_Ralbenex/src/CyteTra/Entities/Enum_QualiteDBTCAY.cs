@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+
+namespace CyteTra.Entities
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2102.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(TypeName="Enum_Qualite-D-B-T-C-A-Y", Namespace="http://teleactes.real.not/v2009")]
+    [XmlRootAttribute("Enum_Qualite-D-B-T-C-A-Y", Namespace = "http://teleactes.real.not/v2009", IsNullable=false)]
+    public enum Enum_QualiteDBTCAY {
+        [XmlEnum("")]
+        _,
+
+        D,
+
+        B,
+
+        T,
+
+        C,
+
+        A,
+
+        Y,
+    }
+}

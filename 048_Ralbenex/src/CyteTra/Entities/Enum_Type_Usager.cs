@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+
+namespace CyteTra.Entities
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2102.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://teleactes.real.not/v2009")]
+    [XmlRootAttribute(Namespace="http://teleactes.real.not/v2009", IsNullable=false)]
+    public enum Enum_Type_Usager {
+        [XmlEnum("")]
+        _,
+
+        NOT,
+
+        SCP,
+
+        AUT,
+
+        SEL,
+
+        SELARL,
+    }
+}

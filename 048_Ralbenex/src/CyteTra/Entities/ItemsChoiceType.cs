@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+
+namespace CyteTra.Entities
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2102.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#", IncludeInSchema=false)]
+    public enum ItemsChoiceType {
+        
+        [XmlEnum("##any:")]
+        Item,
+        
+        X509CRL,
+        
+        X509Certificate,
+        
+        X509IssuerSerial,
+        
+        X509SKI,
+        
+        X509SubjectName,
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+
+namespace CyteTra.Entities
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2102.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://mention_en_marge.flux.teleactes.copernic.finances.gouv.fr/v2009")]
+    public enum Mention_Marge_TypeNatureformalite {
+        [XmlEnum("")]
+        _,
+
+        MENT,
+
+        RAPA,
+
+        RATO,
+
+        RINS,
+
+        RAST,
+
+        RASP,
+
+        AVHC,
+
+        AVPD,
+
+        CONR,
+    }
+}

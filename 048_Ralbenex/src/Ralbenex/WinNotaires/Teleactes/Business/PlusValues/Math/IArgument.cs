@@ -1,0 +1,14 @@
+namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
+{
+    /// <summary>
+    /// Interface d'argument
+    /// </summary>
+    internal interface IArgument<T> : IArgument
+    {
+        /// <summary>
+        /// Typed value of an argument; the non-generic base interface is what collections of mixed
+        /// arguments use.
+        /// </summary>
+        T Valeur { get; }
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using ZalsaRen.Common.Validation;
+using ZalsaRen.Common.Validation.Validators;
+
+namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
+{
+    public partial class Resultats
+    {
+        public partial class TCTNRC
+        {
+
+            /// <summary>
+            /// Taxe L053
+            /// </summary>
+            public class TaxeL053 : IResultat<decimal>
+            {
+                /// <summary>
+                /// Base imposable L052
+                /// </summary>
+                readonly BaseImposableL052 _baseImposableL052;
+
+                /// <summary>
+                /// Taux
+                /// </summary>
+                readonly decimal _taux;
+
+                /// <summary>
+                /// Valeur 
+                /// </summary>
+                private decimal _valeur = -1;
+
+                /// <summary>
+                /// Erreurs
+                /// </summary>
+                private readonly List<string> _erreurs = new List<string>();
+
+                /// <summary>
+                /// Constructeur
+                /// </summary>
+                /// <param name="baseImposableL052">Base imposable L052</param>
+                /// <param name="taux">Taux</param>
+                public TaxeL053(BaseImposableL052 baseImposableL052, decimal taux)
+                {
+                    // Both values must be set before Compute.
+                    _baseImposableL052 = baseImposableL052;
+                    _taux = taux;
+                    Compute();
+                }
+
+                /// <summary>
+                /// Arguments valides ?
+                /// </summary>
+                public bool IsArgumentsValid
+                {
+                    // No raw arguments; the base is checked in Compute.
+                    get
+                    {
+                        // Suppression des erreurs existantes
+                        _erreurs.Clear();
+
+                        // Validation du résultat
+                        // Pas d'arguments
+
+                        // Bilan de la validation
+                        return IsValid;
+                    }
+                }
+
+                [RangeValidatorDecimal(0, MessageTemplate = "053 Taxe au taux de 10% (Ligne 052 * 10%) : résultat invalide. Valeur positive attendue.")]
+                public decimal Valeur
+                {
+                    get
+                    {
+                        // Arrondi au Euro inférieur si la partie décimale est inférieure à 0,5 ou supérieur
+                        return ArrondiPVI.Round(_valeur);
+                    }
+                }
+
+                /// <summary>
+                /// Résultat valide ?
+                /// </summary>
+                public bool IsValid
+                {
+                    get { return Erreurs.Count == 0; }
+                }
+
+                /// <summary>
+                /// Erreurs
+                /// </summary>
+                public List<string> Erreurs
+                {
+                    get
+                    {
+                        return _erreurs;
+                    }
+                }
+
+                public override string ToString()
+                {
+                    return Valeur.ToString();
+                }
+
+                /// <summary>
+                /// Opération métier
+                /// </summary>
+                public void Compute()
+                {
+                    // Tax = base × rate / 100; e.g. 100000 × 10 / 100 = 10000.
+                    try
+                    {
+                        // Opération métier
+                        if (IsArgumentsValid)
+                        {
+                            // Résultats valides ?
+                            if (_baseImposableL052.IsValid)
+                            {
+                                // BIS Opération
+                                _valeur = _baseImposableL052.Valeur * _taux / 100;
+
+                                // Validation du résultat
+                                Valider(this, _erreurs);
+                            }
+                            else
+                            {
+                                // Arguments invalides
+                                _erreurs.Add("053 Taxe au taux de 10% : ");
+                                // Invalide argument 1
+                                _erreurs.AddRange(_baseImposableL052.Erreurs);
+                            }
+                        }
+                        else
+                        {
+                            // Arguments invalides
+                            _valeur = -1;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        _erreurs.Add(ex.Message);
+                        _valeur = -1;
+                    }
+                }
+
+                /// <summary>
+                /// A -1 value means this tax was not computed.
+                /// </summary>
+                public static void Valider(TaxeL053 instance, List<string> erreurs)
+                {
+                    string erreur = string.Empty;
+
+                    if (instance == null || instance.Valeur == -1)
+                        if (instance == null || instance.Erreurs.Count == 0)
+                            erreurs.Add("053 Taxe au taux de 10% (Ligne 052 * 10%)  : non calculé.");
+                        else
+                            erreurs.Add("053 Taxe au taux de 10% (Ligne 052 * 10%) : valeur incorrecte.");
+                    else if (!ValidItem.IsValidMember(instance, "Valeur", string.Empty, ref erreur))
+                        erreurs.Add(erreur);
+                }
+            }
+
+
+        }
+    }
+}

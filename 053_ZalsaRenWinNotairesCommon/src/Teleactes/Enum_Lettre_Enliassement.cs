@@ -1,0 +1,44 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    using System;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Zero-valued "_" serializes as an empty element, so default is no letter.
+    /// </summary>
+    [Serializable]
+    public enum Enum_Lettre_Enliassement
+    {
+        /// <summary>
+        /// Removing or moving this member changes the default of every field of this type.
+        /// </summary>
+        [Description("")]
+        [XmlEnum("")]
+        _,
+
+        [Description("P")]
+        [XmlEnum("P")]
+        P,
+
+        [Description("R")]
+        [XmlEnum("R")]
+        R,
+
+        [Description("S")]
+        [XmlEnum("S")]
+        S,
+
+        [Description("D")]
+        [XmlEnum("D")]
+        D,
+
+        [Description("V")]
+        [XmlEnum("V")]
+        V,
+
+        [Description("J")]
+        [XmlEnum("J")]
+        J
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ZalsaRen.Common;
+using ZalsaRen.Common.Suivi;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    /// <summary>
+    /// Status of a land registry deposit. Numeric values and XmlEnum names are both persisted, so
+    /// neither may be renumbered or renamed without breaking stored data and XML exchange. Values
+    /// run 1 to 25 with no gap.
+    /// </summary>
+    [Serializable]
+    public enum EtatDepot
+    {
+        [Groupe("Général")]
+        [ColonneSuivi(ColonneSuiviType.TypeActe)]
+        [Description("En cours de préparation")]
+        [XmlEnum("En cours de préparation")]
+        [IconIndex(28)] EnCoursDePreparation = 1,
+
+        /// <summary>
+        /// The XmlEnum name differs from the Description here, so XML lookups must use "En
+        /// attente..." rather than the display label.
+        /// </summary>
+        [Groupe("Virement")]
+        [ColonneSuivi(ColonneSuiviType.DateReferenceAvecTime)]
+        [Description("Virement demandé")]
+        [XmlEnum("En attente...")]
+        [IconIndex(60)] VirementDemande = 2,
+
+        [Groupe("Virement")]
+        [ColonneSuivi(ColonneSuiviType.DateReferenceAvecTime)]
+        [Description("Réception d'un Avis d'Opéré \"En attente\"")]
+        [XmlEnum("Reçus avis 'en attente'")]
+        [IconIndex(28)] PreuveDeVirementAttenteRecue = 3,
+
+        [Groupe("Virement")]
+        [ColonneSuivi(ColonneSuiviType.DateReferenceAvecTime)]
+        [Description("Réception d'un Avis d'Opéré \"Base Alerte\"")]
+        [XmlEnum("Reçus avis 'base alerte'")]
+        [IconIndex(63)] PreuveDeVirementBaseAlerteRecue = 4,
+
+        [Groupe("Virement")]
+        [ColonneSuivi(ColonneSuiviType.DateReferenceAvecTime)]
+        [Description("Réception d'un avis d'opéré négatif")]
+        [XmlEnum("Reçus avis 'négatif'")]
+        [IconIndex(61)] ReceptionAvisOpererNegatif = 5,
+
+        [Groupe("Virement")]
+        [ColonneSuivi(ColonneSuiviType.DateReferenceAvecTime)]
+        [Description("Réception d'un Avis \"En erreur\"")]
+        [XmlEnum("Reçus avis 'en erreur'")]
+        [IconIndex(61)] PreuveDeVirementErreurRecue = 6,
+
+        [Groupe("Virement")]
+        [ColonneSuivi(ColonneSuiviType.DateReception)]
+        [Description("Preuve de virement reçue")]
+        [XmlEnum("Preuve de virement reçue")]
+        [IconIndex(62)] PreuveDeViremenRecue = 7,
+
+        /// <summary>
+        /// No ColonneSuivi here or on the next status, so these signature steps add no date to the
+        /// tracking columns; only FluxDepotSigne records DateSignature.
+        /// </summary>
+        [Groupe("Signature")]
+        [Description("Copie authentique signée")]
+        [XmlEnum("Copie authentique signée")]
+        [IconIndex(62)] CopieAuthentiqueSignee = 8,
+
+        [Groupe("Signature")]
+        [Description("Formalités postérieures signées")]
+        [XmlEnum("Formalités postérieures signées")]
+        [IconIndex(62)] FormalitePostSigne = 9,
+
+        [Groupe("Signature")]
+        [ColonneSuivi(ColonneSuiviType.DateSignature)]
+        [Description("Dépôt signé")]
+        [XmlEnum("Dépôt signé")]
+        [IconIndex(62)] FluxDepotSigne = 10,
+
+        [Groupe("Envoyé")]
+        [ColonneSuivi(ColonneSuiviType.DateEnvoi)]
+        [Description("Fiche envoyée – En cours de traitement")]
+        [XmlEnum("En cours de traitement")]
+        [IconIndex(60)] EnvoyeEnCoursDeTraitement = 11,
+
+        [Groupe("Envoyé")]
+        [Description("Fiche envoyée – Pris en compte par FIDJI")]
+        [XmlEnum("Pris en compte par FIDJI")]
+        [IconIndex(28)] EnvoyePrisEnCompteParFIDJI = 12,
+
+        [Groupe("Envoyé")]
+        [Description("Fiche envoyée – rejetée")]
+        [XmlEnum("En instance de rejet")]
+        [IconIndex(1)] EnvoyeRejete = 13,
+
+        [Groupe("Envoyé")]
+        [Description("Fiche envoyée – refusée")]
+        [XmlEnum("Refusée")]
+        [IconIndex(63)] EnvoyeRefuse = 14,
+
+        [Groupe("Publié")]
+        [ColonneSuivi(ColonneSuiviType.DatePublication)]
+        [Description("Fiche publiée - Mention intégrée")]
+        [XmlEnum("Mention intégrée")]
+        [IconIndex(62)] Integre = 15,
+
+        /// <summary>
+        /// Expire, EnCoursDeRenouvellement and Renouvele carry no Groupe attribute, so any grouping
+        /// by Groupe must cope with a missing group.
+        /// </summary>
+        [Description("Date de validité expirée")]
+        [XmlEnum("Date de validité expirée")]
+        [IconIndex(63)] Expire = 16,
+
+        [Description("Fiche en cours de renouvellement")]
+        [XmlEnum("Fiche en cours de renouvellement")]
+        [IconIndex(28)] EnCoursDeRenouvellement = 17,
+
+        /// <summary>
+        /// The Description spelling differs from the XmlEnum spelling; only the XmlEnum text is
+        /// matched when reading XML.
+        /// </summary>
+        [Description("Fiche renouveleé")]
+        [XmlEnum("Fiche renouvelée")]
+        [IconIndex(28)] Renouvele = 18,
+
+        /// <summary>
+        /// Number 19 was appended after the renewal statuses, so numeric order does not follow the
+        /// filing flow; do not sort by value to infer progress.
+        /// </summary>
+        [Groupe("Envoyé")]
+        [Description("Rejet Technique par Planète - Dépôt non transmis à la CH")]
+        [XmlEnum("Rejet Technique par Planète")]
+        [IconIndex(82)] RefusIntegration = 19,
+
+        [Groupe("Envoyé")]
+        [Description("Fiche envoyée – rejet partiel")]
+        [XmlEnum("Rejet partiel")]
+        [IconIndex(1)] EnvoyeRejetePartiel = 20,
+
+        [Groupe("Rejeté")]
+        [Description("Fiche envoyée – mention de rejet total")]
+        [XmlEnum("Mention de rejet total")]
+        [IconIndex(1)] MentionRejetTotal = 21,
+      
+        /// <summary>
+        /// Cloturee and Visee reuse the Integre Description, so the display label alone cannot tell
+        /// these three apart; use the value or the XmlEnum name.
+        /// </summary>
+        [Groupe("Publié")]
+        [ColonneSuivi(ColonneSuiviType.DatePublication)]
+        [Description("Fiche publiée - Mention intégrée")]
+        [XmlEnum("Clôturé")]
+        [IconIndex(58)] Cloturee = 22,
+
+        [Groupe("Rejeté")]
+        [Description("Fiche envoyée – mention de rejet partiel")]
+        [XmlEnum("Mention de rejet partiel")]
+        [IconIndex(1)] MentionRejetPartiel = 23,
+
+        [Groupe("Publié")]
+        [ColonneSuivi(ColonneSuiviType.DatePublication)]
+        [Description("Fiche publiée - Mention intégrée")]
+        [XmlEnum("Visé")]
+        [IconIndex(28)] Visee = 24,
+
+        /// <summary>
+        /// Exoneration sits in the Virement group although it carries the highest number, being
+        /// appended last like the other late statuses.
+        /// </summary>
+        [Groupe("Virement")]
+        [Description("Exonération totale de droits")]
+        [XmlEnum("Exonération totale")]
+        [IconIndex(62)] Exonere = 25,
+    }
+}

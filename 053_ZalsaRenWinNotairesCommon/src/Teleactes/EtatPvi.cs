@@ -1,0 +1,97 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ZalsaRen.Common;
+using ZalsaRen.Common.Suivi;
+using ZalsaRen.Common.Validation;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    /// <summary>
+    /// Status of a property value declaration. Values 1 to 11 are consecutive and persisted, and
+    /// the numbering differs from the other status lists: VirementDemande is 3 here, not 2.
+    /// </summary>
+    [Serializable]
+    public enum EtatPvi
+    {
+        [Groupe("Général")]
+        [ColonneSuivi(ColonneSuiviType.TypeActe)]
+        [Description("En cours de préparation")]
+        [XmlEnum("En cours de préparation")]
+        [IconIndex(28)]             
+        EnCoursDePreparation = 1,
+                           
+        /// <summary>
+        /// No status from PVIValidee on sets ColonneSuivi, so only the preparation status fills a
+        /// tracking column.
+        /// </summary>
+        [Groupe("Validation")]
+        [Description("PVI validée")]
+        [XmlEnum("PVI validée")]
+        [IconIndex(62)]
+        PVIValidee = 2,
+
+        [Groupe("Virement")]
+        [Description("Virement demandé")]
+        [XmlEnum("En attente...")]
+        [IconIndex(60)]
+        VirementDemande = 3,
+
+        [Groupe("Virement")]
+        [Description("Réception d'un Avis d'Opéré \"En attente\"")]
+        [XmlEnum("Reçus avis 'en attente'")]
+        [IconIndex(28)]
+        PreuveDeVirementAttenteRecue = 4,
+
+        [Groupe("Virement")]
+        [Description("Réception d'un Avis d'Opéré \"Base Alerte\"")]
+        [XmlEnum("Reçus avis 'base alerte'")]
+        [IconIndex(63)]
+        PreuveDeVirementBaseAlerteRecue = 5, 
+
+        /// <summary>
+        /// This XmlEnum text differs from the one in EtatDepot and EtatInscription, so the XML
+        /// value for this status cannot be shared across the lists.
+        /// </summary>
+        [Groupe("Virement")]
+        [Description("Réception d'un avis d'opéré négatif")]
+        [XmlEnum("Reçus avis 'négatif")]
+        [IconIndex(61)]
+        ReceptionAvisOpererNegatif = 6,
+
+        [Groupe("Virement")]
+        [Description("Réception d'un Avis \"En erreur\"")]
+        [XmlEnum("Reçus avis 'en erreur'")]
+        [IconIndex(61)]
+        PreuveDeVirementErreurRecue = 7,
+
+        [Groupe("Virement")]
+        [Description("Preuve de virement reçue")]
+        [XmlEnum("Preuve de virement reçue")]
+        [IconIndex(62)]
+        PreuveDeViremenRecue = 8,
+
+        /// <summary>
+        /// ConditionalDescription supplies a second label beside Description. The member name says
+        /// sent while both labels speak of signing or exemption, so go by the value, not the name.
+        /// </summary>
+        [Groupe("Signature")]
+        [ConditionalDescription("Déclaration exonérée")]
+        [Description("Déclaration prête à être signée")]
+        [XmlEnum("Déclaration prête à être signée")]
+        [IconIndex(62)]
+        PreteAEtreEnvoyee = 9,
+
+        [Groupe("Signature")]
+        [Description("PVI signée")]
+        [XmlEnum("PVI signée")]
+        [IconIndex(62)]
+        PVISignee = 10,
+
+        [Groupe("Envoyé")]
+        [Description("PVI envoyée")]
+        [XmlEnum("PVI envoyée")]
+        [IconIndex(62)]
+        PVIEnvoyee = 11       
+    }
+}

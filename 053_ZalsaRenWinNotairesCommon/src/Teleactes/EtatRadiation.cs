@@ -1,0 +1,154 @@
+using ZalsaRen.Common;
+using ZalsaRen.Common.Suivi;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    /// <summary>
+    /// Tracking states of a cancellation filing. The numbers are explicit and have gaps (15 to 18,
+    /// 20, 21, 23), so they are likely stored as they stand; never renumber a member. XML names
+    /// differ from the on-screen descriptions, so reading and writing XML goes by the XmlEnum name
+    /// only.
+    /// </summary>
+    [System.Serializable]
+    public enum EtatRadiation
+    {        
+        [ColonneSuiviAttribute(ColonneSuiviType.Indetermine), GroupeAttribute("Général")]
+        [Description("En cours de préparation")]
+        [XmlEnum(Name = "En cours de préparation")]
+        [IconIndex(28)]
+        EnCoursDePreparation = 1,
+
+
+        /// <summary>
+        /// Several states share the XML name "En attente..." style wording with EtatRequis; the
+        /// name, not the number, decides which member XML text maps to.
+        /// </summary>
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Virement demandé")]
+        [XmlEnum(Name = "En attente...")]
+        [IconIndex(60)]
+        VirementDemande = 2,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un Avis d'Opéré \"En attente\"")]
+        [XmlEnum(Name = "Reçus avis 'en attente'")]
+        [IconIndex(28)]
+        PreuveDeVirementAttenteRecue = 3,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un Avis d'Opéré \"Base Alerte\"")]
+        [XmlEnum(Name = "Reçus avis 'base alerte'")]
+        [IconIndex(63)]
+        PreuveDeVirementBaseAlerteRecue = 4,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un avis d'opéré négatif")]
+        [XmlEnum(Name = "Reçus avis 'négatif'")]
+        [IconIndex(61)]
+        ReceptionAvisOpererNegatif = 5,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un Avis \"En erreur\"")]
+        [XmlEnum(Name = "Reçus avis 'en erreur'")]
+        [IconIndex(61)]
+        PreuveDeVirementErreurRecue = 6,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.PreuveDeVirement), GroupeAttribute("Virement")]
+        [Description("Preuve de virement reçue")]
+        [XmlEnum(Name = "Preuve de virement reçue")]
+        [IconIndex(62)]
+        PreuveDeViremenRecue = 7,
+
+
+        /// <summary>
+        /// This state carries no ColonneSuivi attribute, unlike its neighbours, so it falls outside
+        /// any tracking column that reads that attribute.
+        /// </summary>
+        [GroupeAttribute("Signature")]
+        [Description("Radiation signée")]
+        [XmlEnum(Name = "Mainlevée signée")]
+        [IconIndex(62)]
+        BaliseRadiationSignee = 8,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Signature), GroupeAttribute("Signature")]
+        [Description("Flux radiation signé")]
+        [XmlEnum(Name = "Dossier signé")]
+        [IconIndex(28)]
+        FluxCompletSigne = 9,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.EnvoyeeEnCoursDeTraitement), GroupeAttribute("Envoyé")]
+        [Description("Radiation envoyée – En cours de traitement")]
+        [XmlEnum(Name = "En cours de traitement")]
+        [IconIndex(60)]
+        EnvoyeeEnCoursDeTraitement = 10,
+
+
+        [GroupeAttribute("Envoyé")]
+        [Description("Radiation envoyée – Prise en compte par FIDJI")]
+        [XmlEnum(Name = "Prise en compte par FIDJI")]
+        [IconIndex(28)]
+        EnvoyeePriseEnCompteParFIDJI = 11,
+
+
+        [GroupeAttribute("Envoyé")]
+        [Description("Radiation envoyée – refusée")]
+        [XmlEnum(Name = "Refusée")]
+        [IconIndex(61)]
+        EnvoyeeRefusee = 12,
+
+
+        [GroupeAttribute("Publié")]
+        [Description("Réponse reçue – En cours de validation")]
+        [XmlEnum(Name = "Réponse reçue – En cours de validation")]
+        [IconIndex(28)]
+        ReponseCHRecueEnCoursDeValidation = 13,
+
+
+        /// <summary>
+        /// Integree and Cloturee share the same description, so a lookup from screen text back to a
+        /// member cannot tell them apart; only the XML name or the number can.
+        /// </summary>
+        [ColonneSuiviAttribute(ColonneSuiviType.IntegreeSignificative), GroupeAttribute("Publié")]
+        [Description("Radiation acceptée")]
+        [XmlEnum(Name = "Mention intégrée")]
+        [IconIndex(62)]
+        Integree = 14,
+
+
+        [GroupeAttribute("Envoyé")]
+        [Description("Rejet Technique par Planète - Dépôt non transmis à la CH")]
+        [XmlEnum(Name = "Rejet Technique par Planète")]
+        [IconIndex(82)]
+        RefusIntegration = 19,
+
+
+        /// <summary>
+        /// Same column, group, icon and description as Integree; only the XML name "Clôturée" and
+        /// the value 22 differ.
+        /// </summary>
+        [ColonneSuiviAttribute(ColonneSuiviType.IntegreeSignificative), GroupeAttribute("Publié")]
+        [Description("Radiation acceptée")]
+        [XmlEnum(Name = "Clôturée")]
+        [IconIndex(62)]
+        Cloturee = 22,
+
+        /// <summary>
+        /// Declared last but numbered 24, below no other member's value; order in the file does not
+        /// follow numeric order.
+        /// </summary>
+        [ColonneSuiviAttribute(ColonneSuiviType.IntegreeSignificative), GroupeAttribute("Publié")]
+        [Description("Fiche publiée - Mention intégrée")]
+        [XmlEnum(Name = "Visé")]
+        [IconIndex(28)]
+        Visee = 24
+    }
+}

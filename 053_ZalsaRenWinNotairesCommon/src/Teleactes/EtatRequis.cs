@@ -1,0 +1,170 @@
+using ZalsaRen.Common;
+using ZalsaRen.Common.Suivi;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    /// <summary>
+    /// Tracking states of a requisition. Values are explicit and out of order (17 before 14, 28,
+    /// 30, 31, 24 at the end), so keep every number as written when adding or moving members.
+    /// </summary>
+    [System.Serializable]
+    public enum EtatRequis
+    {
+        [ColonneSuiviAttribute(ColonneSuiviType.Indetermine), GroupeAttribute("Général")]
+        [Description("En cours de préparation")]
+        [XmlEnum(Name = "En cours de préparation")]
+        [IconIndex(28)]
+        EnCoursDePreparation = 1,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Virement demandé")]
+        [XmlEnum(Name = "En attente...")]
+        [IconIndex(60)]
+        VirementDemande = 2,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un Avis d'Opéré \"En attente\"")]
+        [XmlEnum(Name = "Reçus avis 'en attente'")]
+        [IconIndex(28)]
+        PreuveDeVirementAttenteRecue = 3,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un avis d'opéré négatif")]
+        [XmlEnum(Name = "Reçus avis 'négatif'")]
+        [IconIndex(61)]
+        ReceptionAvisOpererNegatif = 4,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.PreuveDeVirement), GroupeAttribute("Virement")]
+        [Description("Preuve de virement reçue")]
+        [XmlEnum(Name = "Preuve de virement reçue")]
+        [IconIndex(62)]
+        PreuveDeViremenRecue = 5,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Signature), GroupeAttribute("Signature")]
+        [Description("Réquisition signée")]
+        [XmlEnum(Name = "Réquisition signée")]
+        [IconIndex(62)]
+        RequisitionSignee = 6,
+
+
+        [ColonneSuiviAttribute(ColonneSuiviType.EnvoyeeEnCoursDeTraitement), GroupeAttribute("Envoyée")]
+        [Description("Réquisition envoyée – En cours de traitement")]
+        [XmlEnum(Name = "En cours de traitement")]
+        [IconIndex(60)]
+        EnvoyeeEnCoursDeTraitement = 7,
+
+
+        [GroupeAttribute("Envoyée")]
+        [Description("Réquisition envoyée – Prise en compte par FIDJI")]
+        [XmlEnum(Name = "Prise en compte par FIDJI")]
+        [IconIndex(28)]
+        EnvoyeePriseEnCompteParFIDJI = 8,
+
+        [GroupeAttribute("Envoyée")]
+        [Description("Réquisition envoyée – refusée")]
+        [XmlEnum(Name = "Refusée")]
+        [IconIndex(61)]
+        EnvoyeeRefusee = 9,
+
+        /// <summary>
+        /// The XML names of this member and the next differ by one letter ("validitée" versus
+        /// "validité"); both spellings must stay as written or existing XML will no longer map to
+        /// the right member.
+        /// </summary>
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réponse reçue – En cours de validation")]
+        [XmlEnum(Name = "En cours de validitée")]
+        [IconIndex(28)]
+        ReponseCHRecueEnCoursDeValidation = 10,
+
+
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réquisition acceptée")]
+        [XmlEnum(Name = "En cours de validité")]
+        [IconIndex(62)]
+        Integree = 11,
+
+        /// <summary>
+        /// Numbered 12 although it belongs with the transfer states numbered 2 to 5; its place in
+        /// the list does not match its value.
+        /// </summary>
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un Avis d'Opéré \"Base Alerte\"")]
+        [XmlEnum(Name = "Reçus avis 'base alerte'")]
+        [IconIndex(63)]
+        PreuveDeVirementBaseAlerteRecue = 12,
+
+        [ColonneSuiviAttribute(ColonneSuiviType.Virement), GroupeAttribute("Virement")]
+        [Description("Réception d'un Avis \"En erreur\"")]
+        [XmlEnum(Name = "Reçus avis 'en erreur'")]
+        [IconIndex(61)]
+        PreuveDeVirementErreurRecue = 13,
+
+        /// <summary>
+        /// Value 17 is declared before 14, 15 and 16; the numbers, not the declaration order, are
+        /// what each state stores.
+        /// </summary>
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réquisition acceptée sans état réponse dématérialisé")]
+        [XmlEnum(Name = "Acceptée sans état réponse dématérialisé")]
+        [IconIndex(62)]
+        IntegreeSansER = 17,
+
+
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Date de validité expirée")]
+        [XmlEnum(Name = "Date de renouvellement expirée")]
+        [IconIndex(63)]
+        Expiree = 14,
+
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réquisition en cours de renouvellement")]
+        [XmlEnum(Name = "En cours de renouvellement")]
+        [IconIndex(28)]
+        EnCoursDeRenouvellement = 15,
+
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réquisition renouvelée")]
+        [XmlEnum(Name = "Renouvelée")]
+        [IconIndex(28)]
+        Renouvelee = 16,
+
+        /// <summary>
+        /// Shares the PreuveDeVirement column with PreuveDeViremenRecue, so both show in the same
+        /// tracking column.
+        /// </summary>
+        [ColonneSuiviAttribute(ColonneSuiviType.PreuveDeVirement), GroupeAttribute("Virement")]
+        [Description("En attente d'intégration du dépôt")]
+        [XmlEnum(Name = "En attente d'intégration du dépôt")]
+        [IconIndex(62)]
+        AttenteRIDepot = 28,
+
+        [GroupeAttribute("Envoyée")]
+        [Description("Réquisition envoyée – Prise en compte par FIDJI avec une réponse qui sera différée")]
+        [XmlEnum(Name = "Prise en compte par FIDJI - Réponse différée")]
+        [IconIndex(28)]
+        EnvoyeePriseEnCompteParFIDJIAvecReponseDifferee = 30,
+
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réquisition acceptée avec réponse issue d'un confrère")]
+        [XmlEnum(Name = "Réquisition issue d'un confrère")]
+        [IconIndex(28)]
+        RetourConfrere = 31,
+
+        /// <summary>
+        /// Same description as Integree; only the XML name "Visé" and the value 24 distinguish it.
+        /// </summary>
+        [GroupeAttribute("Réponse reçue")]
+        [Description("Réquisition acceptée")]
+        [XmlEnum(Name = "Visé")]
+        [IconIndex(28)]
+        Visee = 24
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    [System.Serializable()]
+    public enum NatureFormaliteRadiation
+    {
+        /// <summary>
+        /// No empty member, so the default 0 is RAPA and an unset field writes "RAPA".
+        /// </summary>
+        [XmlEnum(Name = "RAPA")]
+        [Description("RADIATION PARTIELLE")]
+        RAPA,
+
+        [XmlEnum(Name = "RATO")]
+        [Description("RADIATION TOTALE")]
+        RATO,
+    }
+}

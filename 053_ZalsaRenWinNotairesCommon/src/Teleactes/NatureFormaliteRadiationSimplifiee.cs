@@ -1,0 +1,20 @@
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    [System.Serializable()]
+    public enum NatureFormaliteRadiationSimplifiee
+    {
+        /// <summary>
+        /// No empty member, so the default 0 is RASP and an unset field writes "RASP".
+        /// </summary>
+        [XmlEnum(Name = "RASP")]
+        [Description("RADIATION SIMPLIFIEE PARTIELLE")]
+        RASP,
+
+        [XmlEnum(Name = "RAST")]
+        [Description("RADIATION SIMPLIFIEE TOTALE")]
+        RAST,
+    }
+}

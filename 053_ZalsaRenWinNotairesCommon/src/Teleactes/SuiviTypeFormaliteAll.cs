@@ -1,0 +1,141 @@
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ZalsaRen.Common.Suivi;
+
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+
+    /// <summary>
+    /// Every filing kind the tracking list can show, with explicit numbers 1 to 22 and no member
+    /// for 0. Several members share the XML name "Acte" (DepotActe, AaseActe), so reading that text
+    /// from XML cannot tell them apart.
+    /// </summary>
+    public enum SuiviTypeFormaliteAll
+    {
+        #region Télé@ctes
+        [Groupe("Télé@ctes")]
+        [Description("Réquisition")]
+        [XmlEnum("Réquisition")]
+        Requisition = 1,
+
+        [Groupe("Télé@ctes")]
+        [Description("Acte")]
+        [XmlEnum("Acte")]
+        DepotActe = 2,
+
+        [Groupe("Télé@ctes")]
+        [Description("Attestation rectificative")]
+        [XmlEnum("Attestation rectificative")]
+        DepotAttr = 3,
+
+        [Groupe("Télé@ctes")]
+        [Description("Acte rectificatif")]
+        [XmlEnum("Acte rectificatif")]
+        DepotActr = 4,
+
+        [Groupe("Télé@ctes")]
+        [Description("Attestation aprés décès")]
+        [XmlEnum("Attestation aprés décès")]
+        DepotAtte = 5,
+
+        [Groupe("Télé@ctes")]
+        [Description("Bordereau")]
+        [XmlEnum("Bordereau")]
+        InsciptBordereaux = 6,
+
+        [Groupe("Télé@ctes")]
+        [Description("Bordereau rectificatif")]
+        [XmlEnum("Bordereau rectificatif")]
+        InsciptBorr = 7,
+
+        [Groupe("Télé@ctes")]
+        [Description("PVI")]
+        [XmlEnum("PVI")]
+        PVI = 8,
+
+        [Groupe("Télé@ctes")]
+        [Description("Radiations")]
+        [XmlEnum("Radiations")]
+        Radiation = 9,
+        #endregion
+
+        #region Authentique
+        [Groupe("AAE")]
+        [Description("Acte")]
+        [XmlEnum("Acte")]
+        AaseActe = 10,
+
+        [Groupe("AAE-Mention")]
+        [Description("Mention")]
+        [XmlEnum("Mention")]
+        AaseMention = 11,
+
+        [Groupe("AAE-CA")]
+        [Description("Copie authentique")]
+        [XmlEnum("Copie authentique")]
+        AaseCopieAuthentique = 12,
+
+        [Groupe("AAE-CE")]
+        [Description("Copie exécutoire")]
+        [XmlEnum("Copie exécutoire")]
+        AaseCopieExecutoire = 13,
+
+        [Groupe("ADSN-BIEN (VTE)")]
+        [Description("Vente")]
+        [XmlEnum("Vente")]
+        Perval = 14,
+
+        [Groupe("Parapheur")]
+        [Description("Parapheur")]
+        [XmlEnum("Parapheur")]
+        Parapheur = 15,
+
+        [Groupe("ADSN-BIEN (Avt-C)")]
+        [Description("Avant-contrat")]
+        [XmlEnum("Avant-contrat")]
+        Tac = 16,
+        #endregion
+
+        #region Autres
+        [Groupe("ALFI")]
+        [Description("eRIN")]
+        [XmlEnum("eRIN")]
+        Erin = 17,
+
+        [Groupe("Etat civil")]
+        [Description("Etat Civil")]
+        [XmlEnum("Etat-Civil")]
+        EtatCivil = 18,
+
+        /// <summary>
+        /// Numbered 19 though placed under Autres; its group puts it with the Télé@ctes entries on
+        /// screen.
+        /// </summary>
+        [Groupe("Télé@ctes")]
+        [Description("Demande de copie")]
+        [XmlEnum("Demande de copie")]
+        DemandeCopie = 19,
+
+        [Groupe("Casier judiciaire")]
+        [Description("Casier judiciaire")]
+        [XmlEnum("Casier judiciaire")]
+        CasierJudiciaire = 20,
+
+        [Groupe("Télé@ctes")]
+        [Description("Constitution de servitude")]
+        [XmlEnum("Constitution de servitude")]
+        DepotServitude = 21,
+        #endregion
+
+        #region Authentique vidéo
+        /// <summary>
+        /// Shares the AAE group with AaseActe, so both display together despite sitting in separate
+        /// regions.
+        /// </summary>
+        [Groupe("AAE")]
+        [Description("Séances à distance")]
+        [XmlEnum("Séances à distance")]
+        AaseSeancesADistance = 22,
+        #endregion
+    }
+}

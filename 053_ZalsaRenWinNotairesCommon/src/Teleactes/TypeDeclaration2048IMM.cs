@@ -1,0 +1,43 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes {
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// The XmlEnum strings are the serialized text and use hyphens, while member names use
+    /// underscores or drop them, since hyphens are not allowed in identifiers.
+    /// </summary>
+    public enum TypeDeclaration2048IMM {
+        /// <summary>
+        /// The member named "_" is written as an empty string, which lets an empty declaration type
+        /// round-trip through XML serialization.
+        /// </summary>
+        [XmlEnum("")]
+        [Description("")]
+        _,
+        [XmlEnum("PVI")]
+        [Description("PVI")]
+        PVI,
+        [XmlEnum("TFCTC")]
+        [Description("TFCTC")]
+        TFCTC,
+        /// <summary>
+        /// PVITFCTC has no underscore, unlike the other combined members; its XML text is still
+        /// "PVI-TFCTC".
+        /// </summary>
+        [XmlEnum("PVI-TFCTC")]
+        [Description("PVI-TFCTC")]
+        PVITFCTC,
+        [XmlEnum("TCTNRC")]
+        [Description("TCTNRC")]
+        TCTNRC,
+        [XmlEnum("PVI-TCTNRC")]
+        [Description("PVI-TCTNRC")]
+        PVI_TCTNRC,
+        [XmlEnum("TFCTC-TCTNRC")]
+        [Description("TFCTC-TCTNRC")]
+        TFCTC_TCTNRC,
+        [XmlEnum("PVI-TFCTC-TCTNRC")]
+        [Description("PVI-TFCTC-TCTNRC")]
+        PVI_TFCTC_TCTNRC
+    }
+}

@@ -1,0 +1,16 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes {
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// The XmlEnum text is the serialized value, so renaming a member leaves the XML unchanged, but
+    /// editing the attribute string changes it.
+    /// </summary>
+    public enum TypeDisposition {
+        [XmlEnum("Servitude")]
+        Servitude,
+        [XmlEnum("Attestation immobilière après décès")]
+        AttestationImmobiliereApresDécès,
+        [XmlEnum("Vente")]
+        Vente
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes
+{
+    using System.ComponentModel;
+
+    /// <summary>
+    /// NaissanceC and Naissance share the label "Naissance", so a list built from descriptions
+    /// shows that label twice.
+    /// </summary>
+    public enum TypeEtatCivil
+    {
+        [Description("Naissance")]
+        NaissanceC,
+        [Description("Naissance")]
+        Naissance,
+        [Description("Mariage")]
+        Mariage,
+        [Description("Deces")]
+        Deces
+    }
+    
+}

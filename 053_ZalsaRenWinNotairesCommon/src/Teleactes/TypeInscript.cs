@@ -1,0 +1,13 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes {
+    using System.ComponentModel;
+
+    /// <summary>
+    /// Implicit values: Inscription is 0 and BordereauRectificatif is 1.
+    /// </summary>
+    public enum TypeInscript {
+        [Description("Inscription")]
+        Inscription,
+        [Description("Boredereau rectificatif")]
+        BordereauRectificatif
+    }
+}

@@ -1,0 +1,45 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes {
+    /// <summary>
+    /// Tous at 0 is the default value; the other members number each project kind from 1 to 6.
+    /// </summary>
+    public enum TypeProjet {
+        Tous = 0,
+        Teleactes = 1,
+        Perval = 2,
+        EtatCivil = 3,
+        Cjn = 4,
+        Aase = 5,
+        Erin = 6
+    }
+
+    /// <summary>
+    /// Most members use the year as their value, but AvantContrat2010 is 1 and Perval4_1 is 4, so
+    /// ordering by value does not follow the years.
+    /// </summary>
+    public enum VersionProjet {
+        [System.ComponentModel.Description("")]
+        Indeterminee = 0,
+        [System.ComponentModel.Description("2005")]
+        Version2005 = 2005,
+        [System.ComponentModel.Description("2007")]
+        Version2007 = 2007,
+        [System.ComponentModel.Description("2008")]
+        Version2008 = 2008,
+        [System.ComponentModel.Description("2009")]
+        Version2009 = 2009,
+        [System.ComponentModel.Description("Avant contrat 2010")]
+        AvantContrat2010 = 1,
+        [System.ComponentModel.Description("Perval Bien 4.1")]
+        Perval4_1 = 4
+    }
+
+    /// <summary>
+    /// VersionV4 is stored as 2009, the same number as VersionProjet.Version2009.
+    /// </summary>
+    public enum VersionVirement {
+        Version2005 = 2005,
+        Version2007 = 2007,
+        Version2008 = 2008,
+        VersionV4 = 2009
+    }
+}

@@ -1,0 +1,2 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes {
+}

@@ -1,0 +1,3 @@
+namespace ZalsaRen.WinNotaires.Common.Teleactes {
+    using System.Xml.Serialization;
+}

@@ -1,0 +1,15 @@
+namespace ZalsaRen.WinNotaires.Common.WinNotaires {
+    using System.ComponentModel;
+
+    /// <summary>
+    /// Explicit values 0 to 2; Actif at 0 is the default.
+    /// </summary>
+    public enum EtatSages {
+        [Description("Actif")]
+        Actif = 0,
+        [Description("En attente de fusion")]
+        EnAttenteFusion = 1,
+        [Description("Périmée")]
+        Perimee = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalsaRen.WinNotaires.Signature
+{
+    public interface ISignatureServiceFactory
+    {
+        ISignatureService GetSignatureService();
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using Newtonsoft.Json;
+using VelveRel.Base.Rest;
+
+namespace IO.Swagger.Model
+{
+    /// <summary>
+    /// Each EnumMember string is the JSON text. Numbering starts at 1.
+    /// </summary>
+    [JsonConverter(typeof(VelveRel.Base.Rest.TolerantEnumConverter))]
+    public enum JsonCodeType
+    {
+        [EnumMember(Value = "SPF")]
+        SPF = 1,
+
+        [EnumMember(Value = "SPE")]
+        SPE = 2,
+
+        [EnumMember(Value = "SDE")]
+        SDE = 3
+    }
+}

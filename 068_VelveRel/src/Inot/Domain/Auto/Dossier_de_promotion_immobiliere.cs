@@ -1,0 +1,23 @@
+namespace VelveRel.Inot.Domain.Auto;
+using VelveRel.Inot;
+using VelveRel.Inot;
+using System.Linq.Expressions;
+using VelveRel.Inot;
+using VelveRel.Inot.DataMapping.Sql;
+using VelveRel.Inot.DataMapping.Sql.Extension;
+using VelveRel.Inot.InotConfiguration;
+
+/// <summary>
+/// Property-development folder "FIPI"; it only overrides the type code, and the fields come from
+/// its bases.
+/// </summary>
+[InotClass("tFolder", "fol", true)]
+public class Dossier_de_promotion_immobiliere : Dossier_droit_immobilier
+{
+    public new const string BOID = "FIPI";
+    public Dossier_de_promotion_immobiliere()
+    {
+        ObjectBoid = BOID;
+        ObjectBoEntId = "F";
+    }
+}

@@ -1,0 +1,22 @@
+namespace VelveRel.Inot.Domain.Auto;
+using VelveRel.Inot;
+using VelveRel.Inot;
+using System.Linq.Expressions;
+using VelveRel.Inot;
+using VelveRel.Inot.DataMapping.Sql;
+using VelveRel.Inot.DataMapping.Sql.Extension;
+using VelveRel.Inot.InotConfiguration;
+
+/// <summary>
+/// Social-life folder "FFVS"; it only overrides the type code, and the fields come from its bases.
+/// </summary>
+[InotClass("tFolder", "fol", true)]
+public class Dossier_de_vie_sociale : Dossier_droit_de_la_famille
+{
+    public new const string BOID = "FFVS";
+    public Dossier_de_vie_sociale()
+    {
+        ObjectBoid = BOID;
+        ObjectBoEntId = "F";
+    }
+}

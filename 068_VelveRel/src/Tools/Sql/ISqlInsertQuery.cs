@@ -1,0 +1,9 @@
+using VelveRel.ApiBase;
+
+namespace VelveRel.Tools.Sql
+{
+	public interface ISqlInsertQuery<T> where T:IBaseObject
+	{
+		string CreateSqlQuery(T Obj);
+	}
+}
