@@ -1,0 +1,184 @@
+// A stand-in for the Word automation (interop) types that the parts call. Word is a host program and is not
+// rebuilt: ApplicationClass fails the way COM does when Word is not installed, so callers take their "no Word" path.
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    public interface _Application
+    {
+        string Version { get; }
+        string Build { get; }
+        bool Visible { get; set; }
+        bool ScreenUpdating { get; set; }
+        WdWindowState WindowState { get; set; }
+        Documents Documents { get; }
+        Document ActiveDocument { get; }
+        Selection Selection { get; }
+        Templates Templates { get; }
+        void Activate();
+        void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
+    }
+
+    public interface Application : _Application { }
+
+    /// <summary>Creating it fails as on a machine without Word (class not registered).</summary>
+    public class ApplicationClass : Application
+    {
+        public ApplicationClass()
+        {
+            throw new COMException("Word.Application n'est pas inscrit sur ce poste", unchecked((int)0x80040154));
+        }
+
+        public string Version { get { throw NoWord(); } }
+        public string Build { get { throw NoWord(); } }
+        public bool Visible { get { throw NoWord(); } set { throw NoWord(); } }
+        public bool ScreenUpdating { get { throw NoWord(); } set { throw NoWord(); } }
+        public WdWindowState WindowState { get { throw NoWord(); } set { throw NoWord(); } }
+        public Documents Documents { get { throw NoWord(); } }
+        public Document ActiveDocument { get { throw NoWord(); } }
+        public Selection Selection { get { throw NoWord(); } }
+        public Templates Templates { get { throw NoWord(); } }
+        public void Activate() { throw NoWord(); }
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { throw NoWord(); }
+
+        private static Exception NoWord() { return new COMException("Word n'est pas disponible", unchecked((int)0x80040154)); }
+    }
+
+    public interface Documents : IEnumerable
+    {
+        int Count { get; }
+        Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible);
+        Document Open(ref object FileName, ref object ReadOnly, ref object AddToRecentFiles, ref object Visible);
+    }
+
+    public interface Templates : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface Template
+    {
+        bool Saved { get; set; }
+    }
+
+    public interface _Document
+    {
+        string FullName { get; }
+        bool Saved { get; set; }
+        XMLNodes XMLNodes { get; }
+        Bookmarks Bookmarks { get; }
+        FormFields FormFields { get; }
+        InlineShapes InlineShapes { get; }
+        Variables Variables { get; }
+        void Activate();
+        void Save();
+        void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
+    }
+
+    public interface Document : _Document { }
+
+    public interface Selection
+    {
+        Font Font { get; }
+    }
+
+    public interface Font
+    {
+        string Name { get; set; }
+        float Size { get; set; }
+    }
+
+    public interface Bookmarks : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface Bookmark
+    {
+        string Name { get; }
+        int Start { get; set; }
+        int End { get; set; }
+    }
+
+    public interface XMLNodes
+    {
+        int Count { get; }
+        XMLNode this[int Index] { get; }
+    }
+
+    public interface XMLNode
+    {
+        string BaseName { get; }
+        string Text { get; set; }
+        bool HasChildNodes { get; }
+        XMLNodes ChildNodes { get; }
+    }
+
+    public interface Variables : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface Variable
+    {
+        string Name { get; }
+        string Value { get; set; }
+    }
+
+    public interface FormFields : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface FormField
+    {
+        string Name { get; }
+        string Result { get; set; }
+        WdFieldType Type { get; }
+        CheckBox CheckBox { get; }
+    }
+
+    public interface CheckBox
+    {
+        bool Value { get; set; }
+    }
+
+    public interface InlineShapes : IEnumerable { }
+
+    public interface InlineShape
+    {
+        WdInlineShapeType Type { get; }
+        void Delete();
+    }
+
+    public enum WdWindowState
+    {
+        wdWindowStateNormal,
+        wdWindowStateMaximize,
+        wdWindowStateMinimize
+    }
+
+    public enum WdInlineShapeType
+    {
+        wdInlineShapeEmbeddedOLEObject = 1,
+        wdInlineShapeLinkedOLEObject = 2,
+        wdInlineShapePicture = 3,
+        wdInlineShapeLinkedPicture = 4
+    }
+
+    public enum WdFieldType
+    {
+        wdFieldFormTextInput,
+        wdFieldFormCheckBox,
+        wdFieldFormDropDown
+    }
+
+    public enum WdParagraphAlignment
+    {
+        wdAlignParagraphLeft,
+        wdAlignParagraphCenter,
+        wdAlignParagraphRight
+    }
+}
