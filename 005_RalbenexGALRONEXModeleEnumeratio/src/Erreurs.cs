@@ -780,10 +780,33 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("La récupération du document de la liasse SSP a échoué.")]
         EchecRecuperationDocumentLiasseActeSSP,
         /// <summary>
-        /// Last member, value 348. A member appended below it gets 349 unless it is given an
-        /// explicit value.
+        /// Value 348. The members appended below it continue from 349.
         /// </summary>
         [Description("Les documents donnés ne sont pas pdfa")]
-        DocumentsNotPdfa
+        DocumentsNotPdfa,
+        /// <summary>
+        /// Other names of Aucune (0): the validation rules' success and the "no code" of the
+        /// error events.
+        /// </summary>
+        [Description("")]
+        SUCCES = Aucune,
+        [Description("")]
+        x0000 = Aucune,
+        /// <summary>
+        /// Errors of the validation rules (Modele.Validation.Rules), from 349.
+        /// </summary>
+        [Description("Une valeur obligatoire n'est pas renseignée.")]
+        VALIDATOR_NOT_NULL = 349,
+        [Description("Dossier introuvable.")]
+        DOSSIER_INTROUVABLE,
+        [Description("La date n'est pas renseignée.")]
+        VALIDATION_DATETIME_NULL,
+        [Description("Une valeur qui doit rester vide est renseignée.")]
+        VALIDATION_NOT_EMPTY,
+        /// <summary>
+        /// The flux does not conform to its schema (Flux.ValidationRules.SchemaV4Validator), 353.
+        /// </summary>
+        [Description("Le flux n'est pas conforme à son schéma.")]
+        FLUX_ECHEC_VALIDATION_AAE,
     }
 }

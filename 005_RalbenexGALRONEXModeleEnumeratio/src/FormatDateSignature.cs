@@ -17,6 +17,12 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         EnChiffres,
 
         [EnumMember]
-        ddMMMMyyyy
+        ddMMMMyyyy,
+
+        // The names the date helpers (Common.Extensions.DateExtensions) use for the same formats.
+        ArreteMilleJJMMMM = EnToutesLettresAvecMille,
+        ArreteMilJJMMMM = EnToutesLettresAvecMil,
+        ArreteJJProjetsDematerialises = EnChiffres,
+        ArreteJJMMMMAA = ddMMMMyyyy
     }
 }

@@ -27,6 +27,12 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Acte sous seing privé"), EnumMember]
         ActeSSP = 7,
         [Description("Autre document PDF"), EnumMember]
-        AutrePDF = 8
+        AutrePDF = 8,
+
+        // Other names of the same natures, as the working-folder layout (UserPathes) names them.
+        [Description("Copie simple intégrale")]
+        CopieSimpleIntegraleAvecAnnexe = CopieSimpleIntegraleComplete,
+        [Description("Copie simple")]
+        CopieSimplePersonnalise = CopieSimplePersonnalisee,
     }
 }

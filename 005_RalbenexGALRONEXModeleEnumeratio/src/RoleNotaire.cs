@@ -18,5 +18,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Notaire Participant")]
         [EnumMember()]
         NotaireParticipant  = 2,
+        [Description("Autre")]
+        [EnumMember()]
+        Autre = 3,
     }
 }

@@ -12,6 +12,22 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [EnumMember()]
         EcaaseV4,
         [EnumMember()]
-        EcaaseV1
+        EcaaseV1,
+        // The flux exchanged in JSON with the billing and the sending services
+        // (Common.FluxOptimizer.AnnexesActeController).
+        [EnumMember()]
+        FluxFacturation,
+        [EnumMember()]
+        FluxEnvoi,
+        // The recueil of a participant notary in the format after V4, which the flux facades (003)
+        // accept and leave unread.
+        [EnumMember()]
+        EcaaseV500 = 4,
+        // The names the flux facades (003) use for the two format versions.
+        XmlMinuteV4 = EcaaseV4,
+        XmlMinuteV1 = EcaaseV1,
+        ActEnEntreprise = EcaaseV4,
+        Ea2014 = EcaaseV1,
+        EcaaseV400 = EcaaseV4
     }
 }

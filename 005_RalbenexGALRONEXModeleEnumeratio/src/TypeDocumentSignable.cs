@@ -12,6 +12,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Acte")]
         Acte,
         [Description("Recueil")]
-        Recueil
+        Recueil,
+        // A party's consent within a signature collection (Modele.Evenements.OSFEventArgs).
+        [Description("Consentement")]
+        Consentement,
     }
 }

@@ -93,6 +93,17 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// Copie authentique dématérialisée
         /// </summary>
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CopieAuthentiqueDematerialisee = 14
+        CopieAuthentiqueDematerialisee = 14,
+
+        // Kinds of deed that are signed (Common.Extensions.TypeProjetExtensions): ERS and ERiS
+        // remotely, DR locally.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ERS = 15,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ERiS = 16,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DR = 17
     }
 }

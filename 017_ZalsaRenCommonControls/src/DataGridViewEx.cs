@@ -413,7 +413,7 @@ namespace ZalsaRen.Common.Controls
                                             g.FillRectangle(brush, e.CellBounds);
                                     }
                                     else
-                                        using (var brush = new LinearGradientBrush(e.CellBounds, ControlTools.ColorMixBtnFace, ControlTools.ColorBtnFace, 0))
+                                        using (var brush = new LinearGradientBrush(e.CellBounds, ControlTools.ColorMixBtnFace, ControlTools.ColorBtnFace, 0f))
                                         {
                                             g.FillRectangle(brush, e.CellBounds);
 

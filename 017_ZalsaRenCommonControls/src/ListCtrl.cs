@@ -1212,7 +1212,7 @@ namespace ZalsaRen.Common.Controls
                 if (col != ea.Column)
                     col.SortMarker = HeaderSortMarker.None;
                 else
-                    col.SortMarker = sortOrder ? HeaderSortMarker.SortDecending : HeaderSortMarker.SortAscending;
+                    col.SortMarker = sortOrder ? HeaderSortMarker.Down : HeaderSortMarker.Up;
             if (item != null)
                 this.SelectedItem = item;
             Invalidate();

@@ -49,7 +49,7 @@ namespace ZalsaRen.Common.Controls
 				bool sortItems = _headerMenus && !VirtualMode;
 				ColumnHeaderEx column = Columns[e.ColumnIndex] as ColumnHeaderEx;
 				if (column != null)
-					sortItems = column.AutoGroupMode != SortOrder.None;
+					sortItems = column.AutoGroupMode != ColumnHeaderGroupingMode.NoGrouping;
 
 				// Reserve room on the right of the header for the drop-down button so the text and
 				// border stop short of it.
@@ -117,7 +117,7 @@ namespace ZalsaRen.Common.Controls
 			bool sort = _headerMenus && !VirtualMode;
 			ColumnHeaderEx headerEx = Columns[e.ColumnIndex] as ColumnHeaderEx;
 			if (headerEx != null)
-				sort = headerEx.AutoGroupMode != SortOrder.None;
+				sort = headerEx.AutoGroupMode != ColumnHeaderGroupingMode.NoGrouping;
 
 			// Only reached when default drawing was requested, so it never paints over the custom
 			// header drawn above.

@@ -485,7 +485,7 @@ namespace ZalsaRen.Common.Controls
             else
             {
                 if ((e.ItemState & ListViewItemStates.Selected) == ListViewItemStates.Selected && ControlTools.LowResources)
-                    fore = System.Windows.Forms.SystemColors.HighlightText;
+                    fore = System.Drawing.SystemColors.HighlightText;
             }
 
             if (e.Item is ListViewItemEx)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ZalsaRen.Common.Controls.Win32api;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -193,7 +194,6 @@ namespace ZalsaRen.Common.Controls
 
 		}
 
-		public delegate bool OnValidateRow(object row, ref string message);
 
 		public event OnValidateRow ValidateRow;
 
@@ -389,7 +389,6 @@ namespace ZalsaRen.Common.Controls
 			}
 		}
 
-		public delegate string CreateGroupEventHandler(ListViewItemEx item, ColumnHeaderEx groupcol);
 		public event CreateGroupEventHandler CreateGroup;
 
 		[Category("Data")]
@@ -1135,10 +1134,8 @@ namespace ZalsaRen.Common.Controls
 
 
 
-		public delegate void RowAddingEventHandler(object row, ref bool cancel);
 		public event RowAddingEventHandler RowAdding;
 
-		public delegate void ItemCallbackEventHandler(ListViewEx sender, ListViewItemEx item);
 		public event ItemCallbackEventHandler ItemDispInfo;
 
 		protected internal void OnGetItemDispInfo(ListViewItemEx item)
@@ -1147,7 +1144,6 @@ namespace ZalsaRen.Common.Controls
 				ItemDispInfo(this, item);
 		}
 
-		public delegate void SubItemCallbackEventHandler(ListViewEx sender, int col, object value, ref string dispValue);
 		public event SubItemCallbackEventHandler SubItemDispInfo;
 
 		private void AddRows()

@@ -94,6 +94,11 @@ namespace ZalsaRen.Common.Controls
             }
         }
 
+        /// <summary>Shows an empty box instead of 0.</summary>
+        [DefaultValue(false)]
+        [Category("Behavior")]
+        public bool EmptyWhenZero { get; set; }
+
         [Description("Sets the numeric type allowed")]
         [Category("Behavior")]
         [DefaultValue(NumEditType.Decimal)]

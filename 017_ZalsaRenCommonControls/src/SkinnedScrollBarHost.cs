@@ -984,7 +984,7 @@ namespace ZalsaRen.Common.Controls
                 {
                     CRect rc = (CRect)hScroll.Bounds;
                     CRect rcv = (CRect)vScroll.Bounds;
-                    Win32api.CRect rcc = rcv;
+                    CRect rcc = rcv;
                     rcc.right = rcv.right;
                     rcc.bottom = rc.bottom;
                     rcc.left = rc.right;
@@ -1249,7 +1249,7 @@ namespace ZalsaRen.Common.Controls
 					Win32api.RECT rect = new Win32api.RECT();
 					NativeMethods.GetWindowRect(m.HWnd, ref rect);
 					NativeMethods.ScreenToClient(m.HWnd, ref rect);
-					Win32api.CRect bRect = (Win32api.CRect)rect;
+					CRect bRect = (CRect)rect;
 					
 					if(this.BorderStyle == System.Windows.Forms.BorderStyle.Fixed3D)
 						bRect.InflateRect(-2, -2);

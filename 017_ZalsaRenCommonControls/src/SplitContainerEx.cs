@@ -64,7 +64,7 @@ namespace ZalsaRen.Common.Controls
 			{
 				Graphics g = e.Graphics;
 
-				System.Drawing.Color borderColor = Skins.SkinManager.Renderer.ControlBorderColor;
+				System.Drawing.Color borderColor = SkinManager.Renderer.ControlBorderColor;
 				if (borderColor == System.Drawing.Color.Empty)
 					borderColor = SystemColors.ControlDark;
 

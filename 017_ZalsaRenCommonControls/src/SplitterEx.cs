@@ -38,11 +38,11 @@ namespace ZalsaRen.Common.Controls
 			Graphics g = e.Graphics;
 
 			// Painted after the base paint so the skin background covers what the base drew.
-			Skins.SkinManager.Renderer.PaintFormBackground(null, new Skins.PaintRectArgs(g, this.ClientRectangle));
+			SkinManager.Renderer.PaintFormBackground(null, new PaintRectArgs(g, this.ClientRectangle));
 
 			if (this.ShowBorders)
 			{
-				System.Drawing.Color borderColor = Skins.SkinManager.Renderer.ControlBorderColor;
+				System.Drawing.Color borderColor = SkinManager.Renderer.ControlBorderColor;
 				if (borderColor == System.Drawing.Color.Empty)
 					borderColor = SystemColors.ControlDark;
 

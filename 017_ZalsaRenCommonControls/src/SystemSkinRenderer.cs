@@ -287,7 +287,7 @@ namespace ZalsaRen.Common.Controls
 					// The brush rectangle is grown by one pixel and then shrunk back before
 					// filling, so the gradient's end colours fall just outside the filled area.
 					rTabGradient.InflateRect(1, 1);
-					using (LinearGradientBrush brush = new LinearGradientBrush(rTabGradient, Color.Transparent, c, 0))
+					using (LinearGradientBrush brush = new LinearGradientBrush(rTabGradient, Color.Transparent, c, 0f))
 					{
 						rTabGradient.InflateRect(-1, -1);
 						e.Graphics.FillRectangle(brush, rTabGradient);

@@ -17,27 +17,27 @@ namespace Ralbenex.Common.Data
         {
             // Takes the first ODBC driver subkey whose name contains "SQL Server"; with none found
             // nothing is written and false is returned.
-            String[] sousCléSQLServer = RegistryUtil.FindSubKeysContaining(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBCINST.INI", "SQL Server");
+            String[] sousCléSQLServer = RegistryUtil.FindSubKeysContaining(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBCINST.INI", "SQL Server");
 
             if (sousCléSQLServer.Length >= 1)
             {
                 ///Nom du driver SQLServer
                 string driverSQLServer = sousCléSQLServer[0];
 
-                string driver = (string)RegistryUtil.GetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBCINST.INI\" + driverSQLServer, "Driver");
+                string driver = (string)RegistryUtil.GetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBCINST.INI\" + driverSQLServer, "Driver");
 
                 // Values are written under HKEY_LOCAL_MACHINE, which normally needs administrator
                 // rights; a failed write is not caught here.
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Database", DBdatabaseName);
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Description", DSNDescription);
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Driver", driver);
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "LastUser", "Administrateur");
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Server", DBserverName);
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Database", DBdatabaseName);
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Description", DSNDescription);
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Driver", driver);
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "LastUser", "Administrateur");
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Server", DBserverName);
                 // The source uses Windows authentication, so no user name or password is stored.
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Trusted_Connection", "Yes");
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\" + DSNname, "Trusted_Connection", "Yes");
                 // Registers the name in the data source list; without this entry the source is not
                 // listed even though its key exists.
-                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.HKEY_LOCAL_MACHINE, @"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources", DSNname, driverSQLServer);
+                RegistryUtil.SetRegistryValue(RegistryUtil.BaseKeys.LocalMachine, @"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources", DSNname, driverSQLServer);
 
                 return true;
             }

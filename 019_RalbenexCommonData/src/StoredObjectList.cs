@@ -229,20 +229,20 @@ namespace Ralbenex.Common.Data
         /// <summary>
         /// Ensemble contenant les éléments à créer
         /// </summary>
-        private HashSet<T> _listCreated = new HashSet<T>();
+        private System.Collections.Generic.HashSet<T> _listCreated = new System.Collections.Generic.HashSet<T>();
         /// <summary>
         /// Ensemble contenant les éléments à supprimer
         /// </summary>
-        private HashSet<T> _listDeleted = new HashSet<T>();
+        private System.Collections.Generic.HashSet<T> _listDeleted = new System.Collections.Generic.HashSet<T>();
         /// <summary>
         /// Ensemble contenant les éléments dont les valeurs doivent être modifiées
         /// </summary>
-        private HashSet<T> _listModified = new HashSet<T>();
+        private System.Collections.Generic.HashSet<T> _listModified = new System.Collections.Generic.HashSet<T>();
 
         /// <summary>
         /// Liste contenant les éléments dont la suppression est terminée
         /// </summary>
-        private HashSet<T> _listItemDeleted = new HashSet<T>(); 
+        private System.Collections.Generic.HashSet<T> _listItemDeleted = new System.Collections.Generic.HashSet<T>(); 
         /// <summary>
         /// Nom de la colonne sur laquelle se situe le lien entre cette liste et ParentObject
         /// </summary>
@@ -1659,10 +1659,10 @@ namespace Ralbenex.Common.Data
                 // The pending sets are cloned through the same objetsDejaClones map as the items
                 // below. That way, an item that is both pending and listed resolves to a single
                 // clone instance.
-                returnValue._listCreated = (HashSet<T>)CloneUtil.Clone(this, this._listCreated, objetsDejaClones, idGenerator, conserveIdentifiant);
-                returnValue._listDeleted = (HashSet<T>)CloneUtil.Clone(this, this._listDeleted, objetsDejaClones, idGenerator, conserveIdentifiant);
-                returnValue._listModified = (HashSet<T>)CloneUtil.Clone(this, this._listModified, objetsDejaClones, idGenerator, conserveIdentifiant);
-                returnValue._listItemDeleted = (HashSet<T>)CloneUtil.Clone(this, this._listItemDeleted, objetsDejaClones, idGenerator, conserveIdentifiant);
+                returnValue._listCreated = (System.Collections.Generic.HashSet<T>)CloneUtil.Clone(this, this._listCreated, objetsDejaClones, idGenerator, conserveIdentifiant);
+                returnValue._listDeleted = (System.Collections.Generic.HashSet<T>)CloneUtil.Clone(this, this._listDeleted, objetsDejaClones, idGenerator, conserveIdentifiant);
+                returnValue._listModified = (System.Collections.Generic.HashSet<T>)CloneUtil.Clone(this, this._listModified, objetsDejaClones, idGenerator, conserveIdentifiant);
+                returnValue._listItemDeleted = (System.Collections.Generic.HashSet<T>)CloneUtil.Clone(this, this._listItemDeleted, objetsDejaClones, idGenerator, conserveIdentifiant);
 
                 foreach (T value in this.Items)
                 {
@@ -1684,7 +1684,7 @@ namespace Ralbenex.Common.Data
                 returnValue.ChildsParentProperty = this.ChildsParentProperty;
                 returnValue.ChildsParentIdProperty = this.ChildsParentIdProperty;
 
-                returnValue._listCreated = new HashSet<T>();
+                returnValue._listCreated = new System.Collections.Generic.HashSet<T>();
 
                 // In this branch each pending item is cloned on its own rather than through the
                 // shared map. The copies in the sets may therefore be different instances from the
@@ -1692,17 +1692,17 @@ namespace Ralbenex.Common.Data
                 foreach (T x in this._listCreated)
                     returnValue._listCreated.Add(CloneUtil.Clone(x as StoredObject<T>, conserveIdentifiant, clonerEnProfondeur));
 
-                returnValue._listDeleted = new HashSet<T>();
+                returnValue._listDeleted = new System.Collections.Generic.HashSet<T>();
 
                 foreach (T x in this._listDeleted)
                     returnValue._listDeleted.Add(CloneUtil.Clone(x as StoredObject<T>, conserveIdentifiant, clonerEnProfondeur));
 
-                returnValue._listModified = new HashSet<T>();
+                returnValue._listModified = new System.Collections.Generic.HashSet<T>();
 
                 foreach (T x in this._listModified)
                     returnValue._listModified.Add(CloneUtil.Clone(x as StoredObject<T>, conserveIdentifiant, clonerEnProfondeur));
 
-                returnValue._listItemDeleted = new HashSet<T>();
+                returnValue._listItemDeleted = new System.Collections.Generic.HashSet<T>();
 
                 foreach (T x in this._listItemDeleted)
                     returnValue._listItemDeleted.Add(CloneUtil.Clone(x as StoredObject<T>, conserveIdentifiant, clonerEnProfondeur));

@@ -19,7 +19,10 @@ namespace Ralbenex.Common.Data
 		GreaterOrEqual,
 		LessOrEqual,
 		NullOrEmpty,
-		NotNullOrEmpty
+		NotNullOrEmpty,
+		// Other names that callers use for the same modes.
+		Equal = Equals,
+		Different = NotEqual
 	}
 
 	public enum DatabaseLanguage
@@ -46,7 +49,9 @@ namespace Ralbenex.Common.Data
 	public enum CriteriaOptimizeMode
 	{
 		None,
-		Readonly
+		Readonly,
+		NoResult,
+		MultipleResults
 	}
 
 	/// <summary>
@@ -73,6 +78,7 @@ namespace Ralbenex.Common.Data
 		SpecialJoin4,
 		SpecialJoin5,
 		Count,
-		Suivi
+		Suivi,
+		NoTimestamp
 	}
 }

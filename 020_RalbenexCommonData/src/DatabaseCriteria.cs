@@ -21,7 +21,7 @@ namespace Ralbenex.Common.Data
 
         #region static methods
 
-        public string GetSqlFieldName<T>(Function<T,object> func)
+        public static string GetSqlFieldName<T>(Function<T,object> func)
         {
             return GetSqlFieldName(func, true);
         }

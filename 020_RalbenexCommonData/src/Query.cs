@@ -54,7 +54,7 @@ namespace Ralbenex.Common.Data {
     /// figured out for the mapping of the class.
     /// </para>
     /// </remarks>
-    public class Query<T> : DatabaseCriteria, IQuery<T>
+    public class Query<T> : DatabaseCriteria, IQuery<T>, IOrderableQueryable<T>, IOrderedQueryable<T>
         where T : DatabaseItem, new() {
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace Ralbenex.Common.Data {
     /// <typeparam name="T">type of result, type of the constructed "pair" f.e. struct with two fields, one being outer and other being inner type</typeparam>
     /// <typeparam name="TOuter">outer type we are joining to, must be mapped to the database</typeparam>
     /// <typeparam name="TInner">inner type we are joining, must be one mapped to the database</typeparam>
-    internal class JoinedQuery<T, TOuter, TInner> : IOrderableQueryable<T>
+    internal class JoinedQuery<T, TOuter, TInner> : IOrderableQueryable<T>, IOrderedQueryable<T>
         where TOuter : DatabaseItem, new()
         where TInner : DatabaseItem, new() {
 

@@ -910,7 +910,7 @@ namespace Ralbenex.Update.Client.Metier
             {
                 if (chaine.StartsWith("?"))
                 {
-                    return Common.Text.CryptoUtil.DecrytpeSymetrique(chaine.Substring(1, chaine.Length - 1), cle);
+                    return Ralbenex.Common.Text.CryptoUtil.DecrytpeSymetrique(chaine.Substring(1, chaine.Length - 1), cle);
                 }
                 else
                 {

@@ -10,7 +10,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
         /// For a value that is not a defined member, such as a flags combination, no member is
         /// found and ToString is returned.
         /// </summary>
-        public static string GetDescription(Enum en)
+        public static string GetDescription(this Enum en)
         {
             Type type = en.GetType();
             var memInfo = type.GetMember(en.ToString());
@@ -25,7 +25,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             return en.ToString();
         }
 
-        public static string GetDescriptionAbregee(Enum en)
+        public static string GetDescriptionAbregee(this Enum en)
         {
             Type type = en.GetType();
             var memInfo = type.GetMember(en.ToString());
@@ -40,7 +40,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             return en.ToString();
         }
 
-        public static string GetDescriptionItemCollection(Enum en)
+        public static string GetDescriptionItemCollection(this Enum en)
         {
             Type type = en.GetType();
             var memInfo = type.GetMember(en.ToString());

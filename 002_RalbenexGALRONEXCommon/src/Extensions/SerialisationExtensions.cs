@@ -45,7 +45,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
         /// Waits for the file to be available before reading it. Throws if the XML does not match
         /// T.
         /// </summary>
-        public static T DeserialiserFile<T>(string inputPath)
+        public static T DeserialiserFile<T>(this string inputPath)
         {
             FileUtil.WaitForFile(inputPath);
             T objectDeserialized;
@@ -57,7 +57,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             }
             return objectDeserialized;
         }
-        public static T DeserialiserString<T>(string objectString)
+        public static T DeserialiserString<T>(this string objectString)
         {
             T objectDeserialized;
             var xmlSerializer = new XmlSerializer(typeof(T));

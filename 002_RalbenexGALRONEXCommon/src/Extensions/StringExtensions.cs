@@ -164,6 +164,9 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             {
                 var encoding = new UTF8Encoding();
                 var bytesCertificat = encoding.GetBytes(stringValue);
+                // xmldsig holds the certificate as Base64 text, which Mono's reader does not take:
+                // the DER bytes are handed to it when the text decodes.
+                try { bytesCertificat = System.Convert.FromBase64String(stringValue); } catch (FormatException) { }
                 return new X509Certificate(bytesCertificat);
             }
             catch (Exception)

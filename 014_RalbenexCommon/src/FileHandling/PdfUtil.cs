@@ -511,7 +511,7 @@ namespace Ralbenex.Common.FileHandling
                         }
 
                         // Copie un PDF à la fois. acroform est un principe qui permet de sauvegarder les champs de formulaire
-                        PRAcroForm form = r.AcroForm;
+                        PrAcroForm form = r.AcroForm;
                         // Form fields of each source are copied right after its pages, one source
                         // at a time.
                         if (form != null)
@@ -702,7 +702,7 @@ namespace Ralbenex.Common.FileHandling
 
                             // Copie un PDF à la fois.
                             // acroform est un principe qui permet de sauvegarder les champs de formulaire
-                            PRAcroForm InserFormProvider = pdfInsertReader.AcroForm;
+                            PrAcroForm InserFormProvider = pdfInsertReader.AcroForm;
                             if (InserFormProvider != null)
                             {
                                 CopyAcroForm(pdfWriter, pdfInsertReader, templatePageNumber);
@@ -717,7 +717,7 @@ namespace Ralbenex.Common.FileHandling
 
                     // Copie un PDF à la fois.
                     // acroform est un principe qui permet de sauvegarder les champs de formulaire
-                    PRAcroForm formProvider = pdfOriginalReader.AcroForm;
+                    PrAcroForm formProvider = pdfOriginalReader.AcroForm;
                     if (formProvider != null)
                     {
                         CopyAcroForm(pdfWriter, pdfOriginalReader, page);
@@ -731,7 +731,7 @@ namespace Ralbenex.Common.FileHandling
                         {
                             storeContent.AddTemplate(pageToInsert, 0, 0);
 
-                            PRAcroForm InserFormProvider = pdfInsertReader.AcroForm;
+                            PrAcroForm InserFormProvider = pdfInsertReader.AcroForm;
                             if (InserFormProvider != null)
                             {
                                 CopyAcroForm(pdfWriter, pdfInsertReader, templatePageNumber);
@@ -1083,7 +1083,7 @@ namespace Ralbenex.Common.FileHandling
 
                 if (pdfOriginalReader.AcroForm != null)
                 {
-                    foreach (iTextSharp.text.pdf.PRAcroForm.FieldInformation sourceField in pdfOriginalReader.AcroForm.Fields)
+                    foreach (iTextSharp.text.pdf.PrAcroForm.FieldInformation sourceField in pdfOriginalReader.AcroForm.Fields)
                     {
                         if (allowFieldEditing == false)
                         {
@@ -1193,7 +1193,7 @@ namespace Ralbenex.Common.FileHandling
 
                     // Copie un PDF à la fois.
                     // acroform est un principe qui permet de sauvegarder les champs de formulaire
-                    PRAcroForm formProvider = pdfOriginalReader.AcroForm;
+                    PrAcroForm formProvider = pdfOriginalReader.AcroForm;
                     if (formProvider != null)
                     {
                         CopyAcroForm(pdfWriter, pdfOriginalReader, page);
@@ -1243,7 +1243,7 @@ namespace Ralbenex.Common.FileHandling
                         // The band is drawn after the page content, so it covers whatever lies
                         // beneath it. The fill color is white.
                         PdfTemplate greyBox = cb1.CreateTemplate(width, height);
-                        greyBox.SetColorFill(iTextSharp.text.Color.WHITE);
+                        greyBox.SetColorFill(iTextSharp.text.BaseColor.White);
                         greyBox.Rectangle(0, 0, width, height);
                         greyBox.Fill();
                         cb1.AddTemplate(greyBox, x, y);
@@ -1715,7 +1715,7 @@ namespace Ralbenex.Common.FileHandling
 
             // Copie un PDF à la fois. acroform est un principe qui permet de sauvegarder
             // les champs de formulaire
-            PRAcroForm formProvider = reader.AcroForm;
+            PrAcroForm formProvider = reader.AcroForm;
             if (formProvider != null)
             {
                 CopyAcroForm(writer, reader, pageNumber, fieldValues);
@@ -1777,7 +1777,7 @@ namespace Ralbenex.Common.FileHandling
                 }
 
                 PdfTemplate greyBox = cb.CreateTemplate(width, height);
-                greyBox.SetColorFill(iTextSharp.text.Color.WHITE);
+                greyBox.SetColorFill(iTextSharp.text.BaseColor.White);
                 greyBox.Rectangle(0, 0, width, height);
                 greyBox.Fill();
                 cb.AddTemplate(greyBox, x, y);
@@ -1807,13 +1807,13 @@ namespace Ralbenex.Common.FileHandling
             // All recreated fields use 12-point Helvetica.
             const float tailleDeChamIndéfnie = 12;
 
-            foreach (iTextSharp.text.pdf.PRAcroForm.FieldInformation sourceField in reader.AcroForm.Fields)
+            foreach (iTextSharp.text.pdf.PrAcroForm.FieldInformation sourceField in reader.AcroForm.Fields)
             {
                 // Récupération des informations sur le champ source
                 AcroFields.Item item = reader.AcroFields.GetFieldItem(sourceField.Name);
                 // Only the page of the first widget is checked. A field with widgets on several
                 // pages is copied once, on that first page.
-                int pageNum = (int)item.page[0];
+                int pageNum = (int)item.Page[0];
                 if (pageNum == pageReader)
                 {
                     // GetFieldPositions returns groups of five values, page then rectangle.
@@ -1844,12 +1844,12 @@ namespace Ralbenex.Common.FileHandling
                     TextBox1.FieldName = nomChamp;
 
                     // Copie des attributs spécifiques du champ original
-                    foreach (iTextSharp.text.pdf.PdfDictionary widget in item.widgets)
+                    foreach (iTextSharp.text.pdf.PdfDictionary widget in item.Widgets)
                     {
                         PdfName temp;
                         PdfObject tempObj;
 
-                        temp = iTextSharp.text.pdf.PdfName.DA;
+                        temp = iTextSharp.text.pdf.PdfName.Da;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
@@ -1863,15 +1863,15 @@ namespace Ralbenex.Common.FileHandling
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.FT;
+                        temp = iTextSharp.text.pdf.PdfName.Ft;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.FF;
+                        temp = iTextSharp.text.pdf.PdfName.Ff;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.SUBTYPE;
+                        temp = iTextSharp.text.pdf.PdfName.Subtype;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
@@ -1879,19 +1879,19 @@ namespace Ralbenex.Common.FileHandling
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.BORDER;
+                        temp = iTextSharp.text.pdf.PdfName.Border;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.BS;
+                        temp = iTextSharp.text.pdf.PdfName.Bs;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.AS;
+                        temp = iTextSharp.text.pdf.PdfName.As;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.CONTENTS;
+                        temp = iTextSharp.text.pdf.PdfName.Contents;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
@@ -1899,11 +1899,11 @@ namespace Ralbenex.Common.FileHandling
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.DV;
+                        temp = iTextSharp.text.pdf.PdfName.Dv;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
 
-                        temp = iTextSharp.text.pdf.PdfName.MK;
+                        temp = iTextSharp.text.pdf.PdfName.Mk;
                         tempObj = widget.Get(temp);
                         TextBox1.Put(temp, tempObj);
                     }
@@ -1912,8 +1912,8 @@ namespace Ralbenex.Common.FileHandling
                     iTextSharp.text.Rectangle rec = new iTextSharp.text.Rectangle(positionChamp[1], positionChamp[2], positionChamp[3], positionChamp[4]);
                     // The widget rectangle matches the source position, so the value is drawn
                     // where the original field was.
-                    TextBox1.SetWidget(rec, PdfAnnotation.HIGHLIGHT_NONE);
-                    TextBox1.SetHighlighting(PdfAnnotation.HIGHLIGHT_NONE);
+                    TextBox1.SetWidget(rec, PdfAnnotation.HighlightNone);
+                    TextBox1.SetHighlighting(PdfAnnotation.HighlightNone);
 
                     TextBox1.ValueAsString = valeurChamp;
                     TextBox1.DefaultValueAsString = valeurChamp;

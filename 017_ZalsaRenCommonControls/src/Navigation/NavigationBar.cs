@@ -623,7 +623,7 @@ namespace ZalsaRen.Common.Controls.Navigation
                             // a gradient is drawn instead.
                             if (!this.SkinRenderer.PaintListItemBackground(g, header, true, true, true, true, true, true))
                             {
-                                using (Brush bgBrush = new LinearGradientBrush(rect, ControlTools.ShadePixels(active, inactive, 50), SystemColors.Window, 0))
+                                using (Brush bgBrush = new LinearGradientBrush(rect, ControlTools.ShadePixels(active, inactive, 50), SystemColors.Window, 0f))
                                 {
                                     g.FillRectangle(bgBrush, rect);
                                 }

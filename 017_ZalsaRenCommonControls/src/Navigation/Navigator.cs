@@ -376,13 +376,13 @@ namespace ZalsaRen.Common.Controls.Navigation
             this.components = new System.ComponentModel.Container();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.splitter1 = new ZalsaRen.Common.Controls.Navigation.SplitterEx();
+            this.splitter1 = new ZalsaRen.Common.Controls.SplitterEx();
             this.uiBrowser = new ZalsaRen.Common.Controls.Navigation.NavigationBar();
             this.navigationTabs1 = new ZalsaRen.Common.Controls.Navigation.NavigationTabs();
-            this.uiNext = new ZalsaRen.Common.Controls.Navigation.IconButton();
-            this.uiPrev = new ZalsaRen.Common.Controls.Navigation.IconButton();
+            this.uiNext = new ZalsaRen.Common.Controls.IconButton();
+            this.uiPrev = new ZalsaRen.Common.Controls.IconButton();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripIconMenuItem1 = new ZalsaRen.Common.Controls.Navigation.ToolStripIconMenuItem();
+            this.toolStripIconMenuItem1 = new ZalsaRen.Common.Controls.ToolStripIconMenuItem();
             this.panel2.SuspendLayout();
             this.navigationTabs1.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
@@ -446,7 +446,7 @@ namespace ZalsaRen.Common.Controls.Navigation
             // uiNext
             // 
             this.uiNext.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.uiNext.DrawMode = ZalsaRen.Common.Controls.Navigation.IconButton.IconButtonDrawMode.Toolbar;
+            this.uiNext.DrawMode = ZalsaRen.Common.Controls.IconButton.IconButtonDrawMode.Toolbar;
             this.uiNext.ImageIndex = 17;
             this.uiNext.Location = new System.Drawing.Point(619, 5);
             this.uiNext.Name = "uiNext";
@@ -457,7 +457,7 @@ namespace ZalsaRen.Common.Controls.Navigation
             // uiPrev
             // 
             this.uiPrev.ContextMenuStrip = this.contextMenuStrip1;
-            this.uiPrev.DrawMode = ZalsaRen.Common.Controls.Navigation.IconButton.IconButtonDrawMode.Toolbar;
+            this.uiPrev.DrawMode = ZalsaRen.Common.Controls.IconButton.IconButtonDrawMode.Toolbar;
             this.uiPrev.ImageIndex = 16;
             this.uiPrev.Location = new System.Drawing.Point(2, 5);
             this.uiPrev.Name = "uiPrev";

@@ -32,6 +32,9 @@ namespace ZalsaRen.Common.Controls.Win32api
         public const int WS_BORDER = 8388608;
         public const int WS_EX_NOACTIVATE = 134217728;
         public const int WS_EX_CLIENTEDGE = 512;
+        public const int TME_HOVER = 0x00000001;
+        public const int TME_LEAVE = 0x00000002;
+        public const int HTCLIENT = 1;
         public const int WM_USER = 1024;                 //0x0400
         public const int WM_COMMAND = 273;               //0x0111
         public const int WM_GETMINMAXINFO = 36;

@@ -55,7 +55,15 @@ namespace Ralbenex.Update.Client.Metier.Helpers
         public static string ObtenirCheminCourt(string chemin)
         {
             var builder = new StringBuilder(255);
-            GetShortPathName(chemin, builder, builder.Capacity);
+            try
+            {
+                GetShortPathName(chemin, builder, builder.Capacity);
+            }
+            catch (DllNotFoundException)
+            {
+                // Hors Windows (Mono) : pas de noms courts, le chemin est déjà le bon
+                return chemin;
+            }
             return builder.ToString();
         }
 
@@ -123,7 +131,16 @@ namespace Ralbenex.Update.Client.Metier.Helpers
         private static string GetDossierBureauPourAllUsers()
         {
             var sb = new StringBuilder(DesktopHelper.MAX_PATH);
-            SHGetFolderPath(System.IntPtr.Zero, DesktopHelper.CSIDL_COMMON_DESKTOPDIRECTORY, System.IntPtr.Zero, 0, sb);
+            try
+            {
+                SHGetFolderPath(System.IntPtr.Zero, DesktopHelper.CSIDL_COMMON_DESKTOPDIRECTORY, System.IntPtr.Zero, 0, sb);
+            }
+            catch (DllNotFoundException)
+            {
+                // Hors Windows (Mono) : pas de bureau commun, celui de l'utilisateur du service
+                var bureauCommun = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
+                return string.IsNullOrEmpty(bureauCommun) ? Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) : bureauCommun;
+            }
             string strDesktopPath = sb.ToString();
             return strDesktopPath;
         }

@@ -214,7 +214,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
             }
             catch (Exception ex)
             {
-                Common.Log.Write(LogSource.RalbenexUpdateLogName, LogSource.RalbenexUpdateServiceClient, ex);
+                Ralbenex.Common.Log.Write(LogSource.RalbenexUpdateLogName, LogSource.RalbenexUpdateServiceClient, ex);
             }
         }
 
@@ -327,7 +327,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
                 }
                 catch (Exception ex)
                 {
-                    Common.Log.Write(LogSource.RalbenexUpdateLogName, LogSource.RalbenexUpdateServiceClient, ex);
+                    Ralbenex.Common.Log.Write(LogSource.RalbenexUpdateLogName, LogSource.RalbenexUpdateServiceClient, ex);
                 }
             }
 

@@ -2,6 +2,7 @@ using System;
 using Ralbenex.Common;
 using ZalsaRen.Common.Suivi;
 using ZalsaRen.Common;
+using ZalsaRen.Common.Validation;
 using System.Xml.Serialization;
 using System.ComponentModel;
 

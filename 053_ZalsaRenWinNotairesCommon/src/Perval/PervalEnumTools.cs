@@ -71,17 +71,17 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         /// Maps the origin of a preliminary contract (A, N, Z) to the negotiation type. Z is mapped
         /// explicitly to Inconnu, which is kept apart from "_".
         /// </summary>
-        public static EnumTypeNegociation GetPervalTypeNegociationFromTacEnumOrigineAvantContrat(EnumOrigineAvantContrat enumOrigineAvantContrat)
+        public static EnumTypeNegociation GetPervalTypeNegociationFromTacEnumOrigineAvantContrat(AvantContrat.EnumOrigineAvantContrat enumOrigineAvantContrat)
         {
             switch (enumOrigineAvantContrat)
             {
-                case EnumOrigineAvantContrat.A:
+                case AvantContrat.EnumOrigineAvantContrat.A:
                     return EnumTypeNegociation.Professionnel;
-                case EnumOrigineAvantContrat.N:
+                case AvantContrat.EnumOrigineAvantContrat.N:
                     return EnumTypeNegociation.Notaire;
-                case EnumOrigineAvantContrat.Z:
+                case AvantContrat.EnumOrigineAvantContrat.Z:
                     return EnumTypeNegociation.Inconnu;
-                case EnumOrigineAvantContrat._:
+                case AvantContrat.EnumOrigineAvantContrat._:
                 default:
                     return EnumTypeNegociation._;
             }

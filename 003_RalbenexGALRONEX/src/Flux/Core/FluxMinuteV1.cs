@@ -265,7 +265,7 @@ namespace Ralbenex.GALRONEX.Flux.Core
 
             // Only the deed signer also stamps the date at the top of the text, sets the
             // establishment date and replaces the body image.
-            if (natureSignataire == NaturePartie.SignataireActe)
+            if (natureSignataire == NaturePartie.NotaireInstrumentaire)
             {
                 this.SetTexteCorpsAAEDateSignature(cadreSignatureContent.DateSignatureFormattee);
                 this.SetDateEtablissement(cadreSignatureContent.DateSignature);

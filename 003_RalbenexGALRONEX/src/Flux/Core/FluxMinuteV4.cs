@@ -291,7 +291,7 @@ namespace Ralbenex.GALRONEX.Flux.Core
             SetTexteCorpsAAECadreSignature(cadreSignatureContent.ToTexteBrut());
 
             // Si le signataire est le notaire officiel alors on modifie les données de l'acte dans le flux 
-            if (natureSignataire == ENUM.NaturePartie.NotaireOfficiel)
+            if (natureSignataire == ENUM.NaturePartie.NotaireInstrumentaire)
             {
                 // update Texte corps acte
                 SetTexteCorpsAAEDateSignature(cadreSignatureContent.DateSignatureFormattee);
@@ -360,7 +360,7 @@ namespace Ralbenex.GALRONEX.Flux.Core
             rec.CorpsRecueil.ImageCorps = corpsRecueil;
 
             // si c'est un témoin -> position signature du témoin (SignaturesPartieTemoin)
-            if (natureSignataire == ENUM.NaturePartie.Temoin)
+            if (natureSignataire == ENUM.NaturePartie.PartieTemoin)
                 rec.SetSignaturePartieTemoin(identifiantSignataire, signature, cadreSignatureContent);
         }
 
@@ -440,10 +440,10 @@ namespace Ralbenex.GALRONEX.Flux.Core
                                         .Count();
 
                 if (recueilAU == 0)
-                    validation.CodeErreur = ENUM.Erreurs.RecueilNotaireInstrumentaireIntrouvable;
+                    validation.CodeErreur = ENUM.Erreurs.AucunRecueilNotaireInstrumentaire;
                 else if (recueilAU > 1)
                 {
-                    validation.CodeErreur = ENUM.Erreurs.PresenceDeuxRecueilsNotaireInstrumentaire;
+                    validation.CodeErreur = ENUM.Erreurs.PlusieursRecueilsPourLeNotaireInstrumentaire;
                     validation.Remark = string.Format("Il y a {0} recueils destinés au notaire instrumentaire", recueilAU);
                 }
             }

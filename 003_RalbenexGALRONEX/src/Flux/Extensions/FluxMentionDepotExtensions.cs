@@ -55,7 +55,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
         }
 
         /// <summary>
-        /// Extracts the mention body and registers it as MentionRemi; unlike the other extraction
+        /// Extracts the mention body and registers it as MentionPosterieureASigner; unlike the other extraction
         /// paths, this one does not guard against a null MentionDepot.
         /// </summary>
         private static void ExtraireDocumentMentionADeposer(this FluxMentionDepotV4 flux, string dossierExtractionDocuments)
@@ -72,7 +72,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
             }
 
             // The document is registered even when there is no body to write.
-            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.MentionRemi, cheminImageCorps, flux?.MentionDepot?.GetMetadonneesMentionDocument(), flux.MentionDepot.GetDonneesTechniquesMention()));
+            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.MentionPosterieureASigner, cheminImageCorps, flux?.MentionDepot?.GetMetadonneesMentionDocument(), flux.MentionDepot.GetDonneesTechniquesMention()));
         }
 
         private static void ExtraireDocumentMentionADeposer(this FluxMentionDepotV1 flux, string dossierExtractionDocuments)
@@ -86,7 +86,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 DocumentFlux.Extraire(imageCorps.Value, cheminImageCorps);
             }
 
-            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.MentionRemi, cheminImageCorps, flux?.MentionDepot?.GetMetadonneesMentionDocument(), flux.MentionDepot.GetDonneesTechniquesMention()));
+            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.MentionPosterieureASigner, cheminImageCorps, flux?.MentionDepot?.GetMetadonneesMentionDocument(), flux.MentionDepot.GetDonneesTechniquesMention()));
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
 
                 DocumentFlux.Extraire(annexe.Value, cheminImageCorps);
 
-                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexesMention, cheminImageCorps, metadonneesDocument, null));
+                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexeMentionPosterieure, cheminImageCorps, metadonneesDocument, null));
             }
         }
         
@@ -127,7 +127,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
 
                 DocumentFlux.Extraire(annexe.Value, cheminImageCorps);
 
-                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexesMention, cheminImageCorps, metadonneesDocument, null));
+                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexeMentionPosterieure, cheminImageCorps, metadonneesDocument, null));
             }
         }
     }

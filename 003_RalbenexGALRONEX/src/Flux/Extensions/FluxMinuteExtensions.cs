@@ -255,7 +255,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
             // write to the same file.
             DocumentFlux.Extraire(mentionPosterieure.DonneesSignees.CorpsMention.ImageCorps.Value, imageCorpsMentionLocalPath);
             mentionPosterieure.DonneesSignees.CorpsMention.ImageCorps.Value = null;
-            flux.Documents.Add(new DocumentFlux(keyImageCorpsMention, DocumentType.Mention, imageCorpsMentionLocalPath,
+            flux.Documents.Add(new DocumentFlux(keyImageCorpsMention, DocumentType.MentionPosterieure, imageCorpsMentionLocalPath,
                 mentionPosterieure.GetMetadonneesMentionDocument(), donneesTechniquesMention));
 
             // Extraction des annexes
@@ -283,7 +283,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 DocumentFlux.Extraire(annexe.Value, imageAnnexeMentionLocalPath);
                 annexe.Value = null;
 
-                flux.Documents.Add(new DocumentFlux(keyImageAnnexeMention, DocumentType.AnnexeMention, imageAnnexeMentionLocalPath,
+                flux.Documents.Add(new DocumentFlux(keyImageAnnexeMention, DocumentType.AnnexeMentionPosterieure, imageAnnexeMentionLocalPath,
                     metadonneesAnnexeMention, null));
             }
         }
@@ -317,7 +317,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
             string imageCorpsMentionLocalPath = Path.Combine(dossierExtractionDocuments, keyImageCorpsMention);
             DocumentFlux.Extraire(mentionPosterieure.DonneesSignees.CorpsMention.ImageCorps.Value, imageCorpsMentionLocalPath);
             mentionPosterieure.DonneesSignees.CorpsMention.ImageCorps.Value = null;
-            flux.Documents.Add(new DocumentFlux(keyImageCorpsMention, DocumentType.Mention, imageCorpsMentionLocalPath,
+            flux.Documents.Add(new DocumentFlux(keyImageCorpsMention, DocumentType.MentionPosterieure, imageCorpsMentionLocalPath,
                 mentionPosterieure.GetMetadonneesMentionDocument(), donneesTechniquesMention));
 
             // Extraction des annexes
@@ -340,7 +340,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 DocumentFlux.Extraire(annexe.Value, imageAnnexeMentionLocalPath);
                 annexe.Value = null;
 
-                flux.Documents.Add(new DocumentFlux(keyImageAnnexeMention, DocumentType.AnnexeMention, imageAnnexeMentionLocalPath,
+                flux.Documents.Add(new DocumentFlux(keyImageAnnexeMention, DocumentType.AnnexeMentionPosterieure, imageAnnexeMentionLocalPath,
                     metadonneesAnnexeMention, null));
             }
         }

@@ -32,7 +32,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
             if (flux.NoteDepot == null) return true;
 
             // Both branches extract the annexes; only the main document differs, registered as
-            // NoteRemise when the note is to be deposited and as NoteRenvoi otherwise.
+            // NoteASigner when the note is to be deposited and as Note otherwise.
             if (isNoteADeposer)
             {
                 flux.ExtraireDocumentNoteADeposer(dossierExtractionDocuments);
@@ -72,7 +72,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
         }
 
         /// <summary>
-        /// Extracts the deposited note body and registers it as NoteRenvoi.
+        /// Extracts the deposited note body and registers it as Note.
         /// </summary>
         private static void ExtraireDocumentNoteDeposee(this FluxNoteDepotV4 flux, string dossierExtractionDocuments)
         {
@@ -92,7 +92,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
 
             // The document is registered even when there was no body, so its path may point to a
             // file that was not written here.
-            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.NoteRenvoi, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
+            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.Note, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
         }
 
         private static void ExtraireDocumentNoteDeposee(this FluxNoteDepotV1 flux, string dossierExtractionDocuments)
@@ -107,11 +107,11 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 imageCorps.Value = null;
             }
 
-            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.NoteRenvoi, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
+            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.Note, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
         }
 
         /// <summary>
-        /// Extracts the note to be deposited and registers it as NoteRemise; unlike the deposited
+        /// Extracts the note to be deposited and registers it as NoteASigner; unlike the deposited
         /// case, the body is kept in the flow after writing.
         /// </summary>
         private static void ExtraireDocumentNoteADeposer(this FluxNoteDepotV4 flux, string dossierExtractionDocuments)
@@ -125,7 +125,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 DocumentFlux.Extraire(imageCorps.Value, cheminImageCorps);
             }
 
-            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.NoteRemise, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
+            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.NoteASigner, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
         }
 
         private static void ExtraireDocumentNoteADeposer(this FluxNoteDepotV1 flux, string dossierExtractionDocuments)
@@ -139,7 +139,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 DocumentFlux.Extraire(imageCorps.Value, cheminImageCorps);
             }
 
-            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.NoteRemise, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
+            flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.NoteASigner, cheminImageCorps, flux?.NoteDepot?.GetMetadonneesNoteDocument(), flux.NoteDepot.GetDonneesTechniquesNote()));
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
                 DocumentFlux.Extraire(annexe.Value, cheminImageCorps);
 
                 // Annexes carry no technical data, only the generated metadata.
-                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexesNote, cheminImageCorps, metadonneesDocument, null));
+                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexeNote, cheminImageCorps, metadonneesDocument, null));
             }
         }
 
@@ -212,7 +212,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
 
                 DocumentFlux.Extraire(annexe.Value, cheminImageCorps);
 
-                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexesNote, cheminImageCorps, metadonneesDocument, null));
+                flux.Documents.Add(new DocumentFlux(keyImageCorps, DocumentType.AnnexeNote, cheminImageCorps, metadonneesDocument, null));
             }
         }
 

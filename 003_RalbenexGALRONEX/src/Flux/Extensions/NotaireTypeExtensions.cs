@@ -22,9 +22,9 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
             switch (notaireType)
             {
                 case NotaireType.NotaireInstrumentaire:
-                    return RoleNotaire.NI;
+                    return RoleNotaire.NotaireInstrumentaire;
                 case NotaireType.NotaireParticipant:
-                    return RoleNotaire.NP;
+                    return RoleNotaire.NotaireParticipant;
                 default:
                     throw new ArgumentOutOfRangeException("notaireType");
             }

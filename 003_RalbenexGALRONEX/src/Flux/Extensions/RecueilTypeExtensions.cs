@@ -55,7 +55,7 @@ namespace Ralbenex.GALRONEX.Flux.Extensions
             string cheminExtractionSignature = Path.Combine(dossierExtractionDocuments, keyDocumentSignature);
             DocumentFlux.Extraire(signature.ImageSignature.Value, cheminExtractionSignature);
 
-            documentsFlux.Add(new DocumentFlux(keyDocumentSignature, DocumentType.SignaturePartie, cheminExtractionSignature, signature.GetMetadonneesDocument(), null));
+            documentsFlux.Add(new DocumentFlux(keyDocumentSignature, DocumentType.SignaturePartieDansRecueil, cheminExtractionSignature, signature.GetMetadonneesDocument(), null));
           }
         }
       }

@@ -1,5 +1,4 @@
 using System;
-using Ralbenex.GALRONEX.Common.XML;
 using Ralbenex.GALRONEX.Flux.DTO;
 using Ralbenex.GALRONEX.Flux.Modele;
 using Ralbenex.GALRONEX.Modele.CommonModel.CadreSignature;

@@ -95,7 +95,7 @@ namespace Ralbenex.GALRONEX.Flux.Modele
             return Certificats.Where(certificat => certificat.IdParent.Equals(id)).FirstOrDefault();
         }
 
-        internal string SerialisationToString<T>(T objet, bool indent)
+        internal string SerialisationToString<T>(T objet, bool indent = false)
         {
             // A null object gives null rather than an exception.
             if (objet == null) return null;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Ralbenex.GALRONEX.Common.IO;
-using Ralbenex.GALRONEX.Flux.Constants;
 using Ralbenex.GALRONEX.Flux.Extensions;
 using Ralbenex.GALRONEX.Flux.Modele;
-using Ralbenex.GALRONEX.Flux.Serialization;
 using Ralbenex.GALRONEX.Flux.ValidationRules;
 using Ralbenex.GALRONEX.Modele.CommonModel.Dossiers;
 using Ralbenex.GALRONEX.Modele.Flux.Interfaces;

@@ -228,7 +228,7 @@ namespace Ralbenex.GALRONEX.Modele.Flux
         public string GetTraces()
         {
             switch (Schema) {
-                case SchemaEcaase.EcaaseV400: return FluxRecueilNPV4.ToTrace(tabs: 0).ToString();
+                case SchemaEcaase.EcaaseV400: return FluxRecueilNPV4.ToTrace(indentLevel: 0).ToString();
                 // Returns an empty string rather than null for V500, unlike the other getters.
                 case SchemaEcaase.EcaaseV500: return string.Empty;
                 default:                      throw new ArgumentOutOfRangeException(nameof(Schema));

@@ -13,7 +13,6 @@ namespace Ralbenex.Notaires.RealSsl.Host.HostService
     using Ralbenex.Notaires.RealSsl.PlaneteService;
     using Ralbenex.Notaires.RealSsl.AnonymousMessageService;
     using Ralbenex.Notaires.RealSsl.EdiNotarialServiceV10;
-    using Ralbenex.Notaires.RealSsl.Cgu;
     using Ralbenex.Notaires.RealSsl.Models.PersonnesPhysiques;
     using Ralbenex.Notaires.RealSsl.Models.PersonnesMorales;
 

@@ -18,7 +18,6 @@ using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using Certificat = Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel.Certificat;
 using DocumentsFlux = Ralbenex.GALRONEX.Flux.Modele.DocumentsFlux;
-using ImageIdentifiant = Ralbenex.GALRONEX.Modele.CommonModel.ImageIdentifiant;
 using RecueilType = Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.RecueilType;
 using CadreSignature = Ralbenex.GALRONEX.Modele.CommonModel.CadreSignature;
 
@@ -246,7 +245,7 @@ namespace Ralbenex.GALRONEX.Modele.Flux.Core
             recueil.CorpsRecueil.ImageCorps = corpsRecueil;
 
             //Cas du Témoin Ajout de la signature uniquement pour les témoins pour l'instant
-            if (natureSignataire == NaturePartie.Temoin)
+            if (natureSignataire == NaturePartie.PartieTemoin)
                 recueil.SetSignaturePartieTemoin(identifiantSignataire, signature, cadreSignatureContent);
         }
 

@@ -7,6 +7,7 @@ using ZalsaRen.Common.Mapi.ExtendedMapi;
 using WpfMessageBox = System.Windows.MessageBox;
 using Microsoft.Office.Interop.Outlook;
 using Ralbenex.Common.Tools.Mapi;
+using ZalsaRen.Common.Extensions;
 
 namespace ZalsaRen.Common.Mapi
 {

@@ -15,15 +15,15 @@ namespace Ralbenex.GALRONEX.Services.DOM.Extensions
             switch (natureActeType)
             {
                 case Model.EcaaseV4.NatureActeType.Droitdelafamille:
-                    return NatureActe.DroitDeLaFamille;
+                    return NatureActe.DroitFamille;
                 case Model.EcaaseV4.NatureActeType.Droitdesentreprises:
-                    return NatureActe.DroitDesEntreprises;
+                    return NatureActe.DroitEntreprises;
                 case Model.EcaaseV4.NatureActeType.Droitimmobilier:
                     return NatureActe.DroitImmobilier;
                 case Model.EcaaseV4.NatureActeType.Droitrural:
                     return NatureActe.DroitRural;
                 case Model.EcaaseV4.NatureActeType.Droitdescollectivitéslocales:
-                    return NatureActe.DroitDesCollectivitesLocales;
+                    return NatureActe.DroitCollectivitesLocales;
                 case Model.EcaaseV4.NatureActeType.Autre:
                     return NatureActe.Autre;
                 default:
@@ -39,15 +39,15 @@ namespace Ralbenex.GALRONEX.Services.DOM.Extensions
             switch (natureActeType)
             {
                 case Model.EcaaseV1.NatureActeType.Droitdelafamille:
-                    return NatureActe.DroitDeLaFamille;
+                    return NatureActe.DroitFamille;
                 case Model.EcaaseV1.NatureActeType.Droitdesentreprises:
-                    return NatureActe.DroitDesEntreprises;
+                    return NatureActe.DroitEntreprises;
                 case Model.EcaaseV1.NatureActeType.Droitimmobilier:
                     return NatureActe.DroitImmobilier;
                 case Model.EcaaseV1.NatureActeType.Droitrural:
                     return NatureActe.DroitRural;
                 case Model.EcaaseV1.NatureActeType.Droitdescollectivitéslocales:
-                    return NatureActe.DroitDesCollectivitesLocales;
+                    return NatureActe.DroitCollectivitesLocales;
                 case Model.EcaaseV1.NatureActeType.Autre:
                     return NatureActe.Autre;
                 default:

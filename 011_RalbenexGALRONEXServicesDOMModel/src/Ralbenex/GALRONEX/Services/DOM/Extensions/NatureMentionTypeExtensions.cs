@@ -15,26 +15,26 @@ namespace Ralbenex.GALRONEX.Services.DOM.Extensions
                 // V4 values map to the application's named mention kinds, with Autre as the
                 // fallback for anything unlisted.
                 case Model.EcaaseV4.NatureMentionType.Délivrancedunecopieexécutoire:
-                    return NatureMention.DélivranceCopieExécutoire;
+                    return NatureMention.V4_DelivranceCopieExecutoire;
                 case Model.EcaaseV4.NatureMentionType.Notificationdelendossementdelacopieexécutoire:
-                    return NatureMention.NotificationDUnEndossementDeCopieExécutoire;
+                    return NatureMention.V4_NotificationEndossementCopieExecutoire;
                 case Model.EcaaseV4.NatureMentionType.Jugementdhomologation:
-                    return NatureMention.JugementHomologation;
+                    return NatureMention.V4_JugementHomologation;
                 case Model.EcaaseV4.NatureMentionType.Jugementdeséparationdebiens:
-                    return NatureMention.JugementSéparationDeBiens;
+                    return NatureMention.V4_JugementSeparationBiens;
                 case Model.EcaaseV4.NatureMentionType.Quittancedenregistrement:
-                    return NatureMention.QuittanceEnregistrement;
+                    return NatureMention.V4_QuittanceEnregistrement;
                 case Model.EcaaseV4.NatureMentionType.Publicitéfoncière:
-                    return NatureMention.PublicationFonciere;
+                    return NatureMention.V4_PubliciteFonciere;
                 case Model.EcaaseV4.NatureMentionType.Autre:
-                    return NatureMention.Autre;
+                    return NatureMention.V4_Autre;
                 default:
-                    return NatureMention.Autre;
+                    return NatureMention.V4_Autre;
             }
         }
 
         /// <summary>
-        /// V1 values never map to the V4-style kinds; each goes to a matching Autre_ value, so a V1
+        /// V1 values never map to the V4-style kinds; each goes to a matching V1_ value, so a V1
         /// EXECUTOIRE mention stays distinct from a V4 Délivrancedunecopieexécutoire one.
         /// </summary>
         public static NatureMention ToNatureMention(this Model.EcaaseV1.NatureMentionType natureMentionType)
@@ -42,29 +42,29 @@ namespace Ralbenex.GALRONEX.Services.DOM.Extensions
             switch (natureMentionType)
             {
                 case Model.EcaaseV1.NatureMentionType.EXECUTOIRE:
-                    return NatureMention.Autre_EXECUTOIRE;
+                    return NatureMention.V1_EXECUTOIRE;
                 case Model.EcaaseV1.NatureMentionType.ANNULATION:
-                    return NatureMention.Autre_ANNULATION;
+                    return NatureMention.V1_ANNULATION;
                 case Model.EcaaseV1.NatureMentionType.PUBLICATION:
-                    return NatureMention.Autre_PUBLICATION;
+                    return NatureMention.V1_PUBLICATION;
                 case Model.EcaaseV1.NatureMentionType.RECTIFICATION:
-                    return NatureMention.Autre_RECTIFICATION;
+                    return NatureMention.V1_RECTIFICATION;
                 case Model.EcaaseV1.NatureMentionType.LEGALE_COPIE_EXECUTOIRE:
-                    return NatureMention.Autre_LEGALE_COPIE_EXECUTOIRE;
+                    return NatureMention.V1_LEGALE_COPIE_EXECUTOIRE;
                 case Model.EcaaseV1.NatureMentionType.LEGALE_ENDOSSEMENT_COPIE_EXECUTOIRE:
-                    return NatureMention.Autre_LEGALE_ENDOSSEMENT_COPIE_EXECUTOIRE;
+                    return NatureMention.V1_LEGALE_ENDOSSEMENT_COPIE_EXECUTOIRE;
                 case Model.EcaaseV1.NatureMentionType.LEGALE_JUGEMENT_HOMOLOGATION:
-                    return NatureMention.Autre_LEGALE_JUGEMENT_HOMOLOGATION;
+                    return NatureMention.V1_LEGALE_JUGEMENT_HOMOLOGATION;
                 case Model.EcaaseV1.NatureMentionType.LEGALE_JUGEMENT_SEPARATION_BIENS:
-                    return NatureMention.Autre_LEGALE_JUGEMENT_SEPARATION_BIENS;
+                    return NatureMention.V1_LEGALE_JUGEMENT_SEPARATION_BIENS;
                 case Model.EcaaseV1.NatureMentionType.LEGALE_QUITTANCE_ENREGISTREMENT:
-                    return NatureMention.Autre_LEGALE_QUITTANCE_ENREGISTREMENT;
+                    return NatureMention.V1_LEGALE_QUITTANCE_ENREGISTREMENT;
                 case Model.EcaaseV1.NatureMentionType.LEGALE_AUTRE:
-                    return NatureMention.Autre_LEGALE_AUTRE;
-                // Unknown V1 values become Autre_LEGALE_AUTRE, not Autre, keeping V1 results
-                // within the Autre_ group.
+                    return NatureMention.V1_LEGALE_AUTRE;
+                // Unknown V1 values become V1_LEGALE_AUTRE, not V4_Autre, keeping V1 results
+                // within the V1_ group.
                 default:
-                    return NatureMention.Autre_LEGALE_AUTRE;
+                    return NatureMention.V1_LEGALE_AUTRE;
             }
         }
     }

@@ -11,9 +11,9 @@ namespace Ralbenex.GALRONEX.Services.DOM.Extensions
         public static RoleNotaire ToRoleNotaire(this Model.EcaaseV4.NotaireType notaireType)
         {
             if (notaireType == Model.EcaaseV4.NotaireType.NotaireInstrumentaire)
-                return RoleNotaire.Instrumentaire;
+                return RoleNotaire.NotaireInstrumentaire;
             else if (notaireType == Model.EcaaseV4.NotaireType.NotaireParticipant)
-                return RoleNotaire.Participant;
+                return RoleNotaire.NotaireParticipant;
             else
                 return RoleNotaire.Autre;
         }
@@ -24,9 +24,9 @@ namespace Ralbenex.GALRONEX.Services.DOM.Extensions
         /// </summary>
         public static Model.EcaaseV4.NotaireType ToNotaireType(this RoleNotaire roleNotaire)
         {
-            if (roleNotaire == RoleNotaire.Instrumentaire)
+            if (roleNotaire == RoleNotaire.NotaireInstrumentaire)
                 return Model.EcaaseV4.NotaireType.NotaireInstrumentaire;
-            else if (roleNotaire == RoleNotaire.Participant)
+            else if (roleNotaire == RoleNotaire.NotaireParticipant)
                 return Model.EcaaseV4.NotaireType.NotaireParticipant;
             else
                 throw new ArgumentOutOfRangeException("roleNotaire");

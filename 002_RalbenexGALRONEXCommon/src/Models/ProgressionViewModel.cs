@@ -1,0 +1,69 @@
+using System.IO;
+
+namespace Ralbenex.GALRONEX.Common.Models
+{
+    /// <summary>
+    /// The progress bar shown during long operations (encoding, upload, signatures): a title, a
+    /// maximum and the value reached. Changes are notified to the bound view at most every
+    /// SeuilRafraichissement units, so byte-by-byte steps do not flood it.
+    /// </summary>
+    public class ProgressionViewModel : ViewModelBase
+    {
+        private long _valeur;
+        private long _derniereValeurNotifiee;
+
+        public string Titre { get; private set; }
+        public long Maximum { get; private set; }
+        public long SeuilRafraichissement { get; private set; }
+        public bool ProgressBarVisible { get; private set; }
+
+        public long Valeur
+        {
+            get { return _valeur; }
+            private set
+            {
+                _valeur = value;
+                if (_valeur == Maximum || _valeur - _derniereValeurNotifiee >= SeuilRafraichissement)
+                {
+                    _derniereValeurNotifiee = _valeur;
+                    NotifyPropertyChanged(nameof(Valeur));
+                    NotifyPropertyChanged(nameof(Pourcentage));
+                }
+            }
+        }
+
+        /// <summary>0 to 100; 0 while no maximum is set.</summary>
+        public int Pourcentage => Maximum <= 0 ? 0 : (int)(System.Math.Min(Valeur, Maximum) * 100 / Maximum);
+
+        public void InitProgressBar(string titre, long maximum, long seuilRafraichissement = 1)
+        {
+            Titre = titre;
+            Maximum = maximum;
+            SeuilRafraichissement = seuilRafraichissement < 1 ? 1 : seuilRafraichissement;
+            _derniereValeurNotifiee = 0;
+            ProgressBarVisible = true;
+            NotifyPropertyChanged(nameof(Titre));
+            NotifyPropertyChanged(nameof(ProgressBarVisible));
+            Valeur = 0;
+        }
+
+        /// <summary>
+        /// For Base64 encoding of a file: the bar counts the bytes of the file read.
+        /// </summary>
+        public void InitProgressBarForFileEncodage(string titre, string filePath)
+        {
+            long taille = File.Exists(filePath) ? new FileInfo(filePath).Length : 0;
+            InitProgressBar(titre, taille, taille / 100);
+        }
+
+        public void AddStep(long step = 1)
+        {
+            Valeur = Valeur + step;
+        }
+
+        public void FillProgressBar()
+        {
+            Valeur = Maximum;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.IO;
+
+namespace Ralbenex.GALRONEX.Preferences
+{
+    /// <summary>
+    /// The user's OSF preferences. RepertoireDeTravailLocal is the folder that holds one working
+    /// folder per office dossier (UserPathes); by default "RALBENEX Informatique\OSF" under the
+    /// user's local application data.
+    /// </summary>
+    public class Preferences
+    {
+        private static readonly Lazy<Preferences> _instance = new Lazy<Preferences>(() => new Preferences());
+
+        public static Preferences Instance => _instance.Value;
+
+        public string RepertoireDeTravailLocal { get; set; } = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RALBENEX Informatique", "OSF");
+    }
+}

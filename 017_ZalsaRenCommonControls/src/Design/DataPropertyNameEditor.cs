@@ -1,0 +1,7 @@
+using System.Drawing.Design;
+namespace ZalsaRen.Common.Controls.Design
+{
+    public class DataPropertyNameEditor : UITypeEditor
+    {
+    }
+}

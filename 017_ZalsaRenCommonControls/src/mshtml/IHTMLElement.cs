@@ -1,0 +1,7 @@
+using System.Runtime.InteropServices;
+namespace mshtml
+{
+    public interface IHTMLElement {}
+    public interface IHTMLDocument {}
+    public interface IHTMLTxtRange {}
+}

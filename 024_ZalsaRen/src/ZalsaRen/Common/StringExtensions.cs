@@ -1,0 +1,51 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace ZalsaRen.Common
+{
+	/// <summary>
+	/// String helpers the library and its callers use without a using of their own.
+	/// </summary>
+	public static class StringExtensions
+	{
+		/// <summary>
+		/// Case-insensitive equality; two nulls are equal, a null never equals a string.
+		/// </summary>
+		public static bool EqualsIgnoreCase(this string source, string value)
+		{
+			return string.Equals(source, value, StringComparison.InvariantCultureIgnoreCase);
+		}
+
+		/// <summary>
+		/// The integer the text holds, or 0 when it holds none (null, empty or not a number).
+		/// </summary>
+		public static int ToInteger(this string source)
+		{
+			int result;
+			return int.TryParse((source ?? string.Empty).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : 0;
+		}
+
+		/// <summary>
+		/// The decimal the text holds, with a comma or a point as separator, or 0 when it holds none.
+		/// </summary>
+		public static decimal ToDecimal(this string source)
+		{
+			decimal result;
+			string text = (source ?? string.Empty).Trim().Replace(" ", string.Empty).Replace('\u00A0'.ToString(), string.Empty).Replace(',', '.');
+			return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out result) ? result : 0m;
+		}
+
+		/// <summary>
+		/// Keeps only the parts of the text that match the pattern, joined in order; for example
+		/// "[A-Za-z]*" keeps the letters. Null gives an empty string.
+		/// </summary>
+		public static string RegexFilter(this string source, string pattern)
+		{
+			if (string.IsNullOrEmpty(source))
+				return string.Empty;
+			return string.Concat(Regex.Matches(source, pattern).Cast<Match>().Select(m => m.Value));
+		}
+	}
+}

@@ -1,0 +1,120 @@
+// Stand-in for the Planète message web service (SOAP 1.1, namespace http://services.planete.notaires.fr), which
+// can't be had. It keeps the messages in memory: send puts a message in the addressee's box, get hands out the
+// oldest message not yet committed whose flux is asked for, commit removes it, getNewConversationId makes an id.
+// The messages' types are the ones of the service reference (Ralbenex.Notaires.RealSsl.PlaneteService).
+//   mono PlaneteMessageService.exe [--url http://127.0.0.1:8096/planete/message/]
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using Ralbenex.Notaires.RealSsl.PlaneteService;
+
+namespace PlaneteMessageService
+{
+    public static class Program
+    {
+        const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        const string Ns = "http://services.planete.notaires.fr";
+        static readonly List<GetMessageType> _boite = new List<GetMessageType>();
+        static int _compteur;
+
+        public static int Main(string[] args)
+        {
+            int i = Array.IndexOf(args, "--url");
+            string url = i >= 0 && i + 1 < args.Length ? args[i + 1] : "http://127.0.0.1:8096/planete/message/";
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            Console.WriteLine("Service de messagerie Planète (stand-in) sur " + url);
+            while (true)
+            {
+                HttpListenerContext context = listener.GetContext();
+                try { Handle(context); }
+                catch (Exception ex) { Console.Error.WriteLine(ex.Message); }
+            }
+        }
+
+        static void Handle(HttpListenerContext context)
+        {
+            XmlDocument request = new XmlDocument();
+            request.Load(context.Request.InputStream);
+            XmlElement body = (XmlElement)request.GetElementsByTagName("Body", Soap)[0];
+            XmlElement operation = body.ChildNodes.OfType<XmlElement>().First();
+            string reponse;
+            int status = 200;
+            lock (_boite)
+            {
+                switch (operation.LocalName)
+                {
+                    case "sendReq":
+                        reponse = Write("sendResp", Send(Read<SendMessageType>(operation)));
+                        break;
+                    case "getReq":
+                        reponse = Write("getResp", Get(Read<GetReqType>(operation)));
+                        break;
+                    case "commitReq":
+                        reponse = Write("commitResp", Commit(Read<CommitReqType>(operation)));
+                        break;
+                    case "getNewConversationIdReq":
+                        reponse = Write("getNewConversationIdResp", new GetNewConversationIdRespType { conversationId = Guid.NewGuid().ToString("N") });
+                        break;
+                    default:
+                        status = 500;
+                        reponse = "<s:Fault xmlns:s=\"" + Soap + "\"><faultcode>s:Client</faultcode><faultstring>Opération inconnue : " + operation.LocalName + "</faultstring></s:Fault>";
+                        break;
+                }
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body>" + reponse + "</s:Body></s:Envelope>");
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        static string Send(SendMessageType message)
+        {
+            if (message.header == null || string.IsNullOrEmpty(message.header.to) || string.IsNullOrEmpty(message.header.fluxId))
+                throw new InvalidOperationException("Message sans destinataire ou sans flux");
+            HeaderType header = message.header;
+            header.id = string.IsNullOrEmpty(header.id) ? "MSG" + (++_compteur).ToString("D6") : header.id;
+            header.timeStamp = DateTime.Now;
+            _boite.Add(new GetMessageType { header = header, part = message.part ?? new PartType[0] });
+            return header.id;
+        }
+
+        static GetMessageType Get(GetReqType requete)
+        {
+            string[] flux = requete.fluxId ?? new string[0];
+            string[] conversations = requete.conversationId ?? new string[0];
+            return _boite.FirstOrDefault(m => (flux.Length == 0 || flux.Contains(m.header.fluxId))
+                && (conversations.Length == 0 || conversations.Contains(m.header.conversationId))) ?? new GetMessageType();
+        }
+
+        static CommitRespType Commit(CommitReqType requete)
+        {
+            return new CommitRespType { ok = _boite.RemoveAll(m => m.header.id == requete.id) > 0 };
+        }
+
+        static T Read<T>(XmlElement element)
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(element.LocalName) { Namespace = Ns });
+            using (XmlNodeReader reader = new XmlNodeReader(element)) return (T)serializer.Deserialize(reader);
+        }
+
+        static string Write(string element, object value)
+        {
+            if (value is string)
+                return "<" + element + " xmlns=\"" + Ns + "\">" + System.Security.SecurityElement.Escape((string)value) + "</" + element + ">";
+            XmlSerializer serializer = new XmlSerializer(value.GetType(), new XmlRootAttribute(element) { Namespace = Ns });
+            StringBuilder text = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                serializer.Serialize(writer, value);
+            return text.ToString();
+        }
+    }
+}

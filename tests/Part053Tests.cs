@@ -1,0 +1,60 @@
+using System;
+using System.Xml;
+using ZalsaRen.Common;
+using ZalsaRen.WinNotaires.Common.Perval;
+using ZalsaRen.WinNotaires.Common.Teleactes;
+using NamespaceManager = ZalsaRen.WinNotaires.Common.Teleactes.NamespaceManager;
+using Xunit;
+
+public class Part053Tests
+{
+    [Theory]
+    [InlineData("RI", null, TypeFlux.IntegrationDepot)]
+    [InlineData("AR", null, TypeFlux.RefusIntegrationDepot)]
+    [InlineData("SI", "PB", TypeFlux.AcceptationDepotInitial)]
+    [InlineData("SI", "RJ", TypeFlux.RefusDefinitifDepot)]
+    [InlineData("SI", "MR", TypeFlux.MentionRejetDepot)]
+    [InlineData("SI", "pb", TypeFlux.Indetermine)]
+    [InlineData("FT", null, TypeFlux.FactureDematerialiseeV4)]
+    [InlineData("XX", null, TypeFlux.Indetermine)]
+    [InlineData(null, null, TypeFlux.Indetermine)]
+    public void GetTypeFlux_MapsCodes(string code, string typeReponse, TypeFlux attendu)
+    {
+        Assert.Equal(attendu, TeleactesEnumTools.GetTypeFlux(code, typeReponse));
+    }
+
+    [Fact]
+    public void GetTypeFlux_SubCodeIsRequiredForSI()
+    {
+        Assert.Throws<NullReferenceException>(() => TeleactesEnumTools.GetTypeFlux("SI", null));
+    }
+
+    [Fact]
+    public void TypeFlux_IconsComeFromTheSharedImages()
+    {
+        Assert.Equal(SharedImages.Valid, TypeFlux.IntegrationDepot.GetIconIndex());
+        Assert.Equal(SharedImages.Error, TypeFlux.RefusIntegrationDepot.GetIconIndex());
+    }
+
+    [Fact]
+    public void NamespaceManagers_BindEachVersionsFluxNamespace()
+    {
+        var doc = new XmlDocument();
+        doc.LoadXml("<f:flux xmlns:f='http://flux.teleactes.copernic.finances.gouv.fr/v2008l'><f:id>A1</f:id></f:flux>");
+        Assert.Equal("A1", doc.SelectSingleNode("//flux:id", NamespaceManager.LoadXmlNamespaceManagerTA2008(doc)).InnerText);
+        Assert.Null(doc.SelectSingleNode("//flux:id", NamespaceManager.LoadXmlNamespaceManagerTA2009(doc)));
+        Assert.Null(doc.SelectSingleNode("//flux:id", NamespaceManager.LoadXmlNamespaceManagerTA2007(doc)));
+        Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr", NamespaceManager.LoadXmlNamespaceManagerTA2005(doc).LookupNamespace("flux"));
+        // Prefixes that only the 2009 table binds.
+        Assert.NotNull(NamespaceManager.LoadXmlNamespaceManagerTA2009(doc).LookupNamespace("requisadministrative"));
+        Assert.Null(NamespaceManager.LoadXmlNamespaceManagerTA2008(doc).LookupNamespace("requisadministrative"));
+    }
+
+    [Fact]
+    public void PervalEnumTools_MapsThePreliminaryContractOrigin()
+    {
+        Assert.Equal(EnumTypeNegociation.Professionnel, PervalEnumTools.GetPervalTypeNegociationFromTacEnumOrigineAvantContrat(ZalsaRen.WinNotaires.Common.AvantContrat.EnumOrigineAvantContrat.A));
+        Assert.Equal(EnumTypeNegociation.Inconnu, PervalEnumTools.GetPervalTypeNegociationFromTacEnumOrigineAvantContrat(ZalsaRen.WinNotaires.Common.AvantContrat.EnumOrigineAvantContrat.Z));
+        Assert.Equal(EnumTypeNegociation._, PervalEnumTools.GetPervalTypeNegociationFromTacEnumOrigineAvantContrat(ZalsaRen.WinNotaires.Common.AvantContrat.EnumOrigineAvantContrat._));
+    }
+}
