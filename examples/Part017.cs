@@ -21,21 +21,39 @@ namespace Examples
         public static int Run(string[] args)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            // Some controls paint through gdi32/user32 calls that Mono lacks: those paint
+            // failures are counted, and listed once at the end, instead of stopping the job.
+            Application.ThreadException += (s, e) =>
+            {
+                string key = e.Exception.GetType().Name + ": " + e.Exception.Message + " " + e.Exception.StackTrace.Split('\n')[0].Trim();
+                int n;
+                PaintFailures.TryGetValue(key, out n);
+                PaintFailures[key] = n + 1;
+            };
             string job = args.Length > 0 ? args[0] : "";
             switch (job)
             {
-                case "form": return SkinnedForm(args.Length > 1 ? args[1] : null);
-                case "list": return List();
-                case "edit": return Edit(args.Length > 1 ? args[1] : "25/12/2024", args.Length > 2 ? args[2] : "1234,5");
-                case "agenda": return Agenda();
-                case "navigator": return NavigatorJob();
-                case "progress": return Progress(args.Length > 1 ? int.Parse(args[1]) : 5);
-                case "prompt": return Prompt(args.Length > 1 ? args[1] : "Nom du dossier", args.Length > 2 ? args[2] : "Dupont");
+                case "form": return Done(SkinnedForm(args.Length > 1 ? args[1] : null));
+                case "list": return Done(List());
+                case "edit": return Done(Edit(args.Length > 1 ? args[1] : "25/12/2024", args.Length > 2 ? args[2] : "1234,5"));
+                case "agenda": return Done(Agenda());
+                case "navigator": return Done(NavigatorJob());
+                case "progress": return Done(Progress(args.Length > 1 ? int.Parse(args[1]) : 5));
+                case "prompt": return Done(Prompt(args.Length > 1 ? args[1] : "Nom du dossier", args.Length > 2 ? args[2] : "Dupont"));
                 default:
                     Console.WriteLine("017 jobs: form [skin] | list | edit <date> <number> | agenda | navigator | progress [steps] | prompt <label> <value>");
                     Console.WriteLine("skins: " + string.Join(", ", SkinManager.GetSkins().Keys.OrderBy(k => k)));
                     return 2;
             }
+        }
+
+        private static readonly Dictionary<string, int> PaintFailures = new Dictionary<string, int>();
+
+        private static int Done(int code)
+        {
+            foreach (KeyValuePair<string, int> failure in PaintFailures)
+                Console.WriteLine("(paint failed {0}x under this runtime: {1})", failure.Value, failure.Key);
+            return code;
         }
 
         private static void Pump(Form form)
@@ -122,6 +140,7 @@ namespace Examples
                 form.Controls.Add(list);
                 form.Show();
                 list.DataSource = actes;
+                Console.WriteLine("items after binding: " + list.Items.Count);
                 Pump(form);
                 Print(list, "bound, grouped by Nature");
 
@@ -265,7 +284,7 @@ namespace Examples
                 {
                     dlg.PositionValue = i;
                     dlg.DispatchPaintMessages();
-                    Console.WriteLine("step {0}/{1}: {2}", i, steps, dlg.Text);
+                    Console.WriteLine("step {0}/{1}: bar at {2} of {3}", i, steps, dlg.PositionValue, dlg.MaximumValue);
                 }
                 dlg.Close();
             }

@@ -49,6 +49,10 @@ namespace Examples
             lines.AddRange(joined.ToList().Select(s => "join " + s));
 
             lines.AddRange(new Query<Contact>().Select(c => c.Nom).ToList().Select(n => "select " + n));
+
+            // A predicate read back from its IL.
+            decimal max = 5m;
+            lines.AddRange(new Query<Contact>().Where(c => c.Id < max && (c.Nom == "martin" || !c.Actif)).ToList().Select(c => "where " + c.Id + " " + c.Nom));
             return lines;
         }
 

@@ -37,6 +37,7 @@ public class Part020Tests
         public bool Active { get { return _active; } set { _active = value; } }
         public DateTime Born { get { return _born; } set { _born = value; } }
         public int NameLength { get { return _name == null ? 0 : _name.Length; } }
+        public bool Listed { get { return Name != null && Name.StartsWith("DUR"); } }
     }
 
     public class Order : DatabaseItem
@@ -300,5 +301,20 @@ public class Part020Tests
         var sort = new DatabaseCriteria { Sort = "NOM DESC, ID" };
         Assert.Equal("NOM DESC,ID", sort.OrderBy("NOM DESC, ID").ToString());
 #pragma warning restore 618
+    }
+
+    // Predicates compiled by this compiler, read back from their IL.
+    [Fact]
+    public void Where_PredicateBecomesSqlOrPostFilter()
+    {
+        var db = new Memory(DatabaseLanguage.Access);
+        Person.Db = db;
+        string name = "dupont";
+        Assert.Equal(new[] { "DUPONT" }, new Query<Person>().Where(p => p.Id >= 1 && (p.Name == name || !p.Active)).ToList().Select(p => p.Name));
+        Assert.EndsWith("WHERE P_ID >= 1 AND (P_NAME = 'DUPONT' OR P_ACTIVE = FALSE)", db.Statements.Last());
+
+        // A property that reads no column is run on the fetched items.
+        Assert.Equal(new[] { "DURAND" }, new Query<Person>().Where(p => p.Listed).ToList().Select(p => p.Name));
+        Assert.DoesNotContain("WHERE", db.Statements.Last());
     }
 }

@@ -199,5 +199,10 @@ public class Part024Tests
         Assert.Equal(12.5m, "12,5".ToDecimal());
         Assert.True("Outlook".EqualsIgnoreCase("OUTLOOK"));
         Assert.False(((string)null).EqualsIgnoreCase("x"));
+        Assert.True("0,00".IsNullOrEmptyOrZero());
+        Assert.True(" ".IsNullOrEmptyOrZero());
+        Assert.False("0,01".IsNullOrEmptyOrZero());
+        Assert.False("abc".IsNullOrEmptyOrZero());
+        Assert.Equal("DUPONT", "Du-pont 12".ToUpper().RegexFilter("[A-Z]*"));
     }
 }

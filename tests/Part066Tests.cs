@@ -14,6 +14,10 @@ public class Part066Tests
         Assert.Equal(JsonEtatCivil.CELIBATAIRE, JsonConvert.DeserializeObject<JsonPersonnePhysique>("{\"etatCivil\":\"CELIBATAIRE\"}").EtatCivil);
         Assert.Equal(default(JsonEtatCivil), JsonConvert.DeserializeObject<JsonPersonnePhysique>("{\"etatCivil\":\"???\"}").EtatCivil);
         Assert.Contains("\"fonction\": \"NOTAIRE\"", new JsonContact(fonction: JsonFonction.NOTAIRE).ToJson());
+        // A name of the earlier API reads as its value and goes out under the current name.
+        var personne = JsonConvert.DeserializeObject<JsonPersonnePhysique>("{\"etatCivil\":\"Marie\",\"titre\":\"Mme\"}");
+        Assert.Equal(JsonEtatCivil.MARIE, personne.EtatCivil);
+        Assert.Contains("\"titre\": \"MADAME\"", personne.ToJson());
     }
 
     // JsonEtude compares and hashes the office members that its other parts declare nowhere.

@@ -50,5 +50,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Erreur dépot")]
         [EnumMember]
         ErreurDepot = 9,
+
+        [Description("Non initialisé")]
+        [EnumMember]
+        NonInitialise = 10,
     }
 }

@@ -15,6 +15,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("ARCHIVE"), EnumMember]
         Archive = 1,
         [Description("COFFRE"), EnumMember]
-        Coffre = 2
+        Coffre = 2,
+        // Autre nom de Aucun, hors contrat de données
+        Aucune = Aucun
     }
 }

@@ -21,5 +21,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Autre")]
         [EnumMember()]
         Autre = 3,
+        [Description("Surveillance")]
+        [EnumMember()]
+        Surveillance = 4,
     }
 }

@@ -104,6 +104,13 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         ERiS = 16,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        DR = 17
+        DR = 17,
+
+        /// <summary>
+        /// Numéro : 18
+        /// Acte signé en séance à distance avec rendez-vous, côté notaire participant
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AvecSeanceADistanceEtRV_NotaireParticipant = 18
     }
 }

@@ -232,17 +232,17 @@ namespace ZalsaRen.Common.Controls
                 value = value.Substring(1);
             if ((value.StartsWith("#")))
             {
-                // Short hex forms are left-padded with zeros to eight characters, so "#abc"
-                // becomes "00000abc" before the first six digits are read. After that step a value
-                // shorter than six characters throws IndexOutOfRange.
                 value = value.Substring(1);
-                if ((value.Length < 8))
-                    value = value.PadLeft(8, '0');
             }
-            red = (uint)(((HexDigit(value[0]) << 4) | HexDigit(value[1])));
-            green = (uint)(((HexDigit(value[2]) << 4) | HexDigit(value[3])));
-            blue = (uint)(((HexDigit(value[4]) << 4) | HexDigit(value[5])));
-            color = Color.FromArgb((int)(green), (int)(blue), (int)(red));
+            // Short hex forms are left-padded with zeros to eight characters (AARRGGBB), so
+            // "#336699" becomes "00336699" and "#abc" "00000abc"; the last six digits are the red,
+            // green and blue. Characters that are not hex digits count as 0.
+            if ((value.Length < 8))
+                value = value.PadLeft(8, '0');
+            red = (uint)(((HexDigit(value[2]) << 4) | HexDigit(value[3])));
+            green = (uint)(((HexDigit(value[4]) << 4) | HexDigit(value[5])));
+            blue = (uint)(((HexDigit(value[6]) << 4) | HexDigit(value[7])));
+            color = Color.FromArgb((int)(red), (int)(green), (int)(blue));
             // The key here is the value after the quote and '#' were stripped, not the original
             // argument.
             _clrCache[value] = color;

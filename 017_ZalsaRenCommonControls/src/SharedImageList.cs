@@ -142,6 +142,11 @@ namespace ZalsaRen.Common.Controls
 			return retVal;
 		}
 
+		public static Bitmap GetShadowedImage(ZalsaRen.Common.Controls.UI.ImageSharedEnum image)
+		{
+			return GetShadowedImage((int)image);
+		}
+
 		/// <summary>
 		/// Loads a fresh, unscaled ImageList from the embedded image strip.
 		/// </summary>

@@ -6,11 +6,31 @@ namespace ZalsaRen.Common.Controls
 {
     /// <summary>
     /// The band at the top of a dialog: the form's title in bold and, under it, an information
-    /// text, over a window-coloured background with a line at the bottom.
+    /// text, over the skin's wizard-header background (window colour by default) with a line at
+    /// the bottom.
     /// </summary>
-    public class WizardHeader : Control
+    public class WizardHeader : Control, ISkinable
     {
         private string _informationText = string.Empty;
+        private SystemSkinRenderer _renderer;
+
+        [DefaultValue("")]
+        [Category("Appearance")]
+        public string CssClass { get; set; } = string.Empty;
+
+        [Category("Appearance")]
+        public SystemSkinRenderer SkinRenderer
+        {
+            get { return _renderer ?? WinnotForm.FindControlRenderer(this) ?? SkinManager.Renderer; }
+            set { _renderer = value; Invalidate(); }
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            PaintTabArgs args = new PaintTabArgs(e.Graphics, ClientRectangle, false, TabAlignment.Top);
+            SkinRenderer.PaintWizardHeaderBackground(this, args);
+        }
 
         public WizardHeader()
         {

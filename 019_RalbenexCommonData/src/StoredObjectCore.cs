@@ -539,8 +539,12 @@ namespace Ralbenex.Common.Data
                 list = new StoredObjectList<U>();
             else
             {
-                string filter = "[" + foreignKeyName + "] = " + SQLUtil.ObjectValueToSqlString(Id) + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")");
-                list = DataManager.LoadAll<U>(filter, orderBy, transaction);
+                string query = "SELECT [" + DataManager.GetIdColName(typeof(U)) + "]";
+                foreach (string col in DataManager.GetColNamesForPropertiesLoadedOnObjectInstanciation(typeof(U)))
+                    query += ", [" + col + "]";
+                query += " FROM " + DataManager.GetTableName(typeof(U)) + " WHERE [" + foreignKeyName + "] = @parentId"
+                    + (string.IsNullOrEmpty(where) ? "" : " AND (" + where + ")") + (string.IsNullOrEmpty(orderBy) ? "" : " ORDER BY " + orderBy);
+                list = DataManager.LoadCollection<U>(query, false, new string[] { "@parentId" }, new object[] { Id }, (IList<string>)null, transaction);
             }
             return Attach(list, foreignKeyName, where, orderBy);
         }
@@ -568,7 +572,9 @@ namespace Ralbenex.Common.Data
         {
             if (Id == null || !_createdInDb)
                 return 0;
-            return DataManager.Count<U>("[" + IdColName + "] = " + SQLUtil.ObjectValueToSqlString(Id));
+            object count = DataManager.LoadSingleValue("SELECT COUNT(*) FROM " + DataManager.GetTableName(typeof(U)) + " WHERE [" + IdColName + "] = @parentId",
+                false, new string[] { "@parentId" }, new object[] { Id }, DataManager.GetConnectionString(typeof(U)));
+            return count == null ? 0 : Convert.ToInt32(count);
         }
         #endregion
 
@@ -623,6 +629,10 @@ namespace Ralbenex.Common.Data
 
             if (saveRow && (!_createdInDb || _isModified))
             {
+                DataTransactionEventArgs e = new DataTransactionEventArgs(transaction) { TypeRequete = _createdInDb ? TypeRequete.MiseAJour : TypeRequete.Création };
+                OnValidateBeforeSave(e);
+                if (e.Cancel)
+                    return;
                 SqlCommand command = _createdInDb ? GetUpdateCommand() : GetInsertCommand();
                 string[] names = new string[command.Parameters.Count];
                 object[] values = new object[command.Parameters.Count];
@@ -642,6 +652,7 @@ namespace Ralbenex.Common.Data
                 RefreshOriginalValues();
                 if (CacheManager.UseCacheForClass<T>())
                     CacheManager.AddToCache<T>(this as T);
+                OnAfterSave(e);
             }
 
             // Puis les listes liées, avec l'identifiant de cet objet comme clé étrangère.
@@ -735,6 +746,25 @@ namespace Ralbenex.Common.Data
             command.CommandText = "UPDATE " + DataManager.GetTableName(typeof(T)) + " SET " + string.Join(", ", sets.ToArray()) + " WHERE [" + IdColName + "] = @id";
             return command;
         }
+
+        /// <summary>
+        /// Avant l'écriture de la ligne : une exception ou Cancel l'empêche.
+        /// </summary>
+        protected virtual void OnValidateBeforeSave(DataTransactionEventArgs e)
+        {
+        }
+
+        protected virtual void OnAfterSave(DataTransactionEventArgs e)
+        {
+        }
+
+        protected virtual void OnValidateBeforeDelete(DataTransactionEventArgs e)
+        {
+        }
+
+        protected virtual void OnAfterDelete(DataTransactionEventArgs e)
+        {
+        }
         #endregion
 
         #region Suppression
@@ -752,9 +782,14 @@ namespace Ralbenex.Common.Data
                 throw new Exception("L'objet ne peut être supprimé en base. Vérifier que cet objet n'a pas été chargé par EntityFramework. Si c'est le cas, vous devez appeler la méthode AllowSave au préalable.");
             if (_createdInDb && Id != null)
             {
+                DataTransactionEventArgs e = new DataTransactionEventArgs(transaction) { TypeRequete = TypeRequete.Suppression };
+                OnValidateBeforeDelete(e);
+                if (e.Cancel)
+                    return;
                 DataManager.Delete<T>(Id, transaction);
                 if (CacheManager.UseCacheForClass<T>())
                     CacheManager.RemoveFromCache<T>(this as T);
+                OnAfterDelete(e);
             }
             _createdInDb = false;
             if (DeleteCompleted != null)

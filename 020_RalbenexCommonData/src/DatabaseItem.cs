@@ -14,7 +14,7 @@ namespace Ralbenex.Common.Data
     /// every FieldExchangeState to list the columns, read a row, write parameters and keep the
     /// loaded values for change tracking and cancel.
     /// </summary>
-    public abstract class DatabaseItem : BusinessObjectBase, ISavableObject
+    public abstract class DatabaseItem : BusinessObjectBase, ISavableObject, IEditableObject
     {
         private static DatabaseTransaction _transaction;
 
@@ -353,6 +353,18 @@ namespace Ralbenex.Common.Data
         public void CancelEdit()
         {
             OnCancelEdit();
+        }
+
+        /// <summary>
+        /// An edit needs no snapshot of its own: CancelEdit goes back to the values of the last
+        /// load or save.
+        /// </summary>
+        public void BeginEdit()
+        {
+        }
+
+        public void EndEdit()
+        {
         }
 
         /// <summary>

@@ -308,6 +308,19 @@ namespace Ralbenex.Common.Data {
         }
 
         /// <summary>
+        /// Filters on a predicate. Its IL is turned into SQL when every term maps to a column;
+        /// otherwise it runs on each fetched item as a post-processing filter.
+        /// </summary>
+        public Query<T> Where(Predicate<T> predicate) {
+            PredicateDisassembler<T> disassembler = new PredicateDisassembler<T>(predicate, Dialect);
+            if (!disassembler.IsComplete)
+                return AddPostProcessingFilter(predicate);
+            DatabaseCriteria criteria = new DatabaseCriteria();
+            disassembler.UpdateCriteria(criteria);
+            return AddFilter(criteria._where);
+        }
+
+        /// <summary>
         /// Adds a predicate to run after the query - allowing for filtering after items are presented to you.
         /// </summary>
         /// <param name="predicate"></param>

@@ -41,7 +41,7 @@ namespace Ralbenex.Update.Client.Service
                 }
                 // This overrides the "ServiceUpdate" name set in InitializeComponent, so
                 // Constantes.NomDuService is the name the service runs under.
-                ServiceName = Constantes.NomDuService;
+                ServiceName = Metier.Constantes.NomDuService;
                 FU_LogHelper.InfoApplication("Service Ralbenex Update OK");
             }
             catch (Exception ex)
@@ -77,7 +77,7 @@ namespace Ralbenex.Update.Client.Service
             FU_LogHelper.InfoApplication("Executions de Quartz");
             
             //On lance le job
-            scheduler.Start();
+            scheduler.Start().GetAwaiter().GetResult();
 
             // le message de démarrage
             AssemblyName assemblyName = Assembly.GetExecutingAssembly().GetName();
@@ -92,7 +92,7 @@ namespace Ralbenex.Update.Client.Service
         {
             FU_LogHelper.InfoApplication("Arret du Quartz");
             //stop le quartz
-            scheduler.Shutdown();
+            scheduler.Shutdown().GetAwaiter().GetResult();
 
             FU_LogHelper.InfoApplication("Arret des managers");
             //on arrete tout on remet le JobContext à zero
@@ -151,7 +151,7 @@ namespace Ralbenex.Update.Client.Service
             FU_LogHelper.InfoApplication("Sauvegarde du dossier d'installation");
             // The path comes from the assembly location, not the current directory, which for a
             // service is usually not the install folder.
-            Constantes.Configuration.DossierInstallation =
+            Metier.Constantes.Configuration.DossierInstallation =
                 Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
             //on initialise le scheduler de quartz
@@ -174,7 +174,7 @@ namespace Ralbenex.Update.Client.Service
             properties["quartz.jobStore.misfireThreshold"] = "10000";
             ISchedulerFactory sf = new StdSchedulerFactory(properties);
             // The returned scheduler starts in standby, and jobs run only after Start.
-            scheduler = sf.GetScheduler();
+            scheduler = sf.GetScheduler().GetAwaiter().GetResult();
         }
 
         /// <summary>

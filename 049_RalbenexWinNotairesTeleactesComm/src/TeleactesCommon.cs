@@ -171,31 +171,31 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
             switch (doc.Root.Name.NamespaceName)
             {
                 case "http://schemas.actes-editeur.example/acte-vente-simple":
-                    return VersionProjet.CH2005;
+                    return VersionProjet.Version2005;
                 case "http://schemas.actes-editeur.example/acte-vente-2007":
-                    return VersionProjet.CH2007;
+                    return VersionProjet.Version2007;
                 case "http://schemas.actes-editeur.example/acte-vente-2008":
-                    return VersionProjet.CH2008;
+                    return VersionProjet.Version2008;
                 case "http://schemas.actes-editeur.example/acte-vente-2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 case "http://schemas.actes-editeur.example/acte-mainlevee":
-                    return VersionProjet.CH2007;
+                    return VersionProjet.Version2007;
                 case "http://schemas.actes-editeur.example/acte-mainlevee-tv2008":
-                    return VersionProjet.CH2008;
+                    return VersionProjet.Version2008;
                 case "http://schemas.actes-editeur.example/acte-mainlevee-simpl-tv2008":
-                    return VersionProjet.CH2008;
+                    return VersionProjet.Version2008;
                 case "http://schemas.actes-editeur.example/acte-mainlevee-tv2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 case "http://schemas.actes-editeur.example/acte-mainlevee-simpl-tv2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 case "http://schemas.actes-editeur.example/acte-atttestation-rect-tv2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 case "http://schemas.actes-editeur.example/acte-bordereau-rect-tv2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 case "http://schemas.actes-editeur.example/acte-atte-2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 case "http://schemas.actes-editeur.example/acte-ser-2009":
-                    return VersionProjet.CH2009;
+                    return VersionProjet.Version2009;
                 default:
                     return VersionProjet.CH70;
             }
@@ -1404,12 +1404,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
         public static bool VersionCHEqualOrIsGreaterThan2008(VersionProjet version)
         {
             // Only CH2008 and CH2009 qualify. CH70, CH2005 and CH2007 do not.
-            return (version == VersionProjet.CH2008 || version == VersionProjet.CH2009);
+            return (version == VersionProjet.Version2008 || version == VersionProjet.Version2009);
         }
 
         public static bool VersionCHEqualOrIsGreaterThan2009(VersionProjet version)
         {
-            return (version == VersionProjet.CH2009);
+            return (version == VersionProjet.Version2009);
         }
 
         /// <summary>
@@ -1505,7 +1505,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
             // The CH2008 format caps each name at 60 characters. Other versions cap it at 200.
             // Longer names are cut with no marker.
             var maxLength = 200;
-            if (version == VersionProjet.CH2008) maxLength = 60;
+            if (version == VersionProjet.Version2008) maxLength = 60;
 
             dispBenef.Disposant = TruncateString(dispBenef.Disposant, maxLength);
             dispBenef.Beneficiaire = TruncateString(dispBenef.Beneficiaire, maxLength);

@@ -202,7 +202,12 @@ namespace ZalsaRen.WinNotaires.Common
 
         [XmlEnum(Name = "Z")]
         [Description("inconnu")]
-        Inconnu
+        Inconnu,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Future = 11,
+        Passee = 12,
+        BternaireCalendaire = 13
     }
     [Serializable()]
     public enum EnumComplementNumeroVoie

@@ -10,7 +10,12 @@ namespace ZalsaRen.WinNotaires.Common
 		Vol = 0,
 		[Description("Lot Rcp")]
 		[IconIndex(210)]
-		Rcp = 1
+		Rcp = 1,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		Partie_Privative = 2,
+		Lot = 3,
+		LotResultant = 4
 	}
 
 	/// <summary>
@@ -42,7 +47,12 @@ namespace ZalsaRen.WinNotaires.Common
 		/// elsewhere.
 		/// </summary>
 		GarantieSansMentionRangHypothecaire = 20,
-		EffetRelatifEnCoursDeRedaction = 21
+		EffetRelatifEnCoursDeRedaction = 21,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		RedactionLot = 22,
+		RedactionVolume = 23,
+		CAD_COPROP = 24
 	}
 
 	public enum TypeFormalite
@@ -60,7 +70,10 @@ namespace ZalsaRen.WinNotaires.Common
 		[Description("Livre Foncier")]
 		MemoAlsaceMoselle = 5,
 		[Description("Publication simultanée")]
-		PublicationSumultanee = 6
+		PublicationSumultanee = 6,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		DivisionReunion = 7
 	}
 
 	/// <summary>
@@ -124,6 +137,16 @@ namespace ZalsaRen.WinNotaires.Common
         [Description("Lotissement")]
         [IconIndex(69)]
         Lotissement = 3,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        LotissementManuel = 4,
+        MANUEL = 5,
+        BienDeCopropriete = 6,
+        BienSimple = 7,
+        Lot = 8,
+        CoproMere = 9,
+        CoproFille = 10,
+        Standard = 11
 	}
 
 	public enum TypeAssise
@@ -249,7 +272,13 @@ namespace ZalsaRen.WinNotaires.Common
         PersonnePhysique,
         [Description("Contact")]
         [IconIndex(68)]
-        Contact
+        Contact,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Malade = 3,
+        Personne = 4,
+        Actionnaire = 5,
+        Beneficiaire = 6
 	}
 
 	/// <summary>
@@ -264,7 +293,11 @@ namespace ZalsaRen.WinNotaires.Common
 		[Description("En cours immatriculation")]
 		C,
 		[Description("Non immatriculé")]
-		N
+		N,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		Dispense = 4,
+		Creation = 5
 	}
 
 	/// <summary>
@@ -312,13 +345,25 @@ namespace ZalsaRen.WinNotaires.Common
 	public enum TypeComparution
 	{
 		Seul = 1,
-		Couple = 3
+		Couple = 3,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		Comparant = 4
 	}
 
 	public enum TypeEdd
 	{
 		EddRcp = 0,
-		EddVol = 1
+		EddVol = 1,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		Modificatif_CDC = 2,
+		Division = 3,
+		Modificatif = 4,
+		Ordinaire = 5,
+		Edd = 6,
+		EDDRecepisse = 7,
+		EDDVolume = 8
 	}
 
 	public enum TypeEddRcp
@@ -336,7 +381,10 @@ namespace ZalsaRen.WinNotaires.Common
 		Aucune,
 		Division,
 		Reunion,
-		DivisionEtReunion
+		DivisionEtReunion,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		Mutation = 4
 	}
 
 	/// <summary>

@@ -226,6 +226,9 @@ namespace ZalsaRen.WinNotaires.Common
         [Description("Inconnu")]       
         [LibelleAttribute("")]
         Inconnu = 11,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Origine = 12
     }
     #endregion
     #region EnumTypeLogement
@@ -722,6 +725,9 @@ namespace ZalsaRen.WinNotaires.Common
         [Description("Oui")]
         [ChoixFormulaireAttribute("Choix1")]
         Oui = 3,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        ImageOui = 4
     }
     #endregion
     #region EnumOccupation

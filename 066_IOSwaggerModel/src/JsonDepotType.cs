@@ -42,6 +42,18 @@ namespace IO.Swagger.Model
         MENTION2 = 10,
 
         [EnumMember(Value = "ACTE_DISTANT")]
-        ACTEDISTANT = 11
+        ACTEDISTANT = 11,
+
+        // Names of an earlier version of the API that the connector still uses.
+        Aae = ACTE,
+        CopieSimple = COPIESIMPLE,
+        CopieCert = COPIEAUTHENTIQUEPAPIER,
+        CopieCertGrossem = COPIEAUTHENTIQUEDEMATERIALISEE,
+        CopieExe = COPIEEXECUTOIREPAPIER,
+        CopieExeGrossem = COPIEEXECUTOIREDEMATERIALISEE,
+        AtMen = MENTION,
+        Telecopie = MENTION2,
+        [EnumMember(Value = "MINUTE")]
+        Min = 12
     }
 }

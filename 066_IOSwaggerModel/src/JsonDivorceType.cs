@@ -18,6 +18,11 @@ namespace IO.Swagger.Model
         EXTRAJUDICIAIRE = 2,
 
         [EnumMember(Value = "JUDICIAIRE")]
-        JUDICIAIRE = 3
+        JUDICIAIRE = 3,
+
+        // Names of an earlier version of the API that the connector still uses.
+        Amiable = EXTRAJUDICIAIRE,
+        [EnumMember(Value = "CONSENTEMENT")]
+        Conso = 4
     }
 }

@@ -138,6 +138,17 @@ namespace IO.Swagger.Model
         /// Enum RETOURSIGNATURENUMERIQUE for value: RETOUR_SIGNATURE_NUMERIQUE
         /// </summary>
         [EnumMember(Value = "RETOUR_SIGNATURE_NUMERIQUE")]
-        RETOURSIGNATURENUMERIQUE = 21
+        RETOURSIGNATURENUMERIQUE = 21,
+
+        // Names of an earlier version of the API that the connector still uses.
+        Invite = AVANTPRODUIT,
+        DonneesSaisieEntree = SOUSPRODUIT,
+        DonneesSaisieSortie = CORRESPONDANCE,
+        PieceJointe = PIECEJOINTE,
+        CalculImpot = IMPORTDOCUMENT,
+        Aae = MICENAAE,
+        Acte = ACTE,
+        Mail = MAIL,
+        CourrierJoint = ENVELOPPE
     }
 }

@@ -38,6 +38,13 @@ namespace IO.Swagger.Model
         /// Enum DIVORCE for "DIVORCE"
         /// </summary>
         [EnumMember(Value = "DIVORCE")]
-        DIVORCE = 5
+        DIVORCE = 5,
+
+        // Names of an earlier version of the API that the connector still uses.
+        Marie = MARIE,
+        Divorce = DIVORCE,
+        Veuf = VEUF,
+        [EnumMember(Value = "VIE_CONCUBINAGE_PACS")]
+        Vie_Concubinage_Pacs = 6
     }
 }

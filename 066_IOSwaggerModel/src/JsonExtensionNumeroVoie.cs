@@ -194,6 +194,13 @@ namespace IO.Swagger.Model
         /// Enum Z for "Z"
         /// </summary>
         [EnumMember(Value = "Z")]
-        Z = 31
+        Z = 31,
+
+        // Names of an earlier version of the API that the connector still uses.
+        Null = INCONNU,
+        Bis = BIS,
+        Ater = TER,
+        Quater = QUATER,
+        Quinquater = QUINQUIES
     }
 }

@@ -40,7 +40,13 @@ namespace IO.Swagger.Model
         /// Enum XLS for XLS
         /// </summary>
         [EnumMember(Value = "XLS")]
-        XLS = 5
+        XLS = 5,
+
+        // Names of an earlier version of the API that the connector still uses.
+        [EnumMember(Value = "DOCCARTE")]
+        DocCarte = 6,
+        [EnumMember(Value = "MODELE")]
+        Modele = 7
     }
 
 }

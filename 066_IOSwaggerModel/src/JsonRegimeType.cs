@@ -71,7 +71,19 @@ namespace IO.Swagger.Model
         /// Enum SEPARATIONSOCIETEACQUETS for SEPARATION_SOCIETE_ACQUETS
         /// </summary>
         [EnumMember(Value = "SEPARATION_SOCIETE_ACQUETS")]
-        SEPARATIONSOCIETEACQUETS = 10
+        SEPARATIONSOCIETEACQUETS = 10,
+
+        // Names of an earlier version of the API that the connector still uses.
+        CommunauteL = COMMUNAUTELEGALENOUVELLE,
+        CommunauteM = COMMUNAUTELEGALEANCIENNE,
+        Separation = SEPARATIONBIENSCONVENTIONNELLE,
+        Separation1 = SEPARATIONBIENSJUDICIAIRE,
+        Universel = COMMUNAUTECONVENTIONNELLE,
+        Universel2 = COMMUNAUTEUNIVERSELLE,
+        Participation = PARTICIPATIONACQUETS,
+        Participation1 = PARTICIPATIONACQUETS,
+        [EnumMember(Value = "EXCLUSION")]
+        Exclusion = 11
     }
 
 }

@@ -27,6 +27,11 @@ namespace IO.Swagger.Model
         /// Enum NONIMMATRICULE for value: NON_IMMATRICULE
         /// </summary>
         [EnumMember(Value = "NON_IMMATRICULE")]
-        NONIMMATRICULE = 3
+        NONIMMATRICULE = 3,
+
+        // Names of an earlier version of the API that the connector still uses.
+        Immatricule = IMMATRICULE,
+        [EnumMember(Value = "RADIE_CAS_DISSOLUTION_LIQUIDATION")]
+        RadieCasDissolutionLiquidation = 4
 }
 }

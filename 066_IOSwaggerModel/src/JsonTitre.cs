@@ -27,6 +27,11 @@ namespace IO.Swagger.Model
         /// Enum MADEMOISELLE for value: MADEMOISELLE
         /// </summary>
         [EnumMember(Value = "MADEMOISELLE")]
-        MADEMOISELLE = 3
+        MADEMOISELLE = 3,
+
+        // Names of an earlier version of the API that the connector still uses.
+        M = MONSIEUR,
+        Mme = MADAME,
+        Mlle = MADEMOISELLE
 }
 }

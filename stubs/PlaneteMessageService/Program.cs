@@ -1,5 +1,5 @@
-// Stand-in for the Planète message web service (SOAP 1.1, namespace http://services.planete.notaires.fr), which
-// can't be had. It keeps the messages in memory: send puts a message in the addressee's box, get hands out the
+// Stand-in for the Planète message web service (SOAP 1.1), which
+// can't be had; it answers in the namespace the request came in. It keeps the messages in memory: send puts a message in the addressee's box, get hands out the
 // oldest message not yet committed whose flux is asked for, commit removes it, getNewConversationId makes an id.
 // The messages' types are the ones of the service reference (Ralbenex.Notaires.RealSsl.PlaneteService).
 //   mono PlaneteMessageService.exe [--url http://127.0.0.1:8096/planete/message/]
@@ -18,7 +18,6 @@ namespace PlaneteMessageService
     public static class Program
     {
         const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
-        const string Ns = "http://services.planete.notaires.fr";
         static readonly List<GetMessageType> _boite = new List<GetMessageType>();
         static int _compteur;
 
@@ -34,7 +33,11 @@ namespace PlaneteMessageService
             {
                 HttpListenerContext context = listener.GetContext();
                 try { Handle(context); }
-                catch (Exception ex) { Console.Error.WriteLine(ex.Message); }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex.Message);
+                    Reply(context, 500, "<s:Fault xmlns:s=\"" + Soap + "\"><faultcode>s:Server</faultcode><faultstring>" + System.Security.SecurityElement.Escape(ex.Message) + "</faultstring></s:Fault>");
+                }
             }
         }
 
@@ -44,6 +47,7 @@ namespace PlaneteMessageService
             request.Load(context.Request.InputStream);
             XmlElement body = (XmlElement)request.GetElementsByTagName("Body", Soap)[0];
             XmlElement operation = body.ChildNodes.OfType<XmlElement>().First();
+            string ns = operation.NamespaceURI;
             string reponse;
             int status = 200;
             lock (_boite)
@@ -51,16 +55,16 @@ namespace PlaneteMessageService
                 switch (operation.LocalName)
                 {
                     case "sendReq":
-                        reponse = Write("sendResp", Send(Read<SendMessageType>(operation)));
+                        reponse = Write("sendResp", ns, Send(Read<SendMessageType>(operation)));
                         break;
                     case "getReq":
-                        reponse = Write("getResp", Get(Read<GetReqType>(operation)));
+                        reponse = Write("getResp", ns, Get(Read<GetReqType>(operation)));
                         break;
                     case "commitReq":
-                        reponse = Write("commitResp", Commit(Read<CommitReqType>(operation)));
+                        reponse = Write("commitResp", ns, Commit(Read<CommitReqType>(operation)));
                         break;
                     case "getNewConversationIdReq":
-                        reponse = Write("getNewConversationIdResp", new GetNewConversationIdRespType { conversationId = Guid.NewGuid().ToString("N") });
+                        reponse = Write("getNewConversationIdResp", ns, new GetNewConversationIdRespType { conversationId = Guid.NewGuid().ToString("N") });
                         break;
                     default:
                         status = 500;
@@ -68,6 +72,11 @@ namespace PlaneteMessageService
                         break;
                 }
             }
+            Reply(context, status, reponse);
+        }
+
+        static void Reply(HttpListenerContext context, int status, string reponse)
+        {
             byte[] bytes = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body>" + reponse + "</s:Body></s:Envelope>");
             context.Response.StatusCode = status;
             context.Response.ContentType = "text/xml; charset=utf-8";
@@ -102,15 +111,15 @@ namespace PlaneteMessageService
 
         static T Read<T>(XmlElement element)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(element.LocalName) { Namespace = Ns });
+            XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(element.LocalName) { Namespace = element.NamespaceURI });
             using (XmlNodeReader reader = new XmlNodeReader(element)) return (T)serializer.Deserialize(reader);
         }
 
-        static string Write(string element, object value)
+        static string Write(string element, string ns, object value)
         {
             if (value is string)
-                return "<" + element + " xmlns=\"" + Ns + "\">" + System.Security.SecurityElement.Escape((string)value) + "</" + element + ">";
-            XmlSerializer serializer = new XmlSerializer(value.GetType(), new XmlRootAttribute(element) { Namespace = Ns });
+                return "<" + element + " xmlns=\"" + ns + "\">" + System.Security.SecurityElement.Escape((string)value) + "</" + element + ">";
+            XmlSerializer serializer = new XmlSerializer(value.GetType(), new XmlRootAttribute(element) { Namespace = ns });
             StringBuilder text = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
                 serializer.Serialize(writer, value);

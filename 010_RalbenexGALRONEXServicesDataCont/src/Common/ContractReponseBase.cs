@@ -66,7 +66,7 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Common
 
 		public virtual void SetException(Exception ex)
 		{
-			Log.Trace.TraceException(ex);
+			Trace.TraceException(ex);
 			Success = false;
 			ErreurMessage = ex.Message;
 			FriendlyErreurMessage = _friendlyException;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.Common.Interfaces;
-using Ralbenex.GALRONEX.Services.DataContracts.Exceptions;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA.Interfaces;

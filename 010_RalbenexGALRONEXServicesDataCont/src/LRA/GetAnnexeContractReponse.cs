@@ -3,10 +3,8 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Text;
 using Ralbenex.GALRONEX.Modele.CommonModel;
-using Ralbenex.GALRONEX.Modele.CommonModel.Exceptions;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.Common.Interfaces;
-using Ralbenex.GALRONEX.Services.DataContracts.Exceptions;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA.Interfaces;
 
 namespace Ralbenex.GALRONEX.Services.DataContracts.LRA

@@ -7,8 +7,6 @@ using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA.Interfaces;
 using Ralbenex.GALRONEX.Services.DataContracts.Types;
 using Ralbenex.GALRONEX.Modele.Enumerations;
-using Ralbenex.GALRONEX.Modele.Evenements.Parametres;
-using Ralbenex.GALRONEX.Modele.Evenements.Parametres.Validators;
 using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 

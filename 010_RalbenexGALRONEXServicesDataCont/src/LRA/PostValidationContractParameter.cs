@@ -7,8 +7,6 @@ using Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA.Interfaces;
 using Ralbenex.GALRONEX.Services.DataContracts.Types;
 using Ralbenex.GALRONEX.Modele.Enumerations;
-using Ralbenex.GALRONEX.Modele.Evenements.Parametres;
-using Ralbenex.GALRONEX.Modele.Evenements.Parametres.Validators;
 
 namespace Ralbenex.GALRONEX.Services.DataContracts.LRA
 {

@@ -6,7 +6,6 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.OSF
     using System.Runtime.InteropServices;
     using System.Runtime.Serialization;
     using Ralbenex.GALRONEX.Modele.CommonModel.Annuaire;
-    using Ralbenex.GALRONEX.Modele.CommonModel.BiensEtPersonnes;
     using Ralbenex.GALRONEX.Services.DataContracts.Common;
     using Ralbenex.GALRONEX.Services.DataContracts.Internal;
     using Ralbenex.GALRONEX.Services.DataContracts.OSF.Interfaces;

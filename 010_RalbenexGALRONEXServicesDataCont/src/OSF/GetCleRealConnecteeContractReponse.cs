@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
 using Ralbenex.GALRONEX.Modele.Enumerations;
-using Ralbenex.GALRONEX.Modele.CommonModel.Types;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF.Interfaces;
 

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.Common.Interfaces;
-using Ralbenex.GALRONEX.Services.DataContracts.Exceptions;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF.Interfaces;

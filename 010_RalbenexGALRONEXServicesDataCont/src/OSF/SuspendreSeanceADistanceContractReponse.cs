@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
-using Ralbenex.GALRONEX.Modele.CommonModel.Exceptions;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.Common.Interfaces;
-using Ralbenex.GALRONEX.Services.DataContracts.Exceptions;
-using Ralbenex.GALRONEX.Services.DataContracts.Internal.OSFSDB;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF.Interfaces;
 
 namespace Ralbenex.GALRONEX.Services.DataContracts.OSF

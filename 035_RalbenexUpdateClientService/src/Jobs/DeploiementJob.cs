@@ -1,6 +1,6 @@
 using System;
 using log4net;
-using Ralbenex.Update.Client.Metier.Constantes;
+using static Ralbenex.Update.Client.Metier.Constantes;
 using Ralbenex.Update.Client.Metier.Managers;
 using Quartz;
 
@@ -12,7 +12,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
 
         private DeploiementManager manager = JobContext.DeploiementManager;
 
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             log.InfoFormat("Exécution du job {0}", typeof(DeploiementJob));
             manager.Executer();
@@ -31,12 +31,12 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 log.InfoFormat("Planification du job {0}", typeof(DeploiementJob));
             }
 
-            JobDetail job = new JobDetail("DeploiementJob", typeof(DeploiementJob));
-            SimpleTrigger trigger = CreerTrigger();
-            scheduler.ScheduleJob(job, trigger);
+            IJobDetail job = JobBuilder.Create<DeploiementJob>().WithIdentity("DeploiementJob").Build();
+            ISimpleTrigger trigger = CreerTrigger();
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
             LogTrigger(log, trigger);
 
-            JobDetail jobDemarrage = new JobDetail("DemarrageDeploiementJob", typeof(DeploiementJob));
+            IJobDetail jobDemarrage = JobBuilder.Create<DeploiementJob>().WithIdentity("DemarrageDeploiementJob").Build();
             DateTime debut = DateTime.Now.ToUniversalTime();
 
             if (Configuration.ModeTest != 1)
@@ -44,15 +44,15 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 debut = debut.AddSeconds(1);
             }
 
-            SimpleTrigger triggerDemarrage = new SimpleTrigger("DemarrageDeploiementTrigger", debut);
-            scheduler.ScheduleJob(jobDemarrage, triggerDemarrage);
+            ISimpleTrigger triggerDemarrage = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("DemarrageDeploiementTrigger").StartAt(debut).Build();
+            scheduler.ScheduleJob(jobDemarrage, triggerDemarrage).GetAwaiter().GetResult();
             LogTrigger(log, triggerDemarrage);
         }
 
         public static void MettreAJourFrequence(IScheduler scheduler)
         {
             // Looked up in the default group (null), the same group CreerTrigger uses.
-            SimpleTrigger trigger = (SimpleTrigger)scheduler.GetTrigger("DeploiementTrigger", null);
+            ISimpleTrigger trigger = (ISimpleTrigger)scheduler.GetTrigger(new TriggerKey("DeploiementTrigger")).GetAwaiter().GetResult();
             if (trigger == null) return;
 
             if (Configuration.ModeTest == 1) return; //Mode test ; la fréquence ne doit pas être changée
@@ -67,10 +67,10 @@ namespace Ralbenex.Update.Client.Service.Jobs
 
             // Si la fréquence en base est différente, on replanifie
             log.InfoFormat("Replanification du job {0}", typeof(DeploiementJob));
-            SimpleTrigger newTrigger = CreerTrigger();
+            ISimpleTrigger newTrigger = CreerTrigger();
             // The new trigger must point at the existing job, or RescheduleJob cannot attach it.
-            newTrigger.JobName = trigger.JobName;
-            scheduler.RescheduleJob(trigger.Name, null, newTrigger);
+            newTrigger = (ISimpleTrigger)newTrigger.GetTriggerBuilder().ForJob(trigger.JobKey).Build();
+            scheduler.RescheduleJob(trigger.Key, newTrigger).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         /// the next hour if that time has passed. Example: at 10:40 with minute 15, the start is
         /// 11:15.
         /// </summary>
-        private static SimpleTrigger CreerTrigger()
+        private static ISimpleTrigger CreerTrigger()
         {
             TimeSpan frequence;
             if (Configuration.ModeTest == 1)
@@ -109,11 +109,11 @@ namespace Ralbenex.Update.Client.Service.Jobs
             }
 
 
-            SimpleTrigger trigger = new SimpleTrigger("DeploiementTrigger");
-            trigger.RepeatInterval = frequence;
-            // RepeatCount -1 repeats with no end.
-            trigger.RepeatCount = -1;
-            trigger.StartTimeUtc = debut.ToUniversalTime();
+            // Repeats with no end.
+            ISimpleTrigger trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("DeploiementTrigger")
+                .WithSimpleSchedule(x => x.WithInterval(frequence).RepeatForever())
+                .StartAt(debut.ToUniversalTime())
+                .Build();
             return trigger;
         }
 

@@ -1,6 +1,6 @@
 using System;
 using log4net;
-using Ralbenex.Update.Client.Metier.Constantes;
+using static Ralbenex.Update.Client.Metier.Constantes;
 using Ralbenex.Update.Client.Metier.Managers;
 using Quartz;
 
@@ -35,19 +35,19 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 frequence = TimeSpan.FromMinutes(Configuration.FrequenceEnvoi);
             }
 
-            JobDetail job = new JobDetail("EnvoiJob", typeof(EnvoiJob));
-            SimpleTrigger trigger = new SimpleTrigger("EnvoiTrigger");
-            trigger.RepeatCount = -1;
-            trigger.StartTimeUtc = DateTime.Now.ToUniversalTime().AddSeconds(1);
-            trigger.RepeatInterval = frequence;
-            scheduler.ScheduleJob(job, trigger);
+            IJobDetail job = JobBuilder.Create<EnvoiJob>().WithIdentity("EnvoiJob").Build();
+            ISimpleTrigger trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("EnvoiTrigger")
+                .WithSimpleSchedule(x => x.WithInterval(frequence).RepeatForever())
+                .StartAt(DateTime.Now.ToUniversalTime().AddSeconds(1))
+                .Build();
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
             LogTrigger(log, trigger);
         }
 
         #endregion Planification
 
         #region Exécution
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             if (Configuration.LogVerboseLevel > 0)
             {

@@ -15,7 +15,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         /// <summary>
         /// The element is taken from the job data map filled in by Planifier, under the same key.
         /// </summary>
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             log.InfoFormat("Exécution du job {0}", typeof(InstallationJob));
             ElementDeploiement element = (ElementDeploiement)context.JobDetail.JobDataMap["ElementDeploiement"];
@@ -42,17 +42,16 @@ namespace Ralbenex.Update.Client.Service.Jobs
             }
 
             // Vérification de l'existance ou non du trigger
-            SimpleTrigger trigger = (SimpleTrigger)scheduler.GetTrigger(triggerName, null);
+            ISimpleTrigger trigger = (ISimpleTrigger)scheduler.GetTrigger(new TriggerKey(triggerName)).GetAwaiter().GetResult();
             if (trigger == null)
             {
                 // Création
                 log.InfoFormat("Planification du job {0}", typeof(InstallationJob));
-                trigger = new SimpleTrigger(triggerName);
-                trigger.StartTimeUtc = debut;
+                trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity(triggerName).StartAt(debut).Build();
 
-                JobDetail job = new JobDetail("InstallationJob_" + element.IdDeploiement, "FU_Installation", typeof(InstallationJob));
+                IJobDetail job = JobBuilder.Create<InstallationJob>().WithIdentity("InstallationJob_" + element.IdDeploiement, "FU_Installation").Build();
                 job.JobDataMap.Add("ElementDeploiement", element);
-                scheduler.ScheduleJob(job, trigger);
+                scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                 LogTrigger(log, trigger);
             }
             else
@@ -62,9 +61,9 @@ namespace Ralbenex.Update.Client.Service.Jobs
 
                 // La date du trigger est différente, on replanifie
                 log.InfoFormat("Replanification du job {0}", typeof(InstallationJob));
-                SimpleTrigger newTrigger = new SimpleTrigger(triggerName);
-                newTrigger.StartTimeUtc = debut;
-                scheduler.RescheduleJob(triggerName, "FU_Installation", trigger);
+                ISimpleTrigger newTrigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity(triggerName).StartAt(debut).Build();
+                // The trigger is in the default group, as looked up above, and the new one replaces it.
+                scheduler.RescheduleJob(trigger.Key, newTrigger).GetAwaiter().GetResult();
                 LogTrigger(log, trigger);
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Threading.Tasks;
 using log4net;
 using Ralbenex.Update.Client.Metier.Helpers;
 using Quartz;
@@ -10,7 +11,9 @@ namespace Ralbenex.Update.Client.Service.Jobs
     /// Base for every scheduled job. As an IStatefulJob, Quartz never runs two instances of the
     /// same job detail at once, and its job data map is saved after each run.
     /// </summary>
-    abstract class JobBase : IStatefulJob
+    [DisallowConcurrentExecution]
+    [PersistJobDataAfterExecution]
+    abstract class JobBase : IJob
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(JobBase));
         
@@ -26,7 +29,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         /// Every exception is caught and logged here, so a failed run never reaches Quartz and the
         /// triggers keep firing on schedule.
         /// </summary>
-        public void Execute(JobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             try
             {
@@ -54,9 +57,10 @@ namespace Ralbenex.Update.Client.Service.Jobs
                     this.GetType().Name);
                 log.Error(message, ex);
             }
+            return Task.CompletedTask;
         }
         
-        protected abstract void Executer(JobExecutionContext context);
+        protected abstract void Executer(IJobExecutionContext context);
         
         #endregion Exécution
         
@@ -66,17 +70,17 @@ namespace Ralbenex.Update.Client.Service.Jobs
         /// Writes the trigger name, its start time converted to local time, and its repeat
         /// interval.
         /// </summary>
-        protected static void LogTrigger(ILog log, SimpleTrigger trigger)
+        protected static void LogTrigger(ILog log, ISimpleTrigger trigger)
         {
             log.InfoFormat("Détail de la planification :\ntrigger:{0}, démarrage:{1}, intervalle:{2}",
-                trigger.Name, trigger.StartTimeUtc.ToLocalTime(), trigger.RepeatInterval);
+                trigger.Key.Name, trigger.StartTimeUtc.ToLocalTime(), trigger.RepeatInterval);
         }
 
         // Ajout surcharge log FU_
-        protected static void LogTrigger(FU_LogHelper log, SimpleTrigger trigger)
+        protected static void LogTrigger(FU_LogHelper log, ISimpleTrigger trigger)
         {
             log.InfoFormat("Détail de la planification :\ntrigger:{0}, démarrage:{1}, intervalle:{2}",
-                trigger.Name, trigger.StartTimeUtc.ToLocalTime(), trigger.RepeatInterval);
+                trigger.Key.Name, trigger.StartTimeUtc.ToLocalTime(), trigger.RepeatInterval);
         }
         
         #endregion Gestion log

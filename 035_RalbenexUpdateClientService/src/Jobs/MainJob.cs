@@ -65,7 +65,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         /// One-shot start-up sequence. It builds the managers, publishes them through JobContext,
         /// reports machine details, then plans the recurring jobs.
         /// </summary>
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             try
             {
@@ -175,7 +175,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
             Scheduler = scheduler;
 
             // Le job s'exécutera dans 1 seconde
-            JobDetail job = new JobDetail("DemarrageMainJob", typeof(MainJob));
+            IJobDetail job = JobBuilder.Create<MainJob>().WithIdentity("DemarrageMainJob").Build();
             DateTime debut = DateTime.Now.ToUniversalTime();
 
             // Outside test mode, the start is pushed one second ahead, so the trigger time is not
@@ -185,10 +185,10 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 debut = debut.AddSeconds(1);
             }
 
-            SimpleTrigger trigger = new SimpleTrigger("DemarrageMainTrigger", debut);
-            scheduler.ScheduleJob(job, trigger);
+            ISimpleTrigger trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("DemarrageMainTrigger").StartAt(debut).Build();
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
             FU_LogHelper.InfoApplication(string.Format("Détail de la planification :\ntrigger:{0}, démarrage:{1}, intervalle:{2}",
-                trigger.Name, trigger.StartTimeUtc.ToLocalTime(), trigger.RepeatInterval));
+                trigger.Key.Name, trigger.StartTimeUtc.ToLocalTime(), trigger.RepeatInterval));
         }
     }
 }

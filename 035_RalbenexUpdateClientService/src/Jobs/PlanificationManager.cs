@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Ralbenex.Update.Client.Metier.DeploiementService;
 using Ralbenex.Update.Client.Metier.Managers;
 using Quartz;
+using Quartz.Impl.Matchers;
 
 namespace Ralbenex.Update.Client.Service.Jobs
 {
@@ -29,9 +30,9 @@ namespace Ralbenex.Update.Client.Service.Jobs
         public void GererPlagesNonTelechargement(IEnumerable<PlageHoraire> plages)
         {
             // On supprime les jobs existants
-            foreach (var job in Scheduler.GetJobNames("FU_SuspensionArret"))
+            foreach (var job in Scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("FU_SuspensionArret")).GetAwaiter().GetResult())
             {
-                Scheduler.DeleteJob(job, "FU_SuspensionArret");
+                Scheduler.DeleteJob(job).GetAwaiter().GetResult();
             }
 
             foreach (var plage in plages)
@@ -58,11 +59,11 @@ namespace Ralbenex.Update.Client.Service.Jobs
         /// </summary>
         public void ReplanifierInstallations(List<ElementDeploiement> elements)
         {
-            foreach (var triggerName in Scheduler.GetJobNames("FU_Installation"))
+            foreach (var triggerName in Scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("FU_Installation")).GetAwaiter().GetResult())
             {
                 if (elements.Find(ed => ed.IdDeploiement == "FU_Installation") != null)
                 {
-                    Scheduler.DeleteJob(triggerName, "FU_Installation");
+                    Scheduler.DeleteJob(triggerName).GetAwaiter().GetResult();
                 }
             }
 

@@ -14,7 +14,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
                                                                     JobContext.BitsManager,
                                                                     JobContext.PlanificationManager);
 
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             log.InfoFormat("Exécution du job {0}", typeof(ProgressionJob));
             manager.Executer();
@@ -36,12 +36,12 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 frequence = TimeSpan.FromMinutes(Metier.Constantes.Configuration.FrequenceProgression);
             }
             
-            JobDetail job = new JobDetail(JobName, typeof(ProgressionJob));
-            SimpleTrigger trigger = new SimpleTrigger("ProgressionTrigger");
-            trigger.RepeatCount = -1;
-            trigger.StartTimeUtc = DateTime.Now.ToUniversalTime().AddSeconds(1);
-            trigger.RepeatInterval = frequence;
-            scheduler.ScheduleJob(job, trigger);
+            IJobDetail job = JobBuilder.Create<ProgressionJob>().WithIdentity(JobName).Build();
+            ISimpleTrigger trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("ProgressionTrigger")
+                .WithSimpleSchedule(x => x.WithInterval(frequence).RepeatForever())
+                .StartAt(DateTime.Now.ToUniversalTime().AddSeconds(1))
+                .Build();
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
 
             // La tâche est planifiée et on la désactive
             Desactiver(scheduler);
@@ -54,7 +54,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         {
             log.Info("Activation du job " + typeof(ProgressionJob));
             // Uses the default group (null), the same group Planifier registers the job in.
-            scheduler.ResumeJob(JobName, null);
+            scheduler.ResumeJob(new JobKey(JobName)).GetAwaiter().GetResult();
         }
         
         /// <summary>
@@ -65,7 +65,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         public static void Desactiver(IScheduler scheduler)
         {
             log.Info("Désactivation du job " + typeof(ProgressionJob));
-            scheduler.PauseJob(JobName, null);
+            scheduler.PauseJob(new JobKey(JobName)).GetAwaiter().GetResult();
         }
         #endregion Contrôle du job (activation/désactivation)
     }

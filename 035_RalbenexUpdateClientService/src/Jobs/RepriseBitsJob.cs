@@ -8,7 +8,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(RepriseBitsJob));
 
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             log.InfoFormat("Exécution du job {0}", typeof(RepriseBitsJob));
             JobContext.BitsManager.ReprendreJobs("Deploiement");
@@ -36,14 +36,14 @@ namespace Ralbenex.Update.Client.Service.Jobs
             // Example: 8 and 5 give "_8_5".
             var nom = "_" + heure + "_" + minute;
 
-            JobDetail job = new JobDetail("RepriseBitsJob" + nom, typeof(RepriseBitsJob));
-            job.Group = "FU_SuspensionArret";
-            SimpleTrigger trigger = new SimpleTrigger("RepriseBitsJobTrigger" + nom, 
-                                        instant.ToUniversalTime(), null, -1, 
-                                        TimeSpan.FromDays(1));
+            IJobDetail job = JobBuilder.Create<RepriseBitsJob>().WithIdentity("RepriseBitsJob" + nom, "FU_SuspensionArret").Build();
+            ISimpleTrigger trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("RepriseBitsJobTrigger" + nom)
+                .StartAt(instant.ToUniversalTime())
+                .WithSimpleSchedule(x => x.WithInterval(TimeSpan.FromDays(1)).RepeatForever())
+                .Build();
             // Note :                               
             // Le trigger va se déclencher tous les jours
-            scheduler.ScheduleJob(job, trigger);
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
             LogTrigger(log, trigger);
         }
 

@@ -8,7 +8,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(SuspensionBitsJob));
 
-        protected override void Executer(JobExecutionContext context)
+        protected override void Executer(IJobExecutionContext context)
         {
             log.InfoFormat("Exécution du job {0}", typeof(SuspensionBitsJob));
             JobContext.BitsManager.SuspendreJobs("Deploiement");
@@ -32,14 +32,14 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 0);
             // Names include the hour and minute, so two ranges that start at the same time clash.
             var nom = "_" + heure + "_" + minute;
-            JobDetail job = new JobDetail("SuspensionBitsJob" + nom, typeof(SuspensionBitsJob));
-            job.Group = "FU_SuspensionArret";
-            SimpleTrigger trigger = new SimpleTrigger("SuspensionBitsJobTrigger" + nom,
-                                            instant.ToUniversalTime(), null, -1, 
-                                            TimeSpan.FromDays(1));
+            IJobDetail job = JobBuilder.Create<SuspensionBitsJob>().WithIdentity("SuspensionBitsJob" + nom, "FU_SuspensionArret").Build();
+            ISimpleTrigger trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity("SuspensionBitsJobTrigger" + nom)
+                .StartAt(instant.ToUniversalTime())
+                .WithSimpleSchedule(x => x.WithInterval(TimeSpan.FromDays(1)).RepeatForever())
+                .Build();
             // Note :                               
             // Le trigger va se déclencher tous les jours
-            scheduler.ScheduleJob(job, trigger);
+            scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
 
             LogTrigger(log, trigger);
         }

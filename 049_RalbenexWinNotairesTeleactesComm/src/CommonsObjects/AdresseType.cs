@@ -46,7 +46,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         private string _Voie_extension = string.Empty;
 
-        private TypeVoie _Voie_type = TypeVoie.Aucun;
+        private TypeVoie _Voie_type = TypeVoie._;
 
         private string _Voie = string.Empty;
 
@@ -245,7 +245,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         [XmlAttribute(AttributeName = "voie-type", Form = XmlSchemaForm.Unqualified)]
         [LibelleAttribute("Adresse - Type de voie")]
-        [DefaultValue(TypeVoie.Aucun)]
+        [DefaultValue(TypeVoie._)]
         public TypeVoie Voie_type
         {
             get 
@@ -530,7 +530,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
                 (Voie == string.Empty) &&
                 (Voie_extension == string.Empty) &&
                 (Voie_numero == string.Empty) &&
-                (Voie_type == TypeVoie.Aucun))
+                (Voie_type == TypeVoie._))
                 return true;
             else
                 return false;
@@ -576,7 +576,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             // name that is not a TypeVoie member. A null or empty name maps to Aucun instead of
             // failing.
             if (String.IsNullOrEmpty(controleurAdresse1.Get_TypeVoie()))
-                adresse.Voie_type = TypeVoie.Aucun;
+                adresse.Voie_type = TypeVoie._;
             else
                 adresse.Voie_type = (TypeVoie)Enum.Parse(typeof(TypeVoie), controleurAdresse1.Get_TypeVoie());
             adresse.Voie = controleurAdresse1.Get_NomVoie();

@@ -21,7 +21,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <summary>
         /// New documents default to kind Autre and start with a non-null reference.
         /// </summary>
-        private Enum_Type_Docmuent _type = Enum_Type_Docmuent.Autre;
+        private Enum_Type_Docmuent _type = Enum_Type_Docmuent.publicationsansEDD;
         private ReferenceDocumentType _referenceDocument = new ReferenceDocumentType();
         #endregion
  

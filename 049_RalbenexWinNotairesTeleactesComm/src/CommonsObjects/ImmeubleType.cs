@@ -178,7 +178,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             }
         }
 
-        private NatureImmeuble2007 _natureImmeuble2007 = NatureImmeuble2007.Vide;
+        private NatureImmeuble2007 _natureImmeuble2007 = NatureImmeuble2007._;
 
         /// <summary>
         /// Nature de l'immeuble
@@ -208,7 +208,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// not necessarily Vide.
         /// </summary>
         [OptionalField(VersionAdded = 2008)]
-        private NatureImmeubleAvecSansEdd _natureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.Vide;
+        private NatureImmeubleAvecSansEdd _natureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd._;
 
 
        /// <summary>
@@ -1011,7 +1011,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             // Copropriete requires at least one lot. Every other nature, Vide included, must have
             // none: a Vide property with one lot fails.
-            if (NatureImmeuble2007 == NatureImmeuble2007.Copropriete)
+            if (NatureImmeuble2007 == NatureImmeuble2007.copropriété)
             {
                 if (LotCollection.Count == 0) return false;
             }
@@ -1029,7 +1029,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns>Vrai si les 2 règles sont respectées</returns>
         private bool Rg79et80Valide2008()
         {
-            if (NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.AvecEdd)
+            if (NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.parcelleavecEDD)
             {
                 // Only AvecEdd is constrained here; SansEdd and Vide always pass, leaving the
                 // reverse case to RG124IfLotOrVolumesSansEdd.
@@ -1071,7 +1071,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool NatureNonVideValide()
         {
             // Vide counts as not filled in, so a new instance fails until a nature is chosen.
-            if (string.IsNullOrEmpty(NatureImmeuble2007.ToString()) || NatureImmeuble2007 == NatureImmeuble2007.Vide) return false;
+            if (string.IsNullOrEmpty(NatureImmeuble2007.ToString()) || NatureImmeuble2007 == NatureImmeuble2007._) return false;
 
             return true;
         }
@@ -1083,7 +1083,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool NatureNonVideValide2008()
         {
             // Vide counts as not filled in for the 2008 and 2009 rules as well.
-            if (string.IsNullOrEmpty(NatureImmeubleAvecSansEdd.ToString()) || NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.Vide) return false;
+            if (string.IsNullOrEmpty(NatureImmeubleAvecSansEdd.ToString()) || NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd._) return false;
 
             return true;
         }
@@ -1159,7 +1159,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             // Together with RG124IfLotOrVolumesAvecEdd this gives one rule. Having lots or
             // numbered volumes must go with AvecEdd, and having neither must go with SansEdd. Vide
             // passes both, so NatureNonVideValide2008 catches it.
-            if (NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.SansEdd && (LotCollection.Count > 0 || VolumeCollection.HasVolumesNumero)) return false;
+            if (NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.parcellesansEDD && (LotCollection.Count > 0 || VolumeCollection.HasVolumesNumero)) return false;
             return true;
         }
 
@@ -1171,7 +1171,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             // An AvecEdd property with no lot and no numbered volume fails here. That is the same
             // case Rg79et80Valide2008 rejects, so both messages appear for it.
-            if (NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.AvecEdd && LotCollection.Count == 0 && !VolumeCollection.HasVolumesNumero) return false;
+            if (NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.parcelleavecEDD && LotCollection.Count == 0 && !VolumeCollection.HasVolumesNumero) return false;
             return true;
         }
 
@@ -1216,7 +1216,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
                 {
                     var refType1 = referenceFormalite.Reference_formalite_type1;
                     // la lettre d'enliassement ne doit pas être à null
-                    if (refType1.Lettre_enliassement == Enum_Lettre_Enliassement.Vide)
+                    if (refType1.Lettre_enliassement == Enum_Lettre_Enliassement._)
                         return true;
                 }
             }

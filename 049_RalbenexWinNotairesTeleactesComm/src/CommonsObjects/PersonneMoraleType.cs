@@ -142,17 +142,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             List<CategorieJuridiqueQuatreChiffres> res = new List<CategorieJuridiqueQuatreChiffres>();
 
-            res.Add(CategorieJuridiqueQuatreChiffres.COMMUNE);//176
-            res.Add(CategorieJuridiqueQuatreChiffres.CA_D_AGGLOMERATION);//181
-            res.Add(CategorieJuridiqueQuatreChiffres.CC_DE_TOWNSHIP_ENTRE_COLLEC_PUBLIQUE);//182
-            res.Add(CategorieJuridiqueQuatreChiffres.CA_US);//183
-            res.Add(CategorieJuridiqueQuatreChiffres.SYNDICAT_COMMUNES);//188
-            res.Add(CategorieJuridiqueQuatreChiffres.SYNDICAT_MIXTE);//189
-            res.Add(CategorieJuridiqueQuatreChiffres.COMMUNAUTE_DE_COMMUNES);//190
-            res.Add(CategorieJuridiqueQuatreChiffres.CC_COMMUNAUTE_TOWNSHIP);//191
-            res.Add(CategorieJuridiqueQuatreChiffres.CC_DE_SYNDICATS_DE_COMMUNES);//192
-            res.Add(CategorieJuridiqueQuatreChiffres.SYNDICAT_DE_COMMUNAUTES_COMMUNES);//193
-            res.Add(CategorieJuridiqueQuatreChiffres.CC_SYNDICATS_CC_TOWNSHIP);//194
+            res.Add(CategorieJuridiqueQuatreChiffres._7210);//176
+            res.Add(CategorieJuridiqueQuatreChiffres._7312);//181
+            res.Add(CategorieJuridiqueQuatreChiffres._7313);//182
+            res.Add(CategorieJuridiqueQuatreChiffres._7314);//183
+            res.Add(CategorieJuridiqueQuatreChiffres._7341);//188
+            res.Add(CategorieJuridiqueQuatreChiffres._7342);//189
+            res.Add(CategorieJuridiqueQuatreChiffres._7343);//190
+            res.Add(CategorieJuridiqueQuatreChiffres._7345);//191
+            res.Add(CategorieJuridiqueQuatreChiffres._7346);//192
+            res.Add(CategorieJuridiqueQuatreChiffres._7347);//193
+            res.Add(CategorieJuridiqueQuatreChiffres._7348);//194
             return res;
         }
 
@@ -233,7 +233,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
             // Situation_rcs follows the opposite rule. It is kept only when this entry is already
             // Immatriculé, and otherwise the source value is taken even when it is 0.
-            if(this.Situation_rcs != Enum_Situation_RCS.Immatriculé)
+            if(this.Situation_rcs != Enum_Situation_RCS.I)
                 Situation_rcs = source.Situation_rcs;
 
             if(!String.IsNullOrWhiteSpace(source.VilleDeclarationRCS))
@@ -396,7 +396,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         private bool Rg20Valide2008()
         {
-            if (Situation_rcs == Enum_Situation_RCS.Immatriculé)
+            if (Situation_rcs == Enum_Situation_RCS.I)
             {
                 if (string.IsNullOrEmpty(Immatriculation))
                     return false;
@@ -438,7 +438,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             // Both registered situations, Immatriculé and Immatriculé_Type_Particulier, require
             // the declaration city.
-            if ((Situation_rcs == Enum_Situation_RCS.Immatriculé || Situation_rcs == Enum_Situation_RCS.Immatriculé_Type_Particulier) && string.IsNullOrEmpty(VilleDeclarationRCS))
+            if ((Situation_rcs == Enum_Situation_RCS.I || Situation_rcs == Enum_Situation_RCS.Immatriculé_Type_Particulier) && string.IsNullOrEmpty(VilleDeclarationRCS))
                 return false;
 
             return true;
@@ -479,7 +479,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             // situation fails.
             if (IsCommune || IsDepartement || IsAutreOrganismePublic)
             {
-                if (Situation_rcs != Enum_Situation_RCS.Non_Immatriculé_Et_Non_Exigible)
+                if (Situation_rcs != Enum_Situation_RCS.N)
                     return false;
             }
             return true;
@@ -498,7 +498,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             get
             {
-                return CategorieJuridiqueQuatreChiffres == CategorieJuridiqueQuatreChiffres.DEPARTEMENTS;
+                return CategorieJuridiqueQuatreChiffres == CategorieJuridiqueQuatreChiffres._7220;
             }
         }
 

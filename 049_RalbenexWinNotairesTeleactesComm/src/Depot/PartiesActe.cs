@@ -576,7 +576,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
 				// A group with Aucun_role and a physique client shows ConjointsLibelleAase
 				// unchanged. Equals depends on this text, so changing any format here also changes
 				// equality and the duplicate check in CopyFrom.
-				if (IsGroup && Qualite == Enum_Qualite_intervention.Aucun_role && ClientPersonnePhysique != null)
+				if (IsGroup && Qualite == Enum_Qualite_intervention._ && ClientPersonnePhysique != null)
 				{
 					// les couples mariés doivent avoir le formalisme demandé par l'AASE
 					// "Madame ................... Monsieur ......................"
@@ -610,7 +610,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
 		{
 			get
 			{
-				if (IsGroup && Qualite == Enum_Qualite_intervention.Aucun_role && ClientPersonnePhysique != null)
+				if (IsGroup && Qualite == Enum_Qualite_intervention._ && ClientPersonnePhysique != null)
 				{
 					// les couples mariés doivent avoir le formalisme demandé par l'AASE
 					// "Madame ................... Monsieur ......................"

@@ -72,7 +72,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         /// <summary>
         /// Identifiant de la verion Perval
         /// </summary>
-        private VersionPerval _versionPerval = VersionPerval.Aucune;
+        private VersionPerval _versionPerval = VersionPerval.Indeterminee;
 
       
         /// <summary>

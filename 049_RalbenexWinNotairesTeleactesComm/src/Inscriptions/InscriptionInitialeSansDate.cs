@@ -80,7 +80,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 		{
 			// This type always reports CHNONDEFINI, whatever the code. The renewal type derives
 			// its version from the code instead.
-			get { return VersionProjet.CHNONDEFINI; }
+			get { return VersionProjet.Indeterminee; }
 		}
 
 		[NotNullValidator(Ruleset = "Ruleset2007")]

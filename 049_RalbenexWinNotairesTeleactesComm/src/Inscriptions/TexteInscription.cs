@@ -23,7 +23,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
         /// Only ToString reads this. It picks the 2008 layout when the value is at or above V2008,
         /// otherwise the 2007 one, and neither layout writes Version out.
         /// </summary>
-        private VersionProjet _version = VersionProjet.VAfter2008;
+        private VersionProjet _version = VersionProjet.Version2009;
         private string _id = IdNoeud;
         private Presentation _presentation;
         private PartieNormaliseeInscription _partieNormalisee;
@@ -165,7 +165,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
         public override string ToString()
         {
             TexteInscriptionHelper serizlizer;
-            if (Version >= VersionProjet.V2008)
+            if (Version >= VersionProjet.Version2008)
                 serizlizer = new TexteInscription2008();
             else
                 serizlizer = new TexteInscription2007();

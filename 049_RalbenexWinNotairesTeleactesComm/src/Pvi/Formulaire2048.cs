@@ -541,12 +541,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                 // Renvoie le type du 2048
                 if (declarationTFCTC == false && declarationPVI == true && declarationTCTNRC == false) return TypeDeclaration2048IMM.PVI;
                 else if (declarationTFCTC == true && declarationPVI == false && declarationTCTNRC == false) return TypeDeclaration2048IMM.TFCTC;
-                else if (declarationTFCTC == true && declarationPVI == true && declarationTCTNRC == false) return TypeDeclaration2048IMM.PVI_TFCTC;
+                else if (declarationTFCTC == true && declarationPVI == true && declarationTCTNRC == false) return TypeDeclaration2048IMM.PVITFCTC;
                 else if (declarationTFCTC == false && declarationPVI == false && declarationTCTNRC == true) return TypeDeclaration2048IMM.TCTNRC;
                 else if (declarationTFCTC == false && declarationPVI == true && declarationTCTNRC == true) return TypeDeclaration2048IMM.PVI_TCTNRC;
                 else if (declarationTFCTC == true && declarationPVI == false && declarationTCTNRC == true) return TypeDeclaration2048IMM.TFCTC_TCTNRC;
                 else if (declarationTFCTC == true && declarationPVI == true && declarationTCTNRC == true) return TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC;
-                else return TypeDeclaration2048IMM.Undefined;
+                else return TypeDeclaration2048IMM._;
             }
 
         }

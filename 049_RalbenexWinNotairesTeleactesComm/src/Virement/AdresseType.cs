@@ -26,7 +26,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 
 		private string voie_extension = string.Empty;
 
-		private ZalsaRen.WinNotaires.Common.TypeVoie voie_type = TypeVoie.AUCUN;
+		private ZalsaRen.WinNotaires.Common.TypeVoie voie_type = TypeVoie._;
 
 		private string voie = string.Empty;
 
@@ -133,7 +133,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		/// AUCUN.
 		/// </summary>
 		[XmlAttribute(AttributeName = "voie_type", Form = XmlSchemaForm.Unqualified)]
-		[DefaultValue(TypeVoie.AUCUN)]
+		[DefaultValue(TypeVoie._)]
 		public ZalsaRen.WinNotaires.Common.TypeVoie Voie_type
 		{
 			get
@@ -346,7 +346,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 				Voie == string.Empty &&
 				Voie_extension == string.Empty &&
 				Voie_numero == string.Empty &&
-				Voie_type == TypeVoie.AUCUN)
+				Voie_type == TypeVoie._)
 				return true;
 			else
 				return false;

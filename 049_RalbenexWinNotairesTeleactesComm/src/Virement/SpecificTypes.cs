@@ -414,7 +414,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		#region categorie_juridique
 
 	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="categorie_juridique", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-	[DefaultValue(CategorieJuridiqueDeuxChiffres.Aucune)]
+	[DefaultValue(CategorieJuridiqueDeuxChiffres._)]
 	public CategorieJuridiqueDeuxChiffres Categorie_juridique 
 	{
 		get
@@ -431,7 +431,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 
 		#region categorie_juridique private field
 
-	private CategorieJuridiqueDeuxChiffres categorie_juridique=CategorieJuridiqueDeuxChiffres.Aucune;
+	private CategorieJuridiqueDeuxChiffres categorie_juridique=CategorieJuridiqueDeuxChiffres._;
 		#endregion
 
 		#region immatriculation
@@ -487,7 +487,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		/// </summary>
 		public bool IsEmpty()
 		{
-			if (categorie_juridique == CategorieJuridiqueDeuxChiffres.Aucune
+			if (categorie_juridique == CategorieJuridiqueDeuxChiffres._
 				&& immatriculation == string.Empty
 				&& raison_sociale == string.Empty
 				) 

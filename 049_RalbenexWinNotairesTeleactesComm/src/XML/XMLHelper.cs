@@ -485,16 +485,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.XML
 
             switch (version)
             {
-                // v4_2_Bien and v4 share the same schema files.
-                case VersionPerval.v4_2_Bien:
-                case VersionPerval.v4:
+                // Version4_2 and Version4_1 share the same schema files.
+                case VersionPerval.Version4_2:
+                case VersionPerval.Version4_1:
                     schemaSet.Add(GetSchema(SchemasPerval.acte_PervalBien));
                     schemaSet.Add(GetSchema(SchemasPerval.actesTypes_PervalBien));
                     schemaSet.Add(GetSchema(SchemasPerval.enumerations_PervalBien));
                     schemaSet.Add(GetSchema(SchemasPerval.simpleTypes_PervalBien));
                     break;
-                case VersionPerval.v2008:
-                // v2008 and any unlisted version fall back to the 2008 schema set.
+                case VersionPerval.Version2008:
+                // Version2008 and any unlisted version fall back to the 2008 schema set.
                 default:
                     schemaSet.Add(GetSchema(Schemas2008.perval_bien_2008_acte_vente));
                     schemaSet.Add(GetSchema(Schemas2008.perval_bien_2008_composants));

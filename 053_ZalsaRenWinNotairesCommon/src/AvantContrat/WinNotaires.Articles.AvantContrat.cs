@@ -155,7 +155,10 @@ namespace ZalsaRen.WinNotaires.Common.AvantContrat
         [Description("Envoyé – Accepté")]
         [XmlEnum("Accepté")]
         [IconIndex(62)]
-        Integre = 5
+        Integre = 5,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Envoye = 6
     };
 
     public enum AvantContratFluxRetourType

@@ -181,5 +181,8 @@ namespace ZalsaRen.WinNotaires.Common.CasierJudiciaire
         [XmlEnum("Demande purgée")]
         [IconIndex(62)]
         DemandeSupprimee = 180,
+
+		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+		EnvoyeGreffeOuPARedressement = 181
 	} // Enumeration EtatCasierJudiciaire
 }

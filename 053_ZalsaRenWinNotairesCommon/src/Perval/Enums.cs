@@ -107,6 +107,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Description("Résidence Services")]
         [XmlEnum(Name = "RS")]
         ResidenceServices = 4,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        NonConnu = 5
     }
 
     /// <summary>
@@ -295,6 +298,15 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum(Name = "EN")]
         EntrepotGardeMeubles = 7,
 
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Inconnu = 16,
+        Mixte_professionnelHabitation = 17,
+        Commercial = 18,
+        Entrepot = 19,
+        Industriel = 20,
+        Mixte_professionnelUniquement = 21,
+        ProfessionnelLiberal = 22,
+        ExploitationAgricole = 23
     }
 
     /// <summary>
@@ -374,6 +386,10 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [ChoixFormulaireAttribute("Choix12")]
         StationService_Garage = 13,
 
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        H = 14,
+        LORA = 15,
+        LOYE = 16
     }
 
     /// <summary>
@@ -451,6 +467,21 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum(Name = "Spécialisation")]
         [NomFormFieldFormulaireAttribute("topmostSubform[0].Page1[0].typeterres-specialisation[0]")]
         Specialisation = 12,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        NONCONNU = 13,
+        ARABLES = 14,
+        ARBORICULTURE = 15,
+        BOURBES = 16,
+        BRANDES = 17,
+        CULTURESMARAICHERES = 18,
+        ETANG = 19,
+        FLEURS = 20,
+        MARECAGE = 21,
+        PREPARDINS = 22,
+        SOLAGAVE = 23,
+        VERGERARBORICULTURE = 24,
+        VIGNOBLE = 25
     }
 
     /// <summary>
@@ -514,6 +545,14 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [ChoixFormulaireAttribute("Choix10")]
         Administration = 1,
 
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        CoursJardinsAgrements = 11,
+        UsagePublicNonBatiUsCulturelsSportifs = 12,
+        BatiIndustriel = 13,
+        BatiLogementCollectif = 14,
+        Commercial = 15,
+        Individuel = 16,
+        Divers = 17
     }
 
     /// <summary>
@@ -608,6 +647,11 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [IconIndexAttribute(62)]
         [GroupeAttribute("Signature")]
         CopieAuthentiqueSignee = 1,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Envoye = 9,
+        Consulte = 10,
+        Transmis = 11
     }
 
     /// <summary>
@@ -642,6 +686,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         Global = 1,
 
         [Description("Consommation au flux")]
-        Flux = 2
+        Flux = 2,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Prestation = 3
     }
 }

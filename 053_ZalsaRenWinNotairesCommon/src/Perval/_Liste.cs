@@ -116,6 +116,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 
         [ChoixFormulaire("Choix5")]
         TerresSansBatiment = 5,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        FERME = 6
     }
 
     /// <summary>
@@ -171,6 +174,21 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum("AC")]
         [Description("Autres cas")]
         AutresCas = 10,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        LOGEMENT_PRIVATIF_INDIVIDUEL = 11,
+        PARKING_INDIVIDUEL = 12,
+        AA = 13,
+        Deux_Roues_Rcp = 14,
+        Garage_Rcp = 15,
+        Place_Rcp = 16,
+        Terrain_Rcp = 17,
+        Local_Commercial_Rcp = 18,
+        Commercebureauxlocaux = 19,
+        MacAppart = 20,
+        MacLot = 21,
+        MacMaison = 22,
+        MacVef = 23
     }
 
     /// <summary>
@@ -217,6 +235,10 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 
         [ChoixFormulaire("Choix3")]
         VignesSansBatiment = 5,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Inconnu = 6,
+        Vert = 7
     }
 
     /// <summary>
@@ -255,6 +277,15 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum("taillis")]
         [Description("Taillis")]
         taillis = 6,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        CHENES = 7,
+        FEUILLAGEMIXTE = 8,
+        FUTAIESRESINEUX = 9,
+        PEUPLEMENTFEUILLUS = 10,
+        TAILLISSIMPLE = 11,
+        TAILLISSOUSFUTAIE = 12,
+        NONCONNU = 13
     }
 
     /// <summary>
@@ -309,6 +340,15 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum("Taillis")]
         [Description("Taillis")]
         Taillis = 6,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        CHENES = 7,
+        FEUILLAGEMIXTE = 8,
+        FUTAIESRESINEUX = 9,
+        PEUPLEMENTFEUILLUS = 10,
+        TAILLISSIMPLE = 11,
+        TAILLISSOUSFUTAIE = 12,
+        NONCONNU = 13
     }
 
     /// <summary>
@@ -628,6 +668,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum("L")]
         [Description("Rénovation lourde")]
         RenovationLourde = 3,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Vente = 4
     }
 
     /// <summary>
@@ -670,6 +713,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Description("Un batiment à usage de garage, sur un terrain ne depassant pas 500 m²")]
         [ChoixFormulaire("Choix5")]
         UnBatimentAUsageDeGarageSurUnTerrainNeDepassantPas500MCarre = 5,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Box = 6
     }
 
     /// <summary>
@@ -948,5 +994,20 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum("spécialisation")]
         [Description("Spécialisation")]
         specialisation = 12,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        NONCONNU = 13,
+        ARABLES = 14,
+        ARBORICULTURE = 15,
+        BOURBES = 16,
+        BRANDES = 17,
+        CULTURESMARAICHERES = 18,
+        ETANG = 19,
+        FLEURS = 20,
+        MARECAGE = 21,
+        PREPARDINS = 22,
+        SOLAGAVE = 23,
+        VERGERARBORICULTURE = 24,
+        VIGNOBLE = 25
     }
 }

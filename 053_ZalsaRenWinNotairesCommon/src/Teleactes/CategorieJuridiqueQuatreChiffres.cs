@@ -1411,5 +1411,35 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
 		[Description("9970 - Groupement de coopération sanitaire à gestion privée")]
 		[XmlEnum("9970")]
 		_9970 = 254,
+
+		/// <summary>
+		/// Categories the rules of the Télé@ctes objects test by name (the 2009 additions, the
+		/// bodies exempt from the place of filing of the statutes, the other public bodies); they
+		/// have no code of their own in this list.
+		/// </summary>
+		AmendesDiversesPront2 = 255,
+		DroitsRépartiteur1960 = 256,
+		DroitsRépartiteur1959 = 257,
+		BaisseLoyerRepris = 258,
+		ParticipationPatronaleCIE = 259,
+		FraisJuridictionnelsAvecRemboursement = 260,
+		CANOT = 261,
+		W_FRATERNELLES = 262,
+		W_BIBLIOTHEQUES = 263,
+		W_PATRO = 264,
+		ONG = 265,
+		MISES_EN_REAUX = 266,
+		RESEAU_ECHANGE = 267,
+		CENTRES_AIDE_SOCIALE = 268,
+		PARTI_POLITIQUE = 269,
+		CLUBS_SPORTIFS = 270,
+		CR_BRI_ORDRE_PROF_BARREAU = 271,
+		ORDRE_PROF_ARCHITECTS = 272,
+		CS_ORDRE_AVRIF = 273,
+		ORDRE = 274,
+		PRIVEES_MISES_EN_REUS = 275,
+		PUBL_NATIO = 276,
+		PUBL_NATIO2 = 277,
+		CPIP = 278,
 	}
 }

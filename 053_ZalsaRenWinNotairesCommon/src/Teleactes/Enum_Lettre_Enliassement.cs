@@ -39,6 +39,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
 
         [Description("J")]
         [XmlEnum("J")]
-        J
+        J,
+
+        [Description("L")]
+        [XmlEnum("L")]
+        L
     }
 }

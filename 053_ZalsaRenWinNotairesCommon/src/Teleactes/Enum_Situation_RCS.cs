@@ -27,6 +27,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         
         [Description("Non immatriculé")]
         [XmlEnum("N")]
-        N
+        N,
+
+        /// <summary>Registered under a particular scheme; needs the declaration town like I.</summary>
+        [Description("Immatriculé (type particulier)")]
+        Immatriculé_Type_Particulier
     }
 }

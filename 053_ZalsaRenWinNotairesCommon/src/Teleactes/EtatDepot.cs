@@ -175,5 +175,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Exonération totale de droits")]
         [XmlEnum("Exonération totale")]
         [IconIndex(62)] Exonere = 25,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        RefuseOrRejected = 26
     }
 }

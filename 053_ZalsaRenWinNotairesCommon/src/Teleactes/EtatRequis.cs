@@ -165,6 +165,14 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Réquisition acceptée")]
         [XmlEnum(Name = "Visé")]
         [IconIndex(28)]
-        Visee = 24
+        Visee = 24,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Validated = 32,
+        PendingForSignature = 33,
+        ToDelete = 34,
+        Created = 35,
+        IntegreeErreurTag = 36,
+        Refusee = 37
     }
 }

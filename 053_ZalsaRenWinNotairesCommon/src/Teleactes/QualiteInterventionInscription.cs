@@ -15,6 +15,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [System.Xml.Serialization.XmlEnumAttribute("A")]
         A,
         [System.Xml.Serialization.XmlEnumAttribute("Y")]
-        Y
+        Y,
+        Pp,
+        PpCoDeb,
+        PersMoraleConsDeId
     }
 }

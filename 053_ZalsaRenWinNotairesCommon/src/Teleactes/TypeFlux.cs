@@ -515,6 +515,20 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
 
         [Description("Demande casier judiciaire suppression")]
         [IconIndex(img.Refus)]
-        DemandeCasierJudiciaireSuppression = 196
+        DemandeCasierJudiciaireSuppression = 196,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        RIDemandeAvecRequisFin = 201,
+        RIRequisAvecDemandeFin = 202,
+        RIDemandeSeule = 203,
+        RIRequisSeul = 204,
+        RIAnnulationDemande = 205,
+        Normal = 206,
+        SignatureElectronique = 207,
+        SIDemandeSeule = 208,
+        SIDemandeAvecRequisFin = 209,
+        SIANNULDEMANDETASEUL = 210,
+        SignatureElectroniqueEtapeIntermediaire = 211,
+        SIAutresFormalites = 212
     }
 }

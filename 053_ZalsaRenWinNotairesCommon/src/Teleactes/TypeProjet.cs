@@ -30,7 +30,27 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [System.ComponentModel.Description("Avant contrat 2010")]
         AvantContrat2010 = 1,
         [System.ComponentModel.Description("Perval Bien 4.1")]
-        Perval4_1 = 4
+        Perval4_1 = 4,
+        /// <summary>
+        /// Version of a deed whose data map names none of the known schemas.
+        /// </summary>
+        [System.ComponentModel.Description("CH 7.0")]
+        CH70 = 70,
+        /// <summary>
+        /// Deed text versions with the property-price (Perval) part; the lot 2 of a year comes
+        /// after its first lot, and 2009 after 2008.
+        /// </summary>
+        [System.ComponentModel.Description("Perval 2008")]
+        Perval2008 = 20081,
+        [System.ComponentModel.Description("Perval 2008 lot 2")]
+        Perval2008Lot2 = 20082,
+        [System.ComponentModel.Description("Perval 2009")]
+        Perval2009 = 20091,
+        [System.ComponentModel.Description("Perval 2009 lot 2")]
+        Perval2009Lot2 = 20092,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        TaTr = 20093
     }
 
     /// <summary>

@@ -23,7 +23,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         
         [Description("justifie")]
         [XmlEnum("justifie")]
-        justifie
+        justifie,
+
+        [Description("non définie")]
+        NonDefinie
         }
 
     /// <summary>

@@ -10,6 +10,11 @@ namespace ZalsaRen.WinNotaires.Common.WinNotaires {
         [Description("En attente de fusion")]
         EnAttenteFusion = 1,
         [Description("Périmée")]
-        Perimee = 2
+        Perimee = 2,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Inactif = 3,
+        BientotInactif = 4,
+        Fusion = 5
     }
 }

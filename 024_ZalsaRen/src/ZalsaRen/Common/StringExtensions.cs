@@ -38,6 +38,18 @@ namespace ZalsaRen.Common
 		}
 
 		/// <summary>
+		/// True for null, an empty or blank text, or a number equal to zero ("0", "0,00").
+		/// </summary>
+		public static bool IsNullOrEmptyOrZero(this string source)
+		{
+			if (string.IsNullOrWhiteSpace(source))
+				return true;
+			decimal value;
+			string text = source.Trim().Replace(" ", string.Empty).Replace(',', '.');
+			return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value) && value == 0m;
+		}
+
+		/// <summary>
 		/// Keeps only the parts of the text that match the pattern, joined in order; for example
 		/// "[A-Za-z]*" keeps the letters. Null gives an empty string.
 		/// </summary>

@@ -47,7 +47,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte
         private pres.Image _imageSignature;
 
         //Version optionnelle au niveau du message, si non fourni considérer version 2009
-        private VersionProjet _version = VersionProjet.v2009;
+        private VersionProjet _version = VersionProjet.Version2009;
 
         #region Constructeur
         public TexteAtte()
@@ -439,10 +439,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte
                 {
                     // Every paragraph is forced to non-bold, italic, underlined and justified,
                     // whatever its current style.
-                    p.Graisse = graisse.NonGras;
-                    p.Italique = Enum_bool.Vrai;
-                    p.Souligne = Enum_bool.Vrai;
-                    p.Alignement = alignement.justife;
+                    p.Graisse = graisse.normal;
+                    p.Italique = Enum_bool.oui;
+                    p.Souligne = Enum_bool.oui;
+                    p.Alignement = alignement.justifie;
                     // The first style entry supplies size and font, so an empty StyleCollection
                     // throws here.
                     p.Taille = Presentation.StyleCollection[0].taille;

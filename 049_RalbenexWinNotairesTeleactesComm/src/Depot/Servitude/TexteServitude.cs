@@ -640,9 +640,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude
             // StyleCollection must hold at least one style.
             ProcessParagraphes(pars => pars.ForEach(p =>
             {
-                p.Graisse = graisse.Normal;
-                p.Italique = Enum_bool.False;
-                p.Souligne = Enum_bool.False;
+                p.Graisse = graisse.normal;
+                p.Italique = Enum_bool.non;
+                p.Souligne = Enum_bool.non;
                 p.Alignement = alignement.NonDefinie;
                 p.Taille = Presentation.StyleCollection[0].taille;
                 p.Police = Presentation.StyleCollection[0].police;

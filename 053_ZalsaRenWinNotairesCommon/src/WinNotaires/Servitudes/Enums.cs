@@ -179,7 +179,11 @@ namespace ZalsaRen.WinNotaires.Common.WinNotaires.Servitudes
 
         [Description("Indemnité")]
         [XmlEnum("Indemnite")]
-        Indemnite = 1
+        Indemnite = 1,
+
+        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
+        Gratuitement = 2,
+        AvecTaxe = 3
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;    // for DataContractAttribute
 using System.ServiceModel;             // for ServiceContract attribute
 
 using Ralbenex.GALRONEX.Services.DataContracts.Common.Interfaces;
-using Ralbenex.GALRONEX.Modele.CommonModel.Notes;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 
 namespace Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen.Interfaces

@@ -8,8 +8,6 @@ using Ralbenex.GALRONEX.Services.DataContracts.Types;
 
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.CommonModel.Dossiers;
-using Ralbenex.GALRONEX.Modele.CommonModel.Tampon;
-using Ralbenex.GALRONEX.Common.Configuration;
 
 namespace Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen.Interfaces
 {

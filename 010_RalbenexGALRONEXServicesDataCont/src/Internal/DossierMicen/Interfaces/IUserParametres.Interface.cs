@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Ralbenex.GALRONEX.Services.DataContracts.Common.Interfaces;
 using Ralbenex.GALRONEX.Services.DataContracts.Types;
 
-using Ralbenex.GALRONEX.Modele.CommonModel.Tampon;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 
 namespace Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen.Interfaces

@@ -157,7 +157,7 @@ namespace Ralbenex.WinNotaires.TransimExchange
                     if (prop.PropertyType == typeof(EnumOni))
                     {
                         EnumOni enumValue = (EnumOni)prop.GetValue(db, null);
-                        if (enumValue == EnumOni.OUI)
+                        if (enumValue == EnumOni.Oui)
                         {
                             var targetProp = type.GetProperty(sName);
 
@@ -206,14 +206,14 @@ namespace Ralbenex.WinNotaires.TransimExchange
                 if (a.UsageAppartement != EnumUsageAppartement.NonConnu)
                     a.Usage = EnumTools.GetDescription(a.UsageAppartement).GetCorrespondingEnumFromDescription<EnumUsageLogement>();
                 
-                if (a.PresenceChauffageCentral != EnumOni.NonConnu)
-                    a.ChauffageCentral = a.PresenceChauffageCentral == EnumOni.OUI;
+                if (a.PresenceChauffageCentral != EnumOni.Inconnu)
+                    a.ChauffageCentral = a.PresenceChauffageCentral == EnumOni.Oui;
             }
             if (db as Immeuble != null)
             {
                 var a = db as Immeuble;
-                if (a.ChauffageCentral4_1 != EnumOni.NonConnu)
-                    a.ChauffageCentral = a.ChauffageCentral4_1 == EnumOni.OUI;
+                if (a.ChauffageCentral4_1 != EnumOni.Inconnu)
+                    a.ChauffageCentral = a.ChauffageCentral4_1 == EnumOni.Oui;
             }
             if (db as BienAgricole != null)
             {
@@ -314,9 +314,9 @@ namespace Ralbenex.WinNotaires.TransimExchange
             bt.Description = bien.Texte;
             bt.EtiquetteClimat = DPETransim._;
             bt.EtiquetteEnergie = DPETransim._;
-            if (bien.EtiquetteClimat != EnumEtiquetteClimat.NonConnu)
+            if (bien.EtiquetteClimat != EnumEtiquetteClimat.Z)
                 bt.EtiquetteClimat = (DPETransim)EnumTools.GetEnumFromXml(typeof(DPETransim), bien.EtiquetteClimat.GetXmlLibelle());
-            if (bien.EtiquetteEnergie != EnumEtiquetteEnergie.NonConnu)
+            if (bien.EtiquetteEnergie != EnumEtiquetteEnergie.Z)
                 bt.EtiquetteEnergie = (DPETransim)(EnumTools.GetEnumFromXml(typeof(DPETransim), bien.EtiquetteEnergie.GetXmlLibelle()));
             // The study and the GIE are both given the office's CRPCEN code.
             bt.Etude = Parametres.CrpcenEtudePourTeleacte;
@@ -425,7 +425,7 @@ namespace Ralbenex.WinNotaires.TransimExchange
             pt.telport = client.Port;
             pt.telprof = client.TelephoneProfessionnel;
             // Anything other than a natural person is exported as "M".
-            pt.typeclient = client.Type == TypeClientWinnot.Personne_physique ? "P" : "M";
+            pt.typeclient = client.Type == TypeClientWinnot.PersonnePhysique ? "P" : "M";
             pt.principalSpecified = false;
 
             return pt;
@@ -633,9 +633,9 @@ namespace Ralbenex.WinNotaires.TransimExchange
             else if (clt.qualite.ToUpper() == "MONSIEUR"
                 || clt.qualite.ToUpper() == "MADAME"
                 || clt.qualite.ToUpper() == "MADEMOISELLE")
-                client.Type = TypeClientWinnot.Personne_physique;
+                client.Type = TypeClientWinnot.PersonnePhysique;
             else
-                client.Type = TypeClientWinnot.Personne_morale;
+                client.Type = TypeClientWinnot.PersonneMorale;
 
             client.Nom = clt.nom;
             client.Prenom = clt.prenom1;

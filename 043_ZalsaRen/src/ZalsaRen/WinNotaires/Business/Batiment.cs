@@ -31,7 +31,7 @@ namespace ZalsaRen.WinNotaires.Business
 		public Batiment(Edd edd) : base(WinnotDB.Connection)
 		{
 			// Only checked in debug builds; a release build accepts an EDD of any type.
-			Debug.Assert(edd.TypeEDD == TypeEdd.Rcp,  "Un bâtiment ne peut être ajouté qu'à un edd de type RCP");
+			Debug.Assert(edd.TypeEDD == TypeEdd.EddRcp,  "Un bâtiment ne peut être ajouté qu'à un edd de type RCP");
 			
 			_edd_num = edd.Id;
 			// The building takes its property link from the EDD, so both stay in step.

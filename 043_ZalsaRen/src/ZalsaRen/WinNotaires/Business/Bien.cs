@@ -1171,7 +1171,7 @@ namespace ZalsaRen.WinNotaires.Business
                             }
                         }
                     }
-                    if (lot.TypeLot == TypeLot.Volume && !ReferenceEquals(lot.EDDVolumes, null) && lot.EDDVolumes.Count() > 0)
+                    if (lot.TypeLot == TypeLot.Vol && !ReferenceEquals(lot.EDDVolumes, null) && lot.EDDVolumes.Count() > 0)
                     {
                         Edd lastEdd = lot.EDDVolumes.GetLastEddModificatif();
                         result.AddRange(lastEdd.CadastresConstituants);
@@ -1903,7 +1903,7 @@ namespace ZalsaRen.WinNotaires.Business
                     {
                         if (IsEffetRelatifsStructure && (EffetsRelatifs == null || EffetsRelatifs.Count == 0))
                             return "Aucun effet relatif n'existe pour ce bien";
-                        else if (isServitude == false && TypeBienPerval == EnumTypeBienPerval.Indeterminee)
+                        else if (isServitude == false && TypeBienPerval == EnumTypeBienPerval._)
                         {
                             return "Aucun type n'a été affecté au bien";
                         }
@@ -1932,9 +1932,9 @@ namespace ZalsaRen.WinNotaires.Business
                                 // lot list. A null lot list alone does not fail.
                                 if (item.CadastresConstituants.Count == 0 && (item.LotsConstituants != null && item.LotsConstituants.Count == 0))
                                     return "Un Edd n'a pas de constituant";
-                                if (item.TypeEDD == TypeEdd.Rcp && item.LotsResultants.Count == 0)
+                                if (item.TypeEDD == TypeEdd.EddRcp && item.LotsResultants.Count == 0)
                                     return "Un Edd Rcp n'a pas de lots résultants";
-                                if (item.TypeEDD == TypeEdd.Volume && item.LotsResultants.Count == 0)
+                                if (item.TypeEDD == TypeEdd.EddVol && item.LotsResultants.Count == 0)
                                     return "Un Edd Volume n'a pas de lots résultants";
                             }
 

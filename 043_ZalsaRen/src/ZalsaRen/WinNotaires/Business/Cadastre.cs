@@ -1141,7 +1141,7 @@ namespace ZalsaRen.WinNotaires.Business
         public String GetModele()
         {
             //default
-            TypeGlossaire temp = TypeGlossaire.CADASTRE;
+            TypeGlossaire temp = TypeGlossaire.Cadastre;
 
             //copro
             if (_pindivise) temp = TypeGlossaire.CAD_COPROP;

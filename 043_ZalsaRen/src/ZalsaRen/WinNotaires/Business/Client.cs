@@ -484,12 +484,12 @@ namespace ZalsaRen.WinNotaires.Business
 		}
 		public bool IsPP()
 		{
-			return Type == TypeClientWinnot.Pp;
+			return Type == TypeClientWinnot.PersonnePhysique;
 		}
 
 		public bool IsPM()
 		{
-			return Type == TypeClientWinnot.Pm;
+			return Type == TypeClientWinnot.PersonneMorale;
 		}
 
 		public string Groupe
@@ -748,8 +748,8 @@ namespace ZalsaRen.WinNotaires.Business
 			{
 				// The stored type codes are "P" for a natural person, "M" for a legal entity, and
 				// any other value for a contact.
-				if (_clitype == "P") return TypeClientWinnot.Pp;
-				if (_clitype == "M") return TypeClientWinnot.Pm;
+				if (_clitype == "P") return TypeClientWinnot.PersonnePhysique;
+				if (_clitype == "M") return TypeClientWinnot.PersonneMorale;
 				return TypeClientWinnot.Contact;
 			}
 			set
@@ -757,8 +757,8 @@ namespace ZalsaRen.WinNotaires.Business
 				// Contact is written back as "A". The getter therefore maps a contact round-trip
 				// to Contact, even if the stored code was something else.
 				string valeur = "A";
-				if (value == TypeClientWinnot.Pp) valeur = "P";
-				if (value == TypeClientWinnot.Pm) valeur = "M";
+				if (value == TypeClientWinnot.PersonnePhysique) valeur = "P";
+				if (value == TypeClientWinnot.PersonneMorale) valeur = "M";
 
 				if (_clitype != valeur)
 				{

@@ -208,7 +208,7 @@ namespace ZalsaRen.WinNotaires.Business
                         // Each link is fetched with codeca, so a null role code is passed through
                         // here as it is.
                         Cliaact cliaact = Cliaact.GetCliaact(clients[i].Num, actnum, codeca);
-                        if (cliaact != null && cliaact.TypeComparution == TypeComparution.AvecConjoint
+                        if (cliaact != null && cliaact.TypeComparution == TypeComparution.Couple
                             && !clients.Contains(clients[i].Conjoint))
                             clients.Insert(i + 1, clients[i].Conjoint);
                     }

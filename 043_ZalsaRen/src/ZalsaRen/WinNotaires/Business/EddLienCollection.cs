@@ -56,7 +56,7 @@ namespace ZalsaRen.WinNotaires.Business
             DatabaseCriteria criteria = new DatabaseCriteria();
             criteria.AddFilter("EDD.DA_NUM", biennum);
             criteria.AddFilter("EDD_LIEN.DA_NUM", biennum);
-            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.Volume));
+            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.EddVol));
 
             EddLienCollection collection = new EddLienCollection(biennum, type_edd);
             if (!collection.Open(criteria))
@@ -77,7 +77,7 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("EDD.DA_NUM", lot.BienId);
             criteria.AddFilter("EDD_LIEN.DA_NUM", lot.BienId);
             criteria.AddFilter("EDD_LIEN.CONST_LOT", lot.Id);
-            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.Volume));
+            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.EddVol));
 
             EddLienCollection collection = new EddLienCollection(lot.BienId, type_edd);
             // Stored so every link prepared through this collection gets ConstituantLot set to
@@ -95,7 +95,7 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("EDD.DA_NUM", lot.BienId);
             criteria.AddFilter("EDD_LIEN.DA_NUM", lot.BienId);
             criteria.AddFilter("EDD_LIEN.RESULT_LOT", lot.Id);
-            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.Volume));
+            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.EddVol));
 
             EddLienCollection collection = new EddLienCollection(lot.BienId, type_edd);
             // PrepareJoinedItem copies _lot_pk into ConstituantLot; ResultantLot is not written by
@@ -113,7 +113,7 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("EDD.DA_NUM", cadastre.BienId);
             criteria.AddFilter("EDD_LIEN.DA_NUM", cadastre.BienId);
             criteria.AddFilter("EDD_LIEN.CONST_CAD", cadastre.Id);
-            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.Volume));
+            criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.EddVol));
 
             EddLienCollection collection = new EddLienCollection(cadastre.BienId, type_edd);
             // Stored so every link prepared through this collection gets ConstituantCadastre set

@@ -968,7 +968,7 @@ namespace ZalsaRen.WinNotaires.Business
         {
             get
             {
-                string typeLot = this.TypeLot == TypeLot.Volume ? "Vol." : "Rcp";
+                string typeLot = this.TypeLot == TypeLot.Vol ? "Vol." : "Rcp";
                 string resultat = "";
 
                 if (!IsActif && LotsFils != null)
@@ -1141,14 +1141,14 @@ namespace ZalsaRen.WinNotaires.Business
         {
             get
             {
-                return (this._isvolume) ? TypeLot.Volume : TypeLot.Rcp;
+                return (this._isvolume) ? TypeLot.Vol : TypeLot.Rcp;
             }
             private set
             {
-                // TypeLot.Volume is taken to be 0 and Rcp to be 1: the flag is rewritten only when
+                // TypeLot.Vol is taken to be 0 and Rcp to be 1: the flag is rewritten only when
                 // the current kind differs from the requested one.
                 if (!((this._isvolume ? 0 : 1) == (int)value))
-                    _isvolume = (value == TypeLot.Volume) ? true : false;
+                    _isvolume = (value == TypeLot.Vol) ? true : false;
             }
         }
 
@@ -1548,7 +1548,7 @@ namespace ZalsaRen.WinNotaires.Business
                         if (item.IsConstitutif())
                             return item;
                 }
-            if (this.TypeLot == TypeLot.Volume)
+            if (this.TypeLot == TypeLot.Vol)
                 if (this.EDDVolumes != null)
                 {
                     foreach (Edd item in this.EDDVolumes)
@@ -1571,7 +1571,7 @@ namespace ZalsaRen.WinNotaires.Business
                         if (item.LotsResultants.Contains(this))
                             return item;
                 }
-            if (this.TypeLot == TypeLot.Volume)
+            if (this.TypeLot == TypeLot.Vol)
                 if (this.EDDVolumes != null)
                 {
                     foreach (Edd item in this.EDDVolumes)
@@ -1685,7 +1685,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// <returns></returns>
         public Edd GetLastEddModificatifAsConstituant()
         {
-            if (TypeLot == TypeLot.Volume)
+            if (TypeLot == TypeLot.Vol)
             {
                 // For a volume this returns the last co-ownership deed, where volumes are
                 // constituents; a plain unit always gets null.
@@ -1697,7 +1697,7 @@ namespace ZalsaRen.WinNotaires.Business
 
         public Edd GetLastEddModificatifAsResultant()
         {
-            if (TypeLot == Common.TypeLot.Volume)
+            if (TypeLot == Common.TypeLot.Vol)
             {
                 if (EDDVolumes != null && EDDVolumes.Count() > 0)
                     return EDDVolumes.Last();
@@ -2183,7 +2183,7 @@ namespace ZalsaRen.WinNotaires.Business
 
                 if (!this.IsVolume)
                 {
-                    if (this.TypeBienPerval == EnumTypeBienPerval.Non_Renseigne)
+                    if (this.TypeBienPerval == EnumTypeBienPerval._)
                     {
                         messages.Add(
                             new ValidationMessage()

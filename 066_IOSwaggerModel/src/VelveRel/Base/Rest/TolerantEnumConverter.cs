@@ -40,6 +40,24 @@ namespace VelveRel.Base.Rest
             return Fallback(enumType, nullable);
         }
 
+        /// <summary>Writes the [EnumMember] value (else the name) of the first member that has the value, so an older alias goes out under the current name.</summary>
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            if (value == null)
+            {
+                writer.WriteNull();
+                return;
+            }
+            var field = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => Equals(f.GetValue(null), value));
+            if (field == null)
+            {
+                writer.WriteValue(Convert.ToInt64(value));
+                return;
+            }
+            var member = field.GetCustomAttributes(typeof(EnumMemberAttribute), false).Cast<EnumMemberAttribute>().FirstOrDefault();
+            writer.WriteValue(member?.Value ?? field.Name);
+        }
+
         private object Fallback(Type enumType, bool nullable)
         {
             if (_fallback != null)

@@ -37,7 +37,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
 		[NomFormFieldFormulaire("topmostSubform[0].Page1[0].usage[0]")]
 		[Libelle("Usage")]
-		[DomainValidator(EnumUsageAppartement.Vide, MessageTemplate = "Doit être renseigné", Ruleset = "Perval4_1", Negated = true)]
+		[DomainValidator(EnumUsageAppartement._, MessageTemplate = "Doit être renseigné", Ruleset = "Perval4_1", Negated = true)]
 		public EnumUsageAppartement UsageAppartement
 		{
 			get { return _usageAppartement; }
@@ -56,7 +56,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 		/// </summary>
 		[XmlElement(ElementName = "typ_app")]
 		[Libelle("Type d'appartement")]
-		[DomainValidator(EnumTypeAppartement.Vide, MessageTemplate = "Doit être renseigné", Ruleset = "Perval2008", Negated = true)]
+		[DomainValidator(EnumTypeAppartement._, MessageTemplate = "Doit être renseigné", Ruleset = "Perval2008", Negated = true)]
 		[NomFormFieldFormulaire("topmostSubform[0].Page1[0].type[0]")]
 		public EnumTypeAppartement TypeAppartement
 		{
@@ -72,11 +72,11 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 					NotifyPropertyChanged(this.GetPropertyName(a => a.TypeAppartement));
 
 					// Studio est forcément avec 1 pièce principale
-					if (_typeAppartement == EnumTypeAppartement.Studio)
+					if (_typeAppartement == EnumTypeAppartement.ST)
 						NombrePiecesPrincipales = 1;
 
 					// Si chambre de service, pas de pièce principale
-					if (_typeAppartement == EnumTypeAppartement.ChambreService)
+					if (_typeAppartement == EnumTypeAppartement.CH)
 						NombrePiecesPrincipales = 0;
 				}
 			}
@@ -231,7 +231,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 		/// </summary>
 		[XmlElement(ElementName = "oni_ascenseur")]
 		[Libelle("Ascenseur")]
-		[DomainValidator(EnumOni.Vide, Ruleset = "Perval4_1", Negated = true, MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumOni._, Ruleset = "Perval4_1", Negated = true, MessageTemplate = "Doit être renseigné")]
 		[NomFormFieldFormulaire("topmostSubform[0].Page1[0].ascenseur[0]")]
 		public EnumOni PresenceAscenseur
 		{
@@ -405,11 +405,11 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 			// The appartement usage is copied from the generic logement usage by matching enum
 			// descriptions, and only when it is still empty. The generic value is then cleared so
 			// the copy happens once.
-			if(UsageAppartement == EnumUsageAppartement.Vide && Usage != EnumUsageLogement.Vide)
+			if(UsageAppartement == EnumUsageAppartement._ && Usage != EnumUsageLogement._)
 			{
 				// This relies on both enums sharing the same description texts.
 				_usageAppartement = Usage.GetDescription().GetCorrespondingEnumFromDescription<EnumUsageAppartement>();
-				_usage = EnumUsageLogement.Vide;
+				_usage = EnumUsageLogement._;
 			}
 
         }
@@ -501,7 +501,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 			{
 				results.AddResult(new ValidationResult(Resource.pervalValErrorApptPlusDe6Chb, this, "NombreChambreService", null, ValidationCategory.Error));
 			}
-			else if (TypeAppartement == EnumTypeAppartement.ChambreService && NombreChambreServiceInteger < 1)
+			else if (TypeAppartement == EnumTypeAppartement.CH && NombreChambreServiceInteger < 1)
 			{
 				results.AddResult(new ValidationResult(Resource.pervalValErrorApptNbChb, this, "NombreChambreService", null, ValidationCategory.Error));
 			}
@@ -653,11 +653,11 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 		private void ValidateNbPieces2008(ValidationResults results)
 		{
 			// A ChambreService may have zero main rooms, which matches the type setter forcing 0.
-			if (TypeAppartement != EnumTypeAppartement.ChambreService && NombrePiecesPrincipalesInteger == 0)
+			if (TypeAppartement != EnumTypeAppartement.CH && NombrePiecesPrincipalesInteger == 0)
 			{
 				results.AddResult(new ValidationResult("Doit être renseigné", this,"NombrePiecesPrincipales", null, ValidationCategory.Error));
 			}
-			else if (TypeAppartement == EnumTypeAppartement.Studio && NombrePiecesPrincipalesInteger > 1)
+			else if (TypeAppartement == EnumTypeAppartement.ST && NombrePiecesPrincipalesInteger > 1)
 			{
 				results.AddResult(new ValidationResult(Resource.pervalValWarningApptStudioNbPieces, this, "NombrePiecesPrincipales", null, ValidationCategory.Error));
 			}
@@ -670,11 +670,11 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 			{
 				results.AddResult(new ValidationResult(Resource.pervalValWarningSuperieur10, this, "NombrePiecesPrincipales", null, ValidationCategory.Warning));
 			}
-			else if (TypeAppartement != EnumTypeAppartement.ChambreService && NombrePiecesPrincipalesInteger == 0)
+			else if (TypeAppartement != EnumTypeAppartement.CH && NombrePiecesPrincipalesInteger == 0)
 			{
 				results.AddResult(new ValidationResult("Doit être renseigné", this, "NombrePiecesPrincipales", null, ValidationCategory.Error));
 			}
-			else if (TypeAppartement == EnumTypeAppartement.Studio && NombrePiecesPrincipalesInteger > 1)
+			else if (TypeAppartement == EnumTypeAppartement.ST && NombrePiecesPrincipalesInteger > 1)
 			{
 				results.AddResult(new ValidationResult(Resource.pervalValWarningApptStudioNbPieces, this,"NombrePiecesPrincipales", null, ValidationCategory.Error));
 			}
@@ -707,7 +707,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 				// Integer division truncates here too: 31 m² over 2 service rooms gives 15, which
 				// passes the 15 m² limit, while 32 over 2 gives 16 and fails.
 				decimal moyenne = SurfaceHabitableInteger / NombreChambreServiceInteger;
-				if (TypeAppartement == EnumTypeAppartement.ChambreService && moyenne > 15)
+				if (TypeAppartement == EnumTypeAppartement.CH && moyenne > 15)
 					results.AddResult(new ValidationResult("Chaque pièce ne doit pas dépasser 15 m² dans un type d’appartement 'Chambre de service'", this, "SurfaceHabitable", null, ValidationCategory.Error));
 			}
 		}

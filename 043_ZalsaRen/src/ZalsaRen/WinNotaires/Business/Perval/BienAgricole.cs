@@ -20,7 +20,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         protected EnumTypeBienAgricole _typeBienAgricole;
         [XmlElement("typ_agr")]
         [Libelle("Type de bien agricole")]
-        [DomainValidator(new object[] { EnumTypeBienAgricole.Undefined }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { EnumTypeBienAgricole._ }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].type[0]")]
         public EnumTypeBienAgricole TypeBienAgricole
         {
@@ -200,7 +200,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         [XmlElement("oni_terres_agricoles")]
         [Description("'oui' si présence de terres agricole: Indiquer oui dans ce champ dès lors que les parcelles ne sont ni bâties ni boisées, quelle que soit la nature des terres (landes, friches, étang, herbage, polyculture…).")]
         [Libelle("Présence de terres agricoles")]
-        [DomainValidator(new object[] { ZalsaRen.WinNotaires.Common.EnumOni.Undefined }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { ZalsaRen.WinNotaires.Common.EnumOni._ }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].terresAgricoles[0]")]
         public EnumOni PresenceTerresAgricoles
         {
@@ -498,9 +498,9 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         private void RGtyp_agrWarning(ValidationResults results)
         {
             // No farmland and no wood recorded suggests a building-only property.
-            if (this.PresenceTerresAgricoles == EnumOni.NonRenseigne &&
-                this.PresenceBois == EnumOni.NonRenseigne &&
-                this.TypeBienAgricole != EnumTypeBienAgricole.BATIMENT)
+            if (this.PresenceTerresAgricoles == EnumOni._ &&
+                this.PresenceBois == EnumOni._ &&
+                this.TypeBienAgricole != EnumTypeBienAgricole.BatimentSansTerre)
             {
                 results.AddResult(
                     new ValidationResult(
@@ -512,9 +512,9 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                         null));
             }
             else
-                if (this.PresenceTerresAgricoles == EnumOni.NonRenseigne &&
+                if (this.PresenceTerresAgricoles == EnumOni._ &&
                     this.PresenceBois == EnumOni.Oui &&
-                    this.TypeBienAgricole != EnumTypeBienAgricole.BOIS)
+                    this.TypeBienAgricole != EnumTypeBienAgricole.BoisFutaiesTaillis)
                 {
                     results.AddResult(
                         new ValidationResult(
@@ -528,7 +528,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 else
                     if (this.PresenceTerresAgricoles == EnumOni.Oui &&
                         this.PresenceBois == EnumOni.Oui &&
-                        this.TypeBienAgricole != EnumTypeBienAgricole.DOMAINE &&
+                        this.TypeBienAgricole != EnumTypeBienAgricole.DomaineTerresEtBatiments &&
                         this.TypeBienAgricole != EnumTypeBienAgricole.FERME)
                     {
                         results.AddResult(
@@ -542,8 +542,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                     }
                     else
                         if (this.PresenceTerresAgricoles == EnumOni.Oui &&
-                            this.PresenceBois == EnumOni.NonRenseigne &&
-                            this.TypeBienAgricole != EnumTypeBienAgricole.TERRES)
+                            this.PresenceBois == EnumOni._ &&
+                            this.TypeBienAgricole != EnumTypeBienAgricole.TerresSansBatiment)
                         {
                             results.AddResult(
                                 new ValidationResult(
@@ -563,9 +563,9 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         private void RGon_bat_exploitWarning(ValidationResults results)
         {
-            if ((this.TypeBienAgricole == EnumTypeBienAgricole.BOIS ||
-                 this.TypeBienAgricole == EnumTypeBienAgricole.TERRES) &&
-                this.BatimentPourExploitation != EnumOni.NonRenseigne)
+            if ((this.TypeBienAgricole == EnumTypeBienAgricole.BoisFutaiesTaillis ||
+                 this.TypeBienAgricole == EnumTypeBienAgricole.TerresSansBatiment) &&
+                this.BatimentPourExploitation != EnumOni._)
             {
                 results.AddResult(
                     new ValidationResult(
@@ -577,8 +577,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                         null));
             }
             else
-                if ((this.TypeBienAgricole == EnumTypeBienAgricole.BATIMENT ||
-                     this.TypeBienAgricole == EnumTypeBienAgricole.DOMAINE ||
+                if ((this.TypeBienAgricole == EnumTypeBienAgricole.BatimentSansTerre ||
+                     this.TypeBienAgricole == EnumTypeBienAgricole.DomaineTerresEtBatiments ||
                      this.TypeBienAgricole == EnumTypeBienAgricole.FERME) &&
                     this.BatimentPourExploitation != EnumOni.Oui)
                 {

@@ -12,7 +12,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 	using Ralbenex.Common;
 
 	/// <summary>
-	/// Agricultural property detail: building-use and woods answers must not be EnumOni.Rien under
+	/// Agricultural property detail: building-use and woods answers must not be EnumOni._ under
 	/// the Perval2008 ruleset, and the three surfaces feed their own XML elements and printed-form
 	/// fields.
 	/// </summary>
@@ -66,7 +66,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 		/// <summary>Renvoi ou défini la valeur de la propriété _batimentPourHabitation</summary>
 		[XmlElement("oni_bat_habit")]
 		[Libelle("Usage d'habitation")]
-		[DomainValidator(EnumOni.Rien, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
 		[NomFormFieldFormulaire("topmostSubform[0].Page1[0].batimentUsageHabitation[0]")]
 		public EnumOni BatimentPourHabitation
 		{
@@ -86,7 +86,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 		/// <summary>Renvoi ou défini la valeur de la propriété _batimentPourExploitation</summary>
 		[XmlElement("oni_bat_exploit")]
 		[Libelle("Usage d'exploitation")]
-		[DomainValidator(EnumOni.Rien, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
 		[NomFormFieldFormulaire("topmostSubform[0].Page1[0].batimentUsageExploitation[0]")]
 		public EnumOni BatimentPourExploitation
 		{
@@ -165,7 +165,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 		/// <summary>Renvoi ou défini la valeur de la propriété _presenceBois</summary>
 		[XmlElement("oni_bois")]
 		[Libelle("Présence de bois")]
-		[DomainValidator(EnumOni.Rien, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
 		[NomFormFieldFormulaire("topmostSubform[0].Page1[0].bois[0]")]
 		public EnumOni PresenceBois
 		{

@@ -247,7 +247,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             {
                 // A true MoinsDe5Ans becomes NonRenseigne and not a yes value, so the 4_1 field
                 // still has to be filled in by hand.
-                _moinsDe5Ans4_1 = EnumOni.NonRenseigne;
+                _moinsDe5Ans4_1 = EnumOni._;
                 _moinsDe5Ans = false;
             }
             if (_etatFuturAchevement)

@@ -128,7 +128,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [XmlElement("cod_usage")]
         [Libelle("Usage")]
-        [DomainValidator(EnumUsageLogement.Inconnu, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumUsageLogement._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         [DisableHierarchicalValidation("Perval4_1")]
         public EnumUsageLogement Usage
         {
@@ -326,7 +326,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         [XmlElement(ElementName = "cod_etat")]
         [Libelle("Etat")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].etat[0]")]
-        [DomainValidator(EnumEtat.Inconnu, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumEtat.EtatInconnu, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumEtat Etat
         {
             set
@@ -383,7 +383,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [Libelle("Présence d'une terrasse")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].terrasse[0]")]
-        [DomainValidator(EnumOni.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumOni PresenceTerrasse4_1
         {
             set
@@ -421,7 +421,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
         [Libelle("Présence d'un balcon")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].balcon[0]")]
-        [DomainValidator(EnumOni.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumOni PresenceBalcon4_1
         {
             set
@@ -733,7 +733,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                     // Any label other than Aucun sets LabelBBC to Oui, and Aucun sets it to Non.
                     // This overwrites a LabelBBC set directly, so the label has to be set before
                     // LabelBBC if both are assigned.
-                    if (_labelPerfEner == EnumTypePerfEner.Aucun)
+                    if (_labelPerfEner == EnumTypePerfEner._)
                         LabelBBC = EnumOni.Non;
                     else
                         LabelBBC = EnumOni.Oui;
@@ -748,7 +748,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
         [Libelle("Etiquette du diagnostic de performance énergétique concernant la performance énergétique du logement")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].etiquetteEnergie[0]")]
-        [DomainValidator(EnumEtiquetteEnergie.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumEtiquetteEnergie._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumEtiquetteEnergie EtiquetteEnergie
         {
             set
@@ -765,7 +765,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
         [Libelle("Etiquette du diagnostic de performance énergétique concernant l'émission de gaz à effet de serre du logement")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].etiquetteClimat[0]")]
-        [DomainValidator(EnumEtiquetteClimat.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumEtiquetteClimat._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumEtiquetteClimat EtiquetteClimat
         {
             set

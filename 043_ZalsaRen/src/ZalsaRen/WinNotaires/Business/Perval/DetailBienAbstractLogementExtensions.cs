@@ -22,11 +22,11 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             // otherwise each Inconnu label adds an error on its own property name.
             if (logement.ShowTypeEtatFuturAchevement == false)
             {
-                if (logement.EtiquetteClimat == EnumEtiquetteClimat.Inconnu)
+                if (logement.EtiquetteClimat == EnumEtiquetteClimat.Z)
                 {
                     results.AddResult(new ValidationResult("La valeur Inconnu n'est valable que pour une vente en état futur d'achèvement.", logement, "EtiquetteClimat", null, ValidationCategory.Error, null));
                 }
-                if (logement.EtiquetteEnergie == EnumEtiquetteEnergie.Inconnu)
+                if (logement.EtiquetteEnergie == EnumEtiquetteEnergie.Z)
                 {
                     results.AddResult(new ValidationResult("La valeur Inconnu n'est valable que pour une vente en état futur d'achèvement.", logement, "EtiquetteEnergie", null, ValidationCategory.Error, null));
                 }

@@ -22,7 +22,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [XmlElement("typ_annexe")]
         [Libelle("Type d'annexe")]
-        [DomainValidator(new object[] { EnumTypeAnnexe.NonRenseigne }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { EnumTypeAnnexe._ }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         public EnumTypeAnnexe TypeAnnexe 
         {
             get { return _typeAnnexe; }

@@ -35,7 +35,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [XmlElement("typ_gar")]
         [Libelle("Type de garage")]
-        [DomainValidator(new object[] { EnumTypeGarage.Aucun }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { EnumTypeGarage._ }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].type[0]")]
         public EnumTypeGarage TypeGarage
         {

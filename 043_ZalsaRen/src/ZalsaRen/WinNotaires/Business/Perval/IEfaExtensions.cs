@@ -26,12 +26,12 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             if (iEfa.EpoqueConstruction == EnumEpoqueConstruction.Future)
             {
-                iEfa.MoinsDe5Ans4_1 = EnumOni.Indéfini;
+                iEfa.MoinsDe5Ans4_1 = EnumOni._;
                 // A future era has no construction year yet, so the year is cleared and "less than
                 // 5 years" becomes undetermined.
                 iEfa.AnneeConstruction = string.Empty;
             }
-            else if (iEfa.EpoqueConstruction != EnumEpoqueConstruction.Vide)
+            else if (iEfa.EpoqueConstruction != EnumEpoqueConstruction._)
             {
                 // The first bound is used as the upper limit and the last as the lower limit. Any
                 // change to the order in which GetYearBoundsFromEpoque returns them would swap the
@@ -45,9 +45,9 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 // When neither test holds, MoinsDe5Ans4_1 is left untouched, so an earlier OUI or
                 // Indéfini survives. Vide also leaves every field unchanged.
                 if (borneInfEpoque < anneeRef)
-                    iEfa.MoinsDe5Ans4_1 = EnumOni.NON;
+                    iEfa.MoinsDe5Ans4_1 = EnumOni.Non;
                 else if (borneSupEpoque > DateTime.Now.Year)
-                    iEfa.MoinsDe5Ans4_1 = EnumOni.NON;
+                    iEfa.MoinsDe5Ans4_1 = EnumOni.Non;
             }
         }
 
@@ -80,10 +80,10 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             if (iEfa is DetailBienAbstractComplex && !((iEfa as DetailBienAbstractComplex).ShowTypeEtatFuturAchevement))
                 return;
 
-            bool valideEpoqueConst = ((iEfa.EtatFuturAchevement4_1 != EnumTypeEtatFuturAchevement.Vide && 
+            bool valideEpoqueConst = ((iEfa.EtatFuturAchevement4_1 != EnumTypeEtatFuturAchevement._ && 
                                         ((iEfa.EpoqueConstruction == EnumEpoqueConstruction.Passee) || 
                                         (iEfa.EpoqueConstruction == EnumEpoqueConstruction.BternaireCalendaire))) || 
-                                        ((iEfa.EtatFuturAchevement4_1 == EnumTypeEtatFuturAchevement.Vide) 
+                                        ((iEfa.EtatFuturAchevement4_1 == EnumTypeEtatFuturAchevement._) 
                                         && (iEfa.EpoqueConstruction != EnumEpoqueConstruction.Passee)));
 
             if (!valideEpoqueConst)
@@ -110,12 +110,12 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             // Eras with no year range only accept an undetermined or empty answer. An era that
             // falls entirely inside the last five years and not in the future leaves the result
             // valid whatever the answer is.
-            if (iEfa.EpoqueConstruction == EnumEpoqueConstruction.Vide || iEfa.EpoqueConstruction == EnumEpoqueConstruction.Future)
-                valideEpoqueConst = ((iEfa.MoinsDe5Ans4_1 == EnumOni.Indéfini) || (iEfa.MoinsDe5Ans4_1 == EnumOni.Vide));
+            if (iEfa.EpoqueConstruction == EnumEpoqueConstruction._ || iEfa.EpoqueConstruction == EnumEpoqueConstruction.Future)
+                valideEpoqueConst = ((iEfa.MoinsDe5Ans4_1 == EnumOni._) || (iEfa.MoinsDe5Ans4_1 == EnumOni._));
             else if (borneInfEpoque < anneeRef)
-                valideEpoqueConst = (iEfa.MoinsDe5Ans4_1 == EnumOni.NON);
+                valideEpoqueConst = (iEfa.MoinsDe5Ans4_1 == EnumOni.Non);
             else if (borneSupEpoque > DateTime.Now.Year)
-                valideEpoqueConst = (iEfa.MoinsDe5Ans4_1 == EnumOni.NON);
+                valideEpoqueConst = (iEfa.MoinsDe5Ans4_1 == EnumOni.Non);
 
             if (!valideEpoqueConst)
             {
@@ -147,12 +147,12 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             if (anneeCons > DateTime.Now.Year - 5)
             {
                 iEfa.MoinsDe5Ans = true;
-                iEfa.MoinsDe5Ans4_1 = EnumOni.OUI;
+                iEfa.MoinsDe5Ans4_1 = EnumOni.Oui;
             }
             else if (anneeCons < DateTime.Now.Year - 5)
             {
                 iEfa.MoinsDe5Ans = false;
-                iEfa.MoinsDe5Ans4_1 = EnumOni.NON;
+                iEfa.MoinsDe5Ans4_1 = EnumOni.Non;
             }
         }
 
@@ -227,7 +227,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
             // When a future-completion type is set, only OUI is accepted. NON, Vide and Indéfini
             // are all rejected.
-            if (iEfa.EtatFuturAchevement4_1 != EnumTypeEtatFuturAchevement.Vide && !(iEfa.MoinsDe5Ans4_1 == EnumOni.OUI))
+            if (iEfa.EtatFuturAchevement4_1 != EnumTypeEtatFuturAchevement._ && !(iEfa.MoinsDe5Ans4_1 == EnumOni.Oui))
             {
                 results.AddResult(new ValidationResult("Incohérence entre 'Etat futur d'achèvement' et 'Moins de 5 ans'.", iEfa, "MoinsDe5Ans4_1", null, ValidationCategory.Mandatory));
                 results.AddResult(new ValidationResult("Incohérence entre 'Etat futur d'achèvement' et 'Moins de 5 ans'.", iEfa, "EtatFuturAchevement4_1", null, ValidationCategory.Mandatory));
@@ -262,8 +262,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             // Here any value other than OUI is treated as "no", so Vide or Indéfini with a year
             // less than five years back is reported. A gap of exactly 5 always fails, as in the
             // 2008 check.
-            bool valideMoinsDe5Ans = (((iEfa.MoinsDe5Ans4_1 == EnumOni.OUI) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger < 5)) ||
-                                        ((iEfa.MoinsDe5Ans4_1 != EnumOni.OUI) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger > 5)));
+            bool valideMoinsDe5Ans = (((iEfa.MoinsDe5Ans4_1 == EnumOni.Oui) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger < 5)) ||
+                                        ((iEfa.MoinsDe5Ans4_1 != EnumOni.Oui) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger > 5)));
 
             if (!valideMoinsDe5Ans)
             {

@@ -17,8 +17,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             switch (pervalObject.TypeBienPerval)
             {
-                case EnumTypeBienPerval.Maison:
-                case EnumTypeBienPerval.Appartement:
+                case EnumTypeBienPerval.MaisonIndividuelle:
+                case EnumTypeBienPerval.AppartementIndividuel:
                 case EnumTypeBienPerval.Commercebureauxlocaux:
                 case EnumTypeBienPerval.MacAppart:
                 case EnumTypeBienPerval.MacLot:

@@ -381,7 +381,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [XmlElement(ElementName="oni_ascenseur")]
         [LibelleAttribute("Ascenseur")]
-        [DomainValidator(new object[]{EnumOni.NonRenseigne}, Negated = true, Ruleset = "Perval4_1", MessageTemplate="Doit être renseigné")]
+        [DomainValidator(new object[]{EnumOni._}, Negated = true, Ruleset = "Perval4_1", MessageTemplate="Doit être renseigné")]
         [NomFormFieldFormulaireAttribute("topmostSubform[0].Page1[0].ascenseur[0]")]
         public EnumOni PresenceAscenseur
         {

@@ -62,7 +62,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [XmlElement("cod_usage")]
         [Libelle("Usage")]
-        [DomainValidator(EnumUsageLocal.VIDE, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumUsageLocal._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].usage[0]")]
         public EnumUsageLocal Usage
         {
@@ -460,7 +460,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [Libelle("Etiquette du diagnostic de performance énergétique concernant la performance énergétique du logement")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].etiquetteEnergie[0]")]
-        [DomainValidator(EnumEtiquetteEnergieLocalActivite.VIDE,  Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumEtiquetteEnergieLocalActivite._,  Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumEtiquetteEnergieLocalActivite EtiquetteEnergie 
         {
             get { return this._etiquetteEnergie; }
@@ -476,7 +476,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
         [Libelle("Etiquette du diagnostic de performance énergétique concernant l'émission de gaz à effet de serre du logement")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].etiquetteClimat[0]")]
-        [DomainValidator(EnumEtiquetteClimatLocalActivite.VIDE, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumEtiquetteClimatLocalActivite._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumEtiquetteClimatLocalActivite EtiquetteClimat 
         {
             get { return this._etiquetteClimat; }
@@ -507,37 +507,37 @@ namespace ZalsaRen.WinNotaires.Business.Perval
 
             if (_metreProfessionnel)
             {
-                _metreProfessionnel4_1 = EnumOni.OUI;
+                _metreProfessionnel4_1 = EnumOni.Oui;
                 _metreProfessionnel = false;
             }
 
             if (_presenceLocalAnnexe)
             {
-                _presenceLocalAnnexe4_1 = EnumOni.OUI;
+                _presenceLocalAnnexe4_1 = EnumOni.Oui;
                 _presenceLocalAnnexe = false;
             }
 
             if (_presenceAscenseur)
             {
-                _presenceAscenseur4_1 = EnumOni.OUI;
+                _presenceAscenseur4_1 = EnumOni.Oui;
                 _presenceAscenseur = false;
             }
 
             if (this._presenceReserve)
             {
-                this._presenceReserve4_1 = EnumOni.OUI;
+                this._presenceReserve4_1 = EnumOni.Oui;
                 this._presenceReserve = false;
             }
 
             if (this._presenceCave)
             {
-                this._presenceCave4_1 = EnumOni.OUI;
+                this._presenceCave4_1 = EnumOni.Oui;
                 this._presenceCave = false;
             }
 
             if (this._presenceCellier)
             {
-                this._presenceCellier4_1 = EnumOni.OUI;
+                this._presenceCellier4_1 = EnumOni.Oui;
                 this._presenceCellier = false;
             }
 
@@ -546,7 +546,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             // setter, so NombreParking keeps its value here.
             if (_aireStationnement)
             {
-                _presenceAireStationnement = EnumOni.OUI;
+                _presenceAireStationnement = EnumOni.Oui;
                 _aireStationnement = false;
             }
         }
@@ -621,7 +621,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         private void RGnbr_parking4_1Mandatory(ValidationResults results)
         {
-            if (this.PresenceAireStationnement == EnumOni.OUI && this.NombreParkingInteger == 0)
+            if (this.PresenceAireStationnement == EnumOni.Oui && this.NombreParkingInteger == 0)
             {
                 results.AddResult(new ValidationResult(Resource.pervalValErrorLocalAireParking, this, "NombreParking", null, ValidationCategory.Error, null));
                 results.AddResult(new ValidationResult(Resource.pervalValErrorLocalAireParking, this, "PresenceAireStationnement", null, ValidationCategory.Error, null));
@@ -709,7 +709,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         private void RGsrf_annexesWarning(ValidationResults results)
         {
-            if (this.SurfaceLocalAnnexeInteger == 0 && this.PresenceLocalAnnexe4_1 == EnumOni.OUI)
+            if (this.SurfaceLocalAnnexeInteger == 0 && this.PresenceLocalAnnexe4_1 == EnumOni.Oui)
             {
                 results.AddResult(new ValidationResult("Si présence d'un local annexe, doit être différent de 0.", this, "SurfaceLocalAnnexe", null, ValidationCategory.Warning, null));
             }

@@ -57,7 +57,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].usage[0]")]
         [Libelle("Usage")]
-        [DomainValidator(EnumUsageLogement.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumUsageLogement._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         public EnumUsageLogement UsageMaison
         {
             get { return _usage; }
@@ -251,7 +251,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         }
 
         [Libelle("Dépendances")]
-        [DomainValidator(EnumOni.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].dependances[0]")]
         public EnumOni PresenceDependance4_1
         {
@@ -282,7 +282,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         }
 
         [Libelle("Sous-sol")]
-        [DomainValidator(EnumOni.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].sousSol[0]")]
         public EnumOni PresenceSousSol4_1
         {
@@ -313,7 +313,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         }
 
         [Libelle("Cave")]
-        [DomainValidator(EnumOni.NonRenseigne, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].cave[0]")]
         public EnumOni PresenceCave4_1
         {

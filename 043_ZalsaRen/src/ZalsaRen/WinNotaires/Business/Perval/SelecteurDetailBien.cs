@@ -44,7 +44,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// since each one sets _typeBien directly.
         /// </summary>
         [XmlIgnore]
-        [DomainValidator(new object[] { EnumTypeBienPerval.NonRenseigne }, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { EnumTypeBienPerval._ }, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         [Libelle("Type de bien")]
         public EnumTypeBienPerval TypeBien
         {
@@ -72,13 +72,13 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// Starts as NonRenseigne, so every detail getter returns null and ActiveObject is null
         /// until a type is chosen or loaded.
         /// </summary>
-        private EnumTypeBienPerval _typeBien = EnumTypeBienPerval.NonRenseigne;
+        private EnumTypeBienPerval _typeBien = EnumTypeBienPerval._;
 
         /// <summary>
         /// Serialized, unlike TypeBien, so it is restored on load through this setter; with a Local
         /// active, that also changes its land-area fields.
         /// </summary>
-        [DomainValidator(new object[] { EnumOni.NonRenseigne }, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { EnumOni._ }, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
         [Libelle("Le bien est en copropriété")]
         public EnumOni IsBienEnCopropriete
         {
@@ -99,11 +99,11 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                         var asLocal = ActiveObject as Local;
                         if (asLocal == null)
                             return;
-                        asLocal.ShowSurfaceTerrain = IsBienEnCopropriete != EnumOni.oui;
+                        asLocal.ShowSurfaceTerrain = IsBienEnCopropriete != EnumOni.Oui;
                         // For a property not jointly owned, the land area is taken from the total
                         // cadastral area rounded to an integer, e.g. 152.5 becomes 152 (Math.Round
                         // rounds halves to even) and 153.5 becomes 154.
-                        if (IsBienEnCopropriete == EnumOni.non)
+                        if (IsBienEnCopropriete == EnumOni.Non)
                             asLocal.SurfaceTerrain = (int)Math.Round(asLocal.SurfaceCadastraleTotale);
                     }
 
@@ -125,23 +125,23 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             {
                 switch (_typeBien)
                 {
-                    case EnumTypeBienPerval.DiversAnnexes:
+                    case EnumTypeBienPerval.Annexes:
                         return DiversAnnexes;
-                    case EnumTypeBienPerval.Appartement:
+                    case EnumTypeBienPerval.AppartementIndividuel:
                         return Appartement;
-                    case EnumTypeBienPerval.AutreCas:
+                    case EnumTypeBienPerval.AutresCas:
                         return AutreCas;
                     case EnumTypeBienPerval.BienAgricole:
                         return BienAgricole;
                     case EnumTypeBienPerval.BienViticole:
                         return BienViticole;
-                    case EnumTypeBienPerval.Garage:
+                    case EnumTypeBienPerval.GarageIndividuel:
                         return Garage;
-                    case EnumTypeBienPerval.Immeuble:
+                    case EnumTypeBienPerval.ImmeubleEntier:
                         return Immeuble;
-                    case EnumTypeBienPerval.Local:
+                    case EnumTypeBienPerval.LocalActivite:
                         return Local;
-                    case EnumTypeBienPerval.Maison:
+                    case EnumTypeBienPerval.MaisonIndividuelle:
                         return Maison;
                     case EnumTypeBienPerval.TerrainNonAgricole:
                         return TerrainNonAgricole;
@@ -228,7 +228,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             // The new instance is subscribed so edits inside it mark this object dirty.
             get
             {
-                if (_typeBien != EnumTypeBienPerval.Appartement)
+                if (_typeBien != EnumTypeBienPerval.AppartementIndividuel)
                     return null;
 
                 if (_appartement == null)
@@ -249,7 +249,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _appartement.PropertyChanged -= OnChildPropertyChanged;
                     _appartement.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.Appartement;
+                    _typeBien = EnumTypeBienPerval.AppartementIndividuel;
                 }
             }
         }
@@ -268,7 +268,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             get
             {
-                if (_typeBien != EnumTypeBienPerval.Maison)
+                if (_typeBien != EnumTypeBienPerval.MaisonIndividuelle)
                     return null;
 
                 if (_maison == null)
@@ -285,7 +285,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _maison.PropertyChanged -= OnChildPropertyChanged;
                     _maison.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.Maison;
+                    _typeBien = EnumTypeBienPerval.MaisonIndividuelle;
                 }
             }
         }
@@ -339,7 +339,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             get
             {
-                if (_typeBien != EnumTypeBienPerval.Local)
+                if (_typeBien != EnumTypeBienPerval.LocalActivite)
                     return null;
 
                 if (_local == null)
@@ -356,7 +356,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _local.PropertyChanged -= OnChildPropertyChanged;
                     _local.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.Local;
+                    _typeBien = EnumTypeBienPerval.LocalActivite;
                 }
             }
         }
@@ -374,7 +374,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             get
             {
-                if (_typeBien != EnumTypeBienPerval.Immeuble)
+                if (_typeBien != EnumTypeBienPerval.ImmeubleEntier)
                     return null;
 
                 if (_immeuble == null)
@@ -391,7 +391,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _immeuble.PropertyChanged -= OnChildPropertyChanged;
                     _immeuble.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.Immeuble;
+                    _typeBien = EnumTypeBienPerval.ImmeubleEntier;
                 }
             }
         }
@@ -409,7 +409,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             get
             {
-                if (_typeBien != EnumTypeBienPerval.Garage)
+                if (_typeBien != EnumTypeBienPerval.GarageIndividuel)
                     return null;
 
                 if (_garage == null)
@@ -427,7 +427,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _garage.PropertyChanged -= OnChildPropertyChanged;
                     _garage.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.Garage;
+                    _typeBien = EnumTypeBienPerval.GarageIndividuel;
                 }
             }
         }
@@ -515,7 +515,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             get
             {
-                if (_typeBien != EnumTypeBienPerval.DiversAnnexes)
+                if (_typeBien != EnumTypeBienPerval.Annexes)
                     return null;
 
                 if (_divers == null)
@@ -532,7 +532,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _divers.PropertyChanged -= OnChildPropertyChanged;
                     _divers.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.DiversAnnexes;
+                    _typeBien = EnumTypeBienPerval.Annexes;
                 }
             }
         }
@@ -550,7 +550,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             get
             {
-                if (_typeBien != EnumTypeBienPerval.AutreCas)
+                if (_typeBien != EnumTypeBienPerval.AutresCas)
                     return null;
 
                 if (_autre == null)
@@ -567,7 +567,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 {
                     _autre.PropertyChanged -= OnChildPropertyChanged;
                     _autre.PropertyChanged += OnChildPropertyChanged;
-                    _typeBien = EnumTypeBienPerval.AutreCas;
+                    _typeBien = EnumTypeBienPerval.AutresCas;
                 }
             }
         }

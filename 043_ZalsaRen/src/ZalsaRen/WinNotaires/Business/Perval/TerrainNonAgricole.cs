@@ -40,7 +40,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         [XmlElement("cod_usage")]
         [Description("Usage")]
         [Libelle("Usage Terrain")]
-        [DomainValidator(EnumUsageTerrain.Vide, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumUsageTerrain._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         public EnumUsageTerrain UsageTerrain
         {
             get { return _usageTerrain; }
@@ -63,7 +63,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         [NomFormFieldFormulaire("topmostSubform[0].Page1[0].aDemolir[0]")]
         [XmlElement("oni_encombre")]
         [Libelle("Bâtiment à démolir")]
-        [DomainValidator(EnumOni.Vide, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         public EnumOni BatimentADemolir
         {
             get { return _batimentADemolir; }
@@ -84,7 +84,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         [XmlElement("cod_viabilite")]
         [Description("Viabilité")]
         [Libelle("Viabilité")]
-        [DomainValidator(EnumViabilite.Vide, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumViabilite._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         public EnumViabilite Viabilite
         {
             get { return _viabilite; }
@@ -321,7 +321,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         private void RGtx_posMandatory(ValidationResults results)
         {
-            if (PlanOccupationSol == EnumPOS.Vide && IsTerrainABatir)
+            if (PlanOccupationSol == EnumPOS._ && IsTerrainABatir)
             {
                 results.AddResult(new ValidationResult("Doit être renseigné",
                                                         this, "PlanOccupationSol", null, ValidationCategory.Mandatory));
@@ -349,7 +349,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             // invalid for every use except gardens, empty and unbuilt public use.
             return (SurfaceHorsOeuvreInteger == 0 &&
                     UsageTerrain != EnumUsageTerrain.CoursJardinsAgrements &&
-                    UsageTerrain != EnumUsageTerrain.Vide &&
+                    UsageTerrain != EnumUsageTerrain._ &&
                     UsageTerrain != EnumUsageTerrain.UsagePublicNonBatiUsCulturelsSportifs);
         }
 
@@ -393,7 +393,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         private void RGBatDemolirUsageMandatory(ValidationResults results)
         {
             // Only an explicit OUI counts, so NON, Vide and any other value never raise this.
-            if (BatimentADemolir == EnumOni.OUI &&
+            if (BatimentADemolir == EnumOni.Oui &&
                 (UsageTerrain == EnumUsageTerrain.CoursJardinsAgrements ||
                  UsageTerrain == EnumUsageTerrain.UsagePublicNonBatiUsCulturelsSportifs))
             {

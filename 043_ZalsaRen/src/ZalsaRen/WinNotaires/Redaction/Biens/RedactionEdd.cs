@@ -145,13 +145,13 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
 
             TypeOperationEdd typeOperation = edd.GetTypeOperationDivision();
 
-            if (typeOperation == TypeOperationEdd.NonDefini)
+            if (typeOperation == TypeOperationEdd.Aucune)
                 return string.Empty;
 
             // In a division with merger, a lot id that appears only once among the child lots is
             // taken as the divided lot, and its parents are used. First() throws if every id
             // appears more than once. In the other cases the first child's parents are used.
-            var lotsParents = typeOperation == TypeOperationEdd.DivisionReunion
+            var lotsParents = typeOperation == TypeOperationEdd.DivisionEtReunion
                                   ? lots.GroupBy(l => l.Id).Where(g => g.Count() == 1).First().ToList().First().LotsParents.ToList()
                                   : lots.First().LotsParents.ToList();
 
@@ -215,13 +215,13 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
                 sb.Append("s");
                 // Only a plain division ends the sentence here. A division with merger goes on
                 // with the list of lot numbers below.
-                if (typeOperation == TypeOperationEdd.DivisionLot)
+                if (typeOperation == TypeOperationEdd.Division)
                 {
                     sb.Append(".");
                 }
 
             }
-            if (typeOperation == TypeOperationEdd.DivisionReunion)
+            if (typeOperation == TypeOperationEdd.DivisionEtReunion)
             {
                 sb.Append(" portant respectivement les ");
                 sb.Append(RedactionLot.NumerosDeLotEnumeres(lotsVendus, true, false));
@@ -301,7 +301,7 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
 
             switch (typeOperation)
             {
-                case TypeOperationEdd.DivisionLot:
+                case TypeOperationEdd.Division:
 
                     // ****************
                     // DIVISION D'UN LOT
@@ -348,7 +348,7 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
                     }
                     break;
 
-                case TypeOperationEdd.DivisionReunion:
+                case TypeOperationEdd.DivisionEtReunion:
 
                     // ****************
                     // DIVISION ET REUNION
@@ -425,7 +425,7 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
 
                     break;
 
-                case TypeOperationEdd.NonDefini:
+                case TypeOperationEdd.Aucune:
                     break;
             }
 
@@ -531,9 +531,9 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
         {
             switch (typeOperation)
             {
-                case TypeOperationEdd.DivisionLot: return "division";
+                case TypeOperationEdd.Division: return "division";
                 case TypeOperationEdd.Reunion: return "réunion";
-                case TypeOperationEdd.DivisionReunion: return "division/réunion";
+                case TypeOperationEdd.DivisionEtReunion: return "division/réunion";
                 default: break;
             }
 

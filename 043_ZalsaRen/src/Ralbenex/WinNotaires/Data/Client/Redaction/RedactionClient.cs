@@ -196,14 +196,14 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             else tb.AppendCustomFormField(FieldClientPM + ".cliqualite", client.Qualite, client.Id, "U");
             // A company still being formed is called "en formation" just after its legal form, and
             // is later described as constituted and awaiting registration.
-            if (client.SituationRcs == SituationRCS.EnCours) tb.Append(", en formation");
+            if (client.SituationRcs == SituationRCS.C) tb.Append(", en formation");
 
             RedigerCapital(ref client, ref tb);
 
             tb.Append(ChaineSiegeSocialA);
             tb.Append(RedigerAdresse(client, FieldClientPM));
 
-            if (client.SituationRcs == SituationRCS.EnCours) {
+            if (client.SituationRcs == SituationRCS.C) {
                 // The EPIC wording passes "H" for masculine and the company wording passes "F", so
                 // "constitué(e)" and "immatriculé(e)" agree with "l'établissement" or "la
                 // société".
@@ -248,14 +248,14 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             if (string.IsNullOrWhiteSpace(client.Qualite)) tb.AppendCustomFormField(FieldClientPM + ".cliqualite", Vide(client.Qualite), client.Id, "U");
             else if (!string.IsNullOrWhiteSpace(titreFormeInFichier)) tb.AppendCustomFormField(FieldClientPM + ".cliqualite", titreFormeInFichier.ToLower(), client.Id, "U");
             else tb.AppendCustomFormField(FieldClientPM + ".cliqualite", client.Qualite, client.Id, "U");
-            if (client.SituationRcs == SituationRCS.EnCours) tb.Append(", en formation");
+            if (client.SituationRcs == SituationRCS.C) tb.Append(", en formation");
 
             RedigerCapital(ref client, ref tb);
 
             tb.Append(ChaineSiegeSocialA);
             tb.Append(RedigerAdresse(client, FieldClientPM));
 
-            if (client.SituationRcs == SituationRCS.EnCours) {
+            if (client.SituationRcs == SituationRCS.C) {
                 RedigerDureeConstitutionPM(ref client, ref tb, "F");
                 tb.Append(" à compter de son immatriculation au Registre du Commerce et des Sociétés (RCS) ");
                 tb.Append(AccordArticleSeul("de",client.Pref));
@@ -605,14 +605,14 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             if (isPacse)
                 strSituation = RedigerSituationCouplePacse(client, conjoint);
             
-            else if (client.Situation == SituationMatrimonialeClient.Celibataire || client.Situation == SituationMatrimonialeClient.Mineur)
+            else if (client.Situation == SituationMatrimonialeClient.CelibataireMajeur || client.Situation == SituationMatrimonialeClient.CelibataireMineur)
                 strSituation = RedigerSituationClientCelibataire(client);
             
             else if (client.Situation == SituationMatrimonialeClient.Marie)
                 strSituation = RedigerSituationClientNonCelibataire(client, conjoint);
 
-            else if (client.Situation == SituationMatrimonialeClient.Veuf || client.Situation == SituationMatrimonialeClient.Concubin || 
-                     client.Situation == SituationMatrimonialeClient.Pacse)
+            else if (client.Situation == SituationMatrimonialeClient.Veuf || client.Situation == SituationMatrimonialeClient.VieMaritale || 
+                     client.Situation == SituationMatrimonialeClient.PACS)
                 strSituation = RedigerSituationClientNonCelibataire(client, conjoint);
 
             else if (client.Situation == SituationMatrimonialeClient.Divorce)
@@ -647,7 +647,7 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             // address and no closing full stop.
             if(conjoint == null) return tb.ToString();
 
-            if (client.Situation != SituationMatrimonialeClient.Pacse) {
+            if (client.Situation != SituationMatrimonialeClient.PACS) {
                 if (client.Situation == SituationMatrimonialeClient.Veuf || client.Situation == SituationMatrimonialeClient.Divorce) {
                     // This branch runs only after the null check above, so conjoint is never null
                     // here and the placeholder cannot be written.
@@ -673,7 +673,7 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             // The conjoint's own label is written only when the conjoint is not recorded as pacsé.
             // For a widowed or divorced client, the former spouse's name is then looked up through
             // the conjoint's record.
-            if (conjoint.Situation != SituationMatrimonialeClient.Pacse) {
+            if (conjoint.Situation != SituationMatrimonialeClient.PACS) {
                 tb.Append(RecupererLibelleSituation(conjoint));
                 if (client.Situation == SituationMatrimonialeClient.Veuf || client.Situation == SituationMatrimonialeClient.Divorce) {
                     bool isPacsConj;
@@ -738,7 +738,7 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             tb.Append(RedigerAdresse(client, FieldClientPP));
             // When the setting is on, the "no PACS" sentence is added for widowed, divorced and
             // cohabiting clients. It is left out for separated, married and pacsé clients.
-            if (IsMentionPacs() && client.Situation != SituationMatrimonialeClient.Separe && client.Situation!= SituationMatrimonialeClient.Marie && client.Situation != SituationMatrimonialeClient.Pacse) {
+            if (IsMentionPacs() && client.Situation != SituationMatrimonialeClient.Separe && client.Situation!= SituationMatrimonialeClient.Marie && client.Situation != SituationMatrimonialeClient.PACS) {
                 tb.Append(".");
                 tb.AppendLine();
                 tb.Append(ChainePasConcluDePacteCivilDeSolidarite);
@@ -862,10 +862,10 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             String strGenre = (genre == "F" ? "e" : "");
             tb.Append(", ");
 
-            if (client.SituationRcs == SituationRCS.EnCours) {
+            if (client.SituationRcs == SituationRCS.C) {
                 tb.Append("actuellement en cours d'immatriculation");
             }
-            else if (client.SituationRcs == SituationRCS.Immatriculee) {
+            else if (client.SituationRcs == SituationRCS.I) {
                 tb.Append("identifié" + strGenre + " sous le numéro SIREN ");
                 tb.AppendFormField<Client>(client,(c) => c.NationaliteOuNumeroSIREN);
                 tb.Append(" et immatriculé" + strGenre + " au Registre du Commerce et des Sociétés de la ville ");
@@ -918,7 +918,7 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             // code leaves isPacse false.
             var situationPacBis = new List<Int32> { 2, 3, 5, 6, 9 };
             if (situationPacBis.Contains((Int32) client.Situation)) {
-                situation = (Int32) SituationMatrimonialeClient.Pacse;
+                situation = (Int32) SituationMatrimonialeClient.PACS;
 
                 // The event's situation must equal the Pacse value minus three to count as a live
                 // PACS. isPacse becomes true only when that holds and IsPaxRompuPP does not flag
@@ -953,10 +953,10 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             string strSituation = string.Empty;
             bool isHomme = client.IsHomme;
             switch (client.Situation) {
-                case SituationMatrimonialeClient.Celibataire:
+                case SituationMatrimonialeClient.CelibataireMajeur:
                     strSituation = isHomme ? "célibataire majeur" : "célibataire majeure";
                     break;
-                case SituationMatrimonialeClient.Mineur:
+                case SituationMatrimonialeClient.CelibataireMineur:
                     strSituation = isHomme ? "célibataire mineur" : "célibataire mineure";
                     break;
                 case SituationMatrimonialeClient.Marie:
@@ -971,10 +971,10 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
                 case SituationMatrimonialeClient.Separe:
                     strSituation = isHomme ? "séparé de corps de " : "séparée de corps de ";
                     break;
-                case SituationMatrimonialeClient.Concubin:
+                case SituationMatrimonialeClient.VieMaritale:
                     strSituation = "vivant maritalement avec ";
                     break;
-                case SituationMatrimonialeClient.Pacse:
+                case SituationMatrimonialeClient.PACS:
                     strSituation = "ayant conclu un pacte civil de solidarité avec ";
                     break;
             }

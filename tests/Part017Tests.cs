@@ -1,0 +1,143 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Xml.Serialization;
+using ZalsaRen.Common.Controls;
+using Xunit;
+
+namespace Ralbenex.Tests
+{
+    // The controls themselves need a display (their jobs run from the example under Xvfb); these
+    // tests cover the logic they rest on that runs without one.
+    public class Part017Tests
+    {
+        public enum Etat
+        {
+            [Description("En cours")] EnCours,
+            [Description("Signé")] Signe,
+            Archive
+        }
+
+        public interface INumero
+        {
+            string Numero { get; }
+        }
+
+        public class Acte : INumero
+        {
+            public string Client { get; set; }
+            internal decimal Montant { get; set; }
+            string INumero.Numero { get { return "2024-007"; } }
+        }
+
+        [Fact]
+        public void ListViewColumn_ReadsTheBoundMemberOfARow()
+        {
+            var row = new Acte { Client = "Dupont", Montant = 12.5m };
+            Assert.Equal("Dupont", new ListViewEx.ColumnHeaderEx { BindingMember = "Client" }.GetValue(row));
+            // Non-public properties and explicitly implemented interface properties are reached too.
+            Assert.Equal(12.5m, new ListViewEx.ColumnHeaderEx { BindingMember = "Montant" }.GetValue(row));
+            Assert.Equal("2024-007", new ListViewEx.ColumnHeaderEx { BindingMember = "Numero" }.GetValue(row));
+            Assert.Null(new ListViewEx.ColumnHeaderEx { BindingMember = "Absent" }.GetValue(row));
+        }
+
+        [Fact]
+        public void ListViewColumn_BindingRules()
+        {
+            var column = new ListViewEx.ColumnHeaderEx { Text = "ColumnHeader" };
+            Assert.False(column.IsBindingEnabled);
+            column.BindingMember = "Client";
+            // A column still showing the designer's default header takes the member name.
+            Assert.Equal("Client", column.Text);
+            Assert.True(column.IsBindingEnabled);
+            var named = new ListViewEx.ColumnHeaderEx { Text = "Nom", BindingMember = "Client" };
+            Assert.Equal("Nom", named.Text);
+
+            Assert.Equal("Signé", column.GetEnumDescription(Etat.Signe));
+            Assert.Equal("Archive", column.GetEnumDescription(Etat.Archive));
+        }
+
+        [Fact]
+        public void AgendaItem_RangeAndFullDayRules()
+        {
+            var item = new DayViewItem { Start = new DateTime(2024, 3, 11, 9, 0, 0), End = new DateTime(2024, 3, 11, 10, 0, 0) };
+            Assert.True(item.RangeContains(new DateTime(2024, 3, 11, 23, 0, 0)));
+            Assert.False(item.RangeContains(new DateTime(2024, 3, 12)));
+            Assert.False(item.IsFullDayAppointement);
+
+            var twoDays = new DayViewItem { Start = new DateTime(2024, 3, 11, 18, 0, 0), End = new DateTime(2024, 3, 12, 9, 0, 0) };
+            Assert.True(twoDays.IsFullDayAppointement);
+            Assert.True(twoDays.RangeContains(new DateTime(2024, 3, 12)));
+        }
+
+        [Fact]
+        public void AgendaLayout_RectangleEdges()
+        {
+            var rc = new CRect(10, 20, 110, 60);
+            var copy = rc;
+            copy.InflateRect(-2, -4);
+            Assert.Equal(new CRect(12, 24, 108, 56).ToString(), copy.ToString());
+            Assert.Equal(100, rc.Width());
+            // Left and top edges are inside, right and bottom ones outside.
+            Assert.True(rc.PtInRect(new Point(10, 20)));
+            Assert.False(rc.PtInRect(new Point(110, 40)));
+            Rectangle r = rc;
+            Assert.Equal(new Rectangle(10, 20, 100, 40), r);
+            Assert.True(new CRect(5, 5, 5, 9).IsEmpty());
+        }
+
+        [Fact]
+        public void SkinColours_AreMixedByPercentage()
+        {
+            Color mixed = ControlTools.ShadePixels(Color.FromArgb(255, 200, 0, 100), Color.FromArgb(255, 0, 200, 0), 25);
+            Assert.Equal(Color.FromArgb(255, 50, 150, 25), mixed);
+            Assert.Equal(Color.FromArgb(255, 255, 100, 0), ControlTools.MultiplyColor(Color.FromArgb(200, 50, 0), 2f));
+
+            var skin = new ExpressionSkin();
+            skin.SetBaseColor(Color.FromArgb(100, 100, 100), 1f);
+            Assert.Equal(Color.FromArgb(100, 100, 100), skin.ControlColor);
+            Assert.Equal(Color.FromArgb(73, 73, 73), skin.ControlWindowColor);
+            Assert.Contains("Expression", SkinManager.GetSkins().Keys);
+        }
+
+        [Fact]
+        public void StyleSheetSkin_TakesColoursFromTheRules()
+        {
+            var skin = CssRenderer.FromCssString(
+                "/* body { background: #000000; } */ body, html { background: -moz-linear-gradient(top, #ffffff, #336699); }\r\n" +
+                "input[type=\"text\"] { border: 1px solid #ff0000; }");
+            Assert.Equal(Color.FromArgb(0x33, 0x66, 0x99).ToArgb(), skin.ControlColor.ToArgb());
+            Assert.Equal(Color.FromArgb(0xff, 0, 0).ToArgb(), skin.ControlBorderColor.ToArgb());
+            // A sheet without those rules falls back to the system colours.
+            Assert.Equal(SystemColors.Control.ToArgb(), CssRenderer.FromCssString("label { color: red; }").ControlColor.ToArgb());
+        }
+
+        [Fact]
+        public void PrintLayout_DefaultFontAndXmlRoundTrip()
+        {
+            var layout = new PrintObjects();
+            layout.Add(new PrintObjectText { Text = "Acte de vente", ItemRect = new Rectangle(10, 10, 200, 30) });
+            layout.Add(new PrintObjectLine { ItemRect = new Rectangle(10, 45, 200, 0) });
+            var text = (PrintObjectText)layout[0];
+            Assert.Equal(10f, text.Font.Size);
+
+            var serializer = new XmlSerializer(typeof(PrintObjects));
+            var sw = new StringWriter();
+            serializer.Serialize(sw, layout);
+            var back = (PrintObjects)serializer.Deserialize(new StringReader(sw.ToString()));
+            Assert.Equal(2, back.Count);
+            Assert.Equal("Acte de vente", ((PrintObjectText)back[0]).Text);
+            Assert.Equal(new Rectangle(10, 45, 200, 0), back[1].ItemRect);
+
+            using (var page = new Bitmap(220, 60))
+            using (var g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                foreach (PrintObjectBase item in back)
+                    item.Draw(g);
+                Assert.Equal(Color.Black.ToArgb(), page.GetPixel(100, 45).ToArgb());
+            }
+        }
+    }
+}
