@@ -96,12 +96,19 @@ namespace Examples
                 form.Controls.Add(tabs);
                 form.Show();
                 Pump(form);
-                Console.WriteLine("skin: " + form.SkinRenderer.GetType().Name);
+                SystemSkinRenderer r = form.SkinRenderer;
+                Console.WriteLine("skin: {0} (control {1}, window {2}, border {3}, highlight {4})", r.GetType().Name,
+                    Hex(r.ControlColor), Hex(r.ControlWindowColor), Hex(r.ControlBorderColor), Hex(r.HighlightColor));
                 foreach (Control c in new Control[] { tabs, label, combo, check, tree })
                     Console.WriteLine("{0}: {1} renderer={2}", c.GetType().Name, c is TabControlEx ? tabs.TabPages.Count + " pages" : c.Text, ((ISkinable)c).SkinRenderer.GetType().Name);
                 form.Close();
             }
             return 0;
+        }
+
+        private static string Hex(Color c)
+        {
+            return "#" + c.R.ToString("X2") + c.G.ToString("X2") + c.B.ToString("X2");
         }
 
         public class Acte : INotifyPropertyChanged
@@ -149,7 +156,15 @@ namespace Examples
                 list.SortByColumn(3, SortOrder.Descending);
                 Print(list, "sorted by Montant, descending");
 
-                actes[1].Client = "Dupont-Moreau";
+                // In-place edit: an editor is embedded over the Client cell of the row, the user's
+                // text is written back to the bound row, which the list shows at once.
+                int row = list.Items.Cast<ListViewItem>().First(i => i.Tag == actes[1]).Index;
+                TextBoxEx editor = new TextBoxEx { Text = actes[1].Client };
+                list.AddEmbeddedControl(editor, 2, row);
+                Console.WriteLine("editor over cell (Client, row {0}): {1}", row, list.GetEmbeddedControl(2, row) == editor);
+                editor.Text = "Dupont-Moreau";
+                actes[1].Client = editor.Text;
+                list.RemoveEmbeddedControl(editor);
                 Application.DoEvents();
                 Print(list, "row 2024-001 edited (Client)");
 

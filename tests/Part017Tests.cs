@@ -59,6 +59,17 @@ namespace Ralbenex.Tests
         }
 
         [Fact]
+        public void NumberEdit_FormatsGroupsDecimalsAndSign()
+        {
+            Assert.Equal("1 234 567,50", NumEdit.FormateChaineMilliers("1234567,5"));
+            // Extra decimals are cut, not rounded; a '.' is read as the decimal point.
+            Assert.Equal("1,23", NumEdit.FormateChaineMilliers("1.239"));
+            Assert.Equal("-12", NumEdit.FormateChaineMilliers("-12,9", ' ', ',', 0));
+            Assert.Equal("0,00", NumEdit.FormateChaineMilliers(""));
+            Assert.Equal("1234,5", NumEdit.DeFormateChaine("1 234.5"));
+        }
+
+        [Fact]
         public void AgendaItem_RangeAndFullDayRules()
         {
             var item = new DayViewItem { Start = new DateTime(2024, 3, 11, 9, 0, 0), End = new DateTime(2024, 3, 11, 10, 0, 0) };

@@ -1,15 +1,25 @@
+using System;
 using System.Linq;
 using System.Net;
 using Ralbenex.Notaires.RealCGU;
+using Tests.Support;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Needs the CGU service stand-in on 127.0.0.1:8095 (stubs/RealCguService, started by .ci/run).
+    /// Against the CGU service stand-in (stubs/RealCguService, built beforehand), started on 127.0.0.1:8095 for the class.
+    /// Needs a display (xvfb-run): the calls set the WinForms wait cursor.
     /// </summary>
-    public class Part032Tests
+    public class Part032Tests : IClassFixture<Part032Tests.ServiceCgu>
     {
+        public sealed class ServiceCgu : IDisposable
+        {
+            readonly StubServerProcess _serveur = new StubServerProcess("RealCguService", 8095);
+
+            public void Dispose() { _serveur.Dispose(); }
+        }
+
         const string Utilisateur = "CN=Utilisateur Test (12345671456)";
 
         [Fact]

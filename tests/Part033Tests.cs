@@ -4,15 +4,24 @@ using System.Text;
 using Ralbenex.Notaires.RealSsl;
 using Ralbenex.Notaires.RealSsl.PlaneteService;
 using Ralbenex.Notaires.RealSsl.WebServices;
+using Tests.Support;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Needs the Planète message service stand-in on 127.0.0.1:8096 (stubs/PlaneteMessageService, started by .ci/run).
+    /// Against the Planète message service stand-in (stubs/PlaneteMessageService, built beforehand), started on
+    /// 127.0.0.1:8096 for the class.
     /// </summary>
-    public class Part033Tests
+    public class Part033Tests : IClassFixture<Part033Tests.ServicePlanete>
     {
+        public sealed class ServicePlanete : IDisposable
+        {
+            readonly StubServerProcess _serveur = new StubServerProcess("PlaneteMessageService", 8096);
+
+            public void Dispose() { _serveur.Dispose(); }
+        }
+
         static PlaneteHelper Planete => RealSslManager.GetManager().WebServices.PlaneteHelper;
 
         static PartType Part(string id, string text)

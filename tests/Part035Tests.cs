@@ -148,8 +148,9 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
     /// <summary>Copies the service and its libraries into the folder, with an app.config pointing at the server; returns the config path.</summary>
     private static string PreparerService(string dossier, string urlService, string telechargements, int modeTest)
     {
-        string source = Path.GetDirectoryName(typeof(PlanificationManager).Assembly.Location);
-        foreach (string fichier in Directory.GetFiles(source, "*.dll").Concat(new[] { typeof(PlanificationManager).Assembly.Location }))
+        // CodeBase: the build folder, even when the test runner shadow-copies the assemblies
+        string exe = new Uri(typeof(PlanificationManager).Assembly.CodeBase).LocalPath;
+        foreach (string fichier in Directory.GetFiles(Path.GetDirectoryName(exe), "*.dll").Concat(new[] { exe }))
             File.Copy(fichier, Path.Combine(dossier, Path.GetFileName(fichier)), true);
         string config = Path.Combine(dossier, "RalbenexUpdate.Client.Service.exe.config");
         File.WriteAllText(config, @"<?xml version=""1.0"" encoding=""utf-8""?>

@@ -15,8 +15,8 @@ using Xunit;
 
 public class Part057Server : IDisposable
 {
-    public const string Url = "http://127.0.0.1:8194/api/";
-    private readonly StubServerProcess _server = new StubServerProcess("AuthenticServer", 8194, Url);
+    public const string Url = "http://127.0.0.1:18194/api/";
+    private readonly StubServerProcess _server = new StubServerProcess("AuthenticServer", 18194, Url);
     public void Dispose() => _server.Dispose();
 }
 

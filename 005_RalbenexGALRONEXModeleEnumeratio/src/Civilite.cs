@@ -13,6 +13,11 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("")][DescriptionAbregee("")][EnumMember] Aucun,
         [Description("Madame")][DescriptionAbregee("Mme")][EnumMember] Madame,
         [Description("Mademoiselle")][DescriptionAbregee("Mlle")][EnumMember] Mademoiselle,
-        [Description("Monsieur")][DescriptionAbregee("M.")][EnumMember] Monsieur
+        [Description("Monsieur")][DescriptionAbregee("M.")][EnumMember] Monsieur,
+        // The names the signature-collection model (009) uses.
+        Mme = Madame,
+        MlleMme = Mademoiselle,
+        Indefinie = Aucun,
+        NonSpecifie = Aucun
     }
 }

@@ -8,6 +8,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
     public enum DiagnosticEtendue
     {
         [Description("Simplifié")] Simplifie,
-        [Description("Complet")] Complet
+        [Description("Complet")] Complet,
+        // Autres noms des deux étendues
+        Leger = Simplifie,
+        Rapide = Simplifie,
+        Profond = Complet
     }
 }

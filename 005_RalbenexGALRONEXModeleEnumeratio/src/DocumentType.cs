@@ -30,6 +30,12 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [EnumMember] PageDeGarde = 18,
         [EnumMember] ActeSSP = 19,
         [EnumMember] AnnexeActeSSP = 20,
-        [EnumMember] MentionManuscriteActeSSP = 21
+        [EnumMember] MentionManuscriteActeSSP = 21,
+        [EnumMember] Metadonnee = 22,
+        [EnumMember] Pied = 23,
+        // The names the PDF documents (009) use for the same types.
+        MentionASigner = MentionPosterieureASigner,
+        MentionCopieComplete = MentionConformite,
+        MentionCopieDelivreEnExecutoire = MentionDelivrance
     }
 }

@@ -11,6 +11,14 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// <summary>
         /// Obsolete as an error, so any use fails to compile, but casting 3 still works.
         /// </summary>
-        [Obsolete("Ne plus utiliser", true)] RecueillirSignatures = 3
+        [Obsolete("Ne plus utiliser", true)] RecueillirSignatures = 3,
+
+        // Fonctions des droits Micen d'un collaborateur
+        Clec = 4,
+        Crg = 5,
+        Crpcen = 6,
+        SignatureNoteInformation = 7,
+        RecuperationMinute = 8,
+        RecueilSignature = 9
     }
 }

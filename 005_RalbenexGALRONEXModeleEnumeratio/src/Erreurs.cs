@@ -808,5 +808,15 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// </summary>
         [Description("Le flux n'est pas conforme à son schéma.")]
         FLUX_ECHEC_VALIDATION_AAE,
+        [Description("Une erreur inattendue s'est produite.")]
+        Exception,
+        [Description("La génération du document OSF est impossible.")]
+        GenerationOSFImpossible,
+        [Description("Erreur tracée sans sa pile d'appels.")]
+        StackTraceNoLog,
+        [Description("Une erreur s'est produite sur un fichier.")]
+        Fichier,
+        [Description("Une erreur s'est produite pendant le traitement d'un PDF.")]
+        PDF,
     }
 }

@@ -28,6 +28,16 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Actif = 11, 
 
         [Description("Le recueil est complet")]
-        Complet = 12
+        Complet = 12,
+        [Description("En attente des signatures")]
+        MapWaitingSignatures = 13,
+        [Description("Toutes les signatures sont recueillies")]
+        MapCompleted = 14,
+
+        [Description("Le recueil n'existe pas")]
+        Inexistant = 15,
+
+        [Description("L'état du recueil n'a pu être lu")]
+        Erreur = 16
     }
 }

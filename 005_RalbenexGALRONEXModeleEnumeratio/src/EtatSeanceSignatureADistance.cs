@@ -46,6 +46,42 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("La séance est purgée")]
         [DescriptionItemCollection("Séances à distance purgées")]
         [EnumMember]
-        Purgee = 70
+        Purgee = 70,
+
+        // États donnés par le service des séances du Minutier
+        [Description("La séance est en préparation")]
+        [DescriptionItemCollection("Séances à distance en préparation")]
+        [EnumMember]
+        EnPreparation = 80,
+
+        [Description("La séance est ouverte à la signature")]
+        [DescriptionItemCollection("Séances à distance ouvertes à la signature")]
+        [EnumMember]
+        EnSignature = 81,
+
+        [Description("La signature est en cours")]
+        [DescriptionItemCollection("Séances à distance en cours de signature")]
+        [EnumMember]
+        SignatureEnCours = 82,
+
+        [Description("La séance est à clôturer")]
+        [DescriptionItemCollection("Séances à distance à clôturer")]
+        [EnumMember]
+        ACloture = 83,
+
+        [Description("La séance est terminée")]
+        [DescriptionItemCollection("Séances à distance terminées")]
+        [EnumMember]
+        Terminee = 84,
+
+        [Description("La séance est annulée")]
+        [DescriptionItemCollection("Séances à distance annulées")]
+        [EnumMember]
+        Annulee = 85,
+
+        [Description("La séance n'existe pas")]
+        [DescriptionItemCollection("Séances à distance inexistantes")]
+        [EnumMember]
+        Inexistante = 86
     }
 }

@@ -432,6 +432,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// New events go after this last member so that existing numbers keep their meaning.
         /// </summary>
         [Description("Validation de la liasse acte SSP")]
-        ValidationLiasseActeSSP
+        ValidationLiasseActeSSP,
+        [Description("Exécution d'un évènement OSF")]
+        OSFD_ExecuteInvokeEvent
     }
 }

@@ -23,6 +23,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         ArreteMilleJJMMMM = EnToutesLettresAvecMille,
         ArreteMilJJMMMM = EnToutesLettresAvecMil,
         ArreteJJProjetsDematerialises = EnChiffres,
-        ArreteJJMMMMAA = ddMMMMyyyy
+        ArreteJJMMMMAA = ddMMMMyyyy,
+        [EnumMember]
+        DateEtHeure = 4,
+        [EnumMember]
+        ComplementLieuEtDate = 5
     }
 }

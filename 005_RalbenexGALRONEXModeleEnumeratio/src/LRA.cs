@@ -22,6 +22,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
 
         [EnumMember]
         [Description("Signature")]
-        Signature = 3
+        Signature = 3,
+        [EnumMember]
+        [Description("Genapi")]
+        Genapi = 4
     }
 }

@@ -16,6 +16,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Archive = 1,
         [Description("COFFRE"), EnumMember]
         Coffre = 2,
+        [Description("LOCAL"), EnumMember]
+        MinuteLocal = 3,
+        [Description("MICEN"), EnumMember]
+        Micen = 4,
         // Autre nom de Aucun, hors contrat de données
         Aucune = Aucun
     }

@@ -21,6 +21,19 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Droit des collectivités locales"), EnumMember]
         DroitCollectivitesLocales = 4,
         [Description("Autre"), EnumMember]
-        Autre = 5
+        Autre = 5,
+        // Natures de l'acte au Minutier
+        [Description("Authentique"), EnumMember]
+        Authentique = 6,
+        [Description("Sous seing privé"), EnumMember]
+        SousSeingPrive = 7,
+        [Description("Notoriété"), EnumMember]
+        Notoriete = 8,
+        [Description("Tableau de liquidation"), EnumMember]
+        TableauLiquidation = 9,
+        [Description("Affirmation"), EnumMember]
+        Affirmation = 10,
+        [Description("A remplir avec prêts"), EnumMember]
+        ARemplirAvecPrets = 11
     }
 }

@@ -57,7 +57,15 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("LEGALE_QUITTANCE_ENREGISTREMENT"), EnumMember]
         V1_LEGALE_QUITTANCE_ENREGISTREMENT = 15,
         [Description("LEGALE_AUTRE"), EnumMember]
-        V1_LEGALE_AUTRE = 16
+        V1_LEGALE_AUTRE = 16,
+        #endregion
+        #region publication
+        [Description("Arrêté interministériel"), EnumMember]
+        ArreteInterministeriel = 17,
+        [Description("Arrêté ministériel"), EnumMember]
+        ArreteMinisteriel = 18,
+        [Description("Publication au JOAFE"), EnumMember]
+        PublicationJoafe = 19
         #endregion
     }
 }

@@ -18,5 +18,12 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Clerc,
         [Description("Notaire Participant")]
         NotaireParticipant,
+        [Description("Notaire Rédacteur")]
+        NotaireRedacteur,
+        [Description("Notaire Associé")]
+        NotaireAssocie,
+        [Description("Personne physique")]
+        PersonnePhysique,
+        PartiePhysique = PersonnePhysique,
     }
 }

@@ -14,6 +14,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [EnumMember()]
         ActeMentionsAnnexesMentionConformiteNotes = 5,
         [EnumMember()]
-        ActeMentionsMentionConformiteAnnexesNotes = 6
+        ActeMentionsMentionConformiteAnnexesNotes = 6,
+        // The short names the copy builder (009) uses for the same orders.
+        MABNAA = ActeAnnexesMentionsMentionConformiteNotes,
+        MAANBN = ActeMentionsAnnexesMentionConformiteNotes,
+        MABCAN = ActeMentionsMentionConformiteAnnexesNotes
     }
 }

@@ -13,5 +13,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         MentionsAnnexesNotes,
         [EnumMember()]
         AnnexesMentionsNotes,
+        // The names the copy builder (009) uses for the same positions.
+        AVANTLESANNEXES = MentionsAnnexesNotes,
+        APRESLESANNEXES = AnnexesMentionsNotes,
     }
 }

@@ -24,5 +24,11 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Surveillance")]
         [EnumMember()]
         Surveillance = 4,
+        [Description("Notaire Rédacteur")]
+        [EnumMember()]
+        Redacteur = 5,
+        // The names the signature-collection model (009) uses.
+        Instrumentaire = NotaireInstrumentaire,
+        Participant = NotaireParticipant,
     }
 }

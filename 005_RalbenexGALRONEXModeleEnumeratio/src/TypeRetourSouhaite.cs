@@ -13,6 +13,16 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// <summary>
         /// Retourner les metadonnées et les binaires
         /// </summary>
-        Binaires
+        Binaires,
+
+        /// <summary>
+        /// Retourner une url présignée vers les binaires
+        /// </summary>
+        UrlPresignee,
+
+        /// <summary>
+        /// Retourner les binaires directement
+        /// </summary>
+        BytesDirect
     }
 }

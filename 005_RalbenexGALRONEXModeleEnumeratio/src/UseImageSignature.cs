@@ -18,6 +18,11 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// <summary>
         /// L'image de la signature doit être utilisé
         /// </summary>
-        Toujours
+        Toujours,
+        // How a party of a signature collection signs (009): Default with a smart key, Yes with a REAL key,
+        // Chiffre with the REAL key's encryption certificate.
+        Default,
+        Yes,
+        Chiffre
     }
 }

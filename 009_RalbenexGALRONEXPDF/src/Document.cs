@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Ralbenex.GALRONEX.Interfaces.PDF;
 using Ralbenex.GALRONEX.Common.IO;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
@@ -9,7 +8,6 @@ using Ralbenex.GALRONEX.PDF.PDFNet;
 using System.Diagnostics;
 using System.IO;
 using Ralbenex.GALRONEX.Interfaces.Flux;
-using Ralbenex.GALRONEX.Interfaces.Utile;
 
 namespace Ralbenex.GALRONEX.PDF
 {

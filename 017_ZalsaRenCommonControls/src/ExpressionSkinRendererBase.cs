@@ -4,7 +4,7 @@ namespace ZalsaRen.Common.Controls
     /// Base of the dark "Expression" skins: an Office 2007 renderer whose colours all derive from
     /// one base colour. Controls test for it to draw highlighted text in white.
     /// </summary>
-    public class ExpressionSkinRendererBase : Office2007BlueSkinRenderer
+    public abstract class ExpressionSkinRendererBase : Office2007BlueSkinRenderer
     {
     }
 }

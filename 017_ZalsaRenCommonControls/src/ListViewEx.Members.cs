@@ -195,6 +195,45 @@ namespace ZalsaRen.Common.Controls
             }
         }
 
+        /// <summary>
+        /// Places a control (an in-place editor) in the cell of column col on row row; the list
+        /// keeps it over that cell, docked as given, each time it paints.
+        /// </summary>
+        public void AddEmbeddedControl(Control control, int col, int row, DockStyle dock = DockStyle.Fill)
+        {
+            if (control == null)
+                throw new ArgumentNullException("control");
+            if (col < 0 || col >= Columns.Count || row < 0 || row >= Items.Count)
+                throw new ArgumentOutOfRangeException(col < 0 || col >= Columns.Count ? "col" : "row");
+            EmbeddedControl ec;
+            ec.Control = control;
+            ec.Column = col;
+            ec.Row = row;
+            ec.Dock = dock;
+            ec.Item = Items[row];
+            _embeddedControls.Add(ec);
+            Controls.Add(control);
+        }
+
+        public void RemoveEmbeddedControl(Control control)
+        {
+            int index = _embeddedControls.FindIndex(ec => ec.Control == control);
+            if (index >= 0)
+            {
+                _embeddedControls.RemoveAt(index);
+                Controls.Remove(control);
+            }
+        }
+
+        /// <summary>The control embedded in a cell, null when none.</summary>
+        public Control GetEmbeddedControl(int col, int row)
+        {
+            foreach (EmbeddedControl ec in _embeddedControls)
+                if (ec.Column == col && ec.Row == row)
+                    return ec.Control;
+            return null;
+        }
+
         public object GetSelectedObject()
         {
             return SelectedObject;
@@ -436,6 +475,9 @@ namespace ZalsaRen.Common.Controls
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            // The native header exists only with comctl32 (Windows).
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             try
             {
                 IntPtr hHeader = (IntPtr)Win32api.NativeMethods.SendMessage(Handle, 0x101F /* LVM_GETHEADER */, 0, 0);
@@ -447,7 +489,6 @@ namespace ZalsaRen.Common.Controls
             }
             catch (Exception)
             {
-                // No native header here (comctl32 absent): the header menus stay off.
                 _header = null;
             }
         }

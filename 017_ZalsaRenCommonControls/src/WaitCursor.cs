@@ -28,36 +28,25 @@ namespace ZalsaRen.Common.Controls
     {
         private readonly Control _control;
 
+        /// <summary>WM_SETREDRAW is a Windows message; elsewhere only the layout is suspended.</summary>
+        private static bool Windows
+        {
+            get { return Environment.OSVersion.Platform == PlatformID.Win32NT; }
+        }
+
         public FlickerFree(Control control)
         {
             _control = control;
             _control.SuspendLayout();
-            if (_control.IsHandleCreated)
-            {
-                try
-                {
-                    Win32api.NativeMethods.SetRedraw(_control.Handle, false);
-                }
-                catch (Exception)
-                {
-                    // No user32 here: layout alone is suspended.
-                }
-            }
+            if (_control.IsHandleCreated && Windows)
+                Win32api.NativeMethods.SetRedraw(_control.Handle, false);
         }
 
         public void Dispose()
         {
             _control.ResumeLayout(true);
-            if (_control.IsHandleCreated)
-            {
-                try
-                {
-                    Win32api.NativeMethods.SetRedraw(_control.Handle, true);
-                }
-                catch (Exception)
-                {
-                }
-            }
+            if (_control.IsHandleCreated && Windows)
+                Win32api.NativeMethods.SetRedraw(_control.Handle, true);
             _control.Refresh();
         }
     }

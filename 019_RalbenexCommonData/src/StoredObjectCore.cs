@@ -488,6 +488,65 @@ namespace Ralbenex.Common.Data
             return DataManager.LoadCollection<V>(query, storedProcedure, paramNames, paramValues, infosComplementairesColName, null);
         }
 
+        public static StoredObjectList<T> LoadCollection(string query, bool storedProcedure, string[] paramNames, object[] paramValues, IList<string> infosComplementairesColName, DataTransaction transaction)
+        {
+            return DataManager.LoadCollection<T>(query, storedProcedure, paramNames, paramValues, infosComplementairesColName, transaction);
+        }
+
+        /// <summary>
+        /// Une page de pageSize objets à partir de startIndex ; totalNbOfResults reçoit le nombre total.
+        /// </summary>
+        public static StoredObjectList<T> LoadCollection(string query, bool storedProcedure, string[] paramNames, object[] paramValues, int startIndex, int pageSize, ref int totalNbOfResults, DataTransaction transaction)
+        {
+            return DataManager.LoadCollection<T>(query, storedProcedure, paramNames, paramValues, startIndex, pageSize, ref totalNbOfResults, transaction);
+        }
+
+        public static V LoadInstanceFromCustomFilter<V>(string whereClause)
+            where V : T, new()
+        {
+            V instance = new V();
+            return instance.LoadFromCustomFilter(whereClause, null) ? instance : null;
+        }
+
+        /// <summary>
+        /// Chaîne de connexion de la table de T.
+        /// </summary>
+        protected System.Configuration.ConnectionStringSettings ConnectionString
+        {
+            get { return DataManager.GetConnectionString(typeof(T)); }
+        }
+
+        /// <summary>
+        /// Exécute une commande (ou une procédure stockée) sur la base de T ; rend la valeur de la première colonne.
+        /// </summary>
+        public object ExecuteCommand(string sqlCommand, bool storedProcedure, string[] paramNames, IList paramValues)
+        {
+            return DataManager.ExecuteCommand(sqlCommand, storedProcedure, paramNames, paramValues, null, DataManager.GetConnectionString(typeof(T)));
+        }
+
+        /// <summary>
+        /// ExecuteCommand sur un thread du pool ; une erreur est seulement journalisée.
+        /// </summary>
+        public void ExecuteCommandAsync(string sqlCommand, bool storedProcedure, string[] paramNames, IList paramValues)
+        {
+            System.Threading.ThreadPool.QueueUserWorkItem(delegate
+            {
+                try
+                {
+                    ExecuteCommand(sqlCommand, storedProcedure, paramNames, paramValues);
+                }
+                catch (Exception ex)
+                {
+                    Log.Write("Ralbenex.Common.Data", ex);
+                }
+            });
+        }
+
+        public StoredObjectList<U> LoadCollection<U>(string foreignKeyName, string where, string orderBy) where U : StoredObjectBase, new()
+        {
+            return LoadCollection<U>(foreignKeyName, where, orderBy, null);
+        }
+
         public static int Count(string where)
         {
             return DataManager.Count<T>(where);

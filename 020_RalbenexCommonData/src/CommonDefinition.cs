@@ -22,7 +22,21 @@ namespace Ralbenex.Common.Data
 		NotNullOrEmpty,
 		// Other names that callers use for the same modes.
 		Equal = Equals,
-		Different = NotEqual
+		Different = NotEqual,
+		EQUALS = Equals, Exact = Equals, Same = Equals,
+		Unequal = NotEqual,
+		StartWith = StartsWith, Starts = StartsWith, Begins = StartsWith, BeginsWith = StartsWith, BeginBy = StartsWith, LikeBegin = StartsWith,
+		Like = Contains,
+		GreaterThan = Greater, Superior = Greater,
+		LessThan = Less, LowerThan = Less, Inferior = Less,
+		GreaterEqual = GreaterOrEqual, GreaterOrEqualThan = GreaterOrEqual, GreaterThanEqual = GreaterOrEqual, GreaterThanOrEqual = GreaterOrEqual, AtLeast = GreaterOrEqual,
+		LessThanEqual = LessOrEqual, LessThanOrEqual = LessOrEqual, LowerEqual = LessOrEqual,
+		IsIn = In,
+		NOT_IN = NotIn, NotInList = NotIn,
+		IsEmpty = NullOrEmpty,
+		// Contains or In, or else a null or empty column (043).
+		ContainsOrEmpty = 100,
+		IsInOrEmpty
 	}
 
 	public enum DatabaseLanguage
@@ -51,7 +65,11 @@ namespace Ralbenex.Common.Data
 		None,
 		Readonly,
 		NoResult,
-		MultipleResults
+		MultipleResults,
+		// Further hints that 043's queries pass; like the ones above they select no other SQL.
+		Default, FastRead, ForDisplay, HasFetch, IndexOptimized, Instance, JoinOptimized, JoinWithAllArgumentsSpecified, List, Memory, No,
+		NoBufferedCallOptimize, NoCount, NoOptimization, OPTIMIZE_COUNT_RECORDS, Optimise, OptimizeForRead, OptimizeForSpeed, OptimizeQuery,
+		Performance, RunFast, Singleton, Speed, SpeedUp, UltraFastCursor, UseCursorAdapter, UserDriven
 	}
 
 	/// <summary>
@@ -79,6 +97,19 @@ namespace Ralbenex.Common.Data
 		SpecialJoin5,
 		Count,
 		Suivi,
-		NoTimestamp
+		NoTimestamp,
+		// The options that 043's entities test in their DBExchange.
+		AbstractFields, Acte, AdditionalFields1, AdditionalFields2, Ados, All, AllData, AllInformations, AssureKeyReading,
+		AssureUniqueKeyReading, BasicInformations, CountOnly, CountTable, Default, Detail, Details, DetailsLevel, DisableCache,
+		DisplayClauseOptimization, Distinct, DossierDeCeClient, DossierListCommun, DossierListCommunAvecRef, Dossiers,
+		EnableCache, FetchAllFields, FetchAllFieldsWithoutJoin, FetchDenormalizedFields, FirstDepartment, FirstResults,
+		ForUpdate, Formalite, Formalite_Acte, Formalite_Document, FullWithComplement, GenerateJoinWithKey, GetCount, GetDepNum,
+		GetStandard, IdOnly, IfPossible, IgnoreWhereClause, JoinWithDossierAndSage, JustPrimaryKey, KeysFields, Lazy,
+		LazyLoadEnabled, LimitToPKs, ListTable, LoadAllRelatedObjects, LoadFieldsOnly, MacrolangageOptimization,
+		MiscellaneousGenericFilter, NoCache, NoCountNoObjectAllFields, NoDistinctOneLevelLifeTime, NoFetch, NoLovs, None,
+		OnlyFirstLine, OnlyJoin, OnlyKeys, Parser, PrimaryKeys, ReadOnly, ReadOnlyCursorStream, ReadOnlyStream, RecordCount,
+		RowsetSerialisation, RowsetSerialisationWithJoin, RowsetSerialisationWithoutMemo, SelectionOnly, ShortWithJoins,
+		SubTable, SubTableJoin, SupplementaryOnly, Table, TableView, UseCountWithAllMessage, UseListWithAllMessage, View,
+		WithClause, WithDetails, WithDetails2, WithDetails3, WithDossier
 	}
 }

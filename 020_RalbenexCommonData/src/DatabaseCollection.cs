@@ -83,10 +83,16 @@ namespace Ralbenex.Common.Data
             foreach (T item in loaded)
                 Items.Add(item);
             _removed.Clear();
+            IsFetchIncomplete = _criteria.MaximumFetchRows > 0 && loaded.Count >= _criteria.MaximumFetchRows;
             OnApplyEdit();
             ResetBindings();
             return true;
         }
+
+        /// <summary>
+        /// True when the last Open stopped at the criteria's MaximumFetchRows, so more rows may match.
+        /// </summary>
+        public bool IsFetchIncomplete { get; protected set; }
 
         /// <summary>
         /// Number of rows that the criteria selects, without loading them.
@@ -192,6 +198,14 @@ namespace Ralbenex.Common.Data
             _isDirty = true;
         }
 
+        /// <summary>
+        /// Takes the list as it stands as the loaded one, without saving.
+        /// </summary>
+        public void MarkClean()
+        {
+            OnApplyEdit();
+        }
+
         public virtual bool IsDirty()
         {
             if (_isDirty || _removed.Count > 0)
@@ -277,6 +291,28 @@ namespace Ralbenex.Common.Data
             List<T> list = new List<T>(Items);
             Comparison<T> comparison = (a, b) => System.Collections.Comparer.Default.Compare(selector(a), selector(b));
             list.Sort(direction == ListSortDirection.Ascending ? comparison : (a, b) => comparison(b, a));
+            Items.Clear();
+            foreach (T item in list)
+                Items.Add(item);
+            ResetBindings();
+        }
+
+        /// <summary>
+        /// Sorts the list in place; the first comparer that tells two items apart decides.
+        /// </summary>
+        public void Sort(params IComparer<T>[] comparers)
+        {
+            List<T> list = new List<T>(Items);
+            list.Sort((a, b) =>
+            {
+                foreach (IComparer<T> c in comparers)
+                {
+                    int r = c.Compare(a, b);
+                    if (r != 0)
+                        return r;
+                }
+                return 0;
+            });
             Items.Clear();
             foreach (T item in list)
                 Items.Add(item);

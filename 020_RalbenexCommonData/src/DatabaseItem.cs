@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -323,6 +324,11 @@ namespace Ralbenex.Common.Data
                 StartListening((IBindingList)child, propertyName);
         }
 
+        protected void RegisterChild(ISavableObject child)
+        {
+            RegisterChild(child, null);
+        }
+
         protected void UnregisterChild(ISavableObject child)
         {
             if (child == null)
@@ -431,6 +437,74 @@ namespace Ralbenex.Common.Data
                     }
                 }
             }) && found;
+        }
+
+        /// <summary>
+        /// Loads the row whose primary key has the value; an IList gives the values of the keys in
+        /// their declared order.
+        /// </summary>
+        public bool Open(object primaryKeyValue)
+        {
+            return Open(primaryKeyValue, null);
+        }
+
+        /// <summary>
+        /// Loads the row whose primary key has the value, with the other settings of the criteria.
+        /// </summary>
+        public bool Open(object primaryKeyValue, DatabaseCriteria criteria)
+        {
+            DatabaseCriteria c = criteria ?? new DatabaseCriteria();
+            _criteria = c;
+            IList values = primaryKeyValue as IList;
+            if (values == null || primaryKeyValue is string)
+                values = new object[] { primaryKeyValue };
+            List<string> keys = new List<string>();
+            foreach (string key in PrimaryKeys)
+                foreach (string part in key.Split(','))
+                {
+                    int alias = part.ToUpper().IndexOf(" AS ");
+                    keys.Add((alias >= 0 ? part.Substring(0, alias) : part).Trim());
+                }
+            for (int i = 0; i < values.Count && i < keys.Count; i++)
+                c.AddFilter(keys[i], values[i]);
+            return Open(c);
+        }
+
+        private static readonly Dictionary<string, bool> _fieldExists = new Dictionary<string, bool>();
+
+        /// <summary>
+        /// True when the item's table has the column (older databases lack some); the answer is
+        /// kept per connection and table.
+        /// </summary>
+        protected bool FieldExists(string fieldname)
+        {
+            string table = DBTable(_criteria ?? DatabaseCriteria.Default);
+            string key = (_connection != null ? _connection.ConnectionString : "") + "|" + table + "|" + fieldname.ToUpper();
+            lock (_fieldExists)
+            {
+                bool exists;
+                if (_fieldExists.TryGetValue(key, out exists))
+                    return exists;
+            }
+            bool found = false;
+            try
+            {
+                Execute(command =>
+                {
+                    command.CommandText = "SELECT * FROM " + table + " WHERE 1=0";
+                    using (IDataReader rd = command.ExecuteReader())
+                        for (int i = 0; i < rd.FieldCount; i++)
+                            if (string.Equals(rd.GetName(i), fieldname, StringComparison.OrdinalIgnoreCase))
+                                found = true;
+                });
+            }
+            catch (Exception)
+            {
+                found = false;
+            }
+            lock (_fieldExists)
+                _fieldExists[key] = found;
+            return found;
         }
 
         /// <summary>

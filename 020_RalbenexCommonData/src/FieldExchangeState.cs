@@ -14,6 +14,8 @@ namespace Ralbenex.Common.Data
 		GetSqlInsert,
 		UpdateCache,
 		BuildPrimaryKeysMapping,
-		RestoreState
+		RestoreState,
+		// A step that no pass of DatabaseItem runs: 043's Numero tests for it.
+		ExchangeBeforeNewInstanceWithReadPermissions
 	}
 }

@@ -108,6 +108,10 @@ namespace Ralbenex.Common.Data
             if (operation == CompareMode.FreeSQL)
                 return field;
 
+            if (operation == CompareMode.ContainsOrEmpty || operation == CompareMode.IsInOrEmpty)
+                return "(" + SqlSingleCondition(lang, field, value, operation == CompareMode.IsInOrEmpty ? CompareMode.In : CompareMode.Contains, enableStringTransformation)
+                    + " OR " + SqlSingleCondition(lang, field, "", CompareMode.Equals, enableStringTransformation) + ")";
+
 
 
 

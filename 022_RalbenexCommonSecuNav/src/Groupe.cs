@@ -274,7 +274,7 @@ namespace Ralbenex.Common.SecuNav
                         if (utilisateur.InfosComplementaires == "GLOBAL")
                             _utilisateurs.Add(utilisateur, false);
                         else
-                            _utilisateursPerimetres[utilisateur.InfosComplementaires].Add(utilisateur, false);
+                            _utilisateursPerimetres[(string)utilisateur.InfosComplementaires].Add(utilisateur, false);
                     }
                 }
             }

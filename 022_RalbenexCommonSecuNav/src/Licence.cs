@@ -8,8 +8,8 @@ using System.Globalization;
 using Ralbenex.Common.Data;
 using Ralbenex.Common.Collections;
 using Ralbenex.Common.Text;
-using Ralbenex.Common.Configuration;
-using Ralbenex.Common.SecuNav.Plugins.WebServices;
+
+
 using Ralbenex.Common.Web;
 using Ralbenex.Common.SecuNav.fr.ralbenex_informatique.licences;
 
@@ -23,7 +23,7 @@ namespace Ralbenex.Common.SecuNav
 	public class Licence : StoredObject<Licence, Guid>
 	{
 		public const short NbrePostesIllimite = short.MaxValue;
-		private static readonly byte[] CleCryptageValeur = new byte[32];
+		internal static readonly byte[] CleCryptageValeur = new byte[32];
 
 		[System.Xml.Serialization.XmlIgnore]
 		private static Hashtable _cacheVerificationsLicences = new Hashtable();

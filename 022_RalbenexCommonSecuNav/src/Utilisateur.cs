@@ -1925,7 +1925,7 @@ namespace Ralbenex.Common.SecuNav
 
         protected override void OnAfterSave(DataTransactionEventArgs e)
         {
-            if (e.TypeRequete == TypeRequete.Creation)
+            if (e.TypeRequete == TypeRequete.Création)
             {
                 Log.Write("SecuNav : Module sécurité", String.Format("L'utilisateur \"{0} (login {1})\" a été créé.", NomAffiche, Login), LogType.Technique);
             }

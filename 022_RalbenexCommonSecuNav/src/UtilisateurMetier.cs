@@ -1171,7 +1171,7 @@ namespace Ralbenex.Common.SecuNav
 
         #region Methodes statiques
 
-        public static T LoadInstanceFromId<T>(Guid id) where T : UtilisateurMetier
+        public static T LoadInstanceFromId<T>(Guid id) where T : UtilisateurMetier, new()
         {
             return LoadInstanceFromId<T>(id, null);
         }

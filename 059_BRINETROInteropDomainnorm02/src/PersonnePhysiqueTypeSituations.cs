@@ -53,6 +53,9 @@ namespace BRINETRO.Interop.Domain.norm02 {
         public virtual LienPersonneType conjoint { get; set; }
         public virtual DateAvecPrecisionType datePacs { get; set; }
         public virtual PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialePacsLieu lieu { get; set; }
+        public virtual System.Nullable<EnumRegimeMatrimonial> regimeMatrimonial { get; set; }
+        [XmlIgnoreAttribute()]
+        public virtual bool regimeMatrimonialSpecified { get => regimeMatrimonial.HasValue; set { } }
     }
 
     [System.SerializableAttribute()]

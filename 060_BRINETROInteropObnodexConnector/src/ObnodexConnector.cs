@@ -594,6 +594,7 @@ namespace BRINETRO.Interop.ObnodexConnector
 		    
 		    if (p.Length == 0) return null;
 		    int i;
+		    var complement = false;
 		    for (i = 0; i < p.Length; i++)
 		    {
 			    // Numbers and number complements before the street type are consumed. A later
@@ -607,13 +608,15 @@ namespace BRINETRO.Interop.ObnodexConnector
 			    if (Enum.TryParse<EnumComplementNumeroVoie>(p[i], true, out var comp))
 			    {
 				    res.extensionNumero = comp;
+				    complement = true;
 				    continue;
 			    }
 
 				// The first word that is neither a number nor a complement is taken as the street
 				// type. Reaching it always ends the loop, because typeVoie is still null at that
 				// point.
-				res.extensionNumero = EnumComplementNumeroVoie.voieSansIndicationComplementaire;
+				if (!complement)
+					res.extensionNumero = EnumComplementNumeroVoie.voieSansIndicationComplementaire;
 				if (res.typeVoie == null)
 				{
 					res.typeVoie = p[i];

@@ -17,6 +17,8 @@ namespace VelveRel.Obnodex
             PiecesDossier = 0,
             Ged = 1,
             Acte = 2,
+            /// <summary>The connector's name of the acts (the deeds' own documents).</summary>
+            Project = Acte,
             SousProduitActe = 3,
             Courrier = 4
         }

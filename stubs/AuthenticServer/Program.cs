@@ -1,5 +1,5 @@
 // A stand-in for the Authentic case-management REST server, which can't be had here. It answers
-// the calls of VelveRel.Authentic.WSAuthentic on http://127.0.0.1:8094/api/ (or the prefix given
+// the calls of VelveRel.Authentic.WSAuthentic on http://127.0.0.1:18094/api/ (or the prefix given
 // as first argument) from an in-memory store: seed.json (users, case files, sub-files, persons,
 // properties, acts, elements) plus what it is sent (persons created, files uploaded). A login
 // gives a web token that every other call must carry as a bearer token.
@@ -23,7 +23,7 @@ namespace AuthenticServer
 
         public static int Main(string[] args)
         {
-            var prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8094/api/";
+            var prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:18094/api/";
             var seed = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
             _store = JObject.Parse(File.ReadAllText(seed));
             var listener = new HttpListener();

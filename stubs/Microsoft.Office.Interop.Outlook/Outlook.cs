@@ -10,6 +10,13 @@ namespace Microsoft.Office.Interop.Outlook
     {
         NameSpace GetNamespace(string Type);
         object CreateItem(OlItemType ItemType);
+        string Version { get; }
+        Inspector ActiveInspector();
+    }
+
+    public interface Inspector
+    {
+        void Activate();
     }
 
     public interface Application : _Application { }
@@ -24,6 +31,8 @@ namespace Microsoft.Office.Interop.Outlook
 
         public NameSpace GetNamespace(string Type) { throw NoOutlook(); }
         public object CreateItem(OlItemType ItemType) { throw NoOutlook(); }
+        public string Version { get { throw NoOutlook(); } }
+        public Inspector ActiveInspector() { throw NoOutlook(); }
 
         private static System.Exception NoOutlook() { return new COMException("Outlook n'est pas disponible", unchecked((int)0x80040154)); }
     }
@@ -55,6 +64,7 @@ namespace Microsoft.Office.Interop.Outlook
     public interface Items : IEnumerable
     {
         Items Restrict(string Filter);
+        object Add(object Type);
     }
 
     public interface Recipients : IEnumerable
@@ -97,9 +107,10 @@ namespace Microsoft.Office.Interop.Outlook
         Attachments Attachments { get; }
         Recipients Recipients { get; }
         PropertyAccessor PropertyAccessor { get; }
+        Inspector GetInspector { get; }
         void Save();
         void SaveAs(string Path, object Type);
-        void Display(object Modal);
+        void Display(object Modal = null);
         void Send();
         void Delete();
     }

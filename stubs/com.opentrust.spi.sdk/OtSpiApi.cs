@@ -13,7 +13,6 @@ namespace com.opentrust.spi.sdk
     {
         public const string CardVariable = "OPENTRUST_CARD";
         public const string PinVariable = "OPENTRUST_PIN";
-        static bool _initialized;
         static X509Certificate2 _loggedIn;
 
         /// <summary>Starts the SDK; fails when no reader (no card variable) is set.</summary>
@@ -21,7 +20,6 @@ namespace com.opentrust.spi.sdk
         {
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(CardVariable)))
                 throw new OTException("Aucun lecteur de carte n'est disponible");
-            _initialized = true;
         }
 
         /// <summary>Returns the signing certificate of the card in the reader; the PIN is checked at the first use.</summary>
@@ -151,9 +149,7 @@ namespace com.opentrust.spi.sdk
         public enum SigAttachType
         {
             SigAttachTypeEnveloped,
-            SigAttachTypeEnveloping,
-            SigAttachTypeEmbedded,
-            SigAttachTypeDetached
+            SigAttachTypeEmbedded
         }
     }
 }

@@ -341,7 +341,7 @@ public static class Base64Helper
         /// Throws on a null string. Below 100000 characters the text is encoded in memory as UTF-8;
         /// longer text goes through temporary files.
         /// </summary>
-        public static string EncodeString(string stringEnClair, ProgressionViewModel progression)
+        public static string EncodeString(this string stringEnClair, ProgressionViewModel progression = null)
         {
             if (stringEnClair.Length < 100000)
             {

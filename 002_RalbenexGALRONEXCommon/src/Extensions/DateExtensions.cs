@@ -64,6 +64,8 @@ namespace Ralbenex.GALRONEX.Common.Extensions
                 return jour;
             if (formatDate == FormatDateSignature.ArreteJJMMMMAA)
                 return jour;
+            if (formatDate == FormatDateSignature.DateEtHeure || formatDate == FormatDateSignature.ComplementLieuEtDate)
+                return jour;
             return string.Format("{0}{1}{2}", annee, Environment.NewLine, jour).ToUpper();
         }
 
@@ -91,6 +93,15 @@ namespace Ralbenex.GALRONEX.Common.Extensions
                         jour = "Le .. ... ....";
                     else
                         jour = "Le " + date.Value.ToString("d MMMM yyyy");
+                    break;
+                case FormatDateSignature.DateEtHeure:
+                    annee = string.Empty;
+                    jour = date == null ? "Le ../../.... à ..:.." : "Le " + date.Value.ToString("dd/MM/yyyy 'à' HH:mm");
+                    break;
+                case FormatDateSignature.ComplementLieuEtDate:
+                    // Follows the place on the same line: "A l'Office, le 13 décembre 2026".
+                    annee = string.Empty;
+                    jour = date == null ? ", le .. ... ...." : ", le " + date.Value.ToString("d MMMM yyyy");
                     break;
                 default:
                     // Any new FormatDateSignature value must be added here, otherwise every OSF

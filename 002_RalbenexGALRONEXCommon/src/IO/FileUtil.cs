@@ -126,7 +126,7 @@ namespace Ralbenex.GALRONEX.Common.IO
             if (FileExists(filePath)) File.Delete(filePath);
         }
 
-        public static bool TryToDelete(string filePath)
+        public static bool TryToDelete(this string filePath)
         {
             try
             {

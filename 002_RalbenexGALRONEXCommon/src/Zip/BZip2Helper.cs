@@ -16,7 +16,7 @@ namespace Ralbenex.GALRONEX.Common.Zip
         /// Reverses CompressAndEncodeBase64String for in-memory text. The StreamReader detects the
         /// encoding from a byte order mark and otherwise reads UTF-8.
         /// </summary>
-        public static string DecompressBase64String(string sCompressedBase64)
+        public static string DecompressBase64String(this string sCompressedBase64)
         {
             byte[] byteArray = Base64Helper.FromBase64String(sCompressedBase64);
             using (MemoryStream ms = new MemoryStream(byteArray))

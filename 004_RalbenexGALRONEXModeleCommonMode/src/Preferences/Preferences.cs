@@ -16,5 +16,14 @@ namespace Ralbenex.GALRONEX.Preferences
 
         public string RepertoireDeTravailLocal { get; set; } = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RALBENEX Informatique", "OSF");
+
+        /// <summary>Writes the OSF's detailed information traces (PDF field changes...).</summary>
+        public bool TraceOSF { get; set; }
+
+        /// <summary>
+        /// Demonstration mode (no REAL key read, no subscription check) needs the demonstration licence, which this
+        /// installation does not hold: it stays off.
+        /// </summary>
+        public bool ModeDemoActif() => false;
     }
 }

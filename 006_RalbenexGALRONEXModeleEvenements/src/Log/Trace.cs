@@ -191,7 +191,7 @@ namespace Ralbenex.GALRONEX.Modele.Evenements.Log
         /// <summary>
         /// A null exception is still recorded, as an Error entry with an empty message.
         /// </summary>
-        public static void TraceException(Exception exception)
+        public static void TraceException(this Exception exception)
         {
             try
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using Ralbenex.GALRONEX.Modele.CommonModel.Annuaire;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.RmnNG;
+using Annuaire = Ralbenex.GALRONEX.Modele.CommonModel.Annuaire.Annuaire;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.DTOConverters
 {

@@ -22,6 +22,16 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.DTOConverters
 
                 case DroitMicenFonction.Crpcen:
                     return APIRest.Fonction.Crpcen;
+
+                // Fonctions lues par GetDroitsCollaborateurResponse.
+                case DroitMicenFonction.RecuperationMinute:
+                    return APIRest.Fonction.RecupererMinute;
+
+                case DroitMicenFonction.RecueilSignature:
+                    return APIRest.Fonction.RecueilsignatureActe;
+
+                case DroitMicenFonction.SignatureNoteInformation:
+                    return APIRest.Fonction.SignatureNoteInformation;
             }
             // Any value without a case, including an undefined integer cast to the enum, throws
             // rather than sending a guessed function.

@@ -19,8 +19,15 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.DTOConverters
 
                 case LieuStockage.Micen:
                     return APIRest.LieuStockage.Micen;
+
+                // Niveaux des droits Micen (DroitsConverter, SetDroitsConverter).
+                case LieuStockage.Archive:
+                    return APIRest.LieuStockage.Archive;
+
+                case LieuStockage.Coffre:
+                    return APIRest.LieuStockage.Coffre;
             }
-            // Any other storage place throws.
+            // Aucun throws.
             throw new ArgumentOutOfRangeException("lieu");
         }
     }

@@ -2,7 +2,6 @@ using System;
 using Ralbenex.GALRONEX.Services.APIRest.Component;
 using Ralbenex.GALRONEX.Services.APIRest.Model;
 using Ralbenex.GALRONEX.Services.APIRest.Service;
-using Ralbenex.GALRONEX.Common.Log;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters
 {

@@ -5,6 +5,7 @@ using Ralbenex.GALRONEX.Common.IO;
 using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 using System.IO;
 using System.Text;
 using System;

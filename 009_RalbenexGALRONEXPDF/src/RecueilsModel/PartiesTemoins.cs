@@ -1,4 +1,5 @@
 using Ralbenex.GALRONEX.Common;
+using SacreUserParser = Ralbenex.GALRONEX.Common.SacreUserParser;
 using Ralbenex.GALRONEX.Modele.CommonModel.CadreSignature;
 using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;

@@ -217,9 +217,34 @@ namespace ZalsaRen.Common.Controls.Win32api
         public const int GWL_EXSTYLE = -20;
     }
 
+    /// <summary>Window messages, system commands and hit-test codes (values of winuser.h).</summary>
     public static class Constants
     {
+        public const int WM_DESTROY = 0x0002;
+        public const int WM_ACTIVATE = 0x0006;
+        public const int WM_SETTEXT = 0x000C;
+        public const int WM_PAINT = 0x000F;
+        public const int WM_MOUSEACTIVATE = 0x0021;
+        public const int WM_WINDOWPOSCHANGED = 0x0047;
+        public const int WM_NCHITTEST = 0x0084;
+        public const int WM_NCPAINT = 0x0085;
+        public const int WM_NCACTIVATE = 0x0086;
+        public const int WM_NCMOUSEMOVE = 0x00A0;
+        public const int WM_NCLBUTTONDOWN = 0x00A1;
+        public const int WM_NCLBUTTONUP = 0x00A2;
+        public const int WM_SYSCOMMAND = 0x0112;
+        public const int WM_CTLCOLOREDIT = 0x0133;
         public const int WM_LBUTTONDOWN = 0x0201;
+        public const int WM_NCMOUSELEAVE = 0x02A2;
+        public const int SC_MINIMIZE = 0xF020;
+        public const int SC_MAXIMIZE = 0xF030;
+        public const int SC_CLOSE = 0xF060;
+        public const int SC_RESTORE = 0xF120;
+        public const int HTMINBUTTON = 8;
+        public const int HTMAXBUTTON = 9;
+        public const int HTCLOSE = 20;
+        public const int GWL_STYLE = -16;
+        public const int TRANSPARENT = 1;
     }
 
     public static class NativeConstants

@@ -1,6 +1,5 @@
 using Ralbenex.GALRONEX.Common.Convert;
 using Ralbenex.GALRONEX.Common.Extensions;
-using Ralbenex.GALRONEX.Modele.CommonModel.Extension;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
 using Ralbenex.GALRONEX.Services.APIRest.Model;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetCopieActeOuMentionCourante;

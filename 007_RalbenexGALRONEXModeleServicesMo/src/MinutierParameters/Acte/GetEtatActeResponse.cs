@@ -1,4 +1,3 @@
-using Ralbenex.GALRONEX.Modele.CommonModel.Extension;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetEtatActe;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;

@@ -1,5 +1,4 @@
 using Ralbenex.GALRONEX.Common.Convert;
-using Ralbenex.GALRONEX.Modele.CommonModel.Extension;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
 using Ralbenex.GALRONEX.Services.APIRest.References.PrevaliderActe;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;

@@ -1,5 +1,4 @@
 using Ralbenex.GALRONEX.Common.Convert;
-using Ralbenex.GALRONEX.Modele.CommonModel.Extension;
 using Ralbenex.GALRONEX.Modele.ServicesModel.DTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
 using Ralbenex.GALRONEX.Services.APIRest.References.ScellerActeParClerc;

@@ -10,6 +10,7 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.AnnuaireOffi
     using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.RmnNG;
     using Ralbenex.GALRONEX.Services.DTO.CacheControllers;
     using ReponseService = Ralbenex.GALRONEX.Services.APIRest.References.GetAnnuaireOffices.ReponseService;
+    using Annuaire = Ralbenex.GALRONEX.Modele.CommonModel.Annuaire.Annuaire;
 
     /// <summary>
     /// Office directory for a postal code or department, cached per code.

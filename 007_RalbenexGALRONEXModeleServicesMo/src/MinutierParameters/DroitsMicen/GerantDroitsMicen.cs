@@ -1,8 +1,6 @@
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.AjouterDroitCollaborateur;
-using Ralbenex.GALRONEX.Services.APIRest.References.AjouterDroitCollaborateur.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.DroitsMicen

@@ -1,7 +1,5 @@
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetDroitsCollaborateur;
-using Ralbenex.GALRONEX.Services.APIRest.References.GetDroitsCollaborateur.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.DroitsMicen

@@ -1,8 +1,5 @@
 using System;
-using Ralbenex.GALRONEX.Common.Log;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetEtatMention;
-using Ralbenex.GALRONEX.Services.APIRest.References.GetEtatMention.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.Enumerations;

@@ -1,11 +1,10 @@
-using Ralbenex.GALRONEX.Common.Log;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.SignerMention;
-using Ralbenex.GALRONEX.Services.APIRest.References.SignerMention.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.DTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
+using PostMentionClientDTO = Ralbenex.GALRONEX.Modele.ServicesModel.DTO.PostMentionClientDTO;
+using Ralbenex.GALRONEX.Services.APIRest.Model;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Mention
 {

@@ -1,15 +1,11 @@
 using System;
 using Ralbenex.GALRONEX.Common.Convert;
-using Ralbenex.GALRONEX.Common.Log;
 using Ralbenex.GALRONEX.Common.Zip;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetAttestationSignatureNote;
-using Ralbenex.GALRONEX.Services.APIRest.References.GetAttestationSignatureNote.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
-using Ralbenex.GALRONEX.Services.DataContracts.Internal.Synthese;
 using Ralbenex.GALRONEX.Services.DTO.CacheControllers;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Note

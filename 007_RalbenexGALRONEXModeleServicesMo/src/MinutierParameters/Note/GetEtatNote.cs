@@ -1,7 +1,5 @@
 using System;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetEtatNote;
-using Ralbenex.GALRONEX.Services.APIRest.References.GetEtatNote.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.Enumerations;

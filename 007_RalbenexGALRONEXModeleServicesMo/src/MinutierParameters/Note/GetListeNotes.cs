@@ -1,7 +1,5 @@
 using Ralbenex.GALRONEX.Modele.ServicesModel.DTOConverters;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.GetListeNotes;
-using Ralbenex.GALRONEX.Services.APIRest.References.GetListeNotes.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;

@@ -1,11 +1,10 @@
-using Ralbenex.GALRONEX.Common.Log;
-using Ralbenex.GALRONEX.Services.APIRest.References;
 using Ralbenex.GALRONEX.Services.APIRest.References.SignerNote;
-using Ralbenex.GALRONEX.Services.APIRest.References.SignerNote.Constants;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.DTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.Extensions;
+using PostNoteClientDTO = Ralbenex.GALRONEX.Modele.ServicesModel.DTO.PostNoteClientDTO;
+using Ralbenex.GALRONEX.Services.APIRest.Model;
 
 namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Note
 {

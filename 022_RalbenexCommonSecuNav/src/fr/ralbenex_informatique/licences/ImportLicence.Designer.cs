@@ -15,7 +15,7 @@ public partial class Ecran : StoredObjectOfEcranGuid {
     
     private string libelleHistoriqueField;
     
-    private System.Drawing.Image imageIconeField;
+    private Image imageIconeField;
     
     private string assemblyUsercontrolField;
     
@@ -84,7 +84,7 @@ public partial class Ecran : StoredObjectOfEcranGuid {
     }
     
     /// <remarks/>
-    public System.Drawing.Image ImageIcone {
+    public Image ImageIcone {
         get {
             return this.imageIconeField;
         }

@@ -313,7 +313,7 @@ namespace Ralbenex.Common.SecuNav.fr.ralbenex_informatique.licences {
         
         private byte[] iconeField;
         
-        private System.Drawing.Image imageIconeField;
+        private Image imageIconeField;
         
         private int ordreField;
         
@@ -350,7 +350,7 @@ namespace Ralbenex.Common.SecuNav.fr.ralbenex_informatique.licences {
             }
         }
         
-        public System.Drawing.Image ImageIcone {
+        public Image ImageIcone {
             get {
                 return this.imageIconeField;
             }

@@ -1,5 +1,5 @@
 using Ralbenex.Common.Data;
-using WinnotTools;
+using static Ralbenex.WinNotaires.Data.WinnotTools;
 
 namespace Ralbenex.WinNotaires.Data
 {

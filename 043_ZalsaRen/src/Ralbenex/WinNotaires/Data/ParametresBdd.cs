@@ -85,6 +85,8 @@ namespace Ralbenex.WinNotaires.Data
             {
                 System.Diagnostics.Debug.WriteLine("ParametresBdd ConnectionString");
 
+                if (IsMySql)
+                    return MySqlConnectionString;
                 // ODBC is always false, so only the OLE DB branch below runs.
                 if (ODBC)
                 {
@@ -177,6 +179,20 @@ namespace Ralbenex.WinNotaires.Data
         public static string DernierConnecteNotCached
         {
             get { return ParametresIni.DernierConnecteNotCached; }
+        }
+
+        /// <summary>
+        /// ODBC connection string of a MySQL or MariaDB copy of the office database, from the
+        /// [QUAVODEX] BaseMySql key of the INI file; empty for the FoxPro tables.
+        /// </summary>
+        public static string MySqlConnectionString
+        {
+            get { return ParametresIni.ReadWinIniValue("BaseMySql"); }
+        }
+
+        public static bool IsMySql
+        {
+            get { return !string.IsNullOrEmpty(MySqlConnectionString); }
         }
 
         public static bool ODBC

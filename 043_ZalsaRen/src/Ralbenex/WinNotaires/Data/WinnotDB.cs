@@ -1,6 +1,6 @@
 using System;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.Common.Tools;
 
 namespace Ralbenex.WinNotaires.Data
@@ -105,11 +105,12 @@ namespace Ralbenex.WinNotaires.Data
     public class WinnotDatabaseConnection : DatabaseConnection
     {
         /// <summary>
-        /// The ODBC setting selects the unmanaged Oracle provider when set and the managed Oracle
-        /// provider otherwise; the SQL dialect is Oracle in both cases.
+        /// The FoxPro tables are read through ODBC when the ODBC setting is on and through OLE DB
+        /// otherwise; a MySQL copy of the office database (ParametresBDD.IsMySql) through ODBC.
         /// </summary>
         public WinnotDatabaseConnection(string connectionstring)
-            : base((ParametresBDD.ODBC ? DatabaseProvider.Oracle : DatabaseProvider.OracleManaged), DatabaseLanguage.OracleSql, connectionstring)
+            : base((ParametresBDD.ODBC || ParametresBDD.IsMySql ? DatabaseProvider.Odbc : DatabaseProvider.OleDb),
+                  ParametresBDD.IsMySql ? DatabaseLanguage.MySql : DatabaseLanguage.FoxPro, connectionstring)
         {
         }
         

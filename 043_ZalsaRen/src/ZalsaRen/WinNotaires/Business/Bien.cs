@@ -21,7 +21,7 @@ using ZalsaRen.WinNotaires.Business.Perval;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.WinNotaires;
 using ZalsaRen.WinNotaires.Common.Perval;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using System.Data.Common;
 namespace ZalsaRen.WinNotaires.Business
 {

@@ -4,7 +4,7 @@ using ZalsaRen.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using Ralbenex.WinNotaires.Data;
 using ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Interface;
-using ZalsaRen.WinNotaires.Common.Constantes;
+using static ZalsaRen.WinNotaires.Common.Constantes;
 using Ralbenex.Common.Data;
 using ZalsaRen.WinNotaires.Business.Suivi;
 

@@ -21,7 +21,7 @@ using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.FCF.Business.Tools;
 using Microsoft.Office.Interop.Word;
 using System.Collections.Generic;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 
 namespace ZalsaRen.WinNotaires.Business
 {

@@ -5,7 +5,7 @@ namespace ZalsaRen.WinNotaires.Business
     using ZalsaRen.WinNotaires.Business.DatabaseItemObjects;
     using ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Interface;
     using ZalsaRen.WinNotaires.Business.Suivi;
-    using ZalsaRen.WinNotaires.Common.Constantes;
+    using static ZalsaRen.WinNotaires.Common.Constantes;
     using ZalsaRen.WinNotaires.Common.Teleactes;
     using Ralbenex.Common.Data;
     using Ralbenex.WinNotaires.Data;

@@ -2106,9 +2106,9 @@ namespace ZalsaRen.WinNotaires.Business
             }
         }
 
-        public System.Collections.Generic.List<ZalsaRen.Common.Validation.ValidationMessage> Validate()
+        public System.Collections.Generic.List<ValidationMessage> Validate()
         {
-            var messages = new System.Collections.Generic.List<ZalsaRen.Common.Validation.ValidationMessage>();
+            var messages = new System.Collections.Generic.List<ValidationMessage>();
             var numeroLotInvalideMessage = "Le numéro de lot est invalide : ";
             bool valide = true;
 
@@ -2141,7 +2141,7 @@ namespace ZalsaRen.WinNotaires.Business
             }
 
             if(!valide)
-                messages.Add(new ZalsaRen.Common.Validation.ValidationMessage()
+                messages.Add(new ValidationMessage()
                 {
                     Message = numeroLotInvalideMessage,
                     ValidatedObject = this,

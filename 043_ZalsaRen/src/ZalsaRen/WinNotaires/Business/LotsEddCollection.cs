@@ -16,7 +16,7 @@ using Wnc = ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.AAE.Enumerations;
 using System.Linq;
 using System.ComponentModel;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.Common;
 using ZalsaRen.Common.Validation;
 using ZalsaRen.Common.Adresse;

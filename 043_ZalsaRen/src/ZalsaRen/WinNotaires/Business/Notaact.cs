@@ -5,7 +5,7 @@ using Ralbenex.Common.Data;
 using Ralbenex.Common.Tools;
 using Ralbenex.WinNotaires.Data;
 using ZalsaRen.Common.Text;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.WinNotaires.Data.Model;
 using strings = ZalsaRen.Common.strings;
 

@@ -4,7 +4,7 @@ namespace ZalsaRen.WinNotaires.Business
     using ZalsaRen.Common;
     using ZalsaRen.WinNotaires.Business.DatabaseItemObjects;
     using ZalsaRen.WinNotaires.Business.Suivi;
-    using ZalsaRen.WinNotaires.Common.Constantes;
+    using static ZalsaRen.WinNotaires.Common.Constantes;
     using ZalsaRen.WinNotaires.Common.Teleactes;
     using Ralbenex.Common.Data;
     using Ralbenex.WinNotaires.Data;

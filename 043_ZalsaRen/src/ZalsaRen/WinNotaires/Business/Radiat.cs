@@ -3,7 +3,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.WinNotaires.AAE.Enumerations;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Data.CaseMangement;

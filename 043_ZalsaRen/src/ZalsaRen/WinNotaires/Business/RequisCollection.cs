@@ -5,7 +5,7 @@ using ZalsaRen.WinNotaires.Data;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Business.Suivi;
-using Tools;
+using ZalsaRen.WinNotaires.Business.Tools;
 using ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Interface;
 using Ralbenex.WinNotaires.Data;
 using ZalsaRen.Common;

@@ -7,7 +7,7 @@ using ZalsaRen.WinNotaires.Common.Teleactes;
 using System.Xml.Serialization;
 using System.IO;
 using Ralbenex.WinNotaires.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using ZalsaRen.Common;
 using TeleactesTypeFlux = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ralbenex.WinNotaires.Business;
+using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.Common;
 using ZalsaRen.WinNotaires.Redaction;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Ralbenex.Common;
-using Ralbenex.WinNotaires.Common;
 using Ralbenex.WinNotaires.Data.Properties;
 using ZalsaRen.Common;
 using ZalsaRen.Common.Validation;

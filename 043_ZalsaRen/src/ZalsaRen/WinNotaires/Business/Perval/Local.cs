@@ -11,7 +11,6 @@ using ZalsaRen.WinNotaires.Common.Perval;
 using ZalsaRen.Common.Extensions;
 
 using Ralbenex.WinNotaires.Data.Properties;
-using Ralbenex.WinNotaires.Common;
 using Ralbenex.Common;
 
 #endregion

@@ -10,7 +10,7 @@ using ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Interface;
 using ZalsaRen.WinNotaires.Business.SecuNav;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.AaseMicen;
-using ZalsaRen.WinNotaires.Common.Constantes;
+using static ZalsaRen.WinNotaires.Common.Constantes;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Config;
 using Ralbenex.WinNotaires.AAE.Enumerations;

@@ -109,18 +109,18 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil
         /// This works on Current, not on the instance it is called on, so it changes and saves the
         /// cached settings. The verification date is written whatever the status.
         /// </summary>
-        public void SetCguEtatCivil(DateTime dateVerificationCguEtatCivil, ZalsaRen.WinNotaires.Common.EtatCGUWinNot statutCguWSEtatCivil)
+        public void SetCguEtatCivil(DateTime dateVerificationCguEtatCivil, Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot statutCguWSEtatCivil)
         {
             Current.DateStatut = dateVerificationCguEtatCivil;
             // An active current or future version counts as accepted. A future version with no
             // signatory means renewal, and any other state means consent is still needed.
-            if(statutCguWSEtatCivil == ZalsaRen.WinNotaires.Common.EtatCGUWinNot.CGUEncoursActive || statutCguWSEtatCivil == ZalsaRen.WinNotaires.Common.EtatCGUWinNot.CGUFutureActive)
+            if(statutCguWSEtatCivil == Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot.CGUEncoursActive || statutCguWSEtatCivil == Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot.CGUFutureActive)
             {
                 Current.StatutCgu = EnumStatutCgu.AConsenti;
             }
             else
             {
-                if(statutCguWSEtatCivil == ZalsaRen.WinNotaires.Common.EtatCGUWinNot.CGUFutureAucunSignataire)
+                if(statutCguWSEtatCivil == Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot.CGUFutureAucunSignataire)
                     Current.StatutCgu = EnumStatutCgu.DoitRenouveler;
                 else
                     Current.StatutCgu = EnumStatutCgu.DoitConsentir;
@@ -132,16 +132,16 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil
         /// <summary>
         /// Same mapping as SetCguEtatCivil, applied to the criminal-record status and date.
         /// </summary>
-        public void SetCguCasierJudiciaire(DateTime dateVerificationCguCjn, ZalsaRen.WinNotaires.Common.EtatCGUWinNot statutCguWSCasierJudiciaire)
+        public void SetCguCasierJudiciaire(DateTime dateVerificationCguCjn, Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot statutCguWSCasierJudiciaire)
         {
             Current.DateStatutCGUCasier = dateVerificationCguCjn;
-            if(statutCguWSCasierJudiciaire == ZalsaRen.WinNotaires.Common.EtatCGUWinNot.CGUEncoursActive || statutCguWSCasierJudiciaire == ZalsaRen.WinNotaires.Common.EtatCGUWinNot.CGUFutureActive)
+            if(statutCguWSCasierJudiciaire == Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot.CGUEncoursActive || statutCguWSCasierJudiciaire == Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot.CGUFutureActive)
             {
                 Current.StatutCguCasier = EnumStatutCgu.AConsenti;
             }
             else
             {
-                if(statutCguWSCasierJudiciaire == ZalsaRen.WinNotaires.Common.EtatCGUWinNot.CGUFutureAucunSignataire)
+                if(statutCguWSCasierJudiciaire == Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCGUWinNot.CGUFutureAucunSignataire)
                     Current.StatutCguCasier = EnumStatutCgu.DoitRenouveler;
                 else
                     Current.StatutCguCasier = EnumStatutCgu.DoitConsentir;

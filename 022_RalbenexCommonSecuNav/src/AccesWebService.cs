@@ -1,0 +1,16 @@
+namespace Ralbenex.Common.SecuNav
+{
+    /// <summary>
+    /// Issue d'un accès au service des licences.
+    /// </summary>
+    public enum AccesWebService
+    {
+        AccesValide = 0,
+        ErreurAuthentificationProxy,
+        AutreErreur,
+        AccesPossible,
+        AccesNonPossibleUnAuthorised,
+        AccesNonPossibleTimeOut,
+        AccesNonPossibleWebException
+    }
+}

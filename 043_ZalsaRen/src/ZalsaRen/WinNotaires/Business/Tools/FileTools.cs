@@ -1,0 +1,254 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using ZalsaRen.Common;
+
+namespace ZalsaRen.Common.IO
+{
+    /// <summary>
+    /// File name helpers.
+    /// </summary>
+    public static class Files
+    {
+        /// <summary>
+        /// Adds the trailing directory separator a folder path lacks; an empty path stays empty.
+        /// </summary>
+        public static string AddBS(string path)
+        {
+            if (string.IsNullOrEmpty(path))
+                return path;
+            char last = path[path.Length - 1];
+            if (last == '\\' || last == '/')
+                return path;
+            return path + (path.IndexOf('/') >= 0 && path.IndexOf('\\') < 0 ? "/" : "\\");
+        }
+    }
+}
+
+namespace ZalsaRen.Common
+{
+    /// <summary>
+    /// String helpers of the deed texts.
+    /// </summary>
+    public static class strings
+    {
+        /// <summary>
+        /// Equal strings once trimmed, case ignored; null counts as empty.
+        /// </summary>
+        public static bool CaseInsensitiveComparer(string a, string b)
+        {
+            return string.Equals((a ?? string.Empty).Trim(), (b ?? string.Empty).Trim(), StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        /// <summary>
+        /// First letter upper case, the rest as is.
+        /// </summary>
+        public static string Capitalize(string s)
+        {
+            if (string.IsNullOrEmpty(s))
+                return s;
+            return char.ToUpper(s[0]) + s.Substring(1);
+        }
+
+        /// <summary>
+        /// Each word (after a space, a hyphen or an apostrophe) starts upper case, the rest lower case.
+        /// </summary>
+        public static string Proper(string s)
+        {
+            if (string.IsNullOrEmpty(s))
+                return s;
+            StringBuilder sb = new StringBuilder(s.Length);
+            bool start = true;
+            foreach (char c in s)
+            {
+                sb.Append(start ? char.ToUpper(c) : char.ToLower(c));
+                start = c == ' ' || c == '-' || c == '\'';
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// The FoxPro literal of a boolean.
+        /// </summary>
+        public static string BoolToString(bool value)
+        {
+            return value ? ".T." : ".F.";
+        }
+    }
+}
+
+namespace ZalsaRen.WinNotaires.Business
+{
+    /// <summary>
+    /// XML (de)serialisation of an object with XmlSerializer.
+    /// </summary>
+    public static class XmlSerialization
+    {
+        public static string ToXmlString(object value)
+        {
+            return ToXmlString(value, Encoding.UTF8);
+        }
+
+        public static string ToXmlString(object value, Encoding encoding)
+        {
+            if (value == null)
+                return null;
+            XmlSerializer serializer = new XmlSerializer(value.GetType());
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (XmlWriter writer = XmlWriter.Create(ms, new XmlWriterSettings { Encoding = encoding, Indent = true }))
+                    serializer.Serialize(writer, value);
+                return encoding.GetString(ms.ToArray()).TrimStart('\uFEFF');
+            }
+        }
+
+        /// <summary>
+        /// With ignoreErrors, a null or unreadable text gives the type's default instead of an exception.
+        /// </summary>
+        public static T LoadFromString<T>(string content, bool ignoreErrors)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(content))
+                    return default(T);
+                XmlSerializer serializer = new XmlSerializer(typeof(T));
+                using (StringReader reader = new StringReader(content))
+                    return (T)serializer.Deserialize(reader);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!ignoreErrors) throw;
+                return default(T);
+            }
+        }
+
+        public static T LoadFromString<T>(this string content)
+        {
+            return LoadFromString<T>(content, false);
+        }
+    }
+
+    public static class GapStringExtensions
+    {
+        public static T LoadFromString<T>(this string content, bool ignoreErrors)
+        {
+            return XmlSerialization.LoadFromString<T>(content, ignoreErrors);
+        }
+
+        public static T GetCorrespondingEnumFromDescription<T>(this string description)
+        {
+            return EnumTools.GetCorrespondingEnumFromDescription<T>(description);
+        }
+    }
+
+    /// <summary>
+    /// Copies the public read-write properties of one object onto another.
+    /// </summary>
+    public static class CloneTools
+    {
+        public static void CopyPropertiesOf(object target, object source)
+        {
+            if (target == null || source == null)
+                return;
+            foreach (PropertyInfo p in source.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!p.CanRead || p.GetIndexParameters().Length > 0)
+                    continue;
+                PropertyInfo t = target.GetType().GetProperty(p.Name, BindingFlags.Public | BindingFlags.Instance);
+                if (t == null || !t.CanWrite || t.GetSetMethod() == null || t.GetIndexParameters().Length > 0 || !t.PropertyType.IsAssignableFrom(p.PropertyType))
+                    continue;
+                try
+                {
+                    t.SetValue(target, p.GetValue(source, null), null);
+                }
+                catch (TargetInvocationException)
+                {
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Office data helpers.
+    /// </summary>
+    public static class DataHelper
+    {
+        /// <summary>
+        /// Bas-Rhin (67), Haut-Rhin (68) and Moselle (57) keep the local land law.
+        /// </summary>
+        public static bool IsAlsaceMoselle(string departement)
+        {
+            string d = (departement ?? string.Empty).Trim();
+            return d == "57" || d == "67" || d == "68";
+        }
+
+        /// <summary>
+        /// The folder of a file (and of one of its deeds when actnum is not 0) under the office's
+        /// files folder, created when missing.
+        /// </summary>
+        public static string GetPathAndCreateItIfNotExists(decimal dosnum, decimal actnum)
+        {
+            string path = Path.Combine(Ralbenex.WinNotaires.Data.ParametresIni.RepertoireDesDossiers ?? string.Empty,
+                dosnum.ToString("0", CultureInfo.InvariantCulture));
+            if (actnum != 0)
+                path = Path.Combine(path, actnum.ToString("0", CultureInfo.InvariantCulture));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+    }
+
+    /// <summary>
+    /// Time of a server. The network time query (NetRemoteTOD) is a Windows call; here every
+    /// host, the local one included, answers with this machine's clock.
+    /// </summary>
+    public static class SystemClock
+    {
+        public static DateTime GetRemoteTime(string host)
+        {
+            return DateTime.UtcNow;
+        }
+    }
+
+    /// <summary>
+    /// Network share names.
+    /// </summary>
+    public static class NetworkShareInfoCollection
+    {
+        /// <summary>
+        /// The UNC form of a path: a UNC path stays as it is; a local path has no share behind it
+        /// on this machine and stays as well.
+        /// </summary>
+        public static string PathToUnc(string path)
+        {
+            return path;
+        }
+    }
+
+    /// <summary>
+    /// Reads the office resource file (an XML file named name.xml in folder) whose elements hold
+    /// values under a key attribute: &lt;res key="K"&gt;value&lt;/res&gt;.
+    /// </summary>
+    public static class ResReader
+    {
+        public static XmlNodeList ReadResourceValues(string folder, string name, string key)
+        {
+            string file = Path.Combine(folder ?? string.Empty, name + ".xml");
+            if (!File.Exists(file))
+                return null;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            return doc.SelectNodes("//*[@key='" + key.Replace("'", "") + "']");
+        }
+
+        public static string ReadResourceValue(string folder, string name, string key)
+        {
+            XmlNodeList nodes = ReadResourceValues(folder, name, key);
+            return nodes != null && nodes.Count > 0 ? nodes[0].InnerText : string.Empty;
+        }
+    }
+}

@@ -1,1 +1,0 @@
-namespace pdftron.PDF { public class PDFDoc {} } namespace pdftron.Common {} namespace pdftron.SDF {} namespace pdftron.PDF.Annots {} namespace pdftron {}
