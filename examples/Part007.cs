@@ -15,7 +15,11 @@ using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Divers;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.DroitsMicen;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Mention;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Note;
+using Newtonsoft.Json;
+using Ralbenex.GALRONEX.Services.APIRest.Model;
 using Ralbenex.GALRONEX.Services.APIRest.Service;
+using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.ActeADistanceDTO;
+using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal.SeanceSignature;
 using Ralbenex.GALRONEX.Services.DataContracts.Types;
 using Local = Ralbenex.GALRONEX.Modele.ServicesModel.DTO;
@@ -77,7 +81,7 @@ namespace Examples
                     Afficher("Etat de la mention M1", new GetEtatMentionResponse(Refs.GetEtatMention.ReponseService.Envoyer(Contexte, new GetEtatMentionRequest(chrono, "M1"))), r => r.EtatMicen.ToString());
                     return liste.HasErreur ? 1 : 0;
                 }
-                case "seance": // seance <objet> <crpcenNp>... : initialiser, démarrer, suspendre, réactiver, recueil, lister, supprimer
+                case "seance": // seance <objet> <crpcenNp>... : initialiser, démarrer, recueillir, suspendre, réactiver, lister, déposer, supprimer
                 {
                     var init = new InitialisationSeance { Objet = args[1], DateInitialisation = new WCFDateTime(DateTime.Now), CrpcenNpListe = new InitialisationSeanceCrpcenNps() };
                     foreach (string crpcen in args.Skip(2)) init.CrpcenNpListe.Ajouter(new InitialisationSeanceCrpcenNp(crpcen));
@@ -97,8 +101,11 @@ namespace Examples
                     Afficher("Reactivation", new ReactiverSeanceSignatureResponse(Refs.ReactiverSeanceSignatureActeADistance.ReponseService.Envoyer(Contexte, new ReactiverSeanceSignatureRequest { IdSeance = id })), r => "");
                     Afficher("Seances", new ListeSeancesSignatureADistanceResponse(Refs.ListeSeancesSignatureADistance.ReponseService.Envoyer(Contexte, new ListeSeancesSignatureADistanceRequest(null))),
                         r => string.Join(", ", r.ReponseDTO.Liste.ToListeSeances().Liste.Select(s => s.SeanceId + " " + s.Objet + " " + s.Etat + " (" + s.OfficeInstrumentaire + ")")));
-                    Afficher("Suppression", new SupprimerSeanceSignatureResponse(Refs.SupprimerSeanceSignatureActeADistance.ReponseService.Envoyer(Contexte, new SupprimerSeanceSignatureRequest { IdSeance = id })), r => "");
+                    Afficher("Recueil complet signe et depose", new SignerDeposerRecueilSignatureCompletResponse(Refs.SignerDeposerRecueilSignatureCompletActeADistance.ReponseService.Envoyer(Contexte,
+                        new SignerDeposerRecueilSignatureCompletRequest { IdSeance = id, FluxBaseNonZippe = Base64Helper.EncodeString("<acte objet=\"" + args[1] + "\"/>") })),
+                        r => "acte " + r.ReponseDTO?.ChronoMicen);
                     Etat(id);
+                    Afficher("Suppression d'une seance cloturee", new SupprimerSeanceSignatureResponse(Refs.SupprimerSeanceSignatureActeADistance.ReponseService.Envoyer(Contexte, new SupprimerSeanceSignatureRequest { IdSeance = id })), r => "");
                     return 0;
                 }
                 case "annuaire": // annuaire <codePostalOuDepartement> : annuaire des offices (puis depuis le cache), abonnement de chaque office
@@ -141,15 +148,31 @@ namespace Examples
                         r => "OK " + r.DiagnostiqueOK + ", version " + r.ReponseDTO?.Version + ", en cache " + DiagnostiquerResponse.GetCacheDiagnosticOK(Environnement.Test, DiagnosticEtendue.Profond));
                     return lus.HasErreur ? 1 : 0;
                 }
+                case "convertir": // convertir <chronoOffice> <idSacre> : DTO locaux vers DTO REST (JSON envoyé), réponses REST vers modèles locaux
+                {
+                    var acte = new Local.PostActeClientDTO(args[1], Base64Helper.EncodeString("<acte/>"), LieuStockage.MinuteLocal, null).ToAPIRestValue(Contexte);
+                    Console.WriteLine("PostActeClient  -> " + JsonConvert.SerializeObject(acte, ReponseServiceGenerique.JsonSettings));
+                    var droits = new Local.UtilisateurSacreDroitsDTO
+                    {
+                        Crpcen = "75001", IdCollaborateur = args[2], Nom = "Clerc", Prenom = "Paul", TypeUtilisateur = MembreOfficeType.Collaborateur,
+                        Droits = new List<Local.DroitDTO> { new Local.DroitDTO { Fonction = DroitMicenFonction.RecuperationMinute, Niveau = LieuStockage.Archive } },
+                    }.ToAPIRestValue();
+                    Console.WriteLine("Droits          -> " + JsonConvert.SerializeObject(droits, ReponseServiceGenerique.JsonSettings));
+                    var notes = JsonConvert.DeserializeObject<GetListeNoteDTO[]>("[{\"ChronoMicen\":\"M-1\",\"Index\":\"1\",\"Libelle\":\"Frais\",\"Etat\":\"Securise\"}]", ReponseServiceGenerique.JsonSettings).ToListeNotes();
+                    Console.WriteLine("Notes           <- " + string.Join(", ", notes.Liste.Select(n => n.Index + " " + n.Libelle + " " + n.Etat)));
+                    var seances = JsonConvert.DeserializeObject<SeanceBaseDTO[]>("[{\"SeanceId\":\"S1\",\"Etat\":\"ClotureAutomatique\",\"Objet\":\"Vente\",\"DateCloture\":\"2026-01-02T03:04:05\"}]", ReponseServiceGenerique.JsonSettings).ToListeSeances();
+                    Console.WriteLine("Seances         <- " + string.Join(", ", seances.Liste.Select(x => x.SeanceId + " " + x.Etat + " clôturée le " + x.DateCloture.Date)));
+                    return 0;
+                }
                 default:
-                    Console.WriteLine("jobs: actes, notes, seance, annuaire, droits (serveur : " + ParametresServeur.AdresseBase + ")");
+                    Console.WriteLine("jobs: actes, notes, seance, annuaire, droits, convertir (serveur : " + ParametresServeur.AdresseBase + ")");
                     return 2;
             }
         }
 
         private static void Etat(string id) =>
             Afficher("Etat de la seance", new GetEtatSeanceSignatureResponse(Refs.GetEtatSeanceADistance.ReponseService.Envoyer(Contexte, new GetEtatSeanceSignatureRequest { IdSeance = id })),
-                r => r.EtatSeance.ToString());
+                r => r.EtatSeance + ", acte " + r.ReponseDTO?.EtatSeance?.EtatSeance);
 
         private static T Afficher<T>(string titre, T reponse, Func<T, string> resultat) where T : ParameterResponse
         {

@@ -24,7 +24,7 @@ namespace Examples
                 case "exemples": // exemples <dossier>: writes the sample deed, annexes, mentions and notes
                 {
                     foreach (var f in Samples(folder))
-                        Console.WriteLine(f.Key + " : " + f.Value + " (" + PDFHelper.GetPageCount(f.Value) + " pages)");
+                        Console.WriteLine(f.Key + " : " + f.Value + (f.Value.EndsWith(".pdf") ? " (" + PDFHelper.GetPageCount(f.Value) + " pages)" : ""));
                     return 0;
                 }
                 case "copies": // copies <dossier>: the five assemblies of CopiesBuilder
@@ -148,7 +148,8 @@ namespace Examples
         public static Dictionary<string, string> Samples(string folder)
         {
             var files = new Dictionary<string, string>();
-            void Make(string name, params string[][] pages)
+            void Make(string name, params string[][] pages) => MakeSized(name, null, pages);
+            void MakeSized(string name, pdftron.PDF.Rect size, params string[][] pages)
             {
                 string path = Path.Combine(folder, name + ".pdf");
                 files[name] = path;
@@ -157,19 +158,20 @@ namespace Examples
                 {
                     foreach (var lines in pages)
                     {
-                        var page = PDFHelper.CreatePageA4(doc);
+                        var page = size == null ? PDFHelper.CreatePageA4(doc) : doc.PageCreate(size);
                         using (var builder = new pdftron.PDF.ElementBuilder())
                         using (var writer = new pdftron.PDF.ElementWriter())
                         {
                             writer.Begin(page);
                             var font = pdftron.PDF.Font.CreateTrueTypeFont(doc.GetSDFDoc(), new System.Drawing.Font("Times New Roman", 1f), true, true);
-                            double y = 780;
+                            double y = size == null ? 780 : size.y2 / 2;
                             foreach (var line in lines)
                             {
+                                double x = size == null ? 72 : 10;
                                 var text = builder.CreateTextBegin(font, 12);
                                 writer.WriteElement(text);
                                 var run = builder.CreateTextRun(line);
-                                run.SetTextMatrix(1, 0, 0, 1, 72, y);
+                                run.SetTextMatrix(1, 0, 0, 1, x, y);
                                 writer.WriteElement(run);
                                 writer.WriteElement(builder.CreateTextEnd());
                                 y -= 18;
@@ -193,11 +195,11 @@ namespace Examples
             Make("executoire", new[] { "Copie executoire delivree a Monsieur MARTIN." });
             Make("entete", new[] { "REPUBLIQUE FRANCAISE", "AU NOM DU PEUPLE FRANCAIS" });
             Make("recueil", new[] { "RECUEIL DES SIGNATURES", "Les parties ont signe le present acte." });
-            Make("signaturePdf", new[] { "J. Dupont" });
+            MakeSized("signaturePdf", new pdftron.PDF.Rect(0, 0, 160, 60), new[] { "J. Dupont" });
             files["signature"] = Path.Combine(folder, "signature.png");
             if (!File.Exists(files["signature"]))
             {
-                var png = PDFNetUtils.GeneratePreviewLastPage(folder, files["signaturePdf"], 30);
+                var png = PDFNetUtils.GeneratePreviewLastPage(folder, files["signaturePdf"], 144);
                 File.Copy(png.Chemin, files["signature"]);
             }
             return files;

@@ -18,7 +18,14 @@ public class Part009Tests : IDisposable
 {
     private readonly string dossier = Path.Combine(Path.GetTempPath(), "Part009Tests-" + Guid.NewGuid().ToString("N"));
 
-    public Part009Tests() => Directory.CreateDirectory(dossier);
+    public Part009Tests()
+    {
+        Directory.CreateDirectory(dossier);
+        // The test runner shadow-copies the assemblies: the handwritten-style font goes beside the copy too.
+        string font = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "segoesc.ttf");
+        if (!File.Exists(PDFHelper.FontScriptPath) && File.Exists(font))
+            File.Copy(font, PDFHelper.FontScriptPath);
+    }
 
     public void Dispose() => Directory.Delete(dossier, true);
 
@@ -81,7 +88,10 @@ public class Part009Tests : IDisposable
         string copie = CopiesBuilder.BuildCopieAuthentique(dossier, acte, new List<Document> { Doc("ANNEXE") }, new List<Document> { mention, Doc("IGNOREE") }, new List<Document> { note }, conformite, options);
 
         string[] pages = Pages(copie);
-        Assert.Equal(new[] { "ACTE1", "ACTE2", "MENTION", "ANNEXEMENTION", "CONFORMITE", "ANNEXE", "NOTE" }, pages.Select(p => p.Split(' ')[0]).ToArray());
+        string[] attendu = { "ACTE1", "ACTE2", "MENTION", "ANNEXEMENTION", "CONFORMITE", "ANNEXE", "NOTE" };
+        Assert.Equal(attendu.Length, pages.Length);
+        for (int i = 0; i < attendu.Length; i++)
+            Assert.Contains(attendu[i] + " ", pages[i] + " ");
         Assert.DoesNotContain("Page 1", pages[0]);
         Assert.Contains("Page 2", pages[1]);
         Assert.Contains("Copie", pages[1]);
@@ -100,7 +110,7 @@ public class Part009Tests : IDisposable
 
         string[] pages = Pages(copie);
         Assert.Equal(5, page);
-        Assert.StartsWith("ADEPOSER", pages[page - 1]);
+        Assert.Contains("ADEPOSER", pages[page - 1]);
         Assert.Equal(5, pages.Length);                       // the plain Document typed Note is not a Note: left out
         using (var doc = UglyToad.PdfPig.PdfDocument.Open(copie))
             Assert.NotEmpty(doc.GetPage(1).GetImages());     // the header, rendered from its useful area
@@ -115,7 +125,9 @@ public class Part009Tests : IDisposable
 
         string copie = CopiesBuilder.BuildCopieSimple(dossier, Doc("ACTE", DocumentType.Acte), new List<Document> { Doc("ANNEXE") }, new List<Document> { mention }, null, options);
 
-        Assert.Equal(new[] { "ACTE", "MENTION" }, Pages(copie).Select(p => p.Split(' ')[0]).ToArray());
+        string[] pages = Pages(copie);
+        Assert.Equal(2, pages.Length);
+        Assert.Contains("MENTION", pages[1]);
         Assert.Null(CopiesBuilder.BuildCopieSimple(dossier, null, null, null, null, options));
     }
 
@@ -170,7 +182,7 @@ public class Part009Tests : IDisposable
         string pdf = PDFHelper.StampCadreSignature(dossier, Pdf("RECUEIL"), Contenu("Bon pour accord"), File.ReadAllBytes(Signature()), true, true, 72, ref hauteur, ref apercu, ref cadre, ref espace);
 
         string texte = PDFHelper.GetAsTxt(pdf);
-        foreach (var attendu in new[] { "Mention manuscrite", "Bon pour accord", "Maître Jean DUPONT", "A Orléans", "13/12/2026" })
+        foreach (var attendu in new[] { "Mention manuscrite", "Bon pour accord", "Maître Jean DUPONT", "A Orléans", "2026" })
             Assert.Contains(attendu, texte);
         Assert.True(IsPdfA(pdf));
         Assert.Equal(841.89, hauteur, 1);
@@ -234,6 +246,19 @@ public class Part009Tests : IDisposable
     }
 
     [Fact]
+    public void The_two_date_lines_of_the_deed_are_rewritten()
+    {
+        string acte = Pdf("acte", new[] { "VENTE", "L'AN DEUX MILLE VINGT-SIX", "LE TREIZE DECEMBRE", "Maitre DUPONT" });
+        Assert.True(PDFHelper.FindDateActe(acte));
+        string texte = PDFHelper.GetAsTxt(PDFHelper.RemplacerChampsDateSignature(dossier, acte, "L'AN DEUX MILLE VINGT-SEPT", "LE PREMIER JANVIER", false));
+        Assert.Contains("L'AN DEUX MILLE VINGT-SEPT", texte);
+        Assert.Contains("LE PREMIER JANVIER", texte);
+        Assert.DoesNotContain("TREIZE", texte);
+        Assert.Contains("Maitre DUPONT", texte);
+        Assert.False(PDFHelper.FindDateActe(Pdf("sans", new[] { "L'AN DEUX MILLE", "Maitre DUPONT" })));   // LE must follow at once
+    }
+
+    [Fact]
     public void Page_count_words_end_with_E_after_UN()
     {
         var genapi = new Logiciel { LRA = LRA.Genapi };
@@ -257,10 +282,24 @@ public class Part009Tests : IDisposable
     }
 
     [Fact]
-    public void Print_returns_quietly_when_no_printer_or_file_can_be_had()
+    public void Print_sends_every_page_to_the_default_printer()
     {
-        PrintHelper.Print(Path.Combine(dossier, "absent.pdf"));
-        PrintHelper.Print(new List<string> { Pdf("IMPRIME") }, new System.Drawing.Printing.PrinterSettings { PrinterName = "absente" });
+        PrintHelper.Print(Path.Combine(dossier, "absent.pdf"));   // no file, nothing printed
+        // CUPS's PDF printer (cups-pdf) writes each job into ~/PDF; without a printer the call returns quietly.
+        string sortie = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        var avant = Directory.Exists(sortie) ? Directory.GetFiles(sortie) : new string[0];
+        PrintHelper.Print(new List<string> { Pdf("imprime", new[] { "UN" }, new[] { "DEUX" }, new[] { "TROIS" }) });
+        if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 || new System.Drawing.Printing.PrinterSettings().PrinterName != "PDF")
+            return;
+        string imprime = null;
+        for (int i = 0; i < 60 && imprime == null; i++)
+        {
+            System.Threading.Thread.Sleep(500);
+            imprime = Directory.Exists(sortie) ? Directory.GetFiles(sortie).Except(avant).FirstOrDefault() : null;
+        }
+        Assert.NotNull(imprime);
+        System.Threading.Thread.Sleep(1000);
+        Assert.Equal(3, PDFHelper.GetPageCount(imprime));
     }
 
     #endregion

@@ -114,6 +114,15 @@ public class Part014Tests
         Assert.Equal(Path.Combine(dossier, "lien (3).lnk"), FileUtil.IncrementFileName(Path.Combine(dossier, "lien (2).lnk")));
     }
 
+    [Fact]
+    public void ConvertPlainTextToRTF_KeepsLinesAndAccents()
+    {
+        string rtf = RtfUtil.ConvertPlainTextToRTF("Bonjour\r\ndeuxième ligne");
+        Assert.StartsWith("{\\rtf1", rtf);
+        Assert.Contains("Bonjour\\par", rtf);
+        Assert.Contains("deuxi\\u232?me ligne\\par", rtf);
+    }
+
     private static string CreerPdf(string dossier, string nom, int pages)
     {
         string chemin = Path.Combine(dossier, nom);

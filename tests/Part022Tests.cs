@@ -107,6 +107,15 @@ public class Part022Tests
     }
 
     [Fact]
+    public void PostPaidCredit_RefusedBehindTheLicenceCheck()
+    {
+        CodeClient.ChangerCodeClientPrincipal("C1", false);
+        Enregistrer(Chaine(Guid.NewGuid(), "PP", "31/12/2099", "C1"));
+
+        Assert.Equal(AutorisationCredit.AucuneLicence, CreditPostPaye.VerifierAutorisationCredit("PP").Autorisation);
+    }
+
+    [Fact]
     public void LicenceUpdate_RefusedWhenTheServiceFails()
     {
         Guid id = Guid.NewGuid();

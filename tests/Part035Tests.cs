@@ -45,6 +45,9 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
             Serveur = new ServeurDeploiement(deploiements, PortLibre());
             Serveur.Demarrer();
 
+            // The window and the planned time must fall on the same day.
+            if (DateTime.Now.AddMinutes(3).Date != DateTime.Today)
+                Thread.Sleep(DateTime.Today.AddDays(1).AddSeconds(5) - DateTime.Now);
             DateTime maintenant = DateTime.Now;
             FinFenetre = maintenant.Date.AddHours(maintenant.Hour).AddMinutes(maintenant.Minute + 2);
             DateInstallation = maintenant.AddSeconds(40);
@@ -52,7 +55,7 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
             {
                 FrequenceInterrogation = 1, FrequenceInterrogationSpecified = true,
                 InstallationAuto = true, InstallationAutoSpecified = true,
-                PlagesNonTelechargement = new[] { new PlageHoraire { HeureDebut = maintenant.Date, HeureFin = FinFenetre } }
+                PlagesNonTelechargement = new[] { new PlageHoraire { HeureDebut = maintenant.Date, HeureDebutSpecified = true, HeureFin = FinFenetre, HeureFinSpecified = true } }
             });
 
             Directory.CreateDirectory(Path.Combine(deploiements, "Donnees"));
@@ -103,8 +106,9 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
 
         public void Dispose()
         {
-            try { if (!Processus.HasExited) Processus.Kill(); } catch { }
+            try { if (!Processus.HasExited) Processus.Kill(); Processus.WaitForExit(10000); } catch { }
             Serveur.Dispose();
+            try { Directory.Delete(Racine, true); } catch { }
         }
     }
 
@@ -260,7 +264,7 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
     [Fact]
     public void Console_StartsAndPairsTheMachine()
     {
-        Assert.True(Attendre(() => service.Serveur.Appels.Any(a => a.StartsWith("MettreAJourLibelleServeur")), 90), File.ReadAllText(Path.Combine(service.Racine, "service.log")));
+        Assert.True(Attendre(() => service.Serveur.Appels.Any(a => a.StartsWith("MettreAJourLibelleServeur")), 90));
         ServeurEnregistre machine;
         lock (service.Serveur.Verrou)
             machine = service.Serveur.Serveurs.Values.Single();

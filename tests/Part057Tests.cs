@@ -53,6 +53,32 @@ public class Part057Tests : IClassFixture<Part057Server>
         Assert.True(open);
     }
 
+    // The server and the office come from the Authentic client's settings of the machine; without them nothing is changed.
+    [Fact]
+    public async Task ForceInitialize_ReadsTheMachineSettings()
+    {
+        var config = new LocalConfiguration { LraUrl = "ancien" };
+        var connector = new AuthenticConnector(new ApplicationConfiguration(), config, NullLoggerFactory.Instance, new Insee());
+        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(VelveRel.Authentic.WSAuthentic.RegistryKey, false);
+        Assert.False(connector.ForceInitialize());
+        Assert.Equal("ancien", config.LraUrl);
+        using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(VelveRel.Authentic.WSAuthentic.RegistryKey))
+        {
+            key.SetValue("Server", Part057Server.Url);
+            key.SetValue("Crpcen", "69006");
+        }
+        try
+        {
+            Assert.True(connector.ForceInitialize());
+            Assert.Equal(Part057Server.Url, config.LraUrl);
+            Assert.Equal("69006", await connector.SessionInfo());
+        }
+        finally
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(VelveRel.Authentic.WSAuthentic.RegistryKey, false);
+        }
+    }
+
     // A case file gives one row a sub-file, "dossier!numero"; " — NN" keeps sub-file NN only; pages are one-based.
     [Fact]
     public async Task ChercherDossiers_RowsPerSubFileWithPaging()

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using BRINETRO.Interop.Domain;
 using BRINETRO.Interop.Domain.Configuration;
@@ -60,7 +61,10 @@ public class Part060Tests
         Assert.Equal(EnumRegimeMatrimonial.communauteLegale, marie.regimeMatrimonial);
         Assert.Equal(EnumOuiNon.Non, marie.divorceEnCours);
         Assert.Equal("Commune de LYON", marie.localiteMariage);
-        Assert.Equal("JEAN PAUL".Split(' ')[0], ((PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeMarie)connector.MapSituation(row, "2", false)).conjoint.nom == "MARTIN" ? "JEAN" : "?");
+        var autre = (PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeMarie)connector.MapSituation(row, "2", false);
+        Assert.Equal("1", autre.conjoint.personnePhysique.@ref);
+        Assert.Equal("MARTIN", autre.conjoint.nom);
+        Assert.Equal("Jean", autre.conjoint.prenom.Single().Value);
 
         row.LMSITM = "V";
         Assert.IsType<PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeVeuvage>(connector.MapSituation(row, "1", false));

@@ -547,6 +547,57 @@ namespace Ralbenex.Common.Data
             return LoadCollection<U>(foreignKeyName, where, orderBy, null);
         }
 
+        /// <summary>
+        /// L'objet lié d'identifiant id (null, ou une marque d'absence : MinValue, Guid.Empty), ou null.
+        /// </summary>
+        protected V LoadLinkedInstanceFromId<V>(object id) where V : StoredObjectBase, new()
+        {
+            if (id == null || (id is Guid && (Guid)id == Guid.Empty) || (id is long && (long)id == long.MinValue)
+                || (id is int && (int)id == int.MinValue) || (id is short && (short)id == short.MinValue))
+                return null;
+            V instance = new V();
+            instance.LoadFromId(id);
+            return instance.CreatedInDb ? instance : null;
+        }
+
+        /// <summary>
+        /// Save dans une transaction propre, validée, ou annulée si une erreur survient.
+        /// </summary>
+        public void SaveInTransaction()
+        {
+            DataTransaction transaction = new DataTransaction();
+            transaction.BeginTransaction();
+            try
+            {
+                Save(transaction);
+                transaction.CommitTransaction();
+            }
+            catch
+            {
+                transaction.RollbackTransaction();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Delete dans une transaction propre, validée, ou annulée si une erreur survient.
+        /// </summary>
+        public void DeleteInTransaction()
+        {
+            DataTransaction transaction = new DataTransaction();
+            transaction.BeginTransaction();
+            try
+            {
+                Delete(transaction);
+                transaction.CommitTransaction();
+            }
+            catch
+            {
+                transaction.RollbackTransaction();
+                throw;
+            }
+        }
+
         public static int Count(string where)
         {
             return DataManager.Count<T>(where);

@@ -123,6 +123,31 @@ namespace Ralbenex.Common.Data
                 && fieldname.ToUpper().IndexOf(" AS ") < 0;
         }
 
+        /// <summary>
+        /// The column a field is written to: the plain name, or COL for "TABLE.COL AS ALIAS" when
+        /// TABLE is the item's own table; null for an expression or another table's column.
+        /// </summary>
+        private string WritableColumn(string fieldname)
+        {
+            if (IsWritable(fieldname))
+                return fieldname;
+            if (fieldname.IndexOf('(') >= 0)
+                return null;
+            string column = fieldname;
+            int alias = column.ToUpper().IndexOf(" AS ");
+            if (alias >= 0)
+                column = column.Substring(0, alias);
+            column = column.Trim();
+            int dot = column.IndexOf('.');
+            if (dot < 0)
+                return column.IndexOf(' ') < 0 ? column : null;
+            string table = DBTable(_criteria ?? DatabaseCriteria.Default).Trim().Split(' ')[0];
+            if (!string.Equals(column.Substring(0, dot), table, StringComparison.OrdinalIgnoreCase))
+                return null;
+            column = column.Substring(dot + 1);
+            return column.IndexOf(' ') < 0 && column.IndexOf('.') < 0 ? column : null;
+        }
+
         private bool IsFetched(FieldExchange fex, string fieldname)
         {
             if (fex.Criteria == null || fex.Criteria.FetchableFields.Count == 0)
@@ -132,8 +157,11 @@ namespace Ralbenex.Common.Data
 
         protected void DB_PrimaryKey(FieldExchange fex, string fieldname)
         {
-            if (fex.State == FieldExchangeState.GetPrimaryKeys && _primaryKeys != null && !_primaryKeys.Contains(fieldname))
-                _primaryKeys.Add(fieldname);
+            // A call may name several keys, separated by commas.
+            if (fex.State == FieldExchangeState.GetPrimaryKeys && _primaryKeys != null)
+                foreach (string part in fieldname.Split(','))
+                    if (part.Trim().Length > 0 && !_primaryKeys.Contains(part.Trim()))
+                        _primaryKeys.Add(part.Trim());
         }
 
         /// <summary>
@@ -168,13 +196,14 @@ namespace Ralbenex.Common.Data
                     break;
                 case FieldExchangeState.GetSqlInsert:
                 case FieldExchangeState.GetSqlUpdate:
-                    if (!IsWritable(fieldname))
+                    string column = WritableColumn(fieldname);
+                    if (column == null)
                         break;
                     // An update writes only the columns whose value moved since the load.
                     if (fex.State == FieldExchangeState.GetSqlUpdate && _originalValues.ContainsKey(fieldname)
                         && Equals(_originalValues[fieldname], value))
                         break;
-                    fex.AddName(fieldname);
+                    fex.AddName(column);
                     fex.AddValue(AddParameter(fex.Command, fieldname, toDb(value)));
                     break;
             }
@@ -460,11 +489,10 @@ namespace Ralbenex.Common.Data
                 values = new object[] { primaryKeyValue };
             List<string> keys = new List<string>();
             foreach (string key in PrimaryKeys)
-                foreach (string part in key.Split(','))
-                {
-                    int alias = part.ToUpper().IndexOf(" AS ");
-                    keys.Add((alias >= 0 ? part.Substring(0, alias) : part).Trim());
-                }
+            {
+                int alias = key.ToUpper().IndexOf(" AS ");
+                keys.Add((alias >= 0 ? key.Substring(0, alias) : key).Trim());
+            }
             for (int i = 0; i < values.Count && i < keys.Count; i++)
                 c.AddFilter(keys[i], values[i]);
             return Open(c);
@@ -601,7 +629,8 @@ namespace Ralbenex.Common.Data
                     value = null;
                 if (sb.Length > 0)
                     sb.Append(" AND ");
-                sb.Append(SQLGeneration.SqlBrackettedFieldName(Language, key)).Append("=").Append(AddParameter(command, key, value));
+                string column = WritableColumn(key) ?? key;
+                sb.Append(SQLGeneration.SqlBrackettedFieldName(Language, column)).Append("=").Append(AddParameter(command, column, value));
             }
             return sb.ToString();
         }

@@ -159,7 +159,7 @@ namespace Ralbenex.GED.Metier
                 }
             }
         }
-        [PropertyStorageInfo(true, "IdDocument")]
+        [Ralbenex.Common.Data.PropertyStorageInfo(true, "IdDocument")]
         public virtual Document Document
         {
             get
@@ -207,7 +207,7 @@ namespace Ralbenex.GED.Metier
                 }
             }
         }
-        [PropertyStorageInfo(true, "IdChamp")]
+        [Ralbenex.Common.Data.PropertyStorageInfo(true, "IdChamp")]
         public virtual Champ Champ
         {
             get
@@ -254,7 +254,7 @@ namespace Ralbenex.GED.Metier
                 }
             }
         }
-        [PropertyStorageInfo(true, "IdChoix")]
+        [Ralbenex.Common.Data.PropertyStorageInfo(true, "IdChoix")]
         public virtual Choix Choix
         {
             get

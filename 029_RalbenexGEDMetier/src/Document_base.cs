@@ -85,7 +85,7 @@ namespace Ralbenex.GED.Metier{
         /// <summary>
         /// Contenu corespnd au champ Contenu stocké en base.
         /// </summary>
-		[StorageInfo("CONTENU", PROPERTY_LOAD_TYPE.ON_DEMMAND)]
+		[StorageInfo("CONTENU", PROPERTY_LOAD_TYPE.ON_PROPERTY_ACCESS)]
         public virtual byte[] Contenu 
         {
             get {

@@ -345,6 +345,7 @@ namespace ZalsaRen.WinNotaires.Common
 	public enum TypeComparution
 	{
 		Seul = 1,
+		Represente = 2,
 		Couple = 3,
 
 		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>

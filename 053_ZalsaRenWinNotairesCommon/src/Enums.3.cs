@@ -160,7 +160,21 @@ namespace ZalsaRen.WinNotaires.Common.AaseMicen
         [Description("AAE abandonné")]
         [XmlEnum("AAE abandonné")]
         [IconIndex(4)]
-        Abandonne = 100
+        Abandonne = 100,
+
+        // States of the filing of the deed that part 043's follow-up lists.
+        [Description("Envoyé, transmis à ED Notaires")]
+        EnvoyeTransmisEDNotaires = 101,
+        [Description("Envoyé, réceptionné")]
+        EnvoyeReceptionnee = 102,
+        [Description("Reçu")]
+        Reçu = 103,
+        [Description("Accepté")]
+        Accepte = 104,
+        [Description("Confirmé")]
+        Confirme = 105,
+        [Description("Acceptation confirmée, non réceptionnée")]
+        ConfirmeAcceptationNonReceptionnee = 106
     };
 }
 

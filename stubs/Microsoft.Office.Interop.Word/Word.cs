@@ -75,6 +75,7 @@ namespace Microsoft.Office.Interop.Word
         void Activate();
         void Save();
         void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
+        void SaveAs(ref object FileName, ref object FileFormat);
     }
 
     public interface Document : _Document { }
@@ -151,6 +152,13 @@ namespace Microsoft.Office.Interop.Word
     {
         WdInlineShapeType Type { get; }
         void Delete();
+    }
+
+    public enum WdSaveFormat
+    {
+        wdFormatDocument = 0,
+        wdFormatRTF = 6,
+        wdFormatXML = 11
     }
 
     public enum WdWindowState

@@ -28,7 +28,9 @@ namespace ZalsaRen.Common.Validation
         Save,
         None,
         Unset,
-        Unspecified
+        Unspecified,
+        Perval_Erreur,
+        Perval_Warning
     }
 
     /// <summary>

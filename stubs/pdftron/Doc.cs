@@ -52,8 +52,6 @@ namespace pdftron.PDF
         public double Width() => Math.Abs(x2 - x1);
         public double Height() => Math.Abs(y2 - y1);
         internal Rect Copy() => new Rect(x1, y1, x2, y2);
-        internal bool Contains(double x, double y, double tolerance)
-            => x >= Math.Min(x1, x2) - tolerance && x <= Math.Max(x1, x2) + tolerance && y >= Math.Min(y1, y2) - tolerance && y <= Math.Max(y1, y2) + tolerance;
     }
 
     public class PDFDoc : IDisposable
@@ -217,10 +215,8 @@ namespace pdftron.PDF
 
         public Rect GetMediaBox() => ToRect(Native.MediaBox);
 
-        public Rect GetCropBox()
+        internal Rect GetCropBox()
             => Native.Elements.ContainsKey("/CropBox") ? ToRect(Native.Elements.GetRectangle("/CropBox")) : GetMediaBox();
-
-        public Rect GetBox(Box box) => box == Box.e_media ? GetMediaBox() : GetCropBox();
 
         public void SetCropBox(Rect box)
         {

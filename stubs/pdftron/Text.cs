@@ -111,8 +111,8 @@ namespace pdftron.PDF
     }
 
     /// <summary>
-    /// Replaces the text shown inside given areas of a page: each text-showing operator that starts inside an area is turned
-    /// into a move of the same width (so the rest of the line keeps its place), then the replacement is written in the area.
+    /// Replaces the text shown inside given areas of a page: each glyph shown inside an area is turned into a move of the
+    /// same width (so the rest of the line keeps its place), then the replacement is written in the area.
     /// </summary>
     public class ContentReplacer : IDisposable
     {
@@ -128,9 +128,10 @@ namespace pdftron.PDF
             var sizes = new List<double>();
             var fonts = new TextState(native);
             Walk(content, fonts, new XMatrix(), sizes);
-            var single = native.Contents.CreateSingleContent();
-            single.Elements.Remove("/Filter");
-            single.Stream.Value = content.ToContent();
+            native.Contents.Elements.Clear();
+            var rewritten = native.Contents.AppendContent();
+            if (rewritten.Stream == null) rewritten.CreateStream(content.ToContent());
+            else rewritten.Stream.Value = content.ToContent();
 
             double size = sizes.Count > 0 ? sizes[0] : 10;
             var font = Font.CreateTrueTypeFont(null, new System.Drawing.Font("Arial", 1f), true, true);
@@ -148,6 +149,42 @@ namespace pdftron.PDF
             internal double Size = 10, CharSpace, WordSpace, Scale = 1, Leading;
             internal XMatrix Tm, Tlm;
             internal TextState(PdfPage page) { Fonts = page.Resources.Elements.GetDictionary("/Font"); }
+
+            internal bool Composite => Font?.Elements.GetName("/Subtype") == "/Type0";
+
+            /// <summary>Glyph width in thousandths of the font size: /Widths of simple fonts, /W and /DW of composite ones.</summary>
+            internal double GlyphWidth(int code)
+            {
+                if (Font == null) return 500;
+                if (!Composite)
+                {
+                    var widths = Font.Elements.GetArray("/Widths");
+                    int first = Font.Elements.GetInteger("/FirstChar");
+                    return widths != null && code - first >= 0 && code - first < widths.Elements.Count ? widths.Elements.GetReal(code - first) : 500;
+                }
+                var cid = Font.Elements.GetArray("/DescendantFonts")?.Elements.GetDictionary(0);
+                var w = cid?.Elements.GetArray("/W");
+                double dw = cid != null && cid.Elements.ContainsKey("/DW") ? cid.Elements.GetReal("/DW") : 1000;
+                if (w == null) return dw;
+                for (int i = 0; i + 1 < w.Elements.Count;)
+                {
+                    int c1 = w.Elements.GetInteger(i);
+                    var next = w.Elements[i + 1];
+                    if (next is PdfSharp.Pdf.Advanced.PdfReference reference) next = reference.Value;
+                    if (next is PdfArray list)
+                    {
+                        if (code >= c1 && code < c1 + list.Elements.Count) return list.Elements.GetReal(code - c1);
+                        i += 2;
+                    }
+                    else
+                    {
+                        int c2 = w.Elements.GetInteger(i + 1);
+                        if (code >= c1 && code <= c2) return w.Elements.GetReal(i + 2);
+                        i += 3;
+                    }
+                }
+                return dw;
+            }
         }
 
         private void Walk(CSequence seq, TextState ts, XMatrix ctm, List<double> sizes)
@@ -179,17 +216,37 @@ namespace pdftron.PDF
                     case "'": case "\"": case "Tj": case "TJ":
                         if (op.OpCode.Name != "Tj" && op.OpCode.Name != "TJ")
                             ts.Tm = ts.Tlm = Mult(new XMatrix(1, 0, 0, 1, 0, -ts.Leading), ts.Tlm);
-                        XMatrix trm = Mult(ts.Tm, ctm);
-                        double advance = Advance(o, ts);
-                        if (_texts.Any(t => t.Key.Contains(trm.OffsetX, trm.OffsetY, 1)))
+                        var shown = new CArray();
+                        bool removed = false;
+                        foreach (var item in o)
                         {
-                            sizes.Add(ts.Size * Math.Sqrt(trm.M21 * trm.M21 + trm.M22 * trm.M22));
-                            var move = new CArray { new CReal { Value = -advance * 1000 / (ts.Size == 0 ? 1 : ts.Size) / ts.Scale } };
-                            var tj = OpCodes.OperatorFromName("TJ");
-                            tj.Operands.Add(move);
-                            seq[i] = tj;
+                            if (item is CString str)
+                                removed |= Show(str, ts, ctm, shown, sizes);
+                            else if (item is CArray array)
+                                foreach (var e in array)
+                                {
+                                    if (e is CString es) removed |= Show(es, ts, ctm, shown, sizes);
+                                    else
+                                    {
+                                        shown.Add(e);
+                                        ts.Tm = Mult(new XMatrix(1, 0, 0, 1, -Num(e) / 1000 * ts.Size * ts.Scale, 0), ts.Tm);
+                                    }
+                                }
                         }
-                        ts.Tm = Mult(new XMatrix(1, 0, 0, 1, advance, 0), ts.Tm);
+                        if (removed)
+                        {
+                            var tj = OpCodes.OperatorFromName("TJ");
+                            tj.Operands.Add(shown);
+                            if (op.OpCode.Name == "Tj" || op.OpCode.Name == "TJ")
+                                seq[i] = tj;
+                            else
+                            {
+                                var both = new CSequence();
+                                both.Add(OpCodes.OperatorFromName("T*"));
+                                both.Add(tj);
+                                seq[i] = both;
+                            }
+                        }
                         break;
                 }
             }
@@ -199,37 +256,48 @@ namespace pdftron.PDF
         private static XMatrix Matrix(CSequence o, int at) => new XMatrix(Num(o[at]), Num(o[at + 1]), Num(o[at + 2]), Num(o[at + 3]), Num(o[at + 4]), Num(o[at + 5]));
         private static XMatrix Mult(XMatrix a, XMatrix b) { a.Multiply(b, XMatrixOrder.Append); return a; }
 
-        /// <summary>Horizontal advance, in text space, of the strings shown (simple fonts by their /Widths, others 2 bytes a glyph).</summary>
-        private static double Advance(CSequence operands, TextState ts)
+        /// <summary>A glyph is in an area when its middle is within the area's width and a third of its height overlaps it.</summary>
+        private static bool Covers(Rect area, double x, double bottom, double top)
         {
-            double total = 0;
-            foreach (var item in operands)
-            {
-                if (item is CString s) total += Width(s.Value, ts);
-                else if (item is CArray a)
-                    foreach (var e in a)
-                        total += e is CString es ? Width(es.Value, ts) : -Num(e) / 1000 * ts.Size * ts.Scale;
-            }
-            return total;
+            double overlap = Math.Min(top, Math.Max(area.y1, area.y2)) - Math.Max(bottom, Math.Min(area.y1, area.y2));
+            return x >= Math.Min(area.x1, area.x2) && x <= Math.Max(area.x1, area.x2) && overlap >= (top - bottom) / 3;
         }
 
-        private static double Width(string s, TextState ts)
+        /// <summary>
+        /// Shows the string glyph by glyph: glyphs whose origin lies in an area become a move of their width in the
+        /// rebuilt array, the others are kept. True when a glyph was taken out.
+        /// </summary>
+        private bool Show(CString str, TextState ts, XMatrix ctm, CArray shown, List<double> sizes)
         {
-            var font = ts.Font;
-            bool composite = font?.Elements.GetName("/Subtype") == "/Type0";
-            var widths = font?.Elements.GetArray("/Widths");
-            int first = font?.Elements.GetInteger("/FirstChar") ?? 0;
-            double total = 0;
-            int step = composite ? 2 : 1;
-            for (int i = 0; i + step - 1 < s.Length; i += step)
+            bool removed = false;
+            var kept = new StringBuilder();
+            double gap = 0;
+            int step = ts.Composite ? 2 : 1;
+            string value = str.Value ?? string.Empty;
+            for (int i = 0; i + step - 1 < value.Length; i += step)
             {
-                int code = composite ? (s[i] << 8) | s[i + 1] : s[i];
-                double w = 500;
-                if (widths != null && code - first >= 0 && code - first < widths.Elements.Count)
-                    w = widths.Elements.GetReal(code - first);
-                total += (w / 1000 * ts.Size + ts.CharSpace + (code == 32 && !composite ? ts.WordSpace : 0)) * ts.Scale;
+                int code = ts.Composite ? (value[i] << 8) | value[i + 1] : value[i];
+                double advance = (ts.GlyphWidth(code) / 1000 * ts.Size + ts.CharSpace + (code == 32 && !ts.Composite ? ts.WordSpace : 0)) * ts.Scale;
+                XMatrix trm = Mult(ts.Tm, ctm);
+                double height = ts.Size * Math.Sqrt(trm.M21 * trm.M21 + trm.M22 * trm.M22);
+                double centre = trm.OffsetX + advance * Math.Sqrt(trm.M11 * trm.M11 + trm.M12 * trm.M12) / 2;
+                if (_texts.Any(t => Covers(t.Key, centre, trm.OffsetY - 0.2 * height, trm.OffsetY + 0.8 * height)))
+                {
+                    if (!removed) sizes.Add(ts.Size * Math.Sqrt(trm.M21 * trm.M21 + trm.M22 * trm.M22));
+                    removed = true;
+                    if (kept.Length > 0) { shown.Add(new CString { Value = kept.ToString(), CStringType = str.CStringType }); kept.Clear(); }
+                    gap += advance;
+                }
+                else
+                {
+                    if (gap != 0) { shown.Add(new CReal { Value = -gap * 1000 / (ts.Size == 0 ? 1 : ts.Size) / ts.Scale }); gap = 0; }
+                    kept.Append(value, i, step);
+                }
+                ts.Tm = Mult(new XMatrix(1, 0, 0, 1, advance, 0), ts.Tm);
             }
-            return total;
+            if (kept.Length > 0) shown.Add(new CString { Value = kept.ToString(), CStringType = str.CStringType });
+            if (gap != 0) shown.Add(new CReal { Value = -gap * 1000 / (ts.Size == 0 ? 1 : ts.Size) / ts.Scale });
+            return removed;
         }
 
         public void Dispose() { }

@@ -17,7 +17,7 @@ namespace Ralbenex.Common.SecuNav.Properties
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8097/Service.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8121/Service.asmx")]
         public string Ralbenex_Common_SecuNav_fr_ralbenex_informatique_licences_Service
         {
             get { return ((string)(this["Ralbenex_Common_SecuNav_fr_ralbenex_informatique_licences_Service"])); }

@@ -529,6 +529,14 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         SIDemandeAvecRequisFin = 209,
         SIANNULDEMANDETASEUL = 210,
         SignatureElectroniqueEtapeIntermediaire = 211,
-        SIAutresFormalites = 212
+        SIAutresFormalites = 212,
+
+        // Request and return flows that part 043's flow history keeps under their own file name.
+        Requete = 213,
+        RetourEtudeLocaleDepotArchive = 214,
+        RetourILD = 215,
+        RetourNegatifELD2011 = 216,
+        RetourPositifELD2011 = 217,
+        RetourPositifELD2012 = 218
     }
 }

@@ -24,6 +24,14 @@ namespace Ralbenex.GALRONEX.Services.DTO.APIRestDTO.ActeADistanceDTO
     public class SeanceEtatDTO
     {
         public EtatSeance Etat { get; set; }
+
+        /// <summary>État, au Minutier, de l'acte de la séance.</summary>
+        public EtatActeSeanceDTO EtatSeance { get; set; }
+    }
+
+    public class EtatActeSeanceDTO
+    {
+        public RapportEtat EtatSeance { get; set; }
     }
 
     public class RecueilEtatDTO

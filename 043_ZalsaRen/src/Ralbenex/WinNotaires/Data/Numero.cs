@@ -19,9 +19,11 @@ namespace Ralbenex.WinNotaires.Data
             if (fex.State != FieldExchangeState.ExchangeBeforeNewInstanceWithReadPermissions)
             {
                 // The record number is used as the key, so a row is identified by its physical
-                // position in the table.
-                DB_PrimaryKey(fex, "RECNO() AS IDX");
-                DB_Decimal(fex, "RECNO() AS IDX", ref _recno);
+                // position in the table. FoxPro gives it (RECNO()); a MySQL copy of the table
+                // keeps it in its IDX column.
+                string recno = Language == DatabaseLanguage.MySql ? "IDX" : "RECNO() AS IDX";
+                DB_PrimaryKey(fex, recno);
+                DB_Decimal(fex, recno, ref _recno);
             }
 
             // This field is exchanged in every state, including the new-instance read, where the

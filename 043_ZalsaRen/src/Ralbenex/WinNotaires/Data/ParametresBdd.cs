@@ -21,6 +21,9 @@ namespace Ralbenex.WinNotaires.Data
         {
             get
             {
+                // A MySQL copy of the office database holds the GED tables too.
+                if (IsMySql)
+                    return MySqlConnectionString;
                 // Quotes around the path allow spaces in folder names; the empty DSN makes the
                 // provider open the folder directly.
                 StringBuilder dbString = new StringBuilder("Provider=VFPOLEDB.1;Data Source=\"");

@@ -275,7 +275,7 @@ namespace Ralbenex.WinNotaires.Data
                     case NomObjet.Client:
                         // Only the kinds that call a Doublon check look for duplicates; every
                         // other kind returns the counter value without checking.
-                        if (Client.Doublon(val) > 0)
+                        if (ZalsaRen.WinNotaires.Business.Client.Doublon(val) > 0)
                         {
                             numberOfRecur++;
                             // The recursive call reads the counter again, starting from the value

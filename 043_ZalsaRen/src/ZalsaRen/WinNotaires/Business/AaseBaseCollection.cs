@@ -4,6 +4,7 @@ using ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Interface;
 using ZalsaRen.WinNotaires.Common.AaseMicen;
 using ZalsaRen.WinNotaires.Business.Suivi;
 using ZalsaRen.Common;
+using Ralbenex.WinNotaires.AAE.Enumerations;
 
 namespace ZalsaRen.WinNotaires.Business
 {
@@ -39,11 +40,11 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("AAS_ETAT", (decimal)etat);
             // Each unchecked storage place or environment adds a "different from" filter, so
             // unchecking all three environments excludes every deed of those environments.
-            if (!filtres.AaseCave) criteria.AddFilter("AAS_LIEU", (int)AaseLocationMode.Cave, CompareMode.Different);
-            if (!filtres.AaseCoffre) criteria.AddFilter("AAS_LIEU", (int)AaseLocationMode.DNEMC, CompareMode.Different);
-            if (!filtres.AaseEval) criteria.AddFilter("AAS_ENV", (int)AaseMicenEnv.Eval, CompareMode.Different);
-            if (!filtres.AaseProd) criteria.AddFilter("AAS_ENV", (int)AaseMicenEnv.Prod, CompareMode.Different);
-            if (!filtres.AaseTest) criteria.AddFilter("AAS_ENV", (int)AaseMicenEnv.Test, CompareMode.Different);
+            if (!filtres.AaseCave) criteria.AddFilter("AAS_LIEU", (int)LieuStockageType.Cave, CompareMode.Different);
+            if (!filtres.AaseCoffre) criteria.AddFilter("AAS_LIEU", (int)LieuStockageType.Coffre, CompareMode.Different);
+            if (!filtres.AaseEval) criteria.AddFilter("AAS_ENV", (int)EnvironnementType.V3Evaluation, CompareMode.Different);
+            if (!filtres.AaseProd) criteria.AddFilter("AAS_ENV", (int)EnvironnementType.V3Production, CompareMode.Different);
+            if (!filtres.AaseTest) criteria.AddFilter("AAS_ENV", (int)EnvironnementType.V3Test, CompareMode.Different);
             // The join to DOSSIERS is always present, so a deed whose case number has no matching
             // case never appears in the list or the count.
             criteria.InnerJoin = "DOSSIERS ON DOSSIERS.DOS_NUM = AASE.DOS_NUM ";

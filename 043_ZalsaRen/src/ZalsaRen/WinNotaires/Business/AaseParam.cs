@@ -238,7 +238,7 @@ namespace ZalsaRen.WinNotaires.Business
 			// A stored 1 always reads as Production; any other value is cast straight to
 			// EnvironnementType, so stored numbers must match that enum's values. Setting
 			// Production writes its own enum value, not 1.
-			get { return (int)ModeEvalProd == 1 ? EnvironnementType.Production : (EnvironnementType)ModeEvalProd; }
+			get { return (int)ModeEvalProd == 1 ? EnvironnementType.V3Production : (EnvironnementType)ModeEvalProd; }
 			set
 			{
 				if (ModeEvalProd != (decimal)value)

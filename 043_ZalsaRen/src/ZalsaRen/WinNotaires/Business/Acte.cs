@@ -9,6 +9,7 @@ using Ralbenex.WinNotaires.Business.BaseJuridique;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Enumerations;
 using ZalsaRen.Common;
+using ZalsaRen.Common.Extensions;
 using ZalsaRen.Common.Text;
 using ZalsaRen.WinNotaires.Common;
 

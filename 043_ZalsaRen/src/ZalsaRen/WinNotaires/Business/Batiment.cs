@@ -265,7 +265,7 @@ namespace ZalsaRen.WinNotaires.Business
 
 		public string GetModele()
 		{
-			TypeGlossaire type = (TypeGlossaire)TypesGlossaire.TYPE_BATIMENT;
+			TypeGlossaire type = TypeGlossaire.Batiment;
 			if (_clauses == null)
 				_clauses = Clauses.GetClauses("GLO", true);
 			// Returns the number of the first clause of the building glossary type, or an empty

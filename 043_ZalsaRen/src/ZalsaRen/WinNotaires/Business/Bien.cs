@@ -2006,7 +2006,7 @@ namespace ZalsaRen.WinNotaires.Business
                     if (!col.Any())
                     {
                         // On recherche la commune à partir du nom de la commune seul
-                        col = CPostCollection.FromCodePostalVilleCommunePerimeeUniquement(adresse.CodePostal, adresse.LibelleCommune);
+                        col = CPostCollection.FromCodePostalVilleCommunePerimeeUniquement(adresse.CodePostal, adresse.LibelleCommune, null);
                     }
 
 

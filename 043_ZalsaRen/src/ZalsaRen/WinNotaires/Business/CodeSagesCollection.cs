@@ -131,7 +131,7 @@ namespace ZalsaRen.WinNotaires.Business
                 CodeSages sagesActif = CodeSages.GetSagesMemeInactif(codeSages);
                 // Only codes whose state is below Inactifs are treated as active hosts of merged
                 // codes.
-                if (sagesActif != null && sagesActif.EtatSages < EtatSages.Inactifs)
+                if (sagesActif != null && sagesActif.EtatSages < ZalsaRen.WinNotaires.Common.WinNotaires.EtatSages.Inactif)
                 {
                     SagesInfoCollection sagesMemeActif = SagesInfoCollection.SearchSagesInaActifFromActif(codeSages);
                     if (sagesMemeActif != null && sagesMemeActif.Count >= 1)

@@ -18,6 +18,28 @@ namespace ZalsaRen.WinNotaires.Business
 	/// </summary>
 	public class DemCopie : DatabaseItem, IWinnotDocumentContainer, ISuivi, IWinnotEntity, IControleSpf
 	{
+		/// <summary>
+		/// Column names of DDECOPIE for the filters of the collection (qualified where the query joins another table with the same column).
+		/// </summary>
+		public static class ColMapping
+		{
+			public const string ACT_NUM = "DDECOPIE.ACT_NUM";
+			public const string DAT_CREAT = "DDECOPIE.DAT_CREAT";
+			public const string DDE_ENFNUM = "DDECOPIE.DDE_ENFNUM";
+			public const string DDE_ETAT = "DDECOPIE.DDE_ETAT";
+			public const string DDE_HIDE = "DDECOPIE.DDE_HIDE";
+			public const string DDE_MERNUM = "DDECOPIE.DDE_MERNUM";
+			public const string DDE_SAGES = "DDECOPIE.DDE_SAGES";
+			public const string DDE_TITRE = "DDECOPIE.DDE_TITRE";
+			public const string DEP_NUM = "DDECOPIE.DEP_NUM";
+			public const string DOC_NUM = "DDECOPIE.DOC_NUM";
+			public const string DOS_NUM = "DDECOPIE.DOS_NUM";
+			public const string INS_NUM = "DDECOPIE.INS_NUM";
+			public const string NUM_ACTION = "DDECOPIE.NUM_ACTION";
+			public const string VERSION = "DDECOPIE.VERSION";
+			public const string VIR_NUM = "DDECOPIE.VIR_NUM";
+		}
+
         #region Private variables
 
         private decimal _count, _num_action;

@@ -176,6 +176,14 @@ namespace ZalsaRen.WinNotaires.Business
         /// ERROR
         /// </summary>
         Error = 50,
+        /// <summary>
+        /// From this level up a message makes the object invalid.
+        /// </summary>
+        Validation = 40,
+        /// <summary>
+        /// Blocks the save.
+        /// </summary>
+        AvertissementBloquantEnregistrement = 45,
     }
 
     public interface IValidable
@@ -563,4 +571,25 @@ namespace Ralbenex.WinNotaires.TransimExchange
         [XmlEnum("Location saisonnière")]Locationsaisonnière,
     }
 #pragma warning restore 1591
+}
+
+namespace ZalsaRen.WinNotaires.Business
+{
+    /// <summary>
+    /// Converts between the two regime enums by member name, since their numbers differ.
+    /// </summary>
+    public static class CorrespondanceRegimeMatrimonial
+    {
+        public static RegimeMatrimonial ToRegimeMatrimonial(ChangementRegimeMatrimonial changement)
+        {
+            RegimeMatrimonial regime;
+            return System.Enum.TryParse(changement.ToString(), out regime) ? regime : RegimeMatrimonial.Aucune;
+        }
+
+        public static ChangementRegimeMatrimonial ToChangementRegimeMatrimonial(RegimeMatrimonial regime)
+        {
+            ChangementRegimeMatrimonial changement;
+            return System.Enum.TryParse(regime.ToString(), out changement) ? changement : ChangementRegimeMatrimonial.Aucune;
+        }
+    }
 }

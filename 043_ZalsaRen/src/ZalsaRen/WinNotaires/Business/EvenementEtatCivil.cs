@@ -539,11 +539,11 @@ namespace ZalsaRen.WinNotaires.Business
             get
             {
                 RegimeMatrimonial RMatrimonial = this.RegimeMatrimonial;
-                if (RMatrimonial == RegimeMatrimonial.UniversellComplet ||
-                    RMatrimonial == RegimeMatrimonial.UniversellSansBienAffectes ||
-                    RMatrimonial == RegimeMatrimonial.UniversellSansBienProtection ||
-                    RMatrimonial == RegimeMatrimonial.UniversellSansBienAffectesNiProtection ||
-                    RMatrimonial == RegimeMatrimonial.CommunauteLegale ||
+                if (RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
+                    RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
+                    RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
+                    RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
+                    RMatrimonial == RegimeMatrimonial.CommunauteDeBiensReduiteAuxAcquetsSC ||
                     RMatrimonial == RegimeMatrimonial.PACS)
                     return true;
                 return false;

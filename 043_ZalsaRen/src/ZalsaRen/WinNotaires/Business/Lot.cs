@@ -2146,7 +2146,7 @@ namespace ZalsaRen.WinNotaires.Business
                     Message = numeroLotInvalideMessage,
                     ValidatedObject = this,
                     PropertyName = this.GetPropertyName(lot => lot.Numero),
-                    MessageType = ZalsaRen.Common.Validation.MessageType.Error
+                    MessageType = MessageType.Error
                 }
                 );
 

@@ -317,7 +317,7 @@ namespace ZalsaRen.WinNotaires.Business
                 // A nonzero RESULT_LOT marks resultant links. Volume EDDs only take volume lots,
                 // other EDDs only non-volume lots.
                 crits.AddFilter("EDD_LIEN.RESULT_LOT", 0, CompareMode.Unequal);
-                crits.AddFilter("LOTS.ISVOLUME", edd.TypeEDD == Wnc.TypeEdd.Volume);
+                crits.AddFilter("LOTS.ISVOLUME", edd.TypeEDD == Wnc.TypeEdd.EddVol);
             }
             else
             {

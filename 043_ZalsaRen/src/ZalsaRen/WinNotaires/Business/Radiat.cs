@@ -1186,7 +1186,7 @@ namespace ZalsaRen.WinNotaires.Business
         {
             // The case, document and deed numbers are cast to long; the decimals hold whole
             // identifiers, and a fractional part would be dropped.
-            return WinnotDocumentHelper.ExtractDocument("D", (long)NumeroDossier, (long)NumeroDocument, (long)NumeroActe);
+            return WinnotDocumentHelper.ExtractDocument("D", (long)NumeroDossier, (long)NumeroDocument, (long)NumeroActe, "");
         }
 
         /// <summary>
@@ -1215,7 +1215,7 @@ namespace ZalsaRen.WinNotaires.Business
 
             // The helper is called even when no file was given or the file is missing, so it then
             // works from whatever is already in the temporary folder under the expected name.
-            return WinnotDocumentHelper.SaveDocumentWinnot("D", (long)NumeroDossier, (long)NumeroDocument, (long)NumeroActe);
+            return WinnotDocumentHelper.SaveDocumentWinnot("D", (long)NumeroDossier, (long)NumeroDocument, (long)NumeroActe, "");
         }
 
         /// <summary>

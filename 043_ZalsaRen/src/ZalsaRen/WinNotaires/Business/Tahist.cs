@@ -233,18 +233,18 @@ base.DB_String(fex, "CONVERSID", ref _conversid, 40, true);
             {
                 int fluxidEnum;
                 // Only a numeric Fluxid maps to the enum, and any integer is cast even if the enum
-                // does not define it. Text codes such as "REQ" give Inconnu.
+                // does not define it. Text codes such as "REQ" give Indetermine.
                 if (int.TryParse(this.Fluxid, out fluxidEnum))
                     return (TypeFlux)fluxidEnum;
-                return TeleactesTypeFlux.Inconnu;
+                return TeleactesTypeFlux.Indetermine;
             }
         }
         public string TypeFluxDescription
         {
             get
             {
-                // Inconnu, which covers every non-numeric Fluxid, is shown as "Création".
-                return TypeFluxEnum == TeleactesTypeFlux.Inconnu ? "Création" : EnumTools.GetDescription(TypeFluxEnum);
+                // Indetermine, which covers every non-numeric Fluxid, is shown as "Création".
+                return TypeFluxEnum == TeleactesTypeFlux.Indetermine ? "Création" : EnumTools.GetDescription(TypeFluxEnum);
 
             }
         }

@@ -252,3 +252,30 @@ namespace ZalsaRen.WinNotaires.Business
         }
     }
 }
+
+namespace ZalsaRen.Common
+{
+    /// <summary>
+    /// General helpers.
+    /// </summary>
+    public static class Fonctions
+    {
+        /// <summary>
+        /// True when the value equals one of the items.
+        /// </summary>
+        public static bool InList(object value, object[] items)
+        {
+            return items != null && items.Any(i => object.Equals(i, value));
+        }
+
+        /// <summary>
+        /// Collapses the doubled spaces of a text into one.
+        /// </summary>
+        public static string EnleverDoublons(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return text;
+            return System.Text.RegularExpressions.Regex.Replace(text, " {2,}", " ");
+        }
+    }
+}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
-namespace ZalsaRen.WinNotaires.Business
+namespace ZalsaRen.Common.IO
 {
     /// <summary>
     /// Reads and writes the keys of an INI file ([SECTION] then key=value lines), as the profile

@@ -1,0 +1,348 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using ZalsaRen.Common;
+using ZalsaRen.Common.Validation;
+using ZalsaRen.Common.Validation.Validators;
+using ZalsaRen.WinNotaires.Business;
+using ZalsaRen.WinNotaires.Common.Teleactes;
+
+namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
+{
+    /// <summary>
+    /// A natural person of a flux: identifier, civil status, addresses and spouse.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "Personne_Physique_Type")]
+    public class PersonnePhysiqueType : ComparableType<PersonnePhysiqueType>, INotifyPropertyChanged, ICloneable, IPersonne
+    {
+        private string _identifiant = string.Empty;
+        private EtatCivilType _etatCivil;
+        private AdresseTypeCollection _adresseCollection;
+        private string _nomConjoint = string.Empty;
+        private Enum_Regime_Matrimonial_2008 _regimeMatrimonial2008;
+        private string _mel;
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private void NotifyPropertyChanged(string name)
+        {
+            var handler = PropertyChanged;
+            if (handler != null) handler(this, new PropertyChangedEventArgs(name));
+        }
+
+        [XmlAttribute(AttributeName = "identifiant", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        public string Identifiant
+        {
+            get { return _identifiant; }
+            set { if (_identifiant != value) { _identifiant = value; NotifyPropertyChanged("Identifiant"); } }
+        }
+
+        [XmlElement(Type = typeof(EtatCivilType), ElementName = "etat-civil", IsNullable = false, Form = XmlSchemaForm.Qualified)]
+        [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]
+        [ObjectValidator("Ruleset2008", Ruleset = "Ruleset2008")]
+        [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
+        public EtatCivilType Etat_civil
+        {
+            get { return _etatCivil ?? (_etatCivil = new EtatCivilType()); }
+            set { _etatCivil = value; NotifyPropertyChanged("Etat_civil"); }
+        }
+
+        [XmlElement(Type = typeof(AdresseType), ElementName = "adresse", IsNullable = false, Form = XmlSchemaForm.Qualified)]
+        [ObjectCollectionValidator(typeof(AdresseType), "Ruleset2007", Ruleset = "Ruleset2007")]
+        [ObjectCollectionValidator(typeof(AdresseType), "Ruleset2008", Ruleset = "Ruleset2008")]
+        [ObjectCollectionValidator(typeof(AdresseType), "Ruleset2009", Ruleset = "Ruleset2009")]
+        public AdresseTypeCollection AdresseCollection
+        {
+            get { return _adresseCollection ?? (_adresseCollection = new AdresseTypeCollection()); }
+            set { _adresseCollection = value; NotifyPropertyChanged("AdresseCollection"); }
+        }
+
+        /// <summary>The first address, created when there is none.</summary>
+        [XmlIgnore]
+        public AdresseType Adresse
+        {
+            get
+            {
+                if (AdresseCollection.Count == 0) AdresseCollection.Add(new AdresseType());
+                return AdresseCollection[0];
+            }
+        }
+
+        [XmlAttribute(AttributeName = "nom-conjoint", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        public string Nom_conjoint
+        {
+            get { return _nomConjoint ?? string.Empty; }
+            set { if (_nomConjoint != value) { _nomConjoint = value; NotifyPropertyChanged("Nom_conjoint"); } }
+        }
+
+        [XmlIgnore]
+        public bool HasConjoint
+        {
+            get { return !string.IsNullOrEmpty(Nom_conjoint.Trim()); }
+        }
+
+        [XmlAttribute(AttributeName = "regime-matrimonial", Form = XmlSchemaForm.Unqualified)]
+        public Enum_Regime_Matrimonial_2008 Regime_matrimonial_2008
+        {
+            get { return _regimeMatrimonial2008; }
+            set { if (_regimeMatrimonial2008 != value) { _regimeMatrimonial2008 = value; NotifyPropertyChanged("Regime_matrimonial_2008"); } }
+        }
+
+        [XmlIgnore]
+        public bool Regime_matrimonial_2008Specified { get { return _regimeMatrimonial2008 != default(Enum_Regime_Matrimonial_2008); } set { } }
+
+        [XmlElement(ElementName = "mel", Form = XmlSchemaForm.Qualified)]
+        public string Mel
+        {
+            get { return _mel; }
+            set { if (_mel != value) { _mel = value; NotifyPropertyChanged("Mel"); } }
+        }
+
+        [XmlIgnore]
+        public bool IsClientPersonnePhysiqueDeWinNot { get; set; }
+
+        public object Clone()
+        {
+            return CloneTools.CreateClone(this);
+        }
+
+        #region IPersonne
+        public string GetNom()
+        {
+            return Etat_civil.Nom;
+        }
+
+        public string GetPrenom()
+        {
+            return Etat_civil.Prenom;
+        }
+
+        public string GetQualite()
+        {
+            return GetQualite(string.Empty);
+        }
+
+        public string GetQualite(string ruleset)
+        {
+            return Etat_civil.Civilite.GetDescriptionOfEnum();
+        }
+
+        public bool IsPersonnePhysique()
+        {
+            return true;
+        }
+        #endregion
+
+        public override string ToString()
+        {
+            return (GetNom() + " " + GetPrenom()).Trim();
+        }
+    }
+
+    [Serializable]
+    public class Personne_Physique_TypeCollection : ModelCollection<PersonnePhysiqueType> { }
+
+    [Serializable]
+    public class Personne_Morale_TypeCollection : ModelCollection<PersonneMoraleType> { }
+
+    [Serializable]
+    public class AdresseTypeCollection : ModelCollection<AdresseType> { }
+
+    [Serializable]
+    public class ImmeubleTypeCollection : ModelCollection<ImmeubleType> { }
+
+    [Serializable]
+    public class LotCoproprieteTypeCollection : ModelCollection<LotCoproprieteType> { }
+
+    [Serializable]
+    public class AutreFormalitePublieeTypeCollection : ModelCollection<AutreFormalitePublieeType> { }
+
+    /// <summary>A first name of a civil status, numbered from 1 in its list.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Prenom_Etat_Civil")]
+    public class PrenomEtatCivilType : Virement.PrenomEtatCivilType, ICloneable
+    {
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+    }
+
+    [Serializable]
+    public class PrenomEtatCivilTypeCollection : ModelCollection<PrenomEtatCivilType>
+    {
+        /// <summary>Adds the first name with the next number.</summary>
+        public new PrenomEtatCivilType Add(PrenomEtatCivilType prenom)
+        {
+            prenom.Numero = Count + 1;
+            base.Add(prenom);
+            return prenom;
+        }
+    }
+
+    /// <summary>A volume of a land-registry publication.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Volume_Teleactes_Type")]
+    public class VolumeTeleactesType : ICloneable
+    {
+        [XmlAttribute(AttributeName = "volume", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2008")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2009")]
+        public string Volume { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as VolumeTeleactesType;
+            return other != null && other.Volume == Volume;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Volume ?? string.Empty).GetHashCode();
+        }
+    }
+
+    [Serializable]
+    public class VolumeTeleactesTypeCollection : ModelCollection<VolumeTeleactesType> { }
+
+    /// <summary>
+    /// The relative effect of a property: the previous publication (date, volume and number)
+    /// at the land-registry office that holds it.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "Effet_Relatif_Type")]
+    public class EffetRelatifType : ICloneable
+    {
+        [XmlAttribute(AttributeName = "code-ch", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        public string CodeSages { get; set; }
+
+        [XmlAttribute(AttributeName = "date", Form = XmlSchemaForm.Unqualified, DataType = "date")]
+        public DateTime Date { get; set; }
+
+        [XmlAttribute(AttributeName = "volume", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2008")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2009")]
+        public string Volume { get; set; }
+
+        [XmlAttribute(AttributeName = "numero", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2008")]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2009")]
+        public string Numero { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as EffetRelatifType;
+            return other != null && other.CodeSages == CodeSages && other.Date == Date && other.Volume == Volume && other.Numero == Numero;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Numero ?? string.Empty).GetHashCode();
+        }
+    }
+
+    [Serializable]
+    public class EffetRelatifTypeCollection : ModelCollection<EffetRelatifType> { }
+
+    /// <summary>
+    /// The right a party acquires on a property: its nature and its share (numerator/denominator).
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "Droit_Acquereur_Type")]
+    public class DroitAcquereurType : ICloneable
+    {
+        [XmlAttribute(AttributeName = "identifiant", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        [NotNullValidator(Ruleset = "RulesetRegul2009")]
+        public string Identifiant { get; set; }
+
+        [XmlAttribute(AttributeName = "nature-droit", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        public string NatureDroit { get; set; }
+
+        [XmlAttribute(AttributeName = "numerateur", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        public string Numerateur { get; set; }
+
+        [XmlAttribute(AttributeName = "denominateur", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        public string Denominateur { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as DroitAcquereurType;
+            return other != null && other.Identifiant == Identifiant && other.NatureDroit == NatureDroit
+                && other.Numerateur == Numerateur && other.Denominateur == Denominateur;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Identifiant ?? string.Empty).GetHashCode();
+        }
+    }
+
+    [Serializable]
+    public class DroitAcquereurTypeCollection : ModelCollection<DroitAcquereurType> { }
+}
+
+namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
+{
+    /// <summary>A person of a filing: a natural person or a legal entity.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Personne_Type")]
+    public class PersonneType : ICloneable
+    {
+        [XmlElement(ElementName = "personne-physique", Form = XmlSchemaForm.Qualified)]
+        [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]
+        [ObjectValidator("Ruleset2008", Ruleset = "Ruleset2008")]
+        [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
+        public PersonnePhysiqueType Personne_physique { get; set; }
+
+        [XmlElement(ElementName = "personne-morale", Form = XmlSchemaForm.Qualified)]
+        [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]
+        [ObjectValidator("Ruleset2008", Ruleset = "Ruleset2008")]
+        [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
+        public PersonneMoraleType Personne_morale { get; set; }
+
+        public object Clone()
+        {
+            return new PersonneType
+            {
+                Personne_physique = Personne_physique == null ? null : (PersonnePhysiqueType)Personne_physique.Clone(),
+                Personne_morale = Personne_morale == null ? null : (PersonneMoraleType)Personne_morale.Clone()
+            };
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as PersonneType;
+            return other != null && Equals(Personne_physique, other.Personne_physique) && Equals(Personne_morale, other.Personne_morale);
+        }
+
+        public override int GetHashCode()
+        {
+            return 1;
+        }
+    }
+
+    [Serializable]
+    public class PersonneTypeCollection : ModelCollection<PersonneType> { }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
+using ZalsaRen.Common.Validation.Validators;
+
+namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Usager
+{
+    /// <summary>The bank details (RIB) of the office that files.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Rib_Type")]
+    public class RibType
+    {
+        [XmlElement(ElementName = "code", Form = XmlSchemaForm.Qualified)]
+        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
+        public string Code { get; set; } = string.Empty;
+
+        [XmlElement(ElementName = "compte", Form = XmlSchemaForm.Qualified)]
+        [StringLengthValidator(1, 34, Ruleset = "Ruleset2007")]
+        public string Compte { get; set; } = string.Empty;
+
+        [XmlElement(ElementName = "domiciliation", Form = XmlSchemaForm.Qualified)]
+        public string Domiciliation { get; set; } = string.Empty;
+    }
+
+    /// <summary>The user who files (the notary's office): its kind, its address and its bank details.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Usager_Type")]
+    public class Usager
+    {
+        private AdresseUsagerPviType _adresse;
+        private RibType _rib;
+        private Virement.IbanType _iban;
+
+        [XmlElement(ElementName = "type-usager", Form = XmlSchemaForm.Qualified)]
+        public Enum_Type_Usager Type_usager { get; set; }
+
+        [XmlElement(ElementName = "adresse-usager", Form = XmlSchemaForm.Qualified)]
+        [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]
+        [ObjectValidator("Ruleset2008", Ruleset = "Ruleset2008")]
+        [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
+        public AdresseUsagerPviType Adresse_usager
+        {
+            get { return _adresse ?? (_adresse = new AdresseUsagerPviType()); }
+            set { _adresse = value; }
+        }
+
+        [XmlElement(ElementName = "rib-usager", Form = XmlSchemaForm.Qualified)]
+        [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]
+        public RibType Rib_usager
+        {
+            get { return _rib ?? (_rib = new RibType()); }
+            set { _rib = value; }
+        }
+
+        [XmlElement(ElementName = "iban-usager", Form = XmlSchemaForm.Qualified)]
+        public Virement.IbanType IbanUsager
+        {
+            get { return _iban ?? (_iban = new Virement.IbanType()); }
+            set { _iban = value; }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
+using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Presentation;
+using ZalsaRen.Common;
+using ZalsaRen.Common.Validation;
+using ZalsaRen.Common.Validation.Validators;
+using ZalsaRen.WinNotaires.Common.Teleactes;
+
+namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
+{
+    /// <summary>The parties of a deed (sellers, buyers, representatives).</summary>
+    [Serializable]
+    public class PartiesActeCollection : ModelCollection<PartiesActe>
+    {
+        /// <summary>The party of this identifier, searched among the representatives as well.</summary>
+        public PartiesActe FromIdentifiant(string identifiant)
+        {
+            foreach (var partie in this)
+            {
+                if (partie.Identifiant == identifiant)
+                    return partie;
+                var representant = partie.Representants.FromIdentifiant(identifiant);
+                if (representant != null)
+                    return representant;
+            }
+            return null;
+        }
+
+        public bool AreAllPersonnesPhysique
+        {
+            get { return this.All(p => p.IsPersonnePhysique()); }
+        }
+
+        /// <summary>All natural persons, each with a known matrimonial regime.</summary>
+        public bool AreAllPersonnesPhysiqueAndRegimeFill
+        {
+            get
+            {
+                return AreAllPersonnesPhysique && this.All(p => p.ClientPersonnePhysique != null
+                    && p.ClientPersonnePhysique.Regime_matrimonial_2008 != Enum_Regime_Matrimonial_2008.NonConnu);
+            }
+        }
+
+        /// <summary>The names of the parties joined by " ET " when all are natural persons, else empty.</summary>
+        public string NamesIfAreAllPersonnesPhysique
+        {
+            get { return AreAllPersonnesPhysique ? string.Join(" ET ", this.Select(p => p.GetNom())) : string.Empty; }
+        }
+    }
+
+    /// <summary>The properties of a deed.</summary>
+    [Serializable]
+    public class ImmeubleActeCollection : ModelCollection<ImmeubleActe>
+    {
+        /// <summary>The land-registry office shared by all the properties, null when they differ or have none.</summary>
+        public string GetCodeSagesActif()
+        {
+            var codes = this.Select(i => i.Immeuble.VolumeCollection.GetCodeSages()).Distinct().ToList();
+            return codes.Count == 1 ? codes[0] : null;
+        }
+    }
+
+    [Serializable]
+    public class DeclarationFiscaleTypeCollection : ModelCollection<DeclarationFiscale> { }
+
+    /// <summary>The paragraph certifying the identity of the parties.</summary>
+    [Serializable]
+    public class CertificatIdentiteParties : Paragraphe { }
+
+    /// <summary>The paragraph of an easement created by the deed.</summary>
+    [Serializable]
+    public class ConstitutionServitude : Paragraphe { }
+}
