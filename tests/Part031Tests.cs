@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("OpenTrustCard")]
+    [Collection("CarteDeSignature")]
     public class Part031Tests
     {
         const string Flux = "<?xml version=\"1.0\" encoding=\"utf-8\"?><teleacte><acte Id=\"acte1\"><parties>Dupont</parties></acte><annexe Id=\"annexe1\">plan</annexe></teleacte>";

@@ -18,6 +18,7 @@ namespace Tests
     /// 127.0.0.1:9090 (the host's part) with CITRIX=OUI in the WinNotaires ini. The card is a card file of the
     /// TShl_CSN stand-in (TSHL_CARD); the TrustyPack version is read from the registry.
     /// </summary>
+    [Collection("CarteDeSignature")]
     public class Part055Tests
     {
         const string Notaire = "CN=Maitre Jean Test (12345670123), O=Notaires";

@@ -14,7 +14,7 @@ namespace Tests
     /// The signature service is reached as on a remote-desktop workstation: published by .NET Remoting on
     /// 127.0.0.1:9090 (the host's part) with CITRIX=OUI in the WinNotaires ini.
     /// </summary>
-    [Collection("OpenTrustCard")]
+    [Collection("CarteDeSignature")]
     public class Part056Tests
     {
         const string Flux = "<teleacte><acte Id=\"acte1\"><prix>150000</prix></acte></teleacte>";

@@ -8,6 +8,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Aucun,
         LectureEnCours,
         Lue,
-        EchecLecture
+        EchecLecture,
+        // The name the key readers' callers (Business.ViewModel) use for a key read and ready.
+        TerminePret = Lue
     }
 }

@@ -9,6 +9,14 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
     public enum CommunicationTechnology
     {
         [EnumMember] Http,
-        [EnumMember] Tcp
+        [EnumMember] Tcp,
+        /// <summary>No channel chosen: WCFConnecteur posts JSON to the contract's routes (HttpPostJson).</summary>
+        [EnumMember] Auto,
+        /// <summary>JSON over HTTP to the contract's WebInvoke routes (WebRequestHelper), under the names the connecteur's files give it.</summary>
+        [EnumMember] REST,
+        Rest = REST, REST_json = REST, WEB = REST, WebRequest = REST, ForcageSerialisation = REST, WCFStandard = REST,
+        /// <summary>SOAP through the generated SignatureContractClient, under the names the connecteur's files give it.</summary>
+        [EnumMember] WCF,
+        Wcf = WCF, SOAP = WCF, LANWCFCustomData = WCF, Microsoft = WCF
     }
 }

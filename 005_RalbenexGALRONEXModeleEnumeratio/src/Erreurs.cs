@@ -818,5 +818,40 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Fichier,
         [Description("Une erreur s'est produite pendant le traitement d'un PDF.")]
         PDF,
+        /// <summary>
+        /// Errors of the business rules (Business.Rules validators).
+        /// </summary>
+        [Description("L'acte à contrôler n'est pas défini.")]
+        ActePourConformiteNonDefini,
+        [Description("Le fichier de l'acte à contrôler est introuvable.")]
+        ActePourConformiteNotFound,
+        [Description("L'acte ne peut pas être converti en PDF.")]
+        ConformitePDFInvalide,
+        [Description("Des annexes ne sont pas conformes PDF/A.")]
+        NonConformiteAnnexes,
+        [Description("La copie simple n'est pas réalisable.")]
+        CopieSimpleNonRealisable,
+        [Description("L'index de la nouvelle mention est invalide.")]
+        IndexNouvelleMentionInvalide,
+        [Description("L'index de la première mention doit être 1.")]
+        IndexPremiereMentionDoitEtreUn,
+        [Description("Une mention n'a pas d'index.")]
+        MentionSansIndex,
+        [Description("L'index d'une mention est introuvable.")]
+        IndexMentionIntrouvable,
+        [Description("L'index d'une mention vaut zéro.")]
+        IndexMentionZero,
+        [Description("L'index de la nouvelle mention ne suit pas celui de la dernière mention.")]
+        IndexNouvelleMentionIncorrect,
+        [Description("Il existe déjà une note du même libellé.")]
+        ILExisteDejaUneNoteDuMemeLibelle,
+        [Description("Des pièces annexes sont en double.")]
+        DoublonsPieceAnnexes,
+        [Description("La liste des recueils est vide.")]
+        ListeRecueilsVide,
+        [Description("Des notaires des recueils ne sont pas identifiés.")]
+        NotairesRecueilNonIdentifies,
+        [Description("La mention « L'an… le… » est absente de l'acte.")]
+        OSFErreurLeFichierC,
     }
 }

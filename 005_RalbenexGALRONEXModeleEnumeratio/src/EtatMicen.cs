@@ -54,5 +54,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Non initialisé")]
         [EnumMember]
         NonInitialise = 10,
+
+        [Description("Inconnu, non finalisé")]
+        [EnumMember]
+        InconnuNonFinalise = 11,
     }
 }

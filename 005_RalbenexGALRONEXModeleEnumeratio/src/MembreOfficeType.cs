@@ -15,6 +15,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [EnumMember]
         Notaire,
         [EnumMember]
-        Collaborateur
+        Collaborateur,
+        // The names the office directory's filter (Business.ViewModel.FiltreCarte) uses.
+        NotaireOffice = Notaire,
+        CoordinateurOffice = Collaborateur
     }
 }

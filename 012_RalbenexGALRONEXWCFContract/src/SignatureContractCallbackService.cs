@@ -3,12 +3,9 @@ namespace Ralbenex.GALRONEX.WCFContract
 {
     using System;
     using System.Linq;
-    using System.Data.SqlClient;
     using Ralbenex.GALRONEX.Services.DataContracts.OSF;
     using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 
-    using Ralbenex.GALRONEX.Services.LRA;
-    using Ralbenex.GALRONEX.Business;
     using Ralbenex.GALRONEX.Modele.Enumerations;
     using Ralbenex.GALRONEX.Common;
     using Ralbenex.GALRONEX.Modele.CommonModel;
@@ -16,7 +13,6 @@ namespace Ralbenex.GALRONEX.WCFContract
     using Ralbenex.GALRONEX.Modele.Evenements;
     using System.ServiceModel;
     using System.IO.Compression;
-    using Ralbenex.GALRONEX.Business.Repository;
 
 
     /// <summary>
@@ -45,6 +41,13 @@ namespace Ralbenex.GALRONEX.WCFContract
         #region public
 
         #region SignatureContractCallback
+
+        /// <summary>
+        /// SignatureContractCallbackServiceHostManager opens this service; the service object itself has nothing to initialise.
+        /// </summary>
+        public void InitializeServiceHostManager()
+        {
+        }
         /// <summary>
         /// Forwards a simple event to OnEvenementSimple. A handler exception becomes an error in
         /// the reply instead of a fault on the channel.

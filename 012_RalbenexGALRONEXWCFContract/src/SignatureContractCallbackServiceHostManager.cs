@@ -4,6 +4,7 @@ using Ralbenex.GALRONEX.Services.DataContracts.LRA.Delegates;
 using Ralbenex.GALRONEX.WCFContract.Extension;
 using System;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 
 namespace Ralbenex.GALRONEX.WCFContract
 {
@@ -165,6 +166,10 @@ namespace Ralbenex.GALRONEX.WCFContract
                 singletonInstance: this.Service,
                 baseAddresses: new[] { this.BaseAddress }
                 );
+            // The OSF posts its notices as JSON to the contract's routes under this address.
+            this.ServiceHost.AddServiceEndpoint(typeof(ISignatureContractCallback), new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max }, "")
+                .Behaviors.Add(new WebHttpBehavior());
+            this.ServiceHost.UseTaskOperations();
             this.ServiceHost.Open();
         }
     }

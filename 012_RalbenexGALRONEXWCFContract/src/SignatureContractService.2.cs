@@ -15,6 +15,7 @@ namespace Ralbenex.GALRONEX.WCFContract
     {
         #region ISignatureContract Members
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         /// <summary>
         /// Runs the copy-of-note lookup for the given minute storage place and document number. A
         /// null parameter never throws and never gives a faulted task: the caller always gets a
@@ -44,6 +45,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     response.SetSuccess(t.Documents);
             }, response);
         }
+#endif
 
         /// <summary>
         /// Blocks the calling thread on the async version through Result. Any exception inside the
@@ -55,6 +57,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetCopieNoteAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         /// <summary>
         /// Same flow as GetCopieNoteAsync. The document is located by minute storage place, office
         /// number and Micen number instead of by a single document number.
@@ -80,6 +83,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     response.SetSuccess(t.Documents);
             }, response);
         }
+#endif
 
 
         public GetAttestationSignatureNoteContractReponse GetAttestationSignatureNote(GetAttestationSignatureNoteContractParameter parameter)
@@ -87,6 +91,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetAttestationSignatureNoteAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         /// <summary>
         /// Looks up the signature attestation of a mention by minute storage place and document
         /// number. A null result leaves the response without success.
@@ -109,12 +114,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     response.SetSuccess(t.Documents);
             }, response);
         }
+#endif
 
         public GetAttestationSignatureMentionContractReponse GetAttestationSignatureMention(GetAttestationSignatureMentionContractParameter parameter)
         {
             return this.GetAttestationSignatureMentionAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         /// <summary>
         /// Looks up the deposit proof of a note. It uses the office and Micen numbers, like
         /// GetAttestationSignatureNoteAsync.
@@ -139,12 +146,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     response.SetSuccess(t.Documents);
             }, response);
         }
+#endif
 
         public GetPreuveDepotNoteContractReponse GetPreuveDepotNote(GetPreuveDepotNoteContractParameter parameter)
         {
             return this.GetPreuveDepotNoteAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         /// <summary>
         /// Looks up the deposit proof of a mention by storage place and document number.
         /// </summary>
@@ -166,12 +175,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     response.SetSuccess(t.Documents);
             }, response);
         }
+#endif
 
         public GetPreuveDepotMentionContractReponse GetPreuveDepotMention(GetPreuveDepotMentionContractParameter parameter)
         {
             return this.GetPreuveDepotMentionAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         /// <summary>
         /// Reads the state of a remote session identified by office number, Micen number and
         /// session identifier.
@@ -191,12 +202,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             // result would throw when EtatSeance is read.
             return vm.MakeExecuteAsyncRequest(vm.ExecuteAsync, t => reponse.SetSuccess(t.EtatSeance), reponse);
         }
+#endif
 
         public GetEtatSeanceADistanceContractReponse GetEtatSeanceADistance(GetEtatSeanceADistanceContractParameter parameter)
         {
             return this.GetEtatSeanceADistanceAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Starts a remote signing session for one deed. It returns the identifier of the
         /// associated session.
@@ -229,12 +242,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             // would throw inside the callback.
             return vm.MakeExecuteAsyncRequest(vm.ExecuteAsync, t => reponse.SetSuccess(t.IdentifiantSeanceAssocie), reponse);
         }
+#endif
 
         public DemarrerSeanceADistanceContractReponse DemarrerSeanceADistance(DemarrerSeanceADistanceContractParameter parameter)
         {
             return this.DemarrerSeanceADistanceAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Deletes a remote session. The operation returns no data, so the callback takes no
         /// argument and only marks success.
@@ -252,12 +267,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             var vm = new SupprimerSeanceADistanceViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.IdentifiantSeance);
             return vm.MakeExecuteAsyncRequest(vm.ExecuteAsync, () => reponse.SetSuccess(), reponse);
         }
+#endif
 
         public SupprimerSeanceADistanceContractReponse SupprimerSeanceADistance(SupprimerSeanceADistanceContractParameter parameter)
         {
             return this.SupprimerSeanceADistanceAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Suspends a remote session. The lists of authorised persons and refused undersigners are
         /// passed through along with the session identifiers.
@@ -275,12 +292,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             var vm = new SuspendreSeanceADistanceViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.PersonnesHabilitees, parameter.SoussignantsRefuses, parameter.IdentifiantSeance);
             return vm.MakeExecuteAsyncRequest(vm.ExecuteAsync, () => reponse.SetSuccess(), reponse);
         }
+#endif
 
         public SuspendreSeanceADistanceContractReponse SuspendreSeanceADistance(SuspendreSeanceADistanceContractParameter parameter)
         {
             return this.SuspendreSeanceADistanceAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Reactivates a suspended remote session. Like the deletion, it reports success only.
         /// </summary>
@@ -297,12 +316,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             var vm = new ReactiverSeanceADistanceViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.IdentifiantSeance);
             return vm.MakeExecuteAsyncRequest(vm.ExecuteAsync, () => reponse.SetSuccess(), reponse);
         }
+#endif
 
         public ReactiverSeanceADistanceContractReponse ReactiverSeanceADistance(ReactiverSeanceADistanceContractParameter parameter)
         {
             return this.ReactiverSeanceADistanceAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Chooses a remote session and signs in it. All signing configuration arrives in the
         /// parameter: keys, certificate usage, signature zones, timestamping, proxy, secret scopes
@@ -379,12 +400,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                 }, reponse);
         }
+#endif
 
         public ChoisirSeanceEtSignerADistanceContractReponse ChoisirSeanceEtSignerADistance(ChoisirSeanceEtSignerADistanceContractParameter parameter)
         {
             return this.ChoisirSeanceEtSignerADistanceAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Updates the rights of the session's participants from the refused undersigners and
         /// authorised persons. The result is ignored and only success is reported.
@@ -410,6 +433,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
             return vm.MakeExecuteAsyncRequest(vm.ExecuteAsync, t => reponse.SetSuccess(), reponse);
         }
+#endif
 
         public AdministrerDroitsMicenContractReponse AdministrerDroitsMicen(AdministrerDroitsMicenContractParameter parameter)
         {
@@ -417,6 +441,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.AdministrerDroitsMicenAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         /// <summary>
         /// Gets the connected Real key for the given user settings and public login CA.
         /// ForceRenouvellement is passed through so the view model can renew the key instead of
@@ -437,12 +462,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     response.SetSuccess(t.Cle);
             }, response);
         }
+#endif
 
         public GetCleRealConnecteeContractReponse GetCleRealConnectee(GetCleRealConnecteeContractParameter parameter)
         {
             return this.GetCleRealConnecteeAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
         /// <summary>
         /// Reads the state of a deed. The three state readers (deed, note, mention) differ only in
         /// their view model type.
@@ -461,12 +488,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             // The result is read without a null check, unlike the document lookups above.
             return vm.MakeExecuteAsyncRequest(vm.LireEtatDocumentAsync, t => response.SetSuccess(t.EtatDocument), response);
         }
+#endif
 
         public GetEtatActeContractReponse GetEtatActe(GetEtatActeContractParameter parameter)
         {
             return this.GetEtatActeAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
         public System.Threading.Tasks.Task<GetEtatNoteContractReponse> GetEtatNoteAsync(GetEtatNoteContractParameter parameter)
         {
             var response = new GetEtatNoteContractReponse();
@@ -480,12 +509,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             var vm = new GetEtatNoteViewModel(parameter.LieuStockageMinute, parameter.ChronoDocument);
             return vm.MakeExecuteAsyncRequest(vm.LireEtatDocumentAsync, t => response.SetSuccess(t.EtatDocument), response);
         }
+#endif
 
         public GetEtatNoteContractReponse GetEtatNote(GetEtatNoteContractParameter parameter)
         {
             return this.GetEtatNoteAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
         public System.Threading.Tasks.Task<GetEtatMentionContractReponse> GetEtatMentionAsync(GetEtatMentionContractParameter parameter)
         {
             var response = new GetEtatMentionContractReponse();
@@ -499,12 +530,14 @@ namespace Ralbenex.GALRONEX.WCFContract
             var vm = new GetEtatMentionViewModel(parameter.LieuStockageMinute, parameter.ChronoDocument);
             return vm.MakeExecuteAsyncRequest(vm.LireEtatDocumentAsync, t => response.SetSuccess(t.EtatDocument), response);
         }
+#endif
 
         public GetEtatMentionContractReponse GetEtatMention(GetEtatMentionContractParameter parameter)
         {
             return this.GetEtatMentionAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
         /// <summary>
         /// Pre-downloads a minute through the shared ProjetSignature instance and its progress
         /// reporter. Success is set in the continuation chained onto that download task, not before
@@ -535,6 +568,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             reponse
             );
         }
+#endif
 
         /// <summary>
         /// This synchronous variant does not go through the async method. It builds its own
@@ -564,6 +598,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
         /// <summary>
         /// Tells the service that a deed awaiting signature in a session has changed. The
         /// confirmation is returned only when the view model yields a result.
@@ -584,6 +619,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     reponse.SetSuccess(t.Confirmation);
             }, reponse);
         }
+#endif
 
 
         /// <summary>
@@ -597,6 +633,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.NotifierModificationActeASignerAsync(parameter).Result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
         /// <summary>
         /// Records the signature of a participating notary in a remote session. RefusSignature is
         /// passed through so a refusal goes through the same path as a signature.
@@ -619,6 +656,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     reponse.SetSuccess(t.Confirmation);
             }, reponse);
         }
+#endif
 
         public SignerADistanceNotaireParticipantContractReponse SignerADistanceNotaireParticipant(SignerADistanceNotaireParticipantContractParameter parameter)
         {

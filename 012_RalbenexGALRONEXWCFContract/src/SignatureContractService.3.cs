@@ -13,7 +13,9 @@ using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
 
 namespace Ralbenex.GALRONEX.WCFContract
 {
+#if DOUBLON // repeat left out of the build: SignatureContractService.cs carries the attribute
     [ServiceBehavior(InstanceContextMode =InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
+#endif
     public partial class SignatureContractService : ISignatureContract
     {
         /// <summary>
@@ -67,6 +69,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return response;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.cs is kept
         /// <summary>
         /// These wrappers run their synchronous counterparts and return an already completed task.
         /// </summary>
@@ -74,16 +77,21 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             return OuvrirConfigurationOSF(parameter);
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.cs is kept
         public async Task<ContractReponseBase> GetCopieSimpleIntegraleAsync(OuvrirDossierContractParameter parameter)
         {
             return GetCopieSimpleIntegrale(parameter);
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.cs is kept
         public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
         {
             return OuvrirDossier(parameter);
         }
+#endif
 
         public async Task<FermerDossierContractReponse> FermerDossierAsync(FermerDossierContractParameter parameter)
         {
@@ -121,10 +129,12 @@ namespace Ralbenex.GALRONEX.WCFContract
             return response;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.cs is kept
         public async Task<ValiderActeASignerContractReponse> ValiderActeASignerAsync(OuvrirDossierContractParameter parameter)
         {
             return ValiderActeASigner(parameter);
         }
+#endif
 
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
@@ -306,6 +316,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return response;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         /// <summary>
         /// Cancels the notary's signature on the open case file; the file-number match rule is the
         /// same as for closing.
@@ -349,5 +360,6 @@ namespace Ralbenex.GALRONEX.WCFContract
 
             return response;
         }
+#endif
     }
 }

@@ -17,7 +17,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 {
     public partial class SignatureContractService : ISignatureContract
     {
-        public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistance(
+        public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(
             InitialiserSeanceADistanceContractParameter parameter)
         {
             // The response echoes ChronoOffice back to the caller, so a client issuing several
@@ -54,7 +54,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-        public async Task<GetListeNotesContractReponse> GetListeNotes(GetListeNotesContractParameter parameter)
+        public async Task<GetListeNotesContractReponse> GetListeNotesAsync(GetListeNotesContractParameter parameter)
         {
             // Note the argument order: ChronoMicen comes before ChronoOffice here, unlike the view
             // model constructor below, which takes ChronoOffice first.
@@ -84,7 +84,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-        public async Task<GetCopieNoteContractReponse> GetCopieNote(GetCopieNoteContractParameter parameter)
+        public async Task<GetCopieNoteContractReponse> GetCopieNoteAsync(GetCopieNoteContractParameter parameter)
         {
             // The response keeps ChronoMicen and Index, so the caller can tell which copy of which
             // note the result refers to.
@@ -114,7 +114,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-        public async Task<GetAttestationSignatureNoteContractReponse> GetAttestationSignatureNote(
+        public async Task<GetAttestationSignatureNoteContractReponse> GetAttestationSignatureNoteAsync(
             GetAttestationSignatureNoteContractParameter parameter)
         {
             GetAttestationSignatureNoteContractReponse reponse = new GetAttestationSignatureNoteContractReponse(parameter.ChronoMicen, parameter.Index, parameter.ChronoOffice);
@@ -145,7 +145,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         /// This mirrors GetAttestationSignatureNote but uses the mention variant of the view model
         /// and business call. The attestation is returned the same way.
         /// </summary>
-        public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMention(
+        public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMentionAsync(
             GetAttestationSignatureMentionContractParameter parameter)
         {
             GetAttestationSignatureMentionContractReponse reponse = new GetAttestationSignatureMentionContractReponse(parameter.ChronoMicen, parameter.Index, parameter.ChronoOffice);
@@ -172,7 +172,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-        public async Task<GetPreuveDepotNoteContractReponse> GetPreuveDepotNote(
+        public async Task<GetPreuveDepotNoteContractReponse> GetPreuveDepotNoteAsync(
             GetPreuveDepotNoteContractParameter parameter)
         {
             // Unlike the attestation responses, the proof-of-deposit responses take ChronoOffice
@@ -205,7 +205,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         /// The proof-of-deposit mention call returns viewModel.PreuveDepot, whereas the note
         /// variant above returns viewModel.Attestation.
         /// </summary>
-        public async Task<GetPreuveDepotMentionContractReponse> GetPreuveDepotMention(
+        public async Task<GetPreuveDepotMentionContractReponse> GetPreuveDepotMentionAsync(
             GetPreuveDepotMentionContractParameter parameter)
         {
             GetPreuveDepotMentionContractReponse reponse = new GetPreuveDepotMentionContractReponse(parameter.ChronoMicen, parameter.ChronoOffice, parameter.Index);
@@ -232,7 +232,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-        public async Task<GetEtatSeanceADistanceContractReponse> GetEtatSeanceADistance(
+        public async Task<GetEtatSeanceADistanceContractReponse> GetEtatSeanceADistanceAsync(
             GetEtatSeanceADistanceContractParameter parameter)
         {
             // State queries are keyed by SeanceId, the session identifier that
@@ -263,6 +263,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
         public async Task<DemarrerSeanceADistanceContractReponse> DemarrerSeanceADistance(
             DemarrerSeanceADistanceContractParameter parameter)
         {
@@ -293,5 +294,6 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
             return reponse;
         }
+#endif
     }
 }

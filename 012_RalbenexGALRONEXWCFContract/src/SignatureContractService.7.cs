@@ -28,7 +28,9 @@ namespace Ralbenex.GALRONEX.WCFContract
     ///             (Suppose qu'ils ont spécifié aussi le InstanceContextMode à Single, ce qui nétant pas le cas, chaque nouveau client peu déclecnher
     ///             la création d'une nouvelle instance (de notre service) ce qui est pas notre cas dans ce projet signature).
     /// </summary>
+#if DOUBLON // repeat left out of the build: SignatureContractService.cs carries the attribute
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
+#endif
     public partial class SignatureContractService : ISignatureContract
     {
         /// <summary>

@@ -17,7 +17,7 @@ namespace Ralbenex.GALRONEX.WCFContract
     /// updates on the shared ProjetSignature.Instance state never interleave between two requests.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
-    public class SignatureContractService : ISignatureContract
+    public partial class SignatureContractService : ISignatureContract
     {
         public async Task<PingContractReponse> PingAsync(PingContractParameter parameter)
         {
@@ -125,6 +125,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         public async Task<FermerDossierContractReponse> FermerDossierAsync(FermerDossierContractParameter  parameter)
         {
             var reponse = new FermerDossierContractReponse();
@@ -145,6 +146,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
             return reponse;
         }
+#endif
 
         public async Task<ValiderActeASignerContractReponse> ValiderActeASignerAsync(OuvrirDossierContractParameter parameter)
         {
@@ -176,6 +178,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
             return reponse;
         }
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         /// <summary>
         /// This operation and the ones that follow always reply with an error whatever the input,
         /// even a null parameter. Callers must read the error flag rather than expect a fault.
@@ -186,20 +189,26 @@ namespace Ralbenex.GALRONEX.WCFContract
             response.SetError("La méthode ValiderCopieExecutoire n'est pas implementée.");
             return response;
         }
+#endif
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
             var response = new ValiderMentionASignerContractReponse();
             response.SetError("La méthode ValiderMentionASigner n'est pas implementée.");
             return response;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         public async Task<ValiderNoteASignerContractReponse> ValiderNoteASignerAsync(OuvrirDossierContractParameter parameter)
         {
             var response = new ValiderNoteASignerContractReponse();
             response.SetError("La méthode ValiderNoteASigner n'est pas implementée.");
             return response;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         /// <summary>
         /// The comments above send callers to GetChronoMicen for the returned chrono, but this
         /// operation always answers with an error.
@@ -210,6 +219,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             response.SetError("La méthode GetChronoMicen n'est pas implementée.");
             return response;
         }
+#endif
 
         #endregion Gestion des dossiers
 
@@ -277,22 +287,26 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)
         {
             var reponse = new InitialiserSeanceADistanceContractReponse();
             reponse.SetError("La méthode InitialiserSeanceADistanceAsync n'est pas implementée.");
             return reponse;
         }
+#endif
         #endregion Actions Module Salarié
 
         #region Gestion de la notation
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         public async Task<GetListeNotesContractReponse> GetListeNotesAsync(GetListeNotesContractParameter parameter)
         {
             var reponse = new GetListeNotesContractReponse();
             reponse.SetError("La méthode GetListeNotesAsync n'est pas implementée.");
             return reponse;
         }
+#endif
         #endregion Gestion de la notation
 
         #region Synchrone

@@ -11,6 +11,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 {
 	public partial class WCFConnecteur : ISignatureContract
 	{
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
 		/// <summary>
 		/// Every operation in this class follows the same pattern: build an empty response first,
 		/// send the call over the configured channel, and return the response. Failures are written
@@ -64,6 +65,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async version. All work sits inside that method's try block, so its
 		/// failures come back in the response and not as an AggregateException from Result.
@@ -73,6 +75,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return GetPreuveDepotNoteAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
 		/// <summary>
 		/// Same pattern as GetPreuveDepotNoteAsync, for mention deposit proofs.
 		/// </summary>
@@ -103,6 +106,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -113,6 +117,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
 		/// <summary>
 		/// Same pattern, for reading the state of a remote session.
 		/// </summary>
@@ -144,6 +149,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -152,6 +158,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return GetEtatSeanceADistanceAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
 		/// <summary>
 		/// Same pattern. One call both chooses the session and signs, so a caught failure does not
 		/// show which of the two steps the service completed.
@@ -186,6 +193,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -194,6 +202,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return ChoisirSeanceEtSignerADistanceAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		/// <summary>
 		/// Same pattern, for the rights-administration operation.
 		/// </summary>
@@ -225,6 +234,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -234,6 +244,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		}
 
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		/// <summary>
 		/// Same pattern, for the GetCleRealConnectee operation.
 		/// </summary>
@@ -265,6 +276,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -275,6 +287,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		/// <summary>
 		/// Same pattern, for reading the state of a deed.
 		/// </summary>
@@ -306,6 +319,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -314,6 +328,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return GetEtatActeAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		/// <summary>
 		/// Same pattern, for reading the state of a note.
 		/// </summary>
@@ -345,6 +360,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -353,6 +369,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return GetEtatNoteAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		/// <summary>
 		/// Same pattern, for reading the state of a mention.
 		/// </summary>
@@ -383,6 +400,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -391,6 +409,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return GetEtatMentionAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		/// <summary>
 		/// Unlike the other operations, this one returns the shared base response type, so callers
 		/// get only the common status and error fields.
@@ -425,6 +444,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -433,6 +453,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return AnticiperTelechargementMinuteAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
 		/// <summary>
 		/// Same pattern, for starting a remote session.
 		/// </summary>
@@ -464,6 +485,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -472,6 +494,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return DemarrerSeanceADistanceAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
 		/// <summary>
 		/// Same pattern, for deleting a remote session.
 		/// </summary>
@@ -503,6 +526,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -511,6 +535,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return SupprimerSeanceADistanceAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
 		/// <summary>
 		/// Same pattern, for suspending a remote session.
 		/// </summary>
@@ -542,6 +567,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -550,6 +576,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return SuspendreSeanceADistanceAsync(parameter).Result;
 		}
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
 		/// <summary>
 		/// Same pattern, for reactivating a suspended remote session.
 		/// </summary>
@@ -581,6 +608,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 			return reponse;
 		}
+#endif
 		/// <summary>
 		/// This blocks on the async call. Errors are returned inside the response.
 		/// </summary>
@@ -672,7 +700,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public async Task<Services.DataContracts.OSF.AnnulerSignatureNotaireContractReponse> AnnulerSignatureNotaireAsync(Services.DataContracts.OSF.AnnulerSignatureNotaireContractParameter parameter)
 		{
-			var reponse = new Services.DataContracts.OSF.AnnulerSignatureNotaireContractReponse();
+			var reponse = new Services.DataContracts.OSF.AnnulerSignatureNotaireContractReponse(parameter.ChronoOffice, parameter.ChronoMicen, parameter.CustomDataLRA);
 			try
 			{
 				switch (CommunicationTechnology)

@@ -6,7 +6,6 @@ using Ralbenex.GALRONEX.Common.TaskResults;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;
 using Ralbenex.GALRONEX.Modele.Enumerations;
-using Ralbenex.GALRONEX.Services.DataContracts.OSF.MicenLI;
 using Newtonsoft.Json;
 
 namespace Ralbenex.GALRONEX.WCFContract

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
 using System.Threading.Tasks;
-using Microsoft.Threading.Tasks;
 using Newtonsoft.Json;
 using Ralbenex.GALRONEX.Common.TaskResults;
 using Ralbenex.GALRONEX.Modele.Enumerations;

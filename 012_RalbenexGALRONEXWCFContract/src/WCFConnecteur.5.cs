@@ -1,8 +1,5 @@
 using System;
 using Ralbenex.GALRONEX.Services.DataContracts;
-using Ralbenex.GALRONEX.Business;
-using Ralbenex.GALRONEX.Services.LRA;
-using Ralbenex.GALRONEX.WCFContract.EvenementsProxy;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;
 using Newtonsoft.Json;
@@ -29,7 +26,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 switch (CommunicationTechnology)
                 {
-                    case CommunicationTechnology.WCF:
+                    case CommunicationTechnology.REST:
                         // The attribute is looked up by the method's name as a string, so renaming
                         // this method means changing this literal too.
                         WebInvokeAttribute webInvokeAttribute = GetWebInvokeAttribute("OuvrirDossierAsync");
@@ -74,7 +71,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 switch (CommunicationTechnology)
                 {
-                    case CommunicationTechnology.WCF:
+                    case CommunicationTechnology.REST:
                         WebInvokeAttribute webInvokeAttribute = GetWebInvokeAttribute("SelectMembreOfficeAsync");
 
                         StringTaskResult result = await WebRequestHelper.SendAsync(BaseAddress, webInvokeAttribute.UriTemplate,
@@ -114,7 +111,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 switch (CommunicationTechnology)
                 {
-                    case CommunicationTechnology.WCF:
+                    case CommunicationTechnology.REST:
                         WebInvokeAttribute webInvokeAttribute = GetWebInvokeAttribute("ValiderActeASignerAsync");
 
                         StringTaskResult result = await WebRequestHelper.SendAsync(BaseAddress, webInvokeAttribute.UriTemplate,
@@ -152,7 +149,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 switch (CommunicationTechnology)
                 {
-                    case CommunicationTechnology.WCF:
+                    case CommunicationTechnology.REST:
                         WebInvokeAttribute webInvokeAttribute = GetWebInvokeAttribute("ValiderMentionASignerAsync");
 
                         StringTaskResult result = await WebRequestHelper.SendAsync(BaseAddress, webInvokeAttribute.UriTemplate,
@@ -190,7 +187,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 switch (CommunicationTechnology)
                 {
-                    case CommunicationTechnology.WCF:
+                    case CommunicationTechnology.REST:
                         WebInvokeAttribute webInvokeAttribute = GetWebInvokeAttribute("ValiderCopieExecutoireAsync");
 
                         StringTaskResult result = await WebRequestHelper.SendAsync(BaseAddress, webInvokeAttribute.UriTemplate,

@@ -5,18 +5,14 @@ using System.Runtime.Remoting;
 
 using Newtonsoft.Json;
 
-using Microsoft.Threading.Tasks;
 
 using Ralbenex.GALRONEX.Common;
 using Ralbenex.GALRONEX.Common.TaskResults;
-using Ralbenex.GALRONEX.Business;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.WCFContract;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;
-using Ralbenex.GALRONEX.Services.DataContracts.Evenements;
-using Ralbenex.GALRONEX.Services.LRA;
 using System.ServiceModel.Web;
 
 namespace Ralbenex.GALRONEX.WCFContract
@@ -271,7 +267,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		{
 			// Seeded with the identifiers before the call so that errors recorded below still
 			// carry them.
-			GetAttestationSignatureMentionContractReponse reponse = new GetAttestationSignatureMentionContractReponse(parameter.ChronoMicen, parameter.ChronoOffice);
+			GetAttestationSignatureMentionContractReponse reponse = new GetAttestationSignatureMentionContractReponse(parameter.ChronoMicen, parameter.Index, parameter.ChronoOffice);
 
 			try
 			{

@@ -159,6 +159,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 			return result;
 		}
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
 		public async Task<AdministrerDroitsMicenContractReponse> AdministrerDroitsMicenAsync(AdministrerDroitsMicenContractParameter parameter)
 		{
 			// Only ChronoMicen is copied, so an error result is identified by that value alone.
@@ -185,5 +186,6 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 			return result;
 		}
+#endif
 	}
 }

@@ -7,7 +7,6 @@ using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements.Log;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;
-using Ralbenex.GALRONEX.WCFContract.Properties;
 
 namespace Ralbenex.GALRONEX.WCFContract
 {
@@ -15,6 +14,7 @@ namespace Ralbenex.GALRONEX.WCFContract
     {
         #region ISignatureContrat Implémentation
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
         /// <summary>
         /// Unlike the session methods below, a failure here is only traced, never recorded on the
         /// response: callers get the default ContractReponseBase and cannot tell a failed call from
@@ -61,6 +61,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
             return result;
         }
+#endif
 
         public async Task<DemarrerSeanceADistanceContractReponse> DemarrerSeanceADistanceAsync(DemarrerSeanceADistanceContractParameter parameter)
         {
@@ -191,6 +192,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return result;
         }
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.2.cs is kept
         public async Task<NotifierModificationActeASignerContractReponse> NotifierModificationActeASignerAsync(NotifierModificationActeASignerContractParameter parameter)
         {
             NotifierModificationActeASignerContractReponse result = new NotifierModificationActeASignerContractReponse(parameter.ChronoOffice, parameter.SeanceId);
@@ -230,6 +232,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
             return result;
         }
+#endif
         #endregion
     }
 }

@@ -11,14 +11,9 @@ using Ralbenex.GALRONEX.Common.TaskResults;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
-using Ralbenex.GALRONEX.Services.DataContracts.Common.LRAPJ;
-using Ralbenex.GALRONEX.Services.DataContracts.Common.LRARemoteProxy;
 
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;
-using Ralbenex.GALRONEX.Services.DataContracts.OSF.LRA;
-using Ralbenex.GALRONEX.Services.DataContracts.OSF.RemoteProcedure;
 
-using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.WCFContract;
 
 using Newtonsoft.Json;

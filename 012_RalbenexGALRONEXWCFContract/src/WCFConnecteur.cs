@@ -89,10 +89,12 @@ namespace Ralbenex.GALRONEX.WCFContract
         /// </summary>
         public PingContractReponse Ping(PingContractParameter parameter) => PingAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<OuvrirConfigurationOSFContractReponse> OuvrirConfigurationOSFAsync(OuvrirConfigurationOSFContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirConfigurationOSFContractParameter, OuvrirConfigurationOSFContractReponse>(this, parameter);
         }
+#endif
 
         public OuvrirConfigurationOSFContractReponse OuvrirConfigurationOSF(OuvrirConfigurationOSFContractParameter parameter) => OuvrirConfigurationOSFAsync(parameter).Result;
 
@@ -102,34 +104,43 @@ namespace Ralbenex.GALRONEX.WCFContract
         /// </summary>
         public FermerDossierContractReponse FermerDossier(FermerDossierContractParameter parameter) => FermerDossierAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAnnuaireOfficesContractParameter, GetAnnuaireOfficesContractReponse>(this, parameter);
         }
+#endif
 
         public GetAnnuaireOfficesContractReponse GetAnnuaireOffices(GetAnnuaireOfficesContractParameter parameter) => GetAnnuaireOfficesAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAttestationSignatureActeContractParameter, GetAttestationSignatureActeContractReponse>(this, parameter);
         }
+#endif
 
         public GetAttestationSignatureActeContractReponse GetAttestationSignatureActe(GetAttestationSignatureActeContractParameter parameter) => GetAttestationSignatureActeAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<GetChronoMicenContractReponse> GetChronoMicenAsync(GetChronoMicenContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetChronoMicenContractParameter, GetChronoMicenContractReponse>(this, parameter);
         }
+#endif
 
         public GetChronoMicenContractReponse GetChronoMicen(GetChronoMicenContractParameter parameter) => GetChronoMicenAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<SearchActeContractParameter, SearchActeContractReponse>(this, parameter);
         }
+#endif
 
         public SearchActeContractReponse SearchActe(SearchActeContractParameter parameter) => SearchActeAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         /// <summary>
         /// Sends an OuvrirDossierContractParameter, like OuvrirDossierAsync and the Valider*
         /// operations. CallMethod is passed this, so the operation it targets follows from the
@@ -141,54 +152,68 @@ namespace Ralbenex.GALRONEX.WCFContract
             // the base reply.
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ContractReponseBase>(this, parameter);
         }
+#endif
 
         public ContractReponseBase GetCopieSimpleIntegrale(OuvrirDossierContractParameter parameter) => GetCopieSimpleIntegraleAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetPreuveDepotActeContractParameter, GetPreuveDepotActeContractReponse>(this, parameter);
         }
+#endif
 
         public GetPreuveDepotActeContractReponse GetPreuveDepotActe(GetPreuveDepotActeContractParameter parameter) => GetPreuveDepotActeAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<InitialiserSeanceADistanceContractParameter, InitialiserSeanceADistanceContractReponse>(this, parameter);
         }
+#endif
 
         public InitialiserSeanceADistanceContractReponse InitialiserSeanceADistance(InitialiserSeanceADistanceContractParameter parameter) => InitialiserSeanceADistanceAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<ListeSeancesSignatureADistanceContractParameter, ListeSeancesSignatureADistanceContractReponse>(this, parameter);
         }
+#endif
 
         public ListeSeancesSignatureADistanceContractReponse ListeSeancesSignatureADistance(ListeSeancesSignatureADistanceContractParameter parameter) => ListeSeancesSignatureADistanceAsync(parameter).Result;
 
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<MoveActeContractReponse> MoveActeAsync(MoveActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<MoveActeContractParameter, MoveActeContractReponse>(this, parameter);
         }
+#endif
 
         public MoveActeContractReponse MoveActe(MoveActeContractParameter parameter) => MoveActeAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ContractReponseBase>(this, parameter);
         }
+#endif
 
         public ContractReponseBase OuvrirDossier(OuvrirDossierContractParameter parameter) => OuvrirDossierAsync(parameter).Result;
 
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<SelectMembreOfficeContractReponse> SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<SelectMembreOfficeContractParameter, SelectMembreOfficeContractReponse>(this, parameter);
         }
+#endif
 
         public SelectMembreOfficeContractReponse SelectMembreOffice(SelectMembreOfficeContractParameter parameter) => SelectMembreOfficeAsync(parameter).Result;
 
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         /// <summary>
         /// The Valider* operations all take an OuvrirDossierContractParameter and differ only by
         /// member name and reply type. Renaming one of these methods changes which operation is
@@ -198,20 +223,25 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderActeASignerContractReponse>(this, parameter);
         }
+#endif
 
         public ValiderActeASignerContractReponse ValiderActeASigner(OuvrirDossierContractParameter parameter) => ValiderActeASignerAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderMentionASignerContractReponse>(this, parameter);
         }
+#endif
 
         public ValiderMentionASignerContractReponse ValiderMentionASigner(OuvrirDossierContractParameter parameter) => ValiderMentionASignerAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderCopieExecutoireContractReponse>(this, parameter);
         }
+#endif
 
         public ValiderCopieExecutoireContractReponse ValiderCopieExecutoire(OuvrirDossierContractParameter parameter) => ValiderCopieExecutoireAsync(parameter).Result;
 
@@ -248,10 +278,12 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public GetAttestationSignatureNoteContractReponse GetAttestationSignatureNote(GetAttestationSignatureNoteContractParameter parameter) => GetAttestationSignatureNoteAsync(parameter).Result;
 
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
         public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMentionAsync(GetAttestationSignatureMentionContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAttestationSignatureMentionContractParameter, GetAttestationSignatureMentionContractReponse>(this, parameter);
         }
+#endif
 
         public GetAttestationSignatureMentionContractReponse GetAttestationSignatureMention(GetAttestationSignatureMentionContractParameter parameter) => GetAttestationSignatureMentionAsync(parameter).Result;
 

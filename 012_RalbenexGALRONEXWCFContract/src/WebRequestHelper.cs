@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Ralbenex.GALRONEX.Common.TaskResults;
 using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Modele.Evenements;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 
 namespace Ralbenex.GALRONEX.WCFContract
 {
@@ -154,7 +155,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 throw new System.ApplicationException("WebRequestHelper : L'objet 'Content' est vide");
             if (content != null)
                 // le type de la donnée varie de la string au tableau de Bytes...
-                JavaScriptSerializerHelper.WriteJavascriptStream(wRequest, content);
+                JavaScriptSerializerHelper.WriteJavascriptStream(wRequest, content, null);
             content = null;
             return wRequest;
         }

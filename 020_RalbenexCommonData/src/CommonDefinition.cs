@@ -34,6 +34,7 @@ namespace Ralbenex.Common.Data
 		IsIn = In,
 		NOT_IN = NotIn, NotInList = NotIn,
 		IsEmpty = NullOrEmpty,
+		EQUAL = Equals, GREATER_OR_EQUAL = GreaterOrEqual, LOWER = Less,
 		// Contains or In, or else a null or empty column (043).
 		ContainsOrEmpty = 100,
 		IsInOrEmpty
@@ -99,8 +100,8 @@ namespace Ralbenex.Common.Data
 		Suivi,
 		NoTimestamp,
 		// The options that 043's entities test in their DBExchange.
-		AbstractFields, Acte, AdditionalFields1, AdditionalFields2, Ados, All, AllData, AllInformations, AssureKeyReading,
-		AssureUniqueKeyReading, BasicInformations, CountOnly, CountTable, Default, Detail, Details, DetailsLevel, DisableCache,
+		AbstractFields, Acte, AdditionalFields1, AdditionalFields2, Ados, AllData, AllInformations, AssureKeyReading,
+		AssureUniqueKeyReading, BasicInformations, CountOnly, CountTable, Detail, Details, DetailsLevel, DisableCache,
 		DisplayClauseOptimization, Distinct, DossierDeCeClient, DossierListCommun, DossierListCommunAvecRef, Dossiers,
 		EnableCache, FetchAllFields, FetchAllFieldsWithoutJoin, FetchDenormalizedFields, FirstDepartment, FirstResults,
 		ForUpdate, Formalite, Formalite_Acte, Formalite_Document, FullWithComplement, GenerateJoinWithKey, GetCount, GetDepNum,
@@ -110,6 +111,8 @@ namespace Ralbenex.Common.Data
 		OnlyFirstLine, OnlyJoin, OnlyKeys, Parser, PrimaryKeys, ReadOnly, ReadOnlyCursorStream, ReadOnlyStream, RecordCount,
 		RowsetSerialisation, RowsetSerialisationWithJoin, RowsetSerialisationWithoutMemo, SelectionOnly, ShortWithJoins,
 		SubTable, SubTableJoin, SupplementaryOnly, Table, TableView, UseCountWithAllMessage, UseListWithAllMessage, View,
-		WithClause, WithDetails, WithDetails2, WithDetails3, WithDossier
+		WithClause, WithDetails, WithDetails2, WithDetails3, WithDossier,
+		// The full, default fetch under other names.
+		All = Normal, Default = Normal
 	}
 }

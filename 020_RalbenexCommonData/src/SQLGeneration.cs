@@ -368,6 +368,11 @@ namespace Ralbenex.Common.Data
                         return value.ToString("#MM'/'dd/yyyy#");
                     else
                         return value.ToString("#MM'/'dd/yyyy HH:mm:ss#");
+
+                case DatabaseLanguage.MySql:
+                    if (value == DateTime.MinValue)
+                        return "NULL";
+                    return "'" + value.ToString(allowTime ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
 
             // Other dialects get the current culture's short date in quotes, without time.

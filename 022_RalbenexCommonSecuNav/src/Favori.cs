@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ralbenex.Common.Data;
+using System.Collections;
 using System.Drawing;
 using System.IO;
 
@@ -144,6 +145,45 @@ namespace Ralbenex.Common.SecuNav
                 _ecran = value;
                 IdEcran = value == null ? (Guid?)null : value.Id;
             }
+        }
+
+        [NonSerialized]
+        private StoredObjectList<Parametre> _parametres;
+
+        [PropertyStorageInfo(true)]
+        public StoredObjectList<Parametre> Parametres
+        {
+            get
+            {
+                if (_parametres == null)
+                    _parametres = LoadCollection<Parametre>();
+                return _parametres;
+            }
+        }
+
+        /// <summary>
+        /// Les paramètres du favori, par clé, tels que l'écran ouvert les reçoit.
+        /// </summary>
+        public Hashtable ParametresHashtable
+        {
+            get
+            {
+                Hashtable parametres = new Hashtable();
+                foreach (Parametre parametre in Parametres)
+                    parametres[parametre.Cle] = parametre.Valeur;
+                return parametres;
+            }
+        }
+
+        /// <summary>
+        /// L'icône du favori, sinon celle de son écran.
+        /// </summary>
+        public Image GetIcone()
+        {
+            Image icone = ImageIcone;
+            if (icone == null && Ecran != null)
+                icone = Ecran.ImageIcone;
+            return icone;
         }
 
         public override string ToString()

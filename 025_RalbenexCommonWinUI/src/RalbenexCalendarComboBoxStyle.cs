@@ -61,12 +61,12 @@ namespace Ralbenex.Common.WinUI
         /// </summary>
         public BorderStyle BorderStyle
         {
-            get { return _borderStyle == null ? Style.ControlBordersStyle : _borderStyle.Value; }
+            get { return _borderStyle == null ? (BorderStyle)Style.ControlBordersStyle : _borderStyle.Value; }
             set { _borderStyle = value; }
         }
         private bool ShouldSerializeBorderStyle()
         {
-            return _borderStyle != null && _borderStyle.Value != Style.ControlBordersStyle;
+            return _borderStyle != null && _borderStyle.Value != (BorderStyle)Style.ControlBordersStyle;
         }
 
         [DefaultValue(typeof(ButtonAppearance), "Light3D")]

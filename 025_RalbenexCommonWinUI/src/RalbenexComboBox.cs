@@ -5,7 +5,6 @@ using System.Drawing;
 using Janus.Windows.UI;
 using Janus.Windows.EditControls;
 using Ralbenex.Common.WinUI.Design;
-using Ralbenex.Common.WinUI.Menu;
 
 namespace Ralbenex.Common.WinUI
 {

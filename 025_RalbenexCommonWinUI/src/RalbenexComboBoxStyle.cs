@@ -61,7 +61,7 @@ namespace Ralbenex.Common.WinUI
             {
                 if (!_borderStyle.HasValue)
                 {
-                    return this.Style.ControlBordersStyle;
+                    return (BorderStyle)this.Style.ControlBordersStyle;
                 }
                 return _borderStyle.Value;
             }
@@ -74,7 +74,7 @@ namespace Ralbenex.Common.WinUI
         private bool ShouldSerializeBorderStyle()
         {
             // Saved only when explicitly set and different from the theme.
-            return (_borderStyle.HasValue && _borderStyle.Value != this.Style.ControlBordersStyle);
+            return (_borderStyle.HasValue && _borderStyle.Value != (BorderStyle)this.Style.ControlBordersStyle);
         }
 
         [DefaultValue(false)]

@@ -549,7 +549,7 @@ namespace Ralbenex.Common.WinUI
             scheme0.MenuTextColor = Color.Black;
             scheme0.Name = "Scheme0";
             scheme0.UseThemes = false;
-            scheme0.VisualStyle = VisualStyle.Standard;
+            scheme0.VisualStyle = Janus.Windows.Common.VisualStyle.Standard;
             scheme0.WindowColor = Color.White;
             scheme0.WindowTextColor = Color.Black;
 
@@ -568,7 +568,7 @@ namespace Ralbenex.Common.WinUI
             schemeLabel.MenuTextColor = Color.Black;
             schemeLabel.Name = "SchemeLabel";
             schemeLabel.UseThemes = false;
-            schemeLabel.VisualStyle = VisualStyle.Standard;
+            schemeLabel.VisualStyle = Janus.Windows.Common.VisualStyle.Standard;
             schemeLabel.WindowColor = Color.White;
             schemeLabel.WindowTextColor = Color.Black;
 

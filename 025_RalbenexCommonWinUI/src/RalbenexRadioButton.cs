@@ -1,5 +1,4 @@
 using Ralbenex.Common.WinUI.Enumerations;
-using Ralbenex.Common.WinUI.Utils;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -17,6 +16,12 @@ namespace Ralbenex.Common.WinUI
     [Designer(typeof(RalbenexRadioButtonDesigner))]
     public class RalbenexRadioButton : UIRadioButton
     {
+        /// <summary>
+        /// Valeur que prend le RalbenexRadioGroup (SelectedCheckedValue) lorsque ce bouton est coché.
+        /// </summary>
+        [DefaultValue(null), TypeConverter(typeof(StringConverter))]
+        public object CheckedValue { get; set; }
+
         #region Variables
         /// <summary>
         /// Style in force when the values were last applied; ApplyCurrentStyle compares against it

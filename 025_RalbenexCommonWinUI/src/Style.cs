@@ -2092,11 +2092,11 @@ namespace Ralbenex.Common.WinUI
             }
             else
             {
-                // Removes the opening tag together with the line break that AppendLine added. The
-                // + 2 assumes a two-character line ending. For example, at indent 1 the tag
-                // "\t<Font>" is 7 characters, so 9 are removed.
+                // Removes the opening tag together with the line break that AppendLine added. For
+                // example, at indent 1 the tag "\t<Font>" is 7 characters, so 9 are removed with a
+                // two-character line ending.
                 string startvalue = indentString + "<" + propertyName + ">";
-                int remlen = startvalue.Length + 2;
+                int remlen = startvalue.Length + Environment.NewLine.Length;
                 sb.Remove(sb.Length - remlen, remlen);
             }
 

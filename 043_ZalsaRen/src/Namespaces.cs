@@ -3,7 +3,6 @@ namespace Ralbenex.Common.DataAccess { }
 namespace Ralbenex.Common.Dates { }
 namespace Ralbenex.Common.Entity { }
 namespace Ralbenex.Common.Enumerations { }
-namespace Ralbenex.Common.SecuNav.Plugins { }
 namespace Ralbenex.Common.Tools.Interfaces { }
 namespace Ralbenex.Common.Tools.Linq { }
 namespace Ralbenex.Common.Utilities { }
@@ -64,4 +63,3 @@ namespace ZalsaRen.WinNotaires.Data { }
 namespace ZalsaRen.WinNotaires.Business.DataAccess { }
 namespace ZalsaRen.WinNotaires.Business.Tools { }
 namespace Ralbenex.WinNotaires.Data.Properties { }
-namespace Ralbenex.Common.SecuNav { }

@@ -34,5 +34,5 @@ namespace ZalsaRen.Common.ObjectExtended { }
 namespace ZalsaRen.Common.Geography.Data { }
 namespace ZalsaRen.Common.CollectionEditors { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Types.ValidationRulesets { }
-namespace Ralbenex.WinNotaires.Business { }
-namespace Ralbenex.WinNotaires.Business.BaseJuridique { }
+namespace ZalsaRen.WinNotaires.Data { }
+namespace ZalsaRen.Common.Data { }

@@ -317,7 +317,7 @@ namespace BrideRen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("BrideRen._DGedTreeEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("511E0215-4AD7-4E41-9E49-80BC8DAA2168")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class GedTreeClass : _DGedTree, GedTree, _DGedTreeEvents_Event
+    public partial class GedTreeClass : _DGedTree, GedTree, _DGedTreeEvents_Event
     {
         [System.Runtime.InteropServices.DispIdAttribute(3)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

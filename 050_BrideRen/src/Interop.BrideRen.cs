@@ -187,7 +187,7 @@ namespace BrideRen
     [System.Runtime.InteropServices.ComSourceInterfaces("BrideRen._DGedDocListEvents\0\0")]
     [System.Runtime.InteropServices.Guid("E65156E2-9399-4EA8-9538-EF7E8D65F75E")]
 
-    public class GedDocListClass : BrideRen._DGedDocList, BrideRen.GedDocList, BrideRen._DGedDocListEvents_Event
+    public partial class GedDocListClass : BrideRen._DGedDocList, BrideRen.GedDocList, BrideRen._DGedDocListEvents_Event
     {
         [System.Runtime.InteropServices.DispId(3)]
         [System.Runtime.CompilerServices.MethodImpl((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]

@@ -144,9 +144,10 @@ namespace ZalsaRen.WinNotaires.Common
         BienDeCopropriete = 6,
         BienSimple = 7,
         Lot = 8,
-        CoproMere = 9,
-        CoproFille = 10,
-        Standard = 11
+        // The same kinds as Copropriete, FicheFille and BienClassique, under the names 043's Bien uses.
+        CoproMere = Copropriete,
+        CoproFille = FicheFille,
+        Standard = BienClassique
 	}
 
 	public enum TypeAssise
@@ -362,9 +363,10 @@ namespace ZalsaRen.WinNotaires.Common
 		Division = 3,
 		Modificatif = 4,
 		Ordinaire = 5,
-		Edd = 6,
-		EDDRecepisse = 7,
-		EDDVolume = 8
+		// Other names of the statement kinds: an EDD with its RCP, and a volume statement.
+		Edd = EddRcp,
+		EDDRecepisse = EddRcp,
+		EDDVolume = EddVol
 	}
 
 	public enum TypeEddRcp

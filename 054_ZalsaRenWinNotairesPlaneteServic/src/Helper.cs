@@ -11,7 +11,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.Services.Protocols;
 using System.Xml;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.Notaires.OpenTrust.Helpers;
 using Ralbenex.Notaires.RealSsl;
 using ZalsaRen.Common;
@@ -24,6 +24,7 @@ using ZalsaRen.WinNotaires.Planete.Services.MessageService;
 using ZalsaRen.WinNotaires.Planete.Services.userService;
 using ZalsaRen.WinNotaires.Signature;
 using Ralbenex.WinNotaires.Data;
+using Ralbenex.GALRONEX.Common.SacreUserParser;
 
 
 namespace ZalsaRen.WinNotaires.Planete.Services
@@ -489,7 +490,7 @@ namespace ZalsaRen.WinNotaires.Planete.Services
 			// Récupération des Flux spécifiques au projetType
 			switch (projetType)
 			{
-				case TypeProjet.Defini:
+				case TypeProjet.Tous:
 					return _identifiantsFlux;
 				case TypeProjet.Teleactes:
 					return _identifiantsFluxTeleactes;
@@ -497,7 +498,7 @@ namespace ZalsaRen.WinNotaires.Planete.Services
 					return _identifiantsFluxPervalTac;
 				case TypeProjet.EtatCivil:
 					return _identifiantsFluxEtatCivil;
-				case TypeProjet.CasierJudiciaire:
+				case TypeProjet.Cjn:
 					return _identifiantsFluxCasierJudiciaire;
 				default:
 					return _identifiantsFlux;
@@ -564,7 +565,7 @@ namespace ZalsaRen.WinNotaires.Planete.Services
 		/// <returns>L'identifiant du message envoyé.</returns>
 		public string send(String xmlMessage, String messageID, String to, String fluxID, String partID, out DateTime timeStamp, VersionProjet version)
 		{
-			return send(messageID, to, fluxID, partID, xmlMessage, EnumContentType.XML, string.Empty, string.Empty, EnumContentType.XML,
+			return send(messageID, to, fluxID, partID, xmlMessage, EnumContentType.textxmlcharsetUTF8, string.Empty, string.Empty, EnumContentType.textxmlcharsetUTF8,
 				out timeStamp, version);
 		}
 
@@ -781,7 +782,7 @@ namespace ZalsaRen.WinNotaires.Planete.Services
 			}
 
 			// Récupère l'ID utilisé pour identifier la version du projet.
-			var manufacturerId = GetManufacturerID(VersionProjet.Teleactes2009);
+			var manufacturerId = GetManufacturerID(VersionProjet.Version2009);
 
 			_realSslManager.WebServices.PlaneteHelper.DownloadFluxVolumineux(destinationPath, destinationPath, Parametres.CrpcenEtudePourTeleacte, manufacturerId);
 		}
@@ -1638,7 +1639,7 @@ namespace ZalsaRen.WinNotaires.Planete.Services
 
 				var writer = File.CreateText(file);
 				writer.WriteLine(String.Format("Propriété= {0}", propriete));
-				writer.WriteLine(String.Format("manufacturerId= {0}", GetManufacturerID(VersionProjet.Teleactes2008L)));
+				writer.WriteLine(String.Format("manufacturerId= {0}", GetManufacturerID(VersionProjet.Version2008)));
 				writer.WriteLine(String.Format("messageId= {0}", messageID));
 				writer.WriteLine(String.Format("fluxId= {0}", fluxId));
 				writer.WriteLine(String.Format("mailboxSrc= {0}", mailboxSrc));

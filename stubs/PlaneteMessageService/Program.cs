@@ -1,11 +1,11 @@
-// Stand-in for the Planète message web service (SOAP 1.1), which
-// can't be had; it answers in the namespace the request came in. It keeps the messages in memory: send puts a message in the addressee's box, get hands out the
-// oldest message not yet committed whose flux is asked for, commit removes it, getNewConversationId makes an id.
-// The messages' types are the ones of the service reference (Ralbenex.Notaires.RealSsl.PlaneteService).
+// Stand-in for the Planète message web service of the notaries' network (SOAP 1.1), which can't be had.
+// It keeps the messages in memory: send puts a message in the box, get hands out the oldest message not yet
+// committed of the fluxes (and conversations) asked for, commit removes it, getNewConversationId makes an id.
+// The messages' types are those of the service reference (Ralbenex.Notaires.RealSsl.PlaneteService); it answers
+// in the namespace the request came in.
 //   mono PlaneteMessageService.exe [--url http://127.0.0.1:8096/planete/message/]
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;

@@ -1,6 +1,5 @@
 using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Common.Models;
-using Ralbenex.GALRONEX.Modele.CommonModel.Acte.Dossier;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 

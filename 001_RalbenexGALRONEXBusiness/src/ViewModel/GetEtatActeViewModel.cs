@@ -1,6 +1,5 @@
 using Ralbenex.GALRONEX.Common.Models;
 using Ralbenex.GALRONEX.Modele.Enumerations;
-using Ralbenex.GALRONEX.Modele.Enumerations.Validation;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 
 namespace Ralbenex.GALRONEX.Business.ViewModel

@@ -1,6 +1,5 @@
 using System;
 using Ralbenex.GALRONEX.Modele.Enumerations;
-using Ralbenex.GALRONEX.Modele.Enumerations.Validation;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Common.Models;
 

@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Modele.CommonModel.Interfaces;
 
 namespace Ralbenex.GALRONEX.Modele.CommonModel.Annuaire
@@ -15,6 +16,9 @@ namespace Ralbenex.GALRONEX.Modele.CommonModel.Annuaire
         [DataMember] public string Prenom { get; set; }
         [DataMember] public string Mail { get; set; }
         [DataMember] public bool IsCarteNotaire { get; set; }
+
+        /// <summary>Name then first name, lower case and without accents, for the directory search.</summary>
+        public string NomPrenomSearchable => $"{Nom} {Prenom}".Trim().ToLowerAndSansAccent();
 
         #endregion
     }

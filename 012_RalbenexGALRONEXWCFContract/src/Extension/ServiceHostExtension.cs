@@ -1,4 +1,5 @@
 using Ralbenex.GALRONEX.Modele.Evenements;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 using System;
 using System.ServiceModel;
 

@@ -18,6 +18,9 @@ namespace Ralbenex.Common.WinUI.Enumerations
 		/// <summary>
 		/// Biseau
 		/// </summary>
-		Biseau = 2
+		Biseau = 2,
+
+		// The name RalbenexTabControl reads for the right-angled corners.
+		Square = AngleDroit
 	}
 }

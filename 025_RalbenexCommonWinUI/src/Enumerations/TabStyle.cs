@@ -13,6 +13,9 @@ namespace Ralbenex.Common.WinUI.Enumerations
 		/// <summary>
 		/// Informé à Gauche
 		/// </summary>
-		IndexedLeft = 1
+		IndexedLeft = 1,
+
+		// The name RalbenexTabControl reads for the plain (square) tabs.
+		Classic = Square
 	}
 }

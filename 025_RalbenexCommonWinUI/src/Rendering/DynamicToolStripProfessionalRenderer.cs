@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Ralbenex.Common.WinUI.Interop;
-using Ralbenex.Common.WinUI.Skin;
 namespace Ralbenex.Common.WinUI.Rendering
 {
     /// <summary>

@@ -24,5 +24,7 @@ namespace Ralbenex.Notaires.RealSsl.AnfService {
 
     [System.SerializableAttribute()]
     public partial class eligibleResponse {
+        public string spfCsi;
+        public bool eligible;
     }
 }

@@ -175,6 +175,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     [Serializable]
     public class PrenomEtatCivilTypeCollection : ModelCollection<PrenomEtatCivilType>
     {
+        /// <summary>A copy of the list and of its first names.</summary>
+        public object CloneWithNotifyPropertyChanged()
+        {
+            return Clone();
+        }
+
         /// <summary>Adds the first name with the next number.</summary>
         public new PrenomEtatCivilType Add(PrenomEtatCivilType prenom)
         {
@@ -184,77 +190,238 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         }
     }
 
-    /// <summary>A volume of a land-registry publication.</summary>
+    /// <summary>
+    /// A cadastral reference of a property: department, commune, section and plot, its area, and
+    /// the land-registry office (code sages) that holds it.
+    /// </summary>
     [Serializable]
-    [XmlType(TypeName = "Volume_Teleactes_Type")]
-    public class VolumeTeleactesType : ICloneable
+    [XmlType(TypeName = "Reference_Cadastrale_Teleactes_Type")]
+    public class ReferenceCadastraleTeleactesType : ICloneable
     {
-        [XmlAttribute(AttributeName = "volume", Form = XmlSchemaForm.Unqualified, DataType = "string")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2008")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2009")]
-        public string Volume { get; set; }
+        [XmlAttribute("code-departement")]
+        [StringLengthValidator(2, 3, Ruleset = "Ruleset2009")]
+        public string Code_departement { get; set; } = string.Empty;
+
+        [XmlAttribute("code-commune")]
+        [StringLengthValidator(3, 3, Ruleset = "Ruleset2009")]
+        public string Code_commune { get; set; } = string.Empty;
+
+        [XmlAttribute("commune")]
+        public string Commune { get; set; } = string.Empty;
+
+        [XmlAttribute("quartier")]
+        public string Quartier { get; set; }
+
+        [XmlAttribute("prefixe")]
+        public string Prefixe { get; set; }
+
+        [XmlAttribute("section")]
+        [StringLengthValidator(1, 2, Ruleset = "Ruleset2009")]
+        public string Section { get; set; } = string.Empty;
+
+        [XmlAttribute("numero")]
+        [StringLengthValidator(1, 4, Ruleset = "Ruleset2009")]
+        public string Numero { get; set; } = string.Empty;
+
+        [XmlAttribute("contenance-ha")]
+        public string Contenance_ha { get; set; }
+
+        [XmlAttribute("contenance-ares")]
+        public string Contenance_ares { get; set; }
+
+        [XmlAttribute("contenance-ca")]
+        public string Contenance_ca { get; set; }
+
+        [XmlAttribute("code-sages")]
+        public string CodeSages { get; set; }
 
         public object Clone()
         {
             return MemberwiseClone();
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as ReferenceCadastraleTeleactesType;
+            return other != null && other.Code_departement == Code_departement && other.Code_commune == Code_commune
+                && other.Commune == Commune && other.Quartier == Quartier && other.Prefixe == Prefixe && other.Section == Section
+                && other.Numero == Numero && other.Contenance_ha == Contenance_ha && other.Contenance_ares == Contenance_ares
+                && other.Contenance_ca == Contenance_ca && other.CodeSages == CodeSages;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Section + Numero).GetHashCode();
+        }
+    }
+
+    [Serializable]
+    public class ReferenceCadastraleTeleactesTypeCollection : ModelCollection<ReferenceCadastraleTeleactesType> { }
+
+    /// <summary>A volume of a property: its number (when it has one) and its cadastral references.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Volume_Teleactes_Type")]
+    public class VolumeTeleactesType : ICloneable
+    {
+        private ReferenceCadastraleTeleactesTypeCollection _cadastres;
+
+        [XmlAttribute(AttributeName = "numero", Form = XmlSchemaForm.Unqualified, DataType = "string")]
+        [StringLengthValidator(0, 10, Ruleset = "Ruleset2007")]
+        [StringLengthValidator(0, 10, Ruleset = "Ruleset2008")]
+        [StringLengthValidator(0, 10, Ruleset = "Ruleset2009")]
+        public string Numero { get; set; }
+
+        public bool ShouldSerializeNumero()
+        {
+            return !string.IsNullOrEmpty(Numero);
+        }
+
+        [XmlElement(Type = typeof(ReferenceCadastraleTeleactesType), ElementName = "cadastre", Form = XmlSchemaForm.Qualified)]
+        [ObjectCollectionValidator(typeof(ReferenceCadastraleTeleactesType), "Ruleset2009", Ruleset = "Ruleset2009")]
+        public ReferenceCadastraleTeleactesTypeCollection CadastreCollection
+        {
+            get { return _cadastres ?? (_cadastres = new ReferenceCadastraleTeleactesTypeCollection()); }
+            set { _cadastres = value; }
+        }
+
+        public object Clone()
+        {
+            var clone = (VolumeTeleactesType)MemberwiseClone();
+            clone._cadastres = (ReferenceCadastraleTeleactesTypeCollection)CadastreCollection.Clone();
+            return clone;
         }
 
         public override bool Equals(object obj)
         {
             var other = obj as VolumeTeleactesType;
-            return other != null && other.Volume == Volume;
+            return other != null && other.Numero == Numero && other.CadastreCollection.Equals(CadastreCollection);
         }
 
-        public override int GetHashCode()
+        /// <summary>Equal to the other volume, the texts compared without case.</summary>
+        public bool EqualsIgnoreCase(VolumeTeleactesType other)
         {
-            return (Volume ?? string.Empty).GetHashCode();
-        }
-    }
-
-    [Serializable]
-    public class VolumeTeleactesTypeCollection : ModelCollection<VolumeTeleactesType> { }
-
-    /// <summary>
-    /// The relative effect of a property: the previous publication (date, volume and number)
-    /// at the land-registry office that holds it.
-    /// </summary>
-    [Serializable]
-    [XmlType(TypeName = "Effet_Relatif_Type")]
-    public class EffetRelatifType : ICloneable
-    {
-        [XmlAttribute(AttributeName = "code-ch", Form = XmlSchemaForm.Unqualified, DataType = "string")]
-        public string CodeSages { get; set; }
-
-        [XmlAttribute(AttributeName = "date", Form = XmlSchemaForm.Unqualified, DataType = "date")]
-        public DateTime Date { get; set; }
-
-        [XmlAttribute(AttributeName = "volume", Form = XmlSchemaForm.Unqualified, DataType = "string")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2008")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2009")]
-        public string Volume { get; set; }
-
-        [XmlAttribute(AttributeName = "numero", Form = XmlSchemaForm.Unqualified, DataType = "string")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2008")]
-        [StringLengthValidator(1, 10, Ruleset = "Ruleset2009")]
-        public string Numero { get; set; }
-
-        public object Clone()
-        {
-            return MemberwiseClone();
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as EffetRelatifType;
-            return other != null && other.CodeSages == CodeSages && other.Date == Date && other.Volume == Volume && other.Numero == Numero;
+            if (other == null || !string.Equals(Numero, other.Numero, StringComparison.OrdinalIgnoreCase)
+                || other.CadastreCollection.Count != CadastreCollection.Count)
+                return false;
+            for (int i = 0; i < CadastreCollection.Count; i++)
+            {
+                var a = CadastreCollection[i];
+                var b = other.CadastreCollection[i];
+                if (!string.Equals(a.Code_departement, b.Code_departement, StringComparison.OrdinalIgnoreCase)
+                    || !string.Equals(a.Code_commune, b.Code_commune, StringComparison.OrdinalIgnoreCase)
+                    || !string.Equals(a.Section, b.Section, StringComparison.OrdinalIgnoreCase)
+                    || !string.Equals(a.Numero, b.Numero, StringComparison.OrdinalIgnoreCase)
+                    || !string.Equals(a.Prefixe ?? string.Empty, b.Prefixe ?? string.Empty, StringComparison.OrdinalIgnoreCase))
+                    return false;
+            }
+            return true;
         }
 
         public override int GetHashCode()
         {
             return (Numero ?? string.Empty).GetHashCode();
+        }
+    }
+
+    /// <summary>The volumes of a property.</summary>
+    [Serializable]
+    public class VolumeTeleactesTypeCollection : ModelCollection<VolumeTeleactesType>
+    {
+        /// <summary>True when at least one volume has a number.</summary>
+        public bool HasVolumesNumero
+        {
+            get { return this.Any(v => !string.IsNullOrEmpty(v.Numero)); }
+        }
+
+        /// <summary>
+        /// The land-registry office shared by all cadastral references; null when they differ or
+        /// when none names one.
+        /// </summary>
+        public string GetCodeSages()
+        {
+            var codes = this.SelectMany(v => v.CadastreCollection).Select(c => c.CodeSages)
+                .Where(c => !string.IsNullOrEmpty(c)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            return codes.Count == 1 ? codes[0] : null;
+        }
+
+        /// <summary>
+        /// The office of GetCodeSages, followed to the office that took it over when it closed.
+        /// </summary>
+        public string GetCodeSagesActif()
+        {
+            string code = GetCodeSages();
+            if (code == null)
+                return null;
+            var sages = ZalsaRen.WinNotaires.Business.CodeSages.GetSagesMemeInactif(code);
+            var actif = sages == null ? null : sages.SagesActif;
+            return actif == null || string.IsNullOrEmpty(actif.Code) ? code : actif.Code;
+        }
+
+        /// <summary>The names of the offices of the cadastral references, separated by commas.</summary>
+        public string GetLibelleSages()
+        {
+            var codes = this.SelectMany(v => v.CadastreCollection).Select(c => c.CodeSages)
+                .Where(c => !string.IsNullOrEmpty(c)).Distinct(StringComparer.OrdinalIgnoreCase);
+            return string.Join(", ", codes.Select(c =>
+            {
+                var sages = ZalsaRen.WinNotaires.Business.CodeSages.GetSagesMemeInactif(c);
+                return sages == null || string.IsNullOrEmpty(sages.Nom) ? c : sages.Nom;
+            }));
+        }
+
+        /// <summary>Same volumes in the same order, the texts compared without case.</summary>
+        public bool EqualsIgnoreCase(VolumeTeleactesTypeCollection other)
+        {
+            if (other == null || other.Count != Count)
+                return false;
+            for (int i = 0; i < Count; i++)
+                if (!this[i].EqualsIgnoreCase(other[i]))
+                    return false;
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The relative effect of a property: the reference of its previous publication at the
+    /// land-registry office that holds it.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "Effet_Relatif_Type")]
+    public class EffetRelatifType : ICloneable
+    {
+        private ReferenceFormaliteType _reference;
+
+        [XmlElement(ElementName = "code-ch", Form = XmlSchemaForm.Qualified)]
+        [StringLengthValidator(7, 7, Ruleset = "Ruleset2009")]
+        public string CodeSages { get; set; }
+
+        /// <summary>The previous publication; never null.</summary>
+        [XmlElement(ElementName = "reference", Form = XmlSchemaForm.Qualified)]
+        [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]
+        [ObjectValidator("Ruleset2008", Ruleset = "Ruleset2008")]
+        [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
+        public ReferenceFormaliteType Reference
+        {
+            get { return _reference ?? (_reference = new ReferenceFormaliteType(true)); }
+            set { _reference = value; }
+        }
+
+        public object Clone()
+        {
+            var clone = (EffetRelatifType)MemberwiseClone();
+            clone._reference = _reference == null ? null : (ReferenceFormaliteType)_reference.Clone();
+            return clone;
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as EffetRelatifType;
+            return other != null && other.CodeSages == CodeSages && Equals(other.Reference, Reference);
+        }
+
+        public override int GetHashCode()
+        {
+            return (CodeSages ?? string.Empty).GetHashCode();
         }
     }
 

@@ -55,6 +55,26 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             return MemberwiseClone();
         }
 
+        /// <summary>Takes the number, the levels and the label of the source.</summary>
+        public void CopyFrom(ArticleCGI2008 source)
+        {
+            if (source == null) return;
+            Numero = source.Numero;
+            Niveau1 = source.Niveau1;
+            Niveau2 = source.Niveau2;
+            Niveau3 = source.Niveau3;
+            Niveau4 = source.Niveau4;
+            Niveau5 = source.Niveau5;
+            Niveau6 = source.Niveau6;
+            Libelle = source.Libelle;
+        }
+
+        /// <summary>Same number and levels, whatever the labels.</summary>
+        public bool EqualsNiveauAndNumOnly(ArticleCGI2008 other)
+        {
+            return Equals(other);
+        }
+
         /// <summary>Equal when the number and the levels are (the label may change over time).</summary>
         public override bool Equals(object obj)
         {

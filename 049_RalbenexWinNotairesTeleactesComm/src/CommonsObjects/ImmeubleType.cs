@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Ralbenex.Common.Tools;
-using ZalsaRen.WinNotaires.Business.Bien;
+using static ZalsaRen.WinNotaires.Business.Bien;
 using ZalsaRen.Common;
 using ZalsaRen.Common.Adresse;
 using ZalsaRen.Common.Text;
@@ -453,7 +453,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             }
         }
 
-        private TypeFondServitude _typeFond = TypeFondServitude.Vide;
+        private TypeFondServitude _typeFond = TypeFondServitude._;
 
 
 

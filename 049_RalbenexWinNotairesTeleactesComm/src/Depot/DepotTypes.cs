@@ -17,6 +17,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
     [Serializable]
     public class PartiesActeCollection : ModelCollection<PartiesActe>
     {
+        public new PartiesActeCollection Clone()
+        {
+            return (PartiesActeCollection)base.Clone();
+        }
+
         /// <summary>The party of this identifier, searched among the representatives as well.</summary>
         public PartiesActe FromIdentifiant(string identifiant)
         {
@@ -42,7 +47,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             get
             {
                 return AreAllPersonnesPhysique && this.All(p => p.ClientPersonnePhysique != null
-                    && p.ClientPersonnePhysique.Regime_matrimonial_2008 != Enum_Regime_Matrimonial_2008.NonConnu);
+                    && p.ClientPersonnePhysique.Regime_matrimonial_2008 != Enum_Regime_Matrimonial_2008._);
             }
         }
 

@@ -25,7 +25,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
         [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
         public RefType2Type ReferenceFormaliteType2 { get; set; }
 
-        public object Clone()
+        object ICloneable.Clone()
+        {
+            return Clone();
+        }
+
+        public ReferenceFormaliteType1ou2 Clone()
         {
             var clone = (ReferenceFormaliteType1ou2)MemberwiseClone();
             clone.ReferenceFormaliteType1 = ReferenceFormaliteType1 == null ? null : (RefType1DateType)ReferenceFormaliteType1.Clone();

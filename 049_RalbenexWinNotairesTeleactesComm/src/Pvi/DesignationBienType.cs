@@ -60,7 +60,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         {
             // SuperficieCadastre is created on first read, so this rule never sees a null
             // cadastre.
-            if (Nature.EqualsIgnoreCase(ZalsaRen.WinNotaires.Common.Teleactes.NatureImmeubleAvecSansEdd.SansEDD.GetDescriptionOfEnum()) && (SuperficieCadastre.Lots.Count > 0 || SuperficieCadastre.Volumes.HasVolumesNumero))
+            if (Nature.EqualsIgnoreCase(ZalsaRen.WinNotaires.Common.Teleactes.NatureImmeubleAvecSansEdd.parcellesansEDD.GetDescriptionOfEnum()) && (SuperficieCadastre.Lots.Count > 0 || SuperficieCadastre.Volumes.HasVolumesNumero))
                 return false;
             return true;
         }
@@ -71,7 +71,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         /// </summary>
         private bool RG124IfLotOrVolumesAvecEdd()
         {
-            if (Nature.EqualsIgnoreCase(ZalsaRen.WinNotaires.Common.Teleactes.NatureImmeubleAvecSansEdd.AvecEDD.GetDescriptionOfEnum()) && SuperficieCadastre.Lots.Count == 0 && SuperficieCadastre.Volumes.Count == 0)
+            if (Nature.EqualsIgnoreCase(ZalsaRen.WinNotaires.Common.Teleactes.NatureImmeubleAvecSansEdd.parcelleavecEDD.GetDescriptionOfEnum()) && SuperficieCadastre.Lots.Count == 0 && SuperficieCadastre.Volumes.Count == 0)
                 return false;
             return true;
         }

@@ -68,5 +68,17 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Autre")]
         [XmlEnum("Autre")]
         Autre = 21,
+
+        [Description("Aucun")]
+        [XmlEnum("Aucun")]
+        Aucun = 22,
+
+        [Description("Seuls (permis de conduire)")]
+        [XmlEnum("Seuls")]
+        SeulsPermisAConduire = 23,
+
+        [Description("Non connu")]
+        [XmlEnum("Non connu")]
+        NonConnu = 24,
     }
 }

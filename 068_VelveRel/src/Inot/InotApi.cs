@@ -20,7 +20,7 @@ using VelveRel.Inot.Domain.InotSystem;
 using VelveRel.Inot.Domain.Inotsystem;
 using VelveRel.Inot.Domain.Person;
 using VelveRel.Inot.InotConfiguration;
-using VelveRel.Inot.InotConfiguration.Values;
+using static VelveRel.Inot.InotConfiguration.Values;
 using VelveRel.Inot.Services;
 using VelveRel.Inot.Tools;
 using VelveRel.Tools;

@@ -1,4 +1,5 @@
 using Ralbenex.GALRONEX.Common.SacreUserParser;
+using Ralbenex.GALRONEX.Modele.Enumerations;
 
 namespace Ralbenex.GALRONEX.Services.OpenTrust
 {
@@ -21,6 +22,69 @@ namespace Ralbenex.GALRONEX.Services.OpenTrust
         public string Crpcen => _detenteur.Crpcen;
         public string NumeroDetenteur => _detenteur.Numero;
         public string NomDetenteur => _detenteur.Nom;
+
+        /// <summary>The state of the last read (TerminePret once a key has been read).</summary>
+        public CleRealEtat EtatLecture { get; private set; } = CleRealEtat.Aucun;
+
+        /// <summary>The error of the last read, empty when it succeeded.</summary>
+        public string LastErreur { get; private set; } = string.Empty;
+
+        /// <summary>The holder's handwritten signature image kept on the card (read when images are asked for).</summary>
+        public byte[] ImageSignature { get; private set; }
+
+        /// <summary>Notary or collaborator, from the organisation unit of the card's DN.</summary>
+        public CleRealRole RoleDetenteur
+        {
+            get
+            {
+                string ou = _detenteur.OrganisationUnit;
+                if (string.IsNullOrWhiteSpace(ou)) return CleRealRole.Aucun;
+                return ou.IndexOf("notaire", System.StringComparison.OrdinalIgnoreCase) >= 0 ? CleRealRole.Notaire : CleRealRole.Collaborateur;
+            }
+        }
+
+        /// <summary>Forgets the key read last.</summary>
+        public void Reset()
+        {
+            _detenteur = SacreUserNumber.ParseDN(null);
+            ImageSignature = null;
+            EtatLecture = CleRealEtat.Aucun;
+            LastErreur = string.Empty;
+        }
+
+        /// <summary>
+        /// Reads the key in the card reader (through the OpenTrust middleware); in demonstration mode the
+        /// demonstration key stands for it. chargerOID is kept for the callers: the certificate policies are not used here.
+        /// </summary>
+        public void LireCleReal(bool chargerImages = false, bool chargerOID = false)
+        {
+            Reset();
+            EtatLecture = CleRealEtat.LectureEnCours;
+            if (IsModeDemonstration)
+            {
+                _detenteur = SacreUserNumber.ParseDN(DnCleDemonstration);
+                EtatLecture = CleRealEtat.TerminePret;
+                return;
+            }
+            try
+            {
+                com.opentrust.spi.sdk.OtSpiApi.initialize();
+                var certificat = com.opentrust.spi.sdk.OtSpiApi.getSignerCertificate(null);
+                _detenteur = SacreUserNumber.ParseDN(certificat.getCertificateInfo().getSubjectDN());
+                if (chargerImages)
+                {
+                    try { ImageSignature = certificat.getToken().getDataOnToken("GRAPHSIG", false); }
+                    catch (com.opentrust.spi.sdk.OTObjectNotFoundException) { ImageSignature = null; }
+                }
+                EtatLecture = CleRealEtat.TerminePret;
+            }
+            catch (com.opentrust.spi.sdk.OTException ex)
+            {
+                _detenteur = SacreUserNumber.ParseDN(null);
+                EtatLecture = CleRealEtat.EchecLecture;
+                LastErreur = ex.Message;
+            }
+        }
 
         public void SetDnCleDemonstration(string cn, string ou, string sn)
         {

@@ -189,6 +189,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Presentation
                 p.OptimizeTables();
         }
 
+        /// <summary>The paragraphs as RTF, without the document header (see RtfTools.AddRtfHeader).</summary>
+        public string ToRtfPart()
+        {
+            var sb = new StringBuilder();
+            foreach (var p in this)
+            {
+                string text = (p.MixedValue ?? string.Empty).Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}");
+                sb.Append(text.Replace("<br/>", "\\line ")).Append("\\par ");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>The text of the paragraphs, one line each.</summary>
+        public override string ToString()
+        {
+            return string.Join(Environment.NewLine, this.Select(p => (p.MixedValue ?? string.Empty).Replace("<br/>", " ")));
+        }
+
         /// <summary>Puts every paragraph on the given page.</summary>
         public void SetPage(int page)
         {
@@ -201,8 +219,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Presentation
     [Serializable]
     public class Image
     {
-        [XmlAttribute("format")]
-        public string Format { get; set; } = "png";
+        /// <summary>The MIME type of the image ("image/gif" unless set).</summary>
+        [XmlAttribute("mime")]
+        public string Mime { get; set; } = "image/gif";
 
         [XmlText(DataType = "base64Binary")]
         public byte[] MixedValue { get; set; }

@@ -308,7 +308,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte
             // The element is renamed only for v2008 and later. This relies on the declared order
             // of VersionProjet, and it must run before the empty image-sceau form is stripped
             // below.
-            if (Version >= VersionProjet.v2008)
+            if (Version >= VersionProjet.Version2008)
                 res = res.Replace("ImageduSceau", "image-sceau");
             res = res.Replace("imag/gif", "image/gif");
             // These literals match the exact self-closing form XmlWriter produces, with a space

@@ -19,6 +19,11 @@ namespace VelveRel.Inot.InotConfiguration
         /// <summary>
         /// Null or empty input leaves all four fields as empty strings, never null.
         /// </summary>
+        public ZipEntry()
+            : this(null)
+        {
+        }
+
         public ZipEntry(string value)
         {
             if (!string.IsNullOrEmpty(value))

@@ -69,6 +69,11 @@ namespace VelveRel.Tools.Sql
         /// <summary>
         /// Etablit le commentaire de distinction des valeurs dans la requête
         /// </summary>
+        /// <summary>
+        /// The selected columns: every column of the table, with its alias.
+        /// </summary>
+        protected virtual string QuerySelect { get { return String.Join(",", _dbTable.BuildNamesWithAlias(new List<string>(_dbTable.FieldsNameSqlType.Keys))); } }
+
         protected bool IsSelectDistinct { get { return _isSelectDistinct; } }
 
         /// <summary>

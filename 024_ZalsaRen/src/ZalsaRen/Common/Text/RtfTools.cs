@@ -892,7 +892,7 @@ namespace ZalsaRen.Common.Text
 			return strChaine;
 		}
 
-		public static string AddRtfHeader(string rtfWithoutHeader)
+		public static string AddRtfHeader(this string rtfWithoutHeader)
         {
 
         	string fsxxx = @"\fs16 ";

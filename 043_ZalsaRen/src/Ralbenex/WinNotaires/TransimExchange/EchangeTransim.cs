@@ -333,7 +333,7 @@ namespace Ralbenex.WinNotaires.TransimExchange
             RepairPerval3(bt.Details.ActiveObject);
 
             bt.Copropriete = new Copro_Type();
-            bt.Copropriete.copro = bien.Copropriete != null ? BoolFr.non : BoolFr.oui;
+            bt.Copropriete.copro = bien.Copropriete != null ? BoolFr.oui : BoolFr.non;
             if (bien.Copropriete != null && bien.Copropriete.CoproprieteMere != null)
             {
                 List<Lot_Type> lots = new List<Lot_Type>();

@@ -155,7 +155,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// The designation of a deed (DESIGACT): the wording of what it bears on, for a code.
     /// </summary>
-    public class DesignationActe : DatabaseItemWithTransac
+    public partial class DesignationActe : DatabaseItemWithTransac
     {
         private decimal _dsg_num;
         private decimal _act_num;
@@ -169,6 +169,8 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
             DB_String(fex, "DSG_CODE", ref _dsg_code, 10, true);
             DB_String(fex, "DSG_TEXTE", ref _dsg_texte, Int32.MaxValue, true);
+            DB_Decimal(fex, "DSG_ASSIET", ref _dsg_assiet);
+            DB_String(fex, "DSG_CONSERV", ref _dsg_conserv, 13, true);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -424,6 +426,13 @@ namespace ZalsaRen.WinNotaires.Business
 
         public DocaAct() : base(WinnotDB.Connection) { }
 
+        public override bool Save()
+        {
+            if (IsNew() && _doc_num <= 0)
+                _doc_num = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+            return base.Save();
+        }
+
         public static DocaAct GetDocaAct(decimal num)
         {
             DocaAct d = new DocaAct();
@@ -489,7 +498,7 @@ namespace ZalsaRen.WinNotaires.Business
         public decimal Taxe { get { return _taxe; } set { _taxe = value; NotifyPropertyChanged("Taxe"); } }
     }
 
-    public class TaxeDroitsCollection : DatabaseCollection<TaxeDroi>
+    public partial class TaxeDroitsCollection : DatabaseCollection<TaxeDroi>
     {
         public static TaxeDroitsCollection FromSraNumTaxeType(decimal sraNum, TaxeType type)
         {

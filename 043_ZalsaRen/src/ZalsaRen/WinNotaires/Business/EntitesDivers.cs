@@ -197,7 +197,7 @@ namespace Ralbenex.WinNotaires.Business.BaseJuridique
     /// <summary>
     /// A clause of a clause library (bible): its number, text and glossary type (CLAUSE).
     /// </summary>
-    public class Clause : DatabaseItem
+    public partial class Clause : DatabaseItem
     {
         private string _bible;
         private string _num;
@@ -212,6 +212,7 @@ namespace Ralbenex.WinNotaires.Business.BaseJuridique
             DB_String(fex, "CL_NUM", ref _num, 10, true);
             DB_String(fex, "CL_TEXTE", ref _texte, Int32.MaxValue, true);
             DB_Int(fex, "CL_TYPGLO", ref _typglo);
+            DB_String(fex, "CL_SOURCE", ref _source, 10, true);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

@@ -155,7 +155,8 @@ namespace ZalsaRen.WinNotaires.Business
         [Description("REPAV")]RepartitionVendeurs,
         [Description("HISTO")]ComparantsEtIntervenants,
         [Description("ECVND")]Donateurs,
-        [Description("ECACQ")]Donataires
+        [Description("ECACQ")]Donataires,
+        [Description("Z2")]Z2_CODE_PARTIE_GROUPE
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Text;
 using Microsoft.Data.SqlClient;
 using VelveRel.Inot.Domain.InotSystem;
-using VelveRel.Inot.InotConfiguration.Values;
+using static VelveRel.Inot.InotConfiguration.Values;
 using Microsoft.Extensions.Logging;
 
 namespace VelveRel.Inot.DataMapping.Sql

@@ -1,7 +1,7 @@
 namespace VelveRel.Inot.DataMapping.Sql
 {
     using System.Linq;
-    using VelveRel.Inot.Configuration.BOProperties.BO;
+    using static VelveRel.Inot.Configuration.BOProperties.BO;
     using VelveRel.Tools.Sql;
 
     /// <summary>

@@ -53,6 +53,16 @@ namespace VelveRel.Inot.DataMapping.Sql
         public char? ExtensionIndex { get; set; }
         public int DefaultValId { get; set; }
 
+        public InotPropertyAttribute(string table, string field)
+            : this(table, field, MapperHelperEnum.None, 0)
+        {
+        }
+
+        public InotPropertyAttribute(string table, string field, MapperHelperEnum source)
+            : this(table, field, source, 0)
+        {
+        }
+
         public InotPropertyAttribute(string table, string field, MapperHelperEnum source, int defaultValId)
         {
             Table = table;

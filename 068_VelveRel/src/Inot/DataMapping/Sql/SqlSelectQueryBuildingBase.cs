@@ -1,4 +1,4 @@
-using VelveRel.Inot.Configuration.BOProperties.BO;
+using static VelveRel.Inot.Configuration.BOProperties.BO;
 using VelveRel.Tools.Sql;
 
 namespace VelveRel.Inot.DataMapping.Sql

@@ -31,7 +31,7 @@ namespace VelveRel.Inot.DataMapping.Sql
         /// <summary>
         /// No filter, so no parameters are added.
         /// </summary>
-        protected override void AddFieldsTypeAndValues(ref List<KeyValuePair<Tools.Sql.SqlDataType, string>> FieldsTypesAndValues)
+        protected override void AddFieldsTypeAndValues(ref List<KeyValuePair<VelveRel.Tools.Sql.SqlDataType, string>> FieldsTypesAndValues)
         {
         }
     }

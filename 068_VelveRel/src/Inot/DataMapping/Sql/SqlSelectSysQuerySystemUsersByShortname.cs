@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VelveRel.Inot.DataMapping.Sql.DbTables;
 using VelveRel.Tools.Sql;
 
 namespace VelveRel.Inot.DataMapping.Sql

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using VelveRel.ApiBase.Sql;
-using VelveRel.Inot.Configuration.BOProperties.BO;
+using static VelveRel.Inot.Configuration.BOProperties.BO;
 using VelveRel.Inot.DataMapping.Documents;
 using VelveRel.Inot.Domain.Documents;
 using VelveRel.Tools.Sql;

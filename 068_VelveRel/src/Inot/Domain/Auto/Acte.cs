@@ -5,8 +5,8 @@ namespace VelveRel.Inot.Domain.Auto
     using System.Linq.Expressions;
     using System.Collections.Generic;
     using VelveRel.Inot.InotConfiguration;
-    using InotClass = VelveRel.Inot.DataMapping.Sql.InotClass;
-    using InotProperty = VelveRel.Inot.DataMapping.Sql.InotProperty;
+    using InotClass = VelveRel.Inot.DataMapping.Sql.InotClassAttribute;
+    using InotProperty = VelveRel.Inot.DataMapping.Sql.InotPropertyAttribute;
     using MapperHelperEnum = VelveRel.Inot.DataMapping.Sql.MapperHelperEnum;
 
     /// <summary>

@@ -2,8 +2,8 @@ namespace VelveRel.Inot.Domain.Auto
 {
     using System;
     using System.Linq.Expressions;
-    using InotClass = VelveRel.Inot.DataMapping.Sql.InotClass;
-    using InotProperty = VelveRel.Inot.DataMapping.Sql.InotProperty;
+    using InotClass = VelveRel.Inot.DataMapping.Sql.InotClassAttribute;
+    using InotProperty = VelveRel.Inot.DataMapping.Sql.InotPropertyAttribute;
     using MapperHelperEnum = VelveRel.Inot.DataMapping.Sql.MapperHelperEnum;
 
     /// <summary>

@@ -1,3 +1,4 @@
+using Ralbenex.Common.Data;
 namespace Ralbenex.WinNotaires.Business.Ged
 {
     using System;
@@ -80,7 +81,9 @@ namespace Ralbenex.WinNotaires.Business.Ged
             {
                 string sql = "SELECT FolderID FROM GEDFOLDS WHERE " + sbQuery.ToString();
                 ID = (int)WinnotDB.GedConnection.ExecuteScalarSQL(sql);
-                if (ID > 0)
+                // Ids made since 2021 no longer fit a positive int (see AfcNext) and read back
+                // negative; only 0 means that no folder was found.
+                if (ID != 0)
                     Chercher = true;
             }
             if (!Chercher)
@@ -168,7 +171,10 @@ namespace Ralbenex.WinNotaires.Business.Ged
 
         private static string SqlDate(DateTime dt)
         {
-            // Only the date is written. The time of day is dropped.
+            // Only the date is written. The time of day is dropped. A MySQL copy of the GED
+            // tables takes a quoted ISO date.
+            if (WinnotDB.GedConnection.DatabaseLanguage == DatabaseLanguage.MySql)
+                return "'" + dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
             return "DATETIME(" + dt.Year + ","+ dt.Month + "," + dt.Day + ")";
         }
 

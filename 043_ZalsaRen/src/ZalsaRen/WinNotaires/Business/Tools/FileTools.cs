@@ -27,6 +27,62 @@ namespace ZalsaRen.Common.IO
                 return path;
             return path + (path.IndexOf('/') >= 0 && path.IndexOf('\\') < 0 ? "/" : "\\");
         }
+
+        /// <summary>
+        /// Writes a flux (text, UTF-8) to the file and returns its path.
+        /// </summary>
+        public static string SaveFlux(string flux, string fileName)
+        {
+            string directory = Path.GetDirectoryName(fileName);
+            if (!string.IsNullOrEmpty(directory))
+                Directory.CreateDirectory(directory);
+            File.WriteAllText(fileName, flux ?? string.Empty, Encoding.UTF8);
+            return fileName;
+        }
+
+        /// <summary>
+        /// Writes an HTML flux to a new .mht file of the folder and returns its path.
+        /// </summary>
+        public static string SaveFluxHtmlAsMht(string fluxHtml, string directory)
+        {
+            return SaveFlux(fluxHtml, Path.Combine(directory, Path.ChangeExtension(Path.GetRandomFileName(), "mht")));
+        }
+
+        /// <summary>
+        /// Deletes the files of the folder that match the pattern; a missing folder is left alone.
+        /// </summary>
+        public static void DeleteFilesInDirectory(string directory, string searchPattern)
+        {
+            if (string.IsNullOrEmpty(directory) || !Directory.Exists(directory))
+                return;
+            foreach (string file in Directory.GetFiles(directory, searchPattern))
+                File.Delete(file);
+        }
+
+        public static void DeleteAllFilesInDirectory(string directory)
+        {
+            DeleteFilesInDirectory(directory, "*");
+        }
+
+        /// <summary>
+        /// Writes the bytes to the file and returns its path.
+        /// </summary>
+        public static string StreamFileToFile(byte[] bytes, string fileName)
+        {
+            File.WriteAllBytes(fileName, bytes ?? new byte[0]);
+            return fileName;
+        }
+
+        /// <summary>
+        /// The bytes of the file, which is deleted afterwards when asked.
+        /// </summary>
+        public static byte[] StreamFile(string fileName, bool deleteOriginalFile)
+        {
+            byte[] bytes = File.ReadAllBytes(fileName);
+            if (deleteOriginalFile)
+                File.Delete(fileName);
+            return bytes;
+        }
     }
 }
 
@@ -58,6 +114,18 @@ namespace ZalsaRen.Common
         /// <summary>
         /// Each word (after a space, a hyphen or an apostrophe) starts upper case, the rest lower case.
         /// </summary>
+        /// <summary>
+        /// A file size in bytes as a reader-friendly text: "512 octets", "1,5 Ko", "2,3 Mo".
+        /// </summary>
+        public static string GetTailleLibelleConvivial(long taille)
+        {
+            if (taille < 1024)
+                return taille + " octets";
+            if (taille < 1024 * 1024)
+                return (taille / 1024m).ToString("0.#", CultureInfo.GetCultureInfo("fr-FR")) + " Ko";
+            return (taille / (1024m * 1024m)).ToString("0.#", CultureInfo.GetCultureInfo("fr-FR")) + " Mo";
+        }
+
         public static string Proper(string s)
         {
             if (string.IsNullOrEmpty(s))
@@ -82,7 +150,7 @@ namespace ZalsaRen.Common
     }
 }
 
-namespace ZalsaRen.WinNotaires.Business
+namespace ZalsaRen.Common.Xml
 {
     /// <summary>
     /// XML (de)serialisation of an object with XmlSerializer.
@@ -116,9 +184,22 @@ namespace ZalsaRen.WinNotaires.Business
             {
                 if (string.IsNullOrEmpty(content))
                     return default(T);
-                XmlSerializer serializer = new XmlSerializer(typeof(T));
+                // The document's own root element is taken, whatever name the type gives its root
+                // (an exchange file may rename it).
+                string root;
+                using (XmlReader xr = XmlReader.Create(new StringReader(content)))
+                {
+                    xr.MoveToContent();
+                    root = xr.LocalName;
+                }
+                XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(root));
                 using (StringReader reader = new StringReader(content))
                     return (T)serializer.Deserialize(reader);
+            }
+            catch (XmlException)
+            {
+                if (!ignoreErrors) throw;
+                return default(T);
             }
             catch (InvalidOperationException)
             {
@@ -133,6 +214,12 @@ namespace ZalsaRen.WinNotaires.Business
         }
     }
 
+}
+
+namespace ZalsaRen.WinNotaires.Business
+{
+    using ZalsaRen.Common.Xml;
+
     public static class GapStringExtensions
     {
         public static T LoadFromString<T>(this string content, bool ignoreErrors)
@@ -146,6 +233,10 @@ namespace ZalsaRen.WinNotaires.Business
         }
     }
 
+}
+
+namespace ZalsaRen.Common
+{
     /// <summary>
     /// Copies the public read-write properties of one object onto another.
     /// </summary>
@@ -171,8 +262,27 @@ namespace ZalsaRen.WinNotaires.Business
                 }
             }
         }
+    
+        /// <summary>
+        /// Deep copy of a serializable object (binary serialization).
+        /// </summary>
+        public static object CreateClone(object source)
+        {
+            if (source == null)
+                return null;
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, source);
+                stream.Position = 0;
+                return formatter.Deserialize(stream);
+            }
+        }
     }
+}
 
+namespace ZalsaRen.WinNotaires.Business
+{
     /// <summary>
     /// Office data helpers.
     /// </summary>
@@ -266,6 +376,14 @@ namespace ZalsaRen.Common
         public static bool InList(object value, object[] items)
         {
             return items != null && items.Any(i => object.Equals(i, value));
+        }
+
+        /// <summary>
+        /// Two values can be compared when both are set or both are null.
+        /// </summary>
+        public static bool AreComparable(object first, object second)
+        {
+            return (first == null) == (second == null);
         }
 
         /// <summary>

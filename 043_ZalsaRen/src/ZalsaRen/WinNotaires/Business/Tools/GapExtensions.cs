@@ -6,6 +6,7 @@ using Microsoft.Office.Interop.Word;
 using ZalsaRen.Common;
 using ZalsaRen.Common.Office;
 using ZalsaRen.Common.Text;
+using ZalsaRen.Common.Xml;
 using ZalsaRen.WinNotaires.Business.Perval;
 
 namespace ZalsaRen.WinNotaires.Business
@@ -15,11 +16,6 @@ namespace ZalsaRen.WinNotaires.Business
     /// </summary>
     public static class GapExtensions
     {
-        public static string GetDescriptionOfEnum(this Enum value)
-        {
-            return EnumTools.GetDescriptionOfEnum(value);
-        }
-
         public static string GetXmlValue(this Enum value)
         {
             return EnumTools.GetXmlValue(value);
@@ -88,6 +84,21 @@ namespace ZalsaRen.WinNotaires.Business
         public static IEnumerable<EffetRelatif> GetEffetRelatifs(this IEnumerable<Lot> lots)
         {
             return lots.Where(l => l.EffetsRelatifs != null).SelectMany(l => l.EffetsRelatifs).Distinct();
+        }
+    }
+}
+
+namespace ZalsaRen.Common
+{
+    /// <summary>
+    /// Enum helpers called as extension methods; in ZalsaRen.Common, which every caller imports
+    /// (043, 046, 048, 049).
+    /// </summary>
+    public static class EnumExtensions
+    {
+        public static string GetDescriptionOfEnum(this Enum value)
+        {
+            return EnumTools.GetDescriptionOfEnum(value);
         }
     }
 }

@@ -44,6 +44,11 @@ namespace ZalsaRen.WinNotaires.Business
         }
     }
 
+}
+
+// Shared by the parts that import ZalsaRen.Common (043, 046, 048, 049).
+namespace ZalsaRen.Common
+{
     /// <summary>
     /// A type whose instances are equal when their public properties are.
     /// </summary>
@@ -78,7 +83,10 @@ namespace ZalsaRen.WinNotaires.Business
             return hash;
         }
     }
+}
 
+namespace ZalsaRen.WinNotaires.Business
+{
     /// <summary>
     /// An enum value with its check box state, for the multiple-choice lists of the Perval forms.
     /// </summary>
@@ -131,7 +139,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// Office settings the deed texts and exchanges read (PARAM table and INI file).
     /// </summary>
-    public static class Parametres
+    public static partial class Parametres
     {
         public static bool Pacncg
         {
@@ -167,6 +175,40 @@ namespace ZalsaRen.WinNotaires.Business
         public static string CrpcenEtudePourTeleacte
         {
             get { return (Ralbenex.WinNotaires.Data.ParametresEtude.Current.Crpcen ?? string.Empty).Trim(); }
+        }
+
+        /// <summary>
+        /// The folder where the messages received from Planète are saved (PA_REPREC).
+        /// </summary>
+        public static string RepertoireReceptionFlux
+        {
+            get { return (Ralbenex.WinNotaires.Data.ParametresEtude.Current.RepertoireReceptionTAV2005 ?? string.Empty).Trim(); }
+        }
+
+        /// <summary>
+        /// The criminal-record requests are on for the office (PA_CASIERJ).
+        /// </summary>
+        public static bool IsCasierJudiciaireActif
+        {
+            get { return Ralbenex.WinNotaires.Data.ParametresEtude.Current.PA_CASIERJ != 0; }
+        }
+
+        /// <summary>
+        /// The WebPass proxy of the Planète services: [QUAVODEX] PROXY_PLANETE=address:port.
+        /// </summary>
+        public static string WebpassProxyIPAddress
+        {
+            get { return Ralbenex.WinNotaires.Data.ParametresIni.ProxyPlanete.Split(':')[0].Trim(); }
+        }
+
+        public static int WebpassProxyPort
+        {
+            get
+            {
+                string[] proxy = Ralbenex.WinNotaires.Data.ParametresIni.ProxyPlanete.Split(':');
+                int port;
+                return proxy.Length == 2 && int.TryParse(proxy[1], out port) ? port : 0;
+            }
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace VelveRel.Inot.DataMapping.Sql.DbTables
+namespace VelveRel.Inot.DataMapping.Sql
 {
     /// <summary>
     /// T must have a parameterless constructor, so the table can create its properties type.

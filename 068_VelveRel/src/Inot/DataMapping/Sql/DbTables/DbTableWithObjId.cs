@@ -1,6 +1,6 @@
 using VelveRel.Tools.Sql;
 
-namespace VelveRel.Inot.DataMapping.Sql.DbTables
+namespace VelveRel.Inot.DataMapping.Sql
 {
     internal abstract class DbTableWithObjId : DbTable
 	{

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Threading;
+
+namespace Ralbenex.GALRONEX.Common.Helper
+{
+    /// <summary>
+    /// Lets the current thread's dispatcher run the work queued at or above the given priority (a redraw
+    /// before a blocking call).
+    /// </summary>
+    public static class DispatcherHelper
+    {
+        public static void DoEvents(DispatcherPriority priority)
+        {
+            Dispatcher.CurrentDispatcher.Invoke(priority, new Action(() => { }));
+        }
+    }
+}

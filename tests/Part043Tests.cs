@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+using Ralbenex.WinNotaires.Business.Ged;
+using Ralbenex.WinNotaires.Data;
+using Ralbenex.WinNotaires.Data.Servitudes;
+using Ralbenex.WinNotaires.TransimExchange;
+using Xunit;
+using ZalsaRen.Common.Validation;
+using ZalsaRen.WinNotaires.Business;
+using ZalsaRen.WinNotaires.Business.Perval;
+using ZalsaRen.WinNotaires.Business.Recherches;
+using ZalsaRen.WinNotaires.Common;
+using ZalsaRen.WinNotaires.Redaction.Biens;
+
+/// <summary>
+/// The office database of part 043 on MariaDB (ODBC, MySql dialect): its schema is created once,
+/// and Winnot.ini is found as the program finds it (registry key WinnotClient).
+/// </summary>
+public class Part043Database
+{
+    public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    public readonly string Dir;
+
+    public Part043Database()
+    {
+        Dir = Path.Combine(Path.GetTempPath(), "winnot043-tests");
+        Directory.CreateDirectory(Path.Combine(Dir, "donnees"));
+        Directory.CreateDirectory(Path.Combine(Dir, "temp"));
+        File.WriteAllText(Path.Combine(Dir, "Winnot.ini"),
+            "[QUAVODEX]\r\nBaseMySql=" + (Environment.GetEnvironmentVariable("RALBENEX_MARIADB_ODBC") ?? Odbc) +
+            "\r\nrepertoiredossiers=" + Path.Combine(Dir, "donnees") + "\r\nRepertoireTempo=" + Path.Combine(Dir, "temp") +
+            "\r\nDernierConnecte=ADM\r\n");
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            key.SetValue("WinnotClient", Dir);
+        ParametresIni.WinIni = Path.Combine(Dir, "Winnot.ini");
+
+        string sql;
+        using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
+        using (StreamReader r = new StreamReader(s))
+            sql = string.Join("\n", r.ReadToEnd().Split('\n').Where(l => !l.TrimStart().StartsWith("--")));
+        foreach (string statement in sql.Split(';').Select(x => x.Trim()).Where(x => x.Length > 0))
+        {
+            string[] words = statement.Split(new[] { ' ', '\n', '\r', '(' }, StringSplitOptions.RemoveEmptyEntries);
+            WinnotDB.Connection.ExecuteSQL("DROP " + words[1] + " IF EXISTS " + words[2]);
+            WinnotDB.Connection.ExecuteSQL(statement);
+        }
+        Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT 1 FROM NUMERO"), "MariaDB not reachable");
+    }
+}
+
+public class Part043Tests : IClassFixture<Part043Database>
+{
+    private readonly Part043Database _db;
+
+    public Part043Tests(Part043Database db)
+    {
+        _db = db;
+        ParametresIni.WriteWinIniValue("DernierConnecte", "ADM");
+    }
+
+    private static Bien Copropriete(string ville)
+    {
+        Bien copro = new Bien(TypeBien.CoproMere) { Texte = "Immeuble" };
+        copro.Adresses.ImportAdresse("12 rue des Lilas", "", "75011", ville);
+        copro.Cadastres.Add(new Cadastre(copro) { Section = "AB", Numero = "123", Ares = 4, Centiares = 50 });
+        Assert.True(copro.Save());
+        Assert.True(new Lot(copro) { Numero = "12", Nature = "Appartement", Etage = "2" }.Save());
+        Assert.True(new Lot(copro) { Numero = "31", Nature = "Cave" }.Save());
+        return Bien.GetBien(copro.Id);
+    }
+
+    private static Maison MaisonPerval(string annee)
+    {
+        return new Maison
+        {
+            AnneeConstruction = annee, NombrePiecesPrincipales = 5, SurfaceHabitable = 120, NombreSdb = 1, NombreWc = 2, NombreNiveau = 2,
+            Usage = ZalsaRen.WinNotaires.Common.Perval.EnumUsageLogement.Habitation, EpoqueConstruction = EnumEpoqueConstruction._1970_1980,
+        };
+    }
+
+    [Fact]
+    public void Entites_SavedReadBackAndDeleted()
+    {
+        Dossier dossier = new Dossier { Nom = "VENTE DURAND" };
+        Assert.True(dossier.Save());
+        Client client = new Client { Nom = "DURAND", Prenom = "Paul", Adresse1 = "3 rue Haute", Ville = "LYON" };
+        Assert.True(client.Save());
+        Acte acte = new Acte { Dosnum = dossier.Num };
+        Assert.True(acte.Save());
+        Bien bien = Copropriete("PARIS");
+        Edd edd = new Edd(bien, TypeEdd.EddRcp) { DateSignature = new DateTime(1990, 3, 1) };
+        Assert.True(edd.Save());
+        Batiment batiment = new Batiment(edd) { Denomination = "A" };
+        Assert.True(batiment.Save());
+        DocaAct document = new DocaAct { DosNum = dossier.Num };
+        Assert.True(document.Save());
+        Depot depot = new Depot { NumeroDocument = document.Num, NumeroDossier = dossier.Num, Titre = "Dépôt" };
+        Assert.True(depot.Save());
+
+        Assert.NotEqual(0m, dossier.Num);
+        Assert.Equal("VENTE DURAND", Dossier.GetDossier(dossier.Num).Nom);
+        Assert.Equal("3 rue Haute", Client.GetClient(client.Num).Adresse1);
+        Assert.Equal(dossier.Num, Acte.GetActe(acte.Num).Dosnum);
+        Bien relu = Bien.GetBien(bien.Id);
+        Assert.Equal("PARIS", relu.Adresses.GetAdressePrincipale().LibelleCommune);
+        Assert.Equal(new[] { "AB 123" }, relu.Cadastres.Select(c => c.Section + " " + c.Numero));
+        Assert.Equal(new[] { "12", "31" }, relu.Lots.Select(l => l.Numero));
+        Assert.Equal("A", relu.Copropriete.EddConstitutifs.Single().Batiments.Single().Denomination);
+        Assert.Equal("Dépôt", Depot.GetDepot(document.Num).Titre);
+
+        Assert.True(depot.Delete() && batiment.Delete() && edd.Delete() && relu.Delete() && acte.Delete() && client.Delete() && dossier.Delete());
+        Assert.Null(Bien.GetBien(bien.Id));
+        Assert.Null(Client.GetClient(client.Num));
+        Assert.Null(Depot.GetDepot(document.Num));
+        Assert.Empty(LotsCollection.FromDesaact(relu));
+    }
+
+    [Fact]
+    public void Numeros_EachKindCountsOnFromItsOwnCounter()
+    {
+        int client1 = WinnotTools.GetID(WinnotTools.NomObjet.Client);
+        int client2 = WinnotTools.GetID(WinnotTools.NomObjet.Client);
+        int lot = WinnotTools.GetID(WinnotTools.NomObjet.Lot);
+        Assert.Equal(client1 + 1, client2);
+        Assert.NotEqual(0, lot);
+    }
+
+    [Fact]
+    public void Perval_MaisonValidPassesAndShortYearFails()
+    {
+        Validator validator = ValidationFactory.CreateValidatorFromAttributes(typeof(Maison), "Perval2008");
+        Assert.True(validator.Validate(MaisonPerval("1975")).IsValid);
+
+        ValidationResults invalide = validator.Validate(MaisonPerval("75"));
+        Assert.False(invalide.IsValid);
+        Assert.Contains(invalide, r => r.Key == "AnneeConstruction" && r.Message == Ralbenex.WinNotaires.Data.Properties.Resource.pervalValError4charMini);
+        Assert.True(ValidationFactory.CreateValidatorFromAttributes(typeof(Maison), "Perval2008Warning").Validate(MaisonPerval("75")).IsValid);
+    }
+
+    [Fact]
+    public void Recherche_FindsByTownAndKeepsTheSavedSearch()
+    {
+        Bien bien = Copropriete("MONTPELLIER");
+        Assert.True(new Utilisateur { Initiales = "ADM" }.Save() || Utilisateur.Current != null);
+        var controller = new BiensSearchController();
+        SearchField ville = controller.Fields.First(f => f.Libelle == "Adr.: Libellé commune");
+        ville.UpdateComparateurs();
+        var recherche = new SearchParameters { Libelle = "Montpellier" };
+        recherche.Add(ville, ville.LstComparateurs.First(c => c.Libelle == "Commence par"), "MONTP");
+        controller.Recherche(recherche);
+
+        Assert.Contains(controller.SearchResultCollection, b => b.Id == bien.Id);
+        SearchParameters relue = new BiensSearchController().GetSavedSearch("Montpellier");
+        Assert.NotNull(relue);
+        Assert.Equal("MONTP", relue.Single().Value);
+    }
+
+    [Fact]
+    public void Redaction_TablesOfLotsCadastreRightsAndTheParty()
+    {
+        Bien bien = Copropriete("PARIS");
+        string lots = RedactionLot.ModeleRCPTableauRecapitulatifLots(bien.Lots);
+        Assert.Contains("Appartement", lots);
+        Assert.Contains("\\row", lots);
+        Assert.Contains("AB", TableauCadastral.Rediger(bien, bien.Cadastres));
+
+        string droits = TableauDroit.Rediger(new[]
+        {
+            new TaxeDroi { TypTax = (int)TaxeType.TaxeDepartementale, Assiette = 10000, Taux = 3.8m, Taxe = 380 },
+            new TaxeDroi { TypTax = (int)TaxeType.FraisAssiette, Assiette = 380, Taux = 2.37m, Taxe = 9 },
+        });
+        Assert.Contains("Taxe Départementale", droits);
+        Assert.Contains("380 €", droits);
+
+        Client client = new Client { Nom = "DURAND", Prenom = "Paul", Adresse1 = "3 rue Haute", CodePostal = "69001", Ville = "LYON", Pays = "FRANCE" };
+        Assert.True(client.Save());
+        string comparution = Ralbenex.WinNotaires.Data.Client.Redaction.RedactionClient.RedigerComparution(Client.GetClient(client.Num));
+        Assert.Contains("value='DURAND'", comparution);
+        Assert.Contains("value='3 rue Haute'", comparution);
+    }
+
+    [Fact]
+    public void Verrou_RefusedToOthersUntilItsLeaseRunsOut()
+    {
+        const string fiche = "DOSSIER_T1";
+        Assert.True(LockManager.Instance.AcquireLock(fiche));
+        ParametresIni.WriteWinIniValue("DernierConnecte", "SEC");
+        Assert.False(LockManager.Instance.AcquireLock(fiche));
+        Assert.False(LockManager.Instance.ReleaseLock(fiche));
+
+        DbLock verrou = DbLock.GetLock(fiche);
+        Assert.Equal("ADM", verrou.UtilVerouillant);
+        verrou.DtVerouillage = verrou.DtVerouillage.AddMinutes(-3);
+        Assert.True(verrou.Save());
+        Assert.True(LockManager.Instance.AcquireLock(fiche));
+        Assert.Equal("SEC", DbLock.GetLock(fiche).UtilVerouillant);
+        Assert.True(LockManager.Instance.ReleaseLock(fiche));
+        Assert.Null(DbLock.GetLock(fiche));
+    }
+
+    [Fact]
+    public void Documents_KeptInTheFileArchiveAndInTheGed()
+    {
+        string fichier = Path.Combine(ParametresBDD.RepertoireTemporaire, WinnotDocumentHelper.GetDocumentName("D", 7));
+        File.WriteAllText(fichier, "projet");
+        Assert.True(WinnotDocumentHelper.SaveDocumentWinnot("D", 43, 7, 0, ""));
+        // The working copy goes once the archived one is checked against it.
+        Assert.False(File.Exists(fichier));
+        File.WriteAllText(fichier, "projet");
+        Assert.True(WinnotDocumentHelper.VerifieVersionFileInZip("D", 43, 7, 0, "", fichier));
+        File.WriteAllText(fichier, "projet modifié");
+        Assert.False(WinnotDocumentHelper.VerifieVersionFileInZip("D", 43, 7, 0, "", fichier));
+        File.Delete(fichier);
+        Assert.Equal("projet", File.ReadAllText(WinnotDocumentHelper.ExtractDocument("D", 43, 7, 0, "")));
+        Assert.True(WinnotDocumentHelper.DeleteDocumentWinnot("D", 43, 7, 0, ""));
+        Assert.False(File.Exists(WinnotDocumentHelper.GetDocZipPath("D", 43, 7, 0, "")));
+
+        var ged = new QuavodexGedXTools();
+        int dossier = ged.CreateOrGetFolderID("WINNOT", "DOSSIERS", "Dossier 43", "");
+        Assert.Equal(dossier, ged.CreateOrGetFolderID("WINNOT", "DOSSIERS", "autre titre", ""));
+        File.WriteAllText(fichier, "piece");
+        int document = ged.AddDocument(fichier, dossier);
+        string chemin = WinnotDB.GedConnection.QueryValues("SELECT DocPath FROM GEDDOCS WHERE DocumentID = " + document)[0][0];
+        Assert.True(File.Exists(Path.Combine(ParametresBDD.GEDDocumentsPath, chemin)));
+        ged.DeleteDocument(document);
+        Assert.Equal(0m, WinnotDB.GedConnection.ExecuteScalarSQL("SELECT COUNT(*) FROM GEDLINKS WHERE DocID = " + document));
+        Assert.False(File.Exists(Path.Combine(ParametresBDD.GEDDocumentsPath, chemin)));
+    }
+
+    [Fact]
+    public void Transim_ExportedPropertyImportedBack()
+    {
+        Bien bien = new Bien(TypeBien.Standard) { Genre = "Maison" };
+        bien.Adresses.ImportAdresse("5 chemin des Vignes", "", "33000", "BORDEAUX");
+        bien.DetailsPerval = new SelecteurDetailBien { TypeBien = ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.MaisonIndividuelle, Maison = MaisonPerval("1975") };
+        Assert.True(bien.Save());
+        Client vendeur = new Client { Nom = "MARTIN", Qualite = "Madame" };
+        Assert.True(vendeur.Save());
+
+        string xml = EchangeTransim.ExporterBien(bien.Id, vendeur.Num.ToString(), "");
+        Assert.StartsWith("<WELTANEXData", xml.Substring(xml.IndexOf("?>") + 2).Trim());
+        Assert.Contains("<copro>non</copro>", xml);
+        string fichier = Path.Combine(ParametresBDD.RepertoireTemporaire, "transim-test.xml");
+        File.WriteAllText(fichier, xml.Replace("<Ville>BORDEAUX</Ville>", "<Ville>TALENCE</Ville>"));
+        Dossier dossier = new Dossier { Nom = "TRANSIM" };
+        Assert.True(dossier.Save());
+
+        Assert.True(EchangeTransim.ImporterBien(fichier, 0, dossier.Num, null));
+        Bien importe = Bien.GetBien(bien.Id);
+        Assert.Equal("TALENCE", importe.Ville);
+        Assert.Equal(ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.MaisonIndividuelle, importe.DetailsPerval.TypeBien);
+        Assert.False(EchangeTransim.ImporterBien(fichier, 0, 0, null));
+    }
+
+    [Fact]
+    public void Licence_PluginStoresWhatTheLicensingModuleHandsIt()
+    {
+        var plugin = (Ralbenex.Common.SecuNav.Plugins.ISecuNavPlugin)Activator.CreateInstance(
+            Type.GetType("ZalsaRen.WinNotaires.Business.SecuNavPlugin, ZalsaRen.WinNotaires.Business", true));
+        plugin.EnregistrerChaineLicence("LIC-T", "v1");
+        plugin.EnregistrerChaineLicence("LIC-T", "v2");
+        Assert.Contains("v2", plugin.ObtenirChainesLicence());
+        Assert.DoesNotContain("v1", plugin.ObtenirChainesLicence());
+
+        var credit = new Ralbenex.Common.SecuNav.CreditPostPaye { Id = Guid.NewGuid(), CodeClient = "CLI-T", IdModule = "MOD-T", Consomme = 1, CreditVerif = new byte[] { 1 } };
+        plugin.EnregistrerCreditPostPaye(credit);
+        foreach (int jour in new[] { 1, 2, 3 })
+            plugin.EnregistrerConsommationPostPayee(new Ralbenex.Common.SecuNav.ConsommationPostPayee
+                { Id = Guid.NewGuid(), IdCredit = credit.Id, Quantite = 1, DateConsommation = new DateTime(2026, 11, jour, 9, 0, 0), ConsommationVerif = new byte[] { 2 } });
+        Assert.Equal(credit.Id, plugin.ObtenirCreditPostPayeParModule("MOD-T", "CLI-T").Id);
+        Assert.Equal(3, plugin.CompterNombreDeConsommationsPostPayees(credit.Id));
+        Assert.Equal(new[] { 2, 3 }, plugin.ObtenirConsommationsPostPayeesEntreDates(credit.Id, new DateTime(2026, 11, 2), null, false).Select(c => c.DateConsommation.Day).OrderBy(d => d));
+        // The bounds are taken by day: the end day itself is left out.
+        Assert.Equal(new[] { 1, 2 }, plugin.ObtenirConsommationsPostPayeesEntreDates(credit.Id, null, new DateTime(2026, 11, 3, 18, 0, 0), false).Select(c => c.DateConsommation.Day).OrderBy(d => d));
+
+        plugin.SupprimerChaineLicence("LIC-T");
+        Assert.DoesNotContain("v2", plugin.ObtenirChainesLicence());
+        Assert.Null(plugin.ObtenirDateSynchroLicence("CLI-T", "AUCUN"));
+    }
+}

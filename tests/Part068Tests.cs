@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using Microsoft.Extensions.Logging.Abstractions;
+using VelveRel.Inot.DataMapping.Sql;
+using VelveRel.Inot.Domain.Auto;
+using VelveRel.Inot.InotConfiguration;
+using Xunit;
+
+// The office database (SQL Server) can't run here: these tests map the stored extension records
+// (tObjectExtension.oexValue) to business objects in memory, as AutoMapperHelper does after its query.
+public class Part068Tests
+{
+    private static AutoMapperHelper Mapper() => new AutoMapperHelper(NullLoggerFactory.Instance);
+
+    // A stored list value ("§" between items, "|" between fields keyed by their letter) fills the list.
+    [Fact]
+    public void DoMapExtension_FillsAListOfItems()
+    {
+        var eDoc = new eDocument();
+        Mapper().DoMapExtension(eDoc.Relances_Liste, 7, "|A2024-03-01|B2024-03-15|§|A2024-04-02|§", 42);
+        Assert.Equal(42, eDoc.Relances_Liste.OexObjId);
+        Assert.Equal(7u, eDoc.Relances_Liste.OexId);
+        Assert.Equal(2, eDoc.Relances_Liste.Value.Count);
+        Assert.Equal(new DateTime(2024, 3, 1), eDoc.Relances_Liste.Value[0].Relance_a_faire_EXT);
+        Assert.Equal(new DateTime(2024, 3, 15), eDoc.Relances_Liste.Value[0].Relance_EXT);
+        Assert.Null(eDoc.Relances_Liste.Value[1].Relance_EXT);
+        Assert.Equal(42, eDoc.Relances_Liste.Value[1].ObjectExtensionObjId);
+    }
+
+    // A single extension maps its fields; a code the enum doesn't name reads as Unmanaged.
+    [Fact]
+    public void DoMapExtension_FillsOneExtension_UnknownCodesAreUnmanaged()
+    {
+        var dossier = new Dossier();
+        Mapper().DoMapExtension(dossier.Statistiques, 3, "|A65|", 10);
+        Assert.Equal(10, dossier.Statistiques.Value.ObjectExtensionObjId);
+        Assert.Equal(Statistiques.Code_analyse_CANAEnum.Unmanaged, dossier.Statistiques.Value.Code_analyse);
+        Assert.Null(dossier.Statistiques.Value.Renseignement_1);
+    }
+
+    // Each stored objBOId picks its most derived business object type.
+    [Fact]
+    public void CacheType_FindsTheTypeOfEachBoid()
+    {
+        var types = AutoMapperHelper.CacheType;
+        Assert.Equal(typeof(Dossier), types[Dossier.BOID]);
+        Assert.Equal(typeof(Courrier), types[Courrier.BOID]);
+        Assert.Equal(typeof(eDocument), types[eDocument.BOID]);
+        Assert.DoesNotContain(types.Values, t => t.BaseType == typeof(BaseBo));
+    }
+
+    // A postal value "zip&nbsp;city|spfzip&nbsp;spf" splits into its four parts.
+    [Fact]
+    public void ZipEntry_SplitsCityAndSpf()
+    {
+        var zip = new ZipEntry("69001&nbsp;LYON|69003&nbsp;LYON 3");
+        Assert.Equal(("69001", "LYON", "69003", "LYON 3"), (zip.CityZip, zip.CityName, zip.SpfZip, zip.SpfName));
+        Assert.Equal("", new ZipEntry().CityZip);
+    }
+}
