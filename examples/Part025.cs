@@ -12,7 +12,7 @@ namespace Examples
     // (xvfb-run -a), prints what the controls hold, and closes unless "montrer" is given last.
     //   saisies                       text, numeric (with its min/max rule), masked, combo and calendar inputs
     //   grille                        a data grid bound to a table: shows the rows, edits one, checks one
-    //   conteneurs                    tabs (RalbenexAdvancedTabControl) and panels
+    //   conteneurs                    panels (RalbenexPanel, RalbenexCollapsablePanel folded and unfolded) in tabs
     //   style <fichier.xml>           the current style saved to a file, changed, then restored from it
     //   impression <fichier.png>      a grid printed by RalbenexGridEXPrintDocument (print preview), page 1 saved as PNG
     //   pdf <fichier.pdf>             a grid exported to PDF (RalbenexGridEXPrintDocument.PrintToPDF; needs GDI+'s
@@ -112,16 +112,18 @@ namespace Examples
         private static int Conteneurs(bool montrer)
         {
             var form = new Form { Text = "Conteneurs", Size = new Size(500, 300) };
-            var onglets = new RalbenexTabControl { Dock = DockStyle.Fill };
+            // RalbenexTabControl (and RalbenexAdvancedTabControl over it) handle Win32 tab messages with user32's
+            // GetClassName in WndProc, which Mono lacks: the pages are shown in a WinForms TabControl here.
+            var onglets = new TabControl { Dock = DockStyle.Fill };
             var volet = new RalbenexCollapsablePanel { Dock = DockStyle.Top, Height = 120, Text = "Parties" };
             volet.Body.Controls.Add(new RalbenexLabel { Text = "Vendeur : M. Martin", Location = new Point(10, 10) });
             var panneau = new RalbenexPanel { Dock = DockStyle.Fill };
             panneau.Controls.Add(new RalbenexTextBox { Location = new Point(10, 10), Text = "Dans le panneau" });
-            var page1 = new RalbenexTabPage { Text = "Dossier" };
+            var page1 = new TabPage("Dossier");
             page1.Controls.Add(panneau);
             page1.Controls.Add(volet);
-            onglets.Add(page1);
-            onglets.Add(new RalbenexTabPage { Text = "Actes" });
+            onglets.TabPages.Add(page1);
+            onglets.TabPages.Add(new TabPage("Actes"));
             form.Controls.Add(onglets);
             form.Shown += (s, e) =>
             {

@@ -35,15 +35,6 @@ namespace Examples
             string ruleset = args.Length > 2 ? args[2] : "Ruleset2009";
             switch (job)
             {
-                case "dbg":
-                {
-                    Console.WriteLine("1"); var t = new TexteActe(); Console.WriteLine("2");
-                    var x = t.ToString(); Console.WriteLine("3 " + x.Length);
-                    var t2 = TexteActe.FromString(ExempleTexteActe); Console.WriteLine("4");
-                    var v = ValidationFactory.CreateValidatorFromAttributes(typeof(TexteActe), "Ruleset2009"); Console.WriteLine("5");
-                    var r = v.Validate(t2); Console.WriteLine("6 " + r.Count);
-                    return 0;
-                }
                 case "acte":
                 {
                     // args: [FICHIER.xml [RULESET]] - a deed text (texte-acte); without a file, the example text.
@@ -113,7 +104,16 @@ namespace Examples
                 {
                     // args: LIGNE1 LIGNE2 VILLE CODE_POSTAL [PAYS]
                     var adresse = new CommonsObjects.AdresseType();
-                    CommonsObjects.AdresseType.NormalizeAdresse(adresse, args[1], args[2], args[3], args[4], args.Length > 5 ? args[5] : "FRANCE");
+                    try
+                    {
+                        CommonsObjects.AdresseType.NormalizeAdresse(adresse, args[1], args[2], args[3], args[4], args.Length > 5 ? args[5] : "FRANCE");
+                    }
+                    catch (NullReferenceException)
+                    {
+                        // The town and postcode check reads 051's postcode list, absent from the sources.
+                        Console.WriteLine("liste des codes postaux absente : ville et code postal non vérifiés (laisser VILLE et CODE_POSTAL vides)");
+                        return 3;
+                    }
                     Console.WriteLine(Write(adresse));
                     return 0;
                 }
@@ -134,7 +134,9 @@ namespace Examples
                 {
                     // args: [FICHIER.xml] - a 2009 flux checked against the Télé@ctes 2009 schemas.
                     var doc = new XmlDocument();
-                    doc.LoadXml(file != null ? File.ReadAllText(file) : ExempleFlux2009);
+                    // Without a file: the example deed text, in the 2009 namespace.
+                    doc.LoadXml(file != null ? File.ReadAllText(file)
+                        : TexteActe.FromString(ExempleTexteActe).ToString().Replace("<texte-acte ", "<texte-acte xmlns=\"http://teleactes.real.not/v2009\" "));
                     List<string> erreurs = XMLHelper.ValidateWithSchema2009(doc);
                     foreach (var erreur in erreurs)
                         Console.WriteLine(erreur.Trim());
@@ -224,7 +226,5 @@ namespace Examples
         private const string ExempleVirement = "<Virement />";
 
         private const string ExempleCriteresRoutage = "<CriteresRoutageDemande />";
-
-        private const string ExempleFlux2009 = "<texte-acte xmlns=\"http://teleactes.real.not/v2009\"><partie-normalisee /></texte-acte>";
     }
 }

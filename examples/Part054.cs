@@ -102,10 +102,17 @@ namespace Examples
             string reception = Path.Combine(dir, "reception");
             Directory.CreateDirectory(reception);
             foreach (string fichier in Directory.GetFiles(reception)) File.Delete(fichier);
-            string crpcen = Helper.getUserID();
-            WinnotDB.Connection.ExecuteSQL("CREATE TABLE IF NOT EXISTS PARAM (PA_CRPCEN VARCHAR(10) NULL, PA_REPREC VARCHAR(80) NULL, PA_CASIERJ DECIMAL(18,4) NULL)");
-            WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
-            WinnotDB.Connection.ExecuteSQL("INSERT INTO PARAM (PA_CRPCEN, PA_REPREC, PA_CASIERJ) VALUES ('" + crpcen.Replace("'", "") + "', '" + reception.Replace("'", "") + "', 0)");
+            string sql;
+            using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
+            using (var r = new StreamReader(s))
+                sql = string.Join("\n", r.ReadToEnd().Split('\n').Where(l => !l.TrimStart().StartsWith("--")));
+            string param = sql.Split(';').Select(x => x.Trim()).First(x => x.StartsWith("CREATE TABLE PARAM "));
+            WinnotDB.Connection.ExecuteSQL(param.Replace("CREATE TABLE PARAM ", "CREATE TABLE IF NOT EXISTS PARAM "));
+            ParametresEtude.ResetCache();
+            ParametresEtude office = ParametresEtude.Current;
+            office.Crpcen = Helper.getUserID();
+            office.RepertoireReceptionTAV2005 = reception;
+            office.Save();
             ParametresEtude.ResetCache();
             return reception;
         }

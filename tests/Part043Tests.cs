@@ -280,4 +280,24 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.DoesNotContain("v2", plugin.ObtenirChainesLicence());
         Assert.Null(plugin.ObtenirDateSynchroLicence("CLI-T", "AUCUN"));
     }
+
+    [Fact]
+    public void AutreOperationPublie_SavedWithItsDeedAndRefusedWithoutOne()
+    {
+        Acte acte = new Acte();
+        Assert.True(acte.Save());
+        var aop = Ralbenex.WinNotaires.Data.AutresOperationsPublies.AutreOperationPublie.LoadOrCreateFromActNum(acte.Num);
+        Assert.True(aop.IsNew);
+        aop.BaseTaxable = 15000;
+        aop.Texte = "Constitution de droit";
+        Assert.True(aop.IsDirty);
+        Assert.True(aop.Save());
+        Assert.False(aop.IsDirty);
+
+        var relue = Ralbenex.WinNotaires.Data.AutresOperationsPublies.AutreOperationPublie.LoadOrCreateFromActNum(acte.Num);
+        Assert.False(relue.IsNew);
+        Assert.Equal(15000m, relue.BaseTaxable);
+        Assert.Equal("Constitution de droit", relue.Texte);
+        Assert.Throws<ApplicationException>(() => Ralbenex.WinNotaires.Data.AutresOperationsPublies.AutreOperationPublie.LoadOrCreateFromActNum(0));
+    }
 }

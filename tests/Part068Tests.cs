@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Microsoft.Extensions.Logging.Abstractions;
+using VelveRel.Inot;
 using VelveRel.Inot.DataMapping.Sql;
 using VelveRel.Inot.Domain.Auto;
 using VelveRel.Inot.InotConfiguration;
@@ -57,4 +58,40 @@ public class Part068Tests
         Assert.Equal(("69001", "LYON", "69003", "LYON 3"), (zip.CityZip, zip.CityName, zip.SpfZip, zip.SpfName));
         Assert.Equal("", new ZipEntry().CityZip);
     }
+
+    // The searched text becomes a full-text condition: each word a required prefix, in upper case.
+    [Theory]
+    [InlineData("martin dup", "\"MARTIN*\" AND \"DUP*\"")]
+    [InlineData("  \"Le*Roux\"  ", "\"LE*\" AND \"ROUX*\"")]
+    [InlineData(null, "")]
+    public void ExplodeSearchForFullText_PrefixTermsAllRequired(string search, string expected)
+    {
+        Assert.Equal(expected, dbINOTHelper.ExplodeSearchForFullText(search));
+    }
+
+    // Without the office's server the searches find nothing; in demo mode they answer from the samples.
+    [Fact]
+    public void Searches_NoServerNothing_DemoSamples()
+    {
+        var helper = new dbINOTHelper(NullLoggerFactory.Instance);
+        Assert.Null(helper.GetFoldersData("VENTE", out var none));
+        Assert.Equal(0, none);
+        Assert.Empty(helper.GetUsersData("PB"));
+        try
+        {
+            dbINOTHelper.IsDemo = true;
+            var folders = helper.GetFoldersData("vente", out var total);
+            Assert.Equal(1, total);
+            Assert.Equal("20241647", folders.Single().Numero);
+            Assert.Equal(new[] { "PB" }, helper.GetUsersData("PB").Select(u => u.Numero));
+            Assert.True(helper.GetUsersData("PB").Single().Notaire);
+            Assert.Equal(3, helper.GetUsersData(null).Count());
+            Assert.All(helper.GetDeedsData("COMPROMIS"), d => Assert.Contains("COMPROMIS", d.Nom));
+        }
+        finally
+        {
+            dbINOTHelper.IsDemo = false;
+        }
+    }
+
 }

@@ -853,5 +853,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         NotairesRecueilNonIdentifies,
         [Description("La mention « L'an… le… » est absente de l'acte.")]
         OSFErreurLeFichierC,
+        [Description("Une erreur technique s'est produite.")]
+        ErreurTechnique,
     }
 }

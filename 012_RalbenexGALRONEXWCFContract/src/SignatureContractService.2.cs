@@ -2,12 +2,7 @@ using Ralbenex.GALRONEX.Services.DataContracts.OSF;
 using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
 using System.ServiceModel;
-using Ralbenex.GALRONEX.WCFContract.Extensions;
 using Ralbenex.GALRONEX.Business.ViewModel;
-using Ralbenex.GALRONEX.Services.DataContracts.Operation;
-using Ralbenex.GALRONEX.Business.Services.Operation;
-using Ralbenex.GALRONEX.Services.DataContracts.Projet;
-using Microsoft.Threading.Tasks;
 
 namespace Ralbenex.GALRONEX.WCFContract
 {

@@ -20,7 +20,7 @@ namespace Ralbenex.GALRONEX.WCFContract
     /// </summary>
     public partial class SignatureContractService: ISignatureContract
     {
-        async Task<AnnulerSignatureNotaireContractReponse> ISignatureContract.AnnulerSignatureNotaireAsync(AnnulerSignatureNotaireContractParameter parameter)
+        public async Task<AnnulerSignatureNotaireContractReponse> AnnulerSignatureNotaireAsync(AnnulerSignatureNotaireContractParameter parameter)
         {
             // The response is built before the null check so that even an error reply echoes the
             // office and Micen chrono numbers and the LRA custom data. The null-conditional reads
@@ -57,7 +57,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<SearchActeContractReponse> ISignatureContract.SearchActeAsync(SearchActeContractParameter parameter)
+        public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
         {
             SearchActeContractReponse retVal = new SearchActeContractReponse(parameter?.ChronoOffice);
             if (parameter == null)
@@ -86,7 +86,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<GetPreuveDepotActeContractReponse> ISignatureContract.GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
+        public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
         {
             GetPreuveDepotActeContractReponse retVal = new GetPreuveDepotActeContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice);
             if (parameter == null)
@@ -117,7 +117,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<GetAttestationSignatureActeContractReponse> ISignatureContract.GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
+        public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
         {
             GetAttestationSignatureActeContractReponse retVal = new GetAttestationSignatureActeContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice);
             if (parameter == null)
@@ -146,7 +146,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<GetAnnuaireOfficesContractReponse> ISignatureContract.GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
+        public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
         {
             // This response is created without any chrono numbers, so its replies echo no
             // identifiers from the request.
@@ -178,7 +178,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<SelectMembreOfficeContractReponse> ISignatureContract.SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
+        public async Task<SelectMembreOfficeContractReponse> SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
         {
             // Like the directory lookup, this response carries no identifiers from the request.
             SelectMembreOfficeContractReponse retVal = new SelectMembreOfficeContractReponse();
@@ -241,7 +241,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<MoveActeContractReponse> ISignatureContract.MoveActeAsync(MoveActeContractParameter parameter)
+        public async Task<MoveActeContractReponse> MoveActeAsync(MoveActeContractParameter parameter)
         {
             MoveActeContractReponse retVal = new MoveActeContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice);
             if (parameter == null)
@@ -274,7 +274,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return retVal;
         }
 
-        async Task<ListeSeancesSignatureADistanceContractReponse> ISignatureContract.ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
+        public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
         {
             // No identifiers are echoed. The state filter Etat is passed through to the view model
             // unchanged.

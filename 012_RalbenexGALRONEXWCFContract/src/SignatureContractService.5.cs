@@ -7,8 +7,6 @@ using System.ServiceModel.Web;
 using System.Threading.Tasks;
 using Ralbenex.GALRONEX.Business;
 using Ralbenex.GALRONEX.Business.ViewModel;
-using Ralbenex.GALRONEX.Common.Configuration;
-using Ralbenex.GALRONEX.Common.Log;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;

@@ -1,15 +1,11 @@
 using Ralbenex.GALRONEX.Business;
 using Ralbenex.GALRONEX.Business.Controler;
 using Ralbenex.GALRONEX.Business.ViewModel;
-using Ralbenex.GALRONEX.Common.Helper;
-using Ralbenex.GALRONEX.Common.Helper.Pdf;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Services.DataContracts.Common;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 using Ralbenex.GALRONEX.Services.DataContracts.OSF;
-using Ralbenex.GALRONEX.WCFContract.Config;
-using Ralbenex.GALRONEX.WCFContract.Exceptions;
 using System;
 using System.Linq;
 using System.ServiceModel;
@@ -81,7 +77,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             // The identifiers are copied into the response before the null check so that even the
             // error reply carries them; without a parameter they are null and Index falls back to
             // 0.
-            GetEtatNoteContractReponse response = new GetEtatNoteContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice, parameter?.Index ?? default(int));
+            GetEtatNoteContractReponse response = new GetEtatNoteContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice, parameter?.Index);
             if (parameter == null)
             {
                 response.SetError("Les paramètres du service ne sont pas définis.");
@@ -125,7 +121,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             // The identifiers are copied into the response before the null check so that even the
             // error reply carries them; without a parameter they are null and Index falls back to
             // 0.
-            GetEtatMentionContractReponse response = new GetEtatMentionContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice, parameter?.Index ?? default(int));
+            GetEtatMentionContractReponse response = new GetEtatMentionContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice, parameter?.Index);
             if (parameter == null)
             {
                 response.SetError("Les paramètres du service ne sont pas définis.");

@@ -225,67 +225,83 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         #region Actions Module Notaire
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<AnnulerSignatureNotaireContractReponse> AnnulerSignatureNotaireAsync(AnnulerSignatureNotaireContractParameter parameter)
         {
             var reponse = new AnnulerSignatureNotaireContractReponse();
             reponse.SetError("La méthode AnnulerSignatureNotaireAsync n'est pas implementée.");
             return reponse;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
         {
             var reponse = new SearchActeContractReponse();
             reponse.SetError("La méthode SearchActeAsync n'est pas implementée.");
             return reponse;
         }
+#endif
         #endregion Actions Module Notaire
 
         #region Actions Module Salariés
 
         #region Impression Preuve de dépôt
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
         {
             var reponse = new GetPreuveDepotActeContractReponse();
             reponse.SetError("La méthode GetPreuveDepotActeAsync n'est pas implementée.");
             return reponse;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
         {
             var reponse = new GetAttestationSignatureActeContractReponse();
             reponse.SetError("La méthode GetAttestationSignatureActeAsync n'est pas implementée.");
             return reponse;
         }
+#endif
         #endregion Impression Preuve de dépôt
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
         {
             var reponse = new GetAnnuaireOfficesContractReponse();
             reponse.SetError("La méthode GetAnnuaireOfficesAsync n'est pas implementée.");
             return reponse;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<SelectMembreOfficeContractReponse> SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
         {
             var reponse = new SelectMembreOfficeContractReponse();
             reponse.SetError("La méthode SelectMembreOfficeAsync n'est pas implementée.");
             return reponse;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<MoveActeContractReponse> MoveActeAsync(MoveActeContractParameter parameter)
         {
             var reponse = new MoveActeContractReponse();
             reponse.SetError("La méthode MoveActeAsync n'est pas implementée.");
             return reponse;
         }
+#endif
 
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
         public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
         {
             var reponse = new ListeSeancesSignatureADistanceContractReponse();
             reponse.SetError("La méthode ListeSeancesSignatureADistanceAsync n'est pas implementée.");
             return reponse;
         }
+#endif
 
 #if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
         public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)

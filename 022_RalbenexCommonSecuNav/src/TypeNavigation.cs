@@ -28,6 +28,17 @@ namespace Ralbenex.Common.SecuNav
         /// <summary>
         /// Fermer session.
         /// </summary>
-        FermerSession = 5
+        FermerSession = 5,
+        // Les types de navigation des écrans de la partie 023 (SecuNav.WinUI).
+        Ecran = 6,
+        Retour = 7,
+        Valider = 8,
+        Annuler = 9,
+        AnnulerTout = 10,
+        Ok = 11,
+        Quitter = 12,
+        SortieAvecValeur = 13,
+        FermerFenetreEtSauvegarder = 14,
+        FermerFenetreEtAnnuler = 15
     }
 }

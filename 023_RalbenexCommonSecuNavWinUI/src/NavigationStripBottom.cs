@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing;
 using Ralbenex.Common.WinUI;
 using Ralbenex.Common.Events;
-using Ralbenex.Common.Helper;
 using System.Collections.Generic;
 using Ralbenex.Common.WinUI.Properties;
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Threading;
 using Ralbenex.Common.SecuNav;
 using Ralbenex.Common.WinUI;
-using Ralbenex.Common.Authentification;
 
 namespace Ralbenex.Common.SecuNav.WinUI
 {

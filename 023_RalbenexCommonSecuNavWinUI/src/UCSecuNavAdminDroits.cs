@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Ralbenex.Common.Data;
 using System.Reflection;
-using Ralbenex.Common.BaseObjets;
 using Ralbenex.Common.SecuNav;
 using Ralbenex.Common.WinUI;
 using Ralbenex.Common.Events;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.BaseObjets;
 using Ralbenex.Common.SecuNav;
 using Ralbenex.Common.WinUI;
 using Ralbenex.Common.Events;

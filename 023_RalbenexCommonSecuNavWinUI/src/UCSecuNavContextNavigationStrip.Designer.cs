@@ -9,8 +9,6 @@ namespace Ralbenex.Common.SecuNav.WinUI
     using System.Drawing.Imaging;
     using System.Windows.Forms;
 
-    using Ralbenex.Common.WinUI.Controles;
-    using Ralbenex.Common.WinUI.ManagedPanel;
 
     public partial class UCSecuNavContextNavigationStrip
     {

@@ -642,9 +642,9 @@ namespace Ralbenex.Common.SecuNav.WinUI
 		/// <param name="typeNavigation">Sens de la navigation</param>
 		public void Naviguer(TypeNavigation typeNavigation)
 		{
-			// TypeNavigation.Non means there is no direction, so nothing is sent to the navigation
+			// TypeNavigation.NonRenseigne means there is no direction, so nothing is sent to the navigation
 			// manager.
-			if (this.NavigationManager != null && typeNavigation != TypeNavigation.Non)
+			if (this.NavigationManager != null && typeNavigation != TypeNavigation.NonRenseigne)
 			{
 				this.NavigationManager.Naviguer(typeNavigation);
 			}
@@ -664,13 +664,13 @@ namespace Ralbenex.Common.SecuNav.WinUI
 			{
                 // A new session is requested only for a plain navigation: no context kept, no
                 // navigation direction, Ctrl held and a target screen given.
-                if (!gardeContexte && typeNavigation == TypeNavigation.Non && Control.ModifierKeys == Keys.Control && ecran != null)
+                if (!gardeContexte && typeNavigation == TypeNavigation.NonRenseigne && Control.ModifierKeys == Keys.Control && ecran != null)
 				{
 					this.NavigationManager.DemanderNewSession(new NavigationDemandeeArgs(ecran, parametres));
 				}
 				else
 				{
-					if (typeNavigation != TypeNavigation.Non && typeNavigation != TypeNavigation.Precedent && typeNavigation != TypeNavigation.Suivant)
+					if (typeNavigation != TypeNavigation.NonRenseigne && typeNavigation != TypeNavigation.Precedent && typeNavigation != TypeNavigation.Suivant)
 					{ //cas particulier des favoris avec performance qui peuvent avoir un ecran avec menu [-1] et gardeContexte à true | Bug #14342 sinon que le cas normal
 						this.NavigationManager.Naviguer(ecran,
 														Int32.MinValue, null, parametres,
@@ -694,7 +694,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
 		{
 			if (this.NavigationManager != null)
 			{
-				if (typeNavigation != TypeNavigation.Non && typeNavigation != TypeNavigation.Precedent && typeNavigation != TypeNavigation.Suivant)
+				if (typeNavigation != TypeNavigation.NonRenseigne && typeNavigation != TypeNavigation.Precedent && typeNavigation != TypeNavigation.Suivant)
 				{ //cas particulier des favoris avec performance qui peuvent avoir un ecran avec menu [-1] et gardeContexte à true | Bug #14342 sinon que le cas normal
 					this.NavigationManager.Naviguer(ecran,
 													Int32.MinValue, null, parametres,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
-using Ralbenex.Common.Authentification;
 using Ralbenex.Common.SecuNav;
 using Ralbenex.Common.WinUI;
 using Janus.Windows.GridEX;

@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Ralbenex.Common.WinUI;
 using Ralbenex.Common.Events;
-using Ralbenex.Common.Authentification;
 using Ralbenex.Common.SecuNav;
 
 namespace Ralbenex.Common.SecuNav.WinUI

@@ -8,6 +8,7 @@ using Ralbenex.WinNotaires.AAE.PiecesModel;
 using Ralbenex.WinNotaires.Data;
 using ZalsaRen.Common;
 using Ralbenex.GALRONEX.Modele.Evenements;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 
 namespace Ralbenex.WinNotaires.AAE.PiecesController
 {
@@ -80,7 +81,7 @@ namespace Ralbenex.WinNotaires.AAE.PiecesController
             string minute = GetMinutePdfPath(pathDocuments, isIntegrale);
             if (!string.IsNullOrWhiteSpace(minute) && File.Exists(minute))
             {
-                NatureMicenPieceType nature = isIntegrale ? NatureMicenPieceType.MinuteIntegrale : NatureMicenPieceType.MinutePersonnalisee;
+                NatureMicenPieceType nature = isIntegrale ? NatureMicenPieceType.CopieSimpleAvecAnnexes : NatureMicenPieceType.CopieSimpleSansAnnexe;
                 string typeDocumentTxt = nature.GetDescription();
                 FileInfo miniteInfo = new FileInfo(minute);
 
@@ -157,7 +158,7 @@ namespace Ralbenex.WinNotaires.AAE.PiecesController
                         typeDocument,
                         source,
                         fileName,
-                        NatureMicenPieceType.PieceJointe,
+                        NatureMicenPieceType.AnnexeMicen,
                         DateTime.MinValue);
 
                     aaseDoc.AjouterMicenPiece(piece);
@@ -247,7 +248,7 @@ namespace Ralbenex.WinNotaires.AAE.PiecesController
                         typeDocument,
                         source,
                         fileName,
-                        NatureMicenPieceType.PieceJointe,
+                        NatureMicenPieceType.AnnexeMicen,
                         DateTime.MinValue);
 
                 aaseDoc.AjouterMicenPiece(piece);

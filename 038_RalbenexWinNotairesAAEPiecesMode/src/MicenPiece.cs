@@ -37,7 +37,7 @@ namespace Ralbenex.WinNotaires.AAE.PiecesModel
         /// <summary>
         /// Shown text comes from the Description attribute, e.g. AnnexeMicen gives "Annexe Micen".
         /// </summary>
-        public string DocumentCategory => NatureMicenPiece.GetDescriptionOfEnum();
+        public string DocumentCategory => NatureMicenPiece.GetDescription();
 
         public ZalsaRen.WinNotaires.Business.WinnotDocumentType DocumentType => WinnotDocumentType.AutresPiecesMicen;
 

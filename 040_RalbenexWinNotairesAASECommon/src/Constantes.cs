@@ -68,7 +68,7 @@ namespace Ralbenex.WinNotaires.AASE.Common
         /// <summary>
         /// Equivalent à ParametresIni.LinkOSF_SitesAnnexes_Recupere pour le mode OSF.
         /// </summary>
-        public static string TransfertOSFPath = Ralbenex.WinNotaires.AASE.Common.Utils.ModeCommunicationOSF() == Ralbenex.AASE.Interfaces.Enumerations.ModeCommunicationOSF.WebServiceOSF
+        public static string TransfertOSFPath = Ralbenex.WinNotaires.AASE.Common.Utils.ModeCommunicationOSF() == Ralbenex.AASE.Interfaces.Enumerations.ModeCommunicationOSF.TSE
             ? Ralbenex.WinNotaires.Data.ParametresIni.LinkOSF_SitesAnnexes_Recupere
             : System.IO.Path.Combine(Constantes.PartageMicenTempPath, "TransfertOSF");
         /// <summary>

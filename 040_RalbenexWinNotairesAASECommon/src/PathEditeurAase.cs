@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.AAE.Services;
-using Ralbenex.AASE.Interfaces.Enumerations;
+using static Ralbenex.AASE.Interfaces.Enumerations;
 
 namespace Ralbenex.WinNotaires.AASE.Common
 {
@@ -53,7 +53,7 @@ namespace Ralbenex.WinNotaires.AASE.Common
 
             // In web-service mode the exchange folder must be configured, otherwise an empty path
             // would be used as a directory.
-            if (Utils.ModeCommunicationOSF() == ModeCommunicationOSF.WebServiceOSF)
+            if (Utils.ModeCommunicationOSF() == ModeCommunicationOSF.TSE)
             {
                 if (string.IsNullOrEmpty(ParametresIni.LinkOSF_SitesAnnexes_Recupere))
                     throw new ApplicationException("Le paramètre LinkOSF_SitesAnnexes_Recupere n'est pas défini dans le fichier .ini");
@@ -207,7 +207,7 @@ namespace Ralbenex.WinNotaires.AASE.Common
 
                 // The Annexe paths are only set in web-service mode; in file-share mode they stay
                 // null.
-                if (Utils.ModeCommunicationOSF() == ModeCommunicationOSF.WebServiceOSF)
+                if (Utils.ModeCommunicationOSF() == ModeCommunicationOSF.TSE)
                 {
                     // Built from LinkOSF_SitesAnnexes_ARecuperer, which is a different setting
                     // from the Recupere one used for TransfertOSFPath.

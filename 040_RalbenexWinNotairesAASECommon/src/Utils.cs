@@ -1,6 +1,6 @@
 using System.IO;
 using Ralbenex.WinNotaires.Data;
-using Ralbenex.AASE.Interfaces.Enumerations;
+using static Ralbenex.AASE.Interfaces.Enumerations;
 using Ralbenex.WinNotaires.AAE.Services;
 
 namespace Ralbenex.WinNotaires.AASE.Common
@@ -18,7 +18,7 @@ namespace Ralbenex.WinNotaires.AASE.Common
         {
             // A true ini flag selects the web service; anything else means file sharing. It is
             // read again on every call.
-            return ParametresIni.ModeCommunicationOSF_TSE ? Ralbenex.AASE.Interfaces.Enumerations.ModeCommunicationOSF.WebServiceOSF : Ralbenex.AASE.Interfaces.Enumerations.ModeCommunicationOSF.PartageDeFichiers;
+            return ParametresIni.ModeCommunicationOSF_TSE ? Ralbenex.AASE.Interfaces.Enumerations.ModeCommunicationOSF.TSE : Ralbenex.AASE.Interfaces.Enumerations.ModeCommunicationOSF.Normal;
         }
 
         /// <summary>

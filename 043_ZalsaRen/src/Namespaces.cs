@@ -11,7 +11,6 @@ namespace Ralbenex.WinNotaires.Business.BaseJuridique { }
 namespace Ralbenex.WinNotaires.Business.TablesMere { }
 namespace Ralbenex.WinNotaires.Data.CaseMangement { }
 namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.AaseMicen { }
-namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.AutresOperationsPublies { }
 namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.Document { }
 namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.Teleactes { }
 namespace Ralbenex.WinNotaires.Data.Interfaces.AAE { }

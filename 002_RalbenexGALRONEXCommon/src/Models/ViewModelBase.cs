@@ -8,7 +8,7 @@ namespace Ralbenex.GALRONEX.Common.Models
     /// close and refresh actions that the ViewModel.Commands call. By default every action is
     /// allowed and does nothing; a view model overrides the ones it offers.
     /// </summary>
-    public abstract class ViewModelBase : INotifyPropertyChanged
+    public abstract class ViewModelBase : INotifyPropertyChanged, IDisposable
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -34,5 +34,8 @@ namespace Ralbenex.GALRONEX.Common.Models
 
         public virtual bool CanActualiser() => true;
         public virtual void Actualiser() { }
+
+        /// <summary>Callers hold a view model for one request (using blocks); one with resources overrides this.</summary>
+        public virtual void Dispose() { }
     }
 }

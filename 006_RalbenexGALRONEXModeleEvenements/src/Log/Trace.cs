@@ -207,6 +207,21 @@ namespace Ralbenex.GALRONEX.Modele.Evenements.Log
             catch { }
         }
 
+        /// <summary>
+        /// An exception with a message of the caller's, without an error code (037's callers).
+        /// </summary>
+        public static void TraceException(Exception exception, string message)
+        {
+            try
+            {
+                string texte = !string.IsNullOrEmpty(message) ? message : exception?.Message ?? string.Empty;
+                XElement element = NewTraceElement(exception == null ? TraceType.Error : TraceType.Exception, texte);
+                element.Add(GetExceptionDescription(exception));
+                Save(element);
+            }
+            catch { }
+        }
+
         public static void TraceException(Exception exception, string message, Erreurs erreur)
         {
             try

@@ -41,5 +41,9 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.OSF
 
         [DataMember]
         public bool AvecCallback { get; set; }
+
+        /// <summary>Where the OSF posts its notices to the caller (the callback host's address).</summary>
+        [DataMember]
+        public string BaseAddressNotificationOSF { get; set; }
     }
 }

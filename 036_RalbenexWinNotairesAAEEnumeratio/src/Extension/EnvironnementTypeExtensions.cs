@@ -8,7 +8,7 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
     {
         /// <summary>
         /// The newer interface only knows production and sandbox. Both production members become
-        /// TEL_Production, and test and demo of either generation become TEL_BacASable.
+        /// Production, and test and demo of either generation become Test.
         /// V3Evaluation and any other value throw.
         /// </summary>
         public static Environnement ToOSFValueV4(this EnvironnementType winnotValue)
@@ -17,12 +17,12 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
             {
                 case EnvironnementType.V3Production:
                 case EnvironnementType.V4Production:
-                    return Environnement.TEL_Production;
+                    return Environnement.Production;
                 case EnvironnementType.V3Test:
                 case EnvironnementType.V4Test:
                 case EnvironnementType.V3Demo:
                 case EnvironnementType.V4Demo:
-                    return Environnement.TEL_BacASable;
+                    return Environnement.Test;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(winnotValue));
             }
@@ -40,7 +40,7 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
                 case EnvironnementType.V3Test:
                     return Ralbenex.AASE.Interfaces.Enumerations.Environnement.Test;
                 case EnvironnementType.V3Demo:
-                    return Ralbenex.AASE.Interfaces.Enumerations.Environnement.Demo;
+                    return Ralbenex.AASE.Interfaces.Enumerations.Environnement.Demonstration;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(winnotValue));
             }

@@ -8,14 +8,14 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
     {
         /// <summary>
         /// Maps the storage place to the value the newer interface expects, where Cave becomes
-        /// CaveLocale. Any value outside the two defined members throws.
+        /// Archive. Any value outside the two defined members throws.
         /// </summary>
         public static LieuStockage ToOSFValueV4(this LieuStockageType winnotValue)
         {
             switch (winnotValue)
             {
                 case LieuStockageType.Cave:
-                    return LieuStockage.CaveLocale;
+                    return LieuStockage.Archive;
                 case LieuStockageType.Coffre:
                     return LieuStockage.Coffre;
                 default:

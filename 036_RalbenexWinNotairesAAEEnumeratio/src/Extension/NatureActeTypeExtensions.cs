@@ -7,7 +7,7 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
     {
         /// <summary>
         /// Maps the deed nature to the newer interface, where several names are shortened, for
-        /// example Droit_de_la_famille becomes Droit_famille. Any value outside the six defined
+        /// example Droit_de_la_famille becomes Droitdelafamille. Any value outside the six defined
         /// members throws.
         /// </summary>
         public static Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType ToEcaaseV4(this NatureActeType winnotValue)
@@ -15,17 +15,17 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
             switch (winnotValue)
             {
                 case NatureActeType.Droit_de_la_famille:
-                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droit_famille;
+                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droitdelafamille;
                 case NatureActeType.Droit_rural:
-                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droit_rural;
+                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droitrural;
                 case NatureActeType.Droit_des_collectivités_locales:
-                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droit_col_locale;
+                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droitdescollectivitéslocales;
                 case NatureActeType.Autre:
-                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.AutreType;
+                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Autre;
                 case NatureActeType.Droit_des_entreprises:
-                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droit_entreprise;
+                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droitdesentreprises;
                 case NatureActeType.Droit_immobilier:
-                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droit_immobilier;
+                    return Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4.NatureActeType.Droitimmobilier;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(winnotValue));
             }

@@ -8,7 +8,7 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
         /// <summary>
         /// Maps the role to the value the newer interface expects. Only the instrumentaire role
         /// keeps its own value, and participant, conseil and en concours all become
-        /// NotaireConcours. Inconnu and any other value throw.
+        /// NotaireParticipant. Inconnu and any other value throw.
         /// </summary>
         public static NotaireType ToEcaaseV4(this RoleNotaireType winnotValue)
         {
@@ -19,7 +19,7 @@ namespace Ralbenex.WinNotaires.AAE.Enumerations.Extension
                 case RoleNotaireType.NotaireParticipant:
                 case RoleNotaireType.NotaireConseil:
                 case RoleNotaireType.NotaireEnConcours:
-                    return NotaireType.NotaireConcours;
+                    return NotaireType.NotaireParticipant;
                 default:
                     throw new ArgumentOutOfRangeException("roleNotaireType");
             }

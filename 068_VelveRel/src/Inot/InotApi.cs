@@ -280,7 +280,7 @@ namespace VelveRel.Inot
 
         public DocumentNumerise GetDocumentNumeriseById(uint identifiant)
         {
-            return this.dbService.GetDocumentNumeriseById((long)identifiant);
+            return this.dbService.GetDocumentNumeriseById(identifiant);
         }
 
         public DocumentFormalite GetDocumentFormaliteById(uint identifiant)
@@ -297,7 +297,7 @@ namespace VelveRel.Inot
         
         public Dossier GetDossierIdentifiant(uint identifiant)
         {
-            return this.dbService.GetDossierById((long)identifiant);
+            return this.dbService.GetDossierById(identifiant);
         }
 
         public List<Dossier> GetDossiersNom(string rechercheIntitule, uint nbMaxElements)

@@ -35,6 +35,14 @@ namespace Ralbenex.GALRONEX.Common.SacreUserParser
             return user;
         }
 
+        /// <summary>The département of an office from its CRPCEN: the first two digits, three overseas (97x).</summary>
+        public static string GetDepartementFromCrpcen(string crpcen)
+        {
+            string code = (crpcen ?? string.Empty).Trim();
+            int longueur = code.StartsWith("97") ? 3 : 2;
+            return code.Length >= longueur ? code.Substring(0, longueur) : null;
+        }
+
         public static string ToDN(string cn, string ou, string sn)
             => string.Join(", ", new[] { "CN=" + cn, "OU=" + ou, "SN=" + sn }.Where(p => !p.EndsWith("=")));
     }

@@ -25,7 +25,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Presentation
             get
             {
                 if (_styleCollection == null)
-                    _styleCollection = new StyleCollection { new Style() };
+                    _styleCollection = new StyleCollection();
                 return _styleCollection;
             }
             set { _styleCollection = value; }

@@ -20,6 +20,8 @@ namespace VelveRel.Inot.Services
     using DataMapping.Modules;
     using DataMapping.Persons;
     using DataMapping.Sql;
+    using static DataMapping.Sql.DbTables;
+    using SystemUser = Domain.InotSystem.SystemUser;
     using Microsoft.Data.SqlClient;
     using Microsoft.Extensions.Logging;
     using VelveRel.Services.Sql;

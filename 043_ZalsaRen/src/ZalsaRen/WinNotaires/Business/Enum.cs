@@ -121,7 +121,8 @@ namespace ZalsaRen.WinNotaires.Business
         [IconIndex(307)]PdfDocument, //PdfDocument
         [IconIndex(316)]ExcelDocument, //ExcelDocument
         [IconIndex(13)]Miscellaneous, //Miscellaneous
-        [IconIndex(50)]DiversDocumentExternes //Divers Document Externes
+        [IconIndex(50)]DiversDocumentExternes, //Divers Document Externes
+        [IconIndex(307)]AutresPiecesMicen // pieces of an AAE filing (038's MicenPiece, PDF files)
     }
 
     public enum FormatDate

@@ -24,14 +24,14 @@ namespace VelveRel.Inot.DataMapping.Sql
 			{
                 // Both sides are upper-cased, so the match ignores case. LIKE with no added
                 // wildcards matches the whole name unless the caller's text holds them.
-                return "UPPER(" + _dbTable.BuildNameWithAlias(nameof(DbTables.SystemUser.objName)) + ") LIKE " + BuildSqlFieldParameterName(0);
+                return "UPPER(" + _dbTable.BuildNameWithAlias(DbTables.SystemUser.SHORTNAME) + ") LIKE " + BuildSqlFieldParameterName(0);
             }
 		}
 
 		protected override void AddFieldsTypeAndValues(ref List<KeyValuePair<SqlDataType, string>> FieldsTypesAndValues)
 		{
             // Parameter index 0 here must match BuildSqlFieldParameterName(0) in QueryWhere.
-            FieldsTypesAndValues.Add(new KeyValuePair<SqlDataType, string>(DbTables.SystemUser.GetFieldsType(nameof(DbTables.SystemUser.objName)), SqlFormater.Format(_shortName)));
+            FieldsTypesAndValues.Add(new KeyValuePair<SqlDataType, string>(DbTables.SystemUser.GetFieldsType(DbTables.SystemUser.SHORTNAME), SqlFormater.Format(_shortName)));
         }
     }
 }

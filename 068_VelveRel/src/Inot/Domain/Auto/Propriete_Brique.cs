@@ -237,7 +237,7 @@ namespace VelveRel.Inot.Domain.Auto
 }
 }
 
-namespace VelveRel.Draveza.Domain.Inotsystem
+namespace VelveRel.Inot.Domain.Inotsystem
 {
 	/// <summary>
 	/// Représentation d'un type de Lien entre deux objets métier.

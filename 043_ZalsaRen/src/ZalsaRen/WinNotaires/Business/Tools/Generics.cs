@@ -71,16 +71,13 @@ namespace ZalsaRen.Common
             return Equals(obj as T);
         }
 
+        /// <summary>
+        /// The same for every instance of the type, so it agrees with Equals without reading the
+        /// properties (a property may serialize the object, and serializers ask for hash codes).
+        /// </summary>
         public override int GetHashCode()
         {
-            int hash = 17;
-            foreach (PropertyInfo p in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (!p.CanRead || p.GetIndexParameters().Length > 0) continue;
-                object v = p.GetValue(this, null);
-                hash = hash * 31 + (v == null ? 0 : v.GetHashCode());
-            }
-            return hash;
+            return typeof(T).GetHashCode();
         }
     }
 }
