@@ -12,6 +12,7 @@ using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.AnnuaireOffices;
 using Ralbenex.GALRONEX.Modele.Validation;
 using Ralbenex.GALRONEX.PDF;
+using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Divers;
 using Refs = Ralbenex.GALRONEX.Services.APIRest.References;
@@ -87,11 +88,35 @@ namespace Examples
                         Console.WriteLine($"{vm.Title} : ERREUR {vm.ErreurMessage}");
                     return vm.Success == true ? 0 : 1;
                 }
+                case "droits": // droits <idSacre> [6 droits 0/1: récupération, note, recueil sur l'archive, puis sur le coffre]: rights administration
+                {
+                    var logiciel = new Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
+                    var cartes = new CartesLRA();
+                    cartes.Ajouter(new CarteLRA { IdSacre = args[1] });
+                    var vm = new AdministrerDroitsMicenViewModel(cartes, new UserParametres(logiciel, null), Environnement.Test);
+                    vm.SetSelectedCarteLRA(cartes.Liste[0]);
+                    Console.WriteLine("Droits lus : " + Droits(vm));
+                    if (args.Length > 7)
+                    {
+                        var d = args.Skip(2).Take(6).Select(x => x == "1").ToArray();
+                        vm.DroitRecuperationsArchive = d[0]; vm.DroitSignatureNoteInformationArchive = d[1]; vm.DroitRecueilSignaturesArchive = d[2];
+                        vm.DroitRecuperationsCoffre = d[3]; vm.DroitSignatureNoteInformationCoffre = d[4]; vm.DroitRecueilSignaturesCoffre = d[5];
+                        var commande = new ModifierDroitsMicenCommand();
+                        if (commande.CanExecute(vm))
+                            commande.Execute(vm);
+                        Console.WriteLine("Droits enregistrés : " + Droits(vm));
+                    }
+                    return vm.DroitsVisible ? 0 : 1;
+                }
                 default:
-                    Console.WriteLine("jobs: acte, note, mention, annuaire, cle");
+                    Console.WriteLine("jobs: acte, note, mention, annuaire, cle, droits");
                     return 2;
             }
         }
+
+        private static string Droits(AdministrerDroitsMicenViewModel vm) => !vm.DroitsVisible ? "indisponibles" :
+            $"archive (récupération {vm.DroitRecuperationsArchive}, note {vm.DroitSignatureNoteInformationArchive}, recueil {vm.DroitRecueilSignaturesArchive}), "
+            + $"coffre (récupération {vm.DroitRecuperationsCoffre}, note {vm.DroitSignatureNoteInformationCoffre}, recueil {vm.DroitRecueilSignaturesCoffre})";
 
         private static int Controler(Validators regles)
         {

@@ -1,40 +1,141 @@
 using System;
 using System.Threading;
+using Newtonsoft.Json;
 using Ralbenex.GALRONEX.Common.LocalMachine;
+using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
+using Ralbenex.GALRONEX.Services.DataContracts.Internal;
+using Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen;
+using Ralbenex.GALRONEX.Services.DataContracts.Internal.SeanceSignature;
+using Ralbenex.GALRONEX.Services.DataContracts.Types;
+using Ralbenex.GALRONEX.Services.DataContracts.OSF;
 using Ralbenex.GALRONEX.WCFContract;
 
 namespace Examples
 {
-    // The drafting software's side of the signing service (OSF): WCFConnecteur calls the service opened by its start
-    // (mono 012_RalbenexGALRONEXWCFContractHost/bin/Debug/Ralbenex.GALRONEX.WCFContract.Host.exe), and
+    // The drafting software's side of the signing service (OSF): WCFConnecteur calls, over REST/JSON, the service that
+    // its start opens (mono 012_RalbenexGALRONEXWCFContractHost/bin/Debug/Ralbenex.GALRONEX.WCFContract.Host.exe), and
     // WCFConnecteurCallback opens the callback host that receives the service's notices.
     public static class Part012
     {
+        private const Environnement Env = Environnement.Test;
+
         public static int Run(string[] args)
         {
+            string a1 = Arg(args, 1), a2 = Arg(args, 2), a3 = Arg(args, 3);
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "rappels": // rappels [secondes]: opens the callback host and prints the notices it receives
-                {
-                    using (var callback = new WCFConnecteurCallback())
+                    using (var callback = Callback())
                     {
-                        callback.OnDocumentReceived += (p, r) => { Console.WriteLine("Document  : " + p.NatureDocument + " " + p.IdentifiantDocument + " (" + p.ChronoOffice + ")"); r.SetSuccess(); };
-                        callback.OnValidationReceived += (p, r) => { Console.WriteLine("Validation: " + p.ChronoOffice + " acte valide " + p.ActeASignerValide); r.SetSuccess(); };
-                        callback.OnErreur += (p, r) => { Console.WriteLine("Erreur    : " + p.ChronoOffice + " " + p.CodeErreur + " " + p.MessageErreur); r.SetSuccess(); };
-                        callback.OnEvenementSimple += (p, r) => { Console.WriteLine("Evenement : " + p.ChronoOffice + " " + p.Evenement); r.SetSuccess(); };
-                        callback.InitializeServiceHostManager();
                         Console.WriteLine("BaseAddressLRA: " + callback.BaseAddressLRA);
-                        Thread.Sleep(TimeSpan.FromSeconds(args.Length > 1 ? int.Parse(args[1]) : 60));
+                        Thread.Sleep(TimeSpan.FromSeconds(a1 != null ? int.Parse(a1) : 60));
                     }
                     return 0;
-                }
+                case "ping": // ping: the service answers, and posts the Ping event to this program's callback host
+                    using (var callback = Callback())
+                    {
+                        var reponse = Show(Connecteur().PingAsync(new PingContractParameter(User(callback.BaseAddressLRA), false) { BaseAddressNotificationOSF = callback.BaseAddressLRA }).Result);
+                        Thread.Sleep(2000);
+                        return reponse.Success ? 0 : 1;
+                    }
+                case "ouvrir": // ouvrir <chronoOffice> <chronoMicen>
+                    return Code(Show(Connecteur().OuvrirDossierAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple)).Result));
+                case "fermer": // fermer <chronoOffice>
+                    return Code(Show(Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), a1)).Result));
+                case "valider-acte": // valider-acte <chronoOffice> <chronoMicen>: the result comes back as a validation notice
+                    using (var callback = Callback())
+                    {
+                        int code = Code(Show(Connecteur().ValiderActeASignerAsync(Dossier(a1, a2, TypeProjetSignature.ActeASignerLocal, callback.BaseAddressLRA)).Result));
+                        Thread.Sleep(TimeSpan.FromSeconds(5));
+                        return code;
+                    }
+                case "valider-note": // valider-note <chronoOffice> <chronoMicen>
+                    return Code(Show(Connecteur().ValiderNoteASignerAsync(Dossier(a1, a2, TypeProjetSignature.NoteASigner)).Result));
+                case "valider-mention": // valider-mention <chronoOffice> <chronoMicen>
+                    return Code(Show(Connecteur().ValiderMentionASignerAsync(Dossier(a1, a2, TypeProjetSignature.MentionPosterieureASigner)).Result));
+                case "etat-acte": // etat-acte <chronoOffice> <chronoMicen>
+                    return Code(Show(Connecteur().GetEtatActeAsync(new GetEtatActeContractParameter(User(), a2, Env, a1)).Result));
+                case "etat-note": // etat-note <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetEtatNoteAsync(new GetEtatNoteContractParameter(User(), a2, Env, a1, a3)).Result));
+                case "etat-mention": // etat-mention <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetEtatMentionAsync(new GetEtatMentionContractParameter(User(), a2, Env, a1, a3)).Result));
+                case "preuve-acte": // preuve-acte <chronoOffice> <chronoMicen>
+                    return Code(Show(Connecteur().GetPreuveDepotActeAsync(new GetPreuveDepotActeContractParameter(User(), a2, Env, a1)).Result));
+                case "preuve-note": // preuve-note <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetPreuveDepotNoteAsync(new GetPreuveDepotNoteContractParameter(User(), a2, Env, a1, a3)).Result));
+                case "preuve-mention": // preuve-mention <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetPreuveDepotMentionAsync(new GetPreuveDepotMentionContractParameter(User(), a2, Env, a1, a3)).Result));
+                case "attestation-acte": // attestation-acte <chronoOffice> <chronoMicen>
+                    return Code(Show(Connecteur().GetAttestationSignatureActeAsync(new GetAttestationSignatureActeContractParameter(User(), a2, Env, a1)).Result));
+                case "attestation-note": // attestation-note <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetAttestationSignatureNoteAsync(new GetAttestationSignatureNoteContractParameter(User(), a2, a3, Env, a1)).Result));
+                case "attestation-mention": // attestation-mention <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetAttestationSignatureMentionAsync(new GetAttestationSignatureMentionContractParameter(User(), a2, a3, Env, a1)).Result));
+                case "copie-simple": // copie-simple <chronoOffice> <chronoMicen>: the copy comes back as a document notice
+                    using (var callback = Callback())
+                    {
+                        int code = Code(Show(Connecteur().GetCopieSimpleIntegraleAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple, callback.BaseAddressLRA)).Result));
+                        Thread.Sleep(TimeSpan.FromSeconds(5));
+                        return code;
+                    }
+                case "copie-note": // copie-note <chronoOffice> <chronoMicen> <index>
+                    return Code(Show(Connecteur().GetCopieNoteAsync(new GetCopieNoteContractParameter(User(), a2, a3, Env, a1)).Result));
+                case "seance-initialiser": // seance-initialiser <chronoOffice> <crpcenNotaireInstrumentaire> <objet>
+                    return Code(Show(Connecteur().InitialiserSeanceADistanceAsync(new InitialiserSeanceADistanceContractParameter(a2, a1, User(), Env,
+                        new InitialisationSeance { Objet = a3, DateInitialisation = new WCFDateTime(DateTime.Now) })).Result));
+                case "seance-demarrer": // seance-demarrer <chronoOffice> <crpcen> <seanceId>
+                    return Code(Show(Connecteur().DemarrerSeanceADistanceAsync(new DemarrerSeanceADistanceContractParameter(a2, a3, a1, User(), Env)).Result));
+                case "seance-etat": // seance-etat <chronoOffice> <seanceId>
+                    return Code(Show(Connecteur().GetEtatSeanceADistanceAsync(new GetEtatSeanceADistanceContractParameter(a1, User(), Env, a2)).Result));
+                case "seance-suspendre": // seance-suspendre <chronoOffice> <crpcen> <seanceId>
+                    return Code(Show(Connecteur().SuspendreSeanceADistanceAsync(new SuspendreSeanceADistanceContractParameter(a2, a3, a1, User(), Env)).Result));
+                case "seance-reactiver": // seance-reactiver <chronoOffice> <crpcen> <seanceId>
+                    return Code(Show(Connecteur().ReactiverSeanceADistanceAsync(new ReactiverSeanceADistanceContractParameter(a2, a3, a1, User(), Env)).Result));
+                case "seance-supprimer": // seance-supprimer <chronoOffice> <crpcen> <seanceId>
+                    return Code(Show(Connecteur().SupprimerSeanceADistanceAsync(new SupprimerSeanceADistanceContractParameter(a2, a3, a1, User(), Env)).Result));
+                case "seances": // seances: the remote signing sessions
+                    return Code(Show(Connecteur().ListeSeancesSignatureADistanceAsync(new ListeSeancesSignatureADistanceContractParameter(User(), Env, null)).Result));
                 default:
-                    Console.WriteLine("jobs: rappels [secondes]");
+                    Console.WriteLine("jobs: rappels [s] | ping | ouvrir|fermer|valider-acte|valider-note|valider-mention|copie-simple <office> <micen> | "
+                        + "etat-|preuve-|attestation-(acte|note|mention) <office> <micen> [index] | copie-note <office> <micen> <index> | "
+                        + "seance-initialiser <office> <crpcen> | seance-(demarrer|suspendre|reactiver|supprimer) <office> <crpcen> <seance> | seance-etat <office> <seance> | seances");
                     return 2;
             }
         }
 
         private static WCFConnecteur Connecteur() => new WCFConnecteur(CommunicationTechnology.REST, ServicesAddresses.WCFBaseAddressOSF(null, "9002"));
+
+        private static UserParametres User(string baseAddressLRA = null) =>
+            new UserParametres(new Logiciel(LRA.WinNot, "SSII01", "WN", "2024.1", baseAddressLRA, ServicesAddresses.WCFBaseAddressOSF(null, "9002"), true), DateTime.Now);
+
+        private static OuvrirDossierContractParameter Dossier(string chronoOffice, string chronoMicen, TypeProjetSignature type, string baseAddressLRA = null)
+        {
+            var key = new DossierMicenKeyParametres();
+            key.InitialiseAutresProjets(type, chronoOffice);
+            var dossier = new DossierMicenParametres { Key = key, Environnement = Env, ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen } };
+            return new OuvrirDossierContractParameter(key, dossier, User(baseAddressLRA), false);
+        }
+
+        private static WCFConnecteurCallback Callback()
+        {
+            var callback = new WCFConnecteurCallback();
+            callback.OnDocumentReceived += (p, r) => { Console.WriteLine("Document  : " + p.NatureDocument + " " + p.IdentifiantDocument + " (" + p.ChronoOffice + ", " + (p.Document?.Length ?? 0) + " car.)"); r.SetSuccess(); };
+            callback.OnValidationReceived += (p, r) => { Console.WriteLine("Validation: " + p.ChronoOffice + " acte valide " + p.ActeASignerValide + " " + p.ErreurMessage); r.SetSuccess(); };
+            callback.OnErreur += (p, r) => { Console.WriteLine("Erreur    : " + p.ChronoOffice + " " + p.CodeErreur + " " + p.MessageErreur); r.SetSuccess(); };
+            callback.OnEvenementSimple += (p, r) => { Console.WriteLine("Evenement : " + p.ChronoOffice + " " + p.Evenement); r.SetSuccess(); };
+            callback.InitializeServiceHostManager();
+            return callback;
+        }
+
+        private static T Show<T>(T reponse)
+        {
+            Console.WriteLine(JsonConvert.SerializeObject(reponse, Formatting.Indented));
+            return reponse;
+        }
+
+        private static int Code(Ralbenex.GALRONEX.Services.DataContracts.Common.ContractReponseBase reponse) => reponse.Success ? 0 : 1;
+
+        private static string Arg(string[] args, int i) => args.Length > i ? args[i] : null;
     }
 }

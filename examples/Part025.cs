@@ -85,7 +85,7 @@ namespace Examples
         {
             var grille = new RalbenexDataGridEX { Dock = DockStyle.Fill };
             grille.DataSource = t;
-            grille.RootTable.Columns.Insert(0, new GridEXColumn("Sel") { ShowRowSelector = true });
+            grille.RootTable.Columns.Insert(0, new GridEXColumn("Sel") { ActAsSelector = true });
             return grille;
         }
 

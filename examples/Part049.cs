@@ -31,7 +31,7 @@ namespace Examples
         public static int Run(string[] args)
         {
             string job = args.Length > 0 ? args[0] : "";
-            string file = args.Length > 1 ? args[1] : null;
+            string file = args.Length > 1 && args[1] != "-" ? args[1] : null;
             string ruleset = args.Length > 2 ? args[2] : "Ruleset2009";
             switch (job)
             {

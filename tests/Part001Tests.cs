@@ -1,11 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Ralbenex.GALRONEX.Business.Commands;
 using Ralbenex.GALRONEX.Business.Rules;
+using Ralbenex.GALRONEX.Business.ViewModel;
+using Ralbenex.GALRONEX.Modele.CommonModel.Annuaire;
+using Tests.Support;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.PDF;
 using Xunit;
 
+[Collection("CarteDeSignature")]
 public class Part001Tests : IDisposable
 {
     private readonly string dossier = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
@@ -69,5 +76,204 @@ public class Part001Tests : IDisposable
         Assert.False(a.Doublon);
         Assert.True(b.Doublon);
         Assert.False(c.Doublon);
+    }
+
+    private static CarteOffice Carte(string nom, string prenom, bool notaire, string idSacre, string crpcen, string office, string ville) =>
+        new CarteOffice
+        {
+            CarteDescription = new CarteDescription { Nom = nom, Prenom = prenom, IsCarteNotaire = notaire, IdSacre = idSacre },
+            OfficeDescription = new OfficeDescription { Crpcen = crpcen, Nom = office, Ville = ville },
+        };
+
+    // The office directory picker: the cards listed, sorted by name, narrowed by each criterion of the filter.
+    [Fact]
+    public void AnnuaireOffices_FiltreLesCartes()
+    {
+        var vm = new SelectMembreOfficeViewModel(null, null, null, null, "75", null, false, true);
+        vm.CartesOffices = new CartesOffices
+        {
+            Liste = new ObservableCollection<CarteOffice>
+            {
+                Carte("Martin", "Claire", true, "12345670123", "12345", "Office du Louvre", "Paris"),
+                Carte("Clerc", "Paul", false, "12345671456", "12345", "Office du Louvre", "Paris"),
+                Carte("Étienne", "Luc", true, null, "69001", "Étude des Terreaux", "Lyon"),
+            }
+        };
+        // By default only the cards whose holder number is known are listed.
+        Assert.Equal(new[] { "Clerc", "Martin" }, vm.DataSourceFiltree.Select(c => c.CarteDescription.Nom));
+        Assert.Equal("ANNUAIRE DES NOTAIRES (75)", vm.TitreView);
+        vm.FiltreCartes.NumeroSacreConnu = false;
+        Assert.Equal(3, vm.NbSelection);
+
+        vm.FiltreCartes.Nom = "etienne";
+        Assert.Equal("Étienne", vm.DataSourceFiltree.Single().CarteDescription.Nom);
+        vm.FiltreCartes.Nom = null;
+        vm.FiltreCartes.MembreOfficeType = MembreOfficeType.CoordinateurOffice;
+        Assert.Equal("Clerc", vm.DataSourceFiltree.Single().CarteDescription.Nom);
+        vm.FiltreCartes.MembreOfficeType = MembreOfficeType.NotaireOffice;
+        Assert.Equal(2, vm.NbSelection);
+        Assert.Equal(3, vm.NbCartesTotales);
+        vm.FiltreCartes.Commune = "lyon";
+        Assert.Equal(1, vm.NbSelection);
+        Assert.Null(vm.DataSourceFiltree.Single().CarteDescription.IdSacre);
+    }
+
+    [Theory]
+    [InlineData("234", 2)]      // a partial code matches anywhere
+    [InlineData("A12345", 2)]   // a longer code: its first character is dropped, the rest ends the office code
+    [InlineData("A69001", 0)]   // the card of that office has no holder number: left out by default
+    [InlineData("99", 0)]
+    public void AnnuaireOffices_FiltreParCrpcen(string crpcen, int attendu)
+    {
+        var vm = new SelectMembreOfficeViewModel(null, crpcen, null, null, "75", null, true, false);
+        vm.CartesOffices = new CartesOffices
+        {
+            Liste = new ObservableCollection<CarteOffice>
+            {
+                Carte("Martin", "Claire", true, "12345670123", "12345", "Office du Louvre", "Paris"),
+                Carte("Clerc", "Paul", false, "12345671456", "12345", "Office du Louvre", "Paris"),
+                Carte("Étienne", "Luc", true, null, "69001", "Étude des Terreaux", "Lyon"),
+            }
+        };
+        Assert.Equal(attendu, vm.NbSelection);
+        Assert.EndsWith("CRPCEN " + crpcen, vm.TitreView);
+    }
+
+    // The connected key: read from the card in the reader (the OpenTrust stand-in), then a wrong PIN and no reader.
+    [Fact]
+    public void CleConnectee_LueDepuisLeLecteur()
+    {
+        string carte = TestCard.Make("/CN=Claire Martin/OU=Notaire/serialNumber=12345670123");
+        try
+        {
+            var vm = new GetCleRealConnecteeViewModel(Environnement.Production);
+            new LireCleConnecteeCommand().Execute(vm);
+            Assert.True(vm.Success);
+            Assert.Equal("Claire Martin", vm.NomDetenteur);
+            Assert.Equal("12345670123", vm.IdSacre);
+            Assert.Equal("12345", vm.Crpcen);
+            Assert.Equal(CleRealRole.Notaire, vm.Role);
+
+            Environment.SetEnvironmentVariable("OPENTRUST_PIN", "0000");
+            new LireCleConnecteeCommand().Execute(vm);
+            Assert.False(vm.Success);
+            Assert.Equal("Code PIN incorrect", vm.ErreurMessage);
+            Assert.Equal("12345670123", vm.IdSacre);
+
+            Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+            vm.LireCleConnectee();
+            Assert.False(vm.Success);
+            Assert.True(vm.ShowRetryButtons);
+            Assert.Equal("Aucun lecteur de carte n'est disponible", vm.ProgressMessage);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+            Environment.SetEnvironmentVariable("OPENTRUST_PIN", null);
+        }
+    }
+}
+
+[CollectionDefinition("Part001ServeurMinutier", DisableParallelization = true)]
+public class Part001ServeurMinutier { }
+
+// The rights administration against a back office that keeps the rights it is sent (a listener of the test); it runs
+// alone, since the back office's address is one setting for the whole process.
+[Collection("Part001ServeurMinutier")]
+public class Part001DroitsTests
+{
+    [Fact]
+    public void DroitsMicen_LusModifiesEtRelus()
+    {
+        string id = "1234567" + new Random().Next(1000, 9999);
+        string adresse = Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase;
+        int port;
+        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start(); port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+        var listener = new System.Net.HttpListener();
+        listener.Prefixes.Add($"http://127.0.0.1:{port}/minutier/");
+        listener.Start();
+        var requetes = new List<string>();
+        var droits = new Newtonsoft.Json.Linq.JArray(new Newtonsoft.Json.Linq.JObject { ["Fonction"] = "RecupererMinute", ["Niveau"] = "Archive" });
+        var serveur = System.Threading.Tasks.Task.Run(() =>
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                var contexte = listener.GetContext();
+                lock (requetes) requetes.Add(contexte.Request.HttpMethod + " " + contexte.Request.Url.AbsolutePath);
+                if (contexte.Request.HttpMethod == "PUT")
+                {
+                    string corps = new StreamReader(contexte.Request.InputStream).ReadToEnd();
+                    droits = new Newtonsoft.Json.Linq.JArray(((Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(corps)["Droits"]).Where(d => (bool)d["Autorisation"]));
+                }
+                byte[] reponse = System.Text.Encoding.UTF8.GetBytes(new Newtonsoft.Json.Linq.JObject { ["IdCollaborateur"] = id, ["Droits"] = droits }.ToString());
+                contexte.Response.StatusCode = 200;
+                contexte.Response.OutputStream.Write(reponse, 0, reponse.Length);
+                contexte.Response.Close();
+            }
+        });
+        try
+        {
+            Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = $"http://127.0.0.1:{port}/minutier";
+            var logiciel = new Ralbenex.GALRONEX.Modele.CommonModel.Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
+            var cartes = new CartesLRA();
+            cartes.Ajouter(new CarteLRA { IdSacre = id });
+            var vm = new AdministrerDroitsMicenViewModel(cartes, new Ralbenex.GALRONEX.Services.DataContracts.Internal.UserParametres(logiciel, null), Environnement.Test);
+            var commande = new ModifierDroitsMicenCommand();
+            Assert.False(commande.CanExecute(vm));
+
+            vm.SetSelectedCarteLRA(cartes.Liste[0]);
+            Assert.True(vm.DroitsVisible);
+            Assert.True(vm.DroitRecuperationsArchive);
+            Assert.False(vm.DroitRecueilSignaturesCoffre);
+
+            vm.DroitRecuperationsArchive = false;
+            vm.DroitRecueilSignaturesCoffre = true;
+            Assert.True(commande.CanExecute(vm));
+            commande.Execute(vm);
+            Assert.True(serveur.Wait(10000));
+            // Saved, then read again from the back office (the cached rights are older than the change).
+            Assert.Equal(new[] { "GET /minutier/droits/" + id, "PUT /minutier/droits/" + id, "GET /minutier/droits/" + id }, requetes);
+            Assert.False(vm.DroitRecuperationsArchive);
+            Assert.True(vm.DroitRecueilSignaturesCoffre);
+            Assert.True(vm.UserParametres.DateDerniereMAJDroitsMicen.Date > DateTime.Now.AddMinutes(-1));
+        }
+        finally
+        {
+            listener.Stop();
+            Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = adresse;
+        }
+    }
+
+    // An authorised clerk: never at a distance; in person only with the signing right of the deed's storage place.
+    [Fact]
+    public void ClercHabilite_RefuseADistanceEtSansDroitConnu()
+    {
+        var recueils = new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueils
+        {
+            new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueil { ClercRecueil = new Ralbenex.GALRONEX.PDF.RecueilsModel.ClercRecueil(true) { Identifiant = "1234567" + new Random().Next(1000, 9999) } }
+        };
+        var logiciel = new Ralbenex.GALRONEX.Modele.CommonModel.Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
+
+        var distance = new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.ERS, LieuStockage.Archive, logiciel, Environnement.Test, null);
+        Assert.True(distance.ValidateRule());   // remote deeds are not among the project types the rule checks
+        Assert.True(new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.CopieSimple, LieuStockage.Archive, logiciel, Environnement.Test, null).ValidateRule());
+
+        string adresse = Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase;
+        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start(); int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+        try
+        {
+            // No back office answers: the clerk's rights are unknown, so he is refused.
+            Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = $"http://127.0.0.1:{port}/minutier";
+            var local = new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.CompromisASigner, LieuStockage.Coffre, logiciel, Environnement.Test, null);
+            Assert.False(local.ValidateRule());
+            Assert.Equal(Erreurs.ClercNonHabilite, local.ValidationResult.CodeErreur);
+            Assert.EndsWith("destiné au coffre.", local.ValidationResult.Remark);
+        }
+        finally
+        {
+            Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = adresse;
+        }
     }
 }

@@ -67,7 +67,7 @@ public class Part049Tests
     {
         var texte = TexteInscription.FromString(
             "<texte-acte><partie-normalisee><creancier><par page=\"1\">BANQUE</par></creancier></partie-normalisee></texte-acte>");
-        Assert.Equal("BANQUE", texte.PartieNormalisee.Creancier[0].MixedValue);
+        Assert.Equal("BANQUE", texte.PartieNormalisee.Creancier2008[0].MixedValue);
         Assert.Contains("<creancier>", texte.ToString());
     }
 

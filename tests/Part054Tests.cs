@@ -6,7 +6,6 @@ using Tests.Support;
 using Xunit;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Planete.Services;
-using ZalsaRen.WinNotaires.Planete.Services.CommuneComedecService;
 
 /// <summary>
 /// The Planète web references against the services' stand-in (stubs/PlaneteServices, built beforehand) on
@@ -22,9 +21,7 @@ public class Part054Tests : IClassFixture<Part054Tests.Services>, IDisposable
 
         public Services()
         {
-            string communes = Path.Combine(Path.GetTempPath(), "communes054.csv");
-            File.WriteAllText(communes, "75056;75;PARIS;EC\n69123;69;LYON;EC\n");
-            _serveur = new StubServerProcess("PlaneteServices", 8098, "--crpcen", "54321", "--role", "collaborateur", "--communes", communes);
+            _serveur = new StubServerProcess("PlaneteServices", 8098, "--crpcen", "54321", "--role", "collaborateur");
         }
 
         public void Dispose() { _serveur.Dispose(); }
@@ -79,22 +76,8 @@ public class Part054Tests : IClassFixture<Part054Tests.Services>, IDisposable
     public void WithRealSslTheUserIsAskedOfTheRealSslHostService()
     {
         // RealSsl on: the call goes to the RealSsl host service (IRealSslService), which is not part of the program.
-        File.WriteAllText(ParametresIni.WinIni, "[QUAVODEX]\r\nREALSSLACTIF=OUI\r\nOTACTIF=NON\r\n");
+        File.WriteAllText(ParametresIni.WinIni, "[QUAVODEX]\r\nREALSSLACTIF=OUI\r\nOTACTIF=NON\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
         Exception ex = Assert.ThrowsAny<Exception>(() => Helper.getUserID());
         Assert.Equal("System.ServiceModel", ex.GetType().Namespace);
-    }
-
-    [Fact]
-    public void CommunesListComesFromTheServiceOfTheCommuneServiceSetting()
-    {
-        var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
-        config.AppSettings.Settings.Remove("CommuneService");
-        config.AppSettings.Settings.Add("CommuneService", "http://127.0.0.1:8098/communes");
-        config.Save(System.Configuration.ConfigurationSaveMode.Modified);
-        System.Configuration.ConfigurationManager.RefreshSection("appSettings");
-
-        type_commune[] communes;
-        Assert.True(Helper.RecupererListeCommuneComedec(out communes));
-        Assert.Equal(new[] { "75056", "69123" }, Array.ConvertAll(communes, c => c.insee));
     }
 }

@@ -9,6 +9,7 @@ using Xunit;
 
 // The office database (SQL Server) can't run here: these tests map the stored extension records
 // (tObjectExtension.oexValue) to business objects in memory, as AutoMapperHelper does after its query.
+[Collection("dbINOTHelper demo mode")]
 public class Part068Tests
 {
     private static AutoMapperHelper Mapper() => new AutoMapperHelper(NullLoggerFactory.Instance);

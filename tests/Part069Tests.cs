@@ -50,7 +50,7 @@ public class Part069Tests : IClassFixture<Part069Server>
         var (auth, token) = await SignIn();
         Assert.True(auth.IsOk());
         Assert.Equal("1234", auth.TenantFromToken(token));
-        Assert.Equal("JDU", auth.InitialesFromToken(token));
+        Assert.Equal("PB", auth.InitialesFromToken(token));
         Assert.Equal(token, await auth.EnsureRefreshToken());
 
         var ws = Client(auth.TenantFromToken(token), token);

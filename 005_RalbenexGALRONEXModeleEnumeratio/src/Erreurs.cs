@@ -855,5 +855,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         OSFErreurLeFichierC,
         [Description("Une erreur technique s'est produite.")]
         ErreurTechnique,
+        [Description("La création du répertoire a échoué.")]
+        Err_CreationRepertoire,
+        [Description("Un clerc habilité ne peut pas intervenir dans une séance de signature à distance.")]
+        ClercHabiliteADistance,
     }
 }

@@ -16,5 +16,17 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         SuspendreSeanceSignatureADistance,
         SupprimerSeanceSignatureADistance,
         DemarrerSeanceSignatureADistance,
+        // The key expected by the signing windows (Business.ViewModel.RelireCleAttendueViewModel): one given key
+        // (Default), a notary key of the office (Form*), or a notary or authorised clerk key of the office (Select*).
+        Default,
+        FormSignature,
+        FormSignatureDistanceNotaire,
+        FormSignatureDistanceClerc,
+        FormSignatureDistanceNotaireSansContexte,
+        FormSignatureDistanceClercSansContexte,
+        FormSignatureExlusiveClerc,
+        FormSignatureExlusiveNotaire,
+        SelectSignature,
+        SelectSignatureDistance,
     }
 }

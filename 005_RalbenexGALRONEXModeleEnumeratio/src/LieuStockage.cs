@@ -21,6 +21,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("MICEN"), EnumMember]
         Micen = 4,
         // Autre nom de Aucun, hors contrat de données
-        Aucune = Aucun
+        Aucune = Aucun,
+        // Autre nom de Archive (Business.Rules)
+        Archives = Archive
     }
 }

@@ -25,5 +25,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Personne physique")]
         PersonnePhysique,
         PartiePhysique = PersonnePhysique,
+        // The signing window's name for the notary who signs the deed (Business.ViewModel).
+        Notaire = NotaireInstrumentaire,
     }
 }

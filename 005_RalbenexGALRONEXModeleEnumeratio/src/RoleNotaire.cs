@@ -27,6 +27,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Notaire Rédacteur")]
         [EnumMember()]
         Redacteur = 5,
+        [Description("Clerc")]
+        [EnumMember()]
+        Clerc = 6,
         // The names the signature-collection model (009) uses.
         Instrumentaire = NotaireInstrumentaire,
         Participant = NotaireParticipant,

@@ -111,6 +111,18 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// Acte signé en séance à distance avec rendez-vous, côté notaire participant
         /// </summary>
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        AvecSeanceADistanceEtRV_NotaireParticipant = 18
+        AvecSeanceADistanceEtRV_NotaireParticipant = 18,
+
+        /// <summary>
+        /// Compromis (avant-contrat) signé en séance à contacts rapprochés (Business.Rules)
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CompromisASigner = 19,
+
+        /// <summary>
+        /// Acte déposé au rang des minutes, signé en séance à contacts rapprochés (Business.Rules)
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DepotEnMinutier = 20
     }
 }

@@ -23,6 +23,12 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // Chiffre with the REAL key's encryption certificate.
         Default,
         Yes,
-        Chiffre
+        Chiffre,
+        // With a REAL key, the handwritten image of its holder used also for the parties he signs for (Business.ViewModel).
+        YesAndDelegate,
+        // The names the key re-reading window (Business.ViewModel.RelireCleAttendueViewModel) uses for the same values.
+        Implicite = Default,
+        Oui = Yes,
+        Speciale = YesAndDelegate
     }
 }

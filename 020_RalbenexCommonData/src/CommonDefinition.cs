@@ -70,7 +70,7 @@ namespace Ralbenex.Common.Data
 		// Further hints that 043's queries pass; like the ones above they select no other SQL.
 		Default, FastRead, ForDisplay, HasFetch, IndexOptimized, Instance, JoinOptimized, JoinWithAllArgumentsSpecified, List, Memory, No,
 		NoBufferedCallOptimize, NoCount, NoOptimization, OPTIMIZE_COUNT_RECORDS, Optimise, OptimizeForRead, OptimizeForSpeed, OptimizeQuery,
-		Performance, RunFast, Singleton, Speed, SpeedUp, UltraFastCursor, UseCursorAdapter, UserDriven
+		Performance, RunFast, Singleton, Speed, SpeedUp, UltraFastCursor, UseCursorAdapter, UserDriven, ORA_DoubleArrondi
 	}
 
 	/// <summary>

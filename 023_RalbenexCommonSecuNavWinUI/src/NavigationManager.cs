@@ -17,7 +17,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         private readonly EcransSession _ecrans;
         private Perimetre _perimetre;
 
-        public NavigationManager(Control conteneurEcran, string module)
+        public NavigationManager(Control conteneurEcran, Module module)
         {
             ConteneurEcran = conteneurEcran;
             Module = module;
@@ -42,8 +42,10 @@ namespace Ralbenex.Common.SecuNav.WinUI
         /// <summary>Le contrôle qui reçoit l'écran courant.</summary>
         public Control ConteneurEcran { get; set; }
 
-        /// <summary>Le code du module dont les écrans et les droits sont lus.</summary>
-        public string Module { get; set; }
+        /// <summary>Le module dont les écrans et les droits sont lus (son Id est le code du module).</summary>
+        public Module Module { get; set; }
+
+        private string CodeModule { get { return Module == null ? null : Module.Id; } }
 
         /// <summary>La session à laquelle les écrans sont rattachés (ControlSession).</summary>
         public UCSecuNavSessionBase Session { get; set; }
@@ -225,7 +227,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         {
             if (ecran.ToutLeMonde) return;
             Utilisateur utilisateur = Utilisateur.ObtenirUtilisateurConnecte();
-            if (utilisateur == null || utilisateur.VerifierAutorisation(Module, ecran).Code == CODE_VERIFICATION_AUTORISATION.REFUSEE)
+            if (utilisateur == null || utilisateur.VerifierAutorisation(CodeModule, ecran).Code == CODE_VERIFICATION_AUTORISATION.REFUSEE)
                 throw new SecuNavException(string.Format("L'accès à l'écran \"{0}\" n'est pas autorisé.", ecran.Code));
         }
 
@@ -317,7 +319,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
                     Ecran ecran;
                     if (!_cache.TryGetValue(codeEcran, out ecran))
                     {
-                        ecran = Ecran.LoadInstanceFromCode(_owner.Module, codeEcran);
+                        ecran = Ecran.LoadInstanceFromCode(_owner.CodeModule, codeEcran);
                         if (ecran != null) _cache[codeEcran] = ecran;
                     }
                     return ecran;

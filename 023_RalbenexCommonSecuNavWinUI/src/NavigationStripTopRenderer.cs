@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Ralbenex.Common.WinUI;
 using Ralbenex.Common.WinUI.Interop;
 
 namespace Ralbenex.Common.SecuNav.WinUI

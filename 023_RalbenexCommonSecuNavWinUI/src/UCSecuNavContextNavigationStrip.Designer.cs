@@ -99,7 +99,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
             this.ucContextNavigationStrip.ToolStripStyle = toolStripStyle1;
             this.ucContextNavigationStrip.ItemRightClicked += new System.EventHandler<Ralbenex.Common.Events.ItemEventArgs<Ralbenex.Common.SecuNav.ElementNavigation>>(this.ucContextNavigationStrip_ItemRightClicked);
             this.ucContextNavigationStrip.RightClicked += new System.EventHandler<Ralbenex.Common.Events.ItemEventArgs<Ralbenex.Common.SecuNav.ElementNavigation>>(this.ucContextNavigationStrip_RightClicked);
-            this.ucContextNavigationStrip.NavigationDemandee += new Ralbenex.Common.SecuNav.NavigationDemandeeEventHandler(this.ucContextNavigationStrip_NavigationDemandee);
+            this.ucContextNavigationStrip.NavigationDemandee += new Ralbenex.Common.SecuNav.WinUI.NavigationDemandeeEventHandler(this.ucContextNavigationStrip_NavigationDemandee);
             // 
             // uiConnexion
             // 

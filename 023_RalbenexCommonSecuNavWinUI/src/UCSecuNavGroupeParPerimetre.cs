@@ -49,7 +49,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
             uiGroupesPerimetres.CurrentCellDirtyStateChanged += uiGroupesPerimetres_CurrentCellDirtyStateChanged;
             uiGroupesPerimetres.CellValueChanged += uiGroupesPerimetres_CellValueChanged;
 
-            _allPerimetres = Perimetre.LoadCollection("ID_MODULE = " + SQLUtil.ToSql(IdModuleAdministre));
+            _allPerimetres = Perimetre.LoadCollection("ID_MODULE = " + SQLUtil.ToSql(IdModuleAdministre), null);
             _allGroupes = Groupe.LoadAll();
 
             // Columns are added in this sorted order, and the row loop reads _allPerimetres[i -
@@ -220,7 +220,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         public override bool Sauvegarder()
         {
             // The membership changes are persisted before the base save runs.
-            Utilisateur.GroupesPerimetres.Save();
+            Utilisateur.GroupesPerimetres.Save(null);
             return base.Sauvegarder();
         }
         #endregion

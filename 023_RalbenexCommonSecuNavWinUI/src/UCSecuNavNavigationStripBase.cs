@@ -265,7 +265,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
 					maForm.ShowDialog();
 					if (maForm.DialogResult == DialogResult.OK)
 					{
-						ElementNavigation elemNavi = _elementClicDroit.Ajouter(maForm.ParametreSaisi, ElementNavigation.Position.Enfant, true);
+						ElementNavigation elemNavi = _elementClicDroit.Ajouter(maForm.ParametreSaisi, ElementNavigation.Position.Sous, true);
 
 						this.Positionner(elemNavi);
 
@@ -289,7 +289,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
 					maForm.ShowDialog();
 					if (maForm.DialogResult == DialogResult.OK)
 					{
-						ElementNavigation elemNavi = _elementClicDroit.Ajouter(maForm.ParametreSaisi, ElementNavigation.Position.Precedent, true);
+						ElementNavigation elemNavi = _elementClicDroit.Ajouter(maForm.ParametreSaisi, ElementNavigation.Position.Avant, true);
 
 						this.Positionner(elemNavi);
 
@@ -313,7 +313,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
 					maForm.ShowDialog();
 					if (maForm.DialogResult == DialogResult.OK)
 					{
-						ElementNavigation elemNavi = _elementClicDroit.Ajouter(maForm.ParametreSaisi, ElementNavigation.Position.Suivant, true);
+						ElementNavigation elemNavi = _elementClicDroit.Ajouter(maForm.ParametreSaisi, ElementNavigation.Position.Apres, true);
 
 						this.Positionner(elemNavi);
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -7,7 +8,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
     /// Une session (un onglet) : son gestionnaire de navigation, qui affiche les écrans dans la session, et la pile
     /// des panneaux quasi modaux ouverts par dessus.
     /// </summary>
-    public class UCSecuNavSessionBase : UCSessionBase
+    public class UCSecuNavSessionBase : UCSessionBase, IActivable
     {
         private readonly List<Control> _quasiModals = new List<Control>();
 
@@ -16,8 +17,26 @@ namespace Ralbenex.Common.SecuNav.WinUI
             NavigationManager = new NavigationManager(this, ModuleParDefaut) { Session = this };
         }
 
+        public event EventHandler Activated;
+        public event EventHandler Desactivated;
+
+        /// <summary>Whether the session opens its module's default screen when created.</summary>
+        public bool OpenEcranParDefaut { get; set; }
+
+        /// <summary>La session redevient la session courante.</summary>
+        public virtual void OnActivated()
+        {
+            if (Activated != null) Activated(this, EventArgs.Empty);
+        }
+
+        /// <summary>Une autre session devient la session courante.</summary>
+        public virtual void OnDesactivated()
+        {
+            if (Desactivated != null) Desactivated(this, EventArgs.Empty);
+        }
+
         /// <summary>Module des sessions créées sans code de module.</summary>
-        public static string ModuleParDefaut { get; set; }
+        public static Module ModuleParDefaut { get; set; }
 
         /// <summary>Les panneaux quasi modaux ouverts, du premier au dernier (au dessus).</summary>
         public List<Control> QuasiModals { get { return _quasiModals; } }

@@ -11,7 +11,7 @@ namespace Ralbenex.Connecteur.Plugin.Core
         /// <summary>
         /// renvoiMax caps the number of returned items for every search taking it.
         /// </summary>
-        GlobalObject<IClient> GetClient(string nom, string prenom, EnumPersonnes personType, int renvoiMax);
+        GlobalObject<IClient> GetClient(string nom, string prenom, EnumPersonnes personType, int renvoiMax = 0);
         GlobalObject<IClient> GetClientByIdentifiant(string identifiant);
 
         /// <summary>
@@ -37,30 +37,30 @@ namespace Ralbenex.Connecteur.Plugin.Core
         /// <summary>
         /// signed filters by signature state and isAAE picks that category of deed.
         /// </summary>
-        GlobalObject<IActe> GetActesByIntitule(string intitule, EnumSigned signed, int renvoiMax, bool isAAE);
+        GlobalObject<IActe> GetActesByIntitule(string intitule, EnumSigned signed, int renvoiMax, bool isAAE = false);
         GlobalObject<IActe> GetActesByDossier(IDossier dossier, EnumSigned signed, int renvoiMax, bool isAAE);
-        GlobalObject<IActe> GetActesByReference(string reference, EnumSigned signed, int renvoiMax, bool isAAE);
+        GlobalObject<IActe> GetActesByReference(string reference, EnumSigned signed, int renvoiMax, bool isAAE = false);
         GlobalObject<IActe> GetActesByIntituleOrReference(string intitule, string reference, EnumSigned signed, int renvoiMax, bool isAAE);
 
         GlobalObject<IImmeuble> GetImmeubleByIdentifiant(string identifiant);
-        GlobalObject<IImmeuble> GetImmeuble(string adresse, string codePostal, string commune, string prefixeCad, string numeroPlanCad,
-                string numeroSectionCad, string lieuDit, int renvoiMax);
+        GlobalObject<IImmeuble> GetImmeuble(string adresse, string codePostal = null, string commune = null, string prefixeCad = null, string numeroPlanCad = null,
+                string numeroSectionCad = null, string lieuDit = null, int renvoiMax = 0);
 
         GlobalObject<IUtilisateur> GetUtilisateurs();
         GlobalObject<ITitreDocument> GetTitresDocument();
 
         /// <summary>
-        /// Files a scanned document stored at cheminFichier into the given library; nbPagesDocument
+        /// Files a scanned document stored at doc into the library bibliothequeId; nbPagesDocument
         /// is the scanned page count.
         /// </summary>
-        GlobalObject<IFichier> AjouterFichierDossier(IDossier dossier, string titreDocument, int nbPagesDocument, string cheminFichier, string codeBibliothequeGed);
-        GlobalObject<IFichier> AjouterFichierActe(IDossier dossier, IActe acte, string libelleDocument, int nbPagesDocument, string cheminFichier, string codeBibliotheque);
-        GlobalObject<IFichier> AjouterFichierClient(IClient client, string libelleDocument, int nbPagesDocument, string cheminFichier, string codeBibliotheque);
-        GlobalObject<IFichier> AjouterFichierImmeuble(IImmeuble immeuble, string libelleDocument, int nbPagesDocument, string cheminFichier, string codeBibliotheque);
+        GlobalObject<IFichier> AjouterFichierDossier(IDossier dossier, string titreDocument, int nbPagesDocument = 0, string doc = null, string bibliothequeId = null);
+        GlobalObject<IFichier> AjouterFichierActe(IDossier dossier, IActe acte, string libelleDocument, int nbPagesDocument = 0, string doc = null, string bibliothequeId = null);
+        GlobalObject<IFichier> AjouterFichierClient(IClient client, string libelleDocument, int nbPagesDocument = 0, string doc = null, string bibliothequeId = null);
+        GlobalObject<IFichier> AjouterFichierImmeuble(IImmeuble immeuble, string libelleDocument, int nbPagesDocument = 0, string doc = null, string bibliothequeId = null);
         /// <summary>
         /// Takes no library code or page count, unlike the other filing methods.
         /// </summary>
-        GlobalObject<IFichier> AjouterFichierAAE(IActe acte, string libelleDocument, string cheminFichier);
+        GlobalObject<IFichier> AjouterFichierAAE(IActe acte, string libelleDocument, string doc);
 
         /// <summary>
         /// The answer is in the first ReturnValue item.

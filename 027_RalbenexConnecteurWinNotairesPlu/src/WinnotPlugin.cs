@@ -8,7 +8,7 @@ using Ralbenex.GED.Metier.EnTete;
 using Ralbenex.WinNotaires.Business.Pieces;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Data.StorageFiles;
-using Ralbenex.WinNotaires.Data.WinnotTools;
+using static Ralbenex.WinNotaires.Data.WinnotTools;
 
 namespace Ralbenex.Connecteur.WinNotaires.Plugin
 {
@@ -78,7 +78,7 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin
                     result.MaxReturnValues = personnes.Count();
                     // Sorting comes before Take, so the rows kept are the first ones by name, not
                     // whichever rows the source returned first.
-                    personnes = TrierPersonnes(TriPersonne.Nom, personnes);
+                    personnes = TrierPersonnes(TriPersonne.ParNom, personnes);
                     if (renvoiMax != 0)
                     {
                         personnes = personnes.Take(renvoiMax);
@@ -176,7 +176,7 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin
                 if (dossiers != null)
                 {
                     result.MaxReturnValues = dossiers.Count();
-                    dossiers = TrierDossiers(TriDossier.RéférenceInterne, dossiers);
+                    dossiers = TrierDossiers(TriDossier.ParReference, dossiers);
                     if (renvoiMax != 0)
                     {
                         dossiers = dossiers.Take(renvoiMax);
@@ -212,7 +212,7 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin
                 if (dossiers != null)
                 {
                     result.MaxReturnValues = dossiers.Count();
-                    dossiers = TrierDossiers(TriDossier.Intitule, dossiers);
+                    dossiers = TrierDossiers(TriDossier.ParIntitule, dossiers);
                     if (renvoiMax != 0)
                     {
                         dossiers = dossiers.Take(renvoiMax);
@@ -591,10 +591,10 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin
         {
             switch (triDossier)
             {
-                case TriDossier.Intitule:
+                case TriDossier.ParIntitule:
                     dossiers = dossiers.OrderBy(d => d.Intitule);
                     break;
-                case TriDossier.RéférenceInterne:
+                case TriDossier.ParReference:
                     dossiers = dossiers.OrderBy(d => d.Reference);
                     break;
             }
@@ -610,10 +610,10 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin
         {
             switch (triPersonne)
             {
-                case TriPersonne.Nom:
+                case TriPersonne.ParNom:
                     clients = clients.OrderBy(c => c.Nom);
                     break;
-                case TriPersonne.DateNaissance:
+                case TriPersonne.ParDateDeNaissance:
                     clients = clients.OrderBy(c => c.DateDeNaissance);
                     break;
             }

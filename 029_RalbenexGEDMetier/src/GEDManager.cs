@@ -53,5 +53,21 @@ namespace Ralbenex.GED.Metier
                 }
             }
         }
+
+        /// <summary>
+        /// La bibliothèque dont le code est donné, null si aucune (027's filing).
+        /// </summary>
+        public static Bibliotheque ObtenirBibliothequeDeCode(string code)
+        {
+            return Bibliotheque.LoadInstanceFromCode(code);
+        }
+
+        /// <summary>
+        /// Toutes les bibliothèques de la GED (027's library lists).
+        /// </summary>
+        public static StoredObjectList<Bibliotheque> ObtenirListeBibliotheques()
+        {
+            return Bibliotheque.LoadAll();
+        }
     }
 }

@@ -303,7 +303,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
             if (string.IsNullOrEmpty(ComplementAdresse1) &&
                 string.IsNullOrEmpty(ComplementAdresse2) &&
                 string.IsNullOrEmpty(Lieu_dit) &&
-                (string.IsNullOrEmpty(Voie) || TypeVoie == EnumTypeVoie.NON_RENSEIGNE))
+                (string.IsNullOrEmpty(Voie) || TypeVoie == EnumTypeVoie._))
             {
                 // The same message is attached to each candidate member so every input involved
                 // gets flagged, not just one.
@@ -318,7 +318,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 {
                     results.AddResult(new ValidationResult("Aucune adresse n'a été saisie pour le BIEN", this, this.GetPropertyName(o => o.Voie), null, null));
                 }
-                if (TypeVoie == EnumTypeVoie.NON_RENSEIGNE)
+                if (TypeVoie == EnumTypeVoie._)
                 {
                     results.AddResult(new ValidationResult("Aucune adresse n'a été saisie pour le BIEN", this, this.GetPropertyName(o => o.TypeVoie), null, null));
                 }

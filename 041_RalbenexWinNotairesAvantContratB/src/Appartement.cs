@@ -21,9 +21,9 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         /// These start at RIEN, which the negated domain validators reject under 2010 until a value
         /// is chosen.
         /// </summary>
-        protected EnumOni _ascenceur = EnumOni.RIEN;
-        protected EnumOni _balcon = EnumOni.RIEN;
-        protected EnumOni _terrasse = EnumOni.RIEN;
+        protected EnumOni _ascenceur = EnumOni._;
+        protected EnumOni _balcon = EnumOni._;
+        protected EnumOni _terrasse = EnumOni._;
         /// <summary>
         /// Validated to lie between 0 and 99 inclusive under the 2010 ruleset.
         /// </summary>
@@ -64,7 +64,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("type")]
         [Libelle("Type d’appartement")]
         [Category(CategoryNames.Informations_generales)]
-        [DomainValidator(EnumTypeAppartement.NON_RENSEIGNE, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
+        [DomainValidator(EnumTypeAppartement._, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
         public EnumTypeAppartement TypeAppartement
         {
             get
@@ -171,7 +171,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("ascenceur")]
         [Libelle("Présence d’un ascenseur dans l'immeuble")]
         [Category(CategoryNames.Informations_generales)]
-        [DomainValidator(EnumOni.RIEN, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
+        [DomainValidator(EnumOni._, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
         public EnumOni Ascenceur
         {
             get
@@ -213,7 +213,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("balcon")]
         [Libelle("Présence d’un balcon")]
         [Category(CategoryNames.Informations_generales)]
-        [DomainValidator(EnumOni.RIEN, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
+        [DomainValidator(EnumOni._, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
         public EnumOni Balcon
         {
             get
@@ -234,7 +234,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("terrasse")]
         [Libelle("Présence d’une terrasse")]
         [Category(CategoryNames.Informations_generales)]
-        [DomainValidator(EnumOni.RIEN, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
+        [DomainValidator(EnumOni._, Ruleset = RulesetNames._2010, MessageTemplate = "Doit être renseigné", Negated = true)]
         public EnumOni Terrasse
         {
             get
@@ -299,7 +299,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         {
             // Only STUDIO is checked. A studio with 0 or 2 pièces principales warns, and the
             // warning is attached to TypeAppartement.
-            if (TypeAppartement == EnumTypeAppartement.STUDIO
+            if (TypeAppartement == EnumTypeAppartement.ST
                 && Logement.NombrePieces != 1)
             {
                 results.AddResult(new ValidationResult("Attention, le type d'appartement est : 'Studio', et le nombre de pièces principales est différent de 1.", this, this.GetPropertyName(o => o.TypeAppartement), null, null));

@@ -255,7 +255,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 		/// </summary>
 		public void CalculSurfaceTotale()
 		{
-			if (Designation.TypeBien == EnumTypeLogement.MAISON && Designation.Maison != null)
+			if (Designation.TypeBien == EnumTypeLogement.MA && Designation.Maison != null)
 			{
 				int surfaceTotale = 0;
 				foreach (CadastrePerval cadastre in CadastresCollection)
@@ -434,7 +434,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 		/// </summary>
 		private void ValidateSurface(ValidationResults results)
 		{
-			if (Designation.TypeBien == EnumTypeLogement.MAISON && Designation.Maison.Copropriete != EnumOni.OUI)
+			if (Designation.TypeBien == EnumTypeLogement.MA && Designation.Maison.Copropriete != EnumOni.Oui)
 			{
 				if (Designation.Maison.SurfaceTerrain == 0)
 				{
@@ -447,11 +447,11 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
 		private void ValidateLots(ValidationResults results)
 		{
-			if (Designation.TypeBien == EnumTypeLogement.MAISON)
+			if (Designation.TypeBien == EnumTypeLogement.MA)
 			{
 				// A house in co-ownership needs at least one lot. The error is keyed on
 				// "LotBinding", the property the UI edits.
-				if (((IEnumerable<string>)Lots).Any() == false && Designation.Maison.Copropriete == EnumOni.OUI)
+				if (((IEnumerable<string>)Lots).Any() == false && Designation.Maison.Copropriete == EnumOni.Oui)
 				{
 					results.AddResult(new ValidationResult("Ne peut être vide", this, "LotBinding", null, null));
 				}
@@ -469,9 +469,9 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 		{
 			// This is a warning only, raised for agency or notary origin without an agency
 			// commission amount. Other origins raise nothing.
-			if (Origine == EnumOrigineAvantContrat.AGENCE &&  !Finance.CommissionAgence.PresenceMontantAnnexe)
+			if (Origine == EnumOrigineAvantContrat.A &&  !Finance.CommissionAgence.PresenceMontantAnnexe)
 				results.AddResult(new ValidationResult("L'origine de l'avant contrat est 'Agence', il devrait donc y avoir une commission.", this, this.GetPropertyName(o => o.Origine), null, null));
-			else if (Origine == EnumOrigineAvantContrat.NOTAIRE && !Finance.CommissionAgence.PresenceMontantAnnexe)
+			else if (Origine == EnumOrigineAvantContrat.N && !Finance.CommissionAgence.PresenceMontantAnnexe)
 				results.AddResult(new ValidationResult("L'origine de l'avant contrat est 'Notaire', il devrait donc y avoir une commission.", this, this.GetPropertyName(o => o.Origine), null, null));
 		}
 
@@ -492,7 +492,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 			else
 			{
 				// The return reports a single error however many acquirers are undetermined.
-				foreach (var item in Acquereurs.Where(o => o.Qualite == EnumQualite.INDETERMINE))
+				foreach (var item in Acquereurs.Where(o => o.Qualite == EnumQualite.Indetermine))
 				{
 					results.AddResult(new ValidationResult("l'acquéreur ne doit pas être de qualité 'indéterminé'.", this, this.GetPropertyName(o => o.Acquereurs), null, null));
 					return;

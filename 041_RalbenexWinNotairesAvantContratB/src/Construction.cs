@@ -38,7 +38,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         /// <remarks id="REMARCS1"/>
         /// </para>
         /// </summary>
-        protected EnumEpoqueConstruction _epoque = EnumEpoqueConstruction.Indetermine; 
+        protected EnumEpoqueConstruction _epoque = EnumEpoqueConstruction._; 
 
         /// <summary>
         /// <para type="crochet">
@@ -70,7 +70,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     int anneeInt;
                     // A year that does not parse leaves Epoque as it was.
                     if (int.TryParse(_annee, out anneeInt))
-                        Epoque = anneeInt.GetEnumCodeConstructionFromAnneConstruction();
+                        Epoque = EnumTransform.GetEnumCodeConstructionFromAnneConstruction(anneeInt);
                     // This runs after Epoque is set, so it replaces the Inconnu that a Recente
                     // period writes. In 2024, 2019 gives Non and 2020 gives Oui. An empty or
                     // non-numeric year counts as 0 and gives Non.
@@ -102,7 +102,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElementAttribute("epoque")]
         [Libelle("Epoque de construction")]
         [Category("Informations générales")]
-        [DomainValidator(new object[] { EnumEpoqueConstruction.Indetermine }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
+        [DomainValidator(new object[] { EnumEpoqueConstruction._ }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
         public EnumEpoqueConstruction Epoque
         {
             get { return _epoque; }
@@ -114,7 +114,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     NotifyPropertyChanged(((Construction)this).GetPropertyName(o => o.Epoque));
                     // Recente forces MoinsDe5Ans to Inconnu. When this is reached through the
                     // Annee setter, the value is replaced straight away.
-                    if (_epoque == EnumEpoqueConstruction.Recente)
+                    if (_epoque == EnumEpoqueConstruction._2011_2020)
                     {
                         MoinsDe5Ans = EnumOni.Inconnu;
                     }
@@ -128,7 +128,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElementAttribute("moinsDe5Ans")]
         [Libelle("Moins de 5 ans")]
         [Category("Informations générales")]
-        [DomainValidator(new object[] { EnumOni.Indetermine }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
+        [DomainValidator(new object[] { EnumOni._ }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
         public EnumOni MoinsDe5Ans
         {
             get { return _moinsDe5Ans; }
@@ -170,7 +170,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 results.AddResult(new ValidationResult("Incohérence entre l'année de construction et la date d'achèvement.", this, this.GetPropertyName(o => o.MoinsDe5Ans), null, null));
                 results.AddResult(new ValidationResult("Incohérence entre l'année de construction et la date d'achèvement.", this, this.GetPropertyName(o => o.Annee), null, null));
             }
-            else if (new[] {EnumEpoqueConstruction.Datee1800, EnumEpoqueConstruction.Datee1850, EnumEpoqueConstruction.Datee1900, EnumEpoqueConstruction.Datee1950, EnumEpoqueConstruction.Datee1960, EnumEpoqueConstruction.Datee1980, EnumEpoqueConstruction.Datee1990}.Contains(Epoque) &&
+            else if (new[] {EnumEpoqueConstruction._0000_1849, EnumEpoqueConstruction._1850_1913, EnumEpoqueConstruction._1914_1947, EnumEpoqueConstruction._1948_1969, EnumEpoqueConstruction._1970_1980, EnumEpoqueConstruction._1981_1991, EnumEpoqueConstruction._1992_2000}.Contains(Epoque) &&
                      MoinsDe5Ans == EnumOni.Oui)
             {
                 results.AddResult(new ValidationResult("Incohérence entre l'époque de construction et la date d'achèvement.", this, this.GetPropertyName(o => o.MoinsDe5Ans), null, null));

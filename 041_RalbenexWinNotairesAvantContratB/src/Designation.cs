@@ -21,7 +21,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
     public class Designation : DirtyNotifyPropertyChangeBase
     {
         #region Champs
-        protected  EnumTypeLogement _typeBien = EnumTypeLogement.Indetermine;
+        protected  EnumTypeLogement _typeBien = EnumTypeLogement._;
 
         protected  Appartement _appartement;
 
@@ -35,7 +35,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElementAttribute("typeBien")]
         [Libelle("Type de bien")]
         [Category("Informations générales")]
-        [DomainValidator(new object[] { EnumTypeLogement.Indetermine }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
+        [DomainValidator(new object[] { EnumTypeLogement._ }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
         public EnumTypeLogement TypeBien
         {
             get { return _typeBien; }
@@ -49,12 +49,12 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     _typeBien = value;
                     switch (_typeBien)
                     {
-                        case EnumTypeLogement.Appartement:
+                        case EnumTypeLogement.AP:
                             // This writes the field directly, so no change notice is raised for
                             // Appartement or Maison.
                             _appartement = new Appartement();
                             break;
-                        case EnumTypeLogement.Maison:
+                        case EnumTypeLogement.MA:
                             _maison = new Maison();
                             break;
                         default:

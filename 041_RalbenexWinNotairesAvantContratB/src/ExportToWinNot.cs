@@ -21,8 +21,8 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
             // Any type other than Appartement reads from Maison, so the logement and construction
             // always come from the same branch.
-            Logement logement = (acc.AvantContratBusiness.Designation.TypeBien == EnumTypeLogement.Appartement) ? acc.AvantContratBusiness.Designation.Appartement.Logement : acc.AvantContratBusiness.Designation.Maison.Logement;
-            Construction construction = (acc.AvantContratBusiness.Designation.TypeBien == EnumTypeLogement.Appartement) ? acc.AvantContratBusiness.Designation.Appartement.Construction : acc.AvantContratBusiness.Designation.Maison.Construction;
+            Logement logement = (acc.AvantContratBusiness.Designation.TypeBien == EnumTypeLogement.AP) ? acc.AvantContratBusiness.Designation.Appartement.Logement : acc.AvantContratBusiness.Designation.Maison.Logement;
+            Construction construction = (acc.AvantContratBusiness.Designation.TypeBien == EnumTypeLogement.AP) ? acc.AvantContratBusiness.Designation.Appartement.Construction : acc.AvantContratBusiness.Designation.Maison.Construction;
             // Each helper returns silently when the active object does not implement its
             // interface, so a partial record still receives what fits.
             ToLogementPerval(logement, p.DetailsPerval.ActiveObject as ILogement);
@@ -31,7 +31,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
             switch (p.TypeBienPerval)
             {
-                case EnumTypeBienPerval.Appartement:
+                case EnumTypeBienPerval.AppartementIndividuel:
                     ZalsaRen.WinNotaires.Business.Perval.Appartement apparYellow = p.DetailsPerval.ActiveObject as ZalsaRen.WinNotaires.Business.Perval.Appartement;
                     // Returning here skips nothing further, since the switch is the last step; the
                     // shared fields above are already written.
@@ -46,7 +46,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
                     apparYellow.TypeAppartement = acc.AvantContratBusiness.Designation.Appartement.TypeAppartement;
                     break;
-                case EnumTypeBienPerval.Maison:
+                case EnumTypeBienPerval.MaisonIndividuelle:
                     ZalsaRen.WinNotaires.Business.Perval.Maison maisonYellow = p.DetailsPerval.ActiveObject as ZalsaRen.WinNotaires.Business.Perval.Maison;
                     if (maisonYellow == null || acc.AvantContratBusiness.Designation.Maison == null)
                         return;

@@ -147,7 +147,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
             // Distinct on the party number keeps a client listed under several roles from becoming
             // two buyers.
-            var clients = from o in acte.GetPartiesActe(CodesVariableActe.Clients).Select(o => o.Num).Distinct()
+            var clients = from o in acte.GetPartiesActe(CodesVariableActe.Acquereurs).Select(o => o.Num).Distinct()
                           select Client.GetClient(o);
 
 
@@ -173,7 +173,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
                 if (clientWinnot.IsPP())
                 {
-                    acqTac.Qualite = EnumQualite.Personne_Physique;
+                    acqTac.Qualite = EnumQualite.PA;
                 }
                 else
                 {
@@ -202,8 +202,8 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
             var biensPervalDansActeTransfert = BienCollection.GetPervalObjectsFromActe(actenum, null);
             // Only apartments and houses are kept, since the designation can only hold those two
             // kinds.
-            return biensPervalDansActeTransfert.Where(o=> (o.TypeBienPerval == EnumTypeBienPerval.Appartement
-              || o.TypeBienPerval == EnumTypeBienPerval.Maison)).ToList();
+            return biensPervalDansActeTransfert.Where(o=> (o.TypeBienPerval == EnumTypeBienPerval.AppartementIndividuel
+              || o.TypeBienPerval == EnumTypeBienPerval.MaisonIndividuelle)).ToList();
         }
 
         public static void BiensFromActe(AvantContratController acc, Acte acte)
@@ -244,8 +244,8 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 p.ImporterDetailsBien();
             switch (p.TypeBienPerval)
             {
-                case EnumTypeBienPerval.Appartement:
-                    acc.AvantContratBusiness.Designation.TypeBien = EnumTypeLogement.Appartement;
+                case EnumTypeBienPerval.AppartementIndividuel:
+                    acc.AvantContratBusiness.Designation.TypeBien = EnumTypeLogement.AP;
                     // An early return here also skips the cadastre and address import at the end
                     // of the method.
                     if (p.DetailsPerval.Appartement == null)
@@ -260,7 +260,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     // minus 5; for example, with 2024 as the current year, 2020 counts and 2019
                     // does not.
                     acc.AvantContratBusiness.Designation.Appartement.Construction.MoinsDe5Ans =
-                        (acc.AvantContratBusiness.Designation.Appartement.Construction.AnneeInt > DateTime.Now.Year - 5) ? EnumOni.Vrai : EnumOni.Faux;
+                        (acc.AvantContratBusiness.Designation.Appartement.Construction.AnneeInt > DateTime.Now.Year - 5) ? EnumOni.Oui : EnumOni.Non;
                     FromILogementPerval(acc.AvantContratBusiness.Designation.Appartement.Logement, appar);
                     acc.AvantContratBusiness.Designation.Appartement.Logement.Usage = AvantContratEnumTools.GetEnumUsageLogementFromPervalEnumUsageAppartement(appar.UsageAppartement);
 
@@ -269,7 +269,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     acc.AvantContratBusiness.Designation.Appartement.Ascenceur = appar.PresenceAscenseur;
                     // For a duplex the room count is replaced by 99, which ToPervalObject then
                     // declines to export.
-                    if (acc.AvantContratBusiness.Designation.Appartement.TypeAppartement == EnumTypeAppartement.Duplex)
+                    if (acc.AvantContratBusiness.Designation.Appartement.TypeAppartement == EnumTypeAppartement.DU)
                         acc.AvantContratBusiness.Designation.Appartement.Logement.NombrePieces = 99;
                     acc.AvantContratBusiness.Designation.Appartement.NombreCaves = appar.NombreCaves.HasValue ? appar.NombreCaves.Value : 0;
 
@@ -277,8 +277,8 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     acc.AvantContratBusiness.Designation.Appartement.Terrasse = appar.PresenceTerrasse4_1;
                     break;
                     
-                case EnumTypeBienPerval.Maison:
-                        acc.AvantContratBusiness.Designation.TypeBien = EnumTypeLogement.Maison;
+                case EnumTypeBienPerval.MaisonIndividuelle:
+                        acc.AvantContratBusiness.Designation.TypeBien = EnumTypeLogement.MA;
                         if (p.DetailsPerval.Maison == null)
                             return;
                         FromEtiquetteIPervalObject(acc.AvantContratBusiness.Designation.Maison.Logement, p);
@@ -292,21 +292,21 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
                         FromIConstructionPerval(acc.AvantContratBusiness.Designation.Maison.Construction, maison);
                         acc.AvantContratBusiness.Designation.Maison.Construction.MoinsDe5Ans =
-                        (acc.AvantContratBusiness.Designation.Maison.Construction.AnneeInt > DateTime.Now.Year - 5) ? EnumOni.Vrai : EnumOni.Faux;
+                        (acc.AvantContratBusiness.Designation.Maison.Construction.AnneeInt > DateTime.Now.Year - 5) ? EnumOni.Oui : EnumOni.Non;
                         // The cast truncates any fractional surface; for a Bien it is overwritten
                         // later with the bien surface.
                         acc.AvantContratBusiness.Designation.Maison.SurfaceTerrain = (int)maison.SurfaceCadastraleTotale;
                         // Formats V41 and V41EDDA keep the level count in a decimal field; the
                         // cast drops the fraction.
-                        if (ParametresEtude.Current.PervalVersion == VersionPerval.V41
-                        ||ParametresEtude.Current.PervalVersion == VersionPerval.V41EDDA)
+                        if (ParametresEtude.Current.PervalVersion == VersionPerval.Version4_1
+                        ||ParametresEtude.Current.PervalVersion == VersionPerval.Version4_1EDDA)
                             acc.AvantContratBusiness.Designation.Maison.NombreNiveau = (int)maison.NombreNiveau4_1Decimal;
                         else
                             acc.AvantContratBusiness.Designation.Maison.NombreNiveau = maison.NombreNiveau;
                             
 
                         acc.AvantContratBusiness.Designation.Maison.SousSol = maison.PresenceSousSol4_1;
-                        acc.AvantContratBusiness.Designation.Maison.Copropriete = p is Lot ? EnumOni.Vrai : EnumOni.Faux;
+                        acc.AvantContratBusiness.Designation.Maison.Copropriete = p is Lot ? EnumOni.Oui : EnumOni.Non;
                     break;
             }
 
@@ -375,8 +375,8 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 ILogement apOrMaison = p.DetailsPerval.ActiveObject as ILogement;
                 // The object-level label wins unless it is Indefinie, in which case the label on
                 // the active details is used.
-                logement.EtiquetteClimat = p.EtiquetteClimat != EnumEtiquetteClimat.Indefinie ? p.EtiquetteClimat : apOrMaison.EtiquetteClimat;
-                logement.EtiquetteEnergie = p.EtiquetteEnergie != EnumEtiquetteEnergie.Indefinie ? p.EtiquetteEnergie : apOrMaison.EtiquetteEnergie;
+                logement.EtiquetteClimat = p.EtiquetteClimat != EnumEtiquetteClimat._ ? p.EtiquetteClimat : apOrMaison.EtiquetteClimat;
+                logement.EtiquetteEnergie = p.EtiquetteEnergie != EnumEtiquetteEnergie._ ? p.EtiquetteEnergie : apOrMaison.EtiquetteEnergie;
             }
         }
 

@@ -24,7 +24,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         /// Starts at Indetermine, which the 2010 ruleset rejects, so the occupation must be chosen
         /// explicitly.
         /// </summary>
-        protected  EnumOccupation _occupation = EnumOccupation.Indetermine;
+        protected  EnumOccupation _occupation = EnumOccupation._;
 
         /// <summary>
         /// <para type="crochet">
@@ -40,7 +40,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElementAttribute("occupation")]
         [Libelle("Code occupation")]
         [Category("Informations générales")]
-        [DomainValidator(new object[] { EnumOccupation.Indetermine }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
+        [DomainValidator(new object[] { EnumOccupation._ }, Negated=true, Ruleset="AvantContrat2010", MessageTemplate="Doit être renseigné")]
         public EnumOccupation Occupation
         {
             get { return _occupation; }

@@ -7,6 +7,7 @@ using ZalsaRen.Common.Validation.Validators;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.AvantContrat;
 using ZalsaRen.WinNotaires.Common.Perval;
+using EnumUsageLogement = ZalsaRen.WinNotaires.Common.AvantContrat.EnumUsageLogement;
 
 namespace Ralbenex.WinNotaires.AvantContrat.Business
 {
@@ -201,7 +202,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("usage")]
         [Libelle("Usage du logement")]
         [System.ComponentModel.Category("Informations générales")]
-        [DomainValidator(EnumUsageLogement.NonSpecifie, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumUsageLogement._, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
         public EnumUsageLogement Usage
         {
             get { return _usage; }

@@ -20,8 +20,8 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         /// Both tri-state fields start at Unset, the one value their DomainValidator rejects. A new
         /// Maison therefore fails AvantContrat2010 until each of them is answered.
         /// </summary>
-        protected EnumOni _sousSol = EnumOni.Unset;
-        protected EnumOni _copropriete = EnumOni.Unset;
+        protected EnumOni _sousSol = EnumOni._;
+        protected EnumOni _copropriete = EnumOni._;
         protected int _surfaceTerrain;
         protected int _nombreNiveau;
 
@@ -90,7 +90,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("type")]
         [Libelle("Type de maison")]
         [System.ComponentModel.Category("Informations générales")]
-        [DomainValidator(EnumTypeMaison.NonSpecifie, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumTypeMaison._, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
         public EnumTypeMaison TypeMaison
         {
             get
@@ -144,7 +144,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("sousSol")]
         [Libelle("Présence d'un sous-sol")]
         [System.ComponentModel.Category("Informations générales")]
-        [DomainValidator(EnumOni.Unset, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
         public EnumOni SousSol
         {
             get { return _sousSol; }
@@ -161,7 +161,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         [XmlElement("copropriete")]
         [Libelle("Copropriété")]
         [System.ComponentModel.Category("Informations générales")]
-        [DomainValidator(EnumOni.Unset, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(EnumOni._, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
         public EnumOni Copropriete
         {
             get { return _copropriete; }

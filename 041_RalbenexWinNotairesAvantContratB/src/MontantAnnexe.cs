@@ -131,7 +131,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
             {
                 if (Montant < 1)
                     results.AddResult(new ValidationResult("Ne peut pas être inférieur à 1 euro.", this, this.GetPropertyName(o => o.Montant), null, null));
-                if (InclusDansPrix == EnumOuiNonVide.Vide)
+                if (InclusDansPrix == EnumOuiNonVide._)
                     results.AddResult(new ValidationResult("Ne peut pas être vide.", this, this.GetPropertyName(o => o.InclusDansPrix), null, null));
             }
         }

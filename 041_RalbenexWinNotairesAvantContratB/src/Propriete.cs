@@ -24,7 +24,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
         [XmlElement("type"),
         Libelle("Type de propriété"),
-        DomainValidator(EnumTypePropriete4_1.ValeurNonRenseignee, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
+        DomainValidator(EnumTypePropriete4_1._, Negated = true, Ruleset = "AvantContrat2010", MessageTemplate = "Doit être renseigné")]
         public EnumTypePropriete4_1 TypePropriete4_1
         {
             get { return _type; }
@@ -35,7 +35,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     _type = value;
                     // Full ownership always means the whole share, so the fraction is forced to
                     // 1/1. Changing to another type leaves the existing fraction in place.
-                    if (_type == EnumTypePropriete4_1.Pleine)
+                    if (_type == EnumTypePropriete4_1._100PctPleinePropriete)
                     {
                         // Both setters raise their own notifications before the type's
                         // notification below.
@@ -131,7 +131,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         /// </summary>
         private void ValidateDenominateurEtNumerateur(ValidationResults results)
         {
-            if (TypePropriete4_1 == EnumTypePropriete4_1.Demi)
+            if (TypePropriete4_1 == EnumTypePropriete4_1.AutresQuotitesEnPleinePropriete)
             {
                 // A zero or unparsable denominator skips the check and avoids division by zero.
                 // The range validators report that case separately.

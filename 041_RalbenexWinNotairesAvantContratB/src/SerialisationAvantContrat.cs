@@ -53,13 +53,13 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                                                                                     ac.AvantContratBusiness.Adresse.ExtensionNumero);
                 // A text that maps to Aucune is written as MineuscleQuater rather than omitted, so
                 // a non-empty extension always produces an extensionNumero element.
-                if (ce == EnumComplementNumeroVoie.Aucune)
-                    ce = EnumComplementNumeroVoie.MineuscleQuater;
+                if (ce == EnumComplementNumeroVoie._)
+                    ce = EnumComplementNumeroVoie.Q;
 
                 xelAdresse.Add(new XElement(ns + "extensionNumero", ce.GetXmlLibelle()));
             }
             // Normaliser counts as no street type here, so typeVoie is left out for it.
-            if (ac.AvantContratBusiness.Adresse.TypeVoie != EnumCodeVoie.Normaliser)
+            if (ac.AvantContratBusiness.Adresse.TypeVoie != EnumTypeVoie._)
                 xelAdresse.Add(new XElement(ns + "typeVoie", ac.AvantContratBusiness.Adresse.TypeVoie.GetXmlLibelle()));
             if(!string.IsNullOrEmpty(ac.AvantContratBusiness.Adresse.Voie))
                 xelAdresse.Add(new XElement(ns + "voie", ac.AvantContratBusiness.Adresse.Voie));
@@ -81,7 +81,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
             switch (ac.AvantContratBusiness.Designation.TypeBien)
             {
-                case EnumTypeLogement.Appartement:
+                case EnumTypeLogement.AP:
                     XElement xelAppartement = new XElement(ns + "appartement");
                     xelAppartement.Add(new XElement(ns + "type", ac.AvantContratBusiness.Designation.Appartement.TypeAppartement.GetXmlLibelle()));
                     xelAppartement.Add(GetConstructionElement(ac.AvantContratBusiness.Designation.Appartement.Construction));
@@ -95,7 +95,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     xelDesignation.Add(xelAppartement);
                     break;
 
-                case EnumTypeLogement.Maison:
+                case EnumTypeLogement.MA:
                     XElement xelMaison = new XElement(ns + "maison");
                     xelMaison.Add(new XElement(ns + "type", ac.AvantContratBusiness.Designation.Maison.TypeMaison.GetXmlLibelle()));
                     xelMaison.Add(GetConstructionElement(ac.AvantContratBusiness.Designation.Maison.Construction));
@@ -109,7 +109,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
                 // Aucun adds no appartement or maison element, so designation then holds only
                 // typeBien.
-                case EnumTypeLogement.Aucun:
+                case EnumTypeLogement._:
                     break;
             }
 
@@ -132,7 +132,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                                             );
 
             // Origine is built above in every case but only attached when it is not Vide.
-            if (ac.AvantContratBusiness.Origine != EnumOrigine.Vide)
+            if (ac.AvantContratBusiness.Origine != default(ZalsaRen.WinNotaires.Common.AvantContrat.EnumOrigineAvantContrat))
                 xelFinal.Add(xelOrigine);
             xelFinal.Add(xelNature);
             // Adding the sequences adds each element they yield; an empty sequence adds nothing,
@@ -156,9 +156,9 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
             // Lots are only written for a flat or for a house held in copropriete; for any other
             // case the Lots collection is ignored entirely, even if it holds entries.
             if (
-                (avantContratBusiness.Designation.TypeBien == EnumTypeLogement.Maison
+                (avantContratBusiness.Designation.TypeBien == EnumTypeLogement.MA
                  && avantContratBusiness.Designation.Maison.Copropriete == EnumOni.Oui)
-                || avantContratBusiness.Designation.TypeBien == EnumTypeLogement.Appartement)
+                || avantContratBusiness.Designation.TypeBien == EnumTypeLogement.AP)
             {
                 foreach (string numero in avantContratBusiness.Lots)
                 {
@@ -246,14 +246,14 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
             yield return new XElement(ns + "usage", logement.Usage.GetXmlLibelle());
 
             // Both Indetermine and Inconnu mean no etat element is written.
-            if (logement.Etat != EnumEtat.Indetermine &&
-                logement.Etat != EnumEtat.Inconnu)
+            if (logement.Etat != EnumEtat._ &&
+                logement.Etat != EnumEtat.EtatInconnu)
                 yield return new XElement(ns + "etat", logement.Etat.GetXmlLibelle());
 
-            if (logement.EtiquetteEnergie != EnumEtiquetteEnergie.Aucune)
+            if (logement.EtiquetteEnergie != EnumEtiquetteEnergie._)
                 yield return new XElement(ns + "etiquetteEnergie", logement.EtiquetteEnergie.GetXmlLibelle());
 
-            if (logement.EtiquetteClimat != EnumEtiquetteClimat.Aucune)
+            if (logement.EtiquetteClimat != EnumEtiquetteClimat._)
                 yield return new XElement(ns + "etiquetteClimat", logement.EtiquetteClimat.GetXmlLibelle());
         }
 

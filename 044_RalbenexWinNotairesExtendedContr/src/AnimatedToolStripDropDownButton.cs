@@ -7,7 +7,7 @@ using System.Drawing.Design;
 using System.Security.Permissions;
 
 using ZalsaRen.Common.Controls;
-using ZalsaRen.Common.Controls.SkinManager;
+using static ZalsaRen.Common.Controls.SkinManager;
 
 namespace Ralbenex.WinNotaires.ExtendedControls
 {

@@ -279,7 +279,9 @@ namespace ZalsaRen.WinNotaires.Common
         Malade = 3,
         Personne = 4,
         Actionnaire = 5,
-        Beneficiaire = 6
+        Beneficiaire = 6,
+        /// <summary>A party named in the deed without a client record (part 047 skips its names).</summary>
+        HorsFichier = 7
 	}
 
 	/// <summary>

@@ -59,7 +59,7 @@ namespace BRINETRO.Interop.InotConnector
                 Nature = type == EnumTypeDossier.hypotheque ? "PRET" : "VENTE",
                 Nom_du_scenario = type == EnumTypeDossier.hypotheque ? "PRT" : "MUT",
                 Date_douverture = dto.dateCreation,
-                Etat = Dossier.Etat_STAFEnum._40001,
+                Etat = Dossier.Etat_STAFEnum.En_cours_40001,
                 Notaire = notaire,
                 Clerc = clerc,
                 Intitule = dto.intitule,
@@ -200,17 +200,17 @@ namespace BRINETRO.Interop.InotConnector
             if (!dto.etatCivil.civilite.HasValue)
                 throw new ArgumentException("Impossible de créer une personne sans connaitre sa civilité");
             if (dto.etatCivil.civilite.Value == EnumCivilite.monsieur)
-                pphy = new VelveRel.Inot.Domain.Auto.Monsieur() { Civilite = Monsieur.Civilite_CIVEnum._20287, Salutation = Monsieur.Salutation_SALEnum._20288 };
+                pphy = new VelveRel.Inot.Domain.Auto.Monsieur() { Civilite = Monsieur.Civilite_CIVEnum.Monsieur_20287, Salutation = Monsieur.Salutation_SALEnum.Cher_monsieur_20288 };
             else if (dto.etatCivil.civilite.Value == EnumCivilite.madameMademoiselle || dto.etatCivil.civilite.Value == EnumCivilite.monsieurMadame)
                 pphy = new VelveRel.Inot.Domain.Auto.Madame()
                 {
                     Civilite = (dto.etatCivil.civilite.Value == EnumCivilite.madameMademoiselle ?
-                       Madame.Civilite_CIVEnum._20289 : Madame.Civilite_CIVEnum._20291),
+                       Madame.Civilite_CIVEnum.Madame_20289 : Madame.Civilite_CIVEnum.Mademoiselle_20291),
                     Salutation = (dto.etatCivil.civilite.Value == EnumCivilite.madameMademoiselle ?
-                       Madame.Salutation_SALEnum._20290 : Madame.Salutation_SALEnum._20292)
+                       Madame.Salutation_SALEnum.Chere_madame_20290 : Madame.Salutation_SALEnum.Chere_mademoiselle_20292)
                 };
             else if (dto.etatCivil.civilite.Value == EnumCivilite.notaire)
-                pphy = new VelveRel.Inot.Domain.Auto.Notaire() { Civilite = Notaire.Civilite_CIVEnum._20293, Salutation = Notaire.Salutation_SALEnum._20295 };
+                pphy = new VelveRel.Inot.Domain.Auto.Notaire() { Civilite = Notaire.Civilite_CIVEnum.Maître_20293, Salutation = Notaire.Salutation_SALEnum.Cher_maître_20295 };
             MapPersonneToBo(dto, pphy);
             var newId = _service.CreateEntity(pphy);
             return newId.ToString();

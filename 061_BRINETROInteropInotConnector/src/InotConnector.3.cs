@@ -192,11 +192,11 @@ namespace BRINETRO.Interop.InotConnector
                             }.Where(s => !string.IsNullOrEmpty(s.Value)).ToList(),
                             fonction = map.lien.linkTraduction,
                             civilite = p.Civilite == null ? EnumCivilite.Undefined :
-                                p.Civilite == 20287 ? EnumCivilite.Madame :
-                                p.Civilite == 20289 ? EnumCivilite.Undefined :
-                                p.Civilite == 20291 ? EnumCivilite.SA :
-                                p.Civilite == 20293 ? EnumCivilite.Confidentiel : 
-                                p.Civilite == 20294 ? EnumCivilite.Confidentiel : 
+                                (int?)p.Civilite == 20287 ? EnumCivilite.Madame :
+                                (int?)p.Civilite == 20289 ? EnumCivilite.Undefined :
+                                (int?)p.Civilite == 20291 ? EnumCivilite.SA :
+                                (int?)p.Civilite == 20293 ? EnumCivilite.Confidentiel : 
+                                (int?)p.Civilite == 20294 ? EnumCivilite.Confidentiel : 
                                 EnumCivilite.Undefined,
                             prenom = p.Prenom,
                             adresse = new List<AdresseType> { MapBoEtenduAdresseToInterop(map.pers.Adresse.Value, "DOMICILE") },

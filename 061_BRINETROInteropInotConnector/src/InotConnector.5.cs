@@ -62,11 +62,11 @@ namespace BRINETRO.Interop.InotConnector
 								prenom = ctact.Prenom,
 								civilite = part.Civilite == null
 									? EnumCivilite.Inconnu
-									: part.Civilite == Partenaire.Civilite_CIVEnum.Madame
+									: part.Civilite == Partenaire.Civilite_CIVEnum.Madame_20289
 										? EnumCivilite.Madame
-										: part.Civilite == Partenaire.Civilite_CIVEnum.Monsieur
+										: part.Civilite == Partenaire.Civilite_CIVEnum.Monsieur_20287
 											? EnumCivilite.Monsieur
-											: part.Civilite == Partenaire.Civilite_CIVEnum.Mr_et_Mme
+											: part.Civilite == Partenaire.Civilite_CIVEnum.Unmanaged
 												? EnumCivilite.Inconnu
 												: EnumCivilite.Autre,
 								email = part.Email == null ? null : new List<ContactTypeEmail> { new ContactTypeEmail { Value = part.Email } },
@@ -102,11 +102,11 @@ namespace BRINETRO.Interop.InotConnector
 								prenom = ctact.Prenom,
 								civilite = ctact.Civilite == null
 									? EnumCivilite.Inconnu
-									: ctact.Civilite == Contact.Civilite_CIVEnum.Madame
+									: ctact.Civilite == Contact.Civilite_CIVEnum.Madame_20289
 										? EnumCivilite.Madame
-										: ctact.Civilite == Contact.Civilite_CIVEnum.Monsieur
+										: ctact.Civilite == Contact.Civilite_CIVEnum.Monsieur_20287
 											? EnumCivilite.Monsieur
-											: ctact.Civilite == Contact.Civilite_CIVEnum.Mr_et_Mme
+											: ctact.Civilite == Contact.Civilite_CIVEnum.Unmanaged
 												? EnumCivilite.Inconnu
 												: EnumCivilite.Autre,
 								email = ctact.Email == null ? null : new List<ContactTypeEmail> { new ContactTypeEmail { Value = ctact.Email } },
@@ -122,11 +122,11 @@ namespace BRINETRO.Interop.InotConnector
 						{
 							civilite = ctact.Civilite == null
 								? EnumCivilite.Inconnu
-								: ctact.Civilite == Contact.Civilite_CIVEnum.Madame
+								: ctact.Civilite == Contact.Civilite_CIVEnum.Madame_20289
 									? EnumCivilite.Madame
-									: ctact.Civilite == Contact.Civilite_CIVEnum.Monsieur
+									: ctact.Civilite == Contact.Civilite_CIVEnum.Monsieur_20287
 										? EnumCivilite.Monsieur
-										: ctact.Civilite == Contact.Civilite_CIVEnum.Mr_et_Mme
+										: ctact.Civilite == Contact.Civilite_CIVEnum.Unmanaged
 											? EnumCivilite.Inconnu
 											: EnumCivilite.Autre,
 							nom = ctact.Nom,
@@ -175,11 +175,11 @@ namespace BRINETRO.Interop.InotConnector
 					{
 						civilite = pphy.Civilite == null
 							? EnumCivilite.Inconnu
-							: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Madame
+							: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Madame_20289
 								? EnumCivilite.Madame
-								: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Monsieur
+								: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Monsieur_20287
 									? EnumCivilite.Monsieur
-									: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Mr_et_Mme
+									: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Unmanaged
 										? EnumCivilite.Inconnu
 										: EnumCivilite.Autre,
 						nom = pphy.Nom_etat_civil ?? pphy.Nom,
@@ -202,19 +202,18 @@ namespace BRINETRO.Interop.InotConnector
 					situation = new PersonnePhysiqueTypeSituation
 					{
 						profession = pphy.Profession,
-						categorieSocioProfessionnelle = pphy.CSP == Personne_physique.CSP_CSOPEnum.cadre_sup ? EnumProfession.cadre_sup
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.chef_entreprise ? EnumProfession.chef_entreprise
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.ele_primaire ? EnumProfession.ele_primaire
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.employe ? EnumProfession.employe
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.agriculteur ? EnumProfession.cadre_sup
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.autre_inactif ? EnumProfession.inconnu
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.ouvrier ? EnumProfession.ouvrier
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.retraite ? EnumProfession.inconnu
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.etudiant ? EnumProfession.etudiant
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.sans_activite ? EnumProfession.sans_activite
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.artisan_commercant ? EnumProfession.artisan_commercant
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.autre ? EnumProfession.autre
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.profession_interm ? EnumProfession.profession_interm
+						categorieSocioProfessionnelle = pphy.CSP == Personne_physique.CSP_CSOPEnum.Cadre_et_profession_liberale_20632 ? EnumProfession.cadre_sup
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Associe_Gerant_de_societe_20626 ? EnumProfession.chef_entreprise
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Exploitant_agricole_20630 ? EnumProfession.ele_primaire
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Employe_20635 ? EnumProfession.employe
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Exploitant_agricole_20630 ? EnumProfession.cadre_sup
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Autre_Personne_physique_20627 ? EnumProfession.inconnu
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Ouvrier_20636 ? EnumProfession.ouvrier
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Retraite_20633 ? EnumProfession.inconnu
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Sans_activite_professionnelle_20637 ? EnumProfession.sans_activite
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.ArtisanCommercantChef_dentreprise_20631 ? EnumProfession.artisan_commercant
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Autre_Personne_physique_20627 ? EnumProfession.autre
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Technicien_et_profession_intermediaire_20634 ? EnumProfession.profession_interm
 							: EnumProfession.inconnu
 					},
 					contact = new List<ContactType>
@@ -226,11 +225,11 @@ namespace BRINETRO.Interop.InotConnector
 							// every record type and must be kept in step if the enum grows.
 							civilite = pphy.Civilite == null
 								? EnumCivilite.Inconnu
-								: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Madame
+								: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Madame_20289
 									? EnumCivilite.Madame
-									: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Monsieur
+									: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Monsieur_20287
 										? EnumCivilite.Monsieur
-										: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Mr_et_Mme
+										: pphy.Civilite == Personne_physique.Civilite_CIVEnum.Unmanaged
 											? EnumCivilite.Inconnu
 											: EnumCivilite.Autre,
 							email = pphy.Email == null ? null : new List<ContactTypeEmail> { new ContactTypeEmail { type = "PERSO", Value = pphy.Email } },

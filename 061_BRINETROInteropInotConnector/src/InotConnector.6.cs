@@ -96,24 +96,24 @@ namespace BRINETRO.Interop.InotConnector
                 if (dto.situation.categorieSocioProfessionnelle.HasValue)
                     pphy.CSP = (dto.situation.categorieSocioProfessionnelle.Value switch
                     {
-                        EnumProfession.Agriculteurs => Personne_physique.CSP_CSOPEnum._10,
-                        EnumProfession.Artisans => Personne_physique.CSP_CSOPEnum._11,
-                        EnumProfession.Commercants => Personne_physique.CSP_CSOPEnum._11,
-                        EnumProfession.ChefsDEntreprise => Personne_physique.CSP_CSOPEnum._11,
-                        EnumProfession.ProfessionsLiberales => Personne_physique.CSP_CSOPEnum._04,
-                        EnumProfession.CadresFonctionPublique => Personne_physique.CSP_CSOPEnum._12,
-                        EnumProfession.CadresAdministratifsEtCommerciaux => Personne_physique.CSP_CSOPEnum._12,
-                        EnumProfession.IngenieursEtCadresTechniques => Personne_physique.CSP_CSOPEnum._12,
-                        EnumProfession.ProfessionsIntermediairesEntreprises => Personne_physique.CSP_CSOPEnum._14,
-                        EnumProfession.Techniciens => Personne_physique.CSP_CSOPEnum._14,
-                        EnumProfession.ContremaitresAgentsDeMaitrise => Personne_physique.CSP_CSOPEnum._14,
-                        EnumProfession.EmployesFonctionPublique => Personne_physique.CSP_CSOPEnum._15,
-                        EnumProfession.PoliciersEtMilitaires => Personne_physique.CSP_CSOPEnum._15,
-                        EnumProfession.EmployesAdministratifsEntreprise => Personne_physique.CSP_CSOPEnum._15,
-                        EnumProfession.EmployesDeCommerce => Personne_physique.CSP_CSOPEnum._15,
-                        EnumProfession.Ouvriers => Personne_physique.CSP_CSOPEnum._16,
-                        EnumProfession.Retraites => Personne_physique.CSP_CSOPEnum._13,
-                        EnumProfession.AutresPersonnesSansActiviteProfessionnelle => Personne_physique.CSP_CSOPEnum._17,
+                        EnumProfession.Agriculteurs => Personne_physique.CSP_CSOPEnum.Exploitant_agricole_20630,
+                        EnumProfession.Artisans => Personne_physique.CSP_CSOPEnum.ArtisanCommercantChef_dentreprise_20631,
+                        EnumProfession.Commercants => Personne_physique.CSP_CSOPEnum.ArtisanCommercantChef_dentreprise_20631,
+                        EnumProfession.ChefsDEntreprise => Personne_physique.CSP_CSOPEnum.ArtisanCommercantChef_dentreprise_20631,
+                        EnumProfession.ProfessionsLiberales => Personne_physique.CSP_CSOPEnum.Profession_liberale_20624,
+                        EnumProfession.CadresFonctionPublique => Personne_physique.CSP_CSOPEnum.Cadre_et_profession_liberale_20632,
+                        EnumProfession.CadresAdministratifsEtCommerciaux => Personne_physique.CSP_CSOPEnum.Cadre_et_profession_liberale_20632,
+                        EnumProfession.IngenieursEtCadresTechniques => Personne_physique.CSP_CSOPEnum.Cadre_et_profession_liberale_20632,
+                        EnumProfession.ProfessionsIntermediairesEntreprises => Personne_physique.CSP_CSOPEnum.Technicien_et_profession_intermediaire_20634,
+                        EnumProfession.Techniciens => Personne_physique.CSP_CSOPEnum.Technicien_et_profession_intermediaire_20634,
+                        EnumProfession.ContremaitresAgentsDeMaitrise => Personne_physique.CSP_CSOPEnum.Technicien_et_profession_intermediaire_20634,
+                        EnumProfession.EmployesFonctionPublique => Personne_physique.CSP_CSOPEnum.Employe_20635,
+                        EnumProfession.PoliciersEtMilitaires => Personne_physique.CSP_CSOPEnum.Employe_20635,
+                        EnumProfession.EmployesAdministratifsEntreprise => Personne_physique.CSP_CSOPEnum.Employe_20635,
+                        EnumProfession.EmployesDeCommerce => Personne_physique.CSP_CSOPEnum.Employe_20635,
+                        EnumProfession.Ouvriers => Personne_physique.CSP_CSOPEnum.Ouvrier_20636,
+                        EnumProfession.Retraites => Personne_physique.CSP_CSOPEnum.Retraite_20633,
+                        EnumProfession.AutresPersonnesSansActiviteProfessionnelle => Personne_physique.CSP_CSOPEnum.Sans_activite_professionnelle_20637,
                         _ => default(Personne_physique.CSP_CSOPEnum),
                     });
             }
@@ -169,10 +169,10 @@ namespace BRINETRO.Interop.InotConnector
                     if (voie.typeVoie != null && voie.voie != null) adresse.Value.Adresse_1 = $"{voie.typeVoie} {voie.voie}";
                     else if (voie.voie != null) adresse.Value.Adresse_1 = voie.voie;
                 }
-                if (voie.extensionNumero == EnumComplementNumeroVoie.bis) adresse.Value.EVOI = Adresse._EVOIEnum.bis;
-                else if (voie.extensionNumero == EnumComplementNumeroVoie.quater) adresse.Value.EVOI = Adresse._EVOIEnum.quater;
-                else if (voie.extensionNumero == EnumComplementNumeroVoie.ter) adresse.Value.EVOI = Adresse._EVOIEnum.ter;
-                else if (voie.extensionNumero == EnumComplementNumeroVoie.spécial) adresse.Value.EVOI = Adresse._EVOIEnum.spécial;
+                if (voie.extensionNumero == EnumComplementNumeroVoie.bis) adresse.Value.EVOI = Adresse._EVOIEnum.Bis;
+                else if (voie.extensionNumero == EnumComplementNumeroVoie.quater) adresse.Value.EVOI = Adresse._EVOIEnum.Quater;
+                else if (voie.extensionNumero == EnumComplementNumeroVoie.ter) adresse.Value.EVOI = Adresse._EVOIEnum.Ter;
+                else if (voie.extensionNumero == EnumComplementNumeroVoie.spécial) adresse.Value.EVOI = Adresse._EVOIEnum.Unmanaged;
             }
             if (adr.complementAdresse1 != null) adresse.Value.Adresse_2 = adr.complementAdresse1;
             if (adr.codeCommunePostal != null) adresse.Value.CP___Ville.CityZip = adr.codeCommunePostal;
@@ -249,12 +249,12 @@ namespace BRINETRO.Interop.InotConnector
         {
             switch (value.Regime!.Value)
             {
-                case Historique_marital.Regime_WREGEnum.communautélégale:
-                case Historique_marital.Regime_WREGEnum.communautéréduiteauxacquêts:
+                case Historique_marital.Regime_WREGEnum._04___Mariage_sans_contrat_celebre_apres_le_01021966:
+                case Historique_marital.Regime_WREGEnum._30___Contrat_signe_a_partir_du_01021966_communaute_reduite_aux_acquêts:
                     return EnumRegimeMatrimonial.communauteReduiteAuxAcquets;
-                case Historique_marital.Regime_WREGEnum.séparationdebiens:
-                case Historique_marital.Regime_WREGEnum.séparationdebiensavecsociétédacquêts:
-                case Historique_marital.Regime_WREGEnum.particulier:
+                case Historique_marital.Regime_WREGEnum._33___Contrat_signe_a_partir_du_01021966_separation_de_biens_pure_et_simple:
+                case Historique_marital.Regime_WREGEnum._34___Contrat_signe_a_partir_du_01021966_separation_de_biens_avec_Societe_daquêts:
+                case Historique_marital.Regime_WREGEnum._35___Contrat_signe_a_partir_du_01021966_participation_aux_acquêts:
                     return EnumRegimeMatrimonial.separationDeBiens;
                 default:
                     return EnumRegimeMatrimonial.autre;

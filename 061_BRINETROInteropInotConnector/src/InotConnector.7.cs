@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using BRINETRO.Interop.Domain;
 using BRINETRO.Interop.Domain.LraInterfaces;
 using BRINETRO.Interop.Domain.norm02;
@@ -10,6 +12,7 @@ using VelveRel.Inot.Domain.Files.Immeubles;
 using VelveRel.Inot.Domain.Files.Personnes;
 using VelveRel.Inot.InotConfiguration;
 using VelveRel.Inot.Belriren;
+using Immeuble = VelveRel.Inot.Domain.Auto.Immeuble;
 using VelveRel.Belriren;
 using Microsoft.Data.SqlClient;
 using System.IO.Compression;
@@ -34,9 +37,9 @@ public partial class InotConnector : ILraConnector, IObjet, IRecherche, IFichier
             civilite = pphy.Civilite switch
             {
                 null => default(EnumCivilite),
-                Personne_physique.Civilite_CIVEnum.Mr => EnumCivilite.Mr,
-                Personne_physique.Civilite_CIVEnum.Mme => EnumCivilite.Mme,
-                Personne_physique.Civilite_CIVEnum.Mlle => EnumCivilite.Mlle,
+                Personne_physique.Civilite_CIVEnum.Monsieur_20287 => EnumCivilite.Mr,
+                Personne_physique.Civilite_CIVEnum.Madame_20289 => EnumCivilite.Mme,
+                Personne_physique.Civilite_CIVEnum.Mademoiselle_20291 => EnumCivilite.Mlle,
                 _ => EnumCivilite.autre,
             },
             nom = pphy.Nom,
@@ -126,7 +129,7 @@ public partial class InotConnector : ILraConnector, IObjet, IRecherche, IFichier
             extensionNumero = a.EVOI == Adresse._EVOIEnum.Bis ? EnumComplementNumeroVoie.bis :
                               a.EVOI == Adresse._EVOIEnum.Ter ? EnumComplementNumeroVoie.ter :
                               a.EVOI == Adresse._EVOIEnum.Quater ? EnumComplementNumeroVoie.quater :
-                              a.EVOI == Adresse._EVOIEnum.Quinquies ? EnumComplementNumeroVoie.quinquies : EnumComplementNumeroVoie.autre,
+                              a.EVOI == Adresse._EVOIEnum.Qinques ? EnumComplementNumeroVoie.quinquies : EnumComplementNumeroVoie.autre,
         };
         result.complementAdresse1 = a.Adresse_2;
         result.type = type;
@@ -149,10 +152,10 @@ public partial class InotConnector : ILraConnector, IObjet, IRecherche, IFichier
                 numero = a.N,
                 typeVoie = a.Type == null ? null : (string)TranslationCache.Get((int)a.Type),
                 voie = a.Adresse_1,
-                extensionNumero = a.EVOI == Immeuble._EVOIEnum.Bis ? EnumComplementNumeroVoie.bis :
-                                  a.EVOI == Immeuble._EVOIEnum.Ter ? EnumComplementNumeroVoie.ter :
-                                  a.EVOI == Immeuble._EVOIEnum.Quater ? EnumComplementNumeroVoie.quater :
-                                  a.EVOI == Immeuble._EVOIEnum.Quinquies ? EnumComplementNumeroVoie.quinquies : EnumComplementNumeroVoie.autre,
+                extensionNumero = a.EVOI == Immeuble._EVOIEnum.Bis_200204 ? EnumComplementNumeroVoie.bis :
+                                  a.EVOI == Immeuble._EVOIEnum.Ter_200223 ? EnumComplementNumeroVoie.ter :
+                                  a.EVOI == Immeuble._EVOIEnum.Quater_200523 ? EnumComplementNumeroVoie.quater :
+                                  a.EVOI == Immeuble._EVOIEnum.Qinques_200524 ? EnumComplementNumeroVoie.quinquies : EnumComplementNumeroVoie.autre,
             },
             complementAdresse1 = a.Adresse_2,
             type = type,

@@ -41,6 +41,7 @@ namespace Janus.Windows.GridEX
         public string Text { get { object v = Value; return v == null ? string.Empty : Convert.ToString(v); } }
         public GridEXFormatStyle FormatStyle { get; set; }
         public string ToolTipText { get; set; }
+        public Image Image { get; set; }
     }
 
     public class GridEXCellCollection : IEnumerable
@@ -306,7 +307,7 @@ namespace Janus.Windows.GridEX
                 if (_rootTable == null) return;
                 PropertyDescriptorCollection props = ItemProperties();
                 bool selector = false;
-                foreach (GridEXColumn c in _rootTable.Columns) if (c.ShowRowSelector || c.ActAsSelector) selector = true;
+                foreach (GridEXColumn c in _rootTable.Columns) if ((c.ShowRowSelector || c.ActAsSelector) && c.Visible) selector = true;
                 if (selector)
                 {
                     var sel = new DataGridViewCheckBoxColumn { Name = SelectorColumnName, HeaderText = "", Width = 24 };
@@ -314,7 +315,7 @@ namespace Janus.Windows.GridEX
                 }
                 foreach (GridEXColumn c in _rootTable.Columns)
                 {
-                    if (c.ShowRowSelector || c.ActAsSelector) continue;
+                    if (c.ActAsSelector) continue;
                     DataGridViewColumn dc = c.ColumnType == ColumnType.CheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     dc.Name = c.Key;
                     dc.HeaderText = c.Caption ?? c.Key;
@@ -386,6 +387,12 @@ namespace Janus.Windows.GridEX
         public GridEXRow[] GetDataRows() { return GetRows(); }
         public GridEXRow GetRow(int position) { return position >= 0 && position < RowCount ? new GridEXRow(this, position) : null; }
         public GridEXRow GetRow() { return CurrentRow; }
+        /// <summary>The row showing a bound item, null when none does.</summary>
+        public GridEXRow GetRow(object dataItem)
+        {
+            for (int i = 0; i < RowCount; i++) if (Equals(ItemAt(i), dataItem)) return new GridEXRow(this, i);
+            return null;
+        }
 
         public GridEXRow[] GetCheckedRows()
         {
@@ -569,6 +576,13 @@ namespace Janus.Windows.GridEX
         public bool AlternatingColors { get; set; }
         public bool UseCompatibleTextRendering { get; set; }
         public bool AutoEdit { get; set; }
+        public bool AcceptsEscape { get; set; }
+        public ColumnAutoSizeMode ColumnAutoSizeMode
+        {
+            get { return _autoSize; }
+            set { _autoSize = value; if (value == ColumnAutoSizeMode.AllCellsAndHeader || value == ColumnAutoSizeMode.AllCells) _view.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells; }
+        }
+        private ColumnAutoSizeMode _autoSize;
         public bool RecordNavigator { get; set; }
         public string BuiltInTextsData { get; set; }
         public BorderStyle BorderStyle { get; set; }

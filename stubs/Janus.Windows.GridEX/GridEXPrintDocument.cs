@@ -45,7 +45,7 @@ namespace Janus.Windows.GridEX
             Font font = GridEX.Font ?? SystemFonts.DefaultFont;
             var cols = new List<GridEXColumn>();
             int total = 0;
-            foreach (GridEXColumn c in GridEX.RootTable.Columns) if (c.Visible && !c.ShowRowSelector) { cols.Add(c); total += Math.Max(1, c.Width); }
+            foreach (GridEXColumn c in GridEX.RootTable.Columns) if (c.Visible && !c.ActAsSelector) { cols.Add(c); total += Math.Max(1, c.Width); }
             float lineH = font.GetHeight(g) + 4;
             float y = b.Top;
             if (!string.IsNullOrEmpty(PageHeaderCenter)) { g.DrawString(PageHeaderCenter, font, Brushes.Black, b.Left, y); y += lineH; }

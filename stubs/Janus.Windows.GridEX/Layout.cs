@@ -1,7 +1,8 @@
 // A stand-in for the Janus.Windows.GridEX assembly (not served by any registry): tables, columns, format styles
 // and layouts of the grid. A layout string is this stand-in's own plain XML:
 //   <GridEXLayoutData><RootTable Key="..."><Column Key="Nom" Caption="Nom" DataMember="Nom" Visible="True"
-//   ColumnType="Text|CheckBox" Width="100" ShowRowSelector="False" /></RootTable></GridEXLayoutData>
+//   ColumnType="Text|CheckBox" Width="100" ShowRowSelector="False" ActAsSelector="False" /></RootTable></GridEXLayoutData>
+// A ShowRowSelector column shows its value after the rows' check boxes; an ActAsSelector column is the check boxes.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -98,8 +99,19 @@ namespace Janus.Windows.GridEX
         public EditType EditType { get; set; }
         public TypeCode DataTypeCode { get; set; }
         public string FormatString { get; set; }
-        public bool ShowRowSelector { get; set; }
-        public bool ActAsSelector { get; set; }
+        /// <summary>Whether the grid shows a check box per row (the row's CheckState) before its columns.</summary>
+        public bool ShowRowSelector
+        {
+            get { return _showRowSelector; }
+            set { if (_showRowSelector != value) { _showRowSelector = value; if (Table != null) Table.Changed(); } }
+        }
+        private bool _showRowSelector;
+        public bool ActAsSelector
+        {
+            get { return _actAsSelector; }
+            set { if (_actAsSelector != value) { _actAsSelector = value; if (Table != null) Table.Changed(); } }
+        }
+        private bool _actAsSelector;
         public int LeftMargin { get; set; }
         public int TopMargin { get; set; }
         public TextAlignment TextAlignment { get; set; }
@@ -230,6 +242,7 @@ namespace Janus.Windows.GridEX
                 e.SetAttribute("ColumnType", c.ColumnType.ToString());
                 e.SetAttribute("Width", c.Width.ToString(CultureInfo.InvariantCulture));
                 e.SetAttribute("ShowRowSelector", c.ShowRowSelector.ToString());
+                e.SetAttribute("ActAsSelector", c.ActAsSelector.ToString());
                 t.AppendChild(e);
             }
             return doc.OuterXml;
@@ -253,6 +266,7 @@ namespace Janus.Windows.GridEX
                 if (e.HasAttribute("ColumnType")) c.ColumnType = (ColumnType)Enum.Parse(typeof(ColumnType), e.GetAttribute("ColumnType"));
                 if (e.HasAttribute("Width")) c.Width = int.Parse(e.GetAttribute("Width"), CultureInfo.InvariantCulture);
                 if (e.HasAttribute("ShowRowSelector")) c.ShowRowSelector = bool.Parse(e.GetAttribute("ShowRowSelector"));
+                if (e.HasAttribute("ActAsSelector")) c.ActAsSelector = bool.Parse(e.GetAttribute("ActAsSelector"));
                 table.Columns.Add(c);
             }
             return table;

@@ -76,6 +76,7 @@ namespace Microsoft.Office.Interop.Word
         void Save();
         void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
         void SaveAs(ref object FileName, ref object FileFormat);
+        void Unprotect(ref object Password);
     }
 
     public interface Document : _Document { }

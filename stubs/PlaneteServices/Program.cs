@@ -3,7 +3,7 @@
 // Messages are kept in memory: send puts a message in the box of its recipient, get hands the user (the office of
 // --crpcen) the oldest message not yet committed of the fluxes and conversations asked for, commit removes it,
 // getNumber counts an office's messages. getId and getRole describe the user; liste_communes reads the communes
-// from a file (insee;departement;nom[;service...] a line).
+// from a file (insee;departement;nom[;service...] a line, a service such as NOT:VAN).
 //   mono PlaneteServices.exe [--url http://127.0.0.1:8098/] [--crpcen 12345] [--role notaire|collaborateur] [--communes file]
 using System;
 using System.Collections.Generic;
@@ -132,7 +132,7 @@ namespace PlaneteServices
                     string[] champs = ligne.Split(';');
                     communes.Add(new XElement("commune", new XElement("nom_commune_enrichi", champs.Length > 2 ? champs[2] : ""),
                         new XElement("insee", champs[0]), new XElement("departement", champs.Length > 1 ? champs[1] : ""),
-                        champs.Skip(3).Select(s => new XElement("services", s))));
+                        new XElement("services", champs.Skip(3).Select(s => new XElement("service", s)))));
                 }
             return new XElement(Communes + "reponse_liste_communes_abonnees",
                 new XElement("code_retour", communes.Count > 0 ? "2" : "1"),

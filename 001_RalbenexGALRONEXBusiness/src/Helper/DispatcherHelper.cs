@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Threading;
 
 namespace Ralbenex.GALRONEX.Common.Helper
@@ -11,7 +10,9 @@ namespace Ralbenex.GALRONEX.Common.Helper
     {
         public static void DoEvents(DispatcherPriority priority)
         {
-            Dispatcher.CurrentDispatcher.Invoke(priority, new Action(() => { }));
+            var frame = new DispatcherFrame();
+            Dispatcher.CurrentDispatcher.BeginInvoke(priority, new DispatcherOperationCallback(f => { ((DispatcherFrame)f).Continue = false; return null; }), frame);
+            Dispatcher.PushFrame(frame);
         }
     }
 }

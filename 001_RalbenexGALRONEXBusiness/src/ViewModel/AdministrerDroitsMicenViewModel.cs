@@ -10,6 +10,7 @@ using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 using System;
 using System.Threading.Tasks;
+using DroitsMicen = Ralbenex.GALRONEX.Autorisation.DroitsMicen;
 
 namespace Ralbenex.GALRONEX.Business.ViewModel
 {

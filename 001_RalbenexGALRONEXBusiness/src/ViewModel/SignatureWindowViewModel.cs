@@ -4,7 +4,6 @@ using Ralbenex.GALRONEX.Business.Rules;
 using Ralbenex.GALRONEX.Common;
 using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Common.Image;
-using Ralbenex.GALRONEX.Interfaces.Enumerations;
 using Ralbenex.GALRONEX.Modele.CommonModel.CadreSignature;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Flux;

@@ -65,5 +65,32 @@ namespace Ralbenex.GALRONEX.Common.Models
         {
             Valeur = Maximum;
         }
+
+        /// <summary>The step in progress, shown under the bar (Notify) or as the bar's title (SetActionProgressBar).</summary>
+        public string Message { get; private set; }
+
+        public void Notify(string message)
+        {
+            Message = message;
+            NotifyPropertyChanged(nameof(Message));
+        }
+
+        public void SetActionProgressBar(string action)
+        {
+            Titre = action;
+            NotifyPropertyChanged(nameof(Titre));
+        }
+
+        public void ShowProgressBar()
+        {
+            ProgressBarVisible = true;
+            NotifyPropertyChanged(nameof(ProgressBarVisible));
+        }
+
+        public void HideProgressBar()
+        {
+            ProgressBarVisible = false;
+            NotifyPropertyChanged(nameof(ProgressBarVisible));
+        }
     }
 }

@@ -17,6 +17,9 @@ namespace Ralbenex.GALRONEX.Preferences
         public string RepertoireDeTravailLocal { get; set; } = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RALBENEX Informatique", "OSF");
 
+        /// <summary>The screen on which the OSF opens its dialogs (0 = the primary screen).</summary>
+        public int CurrentMonitor { get; set; }
+
         /// <summary>Writes the OSF's detailed information traces (PDF field changes...).</summary>
         public bool TraceOSF { get; set; }
 

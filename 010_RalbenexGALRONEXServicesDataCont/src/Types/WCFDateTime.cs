@@ -50,6 +50,9 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Types
 		    }
 		}
 
+		/// <summary>The date, or DateTime.MinValue when none is set.</summary>
+		public DateTime DateTimeValue => Date ?? DateTime.MinValue;
+
 		public bool Superieur(WCFDateTime dateComparee)
 		{
 			if (Date == null || dateComparee == null || dateComparee.Date == null) return false;

@@ -190,9 +190,9 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
             this.ucSaisieCodeClient.Visible = false;
             this.ucConnexionWS.Visible = false;
 
-            // Licences are fetched from the web service only when access is Autorise; otherwise
+            // Licences are fetched from the web service only when access is AccesPossible; otherwise
             // entry is manual.
-            if (AccesConnexionWS == AccesWebService.Autorise)
+            if (AccesConnexionWS == AccesWebService.AccesPossible)
                 this.ucSaisieLicence.LancerRecuperationLicences();
             else
                 this.ucSaisieLicence.AfficherSaisieLicence(false);

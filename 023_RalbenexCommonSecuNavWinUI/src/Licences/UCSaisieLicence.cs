@@ -8,6 +8,9 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
 
     using Ralbenex.Common.Data;
     using Ralbenex.Common.SecuNav.fr.ralbenex_informatique.licences;
+    using Image = System.Drawing.Image;
+    using Module = Ralbenex.Common.SecuNav.Module;
+    using VerificationLicence = Ralbenex.Common.SecuNav.VerificationLicence;
     using Ralbenex.Common.SecuNav.WinUI.Properties;
 
     /// <summary>
@@ -318,9 +321,9 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
         {
             try
             {
-                // Essai3 is passed by ref as the starting mode; the call replaces it with the
+                // AccesPossible is passed by ref as the starting mode; the call replaces it with the
                 // outcome, which RunWorkerCompleted reads from e.Result.
-                AccesWebService acces = AccesWebService.Essai3;
+                AccesWebService acces = AccesWebService.AccesPossible;
                 _majLicences = Licence.MettreAJourLesLicences(
                     _codeClient, 
                     _idSite, 
@@ -338,7 +341,7 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
             catch (Exception ex)
             {
                 Log.Write("SecuNav : Module sécurité", ex);
-                e.Result = AccesWebService.Erreur;
+                e.Result = AccesWebService.AutreErreur;
             }
         }
 
@@ -354,7 +357,7 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
             // The cast is valid because DoWork always sets e.Result, even in its catch block.
             AccesWebService acces = (AccesWebService)e.Result;
 
-            if (acces == AccesWebService.Normal)
+            if (acces == AccesWebService.AccesValide)
             {
                 _synchroLicencesEffectuee = true;
 
@@ -408,7 +411,7 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
                 {
                     count++;
 
-                    AccesWebService acces = AccesWebService.Essai3;
+                    AccesWebService acces = AccesWebService.AccesPossible;
                     MiseAJourLicences maj = Licence.MettreAJourLesLicences(
                         _codeClient,
                         _idSite,

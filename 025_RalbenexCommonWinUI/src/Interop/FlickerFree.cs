@@ -5,10 +5,10 @@ using System.Windows.Forms;
 namespace Ralbenex.Common.WinUI.Interop
 {
 	/// <summary>
-	/// A scope in which the open forms don't lay out: their layout is suspended on creation and resumed, once,
-	/// on Dispose.
+	/// A scope in which the open forms (or the one form given) don't lay out: their layout is suspended on
+	/// creation and resumed, once, on Dispose.
 	/// </summary>
-	internal sealed class FlickerFree : IDisposable
+	public sealed class FlickerFree : IDisposable
 	{
 		private readonly List<Form> _forms = new List<Form>();
 
@@ -19,6 +19,13 @@ namespace Ralbenex.Common.WinUI.Interop
 				f.SuspendLayout();
 				_forms.Add(f);
 			}
+		}
+
+		public FlickerFree(Form form)
+		{
+			if (form == null) return;
+			form.SuspendLayout();
+			_forms.Add(form);
 		}
 
 		public void Dispose()

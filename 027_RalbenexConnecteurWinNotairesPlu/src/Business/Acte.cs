@@ -74,7 +74,7 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin.Business
         /// </summary>
         /// <param name="titre">Titre de l’acte dans le système WINnotaires.</param> 
         /// <returns></returns>
-        public static List<IActe> GetActeByTitre(string titre,EnumSigned signed, bool isAAE)
+        public static IEnumerable<IActe> GetActeByTitre(string titre,EnumSigned signed, bool isAAE)
         {
             // Null and empty titles give null, not an empty list, so callers must handle both
             // results.
@@ -102,7 +102,7 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin.Business
         /// <summary>
         /// Null dossier gives null; an identifiant that is not numeric gives an empty list.
         /// </summary>
-        public static List<IActe> GetActeByDossier(IDossier dossier, EnumSigned signed, bool isAAE)
+        public static IEnumerable<IActe> GetActeByDossier(IDossier dossier, EnumSigned signed, bool isAAE)
         {
             if (dossier == null)
             {
@@ -158,7 +158,7 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin.Business
         /// The reference is read as a deed number; the result has at most one deed and is always
         /// flagged AAE, whatever isAAE says.
         /// </summary>
-        public static List<IActe> GetActeByReference(string reference, EnumSigned signed, bool isAAE)
+        public static IEnumerable<IActe> GetActeByReference(string reference, EnumSigned signed, bool isAAE)
         {
             if (String.IsNullOrEmpty(reference))
             {
@@ -249,18 +249,18 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin.Business
 
 
         /// <summary>
-        /// TousLesActes and any value not listed return the same list instance; the filtered cases
+        /// Tous and any value not listed return the same list instance; the filtered cases
         /// return new lists.
         /// </summary>
         private static List<IActe> ReturnSelection(EnumSigned signed, List<IActe> actes)
         {
             switch (signed)
             {
-                case EnumSigned.TousLesActes:
+                case EnumSigned.Tous:
                     return actes;
-                case EnumSigned.ActesSigne:
+                case EnumSigned.Signes:
                     return actes.Where(acte => acte.IsSigned).ToList();
-                case EnumSigned.ActesNonSigne:
+                case EnumSigned.NonSignes:
                     return actes.Where(acte => !acte.IsSigned).ToList();
             }
 

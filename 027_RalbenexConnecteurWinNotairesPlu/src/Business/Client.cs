@@ -96,17 +96,17 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin.Business
         /// Physical persons need a name or a first name; legal persons need a name. Otherwise an
         /// empty list is returned without a search.
         /// </summary>
-        public static List<IClient> GetClients(string nom, string prenom, EnumPersonnes enumPersonnes)
+        public static IEnumerable<IClient> GetClients(string nom, string prenom, EnumPersonnes enumPersonnes)
         {
             var result = new List<IClient>();
 
             //Retourner une liste vide si les chaines sont vides.
-            if (enumPersonnes == EnumPersonnes.Physiques && String.IsNullOrEmpty(nom) && String.IsNullOrEmpty(prenom))
+            if (enumPersonnes == EnumPersonnes.PersonnePhysique && String.IsNullOrEmpty(nom) && String.IsNullOrEmpty(prenom))
             {
                 return result;
             }
 
-            if (enumPersonnes == EnumPersonnes.Morales && String.IsNullOrEmpty(nom))
+            if (enumPersonnes == EnumPersonnes.PersonneMorale && String.IsNullOrEmpty(nom))
             {
                 return result;
             }
@@ -156,10 +156,10 @@ namespace Ralbenex.Connecteur.WinNotaires.Plugin.Business
 
             switch (enumPersonnes)
             {
-                case EnumPersonnes.Physiques:
-                    return ClientCollection.FindClient(nom, TypeClientWinnot.RecherchePersonnePhysique, databaseCriteria);
-                case EnumPersonnes.Morales:
-                    return ClientCollection.FindClient(nom, TypeClientWinnot.RecherchePersonneMorale, databaseCriteria);
+                case EnumPersonnes.PersonnePhysique:
+                    return ClientCollection.FindClient(nom, TypeClientWinnot.Personne, databaseCriteria);
+                case EnumPersonnes.PersonneMorale:
+                    return ClientCollection.FindClient(nom, TypeClientWinnot.Malade, databaseCriteria);
                 default:
                     return ClientCollection.FindClient(nom);
             }

@@ -235,6 +235,23 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [XmlAttribute("code-sages")]
         public string CodeSages { get; set; }
 
+        /// <summary>The volume the parcel belongs to (the office's own number; not in the flow).</summary>
+        [XmlIgnore]
+        public string VolumeID { get; set; }
+
+        /// <summary>The area in square metres: hectares, ares and centiares added up (a missing part counts 0).</summary>
+        [XmlIgnore]
+        public int SurfaceTotale
+        {
+            get { return Contenance(Contenance_ha) * 10000 + Contenance(Contenance_ares) * 100 + Contenance(Contenance_ca); }
+        }
+
+        private static int Contenance(string valeur)
+        {
+            int n;
+            return int.TryParse(valeur, out n) ? n : 0;
+        }
+
         public object Clone()
         {
             return MemberwiseClone();

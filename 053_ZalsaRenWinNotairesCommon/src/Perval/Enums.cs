@@ -669,6 +669,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Description("4.2")]
         Version4_2 = 42,
 
+        [Description("4.1 EDDA")]
+        Version4_1EDDA = 41,
+
         [Description("2008")]
         Version2008 = 2008
     }

@@ -44,7 +44,8 @@ namespace ZalsaRen.WinNotaires.Planete.Services.CommuneComedecService
         [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public string departement { get; set; }
 
-        [XmlElement("services", Form = XmlSchemaForm.Unqualified)]
+        [XmlArray(Form = XmlSchemaForm.Unqualified)]
+        [XmlArrayItem("service", Form = XmlSchemaForm.Unqualified, IsNullable = false)]
         public string[] services { get; set; }
     }
 }

@@ -31,6 +31,10 @@ namespace VelveRel.Inot
         public string childObjName { get; set; }
         public string conjointObjName { get; set; }
 
+        /// <summary>The link's own id, under which its extension (tLinkExtension.lexObjId) is stored.</summary>
+        public long linkedId { get; set; }
+        /// <summary>The object at the other end of the link from the object whose links were read.</summary>
+        public long linkedTo { get; set; }
         public LinkDetail() { }
         
     }

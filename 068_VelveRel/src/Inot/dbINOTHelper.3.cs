@@ -363,7 +363,7 @@ where deed.objBOId in( [BOID] ) and fd.linParentObjId = @id";
                                         Convert.ToInt32(reader[3]),
                                         reader[4].ToString(),
                                         reader[5].ToString(), boid, "D"
-                                    ));
+                                    ) { Parent = current });
                                         
                         }
 

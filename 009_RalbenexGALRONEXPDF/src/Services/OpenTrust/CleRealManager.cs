@@ -69,6 +69,8 @@ namespace Ralbenex.GALRONEX.Services.OpenTrust
             try
             {
                 com.opentrust.spi.sdk.OtSpiApi.initialize();
+                // The card now in the reader is read, not the one logged in at a previous read.
+                com.opentrust.spi.sdk.OtSpiApi.logoutAllTokens();
                 var certificat = com.opentrust.spi.sdk.OtSpiApi.getSignerCertificate(null);
                 _detenteur = SacreUserNumber.ParseDN(certificat.getCertificateInfo().getSubjectDN());
                 if (chargerImages)

@@ -53,5 +53,10 @@ namespace VelveRel.Inot.BusinessEntities
 		}
 
 		public List<DocumentDetail> Edocuments { get; set; }
+
+		/// <summary>
+		/// The document this one is attached to; null for a document read on its own.
+		/// </summary>
+		public DocumentDetail Parent { get; set; }
 	}
 }

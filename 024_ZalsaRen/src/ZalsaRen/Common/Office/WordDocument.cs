@@ -49,6 +49,15 @@ namespace ZalsaRen.Common.Office
 			return null;
 		}
 
+		/// <summary>
+		/// Removes the document's protection (one without a password).
+		/// </summary>
+		public void Unprotect()
+		{
+			object missing = System.Reflection.Missing.Value;
+			_doc.Unprotect(ref missing);
+		}
+
 		public void Save()
 		{
 			_doc.Save();

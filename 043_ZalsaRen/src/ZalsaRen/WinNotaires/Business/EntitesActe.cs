@@ -171,6 +171,8 @@ namespace ZalsaRen.WinNotaires.Business
             DB_String(fex, "DSG_TEXTE", ref _dsg_texte, Int32.MaxValue, true);
             DB_Decimal(fex, "DSG_ASSIET", ref _dsg_assiet);
             DB_String(fex, "DSG_CONSERV", ref _dsg_conserv, 13, true);
+            DB_Decimal(fex, "DSG_PRIX", ref _dsg_prix);
+            DB_Decimal(fex, "DSG_PRXM", ref _dsg_prxm);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

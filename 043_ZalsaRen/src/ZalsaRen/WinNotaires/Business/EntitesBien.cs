@@ -444,12 +444,14 @@ namespace ZalsaRen.WinNotaires.Business
     {
         private string _pm_code;
         private string _pm_titre;
+        private string _pm_qualtac;
 
         protected override void DBExchange(FieldExchange fex)
         {
             DB_PrimaryKey(fex, "PM_CODE");
             DB_String(fex, "PM_CODE", ref _pm_code, 20, true);
             DB_String(fex, "PM_TITRE", ref _pm_titre, 200, true);
+            DB_String(fex, "PM_QUALTAC", ref _pm_qualtac, 2, true);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -461,6 +463,8 @@ namespace ZalsaRen.WinNotaires.Business
 
         public string Code { get { return _pm_code; } }
         public string Titre { get { return _pm_titre; } }
+        /// <summary>The buyer's quality that a preliminary agreement gives this legal form (EnumQualite's name: EN, SC...).</summary>
+        public string QualTac { get { return _pm_qualtac; } set { _pm_qualtac = value; } }
     }
 
     public class Pms : DatabaseCollection<Pm>

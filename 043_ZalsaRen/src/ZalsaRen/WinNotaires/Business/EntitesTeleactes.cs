@@ -12,6 +12,14 @@ namespace ZalsaRen.WinNotaires.Business
     {
         private decimal _dsg_assiet;
         private string _dsg_conserv;
+        private decimal _dsg_prix;
+        private decimal _dsg_prxm;
+
+        /// <summary>The sale price of the designation.</summary>
+        public decimal PrixVente { get { return _dsg_prix; } set { _dsg_prix = value; NotifyPropertyChanged("PrixVente"); } }
+
+        /// <summary>The price of the furniture sold with it.</summary>
+        public decimal Prxm { get { return _dsg_prxm; } set { _dsg_prxm = value; NotifyPropertyChanged("Prxm"); } }
 
         /// <summary>The taxable base of the designation.</summary>
         public decimal Assiet { get { return _dsg_assiet; } set { _dsg_assiet = value; NotifyPropertyChanged("Assiet"); } }
@@ -135,6 +143,7 @@ namespace ZalsaRen.WinNotaires.Business
         private decimal _prix_eval;
         private DateTime _date_m1;
         private string _numero_m1;
+        private string _repart_acq;
 
         protected override void DBExchange(FieldExchange fex)
         {
@@ -147,6 +156,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "DA_PRIXEVAL", ref _prix_eval);
             DB_DateTime(fex, "DA_DATEM1", ref _date_m1);
             DB_String(fex, "DA_NUMM1", ref _numero_m1, 20, true);
+            DB_String(fex, "DA_REPACQ", ref _repart_acq, 254, true);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -161,6 +171,13 @@ namespace ZalsaRen.WinNotaires.Business
         public decimal PrixEvaluationSuccession { get { return _prix_eval; } }
         public DateTime DateModeleUn { get { return _date_m1; } }
         public string NumeroModeleUn { get { return _numero_m1; } }
+        public decimal BienNum { get { return _da_num; } }
+
+        /// <summary>The acquirers' shares of the property (DA_REPACQ, ';'-separated), null when none is stored.</summary>
+        public RepartitionDroits RepartitionsAcquereur
+        {
+            get { return string.IsNullOrEmpty(_repart_acq) ? null : new RepartitionDroits(_repart_acq, _act_num, CodesVariableActe.Acquereurs); }
+        }
 
         /// <summary>The description of the property in the deed, null when there is none.</summary>
         public static Desact GetDesact(decimal bienNum, decimal actNum)
@@ -171,6 +188,26 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("ACT_NUM", actNum);
             coll.Open(criteria);
             return coll.FirstOrDefault();
+        }
+    }
+
+    /// <summary>The property descriptions of a deed.</summary>
+    public class DesactCollection : DatabaseCollection<Desact>
+    {
+        /// <summary>The descriptions, in the deed, of the properties given.</summary>
+        public static DesactCollection GetDesactFromBiensActe(List<decimal> biensNum, decimal actNum)
+        {
+            var coll = new DesactCollection();
+            if (biensNum == null || biensNum.Count == 0)
+                return coll;
+            ICriteria biens = null;
+            foreach (decimal bienNum in biensNum)
+                biens = biens == null ? Ralbenex.Common.Data.Criteria.Equals("DA_NUM", bienNum) : Ralbenex.Common.Data.Criteria.Or(biens, Ralbenex.Common.Data.Criteria.Equals("DA_NUM", bienNum));
+            DatabaseCriteria criteria = new DatabaseCriteria();
+            criteria.AddFilter("ACT_NUM", actNum);
+            criteria.AddFilter(biens);
+            coll.Open(criteria);
+            return coll;
         }
     }
 
@@ -187,7 +224,7 @@ namespace ZalsaRen.WinNotaires.Business
         protected override void DBExchange(FieldExchange fex)
         {
             DB_PrimaryKey(fex, "PAYS_CODE");
-            DB_String(fex, "PAYS_CODE", ref _code, 3, true);
+            DB_String(fex, "PAYS_CODE", ref _code, 5, true);
             DB_String(fex, "PAYS_LIB", ref _libelle, 60, true);
             DB_Boolean(fex, "PAYS_CE", ref _ce);
         }
@@ -213,6 +250,13 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("PAYS_LIB", libelle.Trim().ToUpperInvariant());
             coll.Open(criteria);
             return coll.FirstOrDefault();
+        }
+
+        /// <summary>The code of the country of this label, null when the table has none.</summary>
+        public static string GetCodePays(string libelle)
+        {
+            Pays pays = GetPaysFromLib(libelle);
+            return pays == null ? null : pays.Code;
         }
 
         /// <summary>

@@ -71,13 +71,13 @@ namespace VelveRel.Inot.DataMapping.Sql
             DefaultValId = defaultValId;
         }
 
-        public InotPropertyAttribute(string table, string field, MapperHelperEnum source, char extensionIndex, int defaultValId)
+        public InotPropertyAttribute(string table, string field, MapperHelperEnum source, char position, int length = 0)
         {
             Table = table;
             Field = field;
             Source = source;
-            ExtensionIndex = extensionIndex;
-            DefaultValId = defaultValId;
+            ExtensionIndex = position;
+            DefaultValId = length;
         }
     }
 }

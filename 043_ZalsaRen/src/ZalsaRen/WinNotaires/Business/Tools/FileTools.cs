@@ -94,6 +94,21 @@ namespace ZalsaRen.Common
     public static class strings
     {
         /// <summary>
+        /// The UTF-8 text that the base64 string holds; null when it is not base64.
+        /// </summary>
+        public static string DecodeBase64(string base64)
+        {
+            try
+            {
+                return System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(base64 ?? string.Empty));
+            }
+            catch (System.FormatException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Equal strings once trimmed, case ignored; null counts as empty.
         /// </summary>
         public static bool CaseInsensitiveComparer(string a, string b)

@@ -182,7 +182,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
         {
             // With no lieu-dit, both the type of street and its name are required: a name without
             // a type, or a type without a name, flags TypeVoie and Voie but not Lieu_dit.
-            if (string.IsNullOrEmpty(Lieu_dit) && (TypeVoie == EnumTypeVoie.Aucun || string.IsNullOrEmpty(Voie)))
+            if (string.IsNullOrEmpty(Lieu_dit) && (TypeVoie == EnumTypeVoie._ || string.IsNullOrEmpty(Voie)))
             {
                 string msg = "Si le lieu-dit n'est pas renseigné, le type de voie ainsi que la voie doivent l'être.";
                 results.AddResult(new ValidationResult(msg, this, "TypeVoie", null, default(ValidationCategory), null));
@@ -190,7 +190,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
             }
             // Only true when all three are empty, which the first test also caught, so that case
             // yields three results: TypeVoie, Voie and Lieu_dit.
-            if (TypeVoie == EnumTypeVoie.Aucun && string.IsNullOrEmpty(Voie) && string.IsNullOrEmpty(Lieu_dit))
+            if (TypeVoie == EnumTypeVoie._ && string.IsNullOrEmpty(Voie) && string.IsNullOrEmpty(Lieu_dit))
             {
                 string msg = "Si le type de voie et le nom de la voie ne sont pas renseignés, le lieu-dit doit l'être.";
                 results.AddResult(new ValidationResult(msg, this, "Lieu_dit", null, default(ValidationCategory), null));

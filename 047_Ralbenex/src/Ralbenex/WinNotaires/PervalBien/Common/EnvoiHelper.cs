@@ -17,14 +17,14 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
         {
             // Only the first two characters are compared, so any postcode of at least two
             // characters starting with one of the listed prefixes goes to Perval; null, empty or
-            // one-character input goes to PervalBien.
+            // one-character input goes to Bien.
             if (!string.IsNullOrEmpty(codePostal) && codePostal.Length >= 2)
             {
                 string startlCP = codePostal.Substring(0, 2);
                 foreach (string cp in new string[] { "75", "78", "92", "93", "94", "95", "77", "91" })
                     if (startlCP == cp) return EnumDestinatairePervalBien.Perval;
             }
-            return EnumDestinatairePervalBien.PervalBien;
+            return EnumDestinatairePervalBien.Bien;
         }
     }
 }

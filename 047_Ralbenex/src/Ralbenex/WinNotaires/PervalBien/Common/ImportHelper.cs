@@ -66,17 +66,17 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
             // was.
             if (repartition.PleinePropriete != null && repartition.PleinePropriete.Numerateur == 1 && repartition.PleinePropriete.Denominateur == 1)
             {
-                p.TypePropriete4_1 = EnumTypePropriete4_1.PP;
+                p.TypePropriete4_1 = EnumTypePropriete4_1._100PctPleinePropriete;
             }
             else if (repartition.Usufruit != null && repartition.Usufruit.Numerateur != 0 && repartition.Usufruit.Denominateur != 0)
             {
-                p.TypePropriete4_1 = EnumTypePropriete4_1.USF;
+                p.TypePropriete4_1 = EnumTypePropriete4_1.Usufruit;
                 p.NumerateurTypePropriete = repartition.Usufruit.Numerateur.ToString();
                 p.DenominateurTypePropriete = repartition.Usufruit.Denominateur.ToString();
             }
             else if (repartition.NuePropriete != null && repartition.NuePropriete.Numerateur != 0 && repartition.NuePropriete.Denominateur != 0)
             {
-                p.TypePropriete4_1 = EnumTypePropriete4_1.NP;
+                p.TypePropriete4_1 = EnumTypePropriete4_1.NuePropriete;
                 p.NumerateurTypePropriete = repartition.NuePropriete.Numerateur.ToString();
                 p.DenominateurTypePropriete = repartition.NuePropriete.Denominateur.ToString();
             }

@@ -40,7 +40,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
                     WordTools.RemoveImages(docPath);
                     AsposeHelper.Instance.ConvertDocToPdf(docPath, pdfPath);
                 }
-                pdf.PdfBytes = Files.StreamFile(pdfPath);
+                pdf.PdfBytes = Files.StreamFile(pdfPath, false);
 
                 if (File.Exists(docPath)) File.Delete(docPath);
                 if (File.Exists(pdfPath)) File.Delete(pdfPath);

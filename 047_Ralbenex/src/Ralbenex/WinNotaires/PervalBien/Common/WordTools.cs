@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using ZalsaRen.Common.Extensions;
 using ZalsaRen.Common.Office;
+using ZalsaRen.WinNotaires.Business;
 
 namespace Ralbenex.WinNotaires.PervalBien.Common
 {
