@@ -55,7 +55,7 @@ namespace Examples
             ac.Adresse.Localite = "ORLEANS";
             ac.Designation.TypeBien = EnumTypeLogement.MA;
             Maison maison = ac.Designation.Maison;
-            maison.TypeMaison = EnumTypeMaison.IS;
+            maison.TypeMaison = EnumTypeMaison.MaisonDeVille;
             maison.SousSol = EnumOni.Non;
             maison.Copropriete = EnumOni.Non;
             maison.SurfaceTerrain = 512;
@@ -119,7 +119,10 @@ namespace Examples
             acte.Save();
             new DesignationActe { ActNum = acte.Num, Code = "MAISON", Texte = "Une maison", PrixVente = 250000, Prxm = 4000 }.Save();
             Bien bien = new Bien(TypeBien.BienClassique) { Texte = "Maison 4 rue Jeanne d'Arc" };
-            bien.Adresses.ImportAdresse("4 rue Jeanne d'Arc", "", "45000", "ORLEANS");
+            ZalsaRen.WinNotaires.Business.Adresse adresse = bien.Adresses.ImportAdresse("", "", "45000", "ORLEANS");
+            adresse.VoieNumero = "4";
+            adresse.VoieType = "RUE";
+            adresse.VoieNom = "Jeanne d'Arc";
             bien.Save();
 
             var controller = new AvantContratController { NumeroDocument = 1, NumeroDossier = dossier.Num, NumeroActe = acte.Num };
@@ -130,6 +133,7 @@ namespace Examples
             AvantContratBusiness ac = relu.AvantContratBusiness;
             Console.WriteLine("avant-contrat {0} du document {1}, acte {2}: prix {3}, meubles {4}, bien {5}, état {6}", relu.Numero, relu.NumeroDocument,
                 relu.NumeroActe, ac.Finance.Prix, ac.Finance.MontantMeubles.Montant, relu.NumeroBien, relu.Etat);
+            Console.WriteLine("adresse: {0} {1} {2}, {3} {4}", ac.Adresse.Numero, ac.Adresse.TypeVoie, ac.Adresse.Voie, ac.Adresse.CodePostal, ac.Adresse.Localite);
             return 0;
         }
     }

@@ -14,6 +14,9 @@ namespace Examples
     //   068 dossiers|actes|personnes|immeubles|utilisateurs [TEXT] [demo]
     //                                    the office's searches: on the iNot server found by Autoconfigure
     //                                    (registry / Constants.Properties.Etude), or on the demo samples
+    //   068 draveza-courrier "TITLE" "RECIPIENT" YYYY-MM-DD
+    //                                    a letter of the second (Draveza) model mapped to the columns
+    //                                    and SQL values of its tDocument record
     public static class Part068
     {
         public static int Run(string[] args)
@@ -33,6 +36,18 @@ namespace Examples
                     new AutoMapperHelper(NullLoggerFactory.Instance).DoMapExtension(document.Relances_Liste, 1, args[1], 1);
                     foreach (var relance in document.Relances_Liste.Value)
                         Console.WriteLine($"relance a faire {relance.Relance_a_faire_EXT:yyyy-MM-dd} relance {relance.Relance_EXT:yyyy-MM-dd}");
+                    return 0;
+                case "draveza-courrier":
+                    var courrier = new VelveRel.Draveza.Domain.Documents.DocumentCourrier
+                    {
+                        Intitule = args[1],
+                        Destinataire = args.Length > 2 ? args[2] : null,
+                        DateRelance = args.Length > 3 ? DateTime.Parse(args[3]) : DateTime.Today,
+                        Etat = VelveRel.Draveza.DravezaConfiguration.Values.EtatObjet.ENVOYE
+                    };
+                    var mapper = new VelveRel.Draveza.DataMapping.Documents.DocumentCourrierDatabaseMapper<VelveRel.Draveza.Domain.Documents.DocumentCourrier>();
+                    foreach (var field in mapper.GetSqlFieldsNamesAndValues(courrier))
+                        Console.WriteLine($"{field.Key} = {field.Value}");
                     return 0;
                 case "fulltext":
                     Console.WriteLine(VelveRel.Inot.dbINOTHelper.ExplodeSearchForFullText(args[1]));

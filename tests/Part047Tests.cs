@@ -15,12 +15,11 @@ using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
 
 /// <summary>
-/// The office database of part 043 on MariaDB, in its own database (ralbenex_perval) so that the
-/// Perval parts' tests (041, 046, 047, one collection) don't meet part 043's own tests.
+/// The office database of part 043 on MariaDB (ralbenex_test, as part 043's tests: one connection a process).
 /// </summary>
 public class Part047Database
 {
-    public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_perval;Uid=ralbenex;Pwd=ralbenex;";
+    public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
 
     public Part047Database()
     {
@@ -36,18 +35,16 @@ public class Part047Database
         using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
         using (StreamReader r = new StreamReader(s))
             sql = string.Join("\n", r.ReadToEnd().Split('\n').Where(l => !l.TrimStart().StartsWith("--")));
+        // Only what is missing is created: part 043's tests share the database and the connection.
         foreach (string statement in sql.Split(';').Select(x => x.Trim()).Where(x => x.Length > 0))
-        {
-            string[] words = statement.Split(new[] { ' ', '\n', '\r', '(' }, StringSplitOptions.RemoveEmptyEntries);
-            WinnotDB.Connection.ExecuteSQL("DROP " + words[1] + " IF EXISTS " + words[2]);
-            WinnotDB.Connection.ExecuteSQL(statement);
-        }
+            WinnotDB.Connection.ExecuteSQL(statement.Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ")
+                .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
         Assert.True(WinnotDB.Connection.ExecuteSQL("INSERT INTO PAYS (PAYS_CODE, PAYS_LIB, PAYS_CE) VALUES ('99100', 'FRANCE', 1)"), "MariaDB not reachable");
         WinnotDB.Connection.ExecuteSQL("INSERT INTO TOPAD (CODE_DEP, CODE_COM, LIB_COM, CODE_SAGES, CODEPOSTAL) VALUES ('45', '234', 'ORLEANS', '4504P01', '45000')");
     }
 }
 
-[Collection("PervalDatabase")]
+[Collection("WinnotDatabase")]
 public class Part047Tests : IClassFixture<Part047Database>
 {
     public Part047Tests(Part047Database db)

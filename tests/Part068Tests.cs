@@ -95,4 +95,24 @@ public class Part068Tests
         }
     }
 
+    // The second (Draveza) model: a letter maps to its tDocument columns through the mapper chain
+    // (document, formality, letter), with its own BOID, its state's code and SQL-quoted text.
+    [Fact]
+    public void Draveza_CourrierMapsToItsDocumentRecord()
+    {
+        var courrier = new VelveRel.Draveza.Domain.Documents.DocumentCourrier
+        {
+            Intitule = "Lettre d'envoi",
+            DateRelance = new DateTime(2024, 5, 2),
+            Etat = VelveRel.Draveza.DravezaConfiguration.Values.EtatObjet.ENVOYE
+        };
+        var fields = new VelveRel.Draveza.DataMapping.Documents.DocumentCourrierDatabaseMapper<VelveRel.Draveza.Domain.Documents.DocumentCourrier>()
+            .GetSqlFieldsNamesAndValues(courrier);
+        Assert.Equal("'MAIL'", fields["docBOId"]);
+        Assert.Equal("'Lettre d''envoi'", fields["docTITL"]);
+        Assert.Equal("30010", fields["docSTAD"]);
+        Assert.Equal("NULL", fields["docDDES"]);
+        Assert.Equal("'2024-05-02T00:00:00'", fields["docDREL"]);
+    }
+
 }

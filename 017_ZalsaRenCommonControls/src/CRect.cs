@@ -61,6 +61,12 @@ namespace ZalsaRen.Common.Controls
             bottom += dy;
         }
 
+        /// <summary>Moves each edge inwards by dx and dy.</summary>
+        public void DeflateRect(int dx, int dy)
+        {
+            InflateRect(-dx, -dy);
+        }
+
         public void OffsetRect(int dx, int dy)
         {
             left += dx;

@@ -83,6 +83,7 @@ namespace ZalsaRen.Common.Controls
                         break;
 
                     case NativeGraphicsStyle.WindowDC:
+                    case NativeGraphicsStyle.BlitOnWindow:
                         this.hDC = NativeMethods.GetWindowDC(handle);
 
                         NativeMethods.GetWindowRect(this.handle, ref rect);
@@ -131,6 +132,7 @@ namespace ZalsaRen.Common.Controls
                         NativeMethods.EndPaint(handle, ref paintstruct);
                         break;
                     case NativeGraphicsStyle.WindowDC:
+                    case NativeGraphicsStyle.BlitOnWindow:
                     case NativeGraphicsStyle.ClientDC:
                         NativeMethods.ReleaseDC(handle, hDC);
                         break;

@@ -8,6 +8,8 @@ namespace ZalsaRen.Common.Controls
         WindowDC,
         ClientDC,
         WmPaint,
-        WmEraseBkgnd
+        WmEraseBkgnd,
+        /// <summary>Draws straight onto the whole window, like WindowDC.</summary>
+        BlitOnWindow
     }
 }

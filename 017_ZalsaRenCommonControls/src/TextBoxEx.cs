@@ -102,6 +102,9 @@ namespace ZalsaRen.Common.Controls
         [Category("Behavior")]
         public bool AllowOnlyNumbers { get; set; }
 
+        /// <summary>Border colour asked by designers (Transparent: none); kept, not drawn.</summary>
+        public System.Drawing.Color CustomBorderColor { get; set; }
+
         [DefaultValue("")]
         [Category("Appearance")]
         public string CueText

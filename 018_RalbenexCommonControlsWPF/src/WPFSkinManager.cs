@@ -113,3 +113,6 @@ namespace Ralbenex.Common.Controls.WPF
         }
     }
 }
+
+// The skins namespace that ValidationStatusBar imports; its skin files come from WPFSkinManager above.
+namespace Ralbenex.Common.Controls.WPF.Themes { }

@@ -70,7 +70,9 @@ namespace Ralbenex.Common.Data
 		// Further hints that 043's queries pass; like the ones above they select no other SQL.
 		Default, FastRead, ForDisplay, HasFetch, IndexOptimized, Instance, JoinOptimized, JoinWithAllArgumentsSpecified, List, Memory, No,
 		NoBufferedCallOptimize, NoCount, NoOptimization, OPTIMIZE_COUNT_RECORDS, Optimise, OptimizeForRead, OptimizeForSpeed, OptimizeQuery,
-		Performance, RunFast, Singleton, Speed, SpeedUp, UltraFastCursor, UseCursorAdapter, UserDriven, ORA_DoubleArrondi
+		Performance, RunFast, Singleton, Speed, SpeedUp, UltraFastCursor, UseCursorAdapter, UserDriven, ORA_DoubleArrondi,
+		// The hint that 065's search of the latest case files passes.
+		DeferredFields
 	}
 
 	/// <summary>
@@ -112,6 +114,8 @@ namespace Ralbenex.Common.Data
 		RowsetSerialisation, RowsetSerialisationWithJoin, RowsetSerialisationWithoutMemo, SelectionOnly, ShortWithJoins,
 		SubTable, SubTableJoin, SupplementaryOnly, Table, TableView, UseCountWithAllMessage, UseListWithAllMessage, View,
 		WithClause, WithDetails, WithDetails2, WithDetails3, WithDossier,
+		// A fetch that builds new objects rather than reusing pooled ones (065's latest case files).
+		NewObjectNotInPool,
 		// The full, default fetch under other names.
 		All = Normal, Default = Normal
 	}

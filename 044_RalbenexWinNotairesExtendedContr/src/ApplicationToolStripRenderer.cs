@@ -20,7 +20,8 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 		{
 			FullColorAlpha,
 			GrayAsAlpha,
-			UseImageAlpha
+			UseImageAlpha,
+			Plus
 		}
 		private WinnotApplicationToolStrip _parent;
 

@@ -66,7 +66,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
           if (ControlTools.IsCompositionEnabled)
           {
             // mis pour résoudre problème d'affichage dans FP
-            bool isChildWindow = (NativeMethods.GetWindowStyle(formHandle) & WindowStyles.WS_CHILD) == WindowStyles.WS_CHILD;
+            bool isChildWindow = (NativeMethods.GetWindowStyle(formHandle) & WindowStyle.WS_CHILD) == WindowStyle.WS_CHILD;
             if (!isChildWindow)
               NativeMethods.DwmSetNCRenderingPolicy(formHandle, DwmNCRenderingPolicy.Disabled);
           }
@@ -91,7 +91,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
         if (ControlTools.IsCompositionEnabled)
         {
           // mis pour résoudre problème d'affichage dans FP
-          bool isChildWindow = (NativeMethods.GetWindowStyle(Handle) & WindowStyles.WS_CHILD) == WindowStyles.WS_CHILD;
+          bool isChildWindow = (NativeMethods.GetWindowStyle(Handle) & WindowStyle.WS_CHILD) == WindowStyle.WS_CHILD;
           if (!isChildWindow)
             NativeMethods.DwmSetNCRenderingPolicy(Handle, DwmNCRenderingPolicy.Enabled);
         }
@@ -123,7 +123,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 
     
       
-      if ((NativeMethods.GetWindowStyleEx(Handle) & WindowStylesEX.WS_EX_TOOLWINDOW) == WindowStylesEX.WS_EX_TOOLWINDOW)
+      if ((NativeMethods.GetWindowStyleEx(Handle) & WindowStyleEx.WS_EX_TOOLWINDOW) == WindowStyleEx.WS_EX_TOOLWINDOW)
       {
         bIsToolWindow = true;
         szCaptionButton = SystemInformation.ToolWindowCaptionButtonSize;
@@ -219,7 +219,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
       //
       rcButtonRect.OffsetRect(-szCaptionButton.Width, 0);
       // No fill is drawn when the button is idle, so the caption colour shows through.
-      if ((NativeMethods.GetWindowStyle(this) & ZalsaRen.Common.Controls.Win32api.WindowStyles.WS_MAXIMIZEBOX) == ZalsaRen.Common.Controls.Win32api.WindowStyles.WS_MAXIMIZEBOX)
+      if ((NativeMethods.GetWindowStyle(this) & ZalsaRen.Common.Controls.Win32api.WindowStyle.WS_MAXIMIZEBOX) == ZalsaRen.Common.Controls.Win32api.WindowStyle.WS_MAXIMIZEBOX)
       {
         if (m_nLastNcHitTestValue == (IntPtr)ZalsaRen.Common.Controls.Win32api.Constants.HTMAXBUTTON &&
             m_nLastPressedNcHitTestValue == (IntPtr)ZalsaRen.Common.Controls.Win32api.Constants.HTMAXBUTTON)
@@ -287,7 +287,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
       // Minimize
       //
       rcButtonRect.OffsetRect(-szCaptionButton.Width, 0);
-      if ((NativeMethods.GetWindowStyle(this) & ZalsaRen.Common.Controls.Win32api.WindowStyles.WS_MINIMIZEBOX) == ZalsaRen.Common.Controls.Win32api.WindowStyles.WS_MINIMIZEBOX)
+      if ((NativeMethods.GetWindowStyle(this) & ZalsaRen.Common.Controls.Win32api.WindowStyle.WS_MINIMIZEBOX) == ZalsaRen.Common.Controls.Win32api.WindowStyle.WS_MINIMIZEBOX)
       {
         if (m_nLastNcHitTestValue == (IntPtr)ZalsaRen.Common.Controls.Win32api.Constants.HTMINBUTTON &&
             m_nLastPressedNcHitTestValue == (IntPtr)ZalsaRen.Common.Controls.Win32api.Constants.HTMINBUTTON)
@@ -336,7 +336,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
       
       
       // ignore all 
-      if ((NativeMethods.GetWindowStyle(this) & WindowStyles.WS_CAPTION) == 0)
+      if ((NativeMethods.GetWindowStyle(this) & WindowStyle.WS_CAPTION) == 0)
       {
         base.WndProc(ref m);
         return;
@@ -354,7 +354,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
         TRACKMOUSEEVENT tme = new TRACKMOUSEEVENT();
         // TME_NONCLIENT is needed to get WM_NCMOUSELEAVE. Without it, hover and press states would
         // stay lit after the pointer leaves the frame.
-        tme.dwFlags = (uint)(TMEFlags.TME_LEAVE | TMEFlags.TME_NONCLIENT);
+        tme.dwFlags = (int)(TMEFlags.TME_LEAVE | TMEFlags.TME_NONCLIENT);
         tme.hwndTrack = Handle;
         NativeMethods._TrackMouseEvent(tme);
         return;
@@ -419,7 +419,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
           NativeMethods.SendMessage(m.HWnd, Constants.WM_SYSCOMMAND, Constants.SC_CLOSE, 0);
           return;
         }
-        else if ((NativeMethods.GetWindowStyle(this) & WindowStyles.WS_MINIMIZEBOX) == WindowStyles.WS_MINIMIZEBOX)
+        else if ((NativeMethods.GetWindowStyle(this) & WindowStyle.WS_MINIMIZEBOX) == WindowStyle.WS_MINIMIZEBOX)
         {
           if (m_nLastNcHitTestValue == (IntPtr)Constants.HTMINBUTTON)
           {
@@ -429,7 +429,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
         }
 
         // Maximize toggles: a zoomed window is restored, otherwise it is maximized.
-        if ((NativeMethods.GetWindowStyle(this) & WindowStyles.WS_MAXIMIZEBOX) == WindowStyles.WS_MAXIMIZEBOX)
+        if ((NativeMethods.GetWindowStyle(this) & WindowStyle.WS_MAXIMIZEBOX) == WindowStyle.WS_MAXIMIZEBOX)
         {
           if (m_nLastNcHitTestValue == (IntPtr)Constants.HTMAXBUTTON)
           {
@@ -512,7 +512,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
           CRect rcTmpCpation = (CRect)ngrCaptionRc.WindowRect;
           
           // get whole window rect
-          if ((NativeMethods.GetWindowStyle(this) & WindowStyles.WS_THICKFRAME) != 0)
+          if ((NativeMethods.GetWindowStyle(this) & WindowStyle.WS_THICKFRAME) != 0)
           {
             rcAreaCpation.top += SystemInformation.FrameBorderSize.Height;
             rcAreaCpation.bottom -= SystemInformation.FrameBorderSize.Height;
@@ -528,7 +528,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
           }
 
           // as used later in caption rectangle, consider caption Height
-          if ((NativeMethods.GetWindowStyleEx(Handle) & WindowStylesEX.WS_EX_TOOLWINDOW) == WindowStylesEX.WS_EX_TOOLWINDOW)
+          if ((NativeMethods.GetWindowStyleEx(Handle) & WindowStyleEx.WS_EX_TOOLWINDOW) == WindowStyleEx.WS_EX_TOOLWINDOW)
             rcAreaCpation.top += SystemInformation.ToolWindowCaptionHeight;
           else
             rcAreaCpation.top += SystemInformation.CaptionHeight;
@@ -575,7 +575,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 
           // inner
           if (!_isAlwaysActive && 
-            (NativeMethods.GetWindowStyle(this) & WindowStyles.WS_THICKFRAME) != 0)
+            (NativeMethods.GetWindowStyle(this) & WindowStyle.WS_THICKFRAME) != 0)
           {
             // The rectangle is grown by one pixel for the inner line and then shrunk again,
             // because it is reused as the client rectangle when rendering.
@@ -596,7 +596,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
           CRect rcAreaCaptionTitle = rcTmpCpation;
 
           // get whole window rect
-          if ((NativeMethods.GetWindowStyle(this) & WindowStyles.WS_THICKFRAME) != 0)
+          if ((NativeMethods.GetWindowStyle(this) & WindowStyle.WS_THICKFRAME) != 0)
           {
             rcAreaCaptionTitle.top += SystemInformation.FrameBorderSize.Height;
             rcAreaCaptionTitle.left += SystemInformation.FrameBorderSize.Width;
@@ -611,7 +611,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 
           // Remove the one additional pixel that we use as highlight 
           // at top of caption
-          if ((NativeMethods.GetWindowStyleEx(Handle) & WindowStylesEX.WS_EX_TOOLWINDOW) == WindowStylesEX.WS_EX_TOOLWINDOW)
+          if ((NativeMethods.GetWindowStyleEx(Handle) & WindowStyleEx.WS_EX_TOOLWINDOW) == WindowStyleEx.WS_EX_TOOLWINDOW)
             rcAreaCaptionTitle.bottom = rcAreaCaptionTitle.top + SystemInformation.ToolWindowCaptionHeight - 1;
           else
             rcAreaCaptionTitle.bottom = rcAreaCaptionTitle.top + SystemInformation.CaptionHeight - 1;

@@ -113,7 +113,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
           // on vérifie que l'on n'a pas juste un changement de position de la fenêtre
           WINDOWPOS wp = (WINDOWPOS)m.GetLParam(typeof(WINDOWPOS));
           // Moves without a resize carry SWP_NOSIZE and raise no event.
-          if ((wp.flags & SetWindowPosFlags.SWP_NOSIZE) == 0) // si changement de taille
+          if ((wp.flags & WindowPosFlags.SWP_NOSIZE) == 0) // si changement de taille
             SizeChanged(this, EventArgs.Empty);
         }
       }

@@ -191,9 +191,9 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 
         private static string CurrentSkin
         {
-            get { return Ralbenex.WinNotaires.Data.UISerializer.Current.ReadData("SKIN"); }
+            get { return UISerializer.Current.ReadData("SKIN"); }
             // Compares with the stored value first, so an unchanged name is not written again.
-            set { if (CurrentSkin != value) Ralbenex.WinNotaires.Data.UISerializer.Current.StoreData("SKIN", value); }
+            set { if (CurrentSkin != value) UISerializer.Current.StoreData("SKIN", value); }
         }
 
         private static string GetDisplayName(System.Type type)

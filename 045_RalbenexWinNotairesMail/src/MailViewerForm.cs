@@ -11,6 +11,7 @@ using ZalsaRen.Common.Controls;
 using ZalsaRen.Common.IO;
 using ZalsaRen.Common.Mapi;
 using ZalsaRen.Common;
+using ZalsaRen.Common.Extensions;
 using System.Web;
 
 

@@ -23,7 +23,7 @@ using System.Runtime.InteropServices;
 using Ralbenex.WinNotaires.Business.Ged.QuavodexGedX;
 using Ralbenex.WinNotaires.Business.Ged;
 using Ralbenex.WinNotaires.Data;
-using Ralbenex.WinNotaires.Data.WinnotTools;
+using static Ralbenex.WinNotaires.Data.WinnotTools;
 using Ralbenex.WinNotaires.Business.CoProprietes;
 using BRINETRO.Interop.Domain.Configuration;
 using Ralbenex.WinNotaires.Mail.Data;
@@ -73,8 +73,8 @@ namespace BRINETRO.Interop.WinnotConnector
                     IsSessionOpen = true;
                     _plugin = plugin;
                     // disable debugtrace slow down
-                    var f_istraceactive = typeof(Ralbenex.Common.DebugUtil).GetField("_isTraceActive", BindingFlags.Static | BindingFlags.NonPublic);
-                    f_istraceactive.SetValue(null, false);
+                    var f_trace = typeof(Ralbenex.Common.LogWinnot.DebugTools).GetField("_isTraceActive", BindingFlags.Static | BindingFlags.NonPublic);
+                    f_trace.SetValue(null, false);
                     return true;
                 }
 
@@ -115,7 +115,7 @@ namespace BRINETRO.Interop.WinnotConnector
 
                 _plugin = plugin;
                 // disable debugtrace slow down
-                var f_istraceactive = typeof(Ralbenex.Common.DebugUtil).GetField("_isTraceActive", BindingFlags.Static | BindingFlags.NonPublic);
+                var f_istraceactive = typeof(Ralbenex.Common.LogWinnot.DebugTools).GetField("_isTraceActive", BindingFlags.Static | BindingFlags.NonPublic);
                 f_istraceactive.SetValue(null, false);
 
                 IsSessionOpen = true;
@@ -131,7 +131,7 @@ namespace BRINETRO.Interop.WinnotConnector
 
         public async Task<string> SessionInfo()
         {
-            return ParametresEtude.Current.Crpcen;
+            return Ralbenex.WinNotaires.Data.ParametresEtude.Current.Crpcen;
         }
 
         string Trunc(string s, int len) => s?.Length > len ? s.Substring(0, len) : s;
@@ -285,17 +285,17 @@ namespace BRINETRO.Interop.WinnotConnector
             var noms = string.Join(" ", criteria.Split(' ').Where(str => str == str.ToUpper()));
             var prenoms = string.Join(" ", criteria.Split(' ').Where(str => str != str.ToUpper()));
 
-            var pphy = Unpack(_plugin.GetClient(noms, prenoms, EnumPersonnes.PP));
+            var pphy = Unpack(_plugin.GetClient(noms, prenoms, EnumPersonnes.PersonnePhysique));
 
             if(!pphy.Any() && string.IsNullOrEmpty(noms) && !string.IsNullOrEmpty(prenoms))
             {
                 // prenoms could be misplaced
                 noms = prenoms.Split(' ').First();
                 prenoms = prenoms.Split(' ').Skip(1).FirstOrDefault();
-                pphy = Unpack(_plugin.GetClient(noms, prenoms, EnumPersonnes.PP));
+                pphy = Unpack(_plugin.GetClient(noms, prenoms, EnumPersonnes.PersonnePhysique));
             }
 
-            var pmor = Unpack(_plugin.GetClient(criteria, null, EnumPersonnes.PM));
+            var pmor = Unpack(_plugin.GetClient(criteria, null, EnumPersonnes.PersonneMorale));
             var data = pphy.Union(pmor).OrderBy(p => p.NomPrenoms);
 
             return new ListePaginee<FicheType>(
@@ -369,11 +369,11 @@ namespace BRINETRO.Interop.WinnotConnector
             
             if(avecDocuments)
             {
-                var parentBien = new Ralbenex.Connecteur.WinNotaires.Plugin.Business.Parent(id, rcbien.Nom, TypeParent.Bien, null);
+                var parentBien = new Ralbenex.Connecteur.WinNotaires.Plugin.Business.Parent(id, rcbien.Nom, TypeParent.Immeuble, null);
                 documentsBien = Ralbenex.WinNotaires.Business.Pieces.Pieces.FromBien(Decimal.Parse(id)).Select(o => Ralbenex.Connecteur.WinNotaires.Plugin.Business.Document.GetDocumentFromDocumentWinnot(o, parentBien)).Select(d => MapDocument(d, id, "bien")).ToList();
             }
             
-            var complementVoieParsed = Enum.TryParse(rcbien.AdressePrincipale.VoieExtension, true, out EnumComplementNumeroVoie complementVoie);
+            var complementVoieParsed = Enum.TryParse(rcbien.AdressePrincipale.VoieExtension, true, out BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie complementVoie);
 
             var r = new ImmeubleType
             {
@@ -393,7 +393,7 @@ namespace BRINETRO.Interop.WinnotConnector
                         Item = new AdresseTypeVoie
                         {
                             numero = rcbien.AdressePrincipale.VoieNumero,
-                            extensionNumero = complementVoieParsed ? complementVoie : EnumComplementNumeroVoie.Inconnu, typeVoie = rcbien.AdressePrincipale.VoieType, voie = rcbien.AdressePrincipale.VoieNom
+                            extensionNumero = complementVoieParsed ? complementVoie : BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie.Inconnu, typeVoie = rcbien.AdressePrincipale.VoieType, voie = rcbien.AdressePrincipale.VoieNom
                         },
                         Items = new[]{
                             rcbien.AdressePrincipale.Pays,
@@ -435,7 +435,7 @@ namespace BRINETRO.Interop.WinnotConnector
                             {
                                 NatureLotRcpWinnot.Appartement => new BienAppartementType(),
                                 NatureLotRcpWinnot.Garage => new BienGarageType(),
-                                NatureLotRcpWinnot.Boutique => new BienLocalActiviteType(),
+                                NatureLotRcpWinnot.LocalCommercial => new BienLocalActiviteType(),
                                 _ => new BienMaisonType()
                             }
                         }
@@ -480,7 +480,7 @@ namespace BRINETRO.Interop.WinnotConnector
             }
 
             var biensDossier = BiensActe.GetBiensDossier(decimal.Parse(id));
-            var biens = biensDossier.GroupBy(b => b.Id).Select(b => (Id: b.Key, b, biensDossier.GetLink(b.First())));
+            var biens = biensDossier.GroupBy(b => b.Id).Select(b => (Id: b.Key, b));
             if (biens is not null)
             {
                 fold.biens = new List<BienMutationType>();
@@ -821,13 +821,13 @@ namespace BRINETRO.Interop.WinnotConnector
                     continue;
                 }
 
-                if(Enum.TryParse(splitted[i], true, out EnumComplementNumeroVoie ecnv))
+                if(Enum.TryParse(splitted[i], true, out BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie ecnv))
                 {
                     lvaladr1.extensionNumero = ecnv;
                     continue;
                 }
                 
-                lvaladr1.extensionNumero = EnumComplementNumeroVoie.Inconnu;
+                lvaladr1.extensionNumero = BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie.Inconnu;
 
                 if(lvaladr1.typeVoie is null)
                 {
@@ -851,7 +851,7 @@ namespace BRINETRO.Interop.WinnotConnector
                 nature = new List<string> {
                     a.TypeDocument switch {
                         TypeDocument.Courrier => "Courrier",
-                        TypeDocument.Document => "Acte",
+                        TypeDocument.Acte => "Acte",
                         TypeDocument.Formulaire => "Formulaire",
                         TypeDocument.Micen => "Micen",
                         _ => "Autre"
@@ -1015,9 +1015,9 @@ namespace BRINETRO.Interop.WinnotConnector
                                         }}
                                     },
                                     debut = new() { precision = EnumPrecisionDate.Jour, Value = evce.DateEvenement },
-                                    lieuDivorce = new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeDivorceLieuDivorce { detailLieuDivorce = _cog.CommuneNomOfficiel(evce.LieuDivorceOuPacs, evce.CodePostalDivorceOuPacs), type = evce.TypeDivorce == TypeDIVORCE.Amiable ? EnumLieuDivorce.PasTribunalAmiable : EnumLieuDivorce.Tribunal }
+                                    lieuDivorce = new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeDivorceLieuDivorce { detailLieuDivorce = _cog.CommuneNomOfficiel(evce.LieuDivorceOuPacs, evce.CodePostalDivorceOuPacs), type = evce.TypeDivorce == TypeDIVORCE.Consentement ? EnumLieuDivorce.PasTribunalAmiable : EnumLieuDivorce.Tribunal }
                                 },
-                                TypeEvenementEtatCivil.Pacs => new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialePacs {
+                                TypeEvenementEtatCivil.PACS => new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialePacs {
                                     type = EnumSituationMatrimoniale.Pacse,
                                     datePacs = new DateAvecPrecisionType { precision = EnumPrecisionDate.Jour, Value = evce.DateEvenement },
                                     conjoint = new LienPersonneType {
@@ -1029,7 +1029,7 @@ namespace BRINETRO.Interop.WinnotConnector
                                         }}
                                     },
                                     debut = new() { precision = EnumPrecisionDate.Jour, Value = evce.DateEvenement },
-                                    lieu = new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialePacsLieu { detailLieuPacs = _cog.CommuneNomOfficiel(evce.LieuDivorceOuPacs, evce.CodePostalDivorceOuPacs), type = evce.TypePacs == TypePACS.Notaire ? EnumLieuPacs.Notaire : EnumLieuPacs.Mairie }
+                                    lieu = new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialePacsLieu { detailLieuPacs = _cog.CommuneNomOfficiel(evce.LieuDivorceOuPacs, evce.CodePostalDivorceOuPacs), type = evce.TypePacs == TypePACS.Authentique ? EnumLieuPacs.Notaire : EnumLieuPacs.Mairie }
                                 },
                                 TypeEvenementEtatCivil.Mariage or TypeEvenementEtatCivil.InstanceDivorce => new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeMarie {
                                     type = EnumSituationMatrimoniale.Marie,
@@ -1046,16 +1046,16 @@ namespace BRINETRO.Interop.WinnotConnector
                                     divorceEnCours = evce.Situation == TypeEvenementEtatCivil.InstanceDivorce ? EnumOuiNon.Oui : EnumOuiNon.Non,
                                     localiteMariage = _cog.CommuneNomOfficiel(evce.LieuMariage, evce.CodePostalLieuMariage),
                                     contratMariage = evce.RegimeMatrimonial.ToString().EndsWith("AC") ? EnumOuiNon.Non : EnumOuiNon.Oui,
-                                    regimeMatrimonial = evce.RegimeMatrimonial == RegimeMatrimonial.MarieBELCommuna ? EnumRegimeMatrimonial.Communaute :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommuAN ? EnumRegimeMatrimonial.Communaute :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommuAC ? EnumRegimeMatrimonial.CommunauteAcquereurs :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommuAS ? EnumRegimeMatrimonial.CommunauteAcquereurs :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.ParticipationACquest ? EnumRegimeMatrimonial.ParticipationAuxAcquets :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.Separation ? EnumRegimeMatrimonial.ProviSans :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.ParticipationAli ? EnumRegimeMatrimonial.ParticipationAliNON :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.Universelle ? EnumRegimeMatrimonial.Universelle :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.Particulier ? EnumRegimeMatrimonial.Particulier :
-                                                        evce.RegimeMatrimonial == RegimeMatrimonial.Etranger ? EnumRegimeMatrimonial.Etranger :
+                                    regimeMatrimonial = evce.RegimeMatrimonial == RegimeMatrimonial.CommunauteDeMeublesEtAcquetsSC ? EnumRegimeMatrimonial.Communaute :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommunauteDeMeublesEtAcquetsAC ? EnumRegimeMatrimonial.Communaute :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommunauteDeBiensReduiteAuxAcquetsSC ? EnumRegimeMatrimonial.CommunauteAcquereurs :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommunauteDeBiensReduiteAuxAcquetsAC ? EnumRegimeMatrimonial.CommunauteAcquereurs :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.ParticipationAuxAcquêtsAC ? EnumRegimeMatrimonial.ParticipationAuxAcquets :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.SeparationDeBiensPureEtSimple ? EnumRegimeMatrimonial.ProviSans :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.SeparationDeBiensAvecSocieteAcquets ? EnumRegimeMatrimonial.ParticipationAliNON :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ? EnumRegimeMatrimonial.Universelle :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.SeparationDeBiensAC ? EnumRegimeMatrimonial.Particulier :
+                                                        evce.RegimeMatrimonial == RegimeMatrimonial.Autre ? EnumRegimeMatrimonial.Etranger :
                                                         EnumRegimeMatrimonial.PasEncoreRenseigne
                                 },
                                 TypeEvenementEtatCivil.Veuvage => new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeVeuvage {
@@ -1116,15 +1116,15 @@ namespace BRINETRO.Interop.WinnotConnector
                         raisonSociale = query.Nom,
                         siren = query.NationaliteOuNumeroSIREN,
                         RCS = new IdentitePersonneMoraleTypeRCS {
-                            situationRCS =  query.SituationRcs == SituationRCS.Radiee    ? EnumSituationRCS.Radiee :
-                                            query.SituationRcs == SituationRCS.Immatriculee  ? EnumSituationRCS.Immatriculee :
-                                            query.SituationRcs == SituationRCS.EnProcedure   ? EnumSituationRCS.EnProcedure :
+                            situationRCS =  query.SituationRcs == SituationRCS.N    ? EnumSituationRCS.Radiee :
+                                            query.SituationRcs == SituationRCS.I  ? EnumSituationRCS.Immatriculee :
+                                            query.SituationRcs == SituationRCS.C   ? EnumSituationRCS.EnProcedure :
                                             EnumSituationRCS.EnProcedure,
                             adresseGreffe = new AdresseType {
                                 complementAdresse1 = query.Rcs
                             }
                         },
-                        categorieJuridique = pm.Forme,
+                        categorieJuridique = pm.Code,
                         siegeSocial = new AdresseType {
                             type = "SIEGE",
                             codeCommunePostal = query.CodePostal,
@@ -1152,9 +1152,9 @@ namespace BRINETRO.Interop.WinnotConnector
                         raisonSociale = query.Nom,
                         siren = query.NationaliteOuNumeroSIREN,
                         RCS = string.IsNullOrEmpty(query.Rcs) ? null : new IdentitePersonneMoraleTypeRCS {
-                            situationRCS =  query.SituationRcs == SituationRCS.Radiee    ? EnumSituationRCS.Radiee :
-                                            query.SituationRcs == SituationRCS.Immatriculee  ? EnumSituationRCS.Immatriculee :
-                                            query.SituationRcs == SituationRCS.EnProcedure   ? EnumSituationRCS.EnProcedure :
+                            situationRCS =  query.SituationRcs == SituationRCS.N    ? EnumSituationRCS.Radiee :
+                                            query.SituationRcs == SituationRCS.I  ? EnumSituationRCS.Immatriculee :
+                                            query.SituationRcs == SituationRCS.C   ? EnumSituationRCS.EnProcedure :
                                             EnumSituationRCS.EnProcedure,
                             adresseGreffe = new AdresseType {
                                 complementAdresse1 = query.Rcs

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Windows.Media;
 using ZalsaRen.Common.Validation;
 using Ralbenex.Common.Controls.WPF.Themes;
+using ValidationResult = ZalsaRen.Common.Validation.ValidationResult;
 
 namespace Ralbenex.Common.Controls.WPF.UserControls
 {

@@ -13,6 +13,8 @@ namespace Ralbenex.WinNotaires.Mail.Data
   using ZalsaRen.Common.Extensions;
   using ZalsaRen.Common.Mapi;
   using Ralbenex.WinNotaires.Mail.Helpers;
+  using WinnotTools = Ralbenex.WinNotaires.Data.WinnotTools;
+  using ParametresEtude = Ralbenex.WinNotaires.Data.ParametresEtude;
 
   /// <summary>
   /// Gestion d'un objet message

@@ -175,6 +175,12 @@ namespace VelveRel.Draveza.DravezaConfiguration
 			GED = 0,
 			DOSSIER = 1
 		}
+		/// <summary>
+		/// System entity codes; the building mapper imports it statically and uses none of them yet.
+		/// </summary>
+		public static class EntiteDravezaSystem
+		{
+		}
 		public static class ArborescenceAffichageDossier
 		{
 			/// <summary>

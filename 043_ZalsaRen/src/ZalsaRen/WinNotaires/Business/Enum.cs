@@ -491,6 +491,7 @@ namespace ZalsaRen.WinNotaires.Business
         [Description("Séparation")]Separation,
         [Description("Vie maritale")]VieMaritale,
         [Description("PACS")]PACS,
+        [Description("Instance de divorce")]InstanceDivorce,
     }
 
     public enum TypeDIVORCE

@@ -1,7 +1,7 @@
 using Microsoft.Data.SqlClient;
 using VelveRel.ApiBase;
 using VelveRel.Draveza.Domain.Documents;
-using VelveRel.Draveza.DravezaConfiguration.Values;
+using static VelveRel.Draveza.DravezaConfiguration.Values;
 using VelveRel.Tools.Sql;
 
 namespace VelveRel.Draveza.DataMapping.Documents

@@ -1,5 +1,5 @@
 using VelveRel.Draveza.Configuration;
-using VelveRel.Draveza.Configuration.BOProperties.BO;
+using static VelveRel.Draveza.Configuration.BOProperties.BO;
 using VelveRel.Draveza.Configuration.Enums;
 using VelveRel.Draveza.Configuration.Values;
 using VelveRel.Draveza.DataMapping.Sql;

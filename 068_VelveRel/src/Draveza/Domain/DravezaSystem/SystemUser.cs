@@ -1,5 +1,5 @@
 using System;
-using VelveRel.Draveza.DravezaConfiguration.Values;
+using static VelveRel.Draveza.DravezaConfiguration.Values;
 
 namespace VelveRel.Draveza.Domain.DravezaSystem
 {

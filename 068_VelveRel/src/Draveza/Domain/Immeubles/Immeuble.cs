@@ -1,4 +1,4 @@
-using VelveRel.Draveza.Configuration.BOProperties.BO;
+using static VelveRel.Draveza.Configuration.BOProperties.BO;
 using VelveRel.Draveza.DataMapping.Generic;
 using VelveRel.Draveza.DataMapping.Sql;
 using VelveRel.Draveza.Domain.Configuration.BOProperties.BO;

@@ -172,6 +172,25 @@ namespace ZalsaRen.Common.Xml
     /// </summary>
     public static class XmlSerialization
     {
+        /// <summary>
+        /// The same XML with every namespace taken off: elements and attributes keep their local names, the xmlns
+        /// declarations go.
+        /// </summary>
+        public static string RemoveNamespaces(this string xml)
+        {
+            if (string.IsNullOrEmpty(xml))
+                return xml;
+            System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Parse(xml);
+            foreach (System.Xml.Linq.XElement element in root.DescendantsAndSelf())
+            {
+                element.Name = element.Name.LocalName;
+                var attributes = element.Attributes().Where(a => !a.IsNamespaceDeclaration)
+                    .Select(a => new System.Xml.Linq.XAttribute(a.Name.LocalName, a.Value)).ToList();
+                element.ReplaceAttributes(attributes);
+            }
+            return root.ToString();
+        }
+
         public static string ToXmlString(object value)
         {
             return ToXmlString(value, Encoding.UTF8);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 using Ralbenex.WinNotaires.Teleactes.Common.PlusValues;
 

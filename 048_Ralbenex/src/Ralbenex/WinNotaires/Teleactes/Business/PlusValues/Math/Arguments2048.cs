@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Arguments.PartsDroitsSociaux;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Arguments.PartsDroitsSociaux;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Common.Common;
+using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

@@ -3,8 +3,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
   using System;
   using System.Collections.Generic;
 
-  using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats;
-  using Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
+  using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+  using static Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
 
   /// <summary>
   /// Constants for the 2009–2010 period. Rates are percentages (8.2 means 8.2 %), and -1, false or
@@ -364,7 +364,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
     {
       get
       {
-        return ForcePersonnePhysiqueL61L62.NonForce;
+        return ForcePersonnePhysiqueL61L62.None;
       }
     }
 

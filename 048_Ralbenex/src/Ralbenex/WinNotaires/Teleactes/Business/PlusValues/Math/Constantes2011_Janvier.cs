@@ -3,8 +3,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
   using System;
   using System.Collections.Generic;
 
-  using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats;
-  using Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
+  using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+  using static Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
 
   /// <summary>
   /// Constants for January 2011. Unlike the 2009–2010 class, this one fills lines 62A to 62C and
@@ -372,7 +372,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
     {
       get
       {
-        return ForcePersonnePhysiqueL61L62.NonForce;
+        return ForcePersonnePhysiqueL61L62.None;
       }
     }
 

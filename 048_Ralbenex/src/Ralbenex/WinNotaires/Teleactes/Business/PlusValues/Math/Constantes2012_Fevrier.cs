@@ -3,8 +3,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
   using System;
   using System.Collections.Generic;
 
-  using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats;
-  using Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
+  using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+  using static Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
 
   /// <summary>
   /// Constants for February 2012. This class differs from October 2011 in two places: a slower
@@ -385,7 +385,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
     {
       get
       {
-        return ForcePersonnePhysiqueL61L62.NonForce;
+        return ForcePersonnePhysiqueL61L62.None;
       }
     }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+using static Ralbenex.WinNotaires.Teleactes.Common.Pvi.LiquidationDroitsType;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Arguments;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Arguments;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.FractionResult;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.FractionResult;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

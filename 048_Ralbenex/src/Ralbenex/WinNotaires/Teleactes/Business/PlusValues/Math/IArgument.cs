@@ -1,6 +1,13 @@
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {
     /// <summary>
+    /// Argument of any type, so that arguments of mixed types can be held together.
+    /// </summary>
+    internal interface IArgument
+    {
+    }
+
+    /// <summary>
     /// Interface d'argument
     /// </summary>
     internal interface IArgument<T> : IArgument

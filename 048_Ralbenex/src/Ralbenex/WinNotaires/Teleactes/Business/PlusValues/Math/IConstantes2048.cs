@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.SurtaxeL80;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.SurtaxeL80;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math

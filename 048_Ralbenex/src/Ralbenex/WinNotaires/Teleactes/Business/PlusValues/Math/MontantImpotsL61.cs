@@ -87,16 +87,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
       {
         if (_cedant.Nature == CedantNature.PersonnePhysique)
         {
-          if (_constantes.PersonnePhysique_ForceL61L62 == LiquidationDroitsType.ForcePersonnePhysiqueL61)
+          if (_constantes.PersonnePhysique_ForceL61L62 == LiquidationDroitsType.ForcePersonnePhysiqueL61L62.L61)
             return true;
-          else if (_constantes.PersonnePhysique_ForceL61L62 != default(LiquidationDroitsType))
+          else if (_constantes.PersonnePhysique_ForceL61L62 != default(LiquidationDroitsType.ForcePersonnePhysiqueL61L62))
             return false;
           else if (_constantes.PersonnesPhysiquesNonSurtaxees)
             return true;
           else if (_cedant.IsEtatsNonCooperatifs(_constantes))
             return false;
           else
-            return (_cedant.Residence == CedantResidence.FranceOuCEnonEelargie || _cedant.Residence == CedantResidence.CEelargie) && !_cedant.IsEtatEEESurtaxe(_constantes);
+            return (_cedant.Residence == CedantResidence.France || _cedant.Residence == CedantResidence.CEelargie) && !_cedant.IsEtatEEESurtaxe(_constantes);
         }
         else if (
                  (_quotePartCaseA != null && _quotePartCaseA.Valeur != Resultats.Erreur && _quotePartCaseA.Valeur != decimal.Zero)

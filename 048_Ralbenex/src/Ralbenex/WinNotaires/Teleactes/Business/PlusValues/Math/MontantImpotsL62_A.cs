@@ -95,15 +95,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
       {
         if (_cedant.Nature == CedantNature.PersonnePhysique)
         {
-          if (_constantes.PersonnePhysique_ForceL61L62 == LiquidationDroitsType.ForcePersonnePhysiqueL62)
+          if (_constantes.PersonnePhysique_ForceL61L62 == LiquidationDroitsType.ForcePersonnePhysiqueL61L62.L62A)
             return true;
-          else if (_constantes.PersonnePhysique_ForceL61L62 != default(LiquidationDroitsType))
+          else if (_constantes.PersonnePhysique_ForceL61L62 != default(LiquidationDroitsType.ForcePersonnePhysiqueL61L62))
             return false;
           else if (_constantes.PersonnesPhysiquesNonSurtaxees)
             return false;
           else if (_cedant.IsEtatsNonCooperatifs(_constantes))
             return false;
-          else if (_cedant.Residence == CedantResidence.FranceOuCEnonEelargie || _cedant.Residence == CedantResidence.CEelargie)
+          else if (_cedant.Residence == CedantResidence.France || _cedant.Residence == CedantResidence.CEelargie)
             return _cedant.IsEtatEEESurtaxe(_constantes);
           else
             return true;

@@ -126,7 +126,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                             erreurs.Add("Abattement exceptionnel sur plus-value nette imposable : non calculée.");
                         else
                             erreurs.Add("Abattement exceptionnel sur plus-value nette imposable : valeur incorrecte.");
-                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                         erreurs.Add(s);
                 }
 
@@ -227,7 +227,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                             erreurs.Add("Abattement exceptionnel sur plus-value nette imposable PS : non calculée.");
                         else
                             erreurs.Add("Abattement exceptionnel sur plus-value nette imposable PS : valeur incorrecte.");
-                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                         erreurs.Add(s);
                 }
 
@@ -322,7 +322,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                             erreurs.Add("Nette imposable après abattement exceptionnel : non calculée.");
                         else
                             erreurs.Add("Nette imposable après abattement exceptionnel : valeur incorrecte.");
-                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                         erreurs.Add(s);
                 }
 
@@ -405,7 +405,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                             erreurs.Add("Nette imposable après abattement exceptionnel PS : non calculée.");
                         else
                             erreurs.Add("Nette imposable après abattement exceptionnel PS : valeur incorrecte.");
-                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                    else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                         erreurs.Add(s);
                 }
 
@@ -519,7 +519,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                         erreurs.Add("Plus-value imposable globale : non calculée.");
                     else
                         erreurs.Add("Plus-value imposable globale : valeur incorrecte.");
-                else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                     erreurs.Add(s);
             }
 
@@ -775,7 +775,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                         erreurs.Add("Plus-value imposable globale PS : non calculée.");
                     else
                         erreurs.Add("Plus-value imposable globale PS : valeur incorrecte.");
-                else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                     erreurs.Add(s);
             }
 
@@ -946,7 +946,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                         erreurs.Add("Plus-value nette imposable globale : non calculée.");
                     else
                         erreurs.Add("Plus-value nette imposable globale : valeur incorrecte.");
-                else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                     erreurs.Add(s);
             }
 
@@ -1031,7 +1031,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                         erreurs.Add("Plus-value nette imposable globale PS : non calculée.");
                     else
                         erreurs.Add("Plus-value nette imposable globale PS : valeur incorrecte.");
-                else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                     erreurs.Add(s);
             }
 
@@ -1115,7 +1115,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                         erreurs.Add("Abattement exceptionnel sur plus-value nette imposable globale : non calculée.");
                     else
                         erreurs.Add("Abattement exceptionnel sur plus-value nette imposable globale : valeur incorrecte.");
-                else if (!ValidItem.IsValidMember(instance, "Valeur", "", out s, false))
+                else if (!ValidItem.IsValidMember(instance, "Valeur", "", ref s, false))
                     erreurs.Add(s);
             }
 

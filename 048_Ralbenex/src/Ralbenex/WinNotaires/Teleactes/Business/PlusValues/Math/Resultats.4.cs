@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 
-using ZalsaRen.Common.Validation.Serialization;
 using ZalsaRen.Common.Validation.Validators;
-using ZalsaRen.Common.Validation.Operators;
 using ZalsaRen.Common.Validation;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
-using Ralbenex.WinNotaires.Teleactes.Common.Pvi.Resultat;
 using ZalsaRen.WinNotaires.Common;
 using Ralbenex.WinNotaires.Teleactes.Business;
-using Ralbenex.WinNotaires.Teleactes.Common.Telecalculs2048;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {
@@ -30,9 +26,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                     // The forcing setting beats every other rule for individuals. Any non-default
                     // setting other than ForcePersonnePhysiqueL61L62 turns the line off, even for
                     // a seller in a non-cooperative state.
-                    if (_constantes.PersonnePhysique_ForceL61L62 == LiquidationDroitsType.ForcePersonnePhysiqueL61L62)
+                    if (_constantes.PersonnePhysique_ForceL61L62 == LiquidationDroitsType.ForcePersonnePhysiqueL61L62.L62C)
                         return true;
-                    else if (_constantes.PersonnePhysique_ForceL61L62 != default(LiquidationDroitsType))
+                    else if (_constantes.PersonnePhysique_ForceL61L62 != default(LiquidationDroitsType.ForcePersonnePhysiqueL61L62))
                         return false;
                     //Dispense ? ne pas calculer les L61 L62
                     else if (_constantes.PersonnesPhysiquesNonSurtaxees)

@@ -83,7 +83,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                 {
                     get
                     {
-                        return Math.Tools.ArrondiPVI.Round(_valeur);
+                        return ArrondiPVI.Round(_valeur);
                     }
                 }
 

@@ -28,7 +28,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                             {
                                 if (ShouldCompute())
                                 {
-                                    if (_cedant.Nature == Arguments.CedantNature.PersonnePhysique)
+                                    if (_cedant.Nature == CedantNature.PersonnePhysique)
                                     {
                                         // An individual seller is taxed on the whole assessment
                                         // base at the rate given in percent, so a base of 100000

@@ -86,7 +86,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                 {
                     get
                     {
-                        return Math.Tools.ArrondiPVI.Round(_valeur);
+                        return ArrondiPVI.Round(_valeur);
                     }
                 }
 

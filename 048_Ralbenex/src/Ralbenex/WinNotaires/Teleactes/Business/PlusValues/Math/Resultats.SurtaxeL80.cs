@@ -96,7 +96,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             {
                 get
                 {
-                    return Math.Tools.ArrondiPVI.Round(_surtaxeL116Epoux1);
+                    return ArrondiPVI.Round(_surtaxeL116Epoux1);
                 }
             }
 
@@ -108,7 +108,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             {
                 get
                 {
-                    return Math.Tools.ArrondiPVI.Round(_surtaxeL117Epoux2);
+                    return ArrondiPVI.Round(_surtaxeL117Epoux2);
                 }
             }
             
@@ -130,7 +130,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                     // because the seller's nature decides which of the two is read.
                     if (IsValid)
                     {
-                        if (_cedant.Nature == Arguments.CedantNature.PersonnePhysique)
+                        if (_cedant.Nature == CedantNature.PersonnePhysique)
                             Resultats.PviGlobaleNette.Valider(_pviGlobaleNette, _erreurs);
                         else
                             Resultats.QuotePartAssociesTotale.Valider(_quotePartAssociesTotale, _erreurs);
@@ -148,7 +148,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             {
                 get
                 {
-                    return Math.Tools.ArrondiPVI.Round(_valeur);
+                    return ArrondiPVI.Round(_valeur);
                 }
             }
 
@@ -195,7 +195,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                                 break;
 
                             case ModalitesCalcul.TableauJanvier2013:
-                                _valeur =  Compute_Modalites_Janvier2013(_cedant.Nature == Arguments.CedantNature.PersonnePhysique ? _pviGlobaleNette.Valeur : _quotePartAssociesTotale.Valeur);
+                                _valeur =  Compute_Modalites_Janvier2013(_cedant.Nature == CedantNature.PersonnePhysique ? _pviGlobaleNette.Valeur : _quotePartAssociesTotale.Valeur);
                                 break;
 
                             case ModalitesCalcul.TableauSeptembre2013:
@@ -208,7 +208,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                                     _surtaxeL117Epoux2 = Compute_Modalites_Septembre2013(_baseCalcul2.Valeur);
                                     // Each spouse's amount is rounded before the sum, so the total
                                     // equals SurtaxeL116Epoux1 + SurtaxeL117Epoux2 as shown.
-                                    _valeur = Math.Tools.ArrondiPVI.Round(_surtaxeL116Epoux1) + Math.Tools.ArrondiPVI.Round(_surtaxeL117Epoux2);
+                                    _valeur = ArrondiPVI.Round(_surtaxeL116Epoux1) + ArrondiPVI.Round(_surtaxeL117Epoux2);
                                 }
                                 else
                                 {
@@ -216,7 +216,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                                     // because an earlier call to Compute may have filled them in.
                                     _surtaxeL116Epoux1 = 0;
                                     _surtaxeL117Epoux2 = 0;
-                                    _valeur = Compute_Modalites_Septembre2013(_cedant.Nature == Arguments.CedantNature.PersonnePhysique ? _pviGlobaleNette.Valeur : _quotePartAssociesTotale.Valeur);
+                                    _valeur = Compute_Modalites_Septembre2013(_cedant.Nature == CedantNature.PersonnePhysique ? _pviGlobaleNette.Valeur : _quotePartAssociesTotale.Valeur);
                                 }
                                 break;
                             default:

@@ -98,7 +98,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                     Arguments.Cedant.Valider(_cedant, _erreurs);
                     if (IsValid)
                     {
-                        if (_cedant.Nature == Arguments.CedantNature.PersonnePhysique)
+                        if (_cedant.Nature == CedantNature.PersonnePhysique)
                         {
                             Resultats.PviGlobaleNette.Valider(_pviGlobaleNette, _erreurs);
                         }
@@ -120,7 +120,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             {
                 get
                 {
-                    return Math.Tools.ArrondiPVI.Round(_valeur);
+                    return ArrondiPVI.Round(_valeur);
                 }
             }
 
@@ -160,7 +160,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                         _valeur = 0;
                         // The gain of an individual seller, or the partners' share of a company
                         // seller, is split between the spouses.
-                        decimal ValeurAAppliquer = _cedant.Nature == Arguments.CedantNature.PersonnePhysique ? _pviGlobaleNette.Valeur : _quotePartAssociesTotale.Valeur;
+                        decimal ValeurAAppliquer = _cedant.Nature == CedantNature.PersonnePhysique ? _pviGlobaleNette.Valeur : _quotePartAssociesTotale.Valeur;
 
                         // The first spouse gets the halved value cut down to a whole number, and
                         // the second spouse gets the remainder, so any odd unit goes to the

@@ -113,7 +113,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
                     // owed, is shown as zero, so the range validator never sees a negative value.
                     if (_valeur < 0)
                         return 0;
-                    return Math.Tools.ArrondiPVI.Round(_valeur);
+                    return ArrondiPVI.Round(_valeur);
                 }
             }
 

@@ -8,6 +8,20 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
     [HasSelfValidation]
     public partial class Resultats
     {
+        /// <summary>
+        /// The value of a result that was never produced (decimal.MinValue, as the results compare).
+        /// </summary>
+        public const decimal Erreur = decimal.MinValue;
+
+        /// <summary>
+        /// The values the results are compared with.
+        /// </summary>
+        public static class DefinedValues
+        {
+            /// <summary>A result that could not be computed.</summary>
+            public const decimal BadResultValue = Erreur;
+        }
+
         public Resultats() { }
 
         public partial class FractionResult

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Arguments;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats.SocieteEtrangere;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats.PrelevementsSociaux;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats.TFCTC;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Resultats.TCTNRC;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Arguments;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.SocieteEtrangere;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.PrelevementsSociaux;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.TFCTC;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Resultats.TCTNRC;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 {

@@ -1,0 +1,27 @@
+using VelveRel.Draveza.Configuration;
+using static VelveRel.Draveza.DravezaConfiguration.Values;
+
+namespace VelveRel.Draveza.Domain.Documents
+{
+	/// <summary>
+	/// The columns every document shares (tDocument, prefix "doc"), as DocumentBaseDatabaseMapper reads them.
+	/// </summary>
+	public class DocumentBase : DravezaBo<BOProperties.BO.Document>
+	{
+		public DocumentBase()
+		{
+		}
+
+		protected DocumentBase(string childBoid) : base(childBoid)
+		{
+		}
+
+		public string NomModeleBible { get; set; }
+		public string ArborescenceAffichageDossier { get; set; }
+		public string CodeTrame { get; set; }
+		public string NomFichier { get; set; }
+		public string Intitule { get; set; }
+		public EtatObjet Etat { get; set; }
+		public string Commentaire { get; set; }
+	}
+}

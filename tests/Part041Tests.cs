@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+using Ralbenex.WinNotaires.AvantContrat.Business;
+using Ralbenex.WinNotaires.Data;
+using Xunit;
+using ZalsaRen.Common.Validation;
+using ZalsaRen.WinNotaires.Business;
+using ZalsaRen.WinNotaires.Common;
+using ZalsaRen.WinNotaires.Common.AvantContrat;
+
+/// <summary>
+/// The office database of part 043 on MariaDB (ralbenex_test, as part 043's tests: one connection a process).
+/// </summary>
+public class Part041Database
+{
+    public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+
+    public Part041Database()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "winnot041-tests");
+        Directory.CreateDirectory(Path.Combine(dir, "temp"));
+        File.WriteAllText(Path.Combine(dir, "Winnot.ini"), "[QUAVODEX]\r\nBaseMySql=" + Odbc + "\r\nrepertoiredossiers=" + dir +
+            "\r\nRepertoireTempo=" + Path.Combine(dir, "temp") + "\r\nDernierConnecte=ADM\r\n");
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            key.SetValue("WinnotClient", dir);
+        ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
+        string sql;
+        using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
+        using (StreamReader r = new StreamReader(s))
+            sql = string.Join("\n", r.ReadToEnd().Split('\n').Where(l => !l.TrimStart().StartsWith("--")));
+        // Only what is missing is created: part 043's tests share the database and the connection.
+        foreach (string statement in sql.Split(';').Select(x => x.Trim()).Where(x => x.Length > 0))
+            WinnotDB.Connection.ExecuteSQL(statement.Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ")
+                .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
+        Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT 1 FROM TAC"), "MariaDB not reachable");
+    }
+}
+
+[Collection("WinnotDatabase")]
+public class Part041Tests : IClassFixture<Part041Database>
+{
+    public Part041Tests(Part041Database db) { }
+
+    private static AvantContratBusiness Maison()
+    {
+        var ac = new AvantContratBusiness { DateSignature = new DateTime(2026, 11, 20), Origine = EnumOrigineAvantContrat.A };
+        ac.Identifiant.Crpcen = "45001";
+        ac.Finance.Prix = 250000;
+        ac.Nature.Propriete.TypePropriete4_1 = EnumTypePropriete4_1._100PctPleinePropriete;
+        ac.Acquereurs.Add(new Acquereur { Qualite = EnumQualite.PA });
+        ac.Designation.TypeBien = EnumTypeLogement.MA;
+        ac.Designation.Maison.Construction.Annee = "1975";
+        return ac;
+    }
+
+    private static string[] Cles(AvantContratBusiness ac, string ruleset)
+    {
+        return ValidationFactory.CreateValidatorFromAttributes(typeof(AvantContratBusiness), ruleset).Validate(ac).Select(r => r.Key).Distinct().ToArray();
+    }
+
+    [Fact]
+    public void AvantContratValideParRuleset()
+    {
+        var vide = new AvantContratBusiness();
+        Assert.Contains("Crpcen", Cles(vide, RulesetNames._2010));
+        Assert.Contains("TypeBien", Cles(vide, RulesetNames._2010));
+
+        AvantContratBusiness ac = Maison();
+        string[] cles = Cles(ac, RulesetNames._2010);
+        Assert.DoesNotContain("Crpcen", cles);
+        Assert.DoesNotContain("TypeBien", cles);
+        // Agency origin without a commission is a warning only.
+        Assert.Contains("Origine", Cles(ac, RulesetNames._2010Warning));
+        Assert.DoesNotContain("Origine", cles);
+        ac.Finance.CommissionAgence.PresenceMontantAnnexe = true;
+        Assert.DoesNotContain("Origine", Cles(ac, RulesetNames._2010Warning));
+    }
+
+    [Fact]
+    public void AnneeDeConstructionDonneEpoqueEtMoinsDe5Ans()
+    {
+        Construction c = Maison().Designation.Maison.Construction;
+        Assert.Equal(EnumEpoqueConstruction._1970_1980, c.Epoque);
+        Assert.Equal(EnumOni.Non, c.MoinsDe5Ans);
+        c.Annee = (DateTime.Now.Year - 1).ToString();
+        Assert.Equal(EnumOni.Oui, c.MoinsDe5Ans);
+    }
+
+    [Fact]
+    public void AvantContratSerialiseEnXml()
+    {
+        var xml = System.Xml.Linq.XDocument.Parse(SerialisationAvantContrat.SerializeToString(new AvantContratController { AvantContratBusiness = Maison() }));
+        System.Xml.Linq.XNamespace ns = "http://perval-bien.org/acte";
+        Assert.Equal("45001", xml.Descendants(ns + "crpcen").Single().Value);
+        Assert.Equal("A", xml.Descendants(ns + "origine").Single().Value);
+        Assert.Equal("PA", xml.Descendants(ns + "acquereur").Single().Value);
+        Assert.Equal("P", xml.Descendants(ns + "propriete").Single().Element(ns + "type").Value);
+
+        AvantContratBusiness sansOrigine = Maison();
+        sansOrigine.Origine = EnumOrigineAvantContrat._;
+        Assert.Empty(System.Xml.Linq.XDocument.Parse(SerialisationAvantContrat.SerializeToString(new AvantContratController { AvantContratBusiness = sansOrigine })).Descendants(ns + "origine"));
+    }
+
+    [Fact]
+    public void AvantContratRempliDepuisLActeEnregistreEtRelu()
+    {
+        Acte acte = new Acte { Dosnum = 7, Nom1 = "Compromis" };
+        Assert.True(acte.Save());
+        Assert.True(new DesignationActe { ActNum = acte.Num, Code = "MAISON", PrixVente = 250000, Prxm = 4000 }.Save());
+        var controller = new AvantContratController { NumeroDocument = 41, NumeroDossier = 7, NumeroActe = acte.Num };
+        ImportFromWinNot.DonneesVenteFromActe(controller, acte);
+        Assert.Equal(250000, controller.AvantContratBusiness.Finance.Prix);
+        Assert.True(controller.AvantContratBusiness.Finance.MontantMeubles.PresenceMontantAnnexe);
+        Assert.True(controller.Save());
+
+        AvantContratController relu = AvantContratController.Load(41);
+        Assert.Equal(acte.Num, relu.NumeroActe);
+        Assert.Equal(4000, relu.AvantContratBusiness.Finance.MontantMeubles.Montant);
+        Assert.Null(AvantContratController.Load(42));
+
+        // Two designations leave no single price: nothing is taken.
+        Assert.True(new DesignationActe { ActNum = acte.Num, Code = "GARAGE", PrixVente = 10000 }.Save());
+        var autre = new AvantContratController();
+        ImportFromWinNot.DonneesVenteFromActe(autre, acte);
+        Assert.Equal(0, autre.AvantContratBusiness.Finance.Prix);
+    }
+}
