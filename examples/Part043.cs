@@ -18,7 +18,8 @@ namespace Examples
     //                 and a deposit: saved, read back and deleted
     //   perval        a house of the Perval models validated per ruleset, a valid one and an invalid one
     //   recherche     properties searched by town, the search saved for the user and read back
-    //   redaction     deed texts: table of lots, cadastral table, rights table of a servitude, a party
+    //   redaction     deed texts: table of lots, cadastral table, rights table of a servitude, a party, and a
+    //                 servitude constituted over the party's house (its text, evaluation, taxes and clause)
     //   verrou        a record locked by one user, refused to another, its lease renewed, then taken over
     //   documents     a document kept in the file's zip archive, then in the GED tables, and deleted
     //   transim       a property exported to the Transim XML and imported back into a file
@@ -203,7 +204,53 @@ namespace Examples
             Client client = new Client { Nom = "DURAND", Prenom = "Paul", Profession = "Ingénieur", Adresse1 = "3 rue Haute", CodePostal = "69001", Ville = "LYON", Pays = "FRANCE" };
             Check(client.Save(), "client");
             Console.WriteLine("== comparution\n{0}", Ralbenex.WinNotaires.Data.Client.Redaction.RedactionClient.RedigerComparution(Client.GetClient(client.Num)));
+
+            // A deed constituting a right of way over a house of the party: the servitude's text,
+            // its evaluation, its taxes and its condition clause (from the deed's clause library).
+            var servitude = ExempleServitude(client);
+            servitude.UpdateRedaction();
+            Console.WriteLine("== servitude\n{0}", servitude.Texte);
+            Console.WriteLine("== évaluation\n{0}", servitude.GetTexteEvaluation());
+            var fiscalite = new ZalsaRen.Common.Text.WinnotTextBuilder();
+            ZalsaRen.WinNotaires.Business.Servitudes.Servitude.RedacFiscalite(fiscalite, servitude.ServactBDD, true);
+            Console.WriteLine("== fiscalité\n{0}", fiscalite);
+            Console.WriteLine("== condition\n{0}", servitude.GetTexteConditionServitude());
             return 0;
+        }
+
+        /// <summary>
+        /// A deed of constitution of servitude ("SER") whose party owns the servient house; the
+        /// servitude is saved with its servient land, and read back from the deed.
+        /// </summary>
+        public static ZalsaRen.WinNotaires.Business.Servitudes.Servitude ExempleServitude(Client proprietaire)
+        {
+            Dossier dossier = new Dossier { Nom = "SERVITUDE DE PASSAGE" };
+            Check(dossier.Save(), "dossier");
+            Acte acte = new Acte { Dosnum = dossier.Num, Sufb = "SER", Nom1 = "Constitution de servitude" };
+            Check(acte.Save(), "acte");
+            Check(new Cliaact { Num = proprietaire.Num, ActeNum = acte.Num, Code = "ECVND" }.Save(), "partie");
+            Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison", Texte = "Maison avec jardin" };
+            maison.Adresses.ImportAdresse("8 chemin des Prés", "", "69130", "ECULLY");
+            maison.Cadastres.Add(new Cadastre(maison) { Section = "BC", Numero = "45", Ares = 6, Centiares = 10 });
+            Check(maison.Save(), "bien");
+
+            var servitude = ZalsaRen.WinNotaires.Business.Servitudes.Servitude.LoadOrCreateFromActNum(acte.Num);
+            servitude.Titre = "Servitude de passage";
+            servitude.Montant = 1500;
+            servitude.TypeMontant = ZalsaRen.WinNotaires.Common.WinNotaires.Servitudes.TypeMontant.Gratuitement;
+            Console.WriteLine("validation: {0}", string.Join(" | ", servitude.Validate().Select(m => m.Message)));
+            Check(servitude.Save(), "servitude");
+            // As the servitude screen does: the servient land, taken from the property with its
+            // parcels and its owner, is linked to the saved servitude.
+            Bien fonds = ZalsaRen.WinNotaires.Business.Servitudes.FondServitude.CreateFondServitude(maison, maison.Cadastres.ToList(),
+                new List<EffetRelatif>(), Bien.TypeFondServitude.FondServant, new List<Client> { proprietaire }, servitude.ServactBDD.Numero);
+            servitude.ServactBDD.ImmeublesFondsServants.Add(fonds);
+            Check(servitude.Save(), "fonds servant");
+            Console.WriteLine("validation: {0}", string.Join(" | ", servitude.Validate().Select(m => m.Message)));
+            // The clause library of constitution deeds holds the condition of a right of way.
+            WinnotDB.Connection.ExecuteSQL("DELETE FROM CLAUSE WHERE CL_BIBLE = 'SER' AND CL_NUM = '0300'");
+            WinnotDB.Connection.ExecuteSQL("INSERT INTO CLAUSE (CL_BIBLE, CL_NUM, CL_TEXTE) VALUES ('SER', '0300', 'Le passage s''exercera à pied et avec tout véhicule.')");
+            return ZalsaRen.WinNotaires.Business.Servitudes.Servitude.LoadOrCreateFromActNum(acte.Num);
         }
 
         private static int Verrou()

@@ -9,6 +9,7 @@ using BRINETRO.Interop.Domain.Configuration;
 using BRINETRO.Interop.Domain.LraInterfaces;
 using BRINETRO.Interop.Domain.norm02;
 using Microsoft.Extensions.Logging;
+using static Examples.InteropHost;
 
 namespace Examples
 {
@@ -97,34 +98,6 @@ namespace Examples
                 }
                 return 0;
             }
-        }
-
-        private static void Print(ListePaginee<FicheType> list)
-        {
-            Console.WriteLine($"page {list.Pagination.NumeroPage} ({list.Pagination.TaillePage} per page), {list.Pagination.NombreTotal} found");
-            foreach (var f in list.Resultats)
-                Console.WriteLine($"  {f.id}\t{f.identifiantMetier}\t{f.intitule}\t{string.Join(" ", (f.commentaires ?? new System.Collections.Generic.List<FicheTypeCommentaires>()).Select(c => c.Value))}");
-        }
-
-        private static void Xml(FicheType fiche)
-        {
-            if (fiche == null)
-            {
-                Console.WriteLine("not found");
-                return;
-            }
-            new XmlSerializer(typeof(FicheType)).Serialize(Console.Out, fiche);
-            Console.WriteLine();
-        }
-
-        private sealed class ConsoleLog : ILoggerProvider, ILogger
-        {
-            public ILogger CreateLogger(string categoryName) => this;
-            public IDisposable BeginScope<TState>(TState state) => null;
-            public bool IsEnabled(LogLevel logLevel) => logLevel >= LogLevel.Information;
-            public void Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception exception, Func<TState, Exception, string> formatter)
-                => Console.Error.WriteLine($"{logLevel}: {formatter(state, exception)} {exception?.Message}");
-            public void Dispose() { }
         }
     }
 }

@@ -9,9 +9,6 @@ using Ralbenex.GALRONEX.Autorisation;
 using Ralbenex.GALRONEX.Business.ResultTasks;
 using Ralbenex.GALRONEX.Common.Models;
 using Ralbenex.GALRONEX.Flux.Modele;
-using Ralbenex.GALRONEX.Interfaces.ViewModel;
-using Ralbenex.GALRONEX.LocalDatabase;
-using Ralbenex.GALRONEX.LocalDatabase.Models;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
@@ -25,23 +22,11 @@ using Ralbenex.GALRONEX.Services.OpenTrust;
 using Ralbenex.GALRONEX.Services.ViewModel;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using Ralbenex.Common.PDFNet;
-using Microsoft.Threading.Tasks;
 using Ralbenex.GALRONEX.Business.ViewModel;
 using Ralbenex.GALRONEX.Business.Controler;
-using Ralbenex.GALRONEX.Business.Controler.EvenementFlux;
-using Ralbenex.GALRONEX.Business.Delegate;
 using Ralbenex.GALRONEX.Business.Extensions;
-using Ralbenex.GALRONEX.Business.Sys;
-using Ralbenex.GALRONEX.Flux.Modele.ResultatFlux;
-using Ralbenex.GALRONEX.LocalDatabase.Cipher;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Note;
-using Ralbenex.GALRONEX.PDF.EditionMention;
 using Ralbenex.GALRONEX.Services.DTO;
-using Ralbenex.GALRONEX.Services.LRA.MISE.PLS;
-using Ralbenex.Common.PDFNet.Config;
-using static Ralbenex.GALRONEX.Modele.Enumerations.EnumErreurs;
-using static Ralbenex.GALRONEX.Modele.Enumerations.EnumEvenement;
-using static Ralbenex.GALRONEX.Modele.Enumerations.EnumMotifRejet;
 
 namespace Ralbenex.GALRONEX.Business {
 	public partial class ProjetSignature : System.ComponentModel.INotifyPropertyChanged {

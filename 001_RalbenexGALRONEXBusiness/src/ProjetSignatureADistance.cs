@@ -8,7 +8,6 @@ using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Preferences;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.DTO.Extensions;
-using Ralbenex.GALRONEX.Services.LRA.Arguments;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using Ralbenex.Common.PDFNet;
 

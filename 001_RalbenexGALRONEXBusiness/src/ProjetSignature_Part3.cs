@@ -72,11 +72,13 @@ namespace Ralbenex.GALRONEX.Business
                 await controller.Execute();
         }
         
+#if DOUBLON // kept copy: ProjetSignature.11.cs
         public async Task InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceViewModel viewModel)
         {
             using (var controller = new InitialiserSeanceADistanceController(this, viewModel))
                 await controller.Execute();
         }
+#endif
         
         public async Task GetEtatSeanceADistanceAsync(GetEtatSeanceADistanceViewModel viewModel)
         {
@@ -148,6 +150,7 @@ namespace Ralbenex.GALRONEX.Business
         
         private static readonly object _syncLock = new object();
 
+#if DOUBLON // kept copy: ProjetSignature.cs
         /// <summary>
         /// The view model outlives the controller: the controller is disposed first, then the view
         /// model, once the purge finishes or throws.
@@ -158,6 +161,7 @@ namespace Ralbenex.GALRONEX.Business
             using (var controler = new PurgeLocalDatabaseController(this, viewModel, progression, true))
                 await controler.Purge();
         }
+#endif
         
         /// <summary>
         /// Checks the request, shows the splash screen, fetches the deed to sign when the caller

@@ -18,6 +18,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Mme = Madame,
         MlleMme = Mademoiselle,
         Indefinie = Aucun,
-        NonSpecifie = Aucun
+        NonSpecifie = Aucun,
+        // Name used by the business core (001).
+        Undefined = Aucun
     }
 }

@@ -7,6 +7,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
     {
         Aucun,
         Notaire,
-        Collaborateur
+        Collaborateur,
+        // Name used by the business core (001).
+        NOTAIRE = Notaire
     }
 }

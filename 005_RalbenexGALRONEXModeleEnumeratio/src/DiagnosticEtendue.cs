@@ -12,6 +12,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // Autres noms des deux étendues
         Leger = Simplifie,
         Rapide = Simplifie,
-        Profond = Complet
+        Profond = Complet,
+        Simple = Simplifie
     }
 }

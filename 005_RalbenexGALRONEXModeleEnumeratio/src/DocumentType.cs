@@ -36,6 +36,14 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // The names the PDF documents (009) use for the same types.
         MentionASigner = MentionPosterieureASigner,
         MentionCopieComplete = MentionConformite,
-        MentionCopieDelivreEnExecutoire = MentionDelivrance
+        MentionCopieDelivreEnExecutoire = MentionDelivrance,
+        // Names used by the business core (001).
+        ACTE_PDF = Acte,
+        CorpsActe = Acte,
+        CorpsNote = Note,
+        AnnexeMention = AnnexeMentionPosterieure,
+        [EnumMember] CorpsDocumentDAdministration = 24,
+        [EnumMember] Minute = 25,
+        RECUEIL_NATIONAL = CorpsRecueil
     }
 }

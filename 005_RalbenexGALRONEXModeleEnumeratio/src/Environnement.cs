@@ -10,6 +10,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
     public enum Environnement
     {
         [Description("PRODUCTION")][DescriptionItemCollection("Plateforme:Production")][EnumMember] Production = 2,
-        [Description("TEST")][DescriptionItemCollection("Plateforme:Formation")][EnumMember] Test = 3
+        [Description("TEST")][DescriptionItemCollection("Plateforme:Formation")][EnumMember] Test = 3,
+        // Used by the business core (001): the acceptance platform, a dossier opened through the WCF service, the training examples.
+        [EnumMember] Recette = 1,
+        [EnumMember] WCF = 4,
+        [EnumMember] DOSSIER_EXEMPLE = 5
     }
 }

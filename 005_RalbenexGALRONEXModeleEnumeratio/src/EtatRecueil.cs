@@ -38,6 +38,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Inexistant = 15,
 
         [Description("L'état du recueil n'a pu être lu")]
-        Erreur = 16
+        Erreur = 16,
+        // Used by the business core (001).
+        Indetermine = Inconnu,
+        RecueilDeposeParNotairesParticipants = 17
     }
 }

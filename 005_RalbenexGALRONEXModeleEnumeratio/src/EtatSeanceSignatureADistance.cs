@@ -82,6 +82,15 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("La séance n'existe pas")]
         [DescriptionItemCollection("Séances à distance inexistantes")]
         [EnumMember]
-        Inexistante = 86
+        Inexistante = 86,
+        // The names the business core (001) uses.
+        SEANCE_AUCUN = Aucun,
+        SEANCE_INITIALISEE = Initialisee,
+        SEANCE_PREPAREE = Preparee,
+        SEANCE_ACTIVE = Active,
+        SEANCE_SUSPENDUE = Suspendue,
+        SEANCE_CLOTUREE = Cloturee,
+        SEANCE_SUPPRIMEE = Supprimee,
+        SEANCE_PURGEE = Purgee
     }
 }

@@ -434,6 +434,35 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Validation de la liasse acte SSP")]
         ValidationLiasseActeSSP,
         [Description("Exécution d'un évènement OSF")]
-        OSFD_ExecuteInvokeEvent
+        OSFD_ExecuteInvokeEvent,
+        // Used by the business core (001).
+        CONTROLE_BLOCAGE_MEMOIRE,
+        CommenceSession,
+        CommunicationAvecLeMicen,
+        ErreurDemarrageSeance,
+        FermerDossier,
+        GETACTE,
+        GenerationOSF,
+        GenererCopieAuthentique,
+        GenererCopieExecutoire,
+        GenererCopieSimple,
+        GenererCopieSimpleIntegrale,
+        NOTE_A_SIGNER,
+        OSFLaunched,
+        OUVERTURE_FLUX_XML,
+        OuvretureDossier,
+        PREVALIDATION_RESEAU_INSUFFISANT,
+        PREVALIDATION_SERVEUR_SCELLEMENT,
+        PROJET_MENTION_A_SIGNER_MICEN,
+        RecuperationDossierMicen,
+        RecupererDroitsCopieSimpleDepuisMicen,
+        SendCopieExecutoirePapier,
+        SendCopieSimple,
+        SendCopieSimpleAuthentiquePapier,
+        SignerDocument,
+        TELECHARGEMENT_MINUTE_SIGNEE,
+        TransferDuDossier,
+        VALIDATION_DU_FLUX_MICEN,
+        VALIDATION_LECTURE_ACTEASIGNER
     }
 }

@@ -27,6 +27,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [EnumMember]
         DateEtHeure = 4,
         [EnumMember]
-        ComplementLieuEtDate = 5
+        ComplementLieuEtDate = 5,
+        // Used by the business core (001).
+        [EnumMember] Complete = 6,
+        [EnumMember] ComplèteAbregée = 7,
+        [EnumMember] DATE_ECAAS = 8
     }
 }

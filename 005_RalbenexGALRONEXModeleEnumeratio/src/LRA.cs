@@ -25,6 +25,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Signature = 3,
         [EnumMember]
         [Description("Genapi")]
-        Genapi = 4
+        Genapi = 4,
+        // Used by the business core (001).
+        Inconnue = NonDefini,
+        [EnumMember] LP2000 = 5,
+        [EnumMember] Notaire = 6
     }
 }

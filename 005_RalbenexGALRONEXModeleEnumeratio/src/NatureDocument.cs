@@ -34,5 +34,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         CopieSimpleIntegraleAvecAnnexe = CopieSimpleIntegraleComplete,
         [Description("Copie simple")]
         CopieSimplePersonnalise = CopieSimplePersonnalisee,
+        // Used by the business core (001).
+        [EnumMember] AvecAnnexeScannee = 9,
+        [EnumMember] SansAnnexeScannee = 10
     }
 }

@@ -27,5 +27,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         PartiePhysique = PersonnePhysique,
         // The signing window's name for the notary who signs the deed (Business.ViewModel).
         Notaire = NotaireInstrumentaire,
+        // Used by the business core (001).
+        NonRenseignee = Aucun,
+        PersonneMoraleRepresentant = 8,
+        PersonneMoraleMandataire = 9
     }
 }

@@ -33,5 +33,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // The names the signature-collection model (009) uses.
         Instrumentaire = NotaireInstrumentaire,
         Participant = NotaireParticipant,
+        // Names used by the business core (001).
+        Notaire = NotaireInstrumentaire,
+        notaireInstrumentaire = NotaireInstrumentaire,
+        notaireParticipant = NotaireParticipant,
+        [EnumMember] OfficeNotaire = 7
     }
 }

@@ -28,6 +28,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         XmlMinuteV1 = EcaaseV1,
         ActEnEntreprise = EcaaseV4,
         Ea2014 = EcaaseV1,
-        EcaaseV400 = EcaaseV4
+        EcaaseV400 = EcaaseV4,
+        // Used by the business core (001): a flux read with no schema.
+        [EnumMember] Ignoré = 5
     }
 }

@@ -123,6 +123,22 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         /// Acte déposé au rang des minutes, signé en séance à contacts rapprochés (Business.Rules)
         /// </summary>
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        DepotEnMinutier = 20
+        DepotEnMinutier = 20,
+        // Used by the business core (001).
+        MentionASigner = MentionPosterieureASigner,
+        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesSimplesPapier = 21,
+        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesSimplesElectroniques = 22,
+        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesAuthentiquesPapier = 23,
+        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesExecutoiresPapier = 24,
+        CopieIntég = CopieSimpleIntegrale,
+        [System.Runtime.Serialization.EnumMemberAttribute()] ActeASignerSynchroneAvecLeClavier = 25,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Formation = 26,
+        [System.Runtime.Serialization.EnumMemberAttribute()] MPO = 27,
+        [System.Runtime.Serialization.EnumMemberAttribute()] MentionASignerMicenUnilateral = 28,
+        [System.Runtime.Serialization.EnumMemberAttribute()] NotaireAjouteMentionChronoOffice = 29,
+        [System.Runtime.Serialization.EnumMemberAttribute()] NotaireDelivreMentionCopieExecutoire = 30,
+        [System.Runtime.Serialization.EnumMemberAttribute()] NotaireDepotNoteChronoOffice = 31,
+        [System.Runtime.Serialization.EnumMemberAttribute()] NotificationPublicationCopieExecutoireSigneesAvant2017 = 32,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Test = 33
     }
 }

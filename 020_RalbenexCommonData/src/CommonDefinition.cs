@@ -102,7 +102,7 @@ namespace Ralbenex.Common.Data
 		Suivi,
 		NoTimestamp,
 		// The options that 043's entities test in their DBExchange.
-		AbstractFields, Acte, AdditionalFields1, AdditionalFields2, Ados, AllData, AllInformations, AssureKeyReading,
+		AbstractFields, AdditionalFields1, AdditionalFields2, AllData, AllInformations, AssureKeyReading,
 		AssureUniqueKeyReading, BasicInformations, CountOnly, CountTable, Detail, Details, DetailsLevel, DisableCache,
 		DisplayClauseOptimization, Distinct, DossierDeCeClient, DossierListCommun, DossierListCommunAvecRef, Dossiers,
 		EnableCache, FetchAllFields, FetchAllFieldsWithoutJoin, FetchDenormalizedFields, FirstDepartment, FirstResults,
@@ -116,6 +116,8 @@ namespace Ralbenex.Common.Data
 		WithClause, WithDetails, WithDetails2, WithDetails3, WithDossier,
 		// A fetch that builds new objects rather than reusing pooled ones (065's latest case files).
 		NewObjectNotInPool,
+		// A client read with its link to a deed (asked as Detail) or to a file (asked as IfPossible).
+		Acte = Detail, Ados = IfPossible,
 		// The full, default fetch under other names.
 		All = Normal, Default = Normal
 	}

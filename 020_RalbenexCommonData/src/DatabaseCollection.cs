@@ -10,7 +10,7 @@ namespace Ralbenex.Common.Data
     /// A bindable list of the items that a criteria selects. Items removed from a loaded list are
     /// kept apart and deleted on Save; CancelEdit puts back the list as it was loaded or saved.
     /// </summary>
-    public class DatabaseCollection<T> : BindingList<T>, ISavableObject
+    public class DatabaseCollection<T> : BindingList<T>, ISavableObject, ICollection<T>
         where T : DatabaseItem
     {
         /// <summary>
@@ -134,6 +134,15 @@ namespace Ralbenex.Common.Data
         public virtual new void Add(T item)
         {
             base.Add(item);
+        }
+
+        /// <summary>
+        /// An item added through IList&lt;T&gt; or ICollection&lt;T&gt; goes through Add too, so a
+        /// linked list makes its link.
+        /// </summary>
+        void ICollection<T>.Add(T item)
+        {
+            Add(item);
         }
 
         public virtual new bool Remove(T item)

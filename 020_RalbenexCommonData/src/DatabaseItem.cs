@@ -696,6 +696,9 @@ namespace Ralbenex.Common.Data
             List<string> result = new List<string>();
             if (fex.Names.Length == 0)
                 return result;
+            // A table given as a join expression ("CLIENT JOIN CLIAACT ON ...") prefixes with its first table.
+            if (prefix != null)
+                prefix = prefix.Trim().Split(' ')[0];
             foreach (string name in fex.Names.Split(','))
             {
                 bool plain = prefix != null && IsWritable(name) && name.IndexOf(' ') < 0 && name.IndexOf('[') < 0;

@@ -69,7 +69,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		/// </summary>
 		[XmlElement(ElementName="a_qual")]
 		[Libelle("Qualité des acquéreurs")]
-        [DomainValidator(new object[] { QualitePersonne._Undefined }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [DomainValidator(new object[] { QualitePersonne._ }, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
         public QualitePersonne Qualite
 		{
 			get
@@ -81,14 +81,14 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
                     // The reset depends on the qualité being left, not the one being set. Leaving
                     // any qualité other than these two clears the matrimonial status, the category
                     // and the profession.
-                    if ((this._qualiteacquereurs != QualitePersonne.Personnephysiqueperealise)
-                       && (this._qualiteacquereurs != QualitePersonne.Personnephysiquepermorale))
+                    if ((this._qualiteacquereurs != QualitePersonne.Particulier)
+                       && (this._qualiteacquereurs != QualitePersonne.Particulier))
                     {
                         // Ne mettre à blanc que si la qualité est changée
-                        StatutMatrimonial = EnumSituationMatrimoniale._Undefined;
+                        StatutMatrimonial = EnumSituationMatrimoniale._;
                         // Each reset goes through its setter, so listeners get these notifications
                         // before "Qualite" changes.
-                        CategorieSocioProfesionnelle = EnumProfession2008._Undefined;
+                        CategorieSocioProfesionnelle = EnumProfession2008._;
                         Profession = string.Empty;
                     }  
       
@@ -107,7 +107,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		/// </summary>
 		[XmlElement(IsNullable=false, ElementName="a_matri", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
 		[Libelle("Statut matrimonial des acquéreurs")]
-        [DefaultValue(EnumSituationMatrimoniale._Undefined)]
+        [DefaultValue(EnumSituationMatrimoniale._)]
 		public EnumSituationMatrimoniale StatutMatrimonial
 		{
 			get
@@ -331,7 +331,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         {
             // The warning applies only to Personnephysiquepermorale; other qualités may leave the
             // profession empty.
-            if (this.Qualite == QualitePersonne.Personnephysiquepermorale && string.IsNullOrEmpty(Profession))
+            if (this.Qualite == QualitePersonne.Particulier && string.IsNullOrEmpty(Profession))
             {
                 results.AddResult(new ValidationResult("Attention, n'est pas renseigné.", this, this.GetPropertyName(a => a.Profession), null, ValidationCategory.Warning, null));
             }
@@ -345,7 +345,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public void RGa_profWarning(ValidationResults results)
         {
             // The category is checked under the same condition as the profession warning above.
-            if (this.Qualite == QualitePersonne.Personnephysiquepermorale && this.CategorieSocioProfesionnelle == EnumProfession2008._Undefined)
+            if (this.Qualite == QualitePersonne.Particulier && this.CategorieSocioProfesionnelle == EnumProfession2008._)
             {
                 results.AddResult(new ValidationResult("Attention, n'est pas renseigné.", this, this.GetPropertyName(a => a.CategorieSocioProfesionnelle), null, ValidationCategory.Warning, null));
             }

@@ -146,8 +146,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 		[XmlElement("nat_mut")]
 		[Libelle("Nature de la mutation")]
-		[DomainValidator(EnumNatureMutation.Code_inexistant, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
-		[DefaultValue(EnumNatureMutation.Code_inexistant)]
+		[DomainValidator(EnumNatureMutation._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+		[DefaultValue(EnumNatureMutation._)]
 		public EnumNatureMutation NatureMutation
 		{
 			get { return _natureMutation; }
@@ -162,7 +162,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		}
 
 		[Libelle("Nature de l’acte de vente")]
-		[DomainValidator(EnumNatureFormaliteDepotActe.Inconnu, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumNatureFormaliteDepotActe._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
 		public EnumNatureFormaliteDepotActe NatureFormaliteDepotActe
 		{
 			get { return _natureFormaliteDepotActe; }
@@ -176,12 +176,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					// active object, or one of another kind, only the nature changes.
 					if (Selecteur.ActiveObject != null && Selecteur.ActiveObject as DetailBienAbstractComplex != null)
 					{
-						(Selecteur.ActiveObject as DetailBienAbstractComplex).ShowTypeEtatFuturAchevement = NatureFormaliteDepotActe == EnumNatureFormaliteDepotActe.Vente_en_l_etat_futur_d_achevement;
+						(Selecteur.ActiveObject as DetailBienAbstractComplex).ShowTypeEtatFuturAchevement = NatureFormaliteDepotActe == EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement;
 						// A sale before completion with construction in progress cannot be
 						// occupied, so the occupation is set to Libre. That in turn clears the
 						// lease and occupancy fields through the CodeOccupation setter.
-						if (_natureFormaliteDepotActe == EnumNatureFormaliteDepotActe.Vente_en_l_etat_futur_d_achevement 
-							&& (Selecteur.ActiveObject as DetailBienAbstractComplex).EtatFuturAchevement4_1 == EnumTypeEtatFuturAchevement.Construction_en_cours)
+						if (_natureFormaliteDepotActe == EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement 
+							&& (Selecteur.ActiveObject as DetailBienAbstractComplex).EtatFuturAchevement4_1 == EnumTypeEtatFuturAchevement.Achevement)
 						{
 							CodeOccupation = EnumOccupation.Libre;
 						}
@@ -192,7 +192,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 		[XmlElement("typ_prop")]
 		[Libelle("Type de propriété")]
-		[DomainValidator(EnumTypePropriete.Inconnu, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumTypePropriete._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
 		[DisableHierarchicalValidation("Perval4_1")]
 		public EnumTypePropriete TypePropriete
 		{
@@ -208,7 +208,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		}
 
 		[Libelle("Type de propriété")]
-		[DomainValidator(EnumTypePropriete4_1.Inconnu, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumTypePropriete4_1._, Negated = true, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné")]
 		public EnumTypePropriete4_1 TypePropriete4_1
 		{
 			get { return _typePropriete4_1; }
@@ -220,7 +220,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					NotifyPropertyChanged(this.GetPropertyName(d => d.TypePropriete4_1));
 					// Full ownership always means a 1/1 share, so both parts are filled in. Other
 					// types leave whatever values were there.
-					if (_typePropriete4_1 == EnumTypePropriete4_1.En_toute_propriete)
+					if (_typePropriete4_1 == EnumTypePropriete4_1._100PctPleinePropriete)
 					{
 						NumerateurTypePropriete = "1";
 						DenominateurTypePropriete = "1";
@@ -289,10 +289,10 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			get
 			{
-				return Selecteur.TypeBien != EnumTypeBienPerval.Droit_reel_propre &&
+				return Selecteur.TypeBien != EnumTypeBienPerval.DroitReelPropre &&
 				       Selecteur.TypeBien != EnumTypeBienPerval.Monopole &&
-				       Selecteur.TypeBien != EnumTypeBienPerval.Bien_autre &&
-				       Selecteur.TypeBien != EnumTypeBienPerval.Ensemble_immobilier;
+				       Selecteur.TypeBien != EnumTypeBienPerval.BienAutre &&
+				       Selecteur.TypeBien != EnumTypeBienPerval.EnsembleImmobilier;
 			}
 		}
 
@@ -385,7 +385,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		}
 
 		[XmlElement("cod_occup")]
-		[DomainValidator(EnumOccupation.Acte_en_ligne, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+		[DomainValidator(EnumOccupation._, Negated = true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
 		[Libelle("Code d'occupation")]
 		public EnumOccupation CodeOccupation
 		{
@@ -402,13 +402,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					if(_codeOccupation == EnumOccupation.Libre)
 					{
 						PresenceBail = false;
-						TypeBail = EnumTypeBail.Inconnu;
+						TypeBail = EnumTypeBail._;
 						OccupeParLAcquereur4_1 = EnumOni.Non;
 						OccupeParLeVendeur4_1 = EnumOni.Non;
 						// A seller's main residence implies the seller occupies the property. That
 						// contradicts Libre, so only that value is cleared, and other assignments
 						// stay as they are.
-						if(AffectationVendeur == EnumTypeDestination.Residence_Principale) AffectationVendeur = EnumTypeDestination.Inconnu;
+						if(AffectationVendeur == EnumTypeDestination.ResidencePrincipale) AffectationVendeur = EnumTypeDestination._;
 					}
 				}
 			}
@@ -471,7 +471,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					NotifyPropertyChanged(this.GetPropertyName(d => d.OccupeParLAcquereur4_1));
 					// Buyer occupation implies the buyer's main residence. Only Oui triggers this,
 					// and switching back to Non leaves the destination untouched.
-					if(_occupeAcquereur4_1 == EnumOni.Oui) DestinationBienApresAcquisition = EnumTypeDestination.Residence_Principale;
+					if(_occupeAcquereur4_1 == EnumOni.Oui) DestinationBienApresAcquisition = EnumTypeDestination.ResidencePrincipale;
 				}
 			}
 		}
@@ -575,7 +575,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					// A direct sale has no agency. The commission flags are reset and the amount
 					// is set to null, which also drops it from the XML through
 					// ShouldSerializeMontantCommissionAgence.
-					if(_typeNegociation == EnumTypeNegociation.En_direct)
+					if(_typeNegociation == EnumTypeNegociation.Particulier)
 					{
 						CommissionAgenceInclus = EnumOni.Non;
 						CommissionAgenceInclus4_1 = EnumOuiNonVide.Non;
@@ -1190,9 +1190,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					// Choosing main residence for the seller forces a partial occupation by the
 					// seller and not by the buyer. CodeOccupation is assigned Partiel here, so the
 					// Libre reset in its setter never runs from this path.
-					if (_affectationVendeur == EnumTypeDestination.Residence_Principale)
+					if (_affectationVendeur == EnumTypeDestination.ResidencePrincipale)
 					{
-						CodeOccupation = EnumOccupation.Partiel;
+						CodeOccupation = EnumOccupation.OccupationPartielle;
 						OccupeParLAcquereur4_1 = EnumOni.Non;
 						OccupeParLeVendeur4_1 = EnumOni.Oui;
 					}
@@ -1327,7 +1327,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 		[XmlElement("v_typ_ind")]
 		[Libelle("Type d'indivision des vendeurs")]
-		[DefaultValue(EnumTypeIndivision.Inconnu)]
+		[DefaultValue(EnumTypeIndivision._)]
 		public EnumTypeIndivision TypeIndivisionVendeurs
 		{
 			get { return _typeIndivisionVendeurs; }
@@ -1400,13 +1400,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			if (Acquereurs != null && Acquereurs.Any() && !IsQualiteAcquereurs2008Differente())
 			{
-				TaxePubliciteFonciere = Acquereurs.ToList().Exists(o => o.Qualite == QualitePersonne.Professionnel_d_immobilier || 
-																	o.Qualite == QualitePersonne.Secteur_social);
+				TaxePubliciteFonciere = Acquereurs.ToList().Exists(o => o.Qualite == QualitePersonne.Professionnel_de_l_immobilier || 
+																	o.Qualite == QualitePersonne.Secteur_Social);
 			}
 		}
 
 		[XmlElement("a_typ_ind")]
-		[DefaultValue(EnumTypeIndivision.Inconnu)]
+		[DefaultValue(EnumTypeIndivision._)]
 		[Libelle("Type d'indivision des acquéreurs")]
 		public EnumTypeIndivision TypeIndivisionAcquereurs
 		{
@@ -1465,8 +1465,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			if (AcquereursPersonneMorale4_1 != null && AcquereursPersonneMorale4_1.Any() && !IsQualiteAcquereurs4_1Differente())
 			{
-				TaxePubliciteFonciere = AcquereursPersonneMorale4_1.ToList().Exists(o => o.Qualite == EnumQualitePartieMorale.Professionnel_d_immobilier ||
-																	o.Qualite == EnumQualitePartieMorale.Secteur_social);
+				TaxePubliciteFonciere = AcquereursPersonneMorale4_1.ToList().Exists(o => o.Qualite == EnumQualitePartieMorale.ProfessionnelDeLImmobilier ||
+																	o.Qualite == EnumQualitePartieMorale.SecteurSocial);
 			}
 		}
 
@@ -1690,11 +1690,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         {
             // Applies only to a sale before completion on a dwelling with an energy label entered.
             // For that case, only A and Z are accepted.
-            if (NatureFormaliteDepotActe != EnumNatureFormaliteDepotActe.Vente_en_l_etat_futur_d_achevement) return;
+            if (NatureFormaliteDepotActe != EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement) return;
             if (!(Selecteur.ActiveObject is DetailBienAbstractLogement)) return;
             var detailDesBiens = Selecteur.ActiveObject as DetailBienAbstractLogement;
             //seulement si une valeur est renseignée
-            if (detailDesBiens == null || detailDesBiens.LabelPerfEner == EnumTypePerfEner.NR) return;
+            if (detailDesBiens == null || detailDesBiens.LabelPerfEner == EnumTypePerfEner._) return;
             // Message
             var messageText = $"Pour une VEFA, seules les valeurs A et Z sont autorisées.";
 
@@ -1707,18 +1707,18 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         [Obsolete]
         void ValidateNatureActeClimatEnergie(ValidationResults results)
         {
-            if (NatureFormaliteDepotActe == EnumNatureFormaliteDepotActe.Vente_en_l_etat_futur_d_achevement) return;
+            if (NatureFormaliteDepotActe == EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement) return;
             if (!(Selecteur.ActiveObject is DetailBienAbstractLogement)) return;
             var detailDesBiens = Selecteur.ActiveObject as DetailBienAbstractLogement;
             if (detailDesBiens == null) return;
             
             var messageText = $"Le type d'énergie 'Inconnu' est impossible avec la nature de l'acte '{NatureFormaliteDepotActe.GetDescription()}'";
-            if (detailDesBiens.EtiquetteEnergie == EnumEtiquetteEnergie.Etiquette_inconnue)
+            if (detailDesBiens.EtiquetteEnergie == EnumEtiquetteEnergie.Z)
             {
                 results.AddResult(new ValidationResult(messageText, this, "NatureFormaliteDepotActe", null, null));
                 results.AddResult(new ValidationResult(messageText, Selecteur.ActiveObject, "EtiquetteEnergie", null, null));
             }
-            if (detailDesBiens.EtiquetteClimat == EnumEtiquetteClimat.Etiquette_inconnue)
+            if (detailDesBiens.EtiquetteClimat == EnumEtiquetteClimat.Z)
             {
                 results.AddResult(new ValidationResult(messageText, this, "NatureFormaliteDepotActe", null, null));
                 results.AddResult(new ValidationResult(messageText, Selecteur.ActiveObject, "EtiquetteClimat", null, null));
@@ -1738,7 +1738,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // The comparison uses the local clock, so the allowed year moves forward each January.
             if (!string.IsNullOrEmpty(construction.AnneeConstruction) &&
                  construction.AnneeConstructionInteger > DateTime.Now.Year &&
-                 NatureFormaliteDepotActe != EnumNatureFormaliteDepotActe.Vente_en_l_etat_futur_d_achevement)
+                 NatureFormaliteDepotActe != EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement)
             {
                 results.AddResult(new ValidationResult("Attention, pas d'état futur d'achèvement et année de construction postérieure à l'année en cours.", this, "NatureFormaliteDepotActe", null, null));
                 results.AddResult(new ValidationResult("Attention, pas d'état futur d'achèvement et année de construction postérieure à l'année en cours.", Selecteur.ActiveObject, "AnneeConstruction", null, null));
@@ -1801,10 +1801,10 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// without a currency, or a currency without a price, is reported.
 			if (PrixMutationPrecedente.HasValue)
 			{
-				if (DeviseMutationPrecedente == EnumDevise.Non_renseignee)
+				if (DeviseMutationPrecedente == EnumDevise._)
 					results.AddResult(new ValidationResult("Doit être renseigné", this, "DeviseMutationPrecedente", null, null));
 			}
-			if (DeviseMutationPrecedente != EnumDevise.Non_renseignee)
+			if (DeviseMutationPrecedente != EnumDevise._)
 			{
 				if (!PrixMutationPrecedente.HasValue) results.AddResult(new ValidationResult("Doit être renseigné", this, "PrixMutationPrecedente", null, null));
 				if (PrixMutationPrecedente.HasValue && PrixMutationPrecedenteDecimal < decimal.One)
@@ -1812,9 +1812,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			}
 			// The type and the date of the previous sale must both be present once either one is.
 			// DateTime.MinValue stands for an unset date.
-			if (TypeMutationPrecedente != EnumTypeMutationPrecedente.Inconnu || DateMutationPrecedente != DateTime.MinValue)
+			if (TypeMutationPrecedente != EnumTypeMutationPrecedente._ || DateMutationPrecedente != DateTime.MinValue)
 			{
-				if (TypeMutationPrecedente == EnumTypeMutationPrecedente.Inconnu)
+				if (TypeMutationPrecedente == EnumTypeMutationPrecedente._)
 				{
 					results.AddResult(new ValidationResult("Obligatoire si la date de mutation précédente est renseignée.", this, "TypeMutationPrecedente", null, null));
 				}
@@ -1853,7 +1853,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// When deprivation of enjoyment is declared, the inclusion flag and an amount of at
 			// least 1 are both required.
 			if (PresencePrivationJouissance != EnumOni.Oui) return;
-			if (PrivationJouissanceInclus == EnumOuiNonVide.Non_renseigne)
+			if (PrivationJouissanceInclus == EnumOuiNonVide._)
 			{
 				results.AddResult(new ValidationResult("Doit être renseigné", this, "PrivationJouissanceInclus", null, null));
 			}
@@ -1873,16 +1873,16 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// joint ownership also requires every one of them to be married or remarried.
 			if (AcquereursPersonnePhysique4_1.Count() >= 2)
 			{
-				if (TypeIndivisionAcquereurs == EnumTypeIndivision.Inconnu)
+				if (TypeIndivisionAcquereurs == EnumTypeIndivision._)
 					results.AddResult(new ValidationResult("Le type d'indivision doit être renseigné si la vente comprend au moins 2 acquéreurs de type personne physique.",this, "TypeIndivisionAcquereurs",null, null));
-                if (TypeIndivisionAcquereurs == EnumTypeIndivision.Indivision_matrimoniale && AcquereursPersonnePhysique4_1.Any(o => o.StatutMatrimonial != EnumSituationMatrimoniale.Marie && o.StatutMatrimonial != EnumSituationMatrimoniale.Remarie))
+                if (TypeIndivisionAcquereurs == EnumTypeIndivision.IndivisionMatrimoniale && AcquereursPersonnePhysique4_1.Any(o => o.StatutMatrimonial != EnumSituationMatrimoniale.Marie && o.StatutMatrimonial != EnumSituationMatrimoniale.Remarie))
                     results.AddResult(new ValidationResult("Le type d'indivision doit être différent de 'Indivision Matrimoniale' si l'un des acquéreurs n'est pas au statut 'marié' ou 'remarié'.", this, "TypeIndivisionAcquereurs", null, null));
             }
 			if (VendeursPersonnePhysique4_1.Count() >= 2)
 			{
-				if (TypeIndivisionVendeurs == EnumTypeIndivision.Inconnu)
+				if (TypeIndivisionVendeurs == EnumTypeIndivision._)
 					results.AddResult(new ValidationResult("Le type d'indivision doit être renseigné si la vente comprend au moins 2 vendeurs de type personne physique.", this, "TypeIndivisionVendeurs", null, null));
-                if (TypeIndivisionVendeurs == EnumTypeIndivision.Indivision_matrimoniale && VendeursPersonnePhysique4_1.Any(o => o.StatutMatrimonial != EnumSituationMatrimoniale.Marie && o.StatutMatrimonial != EnumSituationMatrimoniale.Remarie))
+                if (TypeIndivisionVendeurs == EnumTypeIndivision.IndivisionMatrimoniale && VendeursPersonnePhysique4_1.Any(o => o.StatutMatrimonial != EnumSituationMatrimoniale.Marie && o.StatutMatrimonial != EnumSituationMatrimoniale.Remarie))
                     results.AddResult(new ValidationResult("Le type d'indivision doit être différent de 'Indivision Matrimoniale' si l'un des vendeurs n'est pas au statut 'marié' ou 'remarié'.", this, "TypeIndivisionVendeurs", null, null));
             }
 
@@ -1933,7 +1933,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// message is reported.
 			if (string.IsNullOrEmpty(NumerateurTypePropriete) || string.IsNullOrEmpty(DenominateurTypePropriete)) return;
 			// For full ownership, a 1/1 share is reported as inconsistent on all three fields.
-			if (TypePropriete4_1 == EnumTypePropriete4_1.Pleine_propriete && NumerateurTypeProprieteInt == 1 && DenominateurTypeProprieteInt == 1)
+			if (TypePropriete4_1 == EnumTypePropriete4_1._100PctPleinePropriete && NumerateurTypeProprieteInt == 1 && DenominateurTypeProprieteInt == 1)
 			{
 				results.AddResult(new ValidationResult("Incohérence entre Propriété et quotité.", this, "TypePropriete4_1", null, null));
 				results.AddResult(new ValidationResult("Incohérence entre Propriété et quotité.", this, "NumerateurTypePropriete", null, null));
@@ -1977,8 +1977,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			//Spec VEN.PERV.GES.345
 			//obligatoire si type_neg different de X", le montant doit etre supérieur à 0.00 si type_nego == M, I, N
-			if ((MontantCommissionAgenceDecimal != decimal.Zero && TypeNegociation != EnumTypeNegociation.Mandat_exclusif && TypeNegociation != EnumTypeNegociation.Mandat_non_exclusif) ||
-				(MontantCommissionAgenceDecimal > decimal.Zero && (TypeNegociation == EnumTypeNegociation.Inconnu || TypeNegociation == EnumTypeNegociation.En_direct)))
+			if ((MontantCommissionAgenceDecimal != decimal.Zero && TypeNegociation != EnumTypeNegociation.Professionnel && TypeNegociation != EnumTypeNegociation.Professionnel) ||
+				(MontantCommissionAgenceDecimal > decimal.Zero && (TypeNegociation == EnumTypeNegociation.Inconnu || TypeNegociation == EnumTypeNegociation.Particulier)))
 			{
 				results.AddResult(new ValidationResult("Incompatibilité entre le montant de la commission et le type de négociation.", this, "MontantCommissionAgence", null, null));
 				results.AddResult(new ValidationResult("Incompatibilité entre le montant de la commission et le type de négociation.", this, "TypeNegociation", null, null));
@@ -1988,8 +1988,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		void ValidateCommissionAgenceTypeNegociation(ValidationResults results) {
 			// The 4.1 rule uses the declared presence flag: a mandate requires a commission, and a
 			// direct or unknown negotiation forbids one.
-			if ((!PresenceCommission && (TypeNegociation == EnumTypeNegociation.Mandat_exclusif || TypeNegociation == EnumTypeNegociation.Mandat_non_exclusif)) ||
-				(PresenceCommission && (TypeNegociation == EnumTypeNegociation.Inconnu || TypeNegociation == EnumTypeNegociation.En_direct)))
+			if ((!PresenceCommission && (TypeNegociation == EnumTypeNegociation.Professionnel || TypeNegociation == EnumTypeNegociation.Professionnel)) ||
+				(PresenceCommission && (TypeNegociation == EnumTypeNegociation.Inconnu || TypeNegociation == EnumTypeNegociation.Particulier)))
 			{
 				results.AddResult(new ValidationResult("Incompatibilité entre le montant de la commission agence et le type de négociation.", this, "PresenceCommission", null, null));
 				results.AddResult(new ValidationResult("Incompatibilité entre le montant de la commission agence et le type de négociation.", this, "TypeNegociation", null, null));
@@ -2023,7 +2023,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			// Only a declared commission needs its inclusion flag and its amount.
 			if (!PresenceCommission) return;
-			if (CommissionAgenceInclus4_1 == EnumOuiNonVide.Non_renseigne)
+			if (CommissionAgenceInclus4_1 == EnumOuiNonVide._)
 			{
 				results.AddResult(new ValidationResult("Doit être renseigné", this, "CommissionAgenceInclus4_1", null, null));
 			}
@@ -2087,41 +2087,41 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		public void RGaffectation_vMandatory(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.80
-			if(OccupeParLeVendeur && AffectationVendeur != EnumTypeDestination.Residence_Principale)
+			if(OccupeParLeVendeur && AffectationVendeur != EnumTypeDestination.ResidencePrincipale)
 				results.AddResult(new ValidationResult("Si le bien est occupé par le vendeur, le bien doit être en résidence principale.", this, "AffectationVendeur", null, null));
 		}
 
 		public void RGon_occup_aMandatory2008(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.330
-			if (OccupeParLAcquereur && DestinationBienApresAcquisition != EnumTypeDestination.Residence_Principale)
+			if (OccupeParLAcquereur && DestinationBienApresAcquisition != EnumTypeDestination.ResidencePrincipale)
 				results.AddResult(new ValidationResult("Si le bien est occupé par l'acquéreur, alors la destination du bien apres acquisition doit être 'Residence Principale'.", this, "DestinationBienApresAcquisition", null, null));
 		}
 
 		public void RGon_occup_aMandatory4_1(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.330
-			if (OccupeParLAcquereur4_1 == EnumOni.Oui && DestinationBienApresAcquisition != EnumTypeDestination.Residence_Principale)
+			if (OccupeParLAcquereur4_1 == EnumOni.Oui && DestinationBienApresAcquisition != EnumTypeDestination.ResidencePrincipale)
 				results.AddResult(new ValidationResult("Si le bien est occupé par l'acquéreur, alors la destination du bien apres acquisition doit être 'Residence Principale'.", this, "DestinationBienApresAcquisition", null, null));
 		}
 
 		public void RGon_occup_vMandatory2008(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.310
-			if (AffectationVendeur == EnumTypeDestination.Residence_Principale && !OccupeParLeVendeur)
+			if (AffectationVendeur == EnumTypeDestination.ResidencePrincipale && !OccupeParLeVendeur)
 				results.AddResult(new ValidationResult("Si le bien vendu était la résidence principale du vendeur, 'Occupé par le vendeur' doit être coché.", this, "OccupeParLeVendeur", null, null));
 		}
 
 		public void RGon_occup_vMandatory4_1(ValidationResults results)
 		{
-			if (AffectationVendeur == EnumTypeDestination.Residence_Principale && OccupeParLeVendeur4_1 != EnumOni.Oui)
+			if (AffectationVendeur == EnumTypeDestination.ResidencePrincipale && OccupeParLeVendeur4_1 != EnumOni.Oui)
 				results.AddResult(new ValidationResult("Si le bien vendu était la résidence principale du vendeur, 'Occupé par le vendeur' doit être à Oui.", this, "OccupeParLeVendeur4_1", null, null));
 		}
 
 		public void ValidateDateDebutBail(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.180.Mandatory
-			if (DateDebutBail != DateTime.MinValue && TypeBail == EnumTypeBail.Inconnu && CodeOccupation != EnumOccupation.Libre)
+			if (DateDebutBail != DateTime.MinValue && TypeBail == EnumTypeBail._ && CodeOccupation != EnumOccupation.Libre)
 			{
 				results.AddResult(new ValidationResult("Si la date de début de bail est renseignée, le type de bail doit l'être aussi.", this, "TypeBail", null, null));
 			}
@@ -2130,7 +2130,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		public void RGdat_mutprecMandatory(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.255
-			if (TypeMutationPrecedente != EnumTypeMutationPrecedente.Inconnu && DateMutationPrecedente == DateTime.MinValue)
+			if (TypeMutationPrecedente != EnumTypeMutationPrecedente._ && DateMutationPrecedente == DateTime.MinValue)
 			{
 				results.AddResult(new ValidationResult("obligatoire si le type de mutation precedente est renseigné.", this, "DateMutationPrecedente", null, null));
 			}
@@ -2148,7 +2148,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		public void RGduree_bailMandatory(ValidationResults results)
 		{
 			//spec VEN.PERV.GES.175.Mandatory
-			if (DureeBail != 0 && TypeBail == EnumTypeBail.Inconnu && CodeOccupation != EnumOccupation.Libre)
+			if (DureeBail != 0 && TypeBail == EnumTypeBail._ && CodeOccupation != EnumOccupation.Libre)
 			{
 				results.AddResult(new ValidationResult("ne peut contenir une valeur que si le type du bail est renseigné.", this, "DureeBail", null, null));
 			}
@@ -2209,7 +2209,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// The lease details are checked only when a lease is declared. The start date must not
 			// be later than the current time.
 			if (!PresenceBail) return;
-			if (TypeBail != EnumTypeBail.Inconnu && CodeOccupation == EnumOccupation.Libre)
+			if (TypeBail != EnumTypeBail._ && CodeOccupation == EnumOccupation.Libre)
 			{
 				results.AddResult(new ValidationResult("Ne doit être renseigné que si le bien est occupé (partiellement ou en totalité).", this, "TypeBail", null, null));
 			}
@@ -2225,12 +2225,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			if (Acquereurs != null && Acquereurs.Count() > 0 && !IsQualiteAcquereurs2008Differente())
 			{
 				if(
-					(Acquereurs.First().Qualite == QualitePersonne.Professionnel_d_immobilier || Acquereurs.First().Qualite == QualitePersonne.Secteur_social)
+					(Acquereurs.First().Qualite == QualitePersonne.Professionnel_de_l_immobilier || Acquereurs.First().Qualite == QualitePersonne.Secteur_Social)
 					&& !this.TaxePubliciteFonciere)
 				{
 					results.AddResult(new ValidationResult("Cas de taxation au taux réduit de 0.6% quand la qualité de l'acquereur est 'professionnel de l'immobilier' ou 'secteur social'.", this, "TaxePubliciteFonciere", null, null));
 				}
-				else if ((Acquereurs.First().Qualite == QualitePersonne.Administration || Acquereurs.First().Qualite == QualitePersonne.Safer) 
+				else if ((Acquereurs.First().Qualite == QualitePersonne.Administration || Acquereurs.First().Qualite == QualitePersonne.SAFER) 
 						&& this.TaxePubliciteFonciere == true)
 				{
 					results.AddResult(new ValidationResult("Pas de cas de taxation au taux réduit de 0.6% quand la qualité de l'acquereur est 'Administration' ou 'SAFER'.", this, "TaxePubliciteFonciere", null, null));
@@ -2248,12 +2248,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
                     return;
 
 				if (
-					(firstAcq.Qualite == EnumQualitePartieMorale.Professionnel_d_immobilier || firstAcq.Qualite == EnumQualitePartieMorale.Secteur_social)
+					(firstAcq.Qualite == EnumQualitePartieMorale.ProfessionnelDeLImmobilier || firstAcq.Qualite == EnumQualitePartieMorale.SecteurSocial)
 					&& !this.TaxePubliciteFonciere)
 				{
 					results.AddResult(new ValidationResult("Cas de taxation au taux réduit de 0.6% quand la qualité de l'acquereur est 'professionnel de l'immobilier' ou 'secteur social'.", this, "TaxePubliciteFonciere", null, null));
 				}
-				else if ((firstAcq.Qualite == EnumQualitePartieMorale.Administration || firstAcq.Qualite == EnumQualitePartieMorale.Safer) 
+				else if ((firstAcq.Qualite == EnumQualitePartieMorale.Administration || firstAcq.Qualite == EnumQualitePartieMorale.SAFER) 
 						&& this.TaxePubliciteFonciere == true)
 				{
 					results.AddResult(new ValidationResult("Pas de cas de taxation au taux réduit de 0.6% quand la qualité de l'acquereur est 'Administration' ou 'SAFER'.", this, "TaxePubliciteFonciere", null, null));
@@ -2358,7 +2358,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             {
                 ppp = new PersonnePhysiquePerval
                 {
-                    Qualite = EnumQualitePartiePhysique.Acquereur,
+                    Qualite = EnumQualitePartiePhysique.Particulier,
                     StatutMatrimonial = ipp.StatutMatrimonial,
                     Profession = ipp.Profession,
                     CategorieSocioProfesionnelle4_1 =
@@ -2395,8 +2395,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			{
 				// The cast assumes the active object is a DetailBienAbstractComplex whenever it
 				// raises EtatFuturAchevement4_1.
-				if (NatureFormaliteDepotActe == EnumNatureFormaliteDepotActe.Vente_en_l_etat_futur_d_achevement
-					&& (Selecteur.ActiveObject as DetailBienAbstractComplex).EtatFuturAchevement4_1 == EnumTypeEtatFuturAchevement.Construction_en_cours)
+				if (NatureFormaliteDepotActe == EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement
+					&& (Selecteur.ActiveObject as DetailBienAbstractComplex).EtatFuturAchevement4_1 == EnumTypeEtatFuturAchevement.Achevement)
 				{
 					CodeOccupation = EnumOccupation.Libre;
 				}

@@ -33,15 +33,15 @@ using EnumRegimeMatrimonialPerval = ZalsaRen.WinNotaires.Common.Perval.EnumRegim
 
 namespace Ralbenex.WinNotaires.PervalBien.Business
 {
-	public static class ImportFromWinnot
+	public static partial class ImportFromWinnot
 	{
 		private static DepotPerval ImportCommun(DepotPerval dp, DesignationActe designation, IEnumerable<Bien> biens, IEnumerable<Creance> prets, Acte acte, string bible, List<string> clauseIds, List<Client> acquereurs, List<Client> vendeurs)
 		{
 			// Only clients actually recorded as parties in the deed count. The caller's lists are
 			// pruned in place, so the matrimonial indivision checks below see the same set that is
 			// exported.
-			var acquereursDansActe = acte.GetPartiesActe(CodesVariableActe.ACQUEREUR).ToList();
-			var vendeursDansActe = acte.GetPartiesActe(CodesVariableActe.VENDEUR).ToList();
+			var acquereursDansActe = acte.GetPartiesActe(CodesVariableActe.Acquereurs).ToList();
+			var vendeursDansActe = acte.GetPartiesActe(CodesVariableActe.Vendeurs).ToList();
 			// The loops iterate over a snapshot copy because removing from the list being
 			// enumerated would throw.
 			var acquereursComplet = acquereurs.ToList();
@@ -130,14 +130,14 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			{
 				var singleElement = clausesMatches.Single();
 				iOccupation.CodeOccupation = (EnumOccupation)EnumTools.TryParse(typeof(EnumOccupation), singleElement.Attribute("CodeOccupation").Value);
-				iOccupation.OccupeParLAcquereur4_1 = (bool.Parse(singleElement.Attribute("ConfusionQualiteLocataireEtProprietaire").Value)) ? EnumOni.OUI : EnumOni.NON;
+				iOccupation.OccupeParLAcquereur4_1 = (bool.Parse(singleElement.Attribute("ConfusionQualiteLocataireEtProprietaire").Value)) ? EnumOni.Oui : EnumOni.Non;
 			}
 			else if (clausesMatches.Count() > 1)
 			{
 				var groupings = clausesMatches.GroupBy(o => o.Attribute("ConfusionQualiteLocataireEtProprietaire").Value);
 				if (groupings.Count() == 1)
 				{
-					iOccupation.OccupeParLAcquereur4_1 = (bool.Parse(groupings.Single().Key)) ? EnumOni.OUI : EnumOni.NON;
+					iOccupation.OccupeParLAcquereur4_1 = (bool.Parse(groupings.Single().Key)) ? EnumOni.Oui : EnumOni.Non;
 				}
 				var groupings2 = clausesMatches.GroupBy(o => o.Attribute("CodeOccupation").Value);
 				if (groupings2.Count() == 1)
@@ -147,7 +147,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			}
 			else
 			{
-				iOccupation.CodeOccupation = EnumOccupation.LIBRE;
+				iOccupation.CodeOccupation = EnumOccupation.Libre;
 			}
 		}
 
@@ -169,64 +169,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					.Select(a => a.clauseAttr.Value)
 					.ToList();
 			}
-			var acquereurs = acte.GetPartiesActe(CodesVariableActe.ACQUEREUR).ToList();
-			var vendeurs = acte.GetPartiesActe(CodesVariableActe.VENDEUR).ToList();
+			var acquereurs = acte.GetPartiesActe(CodesVariableActe.Acquereurs).ToList();
+			var vendeurs = acte.GetPartiesActe(CodesVariableActe.Vendeurs).ToList();
 			ImportCommun(dp, designation, biens, acte.Creances, acte, bible, clauseIds, acquereurs, vendeurs);
 			dp.Descriptif.DateSignature = acte.Dats;
 			ImportNomRedacteurFromDb(acte, dp);
-			return dp;
-		}
-
-		public static DepotPerval ImporterDepotPervalFromDataMap(XmlDataMapImporter xdi, DepotActeVente dav)
-		{
-			// Assigning Version before ImportCommun matters: later steps branch on the office's
-			// PervalVersion, and the deposit must carry the same one.
-			var dp = new DepotPerval();
-			dp.Version = ParametresEtude.Current.PervalVersion;
-			// The signed deed and its text are cleared before serialising, so they never reach the
-			// ActeVente rebuilt below and the XML round trip stays small.
-			dav.ActeVenteSigne = "";
-			dav.TexteActe = null;
-			// The deposit is serialised, stripped of namespaces, retyped from DepotActeVente to
-			// ActeVente and stripped again. Deserialising into ActeVente then yields a separate
-			// copy, so anonymizing it leaves dav untouched.
-			string xmlForDepot = dav.ToXmlString();
-			xmlForDepot = xmlForDepot.RemoveNamespaces();
-			xmlForDepot = xmlForDepot.ChangeType(typeof(DepotActeVente), typeof(ActeVente));
-			xmlForDepot = xmlForDepot.RemoveNamespaces();
-			ActeVente av = xmlForDepot.LoadFromString<ActeVente>(true);
-			// The same round trip gives a separate copy of the deposit part.
-			DepotActeDeVente dad = dav.DepotActeDeVente.ToXmlString().LoadFromString<DepotActeDeVente>(true);
-			// Both copies loaded, so the prepared deposit is reused, with personal names blanked.
-			// If either failed, the fields are rebuilt from dav and the exchange data instead.
-			if (dad != null && av != null)
-			{
-				dp.ActeVente = av;
-				dp.Depot = dad;
-				Anonymize(dp);
-			}
-			else
-			{
-				dp.Depot.CopyFrom(dav.DepotActeDeVente);
-				dp.Depot.Formalite.DateActe = xdi.GetDateActe();
-				dp.ActeVente.Redacteur.Nom = Redacteur.GetNomNotaireMoins30Car(xdi.GetNomNotaire());
-				dp.ActeVente.PrixVente.PrixTransaction = xdi.GetPrixVente();
-				dp.ActeVente.PrixVente.ChargeAugmentative = xdi.GetChargesAugmentatives();
-				dp.ActeVente.Droits2008 = TeleactesCommon.GetDroitsFromActNum2008(xdi.ActeNum, dp.Depot.Formalite.DateActe, TypeDepot.ActeDepotVente, dav.NumeroMere, dav.CodeSages);
-			}
-			Acte acte = Acte.GetActe(xdi.ActeNum);
-			ImportCommun(dp, xdi.GetDesignations().FirstOrDefault(), xdi.Immeubles, xdi.Prets, acte, xdi.Bible, xdi.GetClauses().ToList(), xdi.Acquereurs, xdi.Vendeurs);
-			// A default DateTime means the deed date was never filled in, so the signature date of
-			// dav is used instead.
-			if (dad != null && dad.Formalite != null && dad.Formalite.DateActe != default(DateTime))
-			{
-				dp.Descriptif.DateSignature = dad.Formalite.DateActe;
-			}
-			else
-			{
-				dp.Descriptif.DateSignature = dav.DateSignature;
-			}
-			dp.Descriptif.NomRedacteur = dav.Redacteur.Nom;
 			return dp;
 		}
 
@@ -256,15 +203,15 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			dp.Descriptif.DenominateurTypePropriete = ctrl.AvantContratBusiness.Nature.Propriete.DenominateurTypePropriete;
 			// V4 and V42 take the 4.1 ownership type directly. Older formats get it converted to
 			// the legacy enum.
-			if (ParametresEtude.Current.PervalVersion == VersionPerval.V4 ||
-				ParametresEtude.Current.PervalVersion == VersionPerval.V42)
+			if (ParametresEtude.Current.PervalVersion == VersionPerval.Version4_1 ||
+				ParametresEtude.Current.PervalVersion == VersionPerval.Version4_2)
 				dp.Descriptif.TypePropriete4_1 = ctrl.AvantContratBusiness.Nature.Propriete.TypePropriete4_1;
 			else
 				dp.Descriptif.TypePropriete = ctrl.AvantContratBusiness.Nature.Propriete.TypePropriete4_1.GetEnumTypeProprieteFromPervalEnumTypePropriete4_1();
 
 			// Jouissance
 			// Surcharge si != de 0
-			if (ctrl.AvantContratBusiness.Nature.Jouissance.Occupation != EnumOccupation.AUCUN)
+			if (ctrl.AvantContratBusiness.Nature.Jouissance.Occupation != EnumOccupation._)
 				dp.Descriptif.CodeOccupation = ctrl.AvantContratBusiness.Nature.Jouissance.Occupation;
 
 			// Informations sur la commissions d'agence
@@ -279,11 +226,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			if (ctrl.AvantContratBusiness.Finance.MontantMeubles.PresenceMontantAnnexe)
 			{
 				dp.Descriptif.ValeurMeublesInclus = ctrl.AvantContratBusiness.Finance.MontantMeubles.InclusDansPrix ==
-													EnumOuiNonVide.OUI;
+													EnumOuiNonVide.Oui;
 				dp.Descriptif.MontantMeubles = ctrl.AvantContratBusiness.Finance.MontantMeubles.Montant;
 			}
 			// Origine de l'avant contrat
-			if (ctrl.AvantContratBusiness.Origine != EnumOrigineAvantContrat.AUCUN)
+			if (ctrl.AvantContratBusiness.Origine != EnumOrigineAvantContrat._)
 				dp.Descriptif.TypeNegociation =
 					ctrl.AvantContratBusiness.Origine.GetPervalTypeNegociationFromTacEnumOrigineAvantContrat();
 			// Jouissance acquereur
@@ -295,7 +242,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			if (efa != null)
 				efa.MoinsDe5Ans = (ctrl.AvantContratBusiness.Designation.Appartement != null
 					? ctrl.AvantContratBusiness.Designation.Appartement.Construction.MoinsDe5Ans
-					: ctrl.AvantContratBusiness.Designation.Maison.Construction.MoinsDe5Ans) == EnumOni.OUI;
+					: ctrl.AvantContratBusiness.Designation.Maison.Construction.MoinsDe5Ans) == EnumOni.Oui;
 
 			// Links the deposit to the contract it was filled from.
 			dp.SetNewTac(ctrl.Numero);
@@ -345,7 +292,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					var returnObject = iPervalObjectCollection.GetListBiensPrincipaux().First();
 					// This mutates the chosen object itself. ImportBiens then reads AUTRE to fill
 					// the per-type counts.
-					returnObject.TypeBienPerval = EnumTypeBienPerval.AUTRE;
+					returnObject.TypeBienPerval = EnumTypeBienPerval.AutresCas;
 					return returnObject;
 				}
 				else if (groupby.First().Count() > 1)
@@ -363,8 +310,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			{
 				// The flag is set as soon as one married party's spouse is also a party on the
 				// same side. It is never reset to another value here.
-				if (vendeur.Situation == SituationMatrimonialeClient.MARIE && vendeurs.Contains(vendeur.Conjoint))
-					dp.Descriptif.TypeIndivisionVendeurs = EnumTypeIndivision.MARIES;
+				if (vendeur.Situation == SituationMatrimonialeClient.Marie && vendeurs.Contains(vendeur.Conjoint))
+					dp.Descriptif.TypeIndivisionVendeurs = EnumTypeIndivision.IndivisionMatrimoniale;
 			}
 		}
 
@@ -372,8 +319,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			foreach (var acquereur in acquereurs)
 			{
-				if (acquereur.Situation == SituationMatrimonialeClient.MARIE && acquereurs.Contains(acquereur.Conjoint))
-					dp.Descriptif.TypeIndivisionAcquereurs = EnumTypeIndivision.MARIES;
+				if (acquereur.Situation == SituationMatrimonialeClient.Marie && acquereurs.Contains(acquereur.Conjoint))
+					dp.Descriptif.TypeIndivisionAcquereurs = EnumTypeIndivision.IndivisionMatrimoniale;
 			}
 		}
 
@@ -473,48 +420,48 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 		private static void ImportVefa(DepotPerval dp, IEnumerable<string> clauseIds)
 		{
-			dp.Descriptif.NatureMutation = EnumNatureMutation.VNT_VEFA;
-			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.VENTE_EN_ETAT_FUTUR_ACHEVEMENT_ARTICLE_257_BIS;
-			dp.Descriptif.CodeOccupation = EnumOccupation.LIBRE;
+			dp.Descriptif.NatureMutation = EnumNatureMutation.VenteDeGreAGre;
+			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.VenteEnEtatFuturDAchevement;
+			dp.Descriptif.CodeOccupation = EnumOccupation.Libre;
 
 			// Etat futur d'achevement
 			if (dp.Descriptif.Selecteur.ActiveObject is IEfa)
 			{
 				((IEfa)dp.Descriptif.Selecteur.ActiveObject).EtatFuturAchevement = true;
-				((IEfa)dp.Descriptif.Selecteur.ActiveObject).EtatFuturAchevement4_1 = EnumTypeEtatFuturAchevement.EFA_VENTE_EN_L_ETAT_FUTUR_D_ACHEVEMENT;
+				((IEfa)dp.Descriptif.Selecteur.ActiveObject).EtatFuturAchevement4_1 = EnumTypeEtatFuturAchevement.Vente;
 			}
 			ImportProvenanceNegoVefa(dp, clauseIds);
 		}
 
 		private static void ImportAdj(DepotPerval dp)
 		{
-			dp.Descriptif.NatureMutation = EnumNatureMutation.ADJUDICATION;
+			dp.Descriptif.NatureMutation = EnumNatureMutation.AdjudicationNotariale;
 		}
 
 		private static void ImportJve(DepotPerval dp)
 		{
-			dp.Descriptif.NatureMutation = EnumNatureMutation.VNT_VEFA;
+			dp.Descriptif.NatureMutation = EnumNatureMutation.VenteDeGreAGre;
 		}
 
 		private static void ImportVimr(DepotPerval dp)
 		{
-			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.IMMEUBLE_ANCIEN_GRACE_INTERM;
+			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.VenteDImmeubleRural;
 		}
 
 		private static void ImportVhab(DepotPerval dp)
 		{
-			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.GRACE_INTERMEDIAIRE;
+			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.VenteDImmeubleDHabitation;
 		}
 
 		private static void ImportVte(DepotPerval dp, IEnumerable<string> clauseIds)
 		{
-			dp.Descriptif.NatureMutation = EnumNatureMutation.VNT_VEFA;
-			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.VENTE_ORDINAIRE;
+			dp.Descriptif.NatureMutation = EnumNatureMutation.VenteDeGreAGre;
+			dp.Descriptif.NatureFormaliteDepotActe = EnumNatureFormaliteDepotActe.Vente;
 			var clausesExpropriationPreemption = new[] { "3141", "3142", "3143", "3144", "4439" };
 			// The expropriation or pre-emption clauses override the ordinary sale nature set just
 			// above.
 			if (clauseIds.Any(o=>clausesExpropriationPreemption.Contains(o)))
-				dp.Descriptif.NatureMutation = EnumNatureMutation.ECH_EXP_CPY;
+				dp.Descriptif.NatureMutation = EnumNatureMutation.Expropriation_Preemption;
 			ImportProvenanceNegoVente(dp, clauseIds);
 		}
 
@@ -524,29 +471,29 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// When several negotiation clauses appear, the last check wins: private person over
 			// notarial office over agency.
 			if (clauseIds.Any(o => clauseAgenceList.Contains(o)))
-				dp.Descriptif.TypeNegociation = EnumTypeNegociation.AGENCE;
+				dp.Descriptif.TypeNegociation = EnumTypeNegociation.Professionnel;
 
 			var clauseNotaireList = new[] { "4858" }; // clauses mandataire
 			if (clauseIds.Any(o => clauseNotaireList.Contains(o)))
-				dp.Descriptif.TypeNegociation = EnumTypeNegociation.L_OFFICE_NOTARIAL;
+				dp.Descriptif.TypeNegociation = EnumTypeNegociation.Notaire;
 
 			var clauseParticulierList = new[] { "4857" }; // clauses interposition de personne
 			if (clauseIds.Any(o => clauseParticulierList.Contains(o)))
-				dp.Descriptif.TypeNegociation = EnumTypeNegociation.PARTICULIER;
+				dp.Descriptif.TypeNegociation = EnumTypeNegociation.Particulier;
 		}
 
 		private static void ImportProvenanceNegoVefa(DepotPerval dp, IEnumerable<string> clauseIds)
 		{
 			var clauseParticulierList = new[] { "2990" }; // clauses case à cocher
 			if (clauseIds.Any(o => clauseParticulierList.Contains(o)))
-				dp.Descriptif.TypeNegociation = EnumTypeNegociation.PARTICULIER;
+				dp.Descriptif.TypeNegociation = EnumTypeNegociation.Particulier;
 		}
 
 		private static void ImportAffectationVendeur(DepotPerval dp, IEnumerable<string> clauseIds)
 		{
 			var clauseResidencePrincipale = new[] { "2608", "2620" }; // clauses case à cocher
 			if (clauseIds.Any(o => clauseResidencePrincipale.Contains(o)))
-				dp.Descriptif.AffectationVendeur = EnumTypeDestination.RESIDENCE_PRINCIPALE;
+				dp.Descriptif.AffectationVendeur = EnumTypeDestination.ResidencePrincipale;
 		}
 
 		private static void ImportDesignations(DesignationActe designation, DepotPerval dp)
@@ -633,10 +580,10 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			foreach (Client client in vendeurs)
 			{
-				if (ParametresEtude.Current.PervalVersion == VersionPerval.V4 ||
-					ParametresEtude.Current.PervalVersion == VersionPerval.V42)
+				if (ParametresEtude.Current.PervalVersion == VersionPerval.Version4_1 ||
+					ParametresEtude.Current.PervalVersion == VersionPerval.Version4_2)
 				{
-					var pper4 = ClientToPartieBasePerval4_1(client, EnumTypePartie.VENDEUR, acte);
+					var pper4 = ClientToPartieBasePerval4_1(client, EnumTypePartie.DisposantVendeur, acte);
 					if (pper4 == null)
 						continue;
 
@@ -658,10 +605,10 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		{
 			foreach (Client client in acquereurs)
 			{
-				if (ParametresEtude.Current.PervalVersion == VersionPerval.V4 ||
-					ParametresEtude.Current.PervalVersion == VersionPerval.V42)
+				if (ParametresEtude.Current.PervalVersion == VersionPerval.Version4_1 ||
+					ParametresEtude.Current.PervalVersion == VersionPerval.Version4_2)
 				{
-					var pper4 = ClientToPartieBasePerval4_1(client, EnumTypePartie.ACQUEREUR, acte);
+					var pper4 = ClientToPartieBasePerval4_1(client, EnumTypePartie.BeneficiaireAcquereur, acte);
 					if (pper4 == null)
 						continue;
 
@@ -682,11 +629,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		private static void ImportBiens(IEnumerable<Bien> biens, DepotPerval dp, Acte acte)
 		{
 			var listPO = biens.SelectMany(o => FromBienWinnotToPervalObjects(o)).ToList();
-			var maisons = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.MAI);
-			var appartements = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.APP);
-			var localActivites = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.LPP);
-			var websBox = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.GAS);
-			var terrains = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.TSB);
+			var maisons = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.MaisonIndividuelle);
+			var appartements = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.AppartementIndividuel);
+			var localActivites = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.LocalActivite);
+			var websBox = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.GarageIndividuel);
+			var terrains = listPO.Count(o => o.TypeBienPerval == EnumTypeBienPerval.TerrainNonAgricole);
 
 			// FindBestPervalObject is evaluated again over the same properties, so it yields the
 			// same object that listPO was built around.
@@ -700,7 +647,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 				var detailLots = dp.Descriptif.Selecteur.ActiveObject as DetailBienAbstractLots;
 				// For a co-ownership lot, the detail lists every lot exported, not only the
 				// principal one.
-				if (((Lot)po).TypeLot == TypeLot.COPROPRIETE && detailLots != null)
+				if (((Lot)po).TypeLot == TypeLot.Rcp && detailLots != null)
 				{
 					detailLots.Lots.Clear();
 					foreach (var lot in listPO.OfType<Lot>())
@@ -708,7 +655,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 				}
 				var detailLogement = dp.Descriptif.Selecteur.ActiveObject as DetailBienAbstractLogement;
 				if (detailLogement != null)
-					detailLogement.MetreProfessionnel4_1 = EnumOni.OUI;
+					detailLogement.MetreProfessionnel4_1 = EnumOni.Oui;
 			}
 			// Exactly one Perval property is emitted per distinct main address. The principal
 			// object is preferred within its group, so it is always emitted and flagged.
@@ -738,7 +685,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 				}
 			}
 
-			if (po.TypeBienPerval == EnumTypeBienPerval.AUTRE)
+			if (po.TypeBienPerval == EnumTypeBienPerval.AutresCas)
 			{
 				var acquisition = dp.Descriptif.Selecteur.ActiveObject as AutreCas;
 				if (acquisition == null)
@@ -775,14 +722,14 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			{
 				dp.NumeroBien = po.PrimaryKey;
 				if (dp.Descriptif.Selecteur != null)
-					dp.Descriptif.Selecteur.IsBienEnCopropriete = EnumOni.NON;
+					dp.Descriptif.Selecteur.IsBienEnCopropriete = EnumOni.Non;
 			}
 			else if (po.TypePervalObject == TypePervalObject.Lot)
 			{
 				dp.NumeroLot = po.PrimaryKey;
 				if (dp.Descriptif.Selecteur != null)
 				{
-					dp.Descriptif.Selecteur.IsBienEnCopropriete = EnumOni.OUI;
+					dp.Descriptif.Selecteur.IsBienEnCopropriete = EnumOni.Oui;
 					if (dp.Descriptif.Selecteur.ActiveObject is ILogement)
 					{
 						var lotWinnot = po as Lot;
@@ -806,13 +753,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 		public static ZalsaRen.WinNotaires.Common.Perval.EnumProfession4_1 CspWinnotToCspPerval4_1(PervalCsp categorieSocioProfesionnelle, string profession)
 		{
-			EnumProfession4_1 resultat = EnumProfession4_1.AUCUN;
+			EnumProfession4_1 resultat = EnumProfession4_1._;
 			if (categorieSocioProfesionnelle != null)
 			{
 				// The socio-professional category key maps straight to the 4.1 enum. The
 				// profession label is consulted only when no category is set.
 				var temp = (EnumProfession4_1)EnumTools.GetEnumFromXml(typeof(EnumProfession4_1), categorieSocioProfesionnelle.Pk.ToString());
-				if (temp != EnumProfession4_1.AUCUN)
+				if (temp != EnumProfession4_1._)
 					resultat = temp;
 			}
 			else if (!string.IsNullOrEmpty(profession))
@@ -844,59 +791,6 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			return bienperval;
 		}
 
-		/// <summary>
-		/// Blanks names and company names of both parties, of the buyers on each property right and
-		/// of the formality parties. Other personal data is left as is.
-		/// </summary>
-		private static void Anonymize(DepotPerval dp)
-		{
-			if (dp.ActeVente.Acquereurs != null)
-			{
-				foreach (PartiesActe pa in dp.ActeVente.Acquereurs)
-					AnonymizePartie(pa);
-			}
-			if (dp.ActeVente.Vendeurs != null)
-			{
-				foreach (PartiesActe pa in dp.ActeVente.Vendeurs)
-					AnonymizePartie(pa);
-			}
-
-			if (dp.ActeVente.ImmeubleActeCollection != null)
-			{
-				foreach (Ralbenex.WinNotaires.Teleactes.Common.Depot.ImmeubleActe immeuble in dp.ActeVente.ImmeubleActeCollection)
-				{
-					if (immeuble.DroitAcquereurCollection != null)
-					{
-						foreach (Ralbenex.WinNotaires.Teleactes.Common.Depot.DroitAcquereurType droit in immeuble.DroitAcquereurCollection)
-						{
-							droit.Acquereur.Nom = "XXXX";
-							droit.Acquereur.Prenom = "XXXX";
-						}
-					}
-				}
-			}
-
-			dp.Depot.Formalite.Personnes.Beneficiaire = "XXXX";
-			dp.Depot.Formalite.Personnes.Disposant = "XXXX";
-		}
-
-		private static void AnonymizePartie(PartiesActe pa)
-		{
-			if (pa.ClientPersonnePhysique != null)
-			{
-				pa.ClientPersonnePhysique.Etat_civil.Nom = "XXXX";
-				pa.ClientPersonnePhysique.Etat_civil.Prenoms = "XXXX";
-				// The spouse name is blanked only when one was filled, so an empty field stays
-				// empty.
-				if (!string.IsNullOrEmpty(pa.ClientPersonnePhysique.Nom_conjoint))
-					pa.ClientPersonnePhysique.Nom_conjoint = "XXXX";
-			}
-			if (pa.ClientPersonneMorale != null)
-			{
-				pa.ClientPersonneMorale.Raison_sociale = "XXXX";
-			}
-		}
-
 		private static void ClientToPersonnePerval(Client c, IPersonnePerval pPer)
 		{
 			pPer.Identifiant = c.Num.ToString();
@@ -904,25 +798,25 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 			if (c.IsPP())
 			{
-				pPer.Qualite = QualitePersonne.Naturel;
+				pPer.Qualite = QualitePersonne.Particulier;
 				pPer.StatutMatrimonial = GetStatutMatrimonial(c);
 				pPer.Profession = c.Profession;
-				pPer.CategorieSocioProfesionnelle = EnumProfession2008.AUCUN;
+				pPer.CategorieSocioProfesionnelle = EnumProfession2008._;
 			}
 			else
 			{
-				pPer.CategorieSocioProfesionnelle = EnumProfession2008.AUCUN;
-				pPer.StatutMatrimonial = EnumSituationMatrimoniale.AUCUN;
-				pPer.Qualite = QualitePersonne.Morale;
+				pPer.CategorieSocioProfesionnelle = EnumProfession2008._;
+				pPer.StatutMatrimonial = EnumSituationMatrimoniale._;
+				pPer.Qualite = QualitePersonne.Autre_Entreprise;
 				// The INSEE code is prefixed with "_" to match the enum member names, which cannot
 				// start with a digit.
 				var insee4 = (CategorieJuridiqueQuatreChiffres)EnumTools.TryParse(typeof(CategorieJuridiqueQuatreChiffres), "_" + c.Insee);
 
-				if (insee4 == CategorieJuridiqueQuatreChiffres.COMPAGNIE_ASSURANCES ||
-					insee4 == CategorieJuridiqueQuatreChiffres.ORGANISME_SURES_PREVOYANCE)
-					pPer.Qualite = QualitePersonne.AssuranceMutuelle;
+				if (insee4 == CategorieJuridiqueQuatreChiffres._6411 ||
+					insee4 == CategorieJuridiqueQuatreChiffres._8190)
+					pPer.Qualite = QualitePersonne.Autre_Entreprise;
 				else if (EstAdministration(insee4))
-					pPer.Qualite = QualitePersonne.AdministrationPublique;
+					pPer.Qualite = QualitePersonne.Administration;
 			}
 
 			if (!string.IsNullOrEmpty(c.Pays))
@@ -934,19 +828,19 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		private static EnumSituationMatrimoniale GetStatutMatrimonial(Client c)
 		{
 			var situation = c.Situation.FromSituationMatrimonialeClient();
-			if (situation == EnumSituationMatrimoniale.MARIE_E_)
+			if (situation == EnumSituationMatrimoniale.Marie)
 			{
 				// A married client whose latest dated event, among more than one, is a divorce is
 				// exported as divorced.
-				if (c.HistoriqueMatrimonial.Count > 1 && c.HistoriqueMatrimonial.OrderBy(o => o.DateEvenement).Last().Situation == TypeEvenementEtatCivil.DIVORCE)
-					return EnumSituationMatrimoniale.DIVORCE_E_;
+				if (c.HistoriqueMatrimonial.Count > 1 && c.HistoriqueMatrimonial.OrderBy(o => o.DateEvenement).Last().Situation == TypeEvenementEtatCivil.Divorce)
+					return EnumSituationMatrimoniale.Divorce;
 
-				return EnumSituationMatrimoniale.MARIE_E_;
+				return EnumSituationMatrimoniale.Marie;
 			}
 
 			if (c.FicheSituationMatrimoniale != null && c.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.PACS)
 			{
-				return EnumSituationMatrimoniale.PACTE_CIVIL_DE_SOLIDARITE;
+				return EnumSituationMatrimoniale.Pacse;
 			}
 
 			return situation;
@@ -987,7 +881,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			if (clientWinNot.IsPP())
 			{
 				var pp = pb as PersonnePhysiquePerval;
-				pp.Qualite = EnumQualitePartiePhysique.NATUREL;
+				pp.Qualite = EnumQualitePartiePhysique.Particulier;
 				if (clientWinNot.FicheSituationMatrimoniale != null)
 					pp.RegimeMatrimonial = GetEnumRegimeMatrimonialPervalFromRegimeMatrimonialWinnot(clientWinNot.FicheSituationMatrimoniale);
 				pp.StatutMatrimonial = GetStatutMatrimonial(clientWinNot);
@@ -1007,19 +901,19 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			else
 			{
 				var bp = pb as PersonneMoralePerval;
-				bp.Qualite = EnumQualitePartieMorale.SOCIETE_COMMERCIALE;
+				bp.Qualite = EnumQualitePartieMorale.AutreEntreprise;
 
 				var insee4 = (CategorieJuridiqueQuatreChiffres)EnumTools.TryParse(typeof(CategorieJuridiqueQuatreChiffres), "_" + clientWinNot.Insee);
-				if (insee4 == CategorieJuridiqueQuatreChiffres.COMPAGNIE_ASSURANCES ||
-					insee4 == CategorieJuridiqueQuatreChiffres.ORGANISME_SURES_PREVOYANCE)
-					bp.Qualite = EnumQualitePartieMorale.ASSURANCE_MUTUELLE;
+				if (insee4 == CategorieJuridiqueQuatreChiffres._6411 ||
+					insee4 == CategorieJuridiqueQuatreChiffres._8190)
+					bp.Qualite = EnumQualitePartieMorale.AutreEntreprise;
 				else if (EstAdministration(insee4))
-					bp.Qualite = EnumQualitePartieMorale.ADMINISTRATION_PUBLIQUE;
+					bp.Qualite = EnumQualitePartieMorale.Administration;
 
 				// These legal forms override the qualities set just above.
-				CategorieJuridiqueQuatreChiffres[] associationReponsabilitelimiteList = { CategorieJuridiqueQuatreChiffres.SARL_ENTREPRISE_UNIPERSONNELLE_UNIPERSONNELLE_A_RESPONSABILITE_LIMITEE, CategorieJuridiqueQuatreChiffres.ASSOCIATION, CategorieJuridiqueQuatreChiffres.SCI_SOCIETE_CIVILE_IMMOBILIERE };
+				CategorieJuridiqueQuatreChiffres[] associationReponsabilitelimiteList = { CategorieJuridiqueQuatreChiffres._5498, CategorieJuridiqueQuatreChiffres._9220, CategorieJuridiqueQuatreChiffres._6540 };
 				if (associationReponsabilitelimiteList.Contains(insee4))
-					bp.Qualite = EnumQualitePartieMorale.ASSOCIATION_A_RESPONSABILITE_LIMITEE;
+					bp.Qualite = EnumQualitePartieMorale.AutreEntreprise;
 
 				string[] qualifiedList = { "CCAS", "Communauté de communes", "Département", "Région", "ETAT" };
 				if (qualifiedList.Contains(clientWinNot.Qualite.Trim()))
@@ -1042,36 +936,36 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 		private static EnumRegimeMatrimonialPerval GetEnumRegimeMatrimonialPervalFromRegimeMatrimonialWinnot(EvenementEtatCivil evenementEtatCivil)
 		{
 			if (evenementEtatCivil.Situation == TypeEvenementEtatCivil.PACS)
-				return EnumRegimeMatrimonialPerval.PACTE_CIVIL_DE_SOLIDARITE;
+				return EnumRegimeMatrimonialPerval.PacteCivilDeSolidarite;
 
 			switch (evenementEtatCivil.RegimeMatrimonial)
 			{
-				case RegimeMatrimonial.COMMUNAUTE_LEGALE:
-					return EnumRegimeMatrimonialPerval.COMMUNAUTE_LEGALE_DE_BIENS;
-				case RegimeMatrimonial.COMMUNAUTE_UNIVERSELLE:
-					return EnumRegimeMatrimonialPerval.COMMUNAUTE_UNIVERSELLE_DE_BIENS;
-				case RegimeMatrimonial.PARTICIPATION_AS_ACQ:
-					return EnumRegimeMatrimonialPerval.PARTICIPATION_AUX_ACQUETS_DE_BIENS;
-				case RegimeMatrimonial.SEPARATION_BIENS:
-					return EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS;
-				case RegimeMatrimonial.SEPARATION_BIENS_MEUBLE_ACQ:
-					return EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS_M_ET_A;
-				case RegimeMatrimonial.COMMUNAUTE_PARTICULIERE:
-				case RegimeMatrimonial.COMMUNAUTE_REDUITE_ACQ:
-					return EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS_MEUBLES_ET_ACQUETS;
-				case RegimeMatrimonial.REGIME_ETRANGER:
-					return EnumRegimeMatrimonialPerval.REGIME_ETRANGER;
-				case RegimeMatrimonial.REGIME_DOTAL:
-					return EnumRegimeMatrimonialPerval.REGIME_DOTAL;
-				case RegimeMatrimonial.NON_MARIE:
-					return EnumRegimeMatrimonialPerval.AUCUN;
-				case RegimeMatrimonial.SEPARATION_DE_BIENS_TOUS_BIENS_ACQUIS_EN_COMMUN:
+				case RegimeMatrimonial.CommunauteDeBiensReduiteAuxAcquetsSC:
+					return EnumRegimeMatrimonialPerval.CteLegaleReduiteAuxAcquetsACDu01_02_66;
+				case RegimeMatrimonial.CommunauteUniverselleAC:
+					return EnumRegimeMatrimonialPerval.CteUniverselle;
+				case RegimeMatrimonial.ParticipationAuxAcquêtsAC:
+					return EnumRegimeMatrimonialPerval.RegDeParticipationAuxAcquets;
+				case RegimeMatrimonial.SeparationDeBiensAC:
+					return EnumRegimeMatrimonialPerval.RegDeSeparationDeBiens;
+				case RegimeMatrimonial.SeparationDeBiensAvecSocieteAcquets:
+					return EnumRegimeMatrimonialPerval.SeparationDeBiensAvecSocieteAuxAcquets;
+				case RegimeMatrimonial.CommunauteDeMeublesEtAcquetsAC:
+				case RegimeMatrimonial.CommunauteDeBiensReduiteAuxAcquetsAC:
+					return EnumRegimeMatrimonialPerval.CteConventionnelleMeublesEtAcquets;
+				case RegimeMatrimonial.RegimeEtranger:
+					return EnumRegimeMatrimonialPerval.RegimeEtranger;
+				case RegimeMatrimonial.RegimeDotal:
+					return EnumRegimeMatrimonialPerval.RegimeDotal;
+				case RegimeMatrimonial.Aucune:
+					return EnumRegimeMatrimonialPerval._;
+				case RegimeMatrimonial.PACS:
 					// This regime is exported under the PACS value.
-					return EnumRegimeMatrimonialPerval.PACTE_CIVIL_DE_SOLIDARITE;
-				case RegimeMatrimonial.AUTRE:
-					return EnumRegimeMatrimonialPerval.AUTRE;
+					return EnumRegimeMatrimonialPerval.PacteCivilDeSolidarite;
+				case RegimeMatrimonial.Autre:
+					return EnumRegimeMatrimonialPerval.Autre;
 			}
-			return EnumRegimeMatrimonialPerval.AUCUN;
+			return EnumRegimeMatrimonialPerval._;
 		}
 	}
 }

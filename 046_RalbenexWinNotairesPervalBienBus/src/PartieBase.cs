@@ -1,5 +1,6 @@
 using ZalsaRen.Common;
 using ZalsaRen.WinNotaires.Common.Perval;
+using ZalsaRen.Common.Validation;
 using ZalsaRen.Common.Validation.Validators;
 using ZalsaRen.Common.Extensions;
 using System.Xml.Serialization;

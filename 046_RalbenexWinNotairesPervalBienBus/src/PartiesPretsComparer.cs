@@ -15,13 +15,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
             if (x is PartieBase)
             {
-                if ((x as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.ACQUEREUR)
+                if ((x as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.BeneficiaireAcquereur)
                     return -1;
-                else if ((x as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.VENDEUR)
+                else if ((x as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.DisposantVendeur)
                 {
                     if (y is PartieBase)
                     {
-                        if ((y as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.ACQUEREUR)
+                        if ((y as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.BeneficiaireAcquereur)
                             return 1;
                         else
                             return (x as Ralbenex.Common.ILibelle).Libelle.CompareTo((y as Ralbenex.Common.ILibelle).Libelle);

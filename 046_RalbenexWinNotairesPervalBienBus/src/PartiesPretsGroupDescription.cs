@@ -8,7 +8,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public override object GroupNameFromItem(object item, int level, CultureInfo culture)
         {
             if (item is PartieBase)
-                return (item as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.ACQUEREUR ? "Acquéreurs" : "Vendeurs";
+                return (item as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.BeneficiaireAcquereur ? "Acquéreurs" : "Vendeurs";
             else if (item is Pret)
                 return "Prêts";
             else if (item is BienPerval)

@@ -40,7 +40,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         #region Attributs
 
-        [DomainValidator(new object[] { EnumQualitePartieMorale.AUCUN }
+        [DomainValidator(new object[] { EnumQualitePartieMorale._ }
                    , Negated = true, Ruleset = "Perval4_1"
                    , MessageTemplate = "Doit être renseigné")]
         [Libelle("Qualité")]

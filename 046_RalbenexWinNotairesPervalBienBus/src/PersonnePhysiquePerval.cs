@@ -47,22 +47,22 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         private void ValidateRegimeMatrimonialFromSituationMatrimoniale(ValidationResults results)
         {
-            if ( (new EnumRegimeMatrimonialPerval[] { EnumRegimeMatrimonialPerval.COMMUNAUTE_COMMUNE, 
-                                                        EnumRegimeMatrimonialPerval.COMMUNAUTE_REDUITE, 
-                                                        EnumRegimeMatrimonialPerval.COMMUNAUTE_UNIVERSELLE, 
-                                                        EnumRegimeMatrimonialPerval.PARTENAIRE_COMMUNE, 
-                                                        EnumRegimeMatrimonialPerval.PARTENAIRE_REDUITE,
-                                                        EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS_PARTIELLE,
-                                                        EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS_PARTIELLE_ENREGISTREE,
-                                                        EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS_PARTIELLE_NON_ENREGISTREE
+            if ( (new EnumRegimeMatrimonialPerval[] { EnumRegimeMatrimonialPerval.CteLegaleReduiteAuxAcquetsACDu01_02_66, 
+                                                        EnumRegimeMatrimonialPerval.CteConventionnelleReduiteAuxAcquets, 
+                                                        EnumRegimeMatrimonialPerval.CteUniverselle, 
+                                                        EnumRegimeMatrimonialPerval.PartenaireCommune, 
+                                                        EnumRegimeMatrimonialPerval.PartenaireReduite,
+                                                        EnumRegimeMatrimonialPerval.SeparationDeBiensPartielle,
+                                                        EnumRegimeMatrimonialPerval.SeparationDeBiensPartielleEnregistree,
+                                                        EnumRegimeMatrimonialPerval.SeparationDeBiensPartielleNonEnregistree
                                                         }.Contains(RegimeMatrimonial) && 
-                (!new EnumSituationMatrimoniale[] { EnumSituationMatrimoniale.MARIE, EnumSituationMatrimoniale.PACSE }.Contains(StatutMatrimonial)))
-                || (RegimeMatrimonial == EnumRegimeMatrimonialPerval.CONJOINT_SURVIVANT
-                && StatutMatrimonial != EnumSituationMatrimoniale.VEUF)
-                || (RegimeMatrimonial == EnumRegimeMatrimonialPerval.PARTENAIRE_SURVIVANT
-                && (!new EnumSituationMatrimoniale[] { EnumSituationMatrimoniale.DIVORCE, EnumSituationMatrimoniale.MARIE, EnumSituationMatrimoniale.PACSE, EnumSituationMatrimoniale.VEUF, EnumSituationMatrimoniale.UNION_LIBRE }.Contains(StatutMatrimonial)))
-                || (RegimeMatrimonial == EnumRegimeMatrimonialPerval.SEPARATION_DE_BIENS_TOTALE
-                && (!new EnumSituationMatrimoniale[] { EnumSituationMatrimoniale.MARIE, EnumSituationMatrimoniale.PACSE, EnumSituationMatrimoniale.UNION_LIBRE }.Contains(StatutMatrimonial)))
+                (!new EnumSituationMatrimoniale[] { EnumSituationMatrimoniale.Marie, EnumSituationMatrimoniale.Pacse }.Contains(StatutMatrimonial)))
+                || (RegimeMatrimonial == EnumRegimeMatrimonialPerval.ConjointSurvivant
+                && StatutMatrimonial != EnumSituationMatrimoniale.Veuf)
+                || (RegimeMatrimonial == EnumRegimeMatrimonialPerval.PartenaireSurvivant
+                && (!new EnumSituationMatrimoniale[] { EnumSituationMatrimoniale.Divorce, EnumSituationMatrimoniale.Marie, EnumSituationMatrimoniale.Pacse, EnumSituationMatrimoniale.Veuf, EnumSituationMatrimoniale.UnionLibre }.Contains(StatutMatrimonial)))
+                || (RegimeMatrimonial == EnumRegimeMatrimonialPerval.RegDeSeparationDeBiens
+                && (!new EnumSituationMatrimoniale[] { EnumSituationMatrimoniale.Marie, EnumSituationMatrimoniale.Pacse, EnumSituationMatrimoniale.UnionLibre }.Contains(StatutMatrimonial)))
                 ) //		[SysE:CDL:RGC_RegMatMar_INV_J031]
             {
                 results.AddResult(new ValidationResult("Incohérence entre le régime et la situation matrimoniale.", this, this.GetPropertyName(PPH => PPH.StatutMatrimonial), null, ValidationCategory.Error, null));
@@ -72,7 +72,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         public void RGa_metierWarning(ValidationResults results)
         {
-            if (Qualite == EnumQualitePartiePhysique.PERPHY_VENDH
+            if (Qualite == EnumQualitePartiePhysique.Particulier
                 && string.IsNullOrEmpty(Profession)
                 )
             {
@@ -86,8 +86,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         public void RGa_profWarning(ValidationResults results)
         {
-            if (Qualite == EnumQualitePartiePhysique.PERPHY_VENDH
-                && CategorieSocioProfesionnelle4_1 == EnumProfession4_1.AUCUN
+            if (Qualite == EnumQualitePartiePhysique.Particulier
+                && CategorieSocioProfesionnelle4_1 == EnumProfession4_1._
                 )
             {
                 results.AddResult(new ValidationResult("Attention, n'est pas renseigné.", this
@@ -110,7 +110,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         #region Attributs
 
-        [DomainValidator(new object[] { EnumQualitePartiePhysique.AUCUN }
+        [DomainValidator(new object[] { EnumQualitePartiePhysique._ }
                    , Negated = true, Ruleset = "Perval4_1"
                    , MessageTemplate = "Doit être renseigné")]
         [Libelle("Qualité")]
@@ -128,7 +128,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         }
 
         [Libelle("Statut matrimonial")]
-        [System.ComponentModel.DefaultValue(EnumSituationMatrimoniale.AUCUN)]
+        [System.ComponentModel.DefaultValue(EnumSituationMatrimoniale._)]
         public EnumSituationMatrimoniale StatutMatrimonial
         {
             get { return _statutMatrimonial; }
@@ -137,9 +137,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
                 if (_statutMatrimonial != value)
                 {
                     _statutMatrimonial = value;
-                    if (_statutMatrimonial == EnumSituationMatrimoniale.UNION_LIBRE)
+                    if (_statutMatrimonial == EnumSituationMatrimoniale.UnionLibre)
                     {
-                        RegimeMatrimonial = EnumRegimeMatrimonialPerval.AUCUN;
+                        RegimeMatrimonial = EnumRegimeMatrimonialPerval._;
                     }
 
                     NotifyPropertyChanged(this.GetPropertyName(PPH => PPH.StatutMatrimonial));
@@ -190,7 +190,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             }
         }
 
-        [DomainValidator(new object[] { EnumCivilite.AUCUN }
+        [DomainValidator(new object[] { EnumCivilite._ }
                    , Negated = true, Ruleset = "Perval4_1"
                    , MessageTemplate = "Attention, devrait être renseigné.", Category = ValidationCategory.Warning)]
         [Libelle("Civilité")]

@@ -56,7 +56,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         /// <summary>
         /// LR « Nature » « des prêts » *
         /// </summary>
-        [DomainValidator(new object[] { EnumTypePret._Undefined }, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné", Negated = true)]
+        [DomainValidator(new object[] { EnumTypePret._ }, Ruleset = "Perval4_1", MessageTemplate = "Doit être renseigné", Negated = true)]
         public EnumTypePret TypePret
         {
             get
@@ -259,13 +259,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         {
             switch (this.TypePret)
             {
-                case EnumTypePret.Pret_hypothecaire:
+                case EnumTypePret.hypothecaire:
                     ValidateHypothecaire(results);
                     break;
-                case EnumTypePret.Pret_sous_seing_prive:
+                case EnumTypePret.pretSousSeingPrive:
                     ValidatePretSousSeingPrive(results);
                     break;
-                case EnumTypePret.Pret_a_taux_zero:
+                case EnumTypePret.PTZ:
                     ValidatePTZ(results);
                     break;
                 default:

@@ -4,6 +4,7 @@ using System.Text;
 using System.Xml;
 using Ralbenex.WinNotaires.Data;
 using ZalsaRen.Common;
+using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Business.Perval;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Perval;
@@ -158,9 +159,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
             // A NonRenseigné value leaves the element out entirely rather than writing an empty
             // value. The same rule applies to every enum checked against NonRenseigné below.
-            if (des.EtiquettePerformance != EnumETQEnergie.NonRenseigné)
+            if (des.EtiquettePerformance != EnumEtiquetteEnergie._)
                 xw.WriteElementString("etiquette-energie", nsPerval, des.EtiquettePerformance.GetXmlValue());
-            if (des.EtiquetteClimat != EnumETQClimat.NonRenseigné)
+            if (des.EtiquetteClimat != EnumEtiquetteClimat._)
                 xw.WriteElementString("etiquette-climat", nsPerval, des.EtiquetteClimat.GetXmlValue());
 
             // 3 Nature de la mutation
@@ -175,7 +176,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             }
 
             // 6 Type d’indivision vendeurs
-            if (des.TypeIndivisionVendeurs != EnumTypeIndivisionVendeurs.NonRenseigné)
+            if (des.TypeIndivisionVendeurs != EnumTypeIndivision._)
                 xw.WriteElementString("v_typ_ind", nsPerval, des.TypeIndivisionVendeurs.GetXmlValue());
 
             // 7 Nombre de bénéficiaires 
@@ -210,7 +211,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             xw.WriteElementString("typ_bien", nsPerval, des.Selecteur.TypeBien.GetXmlValue());
 
             // 13 Type de la mutation précédente
-            if (des.TypeMutationPrecedente != EnumTypeMutationPrecedente.NonRenseigné)
+            if (des.TypeMutationPrecedente != EnumTypeMutationPrecedente._)
             {
                 // The date of the previous transfer is written only inside this branch, so it is
                 // never output without typ_mutprec.
@@ -235,7 +236,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // 18 Type de bail
             // 19 Date de début de bail 
             // 20 Durée de bail 
-            if (des.TypeBail != EnumTypeBail.NonRenseigné)
+            if (des.TypeBail != EnumTypeBail._)
             {
                 // The start date and the duration are written only when a lease type is set. A
                 // MinValue date or a duration of zero or less is left out.
@@ -253,7 +254,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
                                                    des.MontantLoyerDecimal
                                                     .ToString(Format.MONETAIRE_10_2, Constantes.US_CULTURE));
             // 22 Type de négociation
-            if (des.TypeNegociation != EnumNegociation.NonRenseigné)
+            if (des.TypeNegociation != EnumTypeNegociation._)
                 xw.WriteElementString("typ_nego", nsPerval, des.TypeNegociation.GetXmlValue());
 
             // 23 Base TVA
@@ -314,7 +315,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             }
 
             // 37 Destination du bien après acquisition
-            if (des.DestinationBienApresAcquisition != EnumDestinationBienApresAcquisition.NonRenseigné)
+            if (des.DestinationBienApresAcquisition != EnumTypeDestination._)
                 xw.WriteElementString("destination_a", nsPerval, des.DestinationBienApresAcquisition.GetXmlValue());
 
             // 38 Taux de la taxe communale
@@ -340,7 +341,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
                                                   des.TauxTaxeEtatDecimal
                                                       .ToString(Format.TAUX_3_3, Constantes.US_CULTURE));
             // 42 Type d’affectation
-            if (des.AffectationVendeur != EnumAffectationVendeur.NonRenseigné)
+            if (des.AffectationVendeur != EnumTypeDestination._)
                 xw.WriteElementString("affectation_v", nsPerval, des.AffectationVendeur.GetXmlValue());
 
             // 43 TPF
@@ -393,7 +394,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // 4.10 Situation matrimoniale
             // 4.11 Nature de l'activité exercée 
             // 4.12 Activité professionnelle 
-            if (v.Qualite == QualitePersonne.PersonnePhysique)
+            if (v.Qualite == QualitePersonne.Particulier)
             {
                 // GetXmlValue may return an empty string for an unset status; in that case the
                 // element is skipped instead of being written empty.
@@ -431,7 +432,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // 4.10 Situation matrimoniale
             // 4.11 Nature de l'activité exercée 
             // 4.12 Activité professionnelle 
-            if (a.Qualite == QualitePersonne.PersonnePhysique)
+            if (a.Qualite == QualitePersonne.Particulier)
             {
                 // An empty XML value for the status means it is unset, so nothing is written.
                 if (!string.IsNullOrEmpty(a.StatutMatrimonial.GetXmlValue()))
@@ -484,7 +485,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // "15.2 Indicateur état futur achèvement"
             xw.WriteElementString("on_efa", nsPerval, o.EtatFuturAchevement.ToString().ToLower());
             // "15.3 Type de l’état futur achèvement"
-            if (o.EtatFuturAchevement && o.EtatFuturAchevement4_1 != EnumEtatFuturAchevement.NonRenseigné)
+            if (o.EtatFuturAchevement && o.EtatFuturAchevement4_1 != EnumTypeEtatFuturAchevement._)
                 xw.WriteElementString("typ_efa", nsPerval, o.EtatFuturAchevement4_1.GetXmlLibelle());
             // "15.4 Indicateur primo accédant"
             xw.WriteElementString("on_primoacc", nsPerval, o.PrimoAccedant.ToString().ToLower());
@@ -518,12 +519,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // "15.18 Présence d’un ascenceur"
             xw.WriteElementString("oni_ascenseur", nsPerval, o.PresenceAscenseur.GetXmlValue());
             // "15.19 Etat"
-            if (o.Etat != EnumEtat.NonRenseigné) xw.WriteElementString("cod_etat", nsPerval, o.Etat.GetXmlValue());
+            if (o.Etat != EnumEtat._) xw.WriteElementString("cod_etat", nsPerval, o.Etat.GetXmlValue());
             // "15.20 Vue"
-            if (o.CodeVue != EnumCodeVue.NonRenseigné)
+            if (o.CodeVue != TypeVue._)
                 xw.WriteElementString("cod_vue", nsPerval, o.CodeVue.GetXmlValue());
             // "15.21 Orientation"
-            if (o.CodeOrientation != EnumCodeOrientation.NonRenseigné)
+            if (o.CodeOrientation != EnumOrientation._)
                 xw.WriteElementString("cod_orientation", nsPerval, o.CodeOrientation.GetXmlValue());
             // "15.23 Présence de locaux annexes"
             xw.WriteElementString("on_annexes", nsPerval, o.PresenceLocauxAnnexes.ToString().ToLower());
@@ -596,12 +597,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // "14.16 Epoque de construction"
             xw.WriteElementString("cod_const", nsPerval, o.EpoqueConstruction.GetXmlValue());
             // "14.17 Etat"
-            if (o.Etat != EnumEtat.NonRenseigné) xw.WriteElementString("cod_etat", nsPerval, o.Etat.GetXmlValue());
+            if (o.Etat != EnumEtat._) xw.WriteElementString("cod_etat", nsPerval, o.Etat.GetXmlValue());
             // "14.18 Situation"
-            if (o.Situation != EnumSituation.NonRenseigné)
+            if (o.Situation != TypeVue._)
                 xw.WriteElementString("cod_sit", nsPerval, o.Situation.GetXmlValue());
             // "14.19 Orientation"
-            if (o.Orientation != EnumOrientation.NonRenseigné)
+            if (o.Orientation != EnumOrientation._)
                 xw.WriteElementString("cod_orientation", nsPerval, o.Orientation.GetXmlValue());
             // "14.20 Indicateur présence de sous sol"
             xw.WriteElementString("on_soussol", nsPerval, o.SousSol.ToString().ToLower());
@@ -652,7 +653,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             // "13.3 Viabilité"
             xw.WriteElementString("cod_viabilite", nsPerval, o.Viabilite.GetXmlValue());
             // "13.4 Plan d'occupation des sols"
-            if (o.PlanOccupationSol != EnumPOS.NonRenseigné) xw.WriteElementString("tx_pos", nsPerval, o.PlanOccupationSol.GetXmlValue());
+            if (o.PlanOccupationSol != EnumPOS._) xw.WriteElementString("tx_pos", nsPerval, o.PlanOccupationSol.GetXmlValue());
             // "13.5 Taux COS"
             if (o.TauxCOS != null) xw.WriteElementString("tx_cos", nsPerval,
                                                          o.TauxCOSDecimal.ToString(Format.TAUX_3_3, Constantes.US_CULTURE));
@@ -827,7 +828,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             xw.WriteElementString("srf_terresagricoles_ca", nsPerval,
                                         o.SurfaceTerresAgricolesInteger.ToString());
             // "22.10 Droit à produire"
-            if (o.DroitsAProduire != EnumDroitsAProduire.NonRenseigné)
+            if (o.DroitsAProduire != EnumDroitProduire._)
                 xw.WriteElementString("droit_aproduire", nsPerval, o.DroitsAProduire.GetXmlValue());
             // "22.11 Indicateur présence de bois"
             xw.WriteElementString("oni_bois", nsPerval, o.PresenceBois.GetXmlValue());

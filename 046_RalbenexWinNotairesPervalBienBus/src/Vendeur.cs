@@ -89,7 +89,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         {
             // This is a warning rule, in the Perval2008Warning ruleset, and applies only to
             // VendeurPP. An empty or null Profession counts as missing.
-            if ((this.Qualite == QualitePersonne.VendeurPP) && string.IsNullOrEmpty(this.Profession))
+            if ((this.Qualite == QualitePersonne.Particulier) && string.IsNullOrEmpty(this.Profession))
             {
                 results.AddResult(new ValidationResult("Attention, n'est pas renseigné.", this, "Profession", null, null));
             }
@@ -102,7 +102,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public void RGa_prof(ValidationResults results)
         {
             // This warning applies only to VendeurPP, and Non_declaree counts as not filled in.
-            if ((this.Qualite == QualitePersonne.VendeurPP) && (this.CategorieSocioProfesionnelle == EnumProfession2008.Non_declaree))
+            if ((this.Qualite == QualitePersonne.Particulier) && (this.CategorieSocioProfesionnelle == EnumProfession2008._))
             {
                 results.AddResult(new ValidationResult("Attention, n'est pas renseigné.", this, "CategorieSocioProfesionnelle", null, null));
             }
@@ -143,8 +143,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         /// </summary>
         [XmlElement(IsNullable = false, ElementName = "v_qual", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [Libelle("Qualité des vendeurs")]
-        [DomainValidator( new object[] { QualitePersonne.Indefinie }, Negated=true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
-        [System.ComponentModel.DefaultValue(QualitePersonne.Indefinie)]
+        [DomainValidator( new object[] { QualitePersonne._ }, Negated=true, Ruleset = "Perval2008", MessageTemplate = "Doit être renseigné")]
+        [System.ComponentModel.DefaultValue(QualitePersonne._)]
         public QualitePersonne Qualite
         {
             get
@@ -165,7 +165,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         /// Propriété permettant de récupérer L'option sélectionné --- situation matrimoniale des vendeurs.
         /// </summary>
         [XmlElement("v_matri")]
-        [System.ComponentModel.DefaultValue(EnumSituationMatrimoniale.NonDeclare)]
+        [System.ComponentModel.DefaultValue(EnumSituationMatrimoniale._)]
         [Libelle("Statut matrimonial des vendeurs")]
         public EnumSituationMatrimoniale StatutMatrimonial
         {

@@ -77,9 +77,15 @@ namespace Microsoft.Office.Interop.Word
         void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
         void SaveAs(ref object FileName, ref object FileFormat);
         void Unprotect(ref object Password);
+        Range Range(ref object Start, ref object End);
+        void Protect(WdProtectionType Type, ref object NoReset, ref object Password);
     }
 
     public interface Document : _Document { }
+
+    public interface Range
+    {
+    }
 
     public interface Selection
     {
@@ -95,6 +101,7 @@ namespace Microsoft.Office.Interop.Word
     public interface Bookmarks : IEnumerable
     {
         int Count { get; }
+        Bookmark Add(string Name, ref object Range);
     }
 
     public interface Bookmark
@@ -102,6 +109,7 @@ namespace Microsoft.Office.Interop.Word
         string Name { get; }
         int Start { get; set; }
         int End { get; set; }
+        void Delete();
     }
 
     public interface XMLNodes
@@ -140,11 +148,23 @@ namespace Microsoft.Office.Interop.Word
         string Result { get; set; }
         WdFieldType Type { get; }
         CheckBox CheckBox { get; }
+        TextInput TextInput { get; }
     }
 
     public interface CheckBox
     {
         bool Value { get; set; }
+        bool Default { get; set; }
+    }
+
+    public interface TextInput
+    {
+        string Default { get; set; }
+    }
+
+    public enum WdProtectionType
+    {
+        wdAllowOnlyFormFields = 2
     }
 
     public interface InlineShapes : IEnumerable { }

@@ -20,6 +20,9 @@ namespace System.Windows.Data
 
         public ObservableCollection<GroupDescription> GroupDescriptions { get { return _groupDescriptions; } }
 
+        /// <summary>The view keeps no current item, so it never changes.</summary>
+        public event EventHandler CurrentChanged { add { } remove { } }
+
         public int Count { get { return _list.Count; } }
 
         public IEnumerator GetEnumerator()

@@ -9,7 +9,6 @@ using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Services.DataContracts;
 using Ralbenex.GALRONEX.Services.DataContracts.Extensions;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
-using Microsoft.Runtime.CompilerServices;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -140,7 +139,7 @@ namespace Ralbenex.GALRONEX.Business.Controler
             // Inner controllers get splashScreenOwner false so they do not open or close the
             // splash screen owned by this controller.
             using (var vm = new GetEtatActeViewModel(_vm.ChronoOffice, _vm.ChronoMicen, _vm.UserParametres, _vm.Environnement))
-            using (var vmController = new GetEtatActeController(_contexte, vm, _progression, _splashScreenOwner: false))
+            using (var vmController = new GetEtatActeController(_contexte, vm, _progression, splashScreenOwner: false))
             {
                 await vmController.GetEtatActe();
                 if (!vm.Success)
@@ -218,7 +217,7 @@ namespace Ralbenex.GALRONEX.Business.Controler
             {
                 _progression?.Notify("Recherche du chrono-micen...");
                 using (var vmMicenHelper = new GetChronoMicenViewModel(_vm.ChronoOffice, _vm.UserParametres, _vm.Environnement))
-                using (var getChronoMicenController = new GetChronoMicenController(_contexte, vmMicenHelper, _progression, _splashScreenOwner:false))
+                using (var getChronoMicenController = new GetChronoMicenController(_contexte, vmMicenHelper, _progression, splashScreenOwner:false))
                 {
                     await getChronoMicenController.GetChronoMicen();
                     if(vmMicenHelper.Success)
@@ -227,7 +226,7 @@ namespace Ralbenex.GALRONEX.Business.Controler
             }
             catch(Exception ex)
             {
-                Evenements.Log.Trace.TraceException(ex);
+                Modele.Evenements.Log.Trace.TraceException(ex);
             }
         }
         #endregion

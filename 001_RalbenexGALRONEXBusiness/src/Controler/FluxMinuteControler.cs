@@ -13,10 +13,10 @@ using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.CommonModel.Dossiers;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements.Log;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Acte;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.LRA;
-using Ralbenex.GALRONEX.Services.LRA.ServiceLRA;
 
 namespace Ralbenex.GALRONEX.Business.Controler
 {

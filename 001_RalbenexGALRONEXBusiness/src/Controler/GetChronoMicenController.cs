@@ -13,7 +13,6 @@ using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Acte;
 using Ralbenex.GALRONEX.Preferences;
 using Ralbenex.GALRONEX.Services.DataContracts.Extensions;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
-using Microsoft.Threading.Tasks;
 
 namespace Ralbenex.GALRONEX.Business.Controler
 {

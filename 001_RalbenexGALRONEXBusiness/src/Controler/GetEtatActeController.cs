@@ -11,10 +11,8 @@ using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Acte;
 using Ralbenex.GALRONEX.Preferences;
 using Ralbenex.GALRONEX.Services.DataContracts.Extensions;
-using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.Actes.ActeReferenceAPI;
 using Ralbenex.GALRONEX.Services.DTO.Extensions;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
-using Microsoft.Threading.Tasks;
 
 namespace Ralbenex.GALRONEX.Business.Controler
 {

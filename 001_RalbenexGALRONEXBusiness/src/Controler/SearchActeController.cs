@@ -11,14 +11,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Ralbenex.GALRONEX.Modele.Evenements;
-using Ralbenex.GALRONEX.Modele.Log;
-using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.LoadWithActionEnum;
-using Ralbenex.GALRONEX.Modele.CommonModel.ServicesAPIModel.SignataireSignatureModel;
-using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.ActeTypeDTO;
-using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.EvenementTypeDTO;
-using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.EvidenceTypeDTO;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters;
-using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.EnregistrementTypeDTO;
 
 namespace Ralbenex.GALRONEX.Business.Controler
 {

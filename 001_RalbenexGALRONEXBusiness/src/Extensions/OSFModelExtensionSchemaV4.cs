@@ -19,7 +19,7 @@ using Ralbenex.GALRONEX.PDF;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.ActeADistanceDTO;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.AutresDTO;
-using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen.LireMetadonneesSeanceSignatureRequestRequestViewModel;
+using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;

@@ -36,6 +36,7 @@ namespace Ralbenex.GALRONEX.Common.Models
         public virtual void Actualiser() { }
 
         /// <summary>Callers hold a view model for one request (using blocks); one with resources overrides this.</summary>
-        public virtual void Dispose() { }
+        public virtual void Dispose() { Dispose(true); }
+        protected virtual void Dispose(bool disposing) { }
     }
 }

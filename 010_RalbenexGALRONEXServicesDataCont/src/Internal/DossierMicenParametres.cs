@@ -20,7 +20,7 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Internal
     [ComDefaultInterface(typeof(IDossierMicenParametres))]
     [ComVisible(true)]
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen", Name = "DossierMicenParametres")]
-    public class DossierMicenParametres : IDossierMicenParametres, IDisposable
+    public partial class DossierMicenParametres : IDossierMicenParametres, IDisposable
     {
         #region Properties
 

@@ -40,6 +40,21 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Internal
 		[DataMember]
 		public WCFDateTime DateDerniereMAJDroitsMicen { get; set; }
 
+		// The user, his office and platform, as the business core (001) reads them.
+		[DataMember] public string Matricule { get; set; }
+		[DataMember] public string Office { get; set; }
+		[DataMember] public string CodeMetier { get; set; }
+		[DataMember] public string NumeroAgrement { get; set; }
+		[DataMember] public string CurrentUser { get; set; }
+		/// <summary>The platform the dossier is on (set by the signing tool, not sent by the drafting software).</summary>
+		public Ralbenex.GALRONEX.Modele.Enumerations.Environnement Environnement { get; set; }
+		[DataMember] public Ralbenex.GALRONEX.Modele.Enumerations.OsfMode Mode { get; set; }
+		[DataMember] public UserAndCertificate UserAndCertificate { get; set; } = new UserAndCertificate();
+		/// <summary>The office id under which the key's web service lists the notary's vaults.</summary>
+		[DataMember] public string CleWS_NotaireCabinetUseIdOffice2 { get; set; }
+		/// <summary>True when the key's web service gave the user's certificates (no card reader needed).</summary>
+		public bool CleWS_HasElements() => UserAndCertificate?.ListOid?.Count > 0;
+
         /// <summary>
         /// Initialise les propriétés de l'instance courrante.
         /// </summary>
@@ -48,5 +63,13 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Internal
 			Logiciel = logiciel;
 			DateDerniereMAJDroitsMicen = (dateDerniereMAJDroitsMicenSpecified ? new WCFDateTime(dateDerniereMAJDroitsMicen) : null);
 		}
+	}
+
+	/// <summary>The certificate policies (OIDs) the user's certificates carry.</summary>
+	[Serializable]
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen")]
+	public class UserAndCertificate
+	{
+		[DataMember] public System.Collections.Generic.List<string> ListOid { get; set; } = new System.Collections.Generic.List<string>();
 	}
 }

@@ -1,3 +1,4 @@
+extern alias wpf;
 using ExceptionLogger = Ralbenex.Common.LogWinnot.Log.ExceptionLogger;
 using System;
 using System.Linq;
@@ -84,7 +85,7 @@ namespace Ralbenex.WinNotaires.Business
         /// </summary>
         public static string LinkDocument(decimal numeroDossier, decimal numeroActe)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
+            wpf::Microsoft.Win32.OpenFileDialog dialog = new wpf::Microsoft.Win32.OpenFileDialog();
             dialog.DefaultExt = ".XLSX";
             dialog.Filter = "Fichiers Excel|*.xlsx;*.xls";
             dialog.Multiselect = false;
@@ -121,14 +122,14 @@ namespace Ralbenex.WinNotaires.Business
             // current culture.
             if (documentExtension.ToLower().StartsWith("xls"))
             {
-                docAct.Code = (Decimal)WinnotTools.GetCode(WinnotTools.CodeDocument.EXCEL);
+                docAct.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.DocumentExcel);
             }
             else if (documentExtension.StartsWith("pdf", StringComparison.CurrentCultureIgnoreCase))
             {
-                docAct.Code = (Decimal)WinnotTools.GetCode(WinnotTools.CodeDocument.PDF);
+                docAct.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.DocumentPDF);
             }
             docAct.DocumentExtension = documentExtension;
-            docAct.Nom = documentName;
+            docAct.Titre = documentName;
             docAct.Save();
             string newFileName = Path.Combine(DataHelper.GetPathAndCreateItIfNotExists(numeroDossier, numeroActe), WinnotDocumentHelper.GetDocumentName("D", docAct.Num, documentExtension));
             if (!File.Exists(modelPath))
@@ -522,25 +523,23 @@ namespace Ralbenex.WinNotaires.Business
 
             switch (po.TypeBienPerval)
             {
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Appartement:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.AppartementIndividuel:
                     return "Fiche-APPARTEMENT_Saisissable.pdf";
                 case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.BienAgricole:
                     return "Fiche-BIEN-AGRICOLE_Saisissable.pdf";
                 case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.BienViticole:
                     return "Fiche-BIEN-VITICOLE_Saisissable.pdf";
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Garage:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.GarageIndividuel:
                     return "Fiche-GARAGE_Saisissable.pdf";
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Immeuble:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.ImmeubleEntier:
                     return "Fiche-IMMEUBLE_Saisissable.pdf";
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.LocalActivites:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.LocalActivite:
                     return "Fiche-LOCAL-ACTIVITES_Saisissable.pdf";
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Maison:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.MaisonIndividuelle:
                     return "Fiche-MAISON_Saisissable.pdf";
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Terrain:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.TerrainNonAgricole:
                     return "Fiche-TERRAIN_Saisissable.pdf";
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Ascenseur:
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.InconnuOuNonValide:
-                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.LocationAccession:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval._:
                 default:
                     break;
             }

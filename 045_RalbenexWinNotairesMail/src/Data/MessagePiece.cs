@@ -7,12 +7,13 @@ namespace Ralbenex.WinNotaires.Mail.Data
   /// <summary>
   /// Pièce jointe d'un message: table MESPIECE (nom affiché et chemin du fichier extrait).
   /// </summary>
-  public class MessagePiece : DatabaseItem
+  public class MessagePiece : DatabaseItem, ZalsaRen.WinNotaires.Business.IWinnotDocumentContainer
   {
     private decimal _mpi_num;
     private decimal _mes_num;
     private string _mpi_nom;
     private string _mpi_rep;
+    private string _mpi_idsrc;
 
     /// <summary>Used when rows are read.</summary>
     public MessagePiece()
@@ -35,6 +36,7 @@ namespace Ralbenex.WinNotaires.Mail.Data
       this.DB_Decimal(fex, "MES_NUM", ref this._mes_num);
       this.DB_String(fex, "MPI_NOM", ref this._mpi_nom, 254, true);
       this.DB_String(fex, "MPI_REP", ref this._mpi_rep, -1, true);
+      this.DB_String(fex, "MPI_IDSRC", ref this._mpi_idsrc, 254, true);
     }
 
     protected override string DBTable(DatabaseCriteria criteria)
@@ -61,6 +63,66 @@ namespace Ralbenex.WinNotaires.Mail.Data
     {
       get { return this._mpi_rep; }
       set { this._mpi_rep = value; this.NotifyPropertyChanged("Repertoire"); }
+    }
+
+    /// <summary>The attachment's identifier in the source software it came from (SRC exchange).</summary>
+    public string IdSrc
+    {
+      get { return this._mpi_idsrc; }
+      set { this._mpi_idsrc = value; this.NotifyPropertyChanged("IdSrc"); }
+    }
+
+    /// <summary>The attachment numbered <paramref name="numero"/>, or null.</summary>
+    public static MessagePiece GetMessagePiece(decimal numero)
+    {
+      var piece = new MessagePiece();
+      return piece.Open(numero) ? piece : null;
+    }
+
+    /// <summary>Last change of the stored file (its write time).</summary>
+    public System.DateTime DateModification
+    {
+      get { return System.IO.File.Exists(this._mpi_rep) ? System.IO.File.GetLastWriteTime(this._mpi_rep) : System.DateTime.MinValue; }
+      set { if (System.IO.File.Exists(this._mpi_rep)) System.IO.File.SetLastWriteTime(this._mpi_rep, value); }
+    }
+
+    public string DocumentFilename { get { return System.IO.Path.GetFileName(this._mpi_rep ?? string.Empty); } }
+    public string DocumentDisplayName { get { return this._mpi_nom; } }
+    public string DocumentCategory { get { return "Pièces jointes"; } }
+    public ZalsaRen.WinNotaires.Business.WinnotDocumentType DocumentType
+    {
+      get
+      {
+        switch (System.IO.Path.GetExtension(this._mpi_nom ?? string.Empty).ToLowerInvariant())
+        {
+          case ".doc": case ".docx": case ".rtf": return ZalsaRen.WinNotaires.Business.WinnotDocumentType.WordDocument;
+          case ".pdf": return ZalsaRen.WinNotaires.Business.WinnotDocumentType.PdfDocument;
+          case ".xls": case ".xlsx": return ZalsaRen.WinNotaires.Business.WinnotDocumentType.ExcelDocument;
+          case ".xml": return ZalsaRen.WinNotaires.Business.WinnotDocumentType.XmlDocument;
+          default: return ZalsaRen.WinNotaires.Business.WinnotDocumentType.DiversDocumentExternes;
+        }
+      }
+    }
+    public System.DateTime DateCreation { get { return System.IO.File.Exists(this._mpi_rep) ? System.IO.File.GetCreationTime(this._mpi_rep) : System.DateTime.MinValue; } }
+    public string LibelleEtat { get { return string.Empty; } }
+    public int ImageIndex { get { return 50; } }
+
+    /// <summary>Copies the stored file into the temporary folder under its shown name; null when it is missing.</summary>
+    public string ExtractDocument()
+    {
+      if (!System.IO.File.Exists(this._mpi_rep))
+        return null;
+      string copie = System.IO.Path.Combine(ParametresIni.RepertoireTemporaire, this._mpi_nom ?? this.DocumentFilename);
+      System.IO.File.Copy(this._mpi_rep, copie, true);
+      return copie;
+    }
+
+    public bool SaveDocument(string filename)
+    {
+      if (string.IsNullOrEmpty(filename) || !System.IO.File.Exists(filename) || string.IsNullOrEmpty(this._mpi_rep))
+        return false;
+      System.IO.File.Copy(filename, this._mpi_rep, true);
+      return true;
     }
   }
 

@@ -70,9 +70,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                     {
                         case EnumTypeBienViticole.BatimentSansTerre:
                             return "TypeBatSansTerre";
-                        case EnumTypeBienViticole.Domaine :
+                        case EnumTypeBienViticole.DomaineTerresBatiments :
                             return "TypeDomaine";
-                        case EnumTypeBienViticole.GrandeProprieteAgricole:
+                        case EnumTypeBienViticole.GrandeProprieteViticole:
                             return "TypeGrandeProp";
                         case EnumTypeBienViticole.TerresSansBatiment :
                             return "TypeTerresSansBat";
@@ -112,23 +112,23 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                     {
                         switch(enumEpoqueConstruction)
                         {
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_0000_1849 :
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._0000_1849 :
                                 return _0000_1849;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_1850_1913:
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._1850_1913:
                                 return _1850_1913;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_1914_1947:
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._1914_1947:
                                 return _1914_1947;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_1948_1969 :
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._1948_1969 :
                                 return _1948_1969;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_1970_1980 :
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._1970_1980 :
                                 return _1970_1980;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_1981_1991 :
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._1981_1991 :
                                 return _1981_1991;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_1992_2000:
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._1992_2000:
                                 return _1992_2000;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_2001_2010:
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._2001_2010:
                                 return _2001_2010;
-                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction.Epoque_2011_2020 :
+                            case ZalsaRen.WinNotaires.Common.EnumEpoqueConstruction._2011_2020 :
                                 return _2011_2020;
                         }
                         return null;
@@ -261,12 +261,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                     {
                         switch(enumUsageLogement)
                         {
-                            case EnumUsageLogement.Habitaion:
-                            case EnumUsageLogement.NonRenseigne :
+                            case EnumUsageLogement.Habitation:
+                            case EnumUsageLogement._ :
                                 return Habitation;
-                            case EnumUsageLogement.MixteHabitationEtProfessionnel :
+                            case EnumUsageLogement.MixteHabitationProfessionnel :
                                 return MixteHabitationProfessionnel;
-                            case EnumUsageLogement.Professionel  :
+                            case EnumUsageLogement.Professionnel  :
                                 return Professionnel;
                         }
                         return null;
@@ -314,7 +314,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                         {
                             case EnumTypeVitrage.Autres :
                                 return Autres;
-                            case EnumTypeVitrage.Double :
+                            case EnumTypeVitrage.DoubleVitrage :
                                 return Double;
                             case EnumTypeVitrage.Simple  :
                                 return Simple;
@@ -387,15 +387,15 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                         {
                             case EnumEquipementEnergie.ChauffeEauSolaire :
                                 return ChauffeEauSolaire;
-                            case EnumEquipementEnergie.Bois :
+                            case EnumEquipementEnergie.EnergieBoisOuAutresBiomasse :
                                 return EnergieBoisOuAutresBiomasse;
-                            case EnumEquipementEnergie.Hydraulique :
+                            case EnumEquipementEnergie.EnergieHydraulique :
                                 return EnergieHydraulique;
                             case EnumEquipementEnergie.Eolienne :
                                 return Eolienne;
-                            case EnumEquipementEnergie.Photovoltaique:
+                            case EnumEquipementEnergie.PanneauxSolairesPhotovoltaiques:
                                 return Photovoltaique;
-                            case EnumEquipementEnergie.PompeChaleur :
+                            case EnumEquipementEnergie.PompeAChaleur :
                                 return PompeAChaleur;
                         }
                         return null;
@@ -428,11 +428,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                                 return Charbon;
                             case EnumTypeEnergie.Electricite :
                                 return Electricite;
-                            case EnumTypeEnergie.Fioul:
+                            case EnumTypeEnergie.Fuel:
                                 return Fioul;
                             case EnumTypeEnergie.Gaz  :
                                 return Gaz;
-                            case EnumTypeEnergie.ReseauChaleur :
+                            case EnumTypeEnergie.ReseauDeChaleur :
                                 return ReseauChaleur;
                         }
                         return null;
@@ -690,15 +690,15 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                     {
                         switch(enumTypeGarage)
                         {
-                            case EnumTypeGarage.BoxFerme :
+                            case EnumTypeGarage.BoxFermeDansUnParkingCollectifOuGarageIndividuel :
                                 return BoxFerme;
-                            case EnumTypeGarage.Divers :
+                            case EnumTypeGarage.UnBatimentAUsageDeGarageSurUnTerrainNeDepassantPas500MCarre :
                                 return Divers;
                             case EnumTypeGarage.EmplacementACielOuvert :
                                 return EmplacementACielOuvert;
                             case EnumTypeGarage.EmplacementIndividuelPour2Roues :
                                 return EmplacementIndividuelPour2Roues;
-                            case EnumTypeGarage.ParkingCouvert :
+                            case EnumTypeGarage.ParkingCouvertDansUnParkingCollectif :
                                 return ParkingCouvert;
                         }
                         return null;
@@ -850,7 +850,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                                 return BatimentSansTerre;
                             case EnumTypeBienAgricole.BoisFutaiesTaillis :
                                 return BoisFutaiesTaillis;
-                            case EnumTypeBienAgricole.Domaine :
+                            case EnumTypeBienAgricole.DomaineTerresEtBatiments :
                                 return Domaine;
                             case EnumTypeBienAgricole.GrandeProprieteAgricole  :
                                 return GrandeProprieteAgricole;
@@ -889,25 +889,25 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                     {
                         switch(enumTypeAppartement)
                         {
-                            case EnumTypeAppartement.Standard  :
+                            case EnumTypeAppartement.AS  :
                                 return Standard;
-                            case EnumTypeAppartement.AtelierArtiste :
+                            case EnumTypeAppartement.AT :
                                 return AtelierArtiste;
-                            case EnumTypeAppartement.ChambreService  :
+                            case EnumTypeAppartement.CH  :
                                 return ChambreService;
-                            case EnumTypeAppartement.Duplex :
+                            case EnumTypeAppartement.DU :
                                 return Duplex;
-                            case EnumTypeAppartement.GrenierAmenage  :
+                            case EnumTypeAppartement.GR  :
                                 return GrenierAmenage;
-                            case EnumTypeAppartement.LogeGardien :
+                            case EnumTypeAppartement.LG :
                                 return LogeGardien;
-                            case EnumTypeAppartement.Loft :
+                            case EnumTypeAppartement.LO :
                                 return Loft;
-                            case EnumTypeAppartement.Studio  :
+                            case EnumTypeAppartement.ST  :
                                 return Studio;
-                            case EnumTypeAppartement.Triplex :
+                            case EnumTypeAppartement.TR :
                                 return Triplex;
-                            case EnumTypeAppartement.Studette :
+                            case EnumTypeAppartement.SU :
                                 return Studette;
                         }
                         return null;
@@ -951,13 +951,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
                         {
                             case EnumTypeMaison.Pavillon :
                                 return Pavillon;
-                            case EnumTypeMaison.Divers :
+                            case EnumTypeMaison.DiversTourMoulinAncienneGare :
                                 return Divers;
                             case EnumTypeMaison.Chalet  :
                                 return Chalet;
                             case EnumTypeMaison.Ferme  :
                                 return Ferme;
-                            case EnumTypeMaison.Chateau  :
+                            case EnumTypeMaison.GrandePropriete  :
                                 return Chateau;
                             case EnumTypeMaison.HotelParticulier  :
                                 return HotelParticulier;

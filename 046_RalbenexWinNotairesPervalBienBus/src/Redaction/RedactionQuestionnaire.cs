@@ -49,14 +49,14 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
             // return null before any writing.
             switch (enumTypeBienPerval)
             {
-                case EnumTypeBienPerval.Agricole: return Helper.FormulaireDescriptifAgricole;
-                case EnumTypeBienPerval.Appartement: return Helper.FormulaireDescriptifAppartement;
-                case EnumTypeBienPerval.Garage: return Helper.FormulaireDescriptifGarage;
-                case EnumTypeBienPerval.Immeuble: return Helper.FormulaireDescriptifImmeuble;
-                case EnumTypeBienPerval.Local: return Helper.FormulaireDescriptifLocalActivite;
-                case EnumTypeBienPerval.Maison: return Helper.FormulaireDescriptifMaison;
-                case EnumTypeBienPerval.Viticole: return Helper.FormulaireDescriptifViticole;
-                case EnumTypeBienPerval.Terrain: return Helper.FormulaireDescriptifTerrain;
+                case EnumTypeBienPerval.BienAgricole: return Helper.FormulaireDescriptifAgricole;
+                case EnumTypeBienPerval.AppartementIndividuel: return Helper.FormulaireDescriptifAppartement;
+                case EnumTypeBienPerval.GarageIndividuel: return Helper.FormulaireDescriptifGarage;
+                case EnumTypeBienPerval.ImmeubleEntier: return Helper.FormulaireDescriptifImmeuble;
+                case EnumTypeBienPerval.LocalActivite: return Helper.FormulaireDescriptifLocalActivite;
+                case EnumTypeBienPerval.MaisonIndividuelle: return Helper.FormulaireDescriptifMaison;
+                case EnumTypeBienPerval.BienViticole: return Helper.FormulaireDescriptifViticole;
+                case EnumTypeBienPerval.TerrainNonAgricole: return Helper.FormulaireDescriptifTerrain;
                 default: return null;
             }
         }
@@ -104,28 +104,28 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
             // address fields filled.
             switch (iPervalObject.TypeBienPerval)
             {
-                case EnumTypeBienPerval.Appartement:
+                case EnumTypeBienPerval.AppartementIndividuel:
                     WriteAppartement(doc, iPervalObject.DetailsPerval.ActiveObject as Appartement);
                     break;
-                case EnumTypeBienPerval.Agricole:
+                case EnumTypeBienPerval.BienAgricole:
                     WriteAgricole(doc, iPervalObject.DetailsPerval.ActiveObject as BienAgricole);
                     break;
-                case EnumTypeBienPerval.Viticole:
+                case EnumTypeBienPerval.BienViticole:
                     WriteViticole(doc, iPervalObject.DetailsPerval.ActiveObject as BienViticole);
                     break;
-                case EnumTypeBienPerval.Garage:
+                case EnumTypeBienPerval.GarageIndividuel:
                     WriteGarage(doc, iPervalObject.DetailsPerval.ActiveObject as Garage);
                     break;
-                case EnumTypeBienPerval.Immeuble:
+                case EnumTypeBienPerval.ImmeubleEntier:
                     WriteImmeuble(doc, iPervalObject.DetailsPerval.ActiveObject as Immeuble);
                     break;
-                case EnumTypeBienPerval.Local:
+                case EnumTypeBienPerval.LocalActivite:
                     WriteLocal(doc, iPervalObject.DetailsPerval.ActiveObject as Local);
                     break;
-                case EnumTypeBienPerval.Maison:
+                case EnumTypeBienPerval.MaisonIndividuelle:
                     WriteMaison(doc, iPervalObject.DetailsPerval.ActiveObject as Maison);
                     break;
-                case EnumTypeBienPerval.Terrain:
+                case EnumTypeBienPerval.TerrainNonAgricole:
                     WriteTerrain(doc, iPervalObject.DetailsPerval.ActiveObject as TerrainNonAgricole);
                     break;
             }
@@ -587,7 +587,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
 
             // The orientation is written as the enum's description text and skipped when it is
             // NonRenseigne.
-            if (maison.Orientation != EnumOrientationMaison.NonRenseigne)
+            if (maison.Orientation != EnumOrientation._)
                 doc.SetFormFieldText("Orientation", maison.Orientation.GetDescription());
 
             if (maison.MetreProfessionnel4_1 == EnumOni.Oui)

@@ -215,7 +215,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
 
                 bool retour = dp.Save();
 
-                return HistoFlux(dp.NumeroDocument, dp, retour, cheminFichierRetour, pathRelative, TypeFlux.XmlRetourArPerval);
+                return HistoFlux(dp.NumeroDocument, dp, retour, cheminFichierRetour, pathRelative, TypeFlux.AcceptationPervalAR);
             }
 
             return false;
@@ -239,11 +239,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 GetErrorAndCommentsNodes(xDoc, sb, "erreur");
 
                 dp.Erreurs = sb.ToString();
-                dp.Etat = EtatDepotPerval.NonIntegre;
+                dp.Etat = EtatDepotPerval.Negatif;
 
                 bool retour = dp.Save();
 
-                return HistoFlux(dp.NumeroDocument, dp, retour, cheminFichierRetour, pathRelative, TypeFlux.XmlRetourAtnPerval);
+                return HistoFlux(dp.NumeroDocument, dp, retour, cheminFichierRetour, pathRelative, TypeFlux.RefusPervalATN);
             }
 
             return false;
@@ -267,11 +267,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 dp.Erreurs = sb.ToString();
                 // A request for more details puts the deposit back into waiting, with the
                 // requested items stored in Erreurs.
-                dp.Etat = EtatDepotPerval.AttendreRetourVersementPerval;
+                dp.Etat = EtatDepotPerval.DemandeDeRenseignementsComplementaire;
 
                 bool retour = dp.Save();
 
-                return HistoFlux(dp.NumeroDocument, dp, retour, cheminFichierRetour, pathRelative, TypeFlux.XmlRetourDrcPerval);
+                return HistoFlux(dp.NumeroDocument, dp, retour, cheminFichierRetour, pathRelative, TypeFlux.DemandeDeReseignementsComplentairesDRC);
             }
 
             return false;
@@ -286,7 +286,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 retour = Historique.SauvegardeFlux(cheminFichierRetour, (int)dp.NumeroDossier, (int)dp.NumeroActe, string.Empty, (int)dp.Numero, typeFlux, ref pathRelative);
 
             if (retour)
-                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DepotPerval), docNum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dp.NumeroActe,
+                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Perval), docNum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dp.NumeroActe,
                                              (int)dp.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
 
             return retour;

@@ -101,7 +101,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
     /// </summary>
     [Serializable, XmlRoot(ElementName = "requisition", IsNullable = false)]
     [HasSelfValidation]
-    public class RequisitionHF : INotifyPropertyChanged
+    public class RequisitionHF : INotifyPropertyChanged, Interfaces.IRequisitionHF
     {
         protected bool _IsReqHFComplementaireSeule;
         private ImmeubleTypeCollection _immeubles;

@@ -818,6 +818,25 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 		[Description("Séparation de biens avec société aux acquets")]
 		[XmlEnum(Name = "16")]
 		SeparationDeBiensAvecSocieteAuxAcquets,
+		// The regimes that part 046's Perval 4.1 parties name (no code of their own in this list).
+		[Description("Partenaires en communauté")]
+		PartenaireCommune,
+		[Description("Partenaires en communauté réduite")]
+		PartenaireReduite,
+		[Description("Partenaire survivant")]
+		PartenaireSurvivant,
+		[Description("Conjoint survivant")]
+		ConjointSurvivant,
+		[Description("Séparation de biens partielle")]
+		SeparationDeBiensPartielle,
+		[Description("Séparation de biens partielle enregistrée")]
+		SeparationDeBiensPartielleEnregistree,
+		[Description("Séparation de biens partielle non enregistrée")]
+		SeparationDeBiensPartielleNonEnregistree,
+		[Description("Régime étranger")]
+		RegimeEtranger,
+		[Description("Régime dotal")]
+		RegimeDotal,
 	}
 
 	/// <summary>
@@ -890,5 +909,7 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 		[Description("Veuf")]
 		[XmlEnum(Name = "V")]
 		Veuf,
+		[Description("Union libre")]
+		UnionLibre,
 	}
 }

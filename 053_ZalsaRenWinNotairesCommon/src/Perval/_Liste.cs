@@ -188,7 +188,12 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         MacAppart = 20,
         MacLot = 21,
         MacMaison = 22,
-        MacVef = 23
+        MacVef = 23,
+        // The kinds of property that part 046's declaration leaves without an energy label.
+        BienAutre = 24,
+        DroitReelPropre = 25,
+        EnsembleImmobilier = 26,
+        Monopole = 27
     }
 
     /// <summary>

@@ -537,6 +537,21 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         RetourILD = 215,
         RetourNegatifELD2011 = 216,
         RetourPositifELD2011 = 217,
-        RetourPositifELD2012 = 218
+        RetourPositifELD2012 = 218,
+
+        // Flows that part 048's flux history (Historique.SauvegardeFlux) stores under their own file name, and the send itself.
+        [Description("Envoi")]
+        [IconIndex(img.Send)]
+        Envoi = 219,
+        LM = 220,
+        MiseAjourPJ = 221,
+        ReceptionDPC = 222,
+        ReceptionEDIMeres = 223,
+        ReceptionCopieExecutoir = 224,
+        ReceptionEDIFichier = 225,
+        ReceptionFichierEDIMere = 226,
+
+        // Default kind of an AO (transfer notice) return before its state is read (048's DataAO).
+        NOTAIRE = 227
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Threading.Tasks;
+using Ralbenex.GALRONEX.Common.FluxOptimizer;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters;
@@ -56,6 +58,28 @@ namespace Ralbenex.GALRONEX.Services.ViewModel
                 ExceptionServeur = ex;
             }
             AvailableResult = new TaskResultBase<object> { Data = ServiceReponse, TaskException = ExceptionServeur };
+        }
+
+        /// <summary>
+        /// The Base64 flux with the deed's annexes put back from the folder where they were kept apart
+        /// (the flux then carries only markers in their place); the flux itself when there are none.
+        /// </summary>
+        protected static string FluxAvecAnnexes(string fluxBase64, string annexesPath, bool hasAnnexes, SchemaEcaase schema)
+        {
+            if (!hasAnnexes || string.IsNullOrEmpty(fluxBase64) || string.IsNullOrWhiteSpace(annexesPath) || !Directory.Exists(annexesPath))
+                return fluxBase64;
+            string entree = Path.GetTempFileName(), sortie = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(entree, Convert.FromBase64String(fluxBase64));
+                new AnnexesActeController(schema, null).InsertDocuments(entree, sortie, annexesPath, out bool modifie);
+                return modifie ? Convert.ToBase64String(File.ReadAllBytes(sortie)) : fluxBase64;
+            }
+            finally
+            {
+                File.Delete(entree);
+                File.Delete(sortie);
+            }
         }
 
         public void Dispose() { }

@@ -59,5 +59,29 @@ namespace ZalsaRen.Common
 				return string.Empty;
 			return string.Concat(Regex.Matches(source, pattern).Cast<Match>().Select(m => m.Value));
 		}
+
+		/// <summary>
+		/// The text without its accents and other diacritics ("Hélène" gives "Helene"). Null gives an empty string.
+		/// </summary>
+		public static string SupprimerAccents(this string source)
+		{
+			if (string.IsNullOrEmpty(source))
+				return string.Empty;
+			var sb = new System.Text.StringBuilder();
+			foreach (char c in source.Normalize(System.Text.NormalizationForm.FormD))
+				if (CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark)
+					sb.Append(c);
+			return sb.ToString().Normalize(System.Text.NormalizationForm.FormC);
+		}
+
+		/// <summary>
+		/// The ligatures œ and æ written as their two letters ("Œuvre" gives "OEuvre"). Null gives an empty string.
+		/// </summary>
+		public static string TransformerCaracteresLigatures(this string source)
+		{
+			if (string.IsNullOrEmpty(source))
+				return string.Empty;
+			return source.Replace("œ", "oe").Replace("Œ", "OE").Replace("æ", "ae").Replace("Æ", "AE");
+		}
 	}
 }

@@ -145,7 +145,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             foreach (var vendeur in vendeurs)
             {
                 // Si c'est une personne physique.
-                if (vendeur.Type == TypeClientWinnot.PERSONNE_PHYSIQUE && i < 2)
+                if (vendeur.Type == TypeClientWinnot.PersonnePhysique && i < 2)
                 {
                     // On renseigne les valeurs des champs correspondant en PP pour chaque vendeur PP.
                     // Qualité.
@@ -196,7 +196,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     i++;
                 }
                 // Sinon si c'est une personne morale.
-                else if (vendeur.Type == TypeClientWinnot.PERSONNE_MORALE && j < 1)
+                else if (vendeur.Type == TypeClientWinnot.PersonneMorale && j < 1)
                 {
                     // SIREN.
                     str = vendeur.NationaliteOuNumeroSIREN.Trim();
@@ -260,7 +260,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             foreach (var acquereur in acquereurs)
             {
                 // Si c'est une personne physique.
-                if (acquereur.Type == TypeClientWinnot.PERSONNE_PHYSIQUE && i < 2)
+                if (acquereur.Type == TypeClientWinnot.PersonnePhysique && i < 2)
                 {
                     // On renseigne les valeurs des champs correspondant en PP pour chaque acquéreur PP.
                     // Qualité.
@@ -306,7 +306,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     i++;
                 }
                 // Sinon si c'est une personne morale.
-                else if (acquereur.Type == TypeClientWinnot.PERSONNE_MORALE && j < 1)
+                else if (acquereur.Type == TypeClientWinnot.PersonneMorale && j < 1)
                 {
                     // SIREN.
                     str = acquereur.NationaliteOuNumeroSIREN.Trim();
@@ -539,7 +539,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     // Nom marital.
                     if (donateur.Conjoint != null)
                     {
-                        if (donateur.FicheSituationMatrimoniale != null && donateur.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.MARIAGE)
+                        if (donateur.FicheSituationMatrimoniale != null && donateur.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.Mariage)
                         { fields.SetField(donateurNomMarital, donateur.Conjoint.Nom); }
                     }
                 }
@@ -561,7 +561,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 {
                     // The regime is written only under marriage, not under PACS, unlike in the
                     // sale form.
-                    if (donateur.FicheSituationMatrimoniale != null && donateur.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.MARIAGE)
+                    if (donateur.FicheSituationMatrimoniale != null && donateur.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.Mariage)
                     { fields.SetField(donateurRegimeMat, donateur.FicheSituationMatrimoniale.RegimeMatrimonialString); }
                 }
 
@@ -621,7 +621,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     // Nom marital.
                     if (donataire.Conjoint != null)
                     {
-                        if (donataire.FicheSituationMatrimoniale != null && donataire.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.MARIAGE)
+                        if (donataire.FicheSituationMatrimoniale != null && donataire.FicheSituationMatrimoniale.Situation == TypeEvenementEtatCivil.Mariage)
                         { fields.SetField(donataireNomMarital, donataire.Conjoint.Nom); }
                     }
                 }

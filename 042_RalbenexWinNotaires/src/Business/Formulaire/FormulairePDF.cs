@@ -118,10 +118,10 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             switch (TypeFormulaire)
             {
                 case enumTypeFormulairePdf.PERVAL:
-                    docaact.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.QUESTIONNAIRE_PERVAL);
+                    docaact.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.QuestionnairePerval);
                     break;
                 default:
-                    docaact.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.FORMULAIRE_WORD);
+                    docaact.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.Formulaires);
                     break;
             }
         }

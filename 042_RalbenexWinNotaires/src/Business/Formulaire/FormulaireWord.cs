@@ -57,7 +57,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
 
             wordApplication.Minimize();
             // Set code WinNot
-            docaact.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.WORD);
+            docaact.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.DocumentWord);
 
             docaact.Save();
 

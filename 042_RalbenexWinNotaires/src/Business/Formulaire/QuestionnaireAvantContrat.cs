@@ -208,7 +208,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 if (++i > bienMax) break;
 
                 // A buyer that is neither Physique nor Morale leaves the name field unwritten.
-                if (acquereur.Type == TypeClientWinnot.Physique) // personne physique
+                if (acquereur.Type == TypeClientWinnot.PersonnePhysique) // personne physique
                 {
                     s = acquereur.NomComplet; // nom et prénom
                     fields.SetField(acquereurNomPrenom, s);
@@ -224,7 +224,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                         }
                     }
                 }
-                else if (acquereur.Type == TypeClientWinnot.Morale) // personne morale
+                else if (acquereur.Type == TypeClientWinnot.PersonneMorale) // personne morale
                 {
                     // For a legal person, NomComplet goes into the same name field and no spouse
                     // is written.

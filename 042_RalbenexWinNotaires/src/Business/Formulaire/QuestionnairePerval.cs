@@ -214,7 +214,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 if (pdfDict.Keys.Contains(@"topmostSubform[0].Page1[0].epoque[0]"))
                 {
                     var valeurEnum = (EnumEpoqueConstruction?)EnumToolsGeneric<ChoixFormulaireAttribute>.GetEnumValueFromAttributeValue(typeof(EnumEpoqueConstruction), pdfDict[@"topmostSubform[0].Page1[0].epoque[0]"]);
-                    if (valeurEnum.HasValue && valeurEnum.Value != EnumEpoqueConstruction.Indefinie)
+                    if (valeurEnum.HasValue && valeurEnum.Value != EnumEpoqueConstruction.Inconnu)
                     {
                         if (pdfDict.Keys.Contains(@"topmostSubform[0].Page1[0].aMoinsde5ans[0]"))
                         {

@@ -102,9 +102,9 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             /// </summary>
             private static IEnumerable<Client> WriteAcquereurs(WordDocument doc, IEnumerable<Client> acquereurs)
             {
-                if (acquereurs.Count(o => o.Type == TypeClientWinnot.PP) == 1)
+                if (acquereurs.Count(o => o.Type == TypeClientWinnot.PersonnePhysique) == 1)
                 {
-                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PP);
+                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PersonnePhysique);
                     doc.SetFieldCheck("CaseAcqPp", true);
                     // Any civility other than "MONSIEUR", in any case and with any surrounding
                     // spaces, ticks the Madame box.
@@ -127,14 +127,14 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     // The yielded client is the one that WriteAnnexe removes from the annex list.
                     yield return acquereur;
                 }
-                else if (acquereurs.Count(o => o.Type == TypeClientWinnot.PP) > 1)
+                else if (acquereurs.Count(o => o.Type == TypeClientWinnot.PersonnePhysique) > 1)
                 {
                     doc.SetFieldText("TxtAcqPpNom", "Cf. fiche annexe jointe");
                 }
 
-                if (acquereurs.Any(o => o.Type == TypeClientWinnot.PM))
+                if (acquereurs.Any(o => o.Type == TypeClientWinnot.PersonneMorale))
                 {
-                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PM);
+                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PersonneMorale);
                     doc.SetFieldCheck("CaseAcqPm", true);
                     if (!string.IsNullOrEmpty(acquereur.Nom))
                         doc.SetFieldText("TxtAcqPmDenom", acquereur.Nom);
@@ -156,9 +156,9 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             /// </summary>
             private static IEnumerable<Client> WriteVendeurs(WordDocument doc, IEnumerable<Client> vendeurs)
             {
-                if (vendeurs.Count(o => o.Type == TypeClientWinnot.PP) == 1)
+                if (vendeurs.Count(o => o.Type == TypeClientWinnot.PersonnePhysique) == 1)
                 {
-                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PP);
+                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PersonnePhysique);
                     doc.SetFieldCheck("CaseVendPp", true);
                     if (vendeur.Qualite.Trim().ToUpper().ToString() == "MONSIEUR")
                         doc.SetFieldCheck("CaseVendPpMonsieur", true);
@@ -177,13 +177,13 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
 
                     yield return vendeur;
                 }
-                else if (vendeurs.Count(o => o.Type == TypeClientWinnot.PP) > 1)
+                else if (vendeurs.Count(o => o.Type == TypeClientWinnot.PersonnePhysique) > 1)
                 {
                     doc.SetFieldText("TxtVendPpNom", "Cf. fiche annexe jointe");
                 }
-                if (vendeurs.Any(o => o.Type == TypeClientWinnot.PM))
+                if (vendeurs.Any(o => o.Type == TypeClientWinnot.PersonneMorale))
                 {
-                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PM);
+                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PersonneMorale);
                     doc.SetFieldCheck("CaseVendPm", true);
                     if (!string.IsNullOrEmpty(vendeur.Nom))
                         doc.SetFieldText("TxtVendPmDenom", vendeur.Nom);
@@ -252,11 +252,11 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     if (vendeurs != null && vendeurs.Any())
                     {
                         Common.AddTitle(doc, "Propriétaires", Common.oHeadingStyle2, 12);
-                        var pps = vendeurs.Where(o => o.Type == TypeClientWinnot.PP).ToList();
+                        var pps = vendeurs.Where(o => o.Type == TypeClientWinnot.PersonnePhysique).ToList();
                         if (pps.Any())
                             Common.WriteAnnexePp(doc, pps , Common.oHeadingStyle3);
 
-                        var pms = vendeurs.Where(o => o.Type == TypeClientWinnot.PM).ToList();
+                        var pms = vendeurs.Where(o => o.Type == TypeClientWinnot.PersonneMorale).ToList();
                         if (pms.Any())
                             Common.WriteAnnexePm(doc, pms , Common.oHeadingStyle3);
 
@@ -270,11 +270,11 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     if (acquereurs != null && acquereurs.Any())
                     {
                         Common.AddTitle(doc, "Acquéreurs", Common.oHeadingStyle2, 12);
-                        var pps = acquereurs.Where(o => o.Type == TypeClientWinnot.PP).ToList();
+                        var pps = acquereurs.Where(o => o.Type == TypeClientWinnot.PersonnePhysique).ToList();
                         if (pps.Any())
                             Common.WriteAnnexePp(doc, pps , Common.oHeadingStyle3);
 
-                        var pms = acquereurs.Where(o => o.Type == TypeClientWinnot.PM).ToList();
+                        var pms = acquereurs.Where(o => o.Type == TypeClientWinnot.PersonneMorale).ToList();
                         if (pms.Any())
                             Common.WriteAnnexePm(doc, pms , Common.oHeadingStyle3);
 
@@ -455,11 +455,11 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                         if (vendeurs != null && vendeurs.Any())
                         {
                             Common.AddTitle(doc, "Propriétaires", Common.oHeadingStyle2, 12);
-                            var pps = vendeurs.Where(o => o.Type == TypeClientWinnot.PP).ToList();
+                            var pps = vendeurs.Where(o => o.Type == TypeClientWinnot.PersonnePhysique).ToList();
                             if (pps.Any())
                                 Common.WriteAnnexePp(doc, pps, Common.oHeadingStyle3);
 
-                            var pms = vendeurs.Where(o => o.Type == TypeClientWinnot.PM).ToList();
+                            var pms = vendeurs.Where(o => o.Type == TypeClientWinnot.PersonneMorale).ToList();
                             if (pms.Any())
                                 Common.WriteAnnexePm(doc, pms, Common.oHeadingStyle3);
 
@@ -478,11 +478,11 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                         if (acquereurs != null && acquereurs.Any())
                         {
                             Common.AddTitle(doc, "Acquéreurs", Common.oHeadingStyle2, 12);
-                            var pps = acquereurs.Where(o => o.Type == TypeClientWinnot.PP).ToList();
+                            var pps = acquereurs.Where(o => o.Type == TypeClientWinnot.PersonnePhysique).ToList();
                             if (pps.Any())
                                 Common.WriteAnnexePp(doc, pps, Common.oHeadingStyle3);
 
-                            var pms = acquereurs.Where(o => o.Type == TypeClientWinnot.PM).ToList();
+                            var pms = acquereurs.Where(o => o.Type == TypeClientWinnot.PersonneMorale).ToList();
                             if (pms.Any())
                                 Common.WriteAnnexePm(doc, pms, Common.oHeadingStyle3);
 
@@ -905,9 +905,9 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             private static IEnumerable<Client> WriteAcquereurs(WordDocument doc, IEnumerable<Client> acquereurs)
             {
                 // cas des personnes physiques 
-                if (acquereurs.Any(o => o.Type == TypeClientWinnot.PP))
+                if (acquereurs.Any(o => o.Type == TypeClientWinnot.PersonnePhysique))
                 {
-                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PP);
+                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PersonnePhysique);
                     // The check is on NomPrenom1Prenom2, but the field receives NomComplet.
                     if (!string.IsNullOrEmpty(acquereur.NomPrenom1Prenom2))
                         doc.SetFieldText("TxtAcqNomPrenom", acquereur.NomComplet);
@@ -920,9 +920,9 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 }
 
                 // cas des personnes morales
-                if (acquereurs.Any(o => o.Type == TypeClientWinnot.PM))
+                if (acquereurs.Any(o => o.Type == TypeClientWinnot.PersonneMorale))
                 {
-                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PM);
+                    Client acquereur = acquereurs.First(o => o.Type == TypeClientWinnot.PersonneMorale);
                     doc.SetFieldText("TxtAcqNomPrenom", acquereur.NomComplet);
                     WriteAcquereurAdresse(doc, acquereur);
                     yield return acquereur;
@@ -954,9 +954,9 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     yield return conjoint;
                 }
                 // cas d'une personne seule
-                else if (vendeurs.Count(o => o.Type == TypeClientWinnot.PP) == 1)
+                else if (vendeurs.Count(o => o.Type == TypeClientWinnot.PersonnePhysique) == 1)
                 {
-                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PP);
+                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PersonnePhysique);
                     doc.SetFieldText("TxtVendPpNomPren", vendeur.NomComplet);
                     doc.SetFieldText("TxtVendPpProf", vendeur.Profession);
 
@@ -965,16 +965,16 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     yield return vendeur;
                 }
                 // cas multiple
-                else if (vendeurs.Count(o => o.Type == TypeClientWinnot.PP) > 1)
+                else if (vendeurs.Count(o => o.Type == TypeClientWinnot.PersonnePhysique) > 1)
                 {
                     doc.SetFieldText("TxtPpRenvoiAnnexe", "Cf. fiche annexe jointe");
                 }
 
 
                 // on gère les personnes morales
-                if (vendeurs.Any(o => o.Type == TypeClientWinnot.PM))
+                if (vendeurs.Any(o => o.Type == TypeClientWinnot.PersonneMorale))
                 {
-                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PM);
+                    Client vendeur = vendeurs.First(o => o.Type == TypeClientWinnot.PersonneMorale);
                     if (!string.IsNullOrEmpty(vendeur.Nom))
                         doc.SetFieldText("TxtVendPmDenom", vendeur.Nom);
                     if (!string.IsNullOrEmpty(vendeur.Qualite))

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ralbenex.WinNotaires.Data.WinnotTools;
+using static Ralbenex.WinNotaires.Data.WinnotTools;
 using ZalsaRen.WinNotaires.Business;
 using Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
@@ -74,12 +74,12 @@ namespace Ralbenex.WinNotaires.Business.Pieces
             if (docaAct.DocumentType != WinnotDocumentType.Document)
                 return false;
 
-            if (docaAct.CodeDocument == CodeDocument.EtatHorsFormalités)
+            if (docaAct.CodeDocument == CodeDocument.Requisitions)
             {
                 // Only a request in the TACRejeté state blocks the item; a missing request record
                 // leaves it convertible.
                 Requis requis = Requis.GetRequisFromDocNum(docaAct.Num);
-                if (requis != null && requis.EtatRequis == EtatRequis.TACRejeté)
+                if (requis != null && requis.EtatRequis == EtatRequis.Refusee)
                     return false;
             }
 
@@ -99,12 +99,12 @@ namespace Ralbenex.WinNotaires.Business.Pieces
             {
                 switch (docaAct.CodeDocument)
                 {
-                    case CodeDocument.MicenAase:
+                    case CodeDocument.AaseMicenActe:
                         AaseBase aaseBase = AaseBase.GetAaseFromDocNum(docaAct.Num);
                         if (aaseBase != null)
                             return true;
                         break;
-                    case CodeDocument.MicenAaseSsp:
+                    case CodeDocument.AaseMicenSsp:
                         AaseSsp aaseSsp = AaseSsp.GetAaseSspFromDocNum(docaAct.Num);
                         if (aaseSsp != null)
                             return true;
@@ -119,7 +119,7 @@ namespace Ralbenex.WinNotaires.Business.Pieces
         /// </summary>
         private static bool IsMicenNonTeleacte(this DocaAct docaAct)
         {
-            if (docaAct.CodeDocument == CodeDocument.MicenAase || docaAct.CodeDocument == CodeDocument.MicenAaseSsp)
+            if (docaAct.CodeDocument == CodeDocument.AaseMicenActe || docaAct.CodeDocument == CodeDocument.AaseMicenSsp)
                 return !docaAct.IsMicenTeleActe();
             return false;
         }
@@ -132,19 +132,19 @@ namespace Ralbenex.WinNotaires.Business.Pieces
         {
             switch (docaAct.CodeDocument)
             {
-                case CodeDocument.LettreVierge:
-                case CodeDocument.LettreLibre:
-                case CodeDocument.LettreTexteRésumé:
+                case CodeDocument.CourriersClient:
+                case CodeDocument.CourriersAvecMatrices:
+                case CodeDocument.Courriers:
                     return EnumPieceType.Courrier;
-                case CodeDocument.CasierJudiciaireNational:
+                case CodeDocument.DemandeCasierJudiciaire:
                     return EnumPieceType.CasierJudiciaireNational;
-                case CodeDocument.Acte:
+                case CodeDocument.Actes:
                     return EnumPieceType.Acte;
-                case CodeDocument.EtatHorsFormalités:
+                case CodeDocument.Requisitions:
                     return EnumPieceType.EtatHorsFormalite;
-                case CodeDocument.CopieDeDocument1:
+                case CodeDocument.DemandeCopieDocument:
                     return EnumPieceType.CopieDocument;
-                case CodeDocument.CopieDeDocument2:
+                case CodeDocument.DemandeEtatCivil:
                     EtatCivil etatCivil = EtatCivil.GetEtatCivilByDocNum(docaAct.Num);
                     if (etatCivil != null)
                     {
@@ -159,18 +159,18 @@ namespace Ralbenex.WinNotaires.Business.Pieces
                         }
                     }
                     break;
-                case CodeDocument.Formulaire2048:
+                case CodeDocument.PlusValues:
                     return EnumPieceType.Formulaire2048;
-                case CodeDocument.Publicité:
+                case CodeDocument.DepotsPerval:
                     return EnumPieceType.DepotPerval;
-                case CodeDocument.BrouillonDéclarationPerval:
-                case CodeDocument.DossierPRC:
+                case CodeDocument.QuestionnairePerval:
+                case CodeDocument.Formulaires:
                     return EnumPieceType.Formulaire;
-                case CodeDocument.Tac:
+                case CodeDocument.AvantContrat:
                     return EnumPieceType.TAC;
-                case CodeDocument.FichesPublicite:
+                case CodeDocument.Erin:
                     return EnumPieceType.Erin;
-                case CodeDocument.ExportSRC:
+                case CodeDocument.ImportsSrc:
                     return EnumPieceType.ImportSrc;
                 case CodeDocument.PanierAlfi:
                     return EnumPieceType.PanierAlfi;
@@ -205,7 +205,7 @@ namespace Ralbenex.WinNotaires.Business.Pieces
 
             // Form 2048 comes from the capital-gains record rather than from the GED, and yields
             // at most one piece.
-            if (winnotDocaAct.CodeDocument == CodeDocument.Formulaire2048)
+            if (winnotDocaAct.CodeDocument == CodeDocument.PlusValues)
             {
                 PlusValuesImmo plusValuesImmo = PlusValuesImmo.LoadFromDocNum(winnotDocaAct.Num);
                 if (plusValuesImmo != null && plusValuesImmo.Formulaire2048 != null)

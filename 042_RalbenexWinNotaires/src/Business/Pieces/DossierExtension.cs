@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ZalsaRen.WinNotaires.Business;
-using Ralbenex.WinNotaires.Data.WinnotTools;
+using static Ralbenex.WinNotaires.Data.WinnotTools;
 
 namespace Ralbenex.WinNotaires.Business.Pieces
 {

@@ -1,6 +1,6 @@
 using Ralbenex.WinNotaires.AAE.PiecesController;
 using Ralbenex.WinNotaires.AAE.PiecesModel;
-using Ralbenex.WinNotaires.Data.WinnotTools;
+using static Ralbenex.WinNotaires.Data.WinnotTools;
 using Ralbenex.WinNotaires.Mail.Data;
 using ZalsaRen.WinNotaires.Business;
 using System;

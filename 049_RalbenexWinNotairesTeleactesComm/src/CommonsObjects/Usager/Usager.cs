@@ -21,6 +21,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Usager
 
         [XmlElement(ElementName = "domiciliation", Form = XmlSchemaForm.Qualified)]
         public string Domiciliation { get; set; } = string.Empty;
+
+        [XmlElement(ElementName = "code-banque", Form = XmlSchemaForm.Qualified)]
+        public string Code_banque { get; set; } = string.Empty;
+
+        [XmlElement(ElementName = "code-guichet", Form = XmlSchemaForm.Qualified)]
+        public string Code_guichet { get; set; } = string.Empty;
+
+        [XmlElement(ElementName = "cle-rib", Form = XmlSchemaForm.Qualified)]
+        public string Cle_rib { get; set; } = string.Empty;
     }
 
     /// <summary>The user who files (the notary's office): its kind, its address and its bank details.</summary>

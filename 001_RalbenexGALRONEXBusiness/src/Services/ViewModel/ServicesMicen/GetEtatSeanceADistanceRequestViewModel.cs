@@ -18,7 +18,14 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
             _requete = new GetEtatSeanceSignatureRequest { IdSeance = seanceId };
         }
 
+        /// <summary>The session's state; null until the back office answered it.</summary>
+        public EtatSeanceSignatureADistance? EtatSeance { get; private set; }
+
         protected override ParameterResponse Envoyer(MinutierContext contexte)
-            => new GetEtatSeanceSignatureResponse(Refs.GetEtatSeanceADistance.ReponseService.Envoyer(contexte, _requete));
+        {
+            var reponse = new GetEtatSeanceSignatureResponse(Refs.GetEtatSeanceADistance.ReponseService.Envoyer(contexte, _requete));
+            EtatSeance = reponse.HasErreur ? (EtatSeanceSignatureADistance?)null : reponse.EtatSeance;
+            return reponse;
+        }
     }
 }

@@ -63,6 +63,95 @@ namespace ZalsaRen.Common.Office
 			_doc.Save();
 		}
 
+		/// <summary>False when the document has changes not yet saved.</summary>
+		public bool Saved
+		{
+			get { return _doc.Saved; }
+			set { _doc.Saved = value; }
+		}
+
+		// Lock files beside a deed's file, which tell the MSWAppBar add-in of the office program not
+		// to run a step on it (raise its variables, initialise it, build its data map) while the
+		// program works on the file.
+		public static void MSWAppBarLockRemontee(string document) { Verrouiller(document, ".wal"); }
+		public static void MSWAppBarUnlockRemontee(string document) { Deverrouiller(document, ".wal"); }
+		public static void MSWAppBarLockInitialisation(string document) { Verrouiller(document, ".wil"); }
+		public static void MSWAppBarUnlockInitialisation(string document) { Deverrouiller(document, ".wil"); }
+		public static void MSWAppBarLockDatamapBuilding(string document) { Verrouiller(document, ".wdm"); }
+		public static void MSWAppBarUnlockDatamapBuilding(string document) { Deverrouiller(document, ".wdm"); }
+
+		private static void Verrouiller(string document, string extension)
+		{
+			if (!string.IsNullOrEmpty(document))
+				System.IO.File.WriteAllText(document + extension, "Verrou MSWAppBar");
+		}
+
+		private static void Deverrouiller(string document, string extension)
+		{
+			if (!string.IsNullOrEmpty(document) && System.IO.File.Exists(document + extension))
+				System.IO.File.Delete(document + extension);
+		}
+
+		private Microsoft.Office.Interop.Word.FormField FindFormField(string name)
+		{
+			foreach (Microsoft.Office.Interop.Word.FormField field in _doc.FormFields)
+				if (string.Equals(field.Name, name, StringComparison.OrdinalIgnoreCase))
+					return field;
+			return null;
+		}
+
+		/// <summary>Writes the text of the form field of that name (none: nothing is written).</summary>
+		public void SetFormFieldText(string name, string text)
+		{
+			Microsoft.Office.Interop.Word.FormField field = FindFormField(name);
+			if (field != null)
+				field.Result = text;
+		}
+
+		/// <summary>Ticks or clears the check box of that name (none: nothing changes).</summary>
+		public void SetFormFieldCheckBoxValue(string name, bool value)
+		{
+			Microsoft.Office.Interop.Word.FormField field = FindFormField(name);
+			if (field != null && field.Type == Microsoft.Office.Interop.Word.WdFieldType.wdFieldFormCheckBox)
+				field.CheckBox.Value = value;
+		}
+
+		/// <summary>Makes the fields' current values their defaults, so a later protection keeps them.</summary>
+		public void LoadFormFieldsDefaultValues()
+		{
+			foreach (Microsoft.Office.Interop.Word.FormField field in _doc.FormFields)
+			{
+				if (field.Type == Microsoft.Office.Interop.Word.WdFieldType.wdFieldFormCheckBox)
+					field.CheckBox.Default = field.CheckBox.Value;
+				else if (field.Type == Microsoft.Office.Interop.Word.WdFieldType.wdFieldFormTextInput)
+					field.TextInput.Default = field.Result;
+			}
+		}
+
+		/// <summary>Protects the document for form filling, without resetting its fields.</summary>
+		public void ProtectWithoutFormFields()
+		{
+			object noReset = true;
+			object missing = System.Reflection.Missing.Value;
+			_doc.Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdAllowOnlyFormFields, ref noReset, ref missing);
+		}
+
+		/// <summary>Saves the document under another name; false when Word refuses.</summary>
+		public bool SaveDocumentAs(string file)
+		{
+			try
+			{
+				object fileName = file;
+				object missing = System.Reflection.Missing.Value;
+				_doc.SaveAs(ref fileName, ref missing);
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
 		/// <summary>
 		/// Closes the document without saving it and releases it.
 		/// </summary>

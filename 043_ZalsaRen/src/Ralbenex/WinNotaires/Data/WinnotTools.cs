@@ -126,7 +126,10 @@ namespace Ralbenex.WinNotaires.Data
             ImportsSrc = 32,
             [Description("0")]
             [XmlEnum("Panier ALFI")]
-            PanierAlfi = 33
+            PanierAlfi = 33,
+            // Kinds that the pieces of a file tell apart but that have no letter code of their own.
+            BrouillonActe = 34,
+            AaseMicenSsp = 35
         };
 
         /// <summary>
@@ -203,6 +206,7 @@ namespace Ralbenex.WinNotaires.Data
             /// Gestion "Dossier à distance" : liste des rdv en visio pour un dossier (client)
             /// </summary>
             SeancesADistance = 59,
+            CasierJudiciaire = 60,
         }
 
 

@@ -13,12 +13,18 @@ namespace ZalsaRen.WinNotaires.Business
     {
         private decimal _act_num;
         private string _act_compl;
+        private DateTime _act_dtmaj;
+        private string _act_idsrc;
+        private decimal _act_verbib;
 
         protected override void DBExchange(FieldExchange fex)
         {
             DB_PrimaryKey(fex, "ACT_NUM");
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
             DB_String(fex, "ACT_COMPL", ref _act_compl, Int32.MaxValue, true);
+            DB_DateTime(fex, "ACT_DTMAJ", ref _act_dtmaj);
+            DB_String(fex, "ACT_IDSRC", ref _act_idsrc, 254, true);
+            DB_Decimal(fex, "ACT_VERBIB", ref _act_verbib);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -37,6 +43,14 @@ namespace ZalsaRen.WinNotaires.Business
         }
 
         public decimal Num { get { return _act_num; } }
+
+        public DateTime DateDerniereMaj { get { return _act_dtmaj; } set { _act_dtmaj = value; NotifyPropertyChanged("DateDerniereMaj"); } }
+
+        /// <summary>The deed's identifier in the source software it was imported from (SRC exchange).</summary>
+        public string IdSrc { get { return _act_idsrc; } set { _act_idsrc = value; NotifyPropertyChanged("IdSrc"); } }
+
+        /// <summary>Version of the clause library the deed was written with (MICEN clause numbering).</summary>
+        public decimal VersionBibliotheque { get { return _act_verbib; } set { _act_verbib = value; NotifyPropertyChanged("VersionBibliotheque"); } }
 
         public string Complement
         {
@@ -405,7 +419,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// A document of a file (DOCAACT).
     /// </summary>
-    public class DocaAct : DatabaseItemWithTransac
+    public partial class DocaAct : DatabaseItemWithTransac
     {
         private decimal _doc_num;
         private decimal _dos_num;
@@ -419,6 +433,9 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "DOS_NUM", ref _dos_num);
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
             DB_String(fex, "DOC_TITRE", ref _doc_titre, 100, true);
+            DB_String(fex, "DOC_CODE", ref _doc_code, 1, true);
+            DB_String(fex, "DOC_EXT", ref _doc_ext, 10, true);
+            DB_DateTime(fex, "DOC_DATE", ref _doc_date);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

@@ -50,6 +50,10 @@ namespace ZalsaRen.WinNotaires.Business
         public static string AdresseBatiment { get { return ParametresEtude.Current.Batiment; } }
         public static string AdresseResidence { get { return ParametresEtude.Current.LieuResidence; } }
         public static string Mel { get { return ParametresEtude.Current.Email; } }
+        public static string NomEtudePourTeleacte { get { return ParametresEtude.Current.NomEtude; } }
+        public static string SiretEtude { get { return ParametresEtude.Current.SIRET; } }
+        public static string TypeEtudePourTeleacte { get { return ParametresEtude.Current.TypeScpNotaire; } }
+        public static string TelephoneEtude { get { return ParametresEtude.Current.Telephone; } }
     }
 
     /// <summary>

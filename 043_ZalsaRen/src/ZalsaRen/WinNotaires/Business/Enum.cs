@@ -59,6 +59,10 @@ namespace ZalsaRen.WinNotaires.Business
         PACS = 11,
         [Description("Autre")]
         Autre = 12,
+        [Description("Régime étranger")]
+        RegimeEtranger = 13,
+        [Description("Régime dotal")]
+        RegimeDotal = 14,
     }
 
     /// <summary>
@@ -122,7 +126,8 @@ namespace ZalsaRen.WinNotaires.Business
         [IconIndex(316)]ExcelDocument, //ExcelDocument
         [IconIndex(13)]Miscellaneous, //Miscellaneous
         [IconIndex(50)]DiversDocumentExternes, //Divers Document Externes
-        [IconIndex(307)]AutresPiecesMicen // pieces of an AAE filing (038's MicenPiece, PDF files)
+        [IconIndex(307)]AutresPiecesMicen, // pieces of an AAE filing (038's MicenPiece, PDF files)
+        [IconIndex(13)]Document // an e-filing or request of a file, its files in the GED (DocaAct)
     }
 
     public enum FormatDate

@@ -93,6 +93,20 @@ namespace ZalsaRen.Common
     /// </summary>
     public static class strings
     {
+        /// <summary>The text with the HTML special characters escaped.</summary>
+        public static string HtmlEncode(string text)
+        {
+            return System.Net.WebUtility.HtmlEncode(text ?? string.Empty);
+        }
+
+        /// <summary>The text with the characters a file name can't hold replaced by '_'.</summary>
+        public static string ToValidFileName(this string text)
+        {
+            foreach (char c in System.IO.Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }))
+                text = (text ?? string.Empty).Replace(c, '_');
+            return text;
+        }
+
         /// <summary>
         /// The UTF-8 text that the base64 string holds; null when it is not base64.
         /// </summary>
@@ -245,6 +259,19 @@ namespace ZalsaRen.Common.Xml
         public static T LoadFromString<T>(this string content)
         {
             return LoadFromString<T>(content, false);
+        }
+
+        /// <summary>
+        /// The object held in an XML file; with ignoreErrors a missing or unreadable file gives the type's default.
+        /// </summary>
+        public static T LoadFromFile<T>(string fileName, bool ignoreErrors)
+        {
+            if (!File.Exists(fileName))
+            {
+                if (!ignoreErrors) throw new FileNotFoundException(fileName);
+                return default(T);
+            }
+            return LoadFromString<T>(File.ReadAllText(fileName), ignoreErrors);
         }
     }
 
@@ -428,6 +455,31 @@ namespace ZalsaRen.Common
             if (string.IsNullOrEmpty(text))
                 return text;
             return System.Text.RegularExpressions.Regex.Replace(text, " {2,}", " ");
+        }
+
+        /// <summary>
+        /// Opens a document with its program: Word documents in Word (the running instance, else a
+        /// new one), the others with the program the system associates with the extension.
+        /// </summary>
+        public static void OpenDocument(string fileName, string extension)
+        {
+            switch ((extension ?? string.Empty).Trim('.').ToLowerInvariant())
+            {
+                case "doc":
+                case "docx":
+                case "rtf":
+                case "dot":
+                case "dotx":
+                    Office.WordApplication application = Office.WordApplication.GetApplication();
+                    if (application == null)
+                        throw new System.ApplicationException("Word n'est pas disponible : impossible d'ouvrir " + fileName);
+                    if (application.OpenDocument(fileName, false, true, true) == null)
+                        throw new System.ApplicationException("Word n'a pas pu ouvrir " + fileName);
+                    break;
+                default:
+                    System.Diagnostics.Process.Start(fileName);
+                    break;
+            }
         }
     }
 }

@@ -44,6 +44,18 @@ namespace ZalsaRen.Common.Zip
             return true;
         }
 
+        /// <summary>
+        /// Extracts every file of a .tar.gz archive into the folder (created when missing).
+        /// </summary>
+        public static void ExtractFileFromTarGz(string tarGzPath, string folder)
+        {
+            Directory.CreateDirectory(folder);
+            using (Stream input = File.OpenRead(tarGzPath))
+            using (Stream gzip = new ICSharpCode.SharpZipLib.GZip.GZipInputStream(input))
+            using (ICSharpCode.SharpZipLib.Tar.TarArchive tar = ICSharpCode.SharpZipLib.Tar.TarArchive.CreateInputTarArchive(gzip, System.Text.Encoding.UTF8))
+                tar.ExtractContents(folder);
+        }
+
         public static bool DeleteFileFromZip(string zipPath, string fileName, string password)
         {
             using (ZipFile zip = new ZipFile(zipPath))

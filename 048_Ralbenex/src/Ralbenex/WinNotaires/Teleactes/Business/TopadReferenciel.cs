@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 using System.Xml;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.Common.Tools.IO;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Teleactes.Common.XML;

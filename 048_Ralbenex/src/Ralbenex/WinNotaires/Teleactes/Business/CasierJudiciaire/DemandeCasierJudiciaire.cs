@@ -175,15 +175,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 				if (_casierjBDD.DateRetourFlux != value)
 				{
 					_casierjBDD.DateRetourFlux = value;
-					// A failure writing Date2 is ignored, so the record value and the notification
-					// still apply.
-					try
-					{
-						_docaactBDD.Date2 = value;
-					}
-					catch
-					{
-					}
+					// The document row (DOCAACT) keeps one date, its creation date: the return date
+					// stays on the request's own record.
 					NotifyPropertyChanged("DateRetour");
 				}
 			}
@@ -801,7 +794,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 					// Only the exact code "250" skips the second lookup. Any other value,
 					// including one found in Pays, is replaced by the first match in the casier
 					// country table, or emptied when there is none.
-					string codenum3pays = Pays.GetCodeNum3Pays(libelleprojurn);
+					string codenum3pays = Pays.GetCodePays(libelleprojurn);
 					if (string.IsNullOrEmpty(codenum3pays))
 						codenum3pays = "";
                     if (codenum3pays != "250")
@@ -903,7 +896,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 				bool valid = IsDemandeValide(ret, out listeerreur);
 				if (valid)
 				{					
-					ret.Etat = EtatCasierJudiciaire.Validated;
+					ret.Etat = EtatCasierJudiciaire.EnCoursValide;
 				}
 
 				//anciennement dans signerflux, mais je pense qu'il faut inserer le doc pour recuperer le num
@@ -1035,20 +1028,20 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 				if (_casierjBDD.IsNew())
 				{
 					if (_casierjBDD.NumeroDocument == 0)
-						_casierjBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.DOCACTE);
-					_casierjBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.CASIERJUDICIAIRE);
+						_casierjBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+					_casierjBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.CasierJudiciaire);
 				}
 
 				// DocaAct fields are copied from the record so the two rows always agree on
 				// number, date, title and dossier, whichever side a setter changed.
 				if (_docaactBDD.IsNew())
-					_docaactBDD.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.GetAllDocuments);
+					_docaactBDD.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.DemandeCasierJudiciaire);
 				if (_docaactBDD.Num != _casierjBDD.NumeroDocument)
 					_docaactBDD.Num = _casierjBDD.NumeroDocument;
 				if (_docaactBDD.Date != _casierjBDD.DateCreation)
 					_docaactBDD.Date = _casierjBDD.DateCreation;
-				if (_docaactBDD.Nom != _casierjBDD.Titre)
-					_docaactBDD.Nom = _casierjBDD.Titre;
+				if (_docaactBDD.Titre != _casierjBDD.Titre)
+					_docaactBDD.Titre = _casierjBDD.Titre;
 				if (_docaactBDD.DosNum != _casierjBDD.NumeroDossier)
 					_docaactBDD.DosNum = _casierjBDD.NumeroDossier;
 
@@ -1129,7 +1122,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 			_casierjBDD = new Casierjudiciaire();
 			_casierjBDD.DateCreation = System.DateTime.Now;
 			_docaactBDD = new DocaAct();
-			_docaactBDD.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.GetAllDocuments);
+			_docaactBDD.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.DemandeCasierJudiciaire);
 		}
 
 		/// <summary>
@@ -1140,7 +1133,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 			_casierjBDD = new Casierjudiciaire();
 			_casierjBDD.DateCreation = System.DateTime.Now;
 			_docaactBDD = new DocaAct();
-			_docaactBDD.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.GetAllDocuments);
+			_docaactBDD.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.DemandeCasierJudiciaire);
 			_docaactBDD.DosNum = numeroDossier;
 			_docaactBDD.ActNum = numeroActe;
 			NumeroActe = numeroActe;
@@ -1169,7 +1162,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 			get
 			{
 				// The request stays editable only in Draft or Validated.
-				return Etat != EtatCasierJudiciaire.Draft && Etat != EtatCasierJudiciaire.Validated;
+				return Etat != EtatCasierJudiciaire.EnCoursDePreparation && Etat != EtatCasierJudiciaire.EnCoursValide;
 			}
 		}
 
@@ -1179,8 +1172,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
 				// All three Can… properties return false, and log a line on every call, unless the
 				// CGU status is BETA.
-				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.BETA)
-					return Etat == EtatCasierJudiciaire.Validated;
+				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.AConsenti)
+					return Etat == EtatCasierJudiciaire.EnCoursValide;
 				else
 				{
 					Log.GlobalLogger.Info("Les statuts des CGU de l'étude ne permettent pas la validation complète et l'envoi de la demande d'interrogation du CJN n° " + this.Numero.ToString());
@@ -1193,8 +1186,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
         {
             get
             {
-				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.BETA)
-					return Etat == EtatCasierJudiciaire.Signed;
+				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.AConsenti)
+					return Etat == EtatCasierJudiciaire.EnCoursPretAEnvoyer;
 				else
 				{
 					Log.GlobalLogger.Info("Les statuts des CGU de l'étude ne permettent pas l'envoi de la demande d'interrogation du CJN n° " + this.Numero.ToString());
@@ -1210,8 +1203,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
 				// Relies on the numeric order of EtatCasierJudiciaire: only states strictly
 				// between Sent and Fin qualify.
-				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.BETA)
-					return (Etat > EtatCasierJudiciaire.Sent && Etat < EtatCasierJudiciaire.Fin);
+				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.AConsenti)
+					return (Etat > EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement && Etat < EtatCasierJudiciaire.DemandeExpiree);
 				else
 				{
 					Log.GlobalLogger.Info("Les statuts des CGU de l'étude ne permettent pas l'envoi de la notification de la demande d'interrogation du CJN n° " + this.Numero.ToString());
@@ -1259,7 +1252,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 			Boolean ret = DemandeCasierJudiciaireSend.SignerDemande(this);
 			if (ret)
 			{
-				Etat = EtatCasierJudiciaire.Signed;
+				Etat = EtatCasierJudiciaire.EnCoursPretAEnvoyer;
 				Save();
 			}
 
@@ -1282,7 +1275,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 				ret = true;
 				// Modification de l'etat de la demande
 				// L'etat sent signifie que la demande a ete envoyee mais qu'il n'y a pas de reponse officiele de Teleactes
-				Etat = EtatCasierJudiciaire.Sent;
+				Etat = EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement;
 
 				ret = Save();
 			}

@@ -10,7 +10,7 @@ using Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire;
 using Ralbenex.WinNotaires.Teleactes.Business.Serialisation.CasierJudiciaire;
 using System.Windows;
 using Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using Ralbenex.WinNotaires.Teleactes.Business.Historique;
@@ -29,7 +29,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 		public static bool IsFicheProcheDelaiPurge(DemandeCasierJudiciaire dav)
 		{
 			bool ret = false;
-			if(dav!=null && dav.Etat == EtatCasierJudiciaire.EnCours)
+			if(dav!=null && dav.Etat == EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement)
 			{
 				decimal delai = EtatcivilParam.Current.DelaiCas;
 				if(delai > 7)
@@ -77,7 +77,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 					CasierjudiciairesCollection casiercjncollection = CasierjudiciairesCollection.GetCasierjudiciairesPourTraitementAutomatiqueSendNotificationEtatDemande();
 					foreach (Casierjudiciaire itemCasierJudiciaire in casiercjncollection)
 					{
-						if (itemCasierJudiciaire.EtatCasierJudiciaire == EtatCasierJudiciaire.ARecuperer || itemCasierJudiciaire.EtatCasierJudiciaire == EtatCasierJudiciaire.ADetruire)
+						if (itemCasierJudiciaire.EtatCasierJudiciaire == EtatCasierJudiciaire.ReponseRecueAbsenceCondamnation || itemCasierJudiciaire.EtatCasierJudiciaire == EtatCasierJudiciaire.ReponseRecueCondamnation)
 						{
 							try
 							{
@@ -86,13 +86,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 								if (!string.IsNullOrEmpty(messageID))
 								{
 									demandeCasierJudiciaire.TraitementAutomatiqueSendNotificationEtatDemandeAF = false;
-									if (itemCasierJudiciaire.EtatCasierJudiciaire == EtatCasierJudiciaire.ARecuperer)
+									if (itemCasierJudiciaire.EtatCasierJudiciaire == EtatCasierJudiciaire.ReponseRecueAbsenceCondamnation)
 									{
-										demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.Recupere;
+										demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.DemandeClotureeRecueAbsenceCondamnation;
 									}
 									else
 									{
-										demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.Detruit;
+										demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.DemandeClotureeRecueCondamnation;
 									}
 									demandeCasierJudiciaire.Save();
 								}

@@ -9,6 +9,7 @@ using Ralbenex.WinNotaires.Teleactes.Business.Historique;
 using Ralbenex.WinNotaires.Teleactes.Business.BoiteEnvoi;
 using Ralbenex.WinNotaires.Teleactes.Common;
 using Ralbenex.WinNotaires.Teleactes.Common.XML;
+using Ralbenex.GALRONEX.Common.SacreUserParser;
 using System.Text;
 using System.IO;
 using ZalsaRen.WinNotaires.Business;
@@ -20,7 +21,7 @@ using System.Diagnostics;
 using ZalsaRen.WinNotaires.Common.CasierJudiciaire;
 using Ralbenex.WinNotaires.Teleactes.Common.CasierJudiciaire;
 using Ralbenex.WinNotaires.Teleactes.Business.Serialisation.CasierJudiciaire;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
@@ -76,7 +77,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 					try 
 					{
 						var helper = new Helper();
-						if (helper.getUserRole() == Helper.userRoleEnum.Admin )
+						if (helper.getUserRole() == Helper.userRoleEnum.notaire )
 							userAutorised = true;
 						helper = null;
 					}
@@ -99,7 +100,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 				}
 
 				// CGU
-				if (EtatcivilParam.Current.StatutCguCasier != EnumStatutCgu.Accepte)
+				if (EtatcivilParam.Current.StatutCguCasier != EnumStatutCgu.AConsenti)
 				{
 					Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire.SignerDemande les statuts de l'étude ne permettent pas l'envoi de la demande n° " + demandeCasierJudiciaire.Numero);
 					throw new ApplicationException("Vous devez avoir accepté les CGU pour signer une demande de Casier judiciaire");
@@ -127,7 +128,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 					envoiOK = true;
 					// Update de la DAV
 					demandeCasierJudiciaire.DateSignature = DateTime.Now;
-					demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.Signee;
+					demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.EnCoursPretAEnvoyer;
 					demandeCasierJudiciaire.Save();
 
 					Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire.SignerDemande : Demande casier judiciaire avec identifiant carte");
@@ -146,7 +147,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 		public static string iSValidateWithSchemas(DemandeCasierJudiciaire demandeCasierJudiciaire, XmlDocument fluxDOM)
 		{
 			string msg = string.Empty;
-			if (XMLHelper.ValidateWithSchemaCasierJudiciaire(fluxDOM, EnumVersionCasier.Webservice4).Count > 0)
+			if (XMLHelper.ValidateWithSchemaCasierJudiciaire(fluxDOM, EnumVersionCasier.V1).Count > 0)
 			{
 				foreach (string error in XMLHelper.ValidationErrors)
 				{
@@ -163,7 +164,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 		/// <param name="fluxDOM"></param>
 		public static void ValidateWithSchemas(DemandeCasierJudiciaire demandeCasierJudiciaire, XmlDocument fluxDOM)
 		{
-			if (XMLHelper.ValidateWithSchemaCasierJudiciaire(fluxDOM, EnumVersionCasier.Webservice4).Count > 0)
+			if (XMLHelper.ValidateWithSchemaCasierJudiciaire(fluxDOM, EnumVersionCasier.V1).Count > 0)
 				ValidationError();
 		}
 
@@ -264,13 +265,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 													typeAppData,
 													"technical",
 													xml,
-													ZalsaRen.WinNotaires.Common.EnumContentType.Aucun,
+													ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
 													"",
 													"",
-													ZalsaRen.WinNotaires.Common.EnumContentType.Aucun,
+													ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
 													out horodatage,
 													demandeCasierJudiciaire.Conversid,
-													VersionProjet.Civil);
+													VersionProjet.Indeterminee);
 
 				Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info(" Message envoyé avec succès : CasierJudiciaire.Send technical: ConversationID de la demande = " + demandeCasierJudiciaire.Conversid + " MessagePlaneteID: " + messagePlaneteID);
 				Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
@@ -311,7 +312,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 			Helper planeteHelper = new Helper();
 			if (string.IsNullOrEmpty(conversationID))
 			{
-				conversationID = planeteHelper.getNewConversationID(VersionProjet.Teleactes);
+				conversationID = planeteHelper.getNewConversationID(VersionProjet.Version2009);
 				demandeCasierJudiciaire.Conversid = conversationID;
 			}
 			// Sauvegarde de la demande
@@ -365,13 +366,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 													typeAppData,
 													"demande",
 													fluxXmlSigne,
-													ZalsaRen.WinNotaires.Common.EnumContentType.Aucun,
+													ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
 													"",
 													"",
-													ZalsaRen.WinNotaires.Common.EnumContentType.Aucun,
+													ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
 													out horodatage,
 													conversationID,
-													VersionProjet.Civil);
+													VersionProjet.Indeterminee);
 
 				Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
 				Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
@@ -398,10 +399,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 					messagePlaneteID = "240";
 					int codeErreurPlanete;
 					int.TryParse(planeteErrCode, out codeErreurPlanete);
-					Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DAV),
+					Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.CasierJudiciaire),
 						demandeCasierJudiciaire.NumeroDocument,
 						messagePlaneteID,
-						((int)TypeFlux.DAR).ToString(),
+						((int)TypeFlux.DemandeCasierJudiciaireEnvoyeeEnCoursDeTraitement).ToString(),
 						DateTime.Now.ToString("yyyyMMddHHmmss"),
 						(int)demandeCasierJudiciaire.NumeroActe,
 						(int)demandeCasierJudiciaire.NumeroDossier,
@@ -415,7 +416,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 				// Historisation
 				HistoriseSend(demandeCasierJudiciaire, fluxXmlSigne, planeteErrCode, planeteErrMessage, messagePlaneteID);
 				demandeCasierJudiciaire.DateEnvoi = DateTime.Now;
-				demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.EnCours;
+				demandeCasierJudiciaire.Etat = EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement;
 				demandeCasierJudiciaire.ReferencePlanete = messagePlaneteID;
 				demandeCasierJudiciaire.Save();
 			}
@@ -501,13 +502,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 		/// <param name="messagePlaneteID"></param>
 		private static void HistoriseSend(DemandeCasierJudiciaire demandeCasierJudiciaire, string fluxXmlChunk, string errorCode, string errorMessage, string messagePlaneteID)
 		{
-			TypeFlux flux = TypeFlux.CASIERJUDICIAIRE_DAV;
+			TypeFlux flux = TypeFlux.DemandeCasierJudiciaireEnvoyeeEnCoursDeTraitement;
 			string historiquePathfile = HistoriseFlux(demandeCasierJudiciaire, fluxXmlChunk, errorCode, messagePlaneteID, flux);
 
 			// Mise à jour de la TAHIST
 			int errorCodeValue;
 			int.TryParse(errorCode, out errorCodeValue);
-			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DAV),
+			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.CasierJudiciaire),
 								demandeCasierJudiciaire.NumeroDocument,
 								messagePlaneteID,
 								((int)flux).ToString(),
@@ -531,7 +532,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 
 			Historique.Historique.SauvegardeFlux(filePath, (int)demandeCasierJudiciaire.NumeroDossier, (int)demandeCasierJudiciaire.NumeroActe, messagePlaneteID,
 					string.IsNullOrEmpty(errorCode) ? 0 : (int)DateTime.Now.Ticks,
-					string.IsNullOrEmpty(errorCode) ? typeFlux : TypeFlux.Aucun, ref historiquePathfile);
+					string.IsNullOrEmpty(errorCode) ? typeFlux : TypeFlux.Indetermine, ref historiquePathfile);
 
 			return historiquePathfile;
 		}
@@ -542,7 +543,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 		/// <param name="etat"></param>
 		public static void HistoriseSignature(DemandeCasierJudiciaire obj, int etat)
 		{
-			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DAV), (decimal)obj.NumeroDocument,
+			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.CasierJudiciaire), (decimal)obj.NumeroDocument,
 				string.Empty,
 				etat.ToString(),
 				DateTime.Now.ToString("yyyyMMddHHmmss"),

@@ -9,7 +9,7 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 using Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil;
 using System.Windows;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Newtonsoft.Json;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire

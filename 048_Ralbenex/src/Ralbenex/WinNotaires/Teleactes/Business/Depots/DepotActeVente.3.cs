@@ -11,7 +11,7 @@ using System.Windows;
 using System.Xml.Serialization;
 using Ralbenex.Common.Data;
 using Ralbenex.Common.DataAccess;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.Common.Tools;
 using Ralbenex.Notaires.EtatCivil.ExtractionPdf;
 using Ralbenex.Notaires.RealSsl;

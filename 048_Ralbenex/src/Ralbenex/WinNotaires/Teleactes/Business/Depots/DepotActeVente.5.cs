@@ -6,7 +6,7 @@ using ZalsaRen.Common;
 using ZalsaRen.Common.Validation;
 using ZalsaRen.Common.Validation.Validators;
 using ZalsaRen.WinNotaires.Business;
-using ZalsaRen.WinNotaires.Business.Bien;
+using static ZalsaRen.WinNotaires.Business.Bien;
 using ZalsaRen.WinNotaires.Business.Hypotheque;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.WinNotaires.Data.DatabaseItemObjects.AutresOperationsPublies;
 using Ralbenex.WinNotaires.Data.Interfaces;
 using Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect;

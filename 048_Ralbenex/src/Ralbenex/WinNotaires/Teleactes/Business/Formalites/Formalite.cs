@@ -4,7 +4,7 @@ using System.ComponentModel;
 using Ralbenex.Common.Data;
 using ZalsaRen.WinNotaires.Common.Types;
 using Ralbenex.WinNotaires.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 

@@ -110,7 +110,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Historique
             {
                 // Gathers the history of every formality registration linked to the deed, in the
                 // order returned by storage; no duplicates are removed.
-                InscriptCollection TaInscriptCol = InscriptCollection.FromDepDocNum(docNum, TypeInscript.Formalite);
+                InscriptCollection TaInscriptCol = InscriptCollection.FromDepDocNum(docNum, TypeInscript.Inscription);
                 if (TaInscriptCol != null)
                 {
                     foreach (Inscript TaInscript in TaInscriptCol)

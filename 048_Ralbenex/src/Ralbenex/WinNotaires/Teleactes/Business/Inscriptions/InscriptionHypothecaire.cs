@@ -36,7 +36,7 @@ using ZalsaRen.Common.Outils;
 using ZalsaRen.Common.Validation;
 using ZalsaRen.Common.Validation.Validators;
 using ZalsaRen.WinNotaires.Business;
-using ZalsaRen.WinNotaires.Common.Constantes;
+using static ZalsaRen.WinNotaires.Common.Constantes;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Common.WinNotaires;
 using ZalsaRen.WinNotaires.Model.Virement;

@@ -6,6 +6,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Interface
     public interface ISignable
     {
         bool SignerFlux();
-        bool SignerBaliseNotaire(ZalsaRen.WinNotaires.Signature.SignCommon.SceauAbsentDelegate evt); 
+        bool SignerBaliseNotaire(SignCommon.SceauAbsentDelegate evt); 
     }
 }

@@ -653,7 +653,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // Every state after Creee counts as locked. This disables the PDF invalidation in
             // OnIsDirtyChanged.
-            get { return Etat > EtatPvi.Creee; }
+            get { return Etat > EtatPvi.EnCoursDePreparation; }
         }
         #endregion IDbPersistant
 
@@ -668,7 +668,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // A virement can be cancelled while it is pending or running. It can also be cancelled
             // on a PVI still in Creee that already holds a virement number.
-            return (Etat == EtatPvi.AttVirEnCours || Etat == EtatPvi.VirEnCours) || (Etat == EtatPvi.Creee && NumeroVirement > 0);
+            return (Etat == EtatPvi.VirementDemande || Etat == EtatPvi.PreuveDeVirementBaseAlerteRecue) || (Etat == EtatPvi.EnCoursDePreparation && NumeroVirement > 0);
         }
 
         public bool HasVirement()
@@ -721,19 +721,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // once. If it is already Validée, it goes on to the final Save.
             if (NumeroVirement == 0 || virement == null)
             {
-                if (Etat != EtatPvi.Validée)
+                if (Etat != EtatPvi.PVIValidee)
                 {
-                    this.Etat = EtatPvi.Validée;
+                    this.Etat = EtatPvi.PVIValidee;
                     return Save();
                 }
             }
 
-            if (virement != null && NumeroVirement > 0 && (Etat == EtatPvi.Validée && Etat <= EtatPvi.VirRefusé) && virement.EtatVirement == EtatVirement.EcVirementEnCours)
+            if (virement != null && NumeroVirement > 0 && (Etat == EtatPvi.PVIValidee && Etat <= EtatPvi.ReceptionAvisOpererNegatif) && virement.EtatVirement == EtatVirement.EcVirementEnCours)
             {
                 // The request date is written to the record directly, so no DateDemandeVirement
                 // notification is raised. The Etat setter then notifies and persists the state.
                 _pviBDD.DateDemandeVirement = DateTime.Now;
-                this.Etat = EtatPvi.AttVirEnCours;
+                this.Etat = EtatPvi.VirementDemande;
                 return Save();
             }
 
@@ -786,27 +786,26 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // PVI is moved to VirRefusé so a new virement can be requested for the corrected SPF.
             switch (Etat)
             {
-                case EtatPvi.Creee:
-                case EtatPvi.VirDemandé:
-                case EtatPvi.AttVirEnCours:
-                case EtatPvi.VirAttente:
-                case EtatPvi.VirEnCours:
-                case EtatPvi.VirDepose:
-                case EtatPvi.VirRefusé:
+                case EtatPvi.EnCoursDePreparation:
+                case EtatPvi.VirementDemande:
+                case EtatPvi.PreuveDeVirementAttenteRecue:
+                case EtatPvi.PreuveDeVirementBaseAlerteRecue:
+                case EtatPvi.PreuveDeViremenRecue:
+                case EtatPvi.ReceptionAvisOpererNegatif:
                     // PVI créée, sauvegardée ou rejetée
                     if (CodeSages != CodeSagesCorrigé)
                         CodeSages = CodeSagesCorrigé;
                     this.Save();
                     break;
-                case EtatPvi.Validée:
-                case EtatPvi.Envoyée:
-                case EtatPvi.Depose:
+                case EtatPvi.PVIValidee:
+                case EtatPvi.PVIEnvoyee:
+                case EtatPvi.PreteAEtreEnvoyee:
                     // on doit creer un virement pour annuler l'ancien spf et demander un nouveau
                     if (CodeSages != CodeSagesCorrigé)
                         CodeSages = CodeSagesCorrigé;
                     // VirRefusé is outside CanDemanderVirement's range, so this also blocks
                     // requests on the old virement.
-                    this.Etat = EtatPvi.VirRefusé;
+                    this.Etat = EtatPvi.ReceptionAvisOpererNegatif;
                     this.Save();
                     break;
                 default:
@@ -824,7 +823,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <returns></returns>
         public bool CanImportAO()
         {
-            return Etat == EtatPvi.VirAttente || Etat == EtatPvi.VirDemandé || Etat == EtatPvi.AttVirEnCours;
+            return Etat == EtatPvi.PreuveDeVirementAttenteRecue || Etat == EtatPvi.VirementDemande;
         }
 
         /// <summary>
@@ -834,12 +833,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // The range runs from Validée inclusive to VirRefusé exclusive, and relies on the
             // enum's numeric order.
-            get { return Etat >= EtatPvi.Validée && Etat < EtatPvi.VirRefusé; }
+            get { return Etat >= EtatPvi.PVIValidee && Etat < EtatPvi.ReceptionAvisOpererNegatif; }
         }
 
         public bool CanConsulterVirement
         {
-            get { return Etat >= EtatPvi.AttVirEnCours; }
+            get { return Etat >= EtatPvi.VirementDemande; }
         }
 
         /// <summary>
@@ -854,13 +853,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 {
                     // The old project version skips the negative fraction check. A full exemption
                     // also allows validation when the ruleset fails.
-                    return Etat < EtatPvi.Validée && (ValidItem.IsValidObject(this, Ruleset) || this.ExonerationTotal);
+                    return Etat < EtatPvi.PVIValidee && (ValidItem.IsValidObject(this, Ruleset) || this.ExonerationTotal);
                 }
                 else
                 {
                     // Validation needs three things: a state before Validée, no negative fraction,
                     // and either a valid object under the current Ruleset or a full exemption.
-                    return Etat < EtatPvi.Validée &&
+                    return Etat < EtatPvi.PVIValidee &&
                         !HasFractionNegative() &&
                         (ValidItem.IsValidObject(this, Ruleset) || this.ExonerationTotal);
                 }

@@ -515,7 +515,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         private void Validate2008(ValidationResults results)
         {
             // Declarations past the Rejeté state are not validated again.
-            if (Etat > EtatPvi.Rejeté)
+            if (Etat > EtatPvi.EnCoursDePreparation)
                 return;
 
             ValidateCommon(results);
@@ -570,7 +570,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         [SelfValidation(Ruleset = "RulesetExoPVI2009")]
         private void Validate2009(ValidationResults results)
         {
-            if (Etat > EtatPvi.Rejeté)
+            if (Etat > EtatPvi.EnCoursDePreparation)
                 return;
 
             // on vérifie le cout

@@ -43,9 +43,6 @@ using ZalsaRen.WinNotaires.SignatureOT.Business.Handlers;
 using ZalsaRen.WinNotaires.SignatureOT.Common;
 
 using Document = Aspose.Pdf.Document;
-using EtatCivilFusion = Ralbenex.WinNotaires.Common.EtatCivilFusion;
-using Paragraph = Ralbenex.Common.Tools.Html.Paragraph;
-using Table = Ralbenex.Common.Tools.Html.Table;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 {

@@ -6,7 +6,7 @@ using System.Xml;
 using ZalsaRen.Common;
 using ZalsaRen.Common.Extraction.ModeleGrid;
 using ZalsaRen.Common.Validation.Validators;
-using ZalsaRen.WinNotaires.Common.Constantes;
+using static ZalsaRen.WinNotaires.Common.Constantes;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
@@ -103,6 +103,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             #endregion
         }
 
+#if CERFA_REPEAT // a repeat of PlusValuesImmo.cs's CERFA (same members, other order): that copy is the one built
         /// <summary>
         /// Form model used for a declaration; CERFA_2048_TAB_SD switches on the extra 2048-TAB
         /// business rules below.
@@ -114,6 +115,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             CERFA_2048_IMM_SD,
             CERFA_2048_TAB_SD,
         }
+#endif
         #endregion
 
         /// <summary>
@@ -129,7 +131,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
             // Once signed or validated, the stored version is frozen and returned even if it is
             // Unknown; a known stored version also wins over re-deriving from the code.
-            if (Etat == EtatPvi.Signee || Etat == EtatPvi.Validee || VersionCH != VersionProjet.Unknown)
+            if (Etat == EtatPvi.PVISignee || Etat == EtatPvi.PVIValidee || VersionCH != VersionProjet.Unknown)
                 return VersionCH;
 
             // The code's version text is matched against the Description attributes of

@@ -149,7 +149,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             pvi.FluxSigne = string.Empty;
             pvi.NumeroDocument = 0;
             pvi.DateCreation = DateTime.Now;
-            pvi.Etat = EtatPvi.ENCOURS;
+            pvi.Etat = EtatPvi.EnCoursDePreparation;
             pvi.NumeroVirement = 0;
             pvi.VirementCDC.Numero = string.Empty;
             pvi.Usager.Rib_usager.Compte = string.Empty;
@@ -189,7 +189,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             {
                 if (!Constantes2048.CerfaValueRequired)
                     return CERFA.NonConcerne;
-                if (Etat > EtatPvi.ENCOURS)
+                if (Etat > EtatPvi.EnCoursDePreparation)
                 {
                     if (!(Cerfa2048_IMM_SD || Cerfa2048_TAB_SD))
                         return CERFA.NonConcerne;

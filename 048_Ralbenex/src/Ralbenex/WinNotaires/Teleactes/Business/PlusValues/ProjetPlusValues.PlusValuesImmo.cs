@@ -329,7 +329,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // Persists only once the declaration has reached Depose or a later state. Earlier
             // states return false without saving.
-            if (Etat >= EtatPvi.Depose)
+            if (Etat >= EtatPvi.PreteAEtreEnvoyee)
                 return Save();
             return false;
 

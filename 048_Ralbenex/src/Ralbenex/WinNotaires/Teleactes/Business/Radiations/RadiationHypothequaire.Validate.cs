@@ -5,7 +5,7 @@ using Ralbenex.WinNotaires.Teleactes.Common.Radiations;
 using ZalsaRen.Common;
 using ZalsaRen.Common.Validation;
 using ZalsaRen.Common.Validation.Validators;
-using ZalsaRen.WinNotaires.Common.Constantes;
+using static ZalsaRen.WinNotaires.Common.Constantes;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations

@@ -31,7 +31,7 @@ using ZalsaRen.Common.Validation.Validators.RangeValidator;
 using ZalsaRen.Common.Xml;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
-using ZalsaRen.WinNotaires.Common.Constantes;
+using static ZalsaRen.WinNotaires.Common.Constantes;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Common.WinNotaires;
 using ZalsaRen.WinNotaires.Planete.Services;

@@ -14,7 +14,7 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 
 using Ralbenex.Common.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Data.Interfaces;
 using Ralbenex.WinNotaires.Teleactes.Business.Interface;

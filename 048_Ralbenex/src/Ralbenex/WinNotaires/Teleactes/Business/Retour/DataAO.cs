@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using Ralbenex.WinNotaires.Teleactes.Common.XML;
 using ZalsaRen.Common;
+using ZalsaRen.Common.Extensions;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 
@@ -192,7 +193,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// <summary>
         /// L'etat du virement (envoye)
         /// </summary>
-        private EtatVirement _etatVirement = EtatVirement.ENVOYE;
+        private EtatVirement _etatVirement = EtatVirement.Envoyee;
 
         #region Méthodes
         /// <summary>

@@ -7,7 +7,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Teleactes.Business.Historique;
 using Ralbenex.WinNotaires.Teleactes.Business.Radiations;

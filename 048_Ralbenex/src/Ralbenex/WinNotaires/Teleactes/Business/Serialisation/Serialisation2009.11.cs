@@ -9,7 +9,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation {
     using System;
     using System.Xml;
     using System.Xml.Schema;
-    using ZalsaRen.WinNotaires.Business.Bien;
+    using static ZalsaRen.WinNotaires.Business.Bien;
 
     public static partial class Serialisation2009 {
         /// <summary>

@@ -5,7 +5,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
     using System.Text;
     using System.Xml;
     using Ralbenex.WinNotaires.Teleactes.Business.PlusValues;
-    using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
+    using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
     using Ralbenex.WinNotaires.Teleactes.Business.Radiations;
     using Ralbenex.WinNotaires.Teleactes.Common.Depot;
     using Ralbenex.WinNotaires.Teleactes.Common.Inscriptions;

@@ -12,7 +12,7 @@ using ZalsaRen.WinNotaires.Signature.Signataire;
 using Ralbenex.Notaires.EtatCivil.ExtractionPdf;
 
 using Ralbenex.WinNotaires.Teleactes.Business;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
 using Ralbenex.WinNotaires.Teleactes.Serialize;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
 using Ralbenex.WinNotaires.Teleactes.Common.InscriptionCadastre;

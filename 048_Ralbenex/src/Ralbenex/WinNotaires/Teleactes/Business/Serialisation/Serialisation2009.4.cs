@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 using ZalsaRen.Common;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 {

@@ -5,7 +5,7 @@ using System.Xml;
 using System.Xml.Schema;
 using ZalsaRen.Common;
 using ZalsaRen.WinNotaires.Common;
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
 using Ralbenex.WinNotaires.Teleactes.Common;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
 using Ralbenex.WinNotaires.Teleactes.Common.Dmtp;

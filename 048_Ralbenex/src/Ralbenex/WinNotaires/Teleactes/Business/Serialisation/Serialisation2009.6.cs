@@ -10,7 +10,7 @@ using ZalsaRen.WinNotaires.Common.Teleactes;
 using Ralbenex.WinNotaires.Teleactes.Common;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 
-using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
+using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
 using Ralbenex.WinNotaires.Teleactes.Common.Serialisation;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation

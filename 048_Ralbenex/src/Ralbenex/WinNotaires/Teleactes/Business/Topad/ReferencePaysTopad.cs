@@ -1,6 +1,6 @@
 namespace Ralbenex.WinNotaires.Teleactes.Business.Topad {
     using Ralbenex.Common.LogWinnot;
-    using Ralbenex.Common.LogWinnot.Log;
+    using static Ralbenex.Common.LogWinnot.Log;
     using Ralbenex.WinNotaires.Data;
     using ZalsaRen.Common.Xml;
     using System;

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using Ralbenex.WinNotaires.Data;
-using Ralbenex.WinNotaires.Teleactes.Business.ActeVente;
-using Ralbenex.WinNotaires.Teleactes.Business.ActeVente.ExtractionService;
 using Ralbenex.WinNotaires.Teleactes.Business.Comptabilite;
 using Ralbenex.WinNotaires.Teleactes.Business.Depots;
 using Ralbenex.WinNotaires.Teleactes.Business.DispensesRequisitions;

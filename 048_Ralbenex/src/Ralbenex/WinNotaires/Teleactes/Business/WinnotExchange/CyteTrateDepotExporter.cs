@@ -15,7 +15,7 @@ using Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude;
 
 using Ralbenex.WinNotaires.Teleactes.Business.Depots;
 
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;

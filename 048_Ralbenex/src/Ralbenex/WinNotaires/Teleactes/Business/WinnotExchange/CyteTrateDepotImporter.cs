@@ -1,4 +1,4 @@
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.WinNotaires.Teleactes.Business.Depots;
 using Ralbenex.WinNotaires.Teleactes.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;

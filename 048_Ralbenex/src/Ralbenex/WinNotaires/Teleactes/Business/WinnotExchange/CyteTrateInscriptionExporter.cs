@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.LogWinnot.Log;
+using static Ralbenex.Common.LogWinnot.Log;
 using Ralbenex.WinNotaires.Teleactes.Business.Inscriptions;
 using Ralbenex.WinNotaires.Teleactes.Common;
 using Ralbenex.WinNotaires.Teleactes.Common.Depot;

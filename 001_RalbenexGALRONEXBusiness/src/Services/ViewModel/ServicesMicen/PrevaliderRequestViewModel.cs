@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using Ralbenex.GALRONEX.Modele.CommonModel;
+using Ralbenex.GALRONEX.Modele.Enumerations;
+using Ralbenex.GALRONEX.Modele.ServicesModel.DTO;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Acte;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.ActeADistance;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.AnnuaireOffices;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Divers;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Mention;
+using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Note;
+using Refs = Ralbenex.GALRONEX.Services.APIRest.References;
+
+namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
+{
+    /// <summary>Back-office request: prevalidates a deed's flux (annexes put back) and returns it as the back office will keep it.</summary>
+    public class PrevaliderRequestViewModel : ServiceRequestViewModelBase
+    {
+        private readonly string _flux, _annexesPath;
+        private readonly bool _hasAnnexes;
+        private readonly SchemaEcaase _schema;
+
+        public PrevaliderRequestViewModel(int monitor, string fluxBase64, Logiciel logiciel, Environnement environnement, string annexesExternesPath, bool hasAnnexes, SchemaEcaase schema)
+            : base(monitor, logiciel, environnement)
+        {
+            _flux = fluxBase64;
+            _annexesPath = annexesExternesPath;
+            _hasAnnexes = hasAnnexes;
+            _schema = schema;
+        }
+
+        protected override ParameterResponse Envoyer(MinutierContext contexte)
+            => new PrevaliderActeResponse(Refs.PrevaliderActe.ReponseService.Envoyer(contexte,
+                new PrevaliderActeRequest(new PostPreValidationClientDTO(FluxAvecAnnexes(_flux, _annexesPath, _hasAnnexes, _schema)))));
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Xml.Serialization;
+using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
+
+namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
+{
+    /// <summary>
+    /// The filing part of a sale-deed deposit: its formality and the land-registry extracts (model 1) it cites.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "Depot_Acte_Vente_Type")]
+    public class DepotActeDeVente
+    {
+        private FormaliteActeDeVente _formalite = new FormaliteActeDeVente();
+        private ExtraitM1Collection _extraitM1Collection = new ExtraitM1Collection();
+
+        [XmlElement(ElementName = "formalite")]
+        public FormaliteActeDeVente Formalite
+        {
+            get { return _formalite; }
+            set { _formalite = value; }
+        }
+
+        [XmlElement(ElementName = "extrait-m1")]
+        public ExtraitM1Collection ExtraitM1Collection
+        {
+            get { return _extraitM1Collection; }
+            set { _extraitM1Collection = value; }
+        }
+    }
+
+    /// <summary>The formality of a sale-deed deposit: the deed's date and the names of its parties.</summary>
+    [Serializable]
+    [XmlType(TypeName = "Formalite_Acte_Vente_Type")]
+    public class FormaliteActeDeVente
+    {
+        private DisposantBeneficiaireType _personnes = new DisposantBeneficiaireType();
+
+        [XmlElement(ElementName = "date-acte", DataType = "date")]
+        public DateTime DateActe { get; set; }
+
+        [XmlElement(ElementName = "personnes")]
+        public DisposantBeneficiaireType Personnes
+        {
+            get { return _personnes; }
+            set { _personnes = value; }
+        }
+    }
+}
