@@ -5,6 +5,7 @@ using System.Linq;
 using Microsoft.Win32;
 using Ralbenex.WinNotaires.Business.Ged;
 using Ralbenex.WinNotaires.Data;
+using Ralbenex.WinNotaires.Data.DatabaseItemObjects.CasierJudiciaire;
 using Ralbenex.WinNotaires.Data.Servitudes;
 using Ralbenex.WinNotaires.TransimExchange;
 using Xunit;
@@ -12,6 +13,7 @@ using ZalsaRen.Common.Validation;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Business.Perval;
 using ZalsaRen.WinNotaires.Business.Recherches;
+using ZalsaRen.WinNotaires.Business.Servitudes;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Redaction.Biens;
 
@@ -299,5 +301,73 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.Equal(15000m, relue.BaseTaxable);
         Assert.Equal("Constitution de droit", relue.Texte);
         Assert.Throws<ApplicationException>(() => Ralbenex.WinNotaires.Data.AutresOperationsPublies.AutreOperationPublie.LoadOrCreateFromActNum(0));
+    }
+    [Fact]
+    public void Servitude_DeedTextNamesTheServientLandItsOwnerAndTheLibraryClause()
+    {
+        Client proprietaire = new Client { Nom = "MARTIN", Prenom = "Claire", Ville = "ECULLY" };
+        Assert.True(proprietaire.Save());
+        Acte acte = new Acte { Sufb = "SER" };
+        Assert.True(acte.Save());
+        Assert.True(new Cliaact { Num = proprietaire.Num, ActeNum = acte.Num, Code = "ECVND" }.Save());
+        Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison" };
+        maison.Adresses.ImportAdresse("8 chemin des Prés", "", "69130", "ECULLY");
+        maison.Cadastres.Add(new Cadastre(maison) { Section = "BC", Numero = "45", Ares = 6 });
+        Assert.True(maison.Save());
+
+        Servitude servitude = Servitude.LoadOrCreateFromActNum(acte.Num);
+        servitude.Titre = "Servitude de passage";
+        servitude.Montant = 1500;
+        Assert.Contains(servitude.Validate(), m => m.Message == "Vous devez ajouter au moins un fonds servant");
+        Assert.True(servitude.Save());
+        Bien fonds = FondServitude.CreateFondServitude(maison, maison.Cadastres.ToList(), new List<EffetRelatif>(),
+            Bien.TypeFondServitude.FondServant, new List<Client> { proprietaire }, servitude.ServactBDD.Numero);
+        servitude.ServactBDD.ImmeublesFondsServants.Add(fonds);
+        Assert.True(servitude.Save());
+
+        Servitude relue = Servitude.LoadOrCreateFromActNum(acte.Num);
+        Assert.Empty(relue.Validate());
+        relue.UpdateRedaction();
+        Assert.Contains("value='Servitude de passage'", relue.Texte);
+        Assert.Contains("value='MARTIN'", relue.Texte);
+        Assert.Contains("sise à ECULLY (69130)", relue.Texte);
+        Assert.Contains("value='BC'", relue.Texte);
+        // The condition comes from the clause library of constitution deeds, "++++" while it has none.
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM CLAUSE WHERE CL_BIBLE = 'SER'");
+        Assert.Equal("++++", relue.GetTexteConditionServitude());
+        WinnotDB.Connection.ExecuteSQL("INSERT INTO CLAUSE (CL_BIBLE, CL_NUM, CL_TEXTE) VALUES ('SER', '0300', 'Passage à pied.')");
+        Assert.Equal("Passage à pied.", relue.GetTexteConditionServitude());
+        Assert.Throws<ApplicationException>(() => Servitude.LoadOrCreateFromActNum(0));
+    }
+
+    [Fact]
+    public void Servitude_SecurityContributionIsATenthOfAPercentWithAFloorOf15()
+    {
+        bool minimum;
+        string detail;
+        Assert.Equal(20m, Servitude.CalculerCsiAop(20000, out minimum, out detail));
+        Assert.False(minimum);
+        Assert.Equal(15m, Servitude.CalculerCsiAop(12500, out minimum, out detail));
+        Assert.True(minimum);
+        Assert.Equal("12500.00 x 0.10 % = 13.00 €", detail);
+        Assert.Equal(0m, Servitude.CalculerCsiServitude(999999, out minimum, out detail));
+    }
+
+    [Fact]
+    public void Facturation_OnlyUncountedAnsweredRequestsAndInitialV4PervalDeposits()
+    {
+        Assert.True(new Casierjudiciaire { Numero = 1, NumeroDocument = 5, Etat = 110 }.Save());
+        Assert.True(new Casierjudiciaire { Numero = 2, NumeroDocument = 0, Etat = 110 }.Save());
+        Assert.True(new Casierjudiciaire { Numero = 3, NumeroDocument = 6, Etat = 40 }.Save());
+        Assert.True(new Casierjudiciaire { Numero = 4, NumeroDocument = 7, Etat = 170, DateRalbenexLicence = DateTime.Today }.Save());
+        Assert.Equal(new[] { 1m }, CasierjudiciairesCollection.GetCasierjudiciairesAFacturer().Cast<Casierjudiciaire>().Select(c => c.Numero));
+
+        var transmis = ZalsaRen.WinNotaires.Common.Perval.EtatDepotPerval.Transmis;
+        Assert.True(new PervalInfo { Numero = 1, Version = "4.2", Etat = transmis }.Save());
+        Assert.True(new PervalInfo { Numero = 2, NumeroDepotInitial = 1, Version = "4.2", Etat = transmis }.Save());
+        Assert.True(new PervalInfo { Numero = 3, Version = "3.1", Etat = transmis }.Save());
+        Assert.True(new PervalInfo { Numero = 4, Version = "4.2", Etat = ZalsaRen.WinNotaires.Common.Perval.EtatDepotPerval.EnCoursDePreparation }.Save());
+        Assert.Equal(new[] { 1m }, PervalInfoCollection.GetPervalAFacturer().Cast<PervalInfo>().Select(p => p.Numero));
+        Assert.Equal(new[] { 1m, 2m }, PervalInfoCollection.GetHierarchyFromDepotInitial(1).Select(p => p.Numero).OrderBy(n => n));
     }
 }

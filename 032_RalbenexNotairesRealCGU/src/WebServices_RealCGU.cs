@@ -141,8 +141,12 @@ namespace Ralbenex.Notaires.RealCGU
         /// <param name="logMessage"></param>
         public void LogDebug(string logMessage)
         {
-            Log(logMessage);
+            // One writer at a time: finalizers log too (DisposeRealSSL), and a second open of the
+            // file while one writes is refused (sharing violation).
+            lock (_logLock) Log(logMessage);
         }
+
+        private static readonly object _logLock = new object();
 
         private void LogException(Exception ex)
         {

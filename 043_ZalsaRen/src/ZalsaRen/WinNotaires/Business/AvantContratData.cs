@@ -54,9 +54,11 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "ETAT", ref _etat);
             DB_Boolean(fex, "TAC_HIDE", ref _tac_hide);
             DB_DateTime(fex, "DATE_CREA", ref _date_crea);
+            // The joins of the integrated-agreement lists name DOSSIERS and ACTES only.
             if (!string.IsNullOrEmpty(fex.Criteria.InnerJoin))
             {
-                DB_String(fex, "DOCAACT.DOC_TITRE AS DOC_TITRE", ref _doc_titre, 80, true);
+                if (fex.Criteria.InnerJoin.Contains("DOCAACT"))
+                    DB_String(fex, "DOCAACT.DOC_TITRE AS DOC_TITRE", ref _doc_titre, 80, true);
                 DB_String(fex, "DOSSIERS.DOS_NOM AS DOS_NOM", ref _dos_nom, 50, true);
                 DB_String(fex, "DOSSIERS.DOS_NOT AS DOS_NOT", ref _dos_not, 5, true);
                 DB_DateTime(fex, "ACTES.ACT_DATS AS ACT_DATS", ref _act_dats);

@@ -14,7 +14,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// a founding statement (EDD_INIT 0) or an amendment of one, with the parcels and lots it
     /// takes (constituants) and the lots it creates (résultants), linked through EDD_LIEN.
     /// </summary>
-    public class Edd : DatabaseItemWithTransac
+    public partial class Edd : DatabaseItemWithTransac
     {
         private decimal _edd_num;
         private decimal _da_num;
@@ -58,6 +58,13 @@ namespace ZalsaRen.WinNotaires.Business
             DB_String(fex, "EDD_DIV3", ref _edd_div3, Int32.MaxValue, true);
             DB_String(fex, "EDD_DIV4", ref _edd_div4, Int32.MaxValue, true);
             DB_Decimal(fex, "EDD_TANTIE", ref _edd_tantie);
+            DB_String(fex, "EDD_SAGES", ref _edd_sages, 7, true);
+            DB_Int(fex, "EDD_ANNEE", ref _edd_annee);
+            DB_String(fex, "EDD_LETTRE", ref _edd_lettre, 1, true);
+            DB_Decimal(fex, "EDD_NUMENL", ref _edd_numenl);
+            DB_DateTime(fex, "EDD_DATE", ref _edd_date);
+            DB_Decimal(fex, "EDD_NUMVOL", ref _edd_numvol);
+            DB_Decimal(fex, "EDD_VOLUME", ref _edd_volume);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

@@ -187,6 +187,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_String(fex, "DSG_CONSERV", ref _dsg_conserv, 13, true);
             DB_Decimal(fex, "DSG_PRIX", ref _dsg_prix);
             DB_Decimal(fex, "DSG_PRXM", ref _dsg_prxm);
+            DBExchangePerval(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -224,7 +225,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// A loan of a deed (PRETS).
     /// </summary>
-    public class Creance : DatabaseItemWithTransac
+    public partial class Creance : DatabaseItemWithTransac
     {
         private decimal _pre_num;
         private decimal _act_num;
@@ -238,6 +239,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
             DB_Decimal(fex, "PRE_MNT", ref _pre_mnt);
             DB_String(fex, "PRE_LIB", ref _pre_lib, 100, true);
+            DBExchangePerval(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -273,7 +275,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// A guarantee (GARANTIE) and its sureties (Cautions).
     /// </summary>
-    public class Garantie : DatabaseItemWithTransac
+    public partial class Garantie : DatabaseItemWithTransac
     {
         private decimal _gar_num;
         private decimal _act_num;
@@ -283,6 +285,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_PrimaryKey(fex, "GAR_NUM");
             DB_Decimal(fex, "GAR_NUM", ref _gar_num);
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
+            DB_Decimal(fex, "PRE_NUM", ref _pre_num);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

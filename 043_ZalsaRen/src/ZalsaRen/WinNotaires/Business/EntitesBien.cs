@@ -12,7 +12,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// A title deed of a property (DESEFR): the previous deed the owner holds it by, or another
     /// published formality (EFR_AFP).
     /// </summary>
-    public class EffetRelatif : DatabaseItemWithTransac
+    public partial class EffetRelatif : DatabaseItemWithTransac
     {
         private decimal _efr_num = -1;
         private decimal _da_num;
@@ -33,6 +33,14 @@ namespace ZalsaRen.WinNotaires.Business
             DB_DateTime(fex, "EFR_DTSIGN", ref _efr_dtsign);
             DB_DateTime(fex, "EFR_DTPUB", ref _efr_dtpub);
             DB_String(fex, "EFR_TEXTE", ref _efr_texte, Int32.MaxValue, true);
+            DB_Int(fex, "EFR_TYPACT", ref _efr_typact);
+            DB_Int(fex, "EFR_ANNEE", ref _efr_annee);
+            DB_String(fex, "EFR_LETTRE", ref _efr_lettre, 1, true);
+            DB_Decimal(fex, "EFR_NUMENL", ref _efr_numenl);
+            DB_DateTime(fex, "EFR_DATE", ref _efr_date);
+            DB_Decimal(fex, "EFR_VOLUME", ref _efr_volume);
+            DB_Decimal(fex, "EFR_NUMVOL", ref _efr_numvol);
+            DB_String(fex, "EFR_SAGES", ref _efr_sages, 7, true);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -82,9 +90,9 @@ namespace ZalsaRen.WinNotaires.Business
             }
         }
 
-        public TypeGlossaire Type
+        public EffetRelatifStructureType Type
         {
-            get { return (TypeGlossaire)_efr_type; }
+            get { return (EffetRelatifStructureType)_efr_type; }
             set { if (_efr_type != (int)value) { _efr_type = (int)value; NotifyPropertyChanged("Type"); } }
         }
 
@@ -174,7 +182,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// The lots of a co-ownership (LOTS.DA_NUM).
     /// </summary>
-    public class LotsCollection : DatabaseCollection<Lot>
+    public partial class LotsCollection : DatabaseCollection<Lot>
     {
         private readonly Bien _bien;
 
@@ -217,7 +225,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// The parcels of a property (CADAACT.DA_NUM).
     /// </summary>
-    public class CadastresCollection : DatabaseCollection<Cadastre>
+    public partial class CadastresCollection : DatabaseCollection<Cadastre>
     {
         public static CadastresCollection FromDesaact(Bien bien)
         {
@@ -486,7 +494,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// A lending bank of the Perval declarations (PERBANQ).
     /// </summary>
-    public class PervalBanque : DatabaseItem
+    public partial class PervalBanque : DatabaseItem
     {
         private decimal _pk;
         private string _nom;
@@ -496,6 +504,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_PrimaryKey(fex, "PK");
             DB_Decimal(fex, "PK", ref _pk);
             DB_String(fex, "NOM", ref _nom, 100, true);
+            DB_String(fex, "VALEUR", ref _valeur, 20, true);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

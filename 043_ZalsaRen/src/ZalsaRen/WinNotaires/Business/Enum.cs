@@ -412,7 +412,9 @@ namespace ZalsaRen.WinNotaires.Business
         /// <summary>
         /// Stored values start at 1, so 0 is not a valid structure type.
         /// </summary>
-        [Description("Type 1")]Type1 = 1, [Description("Type 2")]Type2 = 2, [Description("Type 3")]Type3 = 3,[Description("En cours de publication")]EnCoursDePublication = 4,[Description("Saisie libre")]SaisieLibre = 5
+        [Description("Type 1")]Type1 = 1, [Description("Type 2")]Type2 = 2, [Description("Type 3")]Type3 = 3,[Description("En cours de publication")]EnCoursDePublication = 4,[Description("Saisie libre")]SaisieLibre = 5,
+        // added for 048 (members its files name)
+        AutreFormalitePubliee
     }
 
     /// <summary>
@@ -478,6 +480,8 @@ namespace ZalsaRen.WinNotaires.Business
 
     public enum TypeUtilisateur
     {
+        /// <summary>No category set (the column's 0).</summary>
+        [Description("")]None=0,
         [Description("Notaire")]Notaire=1,
         [Description("Clerc")]Clerc=2,
         [Description("Secrétaire")]Secretaire=3,

@@ -93,6 +93,14 @@ namespace ZalsaRen.Common
     /// </summary>
     public static class strings
     {
+        /// <summary>The text with every occurrence of one string replaced by another (an empty search changes nothing).</summary>
+        public static string StrTran(string text, string search, string replacement)
+        {
+            if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(search))
+                return text ?? string.Empty;
+            return text.Replace(search, replacement ?? string.Empty);
+        }
+
         /// <summary>The text with the HTML special characters escaped.</summary>
         public static string HtmlEncode(string text)
         {

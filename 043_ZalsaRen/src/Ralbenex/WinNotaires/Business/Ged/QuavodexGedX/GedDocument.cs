@@ -50,7 +50,7 @@ namespace Ralbenex.WinNotaires.Business.Ged.QuavodexGedX
 
         public decimal Id { get { return _documentid; } }
         public string Titre { get { return _doctitre; } set { _doctitre = value; NotifyPropertyChanged("Titre"); } }
-        public string Commentaire { get { return _doccomment; } set { _doccomment = value; NotifyPropertyChanged("Commentaire"); } }
+        public string Commentaires { get { return _doccomment; } set { _doccomment = value; NotifyPropertyChanged("Commentaires"); } }
         public string Extension { get { return _docext; } }
         public DateTime DateModification { get { return _docmodif; } set { _docmodif = value; NotifyPropertyChanged("DateModification"); } }
 
