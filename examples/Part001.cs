@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Text;
+using Ralbenex.GALRONEX.Business;
 using Ralbenex.GALRONEX.Business.Commands;
 using Ralbenex.GALRONEX.Business.Rules;
 using Ralbenex.GALRONEX.Business.ViewModel;
+using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.CommonModel.Annuaire;
 using Ralbenex.GALRONEX.Modele.Enumerations;
@@ -13,6 +16,10 @@ using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.AnnuaireOffices;
 using Ralbenex.GALRONEX.Modele.Validation;
 using Ralbenex.GALRONEX.PDF;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
+using Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen;
+using Ralbenex.GALRONEX.Services.DataContracts.Types;
+using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
+using Ralbenex.GALRONEX.PDF.RecueilsModel;
 using Ralbenex.GALRONEX.Common.Extensions;
 using Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Divers;
 using Refs = Ralbenex.GALRONEX.Services.APIRest.References;
@@ -21,7 +28,7 @@ namespace Examples
 {
     // The signing service's business core (001): the checks made before signing, the office directory picker and the
     // connected REAL key. The OSF that hosts it is not in the first commit: the example does its part.
-    public static class Part001
+    public static partial class Part001
     {
         public static int Run(string[] args)
         {
@@ -54,69 +61,190 @@ namespace Examples
                     var mentions = args.Skip(2).Select((x, i) => (Document)new MentionPosterieure("mention" + i, Fichier(dossier, "mention" + i + ".pdf"), DocumentType.MentionPosterieure, dossier, null) { IndexMention = x }).ToList();
                     return Controler(new Validators { new IndexNewMentionValidator(args[1], mentions) });
                 }
-                case "annuaire": // annuaire <département> [nom] [crpcen] [notaires|collaborateurs]: the office directory picker
+                case "ouvrir": // ouvrir <minute.xml> [chronoMicen]: opens the dossier of a deed to sign (of a deed deposited, with its chrono) and shows the state held
                 {
-                    var contexte = new MinutierContext(new Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true), Environnement.Test);
-                    var reponse = new GetAnnuaireOfficesResponse(Refs.GetAnnuaireOffices.ReponseService.Envoyer(contexte, new GetAnnuaireOfficesRequest(args[1])));
-                    if (reponse.HasErreur)
-                    {
-                        Console.WriteLine("Annuaire : ERREUR " + reponse.ErreurTechnique + reponse.ErreurMetier);
-                        return 1;
-                    }
-                    MembreOfficeType? type = args.Length > 4 ? (args[4] == "notaires" ? MembreOfficeType.NotaireOffice : MembreOfficeType.CoordinateurOffice) : (MembreOfficeType?)null;
-                    var vm = new SelectMembreOfficeViewModel(type, args.Length > 3 ? args[3] : null, null, null, args[1], args.Length > 2 ? args[2] : null, false, true);
-                    // The cards of each office as the OSF lists them for the picker.
-                    vm.CartesOffices = new CartesOffices
-                    {
-                        Liste = new ObservableCollection<CarteOffice>((reponse.Annuaire?.Liste ?? new ObservableCollection<OfficeNotariale>())
-                            .SelectMany(o => (o.Cartes?.Liste ?? new ObservableCollection<CarteDescription>()).Select(c => new CarteOffice { CarteDescription = c, OfficeDescription = o.OfficeDescription })))
-                    };
-                    Console.WriteLine($"{vm.TitreView} : {vm.NbSelection} carte(s) sur {vm.NbCartesTotales}");
-                    foreach (var carte in vm.DataSourceFiltree)
-                        Console.WriteLine($"  {carte.CarteDescription.Nom} {carte.CarteDescription.Prenom} ({(carte.CarteDescription.IsCarteNotaire ? "notaire" : "collaborateur")}, {carte.CarteDescription.IdSacre}) - {carte.OfficeDescription.Crpcen} {carte.OfficeDescription.Nom}, {carte.OfficeDescription.Ville}");
+                    var ps = Ouvrir(args[1], args.Length > 2 ? TypeProjetSignature.CopieSimple : TypeProjetSignature.DR, args.Length > 2 ? args[2] : null);
+                    if (ps.OSFModel == null) return 1;
+                    Etat(ps);
                     return 0;
                 }
-                case "cle": // cle: reads the REAL key connected to the card reader
+                case "signer": // signer <minute.xml>: validates the deed to sign (back office's prevalidation), then asks to sign its notary's recueil
                 {
-                    var vm = new GetCleRealConnecteeViewModel(Environnement.Production);
-                    var commande = new LireCleConnecteeCommand();
-                    if (commande.CanExecute(vm))
-                        commande.Execute(vm);
-                    if (vm.Success == true)
-                        Console.WriteLine($"{vm.Title} : {vm.NomDetenteur}, n° {vm.IdSacre}, CRPCEN {vm.Crpcen}, rôle {vm.Role}");
-                    else
-                        Console.WriteLine($"{vm.Title} : ERREUR {vm.ErreurMessage}");
-                    return vm.Success == true ? 0 : 1;
+                    var ps = Ouvrir(args[1], TypeProjetSignature.DR);
+                    if (ps.OSFModel == null) return 1;
+                    var vm = new ValiderActeASignerViewModel(null, DossierOuvert(ps), Utilisateur, null);
+                    ps.ValiderActeASigner(Progression(), vm).GetAwaiter().GetResult();
+                    Console.WriteLine("Validation de l'acte à signer : " + (vm.Success ? "réussie, code " + Convert.ToBase64String(vm.DigestControl ?? new byte[0]) : "ERREUR " + vm.ErreurMessage + " " + vm.ErreurDetails));
+                    var recueil = ps.OSFModel.Recueils.First(r => r.RoleNotaire == RoleNotaire.NotaireInstrumentaire);
+                    var refus = ps.LancerSignature(recueil, recueil.NotaireRecueil).GetAwaiter().GetResult();
+                    Console.WriteLine("Signature du recueil " + recueil.CrpcenRecueil + " : " + (refus == null ? "autorisée" : "refusée, " + refus.CodeErreur + " " + refus.MessageErreur));
+                    return vm.Success ? 0 : 1;
                 }
-                case "droits": // droits <idSacre> [6 droits 0/1: récupération, note, recueil sur l'archive, puis sur le coffre]: rights administration
+                case "deposer": // deposer <minute.xml>: deposits the deed's flux in the back office (DepotActeSigneAsync)
                 {
-                    var logiciel = new Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
-                    var cartes = new CartesLRA();
-                    cartes.Ajouter(new CarteLRA { IdSacre = args[1] });
-                    var vm = new AdministrerDroitsMicenViewModel(cartes, new UserParametres(logiciel, null), Environnement.Test);
-                    vm.SetSelectedCarteLRA(cartes.Liste[0]);
-                    Console.WriteLine("Droits lus : " + Droits(vm));
-                    if (args.Length > 7)
+                    var ps = Ouvrir(args[1], TypeProjetSignature.DR);
+                    if (ps.OSFModel == null) return 1;
+                    var m = ps.OSFModel;
+                    var depot = new DeposerActeRequestViewModel(0, DossierOuvert(ps).ActeASignerArgs.ActeImparfait, m.ChronoOffice, null, m.DossierMicen.LieuStockage, LogicielOSF, Env, DateTime.Now,
+                                                                m.UserPathes.AnnexesExternesLocalPath, m.Documents.HasAnnexes(), SchemaEcaase.EcaaseV4);
+                    try { ps.DepotActeSigneAsync(Progression(), depot).GetAwaiter().GetResult(); }
+                    // After the deposit, the simple copy made before it needs the dossier's mention of conformity.
+                    catch (NullReferenceException ex) { Console.WriteLine("Suite du dépôt interrompue (" + ex.TargetSite?.Name + ") : le dossier n'a pas de mention de conformité"); }
+                    return Resultat("Dépôt de l'acte " + m.ChronoOffice, depot.Success, "chrono MICEN " + depot.ChronoMicen, depot.ServiceMessageErreurTrace);
+                }
+                case "deposer-note": // deposer-note|deposer-mention <minute.xml> <chronoMicen>: prepares and deposits the dossier's note or mention
+                case "deposer-mention":
+                {
+                    bool note = args[0] == "deposer-note";
+                    var ps = Ouvrir(args[1], note ? TypeProjetSignature.FluxNote : TypeProjetSignature.FluxMention, args[2]);
+                    if (ps.OSFModel == null) return 1;
+                    ps.PreparerEtDeposerNoteOuMentionAsync(Progression()).GetAwaiter().GetResult();
+                    Console.WriteLine((note ? "Note" : "Mention") + " : " + (ps.OSFModel == null ? "déposée, dossier fermé" : "non déposée, dossier ouvert"));
+                    return 0;
+                }
+                case "copie": // copie <simple|authentique|executoire|integrale> <minute.xml> <chronoMicen>: produces a copy of the deed deposited (deposer)
+                {
+                    var type = args[1] == "authentique" ? TypeProjetSignature.CopiesAuthentiquesPapier : args[1] == "executoire" ? TypeProjetSignature.CopiesExecutoiresPapier : TypeProjetSignature.CopiesSimplesPapier;
+                    var ps = Ouvrir(args[2], type, args[3]);
+                    if (ps.OSFModel == null) return 1;
+                    var fenetre = ps.OSFModel.GenerateCopieWindowViewModel;
+                    if (args[1] == "integrale")
                     {
-                        var d = args.Skip(2).Take(6).Select(x => x == "1").ToArray();
-                        vm.DroitRecuperationsArchive = d[0]; vm.DroitSignatureNoteInformationArchive = d[1]; vm.DroitRecueilSignaturesArchive = d[2];
-                        vm.DroitRecuperationsCoffre = d[3]; vm.DroitSignatureNoteInformationCoffre = d[4]; vm.DroitRecueilSignaturesCoffre = d[5];
-                        var commande = new ModifierDroitsMicenCommand();
-                        if (commande.CanExecute(vm))
-                            commande.Execute(vm);
-                        Console.WriteLine("Droits enregistrés : " + Droits(vm));
+                        var pathes = ps.OSFModel.UserPathes;
+                        ps.GetCopieSimpleIntegrale(Progression(), new GetCopieSimpleIntegraleViewModel(DossierOuvert(ps), Utilisateur, null)).GetAwaiter().GetResult();
+                        // The copy is kept in the dossier's outputs before it is sent to the drafting software.
+                        return Copie("Copie simple intégrale", pathes.CopieSimpleLocalPath(NatureDocument.CopieSimpleIntegraleAvecAnnexe));
                     }
-                    return vm.DroitsVisible ? 0 : 1;
+                    // The host's copy window: every annex, mention and note chosen, the enforceable copy's recipient given.
+                    EventHandler<Ralbenex.GALRONEX.Modele.Evenements.OSFEventArgs> choix = (s, e) =>
+                    {
+                        var w = (GenerateCopieWindowViewModel)s;
+                        w.ExecuteGeneration = true;
+                        w.Logiciel = LogicielOSF;
+                        w.AnnexesSelectionnees = ps.OSFModel.AnnexesAll;
+                        w.MentionsSelectionnees = ps.OSFModel.MentionsPosterieuresDeposees;
+                        w.NotesSelectionnees = ps.OSFModel.NotesAll;
+                        w.DestinataireCopieExecutoire = "Maître Durand";
+                    };
+                    ps.OnShowGenerateCopieWindow += choix;
+                    ps.GenerateCopieAuthentiquePapier(Progression()).GetAwaiter().GetResult();
+                    ps.OnShowGenerateCopieWindow -= choix;
+                    return Copie("Copie " + args[1], fenetre.CopiePrepareeCompletePath ?? fenetre.CopiePrepareeAvantCartouchePath);
                 }
-                default:
-                    Console.WriteLine("jobs: acte, note, mention, annuaire, cle, droits");
-                    return 2;
+                default: // the back-office queries, remote sessions and housekeeping (Part001Seances.cs)
+                    return Seances(args);
             }
         }
 
-        private static string Droits(AdministrerDroitsMicenViewModel vm) => !vm.DroitsVisible ? "indisponibles" :
-            $"archive (récupération {vm.DroitRecuperationsArchive}, note {vm.DroitSignatureNoteInformationArchive}, recueil {vm.DroitRecueilSignaturesArchive}), "
-            + $"coffre (récupération {vm.DroitRecuperationsCoffre}, note {vm.DroitSignatureNoteInformationCoffre}, recueil {vm.DroitRecueilSignaturesCoffre})";
+        // The dossier the drafting software hands over: the deed's flux (the minute) and the state of its signing; the
+        // OSF opens it (OuvrirDossierOSFAsync, offline: nothing is sent to the drafting software).
+        public static ProjetSignature Ouvrir(string minute, TypeProjetSignature type, string chronoMicen = null, string chronoOffice = "2024-15")
+        {
+            var ps = Hote();
+            if (ps.OSFModel != null) ps.FermerDossier(null, false).GetAwaiter().GetResult();
+            var key = new DossierMicenKeyParametres { ChronoOffice = chronoOffice, TypeProjet = type, DateDerniereModificationActeASigner = new WCFDateTime(DateTime.Now) };
+            string flux = Convert.ToBase64String(Encoding.UTF8.GetBytes(AvecPdf(minute, type.IsActeASigner())));
+            // The drafting software keeps the deed's annexes apart, in the dossier's annexes folder.
+            using (var facade = new Ralbenex.GALRONEX.Flux.Modele.FluxMinuteFacade(SchemaEcaase.EcaaseV4))
+            {
+                facade.FillFromBase64Value(flux);
+                string annexes = new Ralbenex.GALRONEX.Modele.CommonModel.Dossiers.UserPathes(chronoOffice).AnnexesExternesLocalPath;
+                if (Directory.Exists(annexes)) Directory.Delete(annexes, true);
+                Directory.CreateDirectory(annexes);
+                facade.ExtraireAnnexes(annexes);
+                flux = facade.MinuteBase64NonZippeValue();
+            }
+            var dossier = new DossierMicenParametres
+            {
+                Key = key, Environnement = Env, LieuStockage = LieuStockage.Archive, RoleUtilisateur = RoleNotaire.NotaireInstrumentaire, CrpcenUtilisateur = "99001",
+                ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen, SchemaEcaase = SchemaEcaase.EcaaseV4, ChargementNotesInutile = true },
+                GenerationCopieArgs = new ArgumentsGenerationCopie { OptionsGenerationCopie = new OptionsGenerationCopie { NbCopiesSimple = 1, CopieOrdonnancement = OrdonnancementCopie.ActeAnnexesMentionsMentionConformiteNotes } },
+            };
+            if (type.IsActeASigner())
+                dossier.ActeASignerArgs = new ArgumentsActeASigner { ActeImparfait = flux, SchemaEcaase = SchemaEcaase.EcaaseV4 };
+            else
+            {
+                // The office's mentions for the copies, as the drafting software gives them.
+                dossier.CopieSimplePapierArgs = new ArgumentsCopieSimplePapier { SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                dossier.CopieAuthentiquePapierArgs = new ArgumentsCopieAuthentiquePapier
+                {
+                    SchemaEcaase = SchemaEcaase.EcaaseV4, MentionConformiteTexte = "Copie certifiée conforme à la minute, comprenant [NB_PAGES] pages.",
+                    MentionConformiteDocument = Pdf("Copie certifiee conforme a la minute."),
+                };
+                dossier.CopieExecutoirePapierArgs = new ArgumentsCopieExecutoirePapier
+                {
+                    SchemaEcaase = SchemaEcaase.EcaaseV4, Destinataire = "Maître Durand", MentionDelivranceTexte = "Copie exécutoire délivrée en [NB_PAGES] pages.",
+                    MentionDelivranceDocument = Pdf("En consequence, la Republique francaise mande et ordonne."), EnteteTexte = "République française", EnteteDocument = Pdf("Republique francaise"),
+                };
+            }
+            ps.OnDossierCompleted += (s, e) => Console.WriteLine("Ouverture refusée : " + (e as Ralbenex.GALRONEX.Modele.Evenements.OSFErreurArgs)?.FriendlyMessage);
+            ps.OuvrirDossierOSFAsync(key, dossier, Utilisateur, true, null, Progression()).GetAwaiter().GetResult();
+            return ps;
+        }
+
+        // The flux of `Examples.exe 003 exemples` carries short placeholders for its PDFs ("%PDF-1.4 <texte>"): each
+        // becomes a one-page PDF showing that text.
+        // A deed still to sign carries no signature of its parties yet: those of the example's recueils are taken off.
+        public static string AvecPdf(string minute, bool aSigner = false)
+        {
+            var xml = new System.Xml.XmlDocument { PreserveWhitespace = true };
+            xml.Load(minute);
+            if (aSigner)
+                foreach (System.Xml.XmlNode n in xml.SelectNodes("//*[local-name()='SignaturePartiesTemoins']"))
+                    n.ParentNode.RemoveChild(n);
+            foreach (System.Xml.XmlElement e in xml.SelectNodes("//*[not(*)]"))
+                if (e.InnerText.StartsWith("JVBERi0xLjQg"))
+                    e.InnerText = Convert.ToBase64String(Pdf(Encoding.ASCII.GetString(Convert.FromBase64String(e.InnerText)).Substring(9)));
+            return xml.OuterXml;
+        }
+
+        // A one-page PDF showing the text; blank (no font to embed) without a text, as the mentions the copies fill in.
+        public static byte[] Pdf(string texte)
+        {
+            string contenu = texte == null ? "" : "BT /F1 18 Tf 72 760 Td (" + texte.Replace("(", "").Replace(")", "") + ") Tj ET";
+            var objets = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                "<< /Length " + contenu.Length + " >>\nstream\n" + contenu + "\nendstream",
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var positions = new List<int>();
+            for (int i = 0; i < objets.Length; i++)
+            {
+                positions.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objets[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objets.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int position in positions) pdf.Append(position.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objets.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        private static DossierMicenParametres DossierOuvert(ProjetSignature ps) => DossierMicenParametres.GetEnveloppe(ps.OSFModel.UserPathes);
+
+        private static int Copie(string titre, string chemin)
+        {
+            bool faite = chemin != null && File.Exists(chemin);
+            return Resultat(titre, faite, faite ? chemin + " (" + new Document("copie", Path.GetDirectoryName(chemin), DocumentType.Acte, chemin, null).NombreDePages + " page(s))" : null, "aucune copie produite");
+        }
+
+        public static void Etat(ProjetSignature ps)
+        {
+            var m = ps.OSFModel;
+            Console.WriteLine($"Dossier {m.ChronoOffice} ({m.DossierMicen.TypeProjet}), chrono MICEN {m.ChronoMicen}, ouvert : {ps.ProjectOpened}");
+            Console.WriteLine($"  Acte : {m.Acte?.Titre} ({m.Acte?.NombreDePages} page(s)) ; objet : {m.Objet}");
+            foreach (var d in m.Documents.Where(d => d != m.Acte))
+                Console.WriteLine($"  {d.DocumentType} : {d.Titre}");
+            foreach (var r in m.Recueils ?? Enumerable.Empty<Recueil>())
+                Console.WriteLine($"  Recueil {r.CrpcenRecueil} ({r.RoleNotaire}) : {r.EtatRecueil}, {r.Signataires?.Count ?? 0} signataire(s)");
+            Console.WriteLine($"  {m.Recueils?.Count ?? 0} recueil(s) ; séance de lecture terminée : {m.SeanceLectureTerminee} ; valide : {m.IsValide()}");
+            foreach (var regle in (m.Validators ?? new Validators()).Where(v => v.ValidationResult != null && !v.ValidationResult.IsValid))
+                Console.WriteLine($"  {regle.GetType().Name} : {regle.ValidationResult.CodeErreur} {regle.ValidationResult.Remark}");
+        }
 
         private static int Controler(Validators regles)
         {

@@ -3,6 +3,7 @@ using System.Threading;
 using Newtonsoft.Json;
 using Ralbenex.GALRONEX.Common.LocalMachine;
 using Ralbenex.GALRONEX.Modele.CommonModel;
+using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen;
@@ -20,7 +21,23 @@ namespace Examples
     {
         private const Environnement Env = Environnement.Test;
 
+        private static string _lra;
+
+        // Each job opens the callback host first, as the drafting software does, and prints the notices that come back.
         public static int Run(string[] args)
+        {
+            if (args.Length == 0 || args[0] == "rappels")
+                return Job(args);
+            using (var callback = Callback())
+            {
+                _lra = callback.BaseAddressLRA;
+                int code = Job(args);
+                Thread.Sleep(TimeSpan.FromSeconds(int.TryParse(Environment.GetEnvironmentVariable("ATTENTE_RAPPELS"), out int s) ? s : 3));
+                return code;
+            }
+        }
+
+        private static int Job(string[] args)
         {
             string a1 = Arg(args, 1), a2 = Arg(args, 2), a3 = Arg(args, 3);
             switch (args.Length > 0 ? args[0] : "")
@@ -33,23 +50,13 @@ namespace Examples
                     }
                     return 0;
                 case "ping": // ping: the service answers, and posts the Ping event to this program's callback host
-                    using (var callback = Callback())
-                    {
-                        var reponse = Show(Connecteur().PingAsync(new PingContractParameter(User(callback.BaseAddressLRA), false) { BaseAddressNotificationOSF = callback.BaseAddressLRA }).Result);
-                        Thread.Sleep(2000);
-                        return reponse.Success ? 0 : 1;
-                    }
+                    return Code(Show(Connecteur().PingAsync(new PingContractParameter(User(), false) { BaseAddressNotificationOSF = _lra }).Result));
                 case "ouvrir": // ouvrir <chronoOffice> <chronoMicen>
                     return Code(Show(Connecteur().OuvrirDossierAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple)).Result));
                 case "fermer": // fermer <chronoOffice>
                     return Code(Show(Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), a1)).Result));
                 case "valider-acte": // valider-acte <chronoOffice> <chronoMicen>: the result comes back as a validation notice
-                    using (var callback = Callback())
-                    {
-                        int code = Code(Show(Connecteur().ValiderActeASignerAsync(Dossier(a1, a2, TypeProjetSignature.ActeASignerLocal, callback.BaseAddressLRA)).Result));
-                        Thread.Sleep(TimeSpan.FromSeconds(5));
-                        return code;
-                    }
+                    return Code(Show(Connecteur().ValiderActeASignerAsync(Dossier(a1, a2, TypeProjetSignature.ActeASignerLocal)).Result));
                 case "valider-note": // valider-note <chronoOffice> <chronoMicen>
                     return Code(Show(Connecteur().ValiderNoteASignerAsync(Dossier(a1, a2, TypeProjetSignature.NoteASigner)).Result));
                 case "valider-mention": // valider-mention <chronoOffice> <chronoMicen>
@@ -73,12 +80,7 @@ namespace Examples
                 case "attestation-mention": // attestation-mention <chronoOffice> <chronoMicen> <index>
                     return Code(Show(Connecteur().GetAttestationSignatureMentionAsync(new GetAttestationSignatureMentionContractParameter(User(), a2, a3, Env, a1)).Result));
                 case "copie-simple": // copie-simple <chronoOffice> <chronoMicen>: the copy comes back as a document notice
-                    using (var callback = Callback())
-                    {
-                        int code = Code(Show(Connecteur().GetCopieSimpleIntegraleAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple, callback.BaseAddressLRA)).Result));
-                        Thread.Sleep(TimeSpan.FromSeconds(5));
-                        return code;
-                    }
+                    return Code(Show(Connecteur().GetCopieSimpleIntegraleAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple)).Result));
                 case "copie-note": // copie-note <chronoOffice> <chronoMicen> <index>
                     return Code(Show(Connecteur().GetCopieNoteAsync(new GetCopieNoteContractParameter(User(), a2, a3, Env, a1)).Result));
                 case "seance-initialiser": // seance-initialiser <chronoOffice> <crpcenNotaireInstrumentaire> <objet>
@@ -106,15 +108,16 @@ namespace Examples
 
         private static WCFConnecteur Connecteur() => new WCFConnecteur(CommunicationTechnology.REST, ServicesAddresses.WCFBaseAddressOSF(null, "9002"));
 
-        private static UserParametres User(string baseAddressLRA = null) =>
-            new UserParametres(new Logiciel(LRA.WinNot, "SSII01", "WN", "2024.1", baseAddressLRA, ServicesAddresses.WCFBaseAddressOSF(null, "9002"), true), DateTime.Now);
+        private static UserParametres User() =>
+            new UserParametres(new Logiciel(LRA.WinNot, "SSII01", "WN", "2024.1", _lra, ServicesAddresses.WCFBaseAddressOSF(null, "9002"), true), DateTime.Now);
 
-        private static OuvrirDossierContractParameter Dossier(string chronoOffice, string chronoMicen, TypeProjetSignature type, string baseAddressLRA = null)
+        private static OuvrirDossierContractParameter Dossier(string chronoOffice, string chronoMicen, TypeProjetSignature type)
         {
             var key = new DossierMicenKeyParametres();
             key.InitialiseAutresProjets(type, chronoOffice);
-            var dossier = new DossierMicenParametres { Key = key, Environnement = Env, ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen } };
-            return new OuvrirDossierContractParameter(key, dossier, User(baseAddressLRA), false);
+            var dossier = new DossierMicenParametres { Key = key, Environnement = Env, ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen },
+                GenerationCopieArgs = new ArgumentsGenerationCopie { OptionsGenerationCopie = new OptionsGenerationCopie() } };
+            return new OuvrirDossierContractParameter(key, dossier, User(), false);
         }
 
         private static WCFConnecteurCallback Callback()

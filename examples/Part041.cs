@@ -17,6 +17,8 @@ namespace Examples
     //   xml            the complete agreement serialised to the perval-bien.org XML
     //   import [odbc]  an agreement filled from a deed of the office database (MariaDB copy of part 043): the sale
     //                  price and furniture of its designation, the house; saved, read back and serialised
+    //   retour [odbc]  the returned messages of the office's reception folder processed: agreements sent, then an
+    //                  acknowledgement, a negative notice and a request for details received; states, errors, history
     public static class Part041
     {
         public const string DefaultOdbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
@@ -28,8 +30,9 @@ namespace Examples
                 case "valider": return Valider();
                 case "xml": Console.WriteLine(SerialisationAvantContrat.SerializeToString(new AvantContratController { AvantContratBusiness = Complet() })); return 0;
                 case "import": return Import(args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("RALBENEX_MARIADB_ODBC") ?? DefaultOdbc);
+                case "retour": return Retour(args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("RALBENEX_MARIADB_ODBC") ?? DefaultOdbc);
                 default:
-                    Console.WriteLine("usage: 041 valider | xml | import [odbc]");
+                    Console.WriteLine("usage: 041 valider | xml | import [odbc] | retour [odbc]");
                     return 2;
             }
         }
@@ -134,6 +137,38 @@ namespace Examples
             Console.WriteLine("avant-contrat {0} du document {1}, acte {2}: prix {3}, meubles {4}, bien {5}, état {6}", relu.Numero, relu.NumeroDocument,
                 relu.NumeroActe, ac.Finance.Prix, ac.Finance.MontantMeubles.Montant, relu.NumeroBien, relu.Etat);
             Console.WriteLine("adresse: {0} {1} {2}, {3} {4}", ac.Adresse.Numero, ac.Adresse.TypeVoie, ac.Adresse.Voie, ac.Adresse.CodePostal, ac.Adresse.Localite);
+            return 0;
+        }
+    
+        private static int Retour(string odbc)
+        {
+            Setup(odbc);
+            string reception = Path.Combine(Path.GetTempPath(), "winnot041", "reception");
+            Directory.CreateDirectory(reception);
+            foreach (string fichier in Directory.GetFiles(reception)) File.Delete(fichier);
+            ParametresEtude.ResetCache();
+            ParametresEtude office = ParametresEtude.Current;
+            office.RepertoireReceptionTAV2005 = reception;
+            office.Save();
+            ParametresEtude.ResetCache();
+            foreach (decimal doc in new decimal[] { 4101, 4102, 4103 })
+                new AvantContratController { NumeroDocument = doc, NumeroDossier = 7, NumeroActe = doc - 4100, Etat = AvantContratEtat.EnvoyeEnCoursDeTraitement }.Save();
+            const string ns = "xmlns='http://perval-bien.org/acte'";
+            File.WriteAllText(Path.Combine(reception, "ar.xml"), "<retour " + ns + "><accuse_reception_integration><identifiant_message_aller>AVC_4101_ADM</identifiant_message_aller>" +
+                "<date_integration>2026-12-01</date_integration></accuse_reception_integration></retour>");
+            File.WriteAllText(Path.Combine(reception, "atn.xml"), "<retour " + ns + "><avis_traitement_negatif><identifiant_message_aller>AVC_4102_ADM</identifiant_message_aller>" +
+                "<erreur><champ>prix</champ><commentaire>Prix absent</commentaire></erreur></avis_traitement_negatif></retour>");
+            File.WriteAllText(Path.Combine(reception, "drc.xml"), "<retour " + ns + "><demande_renseignements_complementaires><identifiant_message_aller>AVC_4103_ADM</identifiant_message_aller>" +
+                "<demande_renseignements><champ>surface</champ><commentaire>Surface ?</commentaire></demande_renseignements></demande_renseignements_complementaires></retour>");
+            Console.WriteLine("messages retour traités: {0}", TraitementRetourAvantContrat.TraitementRetour());
+            foreach (decimal doc in new decimal[] { 4101, 4102, 4103 })
+            {
+                AvantContratController ac = AvantContratController.Load(doc);
+                Console.WriteLine("avant-contrat {0} du document {1}: {2}, intégré le {3:d}, erreurs: {4}", ac.Numero, ac.NumeroDocument, ac.Etat, ac.DateIntegration,
+                    (ac.Erreurs ?? string.Empty).Replace(Environment.NewLine, " ").Trim());
+            }
+            foreach (string fichier in Directory.GetFiles(ParametresIni.RepertoireHistoriqueTeleactes, "*.xml", SearchOption.AllDirectories))
+                Console.WriteLine("historique: {0}", fichier.Substring(ParametresIni.RepertoireHistoriqueTeleactes.Length));
             return 0;
         }
     }

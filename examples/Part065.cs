@@ -35,18 +35,28 @@ namespace Examples
 
         /// <summary>
         /// The office program's part: a Winnot.ini (database, data and temporary folders) named in the
-        /// registry key that the WinNotaires layer reads.
+        /// registry key that the WinNotaires layer reads. An office already set up on this machine (the registry
+        /// names a folder holding a Winnot.ini, e.g. by `042 pieces`) is used as it is, with its archived documents.
         /// </summary>
         private static void Setup(string odbc)
         {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot"))
+                if (key?.GetValue("WinnotClient") is string office && File.Exists(Path.Combine(office, "Winnot.ini")))
+                    odbc = null;
             string dir = Path.Combine(Path.GetTempPath(), "winnot065");
-            Directory.CreateDirectory(Path.Combine(dir, "donnees"));
-            Directory.CreateDirectory(Path.Combine(dir, "temp"));
-            File.WriteAllText(Path.Combine(dir, "Winnot.ini"),
-                "[QUAVODEX]\r\nBaseMySql=" + odbc + "\r\nrepertoiredossiers=" + Path.Combine(dir, "donnees") +
-                "\r\nRepertoireTempo=" + Path.Combine(dir, "temp") + "\r\n");
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
-                key.SetValue("WinnotClient", dir);
+            if (odbc != null)
+            {
+                Directory.CreateDirectory(Path.Combine(dir, "donnees"));
+                Directory.CreateDirectory(Path.Combine(dir, "temp"));
+                File.WriteAllText(Path.Combine(dir, "Winnot.ini"),
+                    "[QUAVODEX]\r\nBaseMySql=" + odbc + "\r\nrepertoiredossiers=" + Path.Combine(dir, "donnees") +
+                    "\r\nRepertoireTempo=" + Path.Combine(dir, "temp") + "\r\n");
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+                    key.SetValue("WinnotClient", dir);
+            }
+            // The office user the README's commands log in as (JD, password SECRET), added when missing.
+            if (ZalsaRen.WinNotaires.Business.Utilisateur.GetUtilisateur("JD") == null)
+                new ZalsaRen.WinNotaires.Business.Utilisateur { Initiales = "JD", Nom = "DUPONT", Prenom = "Jean", MotDePasse = "SECRET" }.Save();
         }
 
         private static async Task<int> RunAsync(string[] args)

@@ -9,6 +9,7 @@ using ZalsaRen.Common.Validation;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.AvantContrat;
+using ZalsaRen.WinNotaires.Common.Teleactes;
 
 /// <summary>
 /// The office database of part 043 on MariaDB (ralbenex_test, as part 043's tests: one connection a process).
@@ -106,6 +107,7 @@ public class Part041Tests : IClassFixture<Part041Database>
     [Fact]
     public void AvantContratRempliDepuisLActeEnregistreEtRelu()
     {
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM TAC WHERE DOC_NUM IN (41, 42)");
         Acte acte = new Acte { Dosnum = 7, Nom1 = "Compromis" };
         Assert.True(acte.Save());
         Assert.True(new DesignationActe { ActNum = acte.Num, Code = "MAISON", PrixVente = 250000, Prxm = 4000 }.Save());
@@ -125,5 +127,78 @@ public class Part041Tests : IClassFixture<Part041Database>
         var autre = new AvantContratController();
         ImportFromWinNot.DonneesVenteFromActe(autre, acte);
         Assert.Equal(0, autre.AvantContratBusiness.Finance.Prix);
+    }
+
+    private static string Reception()
+    {
+        string reception = Path.Combine(Path.GetTempPath(), "winnot041-tests", "reception");
+        Directory.CreateDirectory(reception);
+        foreach (string fichier in Directory.GetFiles(reception)) File.Delete(fichier);
+        Dossier(reception);
+        return reception;
+    }
+
+    /// <summary>The office's reception folder (PARAM has no key: its row is written anew).</summary>
+    private static void Dossier(string reception)
+    {
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+        ParametresEtude.ResetCache();
+        ParametresEtude office = ParametresEtude.Current;
+        office.RepertoireReceptionTAV2005 = reception;
+        Assert.True(office.Save());
+        ParametresEtude.ResetCache();
+    }
+
+    private static AvantContratController Envoye(decimal numeroDocument)
+    {
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM TAC WHERE DOC_NUM = " + numeroDocument);
+        var ac = new AvantContratController { NumeroDocument = numeroDocument, NumeroDossier = 7, NumeroActe = 3, Etat = AvantContratEtat.EnvoyeEnCoursDeTraitement };
+        Assert.True(ac.Save());
+        return ac;
+    }
+
+    [Fact]
+    public void MessagesRetourTraitesMettentAJourLesAvantContrats()
+    {
+        string reception = Reception();
+        AvantContratController integre = Envoye(4101);
+        Envoye(4102);
+        Envoye(4103);
+        const string ns = "xmlns='http://perval-bien.org/acte'";
+        File.WriteAllText(Path.Combine(reception, "ar.xml"), "<retour " + ns + "><accuse_reception_integration><identifiant_message_aller>AVC_4101_ADM</identifiant_message_aller>" +
+            "<date_integration>2026-12-01</date_integration></accuse_reception_integration></retour>");
+        // A negative notice arrives wrapped in the Planète envelope, its content in base64.
+        string atn = "<retour " + ns + "><avis_traitement_negatif><identifiant_message_aller>AVC_4102_ADM</identifiant_message_aller>" +
+            "<erreur><champ>prix</champ><commentaire>Prix absent</commentaire></erreur></avis_traitement_negatif></retour>";
+        File.WriteAllText(Path.Combine(reception, "atn.xml"), "<Envelope><Body><message xmlns='http://planete.notaires.fr'><content>" +
+            Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(atn)) + "</content></message></Body></Envelope>");
+        File.WriteAllText(Path.Combine(reception, "drc.xml"), "<retour " + ns + "><demande_renseignements_complementaires><identifiant_message_aller>AVC_4103_ADM</identifiant_message_aller>" +
+            "<demande_renseignements><champ>surface</champ><commentaire>Surface ?</commentaire></demande_renseignements></demande_renseignements_complementaires></retour>");
+        // Unknown flows and unknown documents are passed over.
+        File.WriteAllText(Path.Combine(reception, "autre.xml"), "<retour " + ns + "><autre/></retour>");
+        File.WriteAllText(Path.Combine(reception, "inconnu.xml"), "<retour " + ns + "><accuse_reception_integration><identifiant_message_aller>AVC_9999_ADM</identifiant_message_aller>" +
+            "<date_integration>2026-12-01</date_integration></accuse_reception_integration></retour>");
+
+        Assert.True(TraitementRetourAvantContrat.TraitementRetour());
+
+        AvantContratController relu = AvantContratController.Load(4101);
+        Assert.Equal(AvantContratEtat.Integre, relu.Etat);
+        Assert.Equal(new DateTime(2026, 12, 1), relu.DateIntegration);
+        relu = AvantContratController.Load(4102);
+        Assert.Equal(AvantContratEtat.Negatif, relu.Etat);
+        Assert.Contains("prix", relu.Erreurs);
+        Assert.Contains("Prix absent", relu.Erreurs);
+        relu = AvantContratController.Load(4103);
+        Assert.Equal(AvantContratEtat.DemandeDeRenseignementsComplementaire, relu.Etat);
+        Assert.Contains("Surface ?", relu.Erreurs);
+        // The received file is kept in the e-filing history of the deed.
+        Assert.True(File.Exists(Path.Combine(ParametresIni.RepertoireHistoriqueTeleactes, "7", "3", TypeFlux.AvantContratAcceptationAR + "_" + integre.Numero + ".xml")));
+    }
+
+    [Fact]
+    public void SansDossierDeReceptionRienNEstTraite()
+    {
+        Dossier(Path.Combine(Path.GetTempPath(), "winnot041-tests", "absent"));
+        Assert.False(TraitementRetourAvantContrat.TraitementRetour());
     }
 }

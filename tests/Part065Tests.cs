@@ -113,4 +113,22 @@ public class Part065Tests
         var dossier = await connector.LireDossier(_db.Dossier.Num.ToString());
         Assert.Equal("VENTE LEBRUN / MOREAU", dossier.intitule);
     }
+
+    [Fact]
+    public async Task APersonIsReadAndAFilesArchivedDeedDownloaded()
+    {
+        var acte = new Acte { Dosnum = _db.Dossier.Num, Nom1 = "Vente LEBRUN", Desc = "Vente" };
+        Assert.True(acte.Save());
+        string projet = Path.Combine(ParametresIni.RepertoireTemporaire, "projet065.doc");
+        File.WriteAllText(projet, "Acte de vente LEBRUN");
+        Assert.True(acte.SaveDocument(projet));
+        var connector = Connector("JD", "secret");
+        Assert.True(await connector.OpenSession());
+
+        var personne = Assert.IsType<PersonnePhysiqueType>(await connector.LirePersonne(_db.Client.Id.ToString()));
+        Assert.Equal("LEBRUN", personne.etatCivil.nom);
+        using (var flux = await connector.TelechargerDossierDocument(_db.Dossier.Num.ToString(), "Acte." + acte.Num))
+        using (var lecteur = new StreamReader(flux))
+            Assert.Equal("Acte de vente LEBRUN", lecteur.ReadToEnd());
+    }
 }

@@ -35,6 +35,7 @@ using Ralbenex.GALRONEX.Services.OpenTrust;
 using Ralbenex.GALRONEX.Services.ViewModel;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using System;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -52,7 +53,7 @@ namespace Ralbenex.GALRONEX.Business
     /// facades, documents and recueils.
     /// </summary>
     [DataContract]
-    public class OSFModel : ValidableObject, INotifyPropertyChanged, IDisposable
+    public partial class OSFModel : ValidableObject, INotifyPropertyChanged, IDisposable
     {
         public OSFModel()
         {
@@ -1434,7 +1435,7 @@ namespace Ralbenex.GALRONEX.Business
             }
         }
 
-        public void SaveFluxSigneParNotaireInstrumentaire(ProgressionViewModel progression, string fluxBase64SansAnnexeNonZippe, string newChronoMicen, string echecDepotDescription)
+        public void SaveFluxSigneParNotaireInstrumentaire(ProgressionViewModel progression, string fluxBase64SansAnnexeNonZippe, string newChronoMicen, string echecDepotDescription = null)
         {
             progression?.Notify("Chargement du dossier MICEN...");
 

@@ -1,11 +1,9 @@
-using Microsoft.Runtime.CompilerServices;
 using Ralbenex.GALRONEX.Autorisation;
 using Ralbenex.GALRONEX.Business.Controler;
 using Ralbenex.GALRONEX.Business.Extensions;
 using Ralbenex.GALRONEX.Common;
 using Ralbenex.GALRONEX.Common.Models;
 using Ralbenex.GALRONEX.Flux.Modele;
-using Ralbenex.GALRONEX.Flux.Modele.Signing;
 using Ralbenex.GALRONEX.Middleware.ClientMicen.Business;
 using Ralbenex.GALRONEX.Modele.CommonModel.Dossiers;
 using Ralbenex.GALRONEX.Modele.Enumerations;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Microsoft.Threading.Tasks;
 using System.ComponentModel;
 using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Preferences;
@@ -426,6 +425,7 @@ namespace Ralbenex.GALRONEX.Business
         }
         #endregion
 
+#if DOUBLON // kept copy: ProjetSignature_Part3.cs (its view model has SeanceId/Etat)
         #region Méthodes - GetEtatSeanceADistance
 
         public async Task GetEtatSeanceADistanceAsync(GetEtatSeanceADistanceViewModel viewModel)
@@ -470,5 +470,6 @@ namespace Ralbenex.GALRONEX.Business
             }
         }
         #endregion
+#endif
     }
 }

@@ -27,6 +27,7 @@ using Ralbenex.GALRONEX.Services.DataContracts.Types;
 using Ralbenex.GALRONEX.Services.OpenTrust;
 using Ralbenex.GALRONEX.Services.ViewModel;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
+using Ralbenex.GALRONEX.LocalDatabase.Data;
 
 namespace Ralbenex.GALRONEX.Business
 {
@@ -119,6 +120,7 @@ namespace Ralbenex.GALRONEX.Business
         }
 
 
+#if DOUBLON // kept copy: ProjetSignature.6.cs SendDossierMicenASignerToLRA (posts the dossier's envelope to the LRA)
         /// <summary>
         /// The signature-frame errors are shown first but never stop the send. Then the deed is
         /// sent, followed by each optional set, and each set only when it is not empty. The same
@@ -193,6 +195,7 @@ namespace Ralbenex.GALRONEX.Business
 
             #endregion Notes
         }
+#endif
 
         #endregion Déposer l'acte
 
@@ -233,6 +236,7 @@ namespace Ralbenex.GALRONEX.Business
         #endregion Private
 
         #region Copie simple
+#if DOUBLON // kept copies: ProjetSignature.6.cs GenererCopieSimpleIntegrale/GenererCopieSimple (they build the copy with CopiesBuilder; these only send measures)
 
         /// <summary>
         /// The rights check comes first. On refusal, an error is returned before any measure or
@@ -325,6 +329,7 @@ namespace Ralbenex.GALRONEX.Business
 
             #endregion
         }
+#endif
 
         /// <summary>
         /// Any exception, including one from the mention deposit, is returned as
@@ -417,6 +422,7 @@ namespace Ralbenex.GALRONEX.Business
                 return OSFErreurArgs.OSFError(ChronoOffice, ChronoMicen, Evenements.SendCopieSimpleAuthentiquePapier, Erreurs.ERREUR_INCONNUE_406, string.Empty, true, exception);
             }
         }
+#if DOUBLON // kept copy: ProjetSignature.7.cs SendCopieSimple (posts the prepared copy that .6's GenererCopieSimple builds)
 
         /// <summary>
         /// An LRA error is rewrapped as ERREUR_INCONNUE_407 and keeps its description. Exceptions
@@ -459,6 +465,7 @@ namespace Ralbenex.GALRONEX.Business
                 return OSFErreurArgs.OSFError(ChronoOffice, ChronoMicen, Evenements.SendCopieSimple, Erreurs.ERREUR_INCONNUE_407, string.Empty, true, exception);
             }
         }
+#endif
         #region Copies Papier
 
         /// <summary>
@@ -566,7 +573,7 @@ namespace Ralbenex.GALRONEX.Business
             // The template replaces the mention file only when the option is on and the file
             // exists. Otherwise the current file is kept.
             if(OSFModel.OptionsAAE.ModifierMentionCopieAuthentique && File.Exists(OSFModel.OptionsAAE.ModelMentionCopieAuthentique))
-                OSFModel.MentionCopieAuthentique.CheminDerniereVersion = OSFModel.OptionsAAE.ModelMentionCopieAuthentique;
+                OSFModel.MentionCopieAuthentique.SetCheminDerniereVersion(OSFModel.OptionsAAE.ModelMentionCopieAuthentique);
 
             #endregion Mention Authentique
 
@@ -908,6 +915,7 @@ namespace Ralbenex.GALRONEX.Business
         #endregion
         #endregion
 
+#if HORS_BUILD // no caller in the build (LancerSignature in .7 makes the checks); it needs the signer-control service (SignatureManager, KeyNumeroCle, RecueilsModel, PartieTemoin.DonneesSignataire), absent from the first commit
         /// <summary>
         /// Checks in a fixed order and returns the first failure. First the key expected for this
         /// recueil and party, even in demo mode. Then the LRA subscription, skipped in demo. Then
@@ -1003,6 +1011,7 @@ namespace Ralbenex.GALRONEX.Business
             // OK
             return null;
         }
+#endif
 
         #region Private
 

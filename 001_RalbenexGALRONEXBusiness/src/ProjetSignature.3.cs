@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Ralbenex.GALRONEX.Autorisation;
+using DroitsMicen = Ralbenex.GALRONEX.Autorisation.DroitsMicen;
 using Ralbenex.GALRONEX.Business.ResultTasks;
 using Ralbenex.GALRONEX.Common.Models;
 using Ralbenex.GALRONEX.Flux.Modele;
@@ -564,6 +565,7 @@ namespace Ralbenex.GALRONEX.Business {
 			}
 		}
 
+#if DOUBLON // kept copies: ProjetSignature.8.cs PreparerEtDeposerNote/Mention (they deposit with DeposerNoteRequestViewModel/DeposerMentionEtNotifierLra; the job's PreparerEtDeposerNoteOuMentionAsync is there)
 		public async Task PreparerEtDeposerNote(ProgressionViewModel progression)
 		{
 			progression?.Notify("Préparation et dépôt de la note d'information...");
@@ -616,6 +618,7 @@ namespace Ralbenex.GALRONEX.Business {
 
 			this.Progression = penedingProgression;
 		}
+#endif
 		#endregion
 		#region Clerc
 		/// <summary>
@@ -733,7 +736,7 @@ namespace Ralbenex.GALRONEX.Business {
 		#endregion
 
 		#region Notifier LRA
-		public async Task<bool> DeposerMentionEtNotifierLra(ProgressionViewModel progression, bool deposerMicen, CustomDataLRACollection customDataLRA, string copieExecutoireBase64, int numPageCartoucheCopieExecutoire, string destinataireCopieExecutoire)
+		public async Task<bool> DeposerMentionEtNotifierLra(ProgressionViewModel progression, bool deposerMicen, CustomDataLRACollection customDataLRA, string minuteAuFormatBase64, int numPageCartoucheCopieExecutoire, string destinataireCopieExecutoire)
 		{
 			return await System.Threading.Tasks.Task<bool>.Factory.StartNew(() => {
 				progression?.Notify("Dépôt de la mention courante...");

@@ -132,6 +132,7 @@ namespace Ralbenex.GALRONEX.Business
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
 
+#if DOUBLON // kept copy: ProjetSignature.9.cs GetCopieSimpleIntegrale (this one needs GetCopieSimpleIntegraleRequestViewModel(byte[]...)/OnServiceAsyncRequestView, absent)
 		public async Task GetCopieSimpleIntegraleAsync(ProgressionViewModel progression, GetCopieSimpleIntegraleViewModel viewModel)
 		{
 			try
@@ -245,7 +246,9 @@ namespace Ralbenex.GALRONEX.Business
 			}
 		}
 
+#endif
 		#region Partie et Recueil Note a signer etc...
+#if HORS_BUILD // needs the archive-confirmation services (SaveConfirmation*MicenRequest, ValideNoteASignerResponse, CopieExecutoireRequest, OnServiceAsyncRequestView...) absent from the first commit
 		/// <summary>
 		/// Sends the note confirmation and progresses through 10, 20, 30, 60, 80 and 90. A response
 		/// error throws ExceptionResponseViewModel, and a failed archive save throws
@@ -425,6 +428,8 @@ namespace Ralbenex.GALRONEX.Business
 			}
 		}
 
+#endif
+#if DOUBLON // kept copy: ProjetSignature.10.cs ValiderMentionASigner
 		/// <summary>
 		/// Same sequence as the note confirmation. A technical server incident is reported as
 		/// IncidentTechniqueServeurException rather than ExceptionTechniqueSigner.
@@ -510,10 +515,12 @@ namespace Ralbenex.GALRONEX.Business
 				throw;
 			}
 		}
+#endif
 		#endregion 
 
 		#region Acte
 
+#if DOUBLON // kept copy: ProjetSignature.10.cs ValiderActeASigner
 		public void ValideActeASignerFromLRA(ProgressionViewModel progression, ValiderActeASignerViewModel model)
 		{
 			// Runs on a separate task, so the caller returns before the download completes.
@@ -625,6 +632,7 @@ namespace Ralbenex.GALRONEX.Business
 			}
 		}
 
+#endif
 		#endregion
 
 		#region AAE 4.5
@@ -660,7 +668,7 @@ namespace Ralbenex.GALRONEX.Business
 							Evenements.PROJET_MENTION_A_SIGNER_MICEN,
 							Erreurs.RENVOI_FLUX_MINUTE_CORROMPU);
 
-					fluxMinuteFacade.SaveMinuteToFile(osfModel.UserPathes.LocalTempPath.FluxMinuteFilePath);
+					fluxMinuteFacade.SaveMinuteToFile(osfModel.UserPathes.LocalTempPath.FluxMinuteFilePath, false);
 				}
 			}
 
@@ -818,7 +826,7 @@ namespace Ralbenex.GALRONEX.Business
 				dossierParametres.SaveLocal(osfModel.UserPathes);
 				// The invalid flux is still written to FluxMinuteFilePath, alongside the traces
 				// saved in the dossier.
-				fluxMinuteFacade.SaveMinuteToFile(osfModel.UserPathes.LocalTempPath.FluxMinuteFilePath);
+				fluxMinuteFacade.SaveMinuteToFile(osfModel.UserPathes.LocalTempPath.FluxMinuteFilePath, false);
 
 				errorResult = OSFErreurArgs.OSFError(dossierParametres?.ChronoOffice, dossierParametres?.ChronoMicen, Evenements.OUVERTURE_FLUX_XML, Erreurs.RV_MINUTE_ERROR, fluxMinuteFacade.GetTraces());
 
@@ -888,6 +896,7 @@ namespace Ralbenex.GALRONEX.Business
 			return osfError;
 		}
 
+#if DOUBLON // kept copy: ProjetSignature.10.cs
 		/// <summary>
 		/// Only two errors are returned: low bandwidth for an acte à signer, and a technical
 		/// incident on the sealing server. Every other outcome, including any exception, returns
@@ -990,6 +999,7 @@ namespace Ralbenex.GALRONEX.Business
 			//PAS DE THROW (place au moteur pour décider s'il faille ou pas simuler)
 			return null;
 		}
+#endif
 		#endregion
 
 		#region scellementClerc
@@ -1040,6 +1050,7 @@ namespace Ralbenex.GALRONEX.Business
 		#endregion
 
 		#region Download Preuve / Copie etc...
+#if DOUBLON // kept copies: ProjetSignature.10.cs GetPreuveDepotActe/Note/MentionAsync, GetAttestationSignatureActeAsync; .11 GetAttestationSignatureNoteAsync
 		/// <summary>
 		/// Runs on the thread pool. Response errors and technical incidents are rethrown unchanged,
 		/// and a size error gets a fixed message. Anything else is wrapped in
@@ -1278,6 +1289,7 @@ namespace Ralbenex.GALRONEX.Business
 					}
 				});
 		}
+#endif
 		#endregion
 	}
 }

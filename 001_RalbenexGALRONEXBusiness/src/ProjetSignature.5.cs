@@ -17,7 +17,6 @@ using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
 using Ralbenex.GALRONEX.Services.OpenTrust;
-using Microsoft.Threading.Tasks;
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
@@ -30,6 +29,7 @@ namespace Ralbenex.GALRONEX.Business
 
   public partial class ProjetSignature : INotifyPropertyChanged
   {
+#if DOUBLON // kept copies in ProjetSignature.cs (MoveActeAsync there has the order 012 calls)
     #region RecupererDossierMicen
 
     /// <summary>
@@ -235,6 +235,7 @@ namespace Ralbenex.GALRONEX.Business
     }
 
     #endregion MoveActe
+#endif
 
     #region OuvrirDossierAsync
 

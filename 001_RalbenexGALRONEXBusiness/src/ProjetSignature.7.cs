@@ -2,30 +2,25 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Ralbenex.GALRONEX.Autorisation;
+using DroitsMicen = Ralbenex.GALRONEX.Autorisation.DroitsMicen;
 using Ralbenex.GALRONEX.Business.ViewModel;
 using Ralbenex.GALRONEX.Common;
 using Ralbenex.GALRONEX.Common.IO;
 using Ralbenex.GALRONEX.Common.Models;
-using Ralbenex.GALRONEX.Interfaces.LRA.DataContract;
-using Ralbenex.GALRONEX.Interfaces.LRA.ServiceContract;
 using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.Modele.Evenements.Log;
-using Ralbenex.GALRONEX.Modele.ServicesModel.LRA;
 using Ralbenex.GALRONEX.Modele.Validation;
 using Ralbenex.GALRONEX.PDF;
 using Ralbenex.GALRONEX.PDF.PDFNet;
 using Ralbenex.GALRONEX.PDF.RecueilsModel;
 using Ralbenex.GALRONEX.Preferences;
-using Ralbenex.GALRONEX.Services.CommonOperations;
-using Ralbenex.GALRONEX.Services.ComputingOperations.Rack;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 using Ralbenex.GALRONEX.Services.DataContracts.Types;
 using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
 using Ralbenex.GALRONEX.Services.OpenTrust;
-using Ralbenex.GALRONEX.Vision.Cartouches.Anciennes;
 
 namespace Ralbenex.GALRONEX.Business
 {

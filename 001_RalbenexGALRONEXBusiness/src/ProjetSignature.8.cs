@@ -11,65 +11,29 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Ink;
 
 using Ralbenex.GALRONEX.Autorisation;
-using Ralbenex.GALRONEX.Autorisation.Models;
 using Ralbenex.GALRONEX.Business.Extensions;
 using Ralbenex.GALRONEX.Business.ResultTasks;
 using Ralbenex.GALRONEX.Common;
-using Ralbenex.GALRONEX.Common.Common;
 using Ralbenex.GALRONEX.Common.Models;
-using Ralbenex.GALRONEX.Common.NotifyPropertyChange;
-using Ralbenex.GALRONEX.Common.Web;
-using Ralbenex.GALRONEX.Common.Win32;
 using Ralbenex.GALRONEX.Common.Xml;
 using Ralbenex.Common.PDFNet;
 using Ralbenex.GALRONEX.Flux;
-using Ralbenex.GALRONEX.Interfaces.Preferences;
-using Ralbenex.GALRONEX.Interfaces.Session;
 using Ralbenex.GALRONEX.LocalDatabase;
-using Ralbenex.GALRONEX.LocalDatabase.Context;
-using Ralbenex.GALRONEX.LocalDatabase.Models;
-using Ralbenex.GALRONEX.LocalDatabase.Serializers;
 using Ralbenex.GALRONEX.Middleware.ClientMicen.Business;
-using Ralbenex.GALRONEX.Modele.Actes.Enumerations;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
-using Ralbenex.GALRONEX.Modele.Evenements.CPX;
 using Ralbenex.GALRONEX.Modele.ServicesModel;
-using Ralbenex.GALRONEX.Modele.Signature;
-using Ralbenex.GALRONEX.EIDAS.Enum;
-using Ralbenex.GALRONEX.EIDAS.Models;
 using Ralbenex.GALRONEX.Modele.Validation;
 using Ralbenex.GALRONEX.PDF;
-using Ralbenex.GALRONEX.PDF.Enum;
-using Ralbenex.GALRONEX.PDF.Helpers.PDFHelper;
-using Ralbenex.GALRONEX.PDF.Helpers.PDFHelper.Operations;
-using Ralbenex.GALRONEX.PDF.Helpers.PDFHelper.Signature;
-using Ralbenex.GALRONEX.PDF.Helpers.PDFHelper.Signature.Visible;
-using Ralbenex.GALRONEX.PDF.Models;
-using Ralbenex.GALRONEX.PDF.Services;
 using Ralbenex.GALRONEX.Preferences;
-using Ralbenex.GALRONEX.Services.APIRest.Functions.Modele;
-using Ralbenex.GALRONEX.Services.APIRest.MessageEventArgs;
-using Ralbenex.GALRONEX.Services.APIRest.Models;
-using Ralbenex.GALRONEX.Services.APIRest.SchemaService;
-using Ralbenex.GALRONEX.Services.DataContracts.APIRest;
 using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
 using Ralbenex.GALRONEX.Services.DataContracts;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA;
-using Ralbenex.GALRONEX.Services.DataContracts.SAE;
 using Ralbenex.GALRONEX.Services.DTO;
-using Ralbenex.GALRONEX.Services.DTO.PreferencesWeb;
-using Ralbenex.GALRONEX.Services.Model;
 using Ralbenex.GALRONEX.Services.ViewModel;
-using Ralbenex.GALRONEX.Services.ViewModel.ServicesGED;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
-using Ralbenex.GALRONEX.Services.ViewModel.ServicesMiddleware;
-using Ralbenex.GALRONEX.Signature;
-using Ralbenex.GALRONEX.Signature.OpenTrust;
-using Ralbenex.GALRONEX.Signature.OpenTrust.Models;
-using Ralbenex.GALRONEX.Threading;
 #endregion
 
 namespace Ralbenex.GALRONEX.Business
@@ -275,6 +239,7 @@ namespace Ralbenex.GALRONEX.Business
         }
 
 
+#if DOUBLON // kept copies: ProjetSignature.3.cs LireMetadonneesSeanceSignatureADistance, GetEtatSeanceADistance, TerminerOuvrirDossierActeADistance, RecupererSeanceSignatureNotaireInstrumentaireActeADistance (public, used by the controllers and 012)
         private async Task<bool> LireMetadonneesSeanceSignatureADistance()
         {
             // 1. Récupérer l'état de la séance de signature à distance
@@ -404,5 +369,6 @@ namespace Ralbenex.GALRONEX.Business
                 ErreurMessage = string.Empty
             };
         }
+#endif
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using DroitsMicen = Ralbenex.GALRONEX.Autorisation.DroitsMicen;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;

@@ -6,6 +6,8 @@ using Ralbenex.GALRONEX.Modele.CommonModel.Dossiers;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Modele.Evenements;
 using Ralbenex.GALRONEX.LocalDatabase.Data;
+using Ralbenex.GALRONEX.LocalDatabase.Modele.Flux.JSON;
+using Ralbenex.GALRONEX.LocalDatabase.Toolbox;
 using Ralbenex.GALRONEX.Preferences;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen;
@@ -15,6 +17,8 @@ using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
 using Ralbenex.GALRONEX.Services.OpenTrust;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
 using System;
+using DroitsMicen = Ralbenex.GALRONEX.Autorisation.DroitsMicen;
+using Log = Ralbenex.GALRONEX.Modele.Evenements.Log;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -30,6 +34,7 @@ using Ralbenex.GALRONEX.Services.ViewModel;
 using Ralbenex.GALRONEX.Services.DTO.APIRestDTO.ActeADistanceDTO;
 using Ralbenex.GALRONEX.PDF.PDFNet;
 using Ralbenex.GALRONEX.Services.APIRest;
+using Ralbenex.GALRONEX.Services.APIRest.Micen;
 using Ralbenex.GALRONEX.Modele.ServicesModel.DTOConverters;
 using Ralbenex.GALRONEX.Modele.Validation;
 
@@ -128,7 +133,7 @@ namespace Ralbenex.GALRONEX.Business
         public event EventHandler<OSFEventArgs> OnMessageView;
         public event EventHandler<OSFEventArgs> OnServiceRequestView;
         public event EventHandler<OSFEventArgs> OnShowGenerateCopieWindow;
-        public event EventHandler<OSFEventArgs> OnDossierCompleted;
+        public event EventHandler<EventArgs> OnDossierCompleted;
         public event EventHandler<EventArgs> OnProjectLoaded;
         public event EventHandler<EventArgs> OnProjectClosed;
         public event EventHandler<OSFEventArgs> OnSeanceLectureTerminee;
@@ -193,7 +198,7 @@ namespace Ralbenex.GALRONEX.Business
             // the pending request.
             if (Ralbenex.GALRONEX.Services.APIRest.Micen.MicenRestToken.IsMicenRestTokenSessionReferenced)
             {
-                Ralbenex.GALRONEX.Common.Log.Trace.TraceInformation("[XYZ] Le token est référencé");
+                Modele.Evenements.Log.Trace.TraceInformation("[XYZ] Le token est référencé");
                 return;
             }
 
@@ -278,7 +283,7 @@ namespace Ralbenex.GALRONEX.Business
                 catch (Exception ex)
                 {
                     // Erreur sur la database non remontée
-                    Ralbenex.GALRONEX.Common.Log.Trace.TraceException(ex);
+                    Modele.Evenements.Log.Trace.TraceException(ex);
                 }
             });
 
@@ -287,7 +292,7 @@ namespace Ralbenex.GALRONEX.Business
             // DoPurgeLocalDatabase stays true.
             if (this.DoPurgeLocalDatabase && !MicenRestToken.IsMicenRestTokenSessionReferenced)
             {
-                Ralbenex.GALRONEX.Common.Log.Trace.TraceInformation("[XYZ] PurgeLocalDatabase");
+                Modele.Evenements.Log.Trace.TraceInformation("[XYZ] PurgeLocalDatabase");
                 ProjetSignature.Instance.PurgeTemp();
                 // History is cleared only for the given environnement, while sessions are deleted
                 // for both Production and Recette.
@@ -774,6 +779,7 @@ namespace Ralbenex.GALRONEX.Business
                                                                            moveActeViewmodel.IsCloture);
         }
 
+#if DOUBLON // kept copy in ProjetSignature.5.cs (it opens the dossier; this one calls a missing OSFModel.OuvrirDossierAsync)
         /// <summary>
         /// Passer par Task, pour la classe basée sur View, plutôt que de passer un viewmodel ou une vue
         /// </summary>
@@ -817,6 +823,7 @@ namespace Ralbenex.GALRONEX.Business
             }
             return erreurArgs;
         }
+#endif
 
         public async Task DemanderConfirmationFinSeanceLecture()
         {
@@ -835,10 +842,11 @@ namespace Ralbenex.GALRONEX.Business
             }
             else
             {
-                Ralbenex.GALRONEX.Common.Log.Trace.TraceInformation("Le sélecteur de membres n'est pas informé");
+                Modele.Evenements.Log.Trace.TraceInformation("Le sélecteur de membres n'est pas informé");
             }
         }
 
+#if DOUBLON // kept copy: ProjetSignature.xaml.cs TerminerSeanceLecture (the full one: network check, remote deposit, session start; this one needs an OSFLecture model that nothing builds)
         public async Task TerminerSeanceLecture(bool confirmed, ProgressionViewModel progression)
         {
             ERRORService.Instance.Clear();
@@ -850,7 +858,9 @@ namespace Ralbenex.GALRONEX.Business
                 var result = await osfLecture.TerminerSeanceLecture(confirmed, progression);
             }
         }
+#endif
 
+#if DOUBLON // kept copy in ProjetSignature.xaml.cs: it posts to the LRA and works before OSFModel is set (ProjetSignature.5.cs calls it while opening)
         public async Task NotifierEvenementSimple(Evenements evenement, string baseAddressLRA = null)
         {
             if (baseAddressLRA == null)
@@ -870,7 +880,9 @@ namespace Ralbenex.GALRONEX.Business
                 }
             });
         }
+#endif
 
+#if DOUBLON // kept copy: ProjetSignature.xaml.cs NotifierFinSeanceLecture (posts the event to the LRA, then raises OnSeanceLectureTerminee)
         public async Task NotifierFinSeanceLecture()
         {
             using (var viewModel = new GenericServiceRequestViewModel(Evenements.TransferDuDossier,
@@ -882,6 +894,7 @@ namespace Ralbenex.GALRONEX.Business
                 OnServiceRequestView(viewModel, null);
             }
         }
+#endif
 
         public async Task NotifierFinSeanceSignature()
         {
@@ -895,6 +908,7 @@ namespace Ralbenex.GALRONEX.Business
             }
         }
 
+#if DOUBLON // kept copy: ProjetSignature.xaml.cs NotifierFluxScelleParClerc (it tells the LRA, then the host)
         public async Task NotifierFluxScelleParClerc()
         {
             // Raised with a null sender and null arguments.
@@ -904,6 +918,7 @@ namespace Ralbenex.GALRONEX.Business
                 OnFluxScelleParClerc(null, null);
             }
         }
+#endif
 
         /// <summary>
         /// Handlers are invoked on a thread-pool thread. Any UI work must be marshalled by the

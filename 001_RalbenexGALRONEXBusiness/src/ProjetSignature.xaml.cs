@@ -3,38 +3,26 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
-using Microsoft.Threading.Tasks;
 
 using Ralbenex.GALRONEX.Common.Models;
 using Ralbenex.GALRONEX.Common.LocalMachine;
 using Ralbenex.GALRONEX.LocalDatabase;
-using Ralbenex.GALRONEX.LocalDatabase.Models;
 using Ralbenex.GALRONEX.Modele;
 using Ralbenex.GALRONEX.Modele.Evenements;
-using Ralbenex.GALRONEX.Modele.Security;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.Preferences;
 using Ralbenex.GALRONEX.Autorisation;
-using Ralbenex.GALRONEX.Business.ExceptionDossier;
 using Ralbenex.GALRONEX.Business.ResultTasks;
 using Ralbenex.GALRONEX.Business.Controler;
 using Ralbenex.GALRONEX.PDF;
 using Ralbenex.GALRONEX.Flux.Modele;
 using Ralbenex.GALRONEX.Services.ViewModel;
-using Ralbenex.GALRONEX.Services.ViewModel.OpenTrust;
 using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
-using Ralbenex.GALRONEX.Services.APIRest.Models;
 using Ralbenex.GALRONEX.Services.DataContracts.Internal;
-using Ralbenex.GALRONEX.Services.DataContracts.DaSTI;
-using Ralbenex.GALRONEX.Services.JSON.Envoi;
-using Ralbenex.GALRONEX.Services.Log;
 using Ralbenex.GALRONEX.Services.LRA;
 using Ralbenex.GALRONEX.Services.LRA.ResultTasks;
-using Ralbenex.GALRONEX.Services.DataContracts.Enumerations;
 using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 using Ralbenex.GALRONEX.Services.DataContracts.Types;
-using Ralbenex.GALRONEX.Services.OpenTrust.Result;
-using Ralbenex.GALRONEX.Services.Base;
 using Ralbenex.GALRONEX.Middleware.ClientMicen.Business;
 
 namespace Ralbenex.GALRONEX.Business

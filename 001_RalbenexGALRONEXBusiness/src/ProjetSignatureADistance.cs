@@ -183,5 +183,42 @@ namespace Ralbenex.GALRONEX.Business
         {
             this.OnGetCleRealConnectee?.Invoke(viewmodel, null);
         }
+
+        /// <summary>
+        /// Resumes the deposit of the deed of a remote session once every participant notary validated it: the
+        /// session's flux (the unfinished deed) is read from the back office and deposited as the complete signature
+        /// collection, which closes the session and gives the deed its Micen chrono.
+        /// </summary>
+        public Ralbenex.GALRONEX.Business.ResultTasks.ResponseBase ReprendreDepotActeDepuisSeanceSignatureADistance(Common.Models.ProgressionViewModel progression, EnumSeanceADistance.FinSeance seance)
+        {
+            var resultat = new Ralbenex.GALRONEX.Business.ResultTasks.TaskResultBase();
+            if (seance.Status != EnumSeanceADistance.StatutSeance.NotairesValide)
+            {
+                resultat.SetError($"La séance de signature à distance n° {seance.IdSeance} n'est pas validée par tous les notaires ({seance.Status}).", false);
+                return resultat;
+            }
+            var logiciel = this.OSFModel.UserParametres.Logiciel;
+            var environnement = this.OSFModel.DossierMicen.Environnement;
+            progression?.Notify("Récupération de l'acte de la séance à distance...");
+            Modele.ServicesModel.MinutierParameters.ActeADistance.RecupererSeanceSignatureResponse flux;
+            using (var contexte = new Modele.ServicesModel.MinutierParameters.Divers.MinutierContext(logiciel, environnement))
+                flux = new Modele.ServicesModel.MinutierParameters.ActeADistance.RecupererSeanceSignatureResponse(Services.APIRest.References.RecupererSeanceSignatureActeADistance.ReponseService.Envoyer(contexte,
+                    new Modele.ServicesModel.MinutierParameters.ActeADistance.RecupererSeanceSignatureRequest { IdSeance = seance.IdSeance, RecupererActeImparfaitEnPlusDesRecueils = true }));
+            if (flux.HasErreur || string.IsNullOrEmpty(flux.ReponseDTO?.Flux))
+            {
+                resultat.SetError($"L'acte de la séance de signature à distance n° {seance.IdSeance} n'a pas été récupéré. {flux.ErreurMetier ?? flux.ErreurTechnique}", false);
+                return resultat;
+            }
+            progression?.Notify("Dépôt de l'acte signé au Micen...");
+            using (var request = new SignerDeposerRecueilSignatureCompletRequestViewModel(Preferences.Preferences.Instance.CurrentMonitor, flux.ReponseDTO.Flux, seance.IdSeance, logiciel, environnement))
+            {
+                this.SignerDeposerRecueilSignatureComplet(request);
+                if (request.Success)
+                    resultat.SetSuccess();
+                else
+                    resultat.SetError($"Le dépôt de l'acte de la séance de signature à distance n° {seance.IdSeance} a échoué. {request.ServiceMessageErreurTrace}", false);
+            }
+            return resultat;
+        }
     }
 }

@@ -122,5 +122,8 @@ namespace Ralbenex.GALRONEX.Common
         {
             public const string CARTOUCHE = "[CARTOUCHE]";
         }
+
+        /// <summary>The signing method recorded for a copy (ProjetSignature, 001).</summary>
+        public const string SignerMethodCopie = "Copie";
     }
 }

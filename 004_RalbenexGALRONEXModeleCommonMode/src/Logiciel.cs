@@ -37,6 +37,14 @@ namespace Ralbenex.GALRONEX.Modele.CommonModel
         [DataMember]
         public bool CallbackAsync { get; set; } = true;
 
+        /// <summary>
+        /// The signing tool itself, when it works with no drafting software (its support box). Compared by reference:
+        /// the tool hands this instance in its own user parameters. (int) gives the rank of the LRA in the folder names.
+        /// </summary>
+        public static Logiciel LogicielOSF { get; } = new Logiciel(LRA.Signature, "RALBENEX", "OSF", "1", null, null, true);
+
+        public static explicit operator int(Logiciel logiciel) => (int)logiciel.LRA;
+
         public Logiciel()
         { }
 

@@ -39,7 +39,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         MentionCopieDelivreEnExecutoire = MentionDelivrance,
         // Names used by the business core (001).
         ACTE_PDF = Acte,
-        CorpsActe = Acte,
+        CorpsActe = MentionPosterieure, // the body of a later mention (001 OSFModelExtensionSchemaV4.AddDocuments reads it as a mention)
         CorpsNote = Note,
         AnnexeMention = AnnexeMentionPosterieure,
         [EnumMember] CorpsDocumentDAdministration = 24,

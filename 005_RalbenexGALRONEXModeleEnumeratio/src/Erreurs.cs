@@ -902,6 +902,33 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         W_DEBIT_INTERNET_INSUFFISANT,
         W_DOSSIER_SCELLE_PREVALIDATION_FAILURE,
         IlNYAPasDErreur = Aucune,
-        DROITS_INSUFFISANTS = 419
+        DROITS_INSUFFISANTS = 419,
+        ERREUR_ANNULER_SIGNATURE_NOTAIRE = 420,
+        MicenErreurRetrouverChronoMicen = 421,
+        MicenErreurRetrouverEtatActe = 422,
+        ERREUR_842 = 423,
+        ERREUR_497 = 424,
+        ERR_RECUPERATION_DM_IMPOSSIBLE = 425,
+        TransfoMoveActe_LRA = 426,
+        // 001b (the OSF back-office queries): 501+
+        GetEnveloppeNull = 501,
+        PostValidationEchec = 502,
+        ActeImparfaitManquant = 503,
+        PrevalidationEchec = 504,
+        // 001 (ProjetSignature: signing, copies): 601+
+        BadCrpcen = 601,
+        BadEnvironment = 602,
+        BadRoleCleRecueil = 603,
+        ConsentementAlreadySigned = 604,
+        CopieAuthentique_PDFBuildError = 605,
+        DLS_ErreurTransmissionActeASigner = 606,
+        DroitsMicenNotOK = 607,
+        ErreurSignatureDepotMicenInconnu = 608,
+        MicenServiceFailed = 609,
+        RecueilActeAlreadySigned = 610,
+        RecueilClercSigne = 611,
+        RecueilNotaireParticipantNonSigne = 612,
+        RecueilsSignesHorsConnexion = 613,
+        TransmissionCopieFailed = 614
     }
 }

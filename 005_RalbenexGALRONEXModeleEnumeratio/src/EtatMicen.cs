@@ -58,5 +58,13 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Inconnu, non finalisé")]
         [EnumMember]
         InconnuNonFinalise = 11,
+        // States the back office gives (001).
+        Inconnu = InconnuNonFinalise,
+        [EnumMember] CREE_INCOMPLET = 12,
+        [EnumMember] CREE_COMPLET = 13,
+        [EnumMember] CONSULTABLE = 14,
+        [EnumMember] EAMR_QUITTANCEES = 15,
+        [EnumMember] EAMR_NON_QUITTANCEES = 16,
+        Erreur = ErreurMicenV3
     }
 }

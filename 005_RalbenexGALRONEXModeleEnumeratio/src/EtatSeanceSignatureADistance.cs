@@ -91,6 +91,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         SEANCE_SUSPENDUE = Suspendue,
         SEANCE_CLOTUREE = Cloturee,
         SEANCE_SUPPRIMEE = Supprimee,
-        SEANCE_PURGEE = Purgee
+        SEANCE_PURGEE = Purgee,
+        ACTIFS = Active,
+        [EnumMember] TIMEOUT = 87,
+        [EnumMember] SIGNATURE_NOTAIRE_INSTRUMENTAIRE = 88
     }
 }

@@ -463,6 +463,29 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         TELECHARGEMENT_MINUTE_SIGNEE,
         TransferDuDossier,
         VALIDATION_DU_FLUX_MICEN,
-        VALIDATION_LECTURE_ACTEASIGNER
+        VALIDATION_LECTURE_ACTEASIGNER,
+        msgOsfAnnuleSignatureNotaire,
+        MicenErreurServiceChronoMicen,
+        MicenErreurServiceEtatActe,
+        ERROR_CLIENT,
+        ENV_SERVICE,
+        Aucun,
+        ValiderActeASigner,
+        PostValidationLRA,
+        PrevaliderActe,
+        demarrage,
+        ProjectOpened,
+        // ProjetSignature (001): signing, copies, closing.
+        ActeASigner,
+        ApplicationException,
+        CopieAuthentiqueGeneration,
+        CopieAuthentiqueTransmissionLRA,
+        CopieExecutoireTransmissionLRA,
+        Envoi,
+        SignatureCancelled,
+        SignatureElectronique,
+        Undefined,
+        // ProjetSignature (001): remote deposit done.
+        DepotSeanceSignatureADistanceEffectuee
     }
 }

@@ -29,6 +29,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // Used by the business core (001).
         Inconnue = NonDefini,
         [EnumMember] LP2000 = 5,
-        [EnumMember] Notaire = 6
+        [EnumMember] Notaire = 6,
+        // Back offices whose copies ProjetSignature (001) posts apart.
+        [EnumMember] T = 7,
+        [EnumMember] Gsl = 8
     }
 }

@@ -35,7 +35,15 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [Description("Copie simple")]
         CopieSimplePersonnalise = CopieSimplePersonnalisee,
         // Used by the business core (001).
-        [EnumMember] AvecAnnexeScannee = 9,
-        [EnumMember] SansAnnexeScannee = 10
+        AvecAnnexeScannee = CopieSimpleIntegraleComplete, // the full simple copy with (or without) its scanned annexes
+        SansAnnexeScannee = CopieSimpleIntegraleSansAnnexe,
+        // Names ProjetSignature (001) uses.
+        [EnumMember] ActeASigner = 11,
+        CopieAuthentiqueDossierPapier = CopieAuthentiquePapier,
+        CopieSimple = CopieSimplePersonnalisee,
+        CopieSimpleAvantDepot = CopieSimpleAvantDepotMicen,
+        CopieSimpleIntegrale = CopieSimpleIntegraleComplete,
+        // The enforceable paper copy (ProjetSignature, 001).
+        [EnumMember] CopieExecutoirePapier = 12
     }
 }

@@ -18,6 +18,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // The short names the copy builder (009) uses for the same orders.
         MABNAA = ActeAnnexesMentionsMentionConformiteNotes,
         MAANBN = ActeMentionsAnnexesMentionConformiteNotes,
-        MABCAN = ActeMentionsMentionConformiteAnnexesNotes
+        MABCAN = ActeMentionsMentionConformiteAnnexesNotes,
+        // The simple copy's order (ProjetSignature, 001).
+        [EnumMember()] CopieSimple = 7
     }
 }

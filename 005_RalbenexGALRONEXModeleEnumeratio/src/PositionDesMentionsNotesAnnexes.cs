@@ -16,5 +16,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // The names the copy builder (009) uses for the same positions.
         AVANTLESANNEXES = MentionsAnnexesNotes,
         APRESLESANNEXES = AnnexesMentionsNotes,
+        // Name ProjetSignature (001) uses.
+        EnAnnexe = AnnexesMentionsNotes
     }
 }

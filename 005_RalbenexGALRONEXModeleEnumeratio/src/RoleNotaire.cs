@@ -37,6 +37,9 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         Notaire = NotaireInstrumentaire,
         notaireInstrumentaire = NotaireInstrumentaire,
         notaireParticipant = NotaireParticipant,
-        [EnumMember] OfficeNotaire = 7
+        [EnumMember] OfficeNotaire = 7,
+        // Names ProjetSignature (001) uses.
+        Principal = NotaireInstrumentaire,
+        OfficierPublicExecuteur = NotaireInstrumentaire
     }
 }

@@ -126,10 +126,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         DepotEnMinutier = 20,
         // Used by the business core (001).
         MentionASigner = MentionPosterieureASigner,
-        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesSimplesPapier = 21,
+        CopiesSimplesPapier = CopieSimple, // the same projects as 001's ProjetSignature.7 names them
         [System.Runtime.Serialization.EnumMemberAttribute()] CopiesSimplesElectroniques = 22,
-        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesAuthentiquesPapier = 23,
-        [System.Runtime.Serialization.EnumMemberAttribute()] CopiesExecutoiresPapier = 24,
+        CopiesAuthentiquesPapier = CopieAuthentiquePapier,
+        CopiesExecutoiresPapier = CopieExecutoirePapier,
         CopieIntég = CopieSimpleIntegrale,
         [System.Runtime.Serialization.EnumMemberAttribute()] ActeASignerSynchroneAvecLeClavier = 25,
         [System.Runtime.Serialization.EnumMemberAttribute()] Formation = 26,
@@ -139,6 +139,12 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         [System.Runtime.Serialization.EnumMemberAttribute()] NotaireDelivreMentionCopieExecutoire = 30,
         [System.Runtime.Serialization.EnumMemberAttribute()] NotaireDepotNoteChronoOffice = 31,
         [System.Runtime.Serialization.EnumMemberAttribute()] NotificationPublicationCopieExecutoireSigneesAvant2017 = 32,
-        [System.Runtime.Serialization.EnumMemberAttribute()] Test = 33
+        [System.Runtime.Serialization.EnumMemberAttribute()] Test = 33,
+        // Names ProjetSignature (001) uses.
+        CSEMinute = CopieAuthentiquePapier,
+        AUCopieExecutoire = CopieExecutoirePapier,
+        FluxNote = NoteASigner,
+        FluxMention = MentionPosterieureASigner,
+        [System.Runtime.Serialization.EnumMemberAttribute()] FluxMixte = 34
     }
 }

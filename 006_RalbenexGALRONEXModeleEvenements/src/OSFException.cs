@@ -51,6 +51,12 @@ namespace Ralbenex.GALRONEX.Modele.Evenements
 
         public Exception Exception { get; set; }
 
+        /// <summary>The error's full text (MessageErreurDetaille).</summary>
+        public string Description => MessageErreurDetaille;
+
+        /// <summary>Writes the error in the trace.</summary>
+        public void DisplayInfoToTrace() => Log.Trace.TraceOSFError(this);
+
         public string MessageErreurDetaille
         {
             get

@@ -46,6 +46,10 @@ namespace Ralbenex.GALRONEX.PDF
         [XmlIgnore]
         public string CheminDerniereVersion { get; private set; } = string.Empty;
 
+        /// <summary>The document's reference: the name of its file without the extension.</summary>
+        [XmlIgnore]
+        public string Chrono => System.IO.Path.GetFileNameWithoutExtension(CheminDerniereVersion);
+
         [XmlIgnore]
         public IDonneesTechniquesBase DonneesTechniques { get; set; }
 

@@ -136,6 +136,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
+#if DOUBLON // left out of the build: it calls ProjetSignature.ValideCopieExecutoireFromLRAAsync, which 001 leaves out; the copy in SignatureContractService.cs is kept
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
             ValiderCopieExecutoireContractReponse response = new ValiderCopieExecutoireContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
@@ -184,6 +185,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
             return response;
         }
+#endif
 
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
@@ -212,7 +214,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 using (ValiderMentionASignerViewModel viewModel = new ValiderMentionASignerViewModel(parameter.DossierMicenParametres, parameter.UserParametres))
                 {
-                    await ProjetSignature.Instance.ValideMentionASignerFromLRAAsync(viewModel);
+                    await ProjetSignature.Instance.ValiderMentionASigner(viewModel, null);
                     if (viewModel.Success)
                     {
                         response.SetSuccess();
@@ -258,7 +260,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 using (ValiderNoteASignerViewModel viewModel = new ValiderNoteASignerViewModel(parameter.DossierMicenParametres, parameter.UserParametres))
                 {
-                    await ProjetSignature.Instance.ValideNoteASignerFromLRAAsync(viewModel);
+                    await ProjetSignature.Instance.ValiderNoteASignerAsync(viewModel, null);
                     if (viewModel.Success)
                     {
                         response.SetSuccess();

@@ -101,7 +101,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 // exception becomes an exception response rather than leaving the method.
                 using (GetPreuveDepotActeViewModel vm = new GetPreuveDepotActeViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.UserParametres, parameter.Environnement))
                 {
-                    await ProjetSignature.Instance.GetPreuveDepotActe(vm);
+                    await ProjetSignature.Instance.GetPreuveDepotActeAsync(vm);
 
                     if (vm.Success)
                         retVal.SetSuccess(vm.PreuveDepot);
@@ -130,7 +130,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 using (GetAttestationSignatureActeViewModel vm = new GetAttestationSignatureActeViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.UserParametres, parameter.Environnement))
                 {
-                    await ProjetSignature.Instance.GetAttestationSignatureActe(vm);
+                    await ProjetSignature.Instance.GetAttestationSignatureActeAsync(vm);
 
                     if (vm.Success)
                         retVal.SetSuccess(vm.Attestation);

@@ -125,7 +125,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 using (var viewModel = new GetAttestationSignatureNoteViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.Index, parameter.UserParametres, parameter.Environnement))
                 {
-                    await Business.ProjetSignature.Instance.GetAttestationSignatureNote(viewModel);
+                    await Business.ProjetSignature.Instance.GetAttestationSignatureNoteAsync(viewModel);
                     if (viewModel.Success)
                         reponse.SetSuccess(viewModel.Attestation);
                     else
@@ -185,7 +185,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 using (var viewModel = new GetPreuveDepotNoteViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.Index, parameter.UserParametres, parameter.Environnement))
                 {
-                    await Business.ProjetSignature.Instance.GetPreuveDepotNote(viewModel);
+                    await Business.ProjetSignature.Instance.GetPreuveDepotNoteAsync(viewModel);
                     if (viewModel.Success)
                         reponse.SetSuccess(viewModel.Attestation);
                     else
@@ -216,7 +216,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             {
                 using (var viewModel = new GetPreuveDepotMentionViewModel(parameter.ChronoOffice, parameter.ChronoMicen, parameter.Index, parameter.UserParametres, parameter.Environnement))
                 {
-                    await Business.ProjetSignature.Instance.GetPreuveDepotMention(viewModel);
+                    await Business.ProjetSignature.Instance.GetPreuveDepotMentionAsync(viewModel);
                     if (viewModel.Success)
                         reponse.SetSuccess(viewModel.PreuveDepot);
                     else

@@ -97,7 +97,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                 // On déporte l'ouverture du dossier pour pouvoir réellement utiliser le service web à 100% (pas d'attente)
                 // Le chrono renvoyé sera traité dans la réponse à la méthode GetChronoMicen
-                ProjetSignature.Instance.GetCopieSimpleIntegraleAsync(ProjetSignature.Instance.Progression, viewModel);
+                ProjetSignature.Instance.GetCopieSimpleIntegrale(ProjetSignature.Instance.Progression, viewModel);
 
                 reponse.SetSuccess();
             }
@@ -172,24 +172,22 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                 // On déporte l'ouverture du dossier paour pouvoir réellement utiliser le service web à 100% (pas d'attente)
                 // Le chrono renvoyé sera traité dans la réponse à la méthode GetChronoMicen
-                ProjetSignature.Instance.ValideActeASignerFromLRA(ProjetSignature.Instance.Progression, viewModel);
+                ProjetSignature.Instance.ValiderActeASigner(ProjetSignature.Instance.Progression, viewModel);
 
                 reponse.SetSuccess();
             }
             return reponse;
         }
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         /// <summary>
         /// This operation and the ones that follow always reply with an error whatever the input,
         /// even a null parameter. Callers must read the error flag rather than expect a fault.
         /// </summary>
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
-            var response = new ValiderCopieExecutoireContractReponse();
+            var response = new ValiderCopieExecutoireContractReponse(parameter?.ChronoOffice, null, parameter?.CustomDataLRA);
             response.SetError("La méthode ValiderCopieExecutoire n'est pas implementée.");
             return response;
         }
-#endif
 #if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
@@ -385,7 +383,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                 // On déporte l'ouverture du dossier pour pouvoir réellement utiliser le service web à 100% (pas d'attente)
                 // Le chrono renvoyé sera traité dans la réponse à la méthode GetChronoMicen
-                ProjetSignature.Instance.GetCopieSimpleIntegraleAsync(ProjetSignature.Instance.Progression, viewModel);
+                ProjetSignature.Instance.GetCopieSimpleIntegrale(ProjetSignature.Instance.Progression, viewModel);
 
                 reponse.SetSuccess();
             }
@@ -444,7 +442,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                 // On déporte l'ouverture du dossier paour pouvoir réellement utiliser le service web à 100% (pas d'attente)
                 // Le chrono renvoyé sera traité dans la réponse à la méthode GetChronoMicen
-                ProjetSignature.Instance.ValideActeASignerFromLRA(ProjetSignature.Instance.Progression, viewModel);
+                ProjetSignature.Instance.ValiderActeASigner(ProjetSignature.Instance.Progression, viewModel);
 
                 reponse.SetSuccess();
             }

@@ -82,7 +82,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 				{
 					xDocContent = xDoc;
 				}
-				AvantContratFluxRetourType typeFlux = AvantContratFluxRetourType.ValeurNonRenseignee;
+				AvantContratFluxRetourType typeFlux = AvantContratFluxRetourType.Indetermine;
 				try
 				{
 					// Any failure while detecting the type is treated the same as an unknown type.
@@ -90,11 +90,11 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 				}
 				catch (Exception)
 				{
-					typeFlux = AvantContratFluxRetourType.ValeurNonRenseignee;
+					typeFlux = AvantContratFluxRetourType.Indetermine;
 				}
 
 				// Aucun des nodes connus trouvés
-				if (typeFlux == AvantContratFluxRetourType.ValeurNonRenseignee)
+				if (typeFlux == AvantContratFluxRetourType.Indetermine)
 				{
 					continue;
 				}
@@ -109,16 +109,16 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 					{
 						switch (typeFlux)
 						{
-							case AvantContratFluxRetourType.AR:
+							case AvantContratFluxRetourType.Integration:
 								// Once retour is false, the && short-circuits, so no later file of
 								// this pass is processed. The loop still runs and deletes no more
 								// temporary copies.
 								retour = retour && TraitementAR(ac, xDocContent, soapFile);
 								break;
-							case AvantContratFluxRetourType.ATN:
+							case AvantContratFluxRetourType.Negatif:
 								retour = retour && TraitementATN(ac, xDocContent, soapFile);
 								break;
-							case AvantContratFluxRetourType.DRC:
+							case AvantContratFluxRetourType.DemandeDeRenseignementsComplementaires:
 								retour = retour && TraitementDRC(ac, xDocContent, soapFile);
 								break;
 							default:
@@ -152,11 +152,11 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 				DateTime.TryParse(dateIntegration, out dtIntegration);
 
 			ac.DateIntegration = dtIntegration;
-			ac.Etat = AvantContratEtat.Integres;
+			ac.Etat = AvantContratEtat.Integre;
 
 			var success = ac.Save();
 
-			return HistoFlux(ac.NumeroDocument, ac, success, cheminFichierRetour, pathRelative, TypeFlux.AVCIntegre);
+			return HistoFlux(ac.NumeroDocument, ac, success, cheminFichierRetour, pathRelative, TypeFlux.AvantContratAcceptationAR);
 		}
 
 		private static bool TraitementATN(AvantContratController ac, XDocument xDoc, string cheminFichierRetour)
@@ -171,10 +171,10 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 			GetErrorAndCommentsNodes(xDoc, sbNodeValue, "erreur");
 
 			ac.Erreurs = sbNodeValue.ToString();
-			ac.Etat = AvantContratEtat.Rejets;
+			ac.Etat = AvantContratEtat.Negatif;
 
 			var success = ac.Save();
-			return HistoFlux(ac.NumeroDocument, ac, success, cheminFichierRetour, pathRelative, TypeFlux.AVCReject);
+			return HistoFlux(ac.NumeroDocument, ac, success, cheminFichierRetour, pathRelative, TypeFlux.AvantContratRefusATN);
 		}
 
 		private static bool TraitementDRC(AvantContratController ac, XDocument xDoc, string cheminFichierRetour)
@@ -189,10 +189,10 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 			GetErrorAndCommentsNodes(xDoc, sbNodeValue, "demande_renseignements");
 
 			ac.Erreurs = sbNodeValue.ToString();
-			ac.Etat = AvantContratEtat.DemPiecesCompl;
+			ac.Etat = AvantContratEtat.DemandeDeRenseignementsComplementaire;
 
 			var success = ac.Save();
-			return HistoFlux(ac.NumeroDocument, ac, success, cheminFichierRetour, pathRelative, TypeFlux.AVCDPrComp);
+			return HistoFlux(ac.NumeroDocument, ac, success, cheminFichierRetour, pathRelative, TypeFlux.AvantContratDemandeDeReseignementsComplentairesDRC);
 		}
 
 		private static bool HistoFlux(decimal docNum, AvantContratController ac, bool retour, string cheminFichierRetour, string pathRelative, TypeFlux typeFlux)
@@ -202,7 +202,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 			if (retour)
 				retour = HistoriqueFlux.SauvegardeFlux(cheminFichierRetour, (int)ac.NumeroDossier, (int)ac.NumeroActe, string.Empty, (int)ac.Numero, typeFlux, ref pathRelative);
 			if (retour)
-				retour = Tahist.UpdateTaHIST(SIM.GetID(SIM.NomObjet.AvantContrat), docNum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ac.NumeroActe, (int)ac.NumeroDossier, 0, string.Empty, WinnotestParametresIni.DernierConnecte, pathRelative);
+				retour = Tahist.UpdateTaHIST(SIM.GetID(SIM.NomObjet.Tac), docNum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ac.NumeroActe, (int)ac.NumeroDossier, 0, string.Empty, WinnotestParametresIni.DernierConnecte, pathRelative);
 			return retour;
 		}
 
@@ -233,7 +233,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 			foreach (AvantContratFluxRetourType element in Enum.GetValues(typeof(AvantContratFluxRetourType)))
 				if (xdoc.Descendants(_xmlNamespace + EnumTools.GetDescription(element)).Any()) return element;
 
-			return AvantContratFluxRetourType.ValeurNonRenseignee;
+			return AvantContratFluxRetourType.Indetermine;
 		}
 
 		private static int GetNumeroDocument(XDocument xDoc)

@@ -23,6 +23,7 @@ using Ralbenex.WinNotaires.Teleactes.Common;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
 using Ralbenex.WinNotaires.Teleactes.Common.Depot;
 using ZalsaRen.Common;
+using ZalsaRen.Common.Extensions;
 using ZalsaRen.Common.Xml;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Business.Perval;
@@ -30,6 +31,8 @@ using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Perval;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using EnumRegimeMatrimonialPerval = ZalsaRen.WinNotaires.Common.Perval.EnumRegimeMatrimonialPerval;
+using EnumOrigineAvantContrat = ZalsaRen.WinNotaires.Common.AvantContrat.EnumOrigineAvantContrat;
+using ModalitePaiement = ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement;
 
 namespace Ralbenex.WinNotaires.PervalBien.Business
 {
@@ -207,7 +210,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 				ParametresEtude.Current.PervalVersion == VersionPerval.Version4_2)
 				dp.Descriptif.TypePropriete4_1 = ctrl.AvantContratBusiness.Nature.Propriete.TypePropriete4_1;
 			else
-				dp.Descriptif.TypePropriete = ctrl.AvantContratBusiness.Nature.Propriete.TypePropriete4_1.GetEnumTypeProprieteFromPervalEnumTypePropriete4_1();
+				dp.Descriptif.TypePropriete = CommonEnumTools.GetEnumTypeProprieteFromPervalEnumTypePropriete4_1(ctrl.AvantContratBusiness.Nature.Propriete.TypePropriete4_1);
 
 			// Jouissance
 			// Surcharge si != de 0
@@ -217,8 +220,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// Informations sur la commissions d'agence
 			if (ctrl.AvantContratBusiness.Finance.CommissionAgence.PresenceMontantAnnexe)
 			{
-				dp.Descriptif.CommissionAgenceInclus = ctrl.AvantContratBusiness.Finance.CommissionAgence.InclusDansPrix
-					.GetOniFromEnumOuiNonVide();
+				dp.Descriptif.CommissionAgenceInclus = CommonEnumTools.GetOniFromEnumOuiNonVide(ctrl.AvantContratBusiness.Finance.CommissionAgence.InclusDansPrix);
 				dp.Descriptif.CommissionAgenceInclus4_1 = ctrl.AvantContratBusiness.Finance.CommissionAgence.InclusDansPrix;
 				dp.Descriptif.MontantCommissionAgence = ctrl.AvantContratBusiness.Finance.CommissionAgence.Montant;
 			}
@@ -232,7 +234,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// Origine de l'avant contrat
 			if (ctrl.AvantContratBusiness.Origine != EnumOrigineAvantContrat._)
 				dp.Descriptif.TypeNegociation =
-					ctrl.AvantContratBusiness.Origine.GetPervalTypeNegociationFromTacEnumOrigineAvantContrat();
+					PervalEnumTools.GetPervalTypeNegociationFromTacEnumOrigineAvantContrat(ctrl.AvantContratBusiness.Origine);
 			// Jouissance acquereur
 			dp.Descriptif.OccupeParLAcquereur = ctrl.AvantContratBusiness.Nature.Jouissance.OccupationAcquereur;
 
@@ -338,55 +340,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			dp.Descriptif.NomRedacteur = utilisateur.PrenomNom;
 		}
 
-		private static void ImportDroitsEtTaux(Acte acte, DepotPerval dp)
-		{
-			if (acte == null)
-				return;
-
-			// GetTVA returns a fraction, and the deposit stores a percentage. For example, 0.2
-			// becomes 20.
-			dp.Descriptif.TauxTVA = (decimal)TeleactesBusiness.GetTVA(acte.Sufb, acte.Desc) * 100;
-
-			foreach (var droit in dp.ActeVente.Droits2008)
-				dp.Descriptif.Droits.Add(droit);
-
-			dp.Descriptif.BaseTVA = (decimal)TeleactesBusiness.CalculAssiette2008(dp.Descriptif.Droits, acte.Desc, acte.Sufb, dp.ActeVente.PrixVente.PrixTransaction);
-			dp.Descriptif.BaseTaxable = dp.Descriptif.Droits.Sum(o => o.Basetaxable);
-
-			// Without a duty calculation for the deed, the communal, departmental and state rates
-			// stay unset, and so does the additional charge.
-			var calculDroit = CalculDroitsCollection.FromActNum(acte.Num).FirstOrDefault();
-			if (calculDroit == null)
-				return;
-
-			dp.Descriptif.TauxTaxeCommunale = (decimal)TeleactesBusiness.GetTaxeCommunal(calculDroit.CodeDepartement, acte.Sufb, acte.Desc) * 100;
-			// A zero rate is stored as null, so the field reads as absent rather than 0 %.
-			if (dp.Descriptif.TauxTaxeCommunale == 0)
-				dp.Descriptif.TauxTaxeCommunale = null;
-
-			Decimal n1594d = calculDroit.N1594D;
-			// When the stored rate is 0, the decimal 3.8 (38 at scale 1) is used as the fallback.
-			if (n1594d == 0)
-				n1594d = new Decimal(38, 0, 0, false, 1);
-
-			dp.Descriptif.TauxTaxeDepartementale = (decimal)TeleactesBusiness.GetTaxeDepartemental(calculDroit.CodeDepartement, acte.Sufb, acte.Desc, n1594d) * 100;
-			if (dp.Descriptif.TauxTaxeDepartementale == 0)
-				dp.Descriptif.TauxTaxeDepartementale = null;
-
-			dp.Descriptif.TauxTaxeEtat = (decimal)TeleactesBusiness.GetTaxeEtat(calculDroit.CodeDepartement, acte.Sufb, acte.Desc) * 100;
-			if (dp.Descriptif.TauxTaxeEtat == 0)
-				dp.Descriptif.TauxTaxeEtat = null;
-
-			// This overwrites any additional charge set earlier from the exchange data.
-			dp.ActeVente.PrixVente.ChargeAugmentative = calculDroit.Chgaugm;
-
-			// Calcul de la taxe sur la publicité foncière : recupérer les droits (H) ou (G) ou (F) sur l'aretcle 1594 ou les droits sur l'artcile 257
-			dp.Descriptif.TaxePubliciteFonciere = dp.Descriptif.Droits.ToList().Exists(o => o.Articlecgi.Numero.Trim() == "257")
-				|| dp.Descriptif.Droits.ToList().Exists(o => o.Articlecgi.Numero.Trim() == "1594"
-					&& (o.Libelle.StartsWith("F")
-						|| o.Libelle.StartsWith("G")
-						|| o.Libelle.StartsWith("H")));
-		}
+		// The rates and duties of the deed (ImportFromWinnot.Taux.cs) need part 048's TeleactesBusiness; without that
+		// file the deposit keeps no rates.
+		static partial void ImportDroitsEtTaux(Acte acte, DepotPerval dp);
 
 		private static void ImportFromBibleEtClauses(DepotPerval dp, string bible, IEnumerable<string> clauseIds)
 		{
@@ -521,13 +477,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			if (dp.ActeVente != null)
 			{
 				if (designation.Prxtot > 0)
-					dp.ActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.COMPTANT);
+					dp.ActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
 
 				if (designation.Renvia > 0)
-					dp.ActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.RENTE_VIAGERE);
+					dp.ActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._2);
 
 				if (designation.Prxct > 0)
-					dp.ActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.CREDIT_VENDEUR);
+					dp.ActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._6);
 				
 				dp.ActeVente.PrixVente.TransfertPropriete = designation.Jouiss;
 			}
@@ -827,7 +783,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 		private static EnumSituationMatrimoniale GetStatutMatrimonial(Client c)
 		{
-			var situation = c.Situation.FromSituationMatrimonialeClient();
+			var situation = EnumTransform.FromSituationMatrimonialeClient(c.Situation);
 			if (situation == EnumSituationMatrimoniale.Marie)
 			{
 				// A married client whose latest dated event, among more than one, is a divorce is

@@ -557,7 +557,7 @@ namespace BRINETRO.Interop.WinnotConnector
                     }
                     try
                     {
-                        var tempPiece = doc.ToPiece();
+                        var tempPiece = doc.ToPiece(EnumPieceSource.Ged);
                         if (tempPiece == null)
                         {
                             continue;
@@ -584,7 +584,7 @@ namespace BRINETRO.Interop.WinnotConnector
                     if(x == null)
                         continue;
                     try {
-                        var tmp = x.ToPiece(EnumPieceType.MailDossier);
+                        var tmp = x.ToPiece(EnumPieceType.MailPJ, EnumPieceSource.ActiviteDossier);
                         if (tmp == null)
                             continue;
                         retPieces.Add(x);
@@ -630,17 +630,17 @@ namespace BRINETRO.Interop.WinnotConnector
 
         private bool IsMicenTeleActe(DocaAct docaAct)
         {
-            if (docaAct.DocumentType == WinnotDocumentType.Teleacte)
+            if (docaAct.DocumentType == WinnotDocumentType.Document)
             {
                 switch (docaAct.CodeDocument)
                 {
-                    case CodeDocument.PieceJointeAaseMicen:
+                    case CodeDocument.AaseMicenActe:
                         if (AaseBase.GetAaseFromDocNum(docaAct.Num) != null)
                         {
                             return true;
                         }
                         break;
-                    case CodeDocument.PieceJointeAaseSspMicen:
+                    case CodeDocument.AaseMicenSsp:
                         if (AaseSsp.GetAaseSspFromDocNum(docaAct.Num) != null)
                         {
                             return true;
@@ -653,25 +653,25 @@ namespace BRINETRO.Interop.WinnotConnector
 
         private bool IsMicenNonTeleacte(DocaAct docaAct)
         {
-            if (docaAct.CodeDocument == CodeDocument.PieceJointeAaseMicen || docaAct.CodeDocument == CodeDocument.PieceJointeAaseSspMicen)
+            if (docaAct.CodeDocument == CodeDocument.AaseMicenActe || docaAct.CodeDocument == CodeDocument.AaseMicenSsp)
                 return !IsMicenTeleActe(docaAct);
             return false;
         }
 
         private bool CanBeConvertedToPiece(DocaAct docaAct)
         {
-            if (docaAct.CodeDocument == CodeDocument.ActeDef)
+            if (docaAct.CodeDocument == CodeDocument.BrouillonActe)
                 return false;
 
-            if (docaAct.DocumentType != WinnotDocumentType.Teleacte)
+            if (docaAct.DocumentType != WinnotDocumentType.Document)
                 return false;
 
-            if (docaAct.CodeDocument == CodeDocument.Requisition)
+            if (docaAct.CodeDocument == CodeDocument.Requisitions)
             {
                 var currentRequis = Requis.GetRequisFromDocNum(docaAct.Num);
                 if (currentRequis != null)
                 {
-                    if (currentRequis.EtatRequis == EtatRequis.REOUVERT)
+                    if (currentRequis.EtatRequis == EtatRequis.Refusee)
                     {
                         return false;
                     }
@@ -688,7 +688,7 @@ namespace BRINETRO.Interop.WinnotConnector
         public IEnumerable<Piece> ToPieces(DocaActCollection docaActCollection)
         {
             var docaActsFiltered = docaActCollection.ToList();
-            foreach (var docaAct in docaActsFiltered.Where(wDA => (wDA.DocumentType == WinnotDocumentType.Teleacte) && CanBeConvertedToPiece(wDA)))
+            foreach (var docaAct in docaActsFiltered.Where(wDA => (wDA.DocumentType == WinnotDocumentType.Document) && CanBeConvertedToPiece(wDA)))
             {
                 List<Piece> pieces = null;
                 try
@@ -709,7 +709,7 @@ namespace BRINETRO.Interop.WinnotConnector
                 pieces = null;
             }
 
-            foreach (var piece in docaActsFiltered.Where(wDA => ((wDA.DocumentType != WinnotDocumentType.Teleacte) || IsMicenNonTeleacte(wDA))).Cast<IWinnotDocumentContainer>().ToPieces())
+            foreach (var piece in docaActsFiltered.Where(wDA => ((wDA.DocumentType != WinnotDocumentType.Document) || IsMicenNonTeleacte(wDA))).Cast<IWinnotDocumentContainer>().ToPieces(EnumPieceSource.ActiviteDossier))
             {
                 if (piece != null)
                 {

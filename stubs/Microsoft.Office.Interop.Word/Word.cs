@@ -78,30 +78,195 @@ namespace Microsoft.Office.Interop.Word
         void SaveAs(ref object FileName, ref object FileFormat);
         void Unprotect(ref object Password);
         Range Range(ref object Start, ref object End);
+        Range Content { get; }
+        Fields Fields { get; }
+        Tables Tables { get; }
+        Paragraphs Paragraphs { get; }
+        XMLSchemaReferences XMLSchemaReferences { get; }
+        _Application Application { get; }
+        void DeleteAllEditableRanges(ref object EditorID);
         void Protect(WdProtectionType Type, ref object NoReset, ref object Password);
+        Window ActiveWindow { get; }
+    }
+
+    public interface Window
+    {
+        View View { get; }
+    }
+
+    public interface View
+    {
+        WdViewType Type { get; set; }
+    }
+
+    public enum WdViewType
+    {
+        wdNormalView = 1,
+        wdOutlineView = 2,
+        wdPrintView = 3
     }
 
     public interface Document : _Document { }
 
     public interface Range
     {
+        int Start { get; set; }
+        int End { get; set; }
+        string Text { get; set; }
+        ParagraphFormat ParagraphFormat { get; }
+        Font Font { get; }
+        Find Find { get; }
+        Shading Shading { get; }
+        Paragraphs Paragraphs { get; }
+        void Copy();
+        void Paste();
+        void Collapse(ref object Direction);
+        void set_Style(ref object Style);
+        void InsertParagraphAfter();
+        void InsertBreak(ref object Type);
+        object get_Information(WdInformation Type);
+        void SetRange(int Start, int End);
+        void Select();
+    }
+
+    public enum WdInformation { wdActiveEndPageNumber = 3 }
+
+    public interface ParagraphFormat
+    {
+        WdParagraphAlignment Alignment { get; set; }
+        float RightIndent { get; set; }
+        float SpaceAfter { get; set; }
+        float SpaceBefore { get; set; }
+        float FirstLineIndent { get; set; }
+    }
+
+    public interface Paragraphs : IEnumerable
+    {
+        Paragraph Add(ref object Range);
+    }
+
+    public interface Paragraph
+    {
+        Range Range { get; }
+        ParagraphFormat Format { get; }
+    }
+
+    public interface Find
+    {
+        Font Font { get; }
+        void ClearFormatting();
+        bool Execute(ref object FindText, ref object MatchCase, ref object MatchWholeWord, ref object MatchWildcards,
+            ref object MatchSoundsLike, ref object MatchAllWordForms, ref object Forward, ref object Wrap, ref object Format,
+            ref object ReplaceWith, ref object Replace, ref object MatchKashida, ref object MatchDiacritics,
+            ref object MatchAlefHamza, ref object MatchControl);
+    }
+
+    public interface Shading
+    {
+        WdColor BackgroundPatternColor { get; set; }
+    }
+
+    public interface Fields : IEnumerable
+    {
+        void Unlink();
+    }
+
+    public interface Tables : IEnumerable
+    {
+        Table Add(Range Range, int NumRows, int NumColumns, ref object DefaultTableBehavior, ref object AutoFitBehavior);
+    }
+
+    public interface Table
+    {
+        Columns Columns { get; }
+        Borders Borders { get; }
+        Cell Cell(int Row, int Column);
+    }
+
+    public interface Borders
+    {
+        bool Enable { get; set; }
+    }
+
+    public interface Columns : IEnumerable
+    {
+        int Count { get; }
+        Column this[int Index] { get; }
+    }
+
+    public interface Column
+    {
+        float Width { get; set; }
+    }
+
+    public interface Cell
+    {
+        Range Range { get; }
+    }
+
+    public interface XMLSchemaReferences : IEnumerable { }
+
+    public interface XMLSchemaReference
+    {
+        void Delete();
+    }
+
+    public enum WdColor
+    {
+        wdColorAutomatic = -16777216
+    }
+
+    public enum WdBuiltinStyle
+    {
+        wdStyleHeading1 = -2,
+        wdStyleHeading2 = -3,
+        wdStyleSubtitle = -75
+    }
+
+    public enum WdBreakType
+    {
+        wdLineBreak = 6,
+        wdPageBreak = 7
+    }
+
+    public enum WdCollapseDirection
+    {
+        wdCollapseEnd = 0,
+        wdCollapseStart = 1
+    }
+
+    public enum WdReplace
+    {
+        wdReplaceNone = 0,
+        wdReplaceOne = 1,
+        wdReplaceAll = 2
+    }
+
+    public enum WdEditorType
+    {
+        wdEditorEveryone = -1
     }
 
     public interface Selection
     {
         Font Font { get; }
+        void TypeText(string Text);
+        void Paste();
     }
 
     public interface Font
     {
         string Name { get; set; }
         float Size { get; set; }
+        int Hidden { get; set; }
     }
 
     public interface Bookmarks : IEnumerable
     {
         int Count { get; }
         Bookmark Add(string Name, ref object Range);
+        Bookmark Item(ref object Index);
+        bool Exists(string Name);
     }
 
     public interface Bookmark
@@ -110,6 +275,8 @@ namespace Microsoft.Office.Interop.Word
         int Start { get; set; }
         int End { get; set; }
         void Delete();
+        Range Range { get; }
+        void Select();
     }
 
     public interface XMLNodes
@@ -140,6 +307,7 @@ namespace Microsoft.Office.Interop.Word
     public interface FormFields : IEnumerable
     {
         int Count { get; }
+        FormField Add(Range Range, WdFieldType Type);
     }
 
     public interface FormField
@@ -149,6 +317,8 @@ namespace Microsoft.Office.Interop.Word
         WdFieldType Type { get; }
         CheckBox CheckBox { get; }
         TextInput TextInput { get; }
+        Range Range { get; }
+        string StatusText { get; set; }
     }
 
     public interface CheckBox

@@ -59,6 +59,48 @@ namespace Ralbenex.GALRONEX.Autorisation
                 return !new ModifierDroitsCollaborateurResponse(Refs.ModifierDroitsCollaborateur.ReponseService.Envoyer(contexte, new ModifierDroitsCollaborateurRequest(droits))).HasErreur;
         }
 
+        /// <summary>
+        /// May the holder of the connected key get the deed kept at lieuStockage: an administrator or a notary's key
+        /// always may, a collaborator when his right to recover minutes there is set.
+        /// </summary>
+        public bool CanGetActe(Logiciel logiciel, Environnement environnement, LieuStockage lieuStockage, WCFDateTime dateDerniereMAJ, bool isMicenADMIN, int currentMonitor)
+            => isMicenADMIN || Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance.RoleDetenteur == CleRealRole.Notaire
+               || DroitRecuperation(GetAutorisations(Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance.NumeroDetenteur, logiciel, environnement, dateDerniereMAJ, currentMonitor), lieuStockage);
+
+        /// <summary>Same check for the user currentUser (a collaborator's number); throws when he may not.</summary>
+        public void CanGetActeOrThrow(Logiciel logiciel, Environnement environnement, LieuStockage lieuStockage, WCFDateTime dateDerniereMAJ, string currentUser, bool isMicenADMIN)
+        {
+            if (!isMicenADMIN && !DroitRecuperation(GetAutorisations(currentUser, logiciel, environnement, dateDerniereMAJ, 0), lieuStockage))
+                throw new System.UnauthorizedAccessException("Vos droits MICEN ne permettent pas de récupérer cet acte (" + lieuStockage + ").");
+        }
+
+        /// <summary>
+        /// May the holder of the connected key sign a note (CanSignNote) or collect signatures (CanRecueillirSignature) on
+        /// a deed kept at lieuStockage: a notary's key always may, a collaborator when his right there is set (offline,
+        /// only the rights kept in the cache count).
+        /// </summary>
+        public bool CanSignNote(Logiciel logiciel, Environnement environnement, LieuStockage lieuStockage, WCFDateTime dateDerniereMAJ, bool osfHorsConnexion, int currentMonitor)
+            => DroitDuDetenteur(logiciel, environnement, dateDerniereMAJ, osfHorsConnexion, currentMonitor,
+                                d => lieuStockage == LieuStockage.Coffre ? d.DroitSignatureNoteInformationCoffre : d.DroitSignatureNoteInformationArchive);
+
+        public bool CanRecueillirSignature(Logiciel logiciel, Environnement environnement, LieuStockage lieuStockage, WCFDateTime dateDerniereMAJ, bool osfHorsConnexion, int currentMonitor)
+            => DroitDuDetenteur(logiciel, environnement, dateDerniereMAJ, osfHorsConnexion, currentMonitor,
+                                d => lieuStockage == LieuStockage.Coffre ? d.DroitRecueilSignaturesCoffre : d.DroitRecueilSignaturesArchive);
+
+        private bool DroitDuDetenteur(Logiciel logiciel, Environnement environnement, WCFDateTime dateDerniereMAJ, bool osfHorsConnexion, int currentMonitor,
+                                      System.Func<GetDroitsCollaborateurResponse, bool> droit)
+        {
+            var cle = Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance;
+            if (cle.RoleDetenteur == CleRealRole.Notaire)
+                return true;
+            var droits = osfHorsConnexion ? GetDroitsCollaborateurResponse.LoadFromCache(environnement, cle.NumeroDetenteur, dateDerniereMAJ)
+                                          : GetAutorisations(cle.NumeroDetenteur, logiciel, environnement, dateDerniereMAJ, currentMonitor);
+            return droits != null && droit(droits);
+        }
+
+        private static bool DroitRecuperation(GetDroitsCollaborateurResponse droits, LieuStockage lieuStockage)
+            => droits != null && (lieuStockage == LieuStockage.Coffre ? droits.DroitRecuperationsCoffre : droits.DroitRecuperationsArchive);
+
         /// <summary>Drops the cached rights of the collaborator when they are older than the given update.</summary>
         public void ClearCache(string idSacre, Environnement environnement, WCFDateTime dateDerniereMAJ)
         {

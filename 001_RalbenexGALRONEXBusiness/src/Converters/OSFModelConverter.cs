@@ -16,7 +16,7 @@ namespace Ralbenex.GALRONEX.Business.Converters
     /// Converts the signing-session recueils of a minute from the flux model into the PDF model:
     /// office, notary, clerk, parties, witnesses and their signatures.
     /// </summary>
-    internal class OSFModelConverter
+    internal static class OSFModelConverter
     {
         #region Recueils
         /// <summary>
@@ -136,7 +136,7 @@ namespace Ralbenex.GALRONEX.Business.Converters
         /// Méthode de conversion d'une liste d'objets PartieTemoin du Flux en un objet PartieTemoin de PDF.
         /// </summary>
         /// <param name="recueil"></param>
-        public static PartiesTemoins ConvertPartiesTemoins(OSFModel osfModel, RecueilType recueil)
+        public static PartiesTemoins ConvertPartiesTemoins(this OSFModel osfModel, RecueilType recueil)
         {
             if (recueil == null) { return null; }
             PartiesTemoinsType partiesTemoins = recueil.PartiesTemoins;
@@ -324,9 +324,9 @@ namespace Ralbenex.GALRONEX.Business.Converters
         {
             switch (civilite)
             {
-                case CiviliteType.Madame: return Civilite.Madame;
-                case CiviliteType.Monsieur: return Civilite.Monsieur;
-                case CiviliteType.Mademoiselle: return Civilite.Mademoiselle;
+                case CiviliteType.madame: return Civilite.Madame;
+                case CiviliteType.monsieur: return Civilite.Monsieur;
+                case CiviliteType.mademoiselle: return Civilite.Mademoiselle;
                 // Any civility not listed above, including values added to the flux enumeration
                 // later, maps to Undefined instead of failing.
                 default: return Civilite.Undefined;

@@ -205,7 +205,7 @@ namespace Ralbenex.GALRONEX.Business.Extensions
             // reading.
             var schematag = osfModel.DossierMicen.ActeDeposeArgs.SchemaEcaase;
 
-            using (var fluxMinuteFacade = FluxMinuteControler.GetFluxMinute(serviceResponse: serviceResponse, schematag: schematag))
+            using (var fluxMinuteFacade = FluxMinuteControler.GetFluxMinute(serviceResponse, schematag))
             {
                 if (fluxMinuteFacade != null)
                 {
@@ -686,6 +686,35 @@ namespace Ralbenex.GALRONEX.Business.Extensions
                     note.Annexes.Add(annexeNote);
                 }
             }
+        }
+
+        /// <summary>
+        /// Completes an opened dossier on a deposited deed: its minute comes from the back office when the dossier's
+        /// flux did not hold it. Null when done, else the error.
+        /// </summary>
+        public static Modele.Evenements.OSFErreurArgs ChargerDossierMicen(OSFModel osfModel, ProgressionViewModel progression)
+        {
+            var dossier = osfModel.DossierMicen;
+            if (dossier.IsActeASigner || string.IsNullOrEmpty(dossier.ChronoMicen) || osfModel.Acte != null)
+                return null;
+            if (ProjetSignature.Instance.LoadMinuteDeposee(osfModel, progression))
+                return null;
+            return Modele.Evenements.OSFErreurArgs.OSFError(dossier.ChronoOffice, dossier.ChronoMicen, Evenements.OuvretureDossier, Erreurs.MicenServiceFailed,
+                                          "La minute " + dossier.ChronoMicen + " n'a pas pu être chargée depuis le Micen.", true);
+        }
+
+        /// <summary>
+        /// The participating notaries of a remote deed: the state the remote session gives each one's recueil is set on
+        /// the deed's recueils. Null when done.
+        /// </summary>
+        public static Modele.Evenements.OSFErreurArgs ChargerNotaireParticipant(OSFModel osfModel, ProgressionViewModel progression)
+        {
+            if (osfModel.Recueils == null || osfModel.RecueilsMeta == null)
+                return null;
+            progression?.Notify("Chargement des recueils des notaires participants...");
+            foreach (var recueilMeta in osfModel.RecueilsMeta)
+                osfModel.Recueils.SetEtatRecueilByCrpcen(recueilMeta.Crpcen, recueilMeta.Etat);
+            return null;
         }
 
         /// <summary>

@@ -21,11 +21,28 @@ namespace Ralbenex.GALRONEX.Business.ResultTasks
         }
     }
 
-    public class TaskResultBase
+    /// <summary>The outcome of a step of the remote signing session (ProjetSignature.3.cs): success or the error's message.</summary>
+    public class ResponseBase
     {
         public bool Success { get; set; }
         public string ErreurMessage { get; set; }
+    }
+
+    public class TaskResultBase : ResponseBase
+    {
         public bool IsWarning { get; set; }
+
+        public TaskResultBase() { }
+
+        public TaskResultBase(bool success) { Success = success; }
+
+        /// <summary>A failure with its message; success when the message is empty.</summary>
+        public TaskResultBase(string erreurMessage) { Success = string.IsNullOrEmpty(erreurMessage); ErreurMessage = Success ? null : erreurMessage; }
+
+        /// <summary>A success reached while the progression given was shown.</summary>
+        public TaskResultBase(Common.Models.ProgressionViewModel progression) { Success = true; }
+
+        public TaskResultBase(TerminerOuvrirDossierActeADistanceResponse reponse) { Success = reponse.Success; ErreurMessage = reponse.ErreurMessage; }
 
         public void SetError(string erreurMessage, bool isWarning)
         {

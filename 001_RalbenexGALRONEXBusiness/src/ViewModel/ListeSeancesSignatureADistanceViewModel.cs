@@ -34,7 +34,7 @@ namespace Ralbenex.GALRONEX.Business.ViewModel
 
         public ListeSeancesSignatureADistance ListeSeances { get; set; }
 
-        public ListeSeancesSignatureADistanceViewModel(UserParametres userParametres, Environnement environnement, EtatSeanceSignatureADistance? etat)
+        public ListeSeancesSignatureADistanceViewModel(UserParametres userParametres, Environnement environnement, EtatSeanceSignatureADistance? etat = null)
         {
             UserParametres = userParametres;
             this.Environnement = environnement;

@@ -19,6 +19,21 @@ namespace Ralbenex.GALRONEX.Business.ViewModel
 
         public Environnement Environnement { get; set; }
 
+        private DossierMicenParametres _dossierMicenParametres;
+
+        /// <summary>The dossier whose local files the move drops: by default the local envelope of ChronoOffice.</summary>
+        public DossierMicenParametres DossierMicenParametres
+        {
+            get => _dossierMicenParametres ?? (_dossierMicenParametres = DossierMicenParametres.GetEnveloppe(new Modele.CommonModel.Dossiers.UserPathes(ChronoOffice)));
+            set => _dossierMicenParametres = value;
+        }
+
+        /// <summary>The deed moved is still to sign (its working folder only is dropped).</summary>
+        public bool IsASigner { get; set; }
+
+        /// <summary>The deed moved is closed (its validation folder is dropped too).</summary>
+        public bool IsCloture { get; set; }
+
         public string ErreurMessage { get; set; } = null;
 
         /// <summary>

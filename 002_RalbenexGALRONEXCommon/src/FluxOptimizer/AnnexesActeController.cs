@@ -32,7 +32,7 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
         /// </summary>
         const int BUFFER_SIZE = 1024;
 
-        public AnnexesActeController(SchemaEcaase schema, ProgressionViewModel progression)
+        public AnnexesActeController(SchemaEcaase schema, ProgressionViewModel progression = null)
         {
             Progression = progression;
             SetExpectedTagNames(schema);

@@ -70,6 +70,17 @@ namespace Ralbenex.GALRONEX.Common.IO
 
          public static string CommonApplicationDataLocalDatabasePath => Path.Combine(CommonApplicationDataMicenServicesPath, "LocalDatabase");
 
+        // The support box: the chronos a user of an office keeps for the signing tool, one file each, and per
+        // business code (CodeMetier) an index of them. logicielRang is the drafting software's rank ("03"...).
+        public static string ChronosSupportBoxOsfBasePath(string logicielRang, string matricule, string office)
+            => Path.Combine(CommonApplicationDataLocalDatabasePath, "SupportBox", logicielRang + "_" + matricule + "_" + office);
+        public static string ChronosSupportBoxOsfPath(string logicielRang, string matricule, string office)
+            => Path.Combine(ChronosSupportBoxOsfBasePath(logicielRang, matricule, office), "Index");
+        public static string ChronosSupportBoxJSON(string logicielRang, string matricule, string office, string codeMetier)
+            => Path.Combine(ChronosSupportBoxOsfPath(logicielRang, matricule, office), "Chronos_" + codeMetier + ".json");
+        public static string DummyChronoSupportBoxJSON(string logicielRang, string matricule, string office, string chrono)
+            => Path.Combine(ChronosSupportBoxOsfBasePath(logicielRang, matricule, office), chrono + ".json");
+
         public static string CommonApplicationDataRmnServicesPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), RmnServicesDirName);
 
     }

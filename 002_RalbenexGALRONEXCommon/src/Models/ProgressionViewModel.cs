@@ -92,5 +92,44 @@ namespace Ralbenex.GALRONEX.Common.Models
             ProgressBarVisible = false;
             NotifyPropertyChanged(nameof(ProgressBarVisible));
         }
+
+        /// <summary>The product's name, the splash screen's title when no dossier gives one.</summary>
+        public const string ProductTitle = "Outil de Signature RALBENEX";
+
+        /// <summary>The splash screen's title and subtitle (and its action, when given).</summary>
+        public string SousTitre { get; private set; }
+
+        public void SetTitres(string titre, string sousTitre, string action = null)
+        {
+            SousTitre = sousTitre;
+            NotifyPropertyChanged(nameof(SousTitre));
+            SetActionProgressBar(action ?? titre);
+        }
+
+        /// <summary>The titles shown while the tool starts.</summary>
+        public void SetTitreStartup() => SetTitres(ProductTitle, "Démarrage...");
+
+        /// <summary>The percentage reached (0 to 100).</summary>
+        public void Notify(int pourcentage)
+        {
+            if (Maximum != 100)
+                InitProgressBar(Titre, 100);
+            Valeur = System.Math.Max(0, System.Math.Min(100, pourcentage));
+        }
+
+        /// <summary>Hides the bar and forgets the values reached.</summary>
+        public void HideBarred()
+        {
+            Maximum = 0;
+            Valeur = 0;
+            HideProgressBar();
+        }
+
+        /// <summary>Brings a progression back to its start (nothing to do for none).</summary>
+        public static void Initialize(ProgressionViewModel progression)
+        {
+            progression?.HideBarred();
+            progression?.Notify(string.Empty);
+        }
     }
 }

@@ -59,6 +59,8 @@ namespace Ralbenex.GALRONEX.Modele.CommonModel.CadreSignature
         }
 
         public string MentionManuscrite { get; set; }
+        public bool IsMentionManuscriteVisible { get; set; }
+        public bool IsRepresentant { get; set; }
         public bool HasMention => !string.IsNullOrWhiteSpace(MentionManuscrite);
         public bool MentionVisible => HasMention;
         public string IntituleMentionDansCadreSignature => HasMention ? "Mention manuscrite :" : string.Empty;

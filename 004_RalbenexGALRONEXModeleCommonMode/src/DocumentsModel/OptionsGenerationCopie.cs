@@ -127,6 +127,13 @@ namespace Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel
         /// </summary>
         [DataMember]
         public string IdentifiantDocumentDansLRA { get; set; }
+
+        /// <summary>The copy asked for, how many of each kind, and who receives the enforceable copy.</summary>
+        [DataMember] public NatureDocument NatureDocument { get; set; }
+        [DataMember] public int NbCopiesSimple { get; set; }
+        [DataMember] public int NbCopiesAuthentique { get; set; }
+        [DataMember] public int NbCopiesExecutoire { get; set; }
+        [DataMember] public string DestinataireCopieExecutoire { get; set; }
         #endregion
 
         #region INotifyPropertyChanged

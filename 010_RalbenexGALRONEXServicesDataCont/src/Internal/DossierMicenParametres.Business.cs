@@ -26,6 +26,52 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Internal
         [DataMember] public DroitsPorteur DroitsPorteur { get; set; } = new DroitsPorteur();
         [DataMember] public DossierFichiers DossierFichiers { get; set; } = new DossierFichiers();
         [DataMember] public FluxSortant FluxSortant { get; set; } = new FluxSortant();
+        /// <summary>The dossier in the back office the deed belongs to.</summary>
+        [DataMember] public Referente Referente { get; set; } = new Referente();
+
+        public DossierMicenParametres() { }
+
+        /// <summary>A dossier as the drafting software keeps it: its software, its MICEN account, its chronos and its folder.</summary>
+        public DossierMicenParametres(Ralbenex.GALRONEX.Modele.CommonModel.Logiciel logiciel, CompteMicen compteMicen, string chronoOffice, string chronoMicen, string cheminDossierLocal)
+        {
+            Logiciel = logiciel;
+            CompteMicen = compteMicen;
+            Key = new DossierMicen.DossierMicenKeyParametres(logiciel, chronoOffice, chronoMicen);
+            ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen };
+            CheminDossierLocal = cheminDossierLocal;
+            if (compteMicen != null)
+                Environnement = compteMicen.Environnement;
+        }
+
+        public Ralbenex.GALRONEX.Modele.CommonModel.Logiciel Logiciel { get; set; }
+        [DataMember] public CompteMicen CompteMicen { get; set; }
+        [DataMember] public string CheminDossierLocal { get; set; }
+    }
+
+    /// <summary>The MICEN account a dossier is kept in: its environment and its name.</summary>
+    [Serializable]
+    [DataContract]
+    public class CompteMicen
+    {
+        [DataMember] public Environnement Environnement { get; set; }
+        [DataMember] public string Compte { get; set; }
+    }
+
+    [Serializable]
+    [DataContract]
+    public class Referente
+    {
+        [DataMember] public ReferenceExterne ReferenceExterne { get; set; } = new ReferenceExterne();
+    }
+
+    /// <summary>The reference of the dossier in the back office.</summary>
+    [Serializable]
+    [DataContract]
+    public class ReferenceExterne
+    {
+        [DataMember] public string Reference { get; set; }
+
+        public ReferenceExterne CopyFrom() => new ReferenceExterne { Reference = Reference };
     }
 
     /// <summary>How many simple copies the holder of the deed may get, and may still get.</summary>

@@ -22,7 +22,7 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.LRA
 	[ComDefaultInterface(typeof(IGetDossierMicenASignerContractResponse))]
 	[Guid("2BADCC59-6B29-4529-B7B2-D6F71A1994D8")]
 	[ComVisible(true)]
-	public class GetDossierMicenASignerContractReponse
+	public partial class GetDossierMicenASignerContractReponse
 		: ContractReponseBase,
 		  IGetDossierMicenASignerContractResponse
 	{

@@ -95,6 +95,30 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [XmlIgnore]
         public bool Regime_matrimonial_2008Specified { get { return _regimeMatrimonial2008 != default(Enum_Regime_Matrimonial_2008); } set { } }
 
+        /// <summary>The regime in the list of the 2007 schemas (the 2008 and later ones take Regime_matrimonial_2008).</summary>
+        [XmlIgnore]
+        public Enum_Regime_Matrimonial Regime_matrimonial { get; set; }
+
+        /// <summary>The person's profession, as the office's record holds it.</summary>
+        [XmlIgnore]
+        public string Profession { get; set; }
+
+        /// <summary>The date of death; default(DateTime) when the person is alive.</summary>
+        [XmlIgnore]
+        public DateTime DateDeces { get; set; }
+
+        [XmlIgnore]
+        public bool Decede { get; set; }
+
+        /// <summary>
+        /// The office's client number that Identifiant holds; 0 when it holds none.
+        /// </summary>
+        public decimal GetIdWinnot()
+        {
+            decimal id;
+            return decimal.TryParse(Identifiant, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out id) ? id : 0m;
+        }
+
         [XmlElement(ElementName = "mel", Form = XmlSchemaForm.Qualified)]
         public string Mel
         {
@@ -153,7 +177,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     public class AdresseTypeCollection : ModelCollection<AdresseType> { }
 
     [Serializable]
-    public class ImmeubleTypeCollection : ModelCollection<ImmeubleType> { }
+    public partial class ImmeubleTypeCollection : ModelCollection<ImmeubleType> { }
 
     [Serializable]
     public class LotCoproprieteTypeCollection : ModelCollection<LotCoproprieteType> { }
@@ -198,6 +222,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     [XmlType(TypeName = "Reference_Cadastrale_Teleactes_Type")]
     public class ReferenceCadastraleTeleactesType : ICloneable
     {
+        /// <summary>Office record (CADAACT number) and property (DA_NUM) of the parcel; not sent.</summary>
+        [XmlIgnore] public string Identifiant { get; set; }
+        [XmlIgnore] public string BienID { get; set; }
+
         [XmlAttribute("code-departement")]
         [StringLengthValidator(2, 3, Ruleset = "Ruleset2009")]
         public string Code_departement { get; set; } = string.Empty;
@@ -404,9 +432,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     /// </summary>
     [Serializable]
     [XmlType(TypeName = "Effet_Relatif_Type")]
-    public class EffetRelatifType : ICloneable
+    public partial class EffetRelatifType : ICloneable
     {
         private ReferenceFormaliteType _reference;
+
+        /// <summary>Office record (DESEFR/EDD number) and property (DA_NUM) the reference comes from; not sent.</summary>
+        [XmlIgnore] public string ID { get; set; }
+        [XmlIgnore] public string BienID { get; set; }
 
         [XmlElement(ElementName = "code-ch", Form = XmlSchemaForm.Qualified)]
         [StringLengthValidator(7, 7, Ruleset = "Ruleset2009")]
@@ -492,7 +524,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     /// <summary>A person of a filing: a natural person or a legal entity.</summary>
     [Serializable]
     [XmlType(TypeName = "Personne_Type")]
-    public class PersonneType : ICloneable
+    public partial class PersonneType : ICloneable
     {
         [XmlElement(ElementName = "personne-physique", Form = XmlSchemaForm.Qualified)]
         [ObjectValidator("Ruleset2007", Ruleset = "Ruleset2007")]

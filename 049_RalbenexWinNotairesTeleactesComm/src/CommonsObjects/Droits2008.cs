@@ -17,6 +17,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     [XmlType(TypeName = "Article_CGI_2008")]
     public class ArticleCGI2008 : ICloneable
     {
+        public ArticleCGI2008() { }
+
+        /// <summary>An article from its number then its levels (e.g. "150", "U", "II"), and its label.</summary>
+        public ArticleCGI2008(string[] numeros, string libelle)
+        {
+            string[] n = numeros ?? new string[0];
+            Numero = n.Length > 0 ? n[0] : string.Empty;
+            Niveau1 = n.Length > 1 ? n[1] : null;
+            Niveau2 = n.Length > 2 ? n[2] : null;
+            Niveau3 = n.Length > 3 ? n[3] : null;
+            Niveau4 = n.Length > 4 ? n[4] : null;
+            Niveau5 = n.Length > 5 ? n[5] : null;
+            Niveau6 = n.Length > 6 ? n[6] : null;
+            Libelle = libelle ?? string.Empty;
+        }
+
         [XmlElement("numero")]
         [NotNullValidator(Ruleset = "Ruleset2008")]
         [NotNullValidator(Ruleset = "Ruleset2009")]
@@ -219,6 +235,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         [XmlElement("base-taxable", Form = XmlSchemaForm.Qualified)]
         public decimal Basetaxable { get; set; }
+
+        /// <summary>The duty's place in its article: the levels after the number (e.g. "F quinquies" of 1594).</summary>
+        [XmlIgnore]
+        public string Libelle { get { return string.Join(" ", Articlecgi.GetListeNumeros().Skip(1)); } }
 
         [XmlAttribute("commune")]
         public string Commune { get; set; }

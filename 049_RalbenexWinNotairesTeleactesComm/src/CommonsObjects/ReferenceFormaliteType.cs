@@ -13,6 +13,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     [XmlType(TypeName = "Ref_Type2_Type")]
     public class RefType2Type : ICloneable
     {
+        private bool _isEdd;
+
+        public RefType2Type() { }
+
+        /// <summary>With isEdd, the reference is that of a co-ownership rule (EDD) rather than of a title deed.</summary>
+        public RefType2Type(bool isEdd) { _isEdd = isEdd; }
+
+        public bool IsEDD() { return _isEdd; }
+
+        /// <summary>Unsaved changes of the reference (a copy request marks it clean once saved).</summary>
+        [XmlIgnore] public bool IsDirty { get; private set; }
+        public void MarkClean() { IsDirty = false; }
+        public void MarkDirty() { IsDirty = true; }
+
+        /// <summary>SPF office (code SAGES) where the formality was published.</summary>
+        [XmlElement(ElementName = "code-sages", Form = XmlSchemaForm.Qualified)]
+        public string CodeSages { get; set; }
+
         [XmlElement(ElementName = "date", Form = XmlSchemaForm.Qualified, DataType = "date")]
         public DateTime Date { get; set; }
 
@@ -157,6 +175,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [StringLengthValidator(1, 100, Ruleset = "Ruleset2008")]
         [StringLengthValidator(1, 100, Ruleset = "Ruleset2009")]
         public string Reference { get; set; }
+
+        /// <summary>The published formality the document is (a copy request names it by a type 1 or type 2 reference).</summary>
+        [XmlElement("reference-formalite-type1")]
+        public RefType1DateType ReferenceFormaliteType1 { get; set; }
+
+        [XmlElement("reference-formalite-type2")]
+        public RefType2Type ReferenceFormaliteType2 { get; set; }
 
         public override bool Equals(object obj)
         {

@@ -278,6 +278,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             return nom;
         }
 
+        /// <summary>A notary's name without its title, cut to at most maxLength characters.</summary>
+        public static string GetNomNotaireMoinsXCar(string nom, int maxLength)
+        {
+            return new Redacteur { Nom = nom }.GetNomNotaireMoinsXCar(maxLength);
+        }
+
         /// <summary>The name without its title, cut to at most maxLength characters.</summary>
         public string GetNomNotaireMoinsXCar(int maxLength)
         {
@@ -335,7 +341,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         private decimal _chargeAugmentative;
         private decimal _coutCSI;
         private ModalitePaiementCollection _modalites;
-        private TransfertPropriete _transfertPropriete;
+        private bool _transfertPropriete;
 
         [XmlElement(ElementName = "prix-transaction", Form = XmlSchemaForm.Qualified)]
         public decimal PrixTransaction
@@ -366,9 +372,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         }
 
         [XmlElement(ElementName = "transfert-propriete", Form = XmlSchemaForm.Qualified)]
-        public TransfertPropriete TransfertPropriete
+        public bool TransfertPropriete
         {
-            get { return _transfertPropriete ?? (_transfertPropriete = new TransfertPropriete()); }
+            get { return _transfertPropriete; }
             set { _transfertPropriete = value; NotifyPropertyChanged("TransfertPropriete"); }
         }
 
@@ -379,6 +385,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             ModalitePaiementCollection.Add(modalite);
             MarkDirty();
             return modalite;
+        }
+
+        /// <summary>Adds a way of paying by its kind, whose amount is not known.</summary>
+        public ModalitePaiement AjouterModalitePaie(ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement nature)
+        {
+            return AjouterModalitePaie(nature.GetXmlLibelle(), 0);
         }
 
         public override bool Equals(object obj)

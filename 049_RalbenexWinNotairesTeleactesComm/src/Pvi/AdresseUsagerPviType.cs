@@ -12,7 +12,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
     /// </summary>
     [Serializable]
     [XmlType(TypeName = "Adresse-Usager-Type")]
-    public class AdresseUsagerPviType: ComparableType<AdresseUsagerPviType>, INotifyPropertyChanged
+    public partial class AdresseUsagerPviType: ComparableType<AdresseUsagerPviType>, INotifyPropertyChanged
     {
         /// <summary>
         /// Both patterns allow at most one leading space, then one allowed non-space character,

@@ -309,7 +309,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
             /// so a lookup by description cannot tell the two apart.
             /// </summary>
             [Description("TFCTC"), XmlEnum(Name = "TFCTC")]
-            TFCTC_OLD = 60
-        }
+            TFCTC_OLD = 60,
+        // added for 048 (members its files name)
+        Autres,
+        BaseTaxationFrancaiseChampVersionCoherente,
+        BaseTaxationHorsChampVente,
+        Cession,
+        Exoneration,
+        Local,
+        Logement,
+        Terrain
+    }
     }
 }

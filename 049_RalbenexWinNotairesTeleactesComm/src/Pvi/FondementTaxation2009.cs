@@ -267,7 +267,39 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
 			[Description("Base 10 TCTNRC")]
             [XmlEnum(Name = "base10-tctnrc")]
             Base10_TCTNRC,
-        }
+        // added for 048 (members its files name)
+        ABase2007_150UTER33T,
+        ABase2007_150UTER8,
+        ABase2007_150UTERdepreciation,
+        ABase2007_150U_IR1_Par2ibSurvie,
+        ABase2007_150U_IR1_Par2iiAutrePleinePropriete,
+        ABase2007_150U_IR1_Par2iiiTitulaireDemembrement,
+        ABase2007_150U_IR1_Par2itaNue,
+        ABase2007_150U_IR1_Par3Autres,
+        ABase2008_150U_IR1_Par5Autres,
+        BaseTaxationFrancaiseChampVersionAutre2009,
+        BaseTaxationFrancaiseChampVersionCoherente,
+        BaseTaxationFrancaiseChampVersionDefinitive2009,
+        LIGNE_01_BIS,
+        LIGNE_100_BIS_IMM,
+        LIGNE_11_BIS_IMM,
+        LIGNE_13_BIS_IMM,
+        LIGNE_13_IMM,
+        LIGNE_14_BIS_IMM,
+        LIGNE_14_IMM,
+        LIGNE_21,
+        LIGNE_22,
+        LIGNE_23,
+        LIGNE_24,
+        LIGNE_25,
+        LIGNE_50_BIS,
+        LIGNE_51_BIS,
+        LIGNE_52_BIS,
+        LIGNE_53_BIS,
+        LIGNE_54_BIS,
+        LIGNE_TCTNRC_BASE_5_7,
+        LIGNE_TFCTC_BASE_3
+    }
 
         public FondementTaxation2009() { }
 

@@ -130,6 +130,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         [XmlIgnore]
         public bool HasDefaultValues { get { return BaseTaxable.HasDefaultValues && Liquidation.HasDefaultValues; } }
 
+        /// <summary>The declaration keeps the 2008 layout of the TFCTC block (six lines) whatever its year.</summary>
+        [XmlElement("presentation-2008")]
+        public bool Presentation2008 { get; set; }
+        public bool ShouldSerializePresentation2008() { return Presentation2008; }
+
         public void Reset()
         {
             BaseTaxable.Reset();

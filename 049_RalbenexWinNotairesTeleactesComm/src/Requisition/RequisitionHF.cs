@@ -13,7 +13,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
 {
     /// <summary>The office asking for the land-registry information: name, town and CRPCEN number.</summary>
     [Serializable]
-    public class DemandeurType
+    public partial class DemandeurType
     {
         [XmlElement("nom")]
         [NotNullValidator(Ruleset = "Ruleset2009")]
@@ -45,7 +45,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
     public class CoutType
     {
         [XmlIgnore]
-        public decimal Total { get; set; }
+        public double Total { get; set; }
 
         /// <summary>The total as the flux writes it: a number with two decimals and a dot.</summary>
         [XmlElement("total")]
@@ -53,7 +53,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         public string Total_ForValidationAndSerializationOnly
         {
             get { return Total.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { Total = string.IsNullOrEmpty(value) ? 0m : decimal.Parse(value, CultureInfo.InvariantCulture); }
+            set { Total = string.IsNullOrEmpty(value) ? 0d : double.Parse(value, CultureInfo.InvariantCulture); }
         }
 
         [XmlElement("frais-correspondance")]
@@ -73,7 +73,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
 
     /// <summary>The period the certification covers: from its starting point on.</summary>
     [Serializable]
-    public class PeriodeCertificationType
+    public partial class PeriodeCertificationType
     {
         [XmlElement("point-depart", DataType = "date")]
         public DateTime Point_depart { get; set; }
@@ -101,7 +101,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
     /// </summary>
     [Serializable, XmlRoot(ElementName = "requisition", IsNullable = false)]
     [HasSelfValidation]
-    public class RequisitionHF : INotifyPropertyChanged, Interfaces.IRequisitionHF
+    public partial class RequisitionHF : INotifyPropertyChanged, Interfaces.IRequisitionHF
     {
         protected bool _IsReqHFComplementaireSeule;
         private ImmeubleTypeCollection _immeubles;
@@ -152,10 +152,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         public int NumeroActe { get; set; }
 
         [XmlAttribute("numero")]
-        public decimal Numero { get; set; }
+        public int Numero { get; set; }
 
         [XmlAttribute("numero-document")]
-        public decimal NumeroDocument { get; set; }
+        public int NumeroDocument { get; set; }
 
         [XmlElement("date-creation", DataType = "date")]
         public DateTime DateCreation { get; set; }

@@ -28,5 +28,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [XmlEnum(Name = "lotissement")]
         [Description("Lotissement")]
         lotissement,
+        // added for 048 (members its files name)
+        ChampsDeLaMedocratieNormal,
+        ChampsDeLaMedocratie,
+        ABatiCollectifSansVolumeSansBatiIndiduel
     }
 }

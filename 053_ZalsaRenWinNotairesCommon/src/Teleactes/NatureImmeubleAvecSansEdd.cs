@@ -19,5 +19,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [XmlEnum(Name = "parcelle sans EDD")]
         [Description("Parcelle sans EDD")]
         parcellesansEDD,
+        // added for 048 (members its files name)
+        LotAVolumesEtBatiment
     }
 }

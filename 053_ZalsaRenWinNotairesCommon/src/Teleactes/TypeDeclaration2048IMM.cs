@@ -38,6 +38,41 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         TFCTC_TCTNRC,
         [XmlEnum("PVI-TFCTC-TCTNRC")]
         [Description("PVI-TFCTC-TCTNRC")]
-        PVI_TFCTC_TCTNRC
+        PVI_TFCTC_TCTNRC,
+        // added for 048 (members its files name)
+        BatimentDetache,
+        BienVenteAlaRoute,
+        DonNue,
+        Immobilier,
+        Inconnu,
+        NonDetermine,
+        PviExonereeEtCedantNonResident,
+        PviExonereeEtCedantONR,
+        PviExonereeEtCedantONR_AvecTFCTC,
+        PviRdcEtMNAEtEctIndivisAvecReductionPviEtTfctc,
+        PviRdcEtMNAEtEctIndivisAvecReductionTFCTCMaisLocalSansConventionAvecTCTNRC,
+        PviRdcEtMNAEtEctIndivisAvecReductionTFCTCSansTCTNRC,
+        PviRdcEtMNAEtEctIndivisSansReductionPviEtTfctc,
+        PviRdcEtMNAEtEctIndivisSansReductionPviEtTfctcMaisLocalSansConventionAvecTCTNRC,
+        PviRdcEtMNAEtEctIndivisSansReductionTFCTCAvecLocalEtTCTNRC,
+        TerrainAmenageDivisible,
+        TerrainApRepartition,
+        TerrainCessible,
+        Type1,
+        Type1SocieteSansCessionDeParts,
+        Type2,
+        Type2SocieteSansCessionDeParts,
+        Type3Personnephysique,
+        Type3PersonnephysiqueSocieteSansCessionDeParts,
+        Type4,
+        TypeDeclaration1,
+        TypeDeclaration2,
+        TypeDeclaration3,
+        TypeDeclaration4,
+        TypeDeclaration5,
+        TypeDeclaration6,
+        TypeDeclaration7,
+        // added for 048 (members its files name)
+        VendeurExonere
     }
 }

@@ -58,11 +58,11 @@ namespace Ralbenex.GALRONEX.Services.LRA
 
         /// <summary>Sends the LRA the result of the validation of the deed to sign.</summary>
         public static Task<TaskResultBase<PostValidationContractReponse>> PostValidationAsync(DossierMicenKeyParametres dossierMicenKey, string baseAddressLRA, CustomDataLRACollection customDataLRA,
-            string chronoOffice, bool acteASignerValide, byte[] digestControl, string dossierMicenPrevalideSansAnnexePath, long simulationMinuteSigneeLength, string erreurMessage,
+            string chronoOffice, bool acteASignerValide, byte[] digestControl, string dossierMicenPrevalideSansAnnexePath, long? simulationMinuteSigneeLength, string erreurMessage,
             string erreurDetails, ProgressionViewModel progression)
             => PostResultAsync<PostValidationContractParameter, PostValidationContractReponse>(baseAddressLRA, "PostValidationAsync",
                 new PostValidationContractParameter(dossierMicenKey, customDataLRA, chronoOffice, acteASignerValide, digestControl, FichierBase64(dossierMicenPrevalideSansAnnexePath, progression),
-                                                    simulationMinuteSigneeLength, erreurMessage, erreurDetails));
+                                                    simulationMinuteSigneeLength ?? 0, erreurMessage, erreurDetails));
 
         /// <summary>Tells the OSF open at baseAddressNotificationOSF that the deed to sign changed.</summary>
         public static Task<TaskResultBase<NotifierModificationActeASignerContractReponse>> NotifierOSFModificationActeASignerAsync(DossierMicenKeyParametres dossierMicenKey, string baseAddressNotificationOSF)

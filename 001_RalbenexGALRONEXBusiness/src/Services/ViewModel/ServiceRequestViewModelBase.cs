@@ -40,7 +40,7 @@ namespace Ralbenex.GALRONEX.Services.ViewModel
         /// <summary>Sends the typed request of this view model and returns the back office's answer.</summary>
         protected abstract ParameterResponse Envoyer(MinutierContext contexte);
 
-        public async Task ExecuteServiceAction()
+        public virtual async Task ExecuteServiceAction()
         {
             Success = false;
             ServiceReponse = null;

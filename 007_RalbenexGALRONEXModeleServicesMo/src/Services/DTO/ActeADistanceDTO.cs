@@ -83,11 +83,18 @@ namespace Ralbenex.GALRONEX.Services.DTO.APIRestDTO.ActeADistanceDTO
     {
         public string HashBase64 { get; set; }
         public string Flux { get; set; }
+        /// <summary>The session's unfinished deed: the flux (the business core's name for it).</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string FluxActeImparfait { get => Flux; set => Flux = value; }
+        /// <summary>The participating notaries' signature collections (zipped base64 flux).</summary>
+        public List<string> FluxRecueils { get; set; }
     }
 
     public class GetFluxRecueilDTO
     {
         public string Flux { get; set; }
+        [Newtonsoft.Json.JsonIgnore]
+        public string FluxRecueil { get => Flux; set => Flux = value; }
     }
 
     public class PostRecueilClientDTO

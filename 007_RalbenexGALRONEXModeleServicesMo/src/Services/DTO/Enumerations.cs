@@ -3,7 +3,7 @@ namespace Ralbenex.GALRONEX.Services.DTO.APIRestDTO.Enumerations
     // Valeurs échangées (par leur nom) avec les services REST du Minutier.
 
     /// <summary>État d'un acte, d'une note ou d'une mention au Minutier.</summary>
-    public enum RapportEtat { Inconnu, Initialise, Conforme, Signe, Depose, Securise, Abandonne, ErreurSignature, ErreurDepot }
+    public enum RapportEtat { Inconnu, Initialise, Conforme, Signe, Depose, Securise, Abandonne, ErreurSignature, ErreurDepot, Traite, InProgress }
 
     /// <summary>Statut d'une règle de conformité ou de prévalidation.</summary>
     public enum StatutRegle { OK, KO, SKIPPED, OutOfSync }

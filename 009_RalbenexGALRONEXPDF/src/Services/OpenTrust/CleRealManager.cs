@@ -23,6 +23,9 @@ namespace Ralbenex.GALRONEX.Services.OpenTrust
         public string NumeroDetenteur => _detenteur.Numero;
         public string NomDetenteur => _detenteur.Nom;
 
+        /// <summary>True once a key has been read (TerminePret).</summary>
+        public bool CleRealPresente => EtatLecture == CleRealEtat.TerminePret;
+
         /// <summary>The state of the last read (TerminePret once a key has been read).</summary>
         public CleRealEtat EtatLecture { get; private set; } = CleRealEtat.Aucun;
 

@@ -18,7 +18,7 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen
 	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
 	[DataContract(Name = "DossierMicenKeyParametres",
 		Namespace = "http://schemas.datacontract.org/2004/07/Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen")]
-	public class DossierMicenKeyParametres : IDossierMicenKeyParametres
+	public partial class DossierMicenKeyParametres : IDossierMicenKeyParametres
 	{
 		/// <summary>
 		/// Constructeur : indiquer les propriétés explicitement

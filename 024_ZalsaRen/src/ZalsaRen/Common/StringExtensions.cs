@@ -75,6 +75,21 @@ namespace ZalsaRen.Common
 		}
 
 		/// <summary>
+		/// The text without the characters that XML 1.0 can't hold (control characters other than tab and line breaks).
+		/// Null gives an empty string.
+		/// </summary>
+		public static string SanitizeXmlString(this string source)
+		{
+			if (string.IsNullOrEmpty(source))
+				return string.Empty;
+			var sb = new System.Text.StringBuilder(source.Length);
+			foreach (char c in source)
+				if (System.Xml.XmlConvert.IsXmlChar(c) || char.IsSurrogate(c))
+					sb.Append(c);
+			return sb.ToString();
+		}
+
+		/// <summary>
 		/// The ligatures œ and æ written as their two letters ("Œuvre" gives "OEuvre"). Null gives an empty string.
 		/// </summary>
 		public static string TransformerCaracteresLigatures(this string source)
@@ -82,6 +97,18 @@ namespace ZalsaRen.Common
 			if (string.IsNullOrEmpty(source))
 				return string.Empty;
 			return source.Replace("œ", "oe").Replace("Œ", "OE").Replace("æ", "ae").Replace("Æ", "AE");
+		}
+
+		/// <summary>
+		/// The characters of the text that the regular-expression character class accepts, in order; the others are
+		/// dropped (048 names its flux titles so). A null text gives an empty string.
+		/// </summary>
+		public static string KeepOnlyAllowedChars(this string source, string allowedCharsClass)
+		{
+			if (string.IsNullOrEmpty(source))
+				return string.Empty;
+			var allowed = new Regex(allowedCharsClass);
+			return new string(source.Where(c => allowed.IsMatch(c.ToString())).ToArray());
 		}
 	}
 }

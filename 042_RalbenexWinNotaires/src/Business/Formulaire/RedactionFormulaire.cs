@@ -615,16 +615,16 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 WriteLots(doc, bien);
 
                 // Ticks the apartment box and gives how many active lots are apartments.
-                if (bien.LotsActifs.Count(o => o.TypeBienPerval == EnumTypeBienPerval.AppartementDansEnsembleImmobilier) > 0)
+                if (bien.LotsActifs.Count(o => o.TypeBienPerval == EnumTypeBienPerval.AppartementIndividuel) > 0)
                 {
                     doc.SetFieldCheck("ChkBienPresAppart", true);
-                    doc.SetFieldText("TxtBienNbAppart", bien.LotsActifs.Count(o => o.TypeBienPerval == EnumTypeBienPerval.AppartementDansEnsembleImmobilier).ToString());
+                    doc.SetFieldText("TxtBienNbAppart", bien.LotsActifs.Count(o => o.TypeBienPerval == EnumTypeBienPerval.AppartementIndividuel).ToString());
                 }
                 if (bien.DetailsPerval.IsBienEnCopropriete == EnumOni.Oui)
                 {
                     doc.SetFieldCheck("ChkEnCopro", true);
                 }
-                if (bien.LotsActifs.Any(o => o.TypeLot == TypeLot.LotDeVolume))
+                if (bien.LotsActifs.Any(o => o.TypeLot == TypeLot.Vol))
                 {
                     doc.SetFieldCheck("ChkBienIsLotVol", true);
                 }
@@ -702,35 +702,35 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 if (per.DetailsPerval.ActiveObject == null)
                     return;
 
-                if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.AppartementDansEnsembleImmobilier)
+                if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.AppartementIndividuel)
                 {
                     Appartement a = per.DetailsPerval.ActiveObject as Appartement;
                     switch (a.UsageAppartement)
                     {
-                        case EnumUsageAppartement.Habitat: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
-                        case EnumUsageAppartement.Mixte: doc.SetFieldCheck("ChkBienUsageMixte", true); break;
+                        case EnumUsageAppartement.Habitation: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
+                        case EnumUsageAppartement.MixteHabitationProfessionnel: doc.SetFieldCheck("ChkBienUsageMixte", true); break;
                         case EnumUsageAppartement.Professionnel: doc.SetFieldCheck("ChkBienUsageProf", true); break;
                     }
                 }
-                else if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.Maison)
+                else if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.MaisonIndividuelle)
                 {
                     Maison m = per.DetailsPerval.ActiveObject as Maison;
                     switch (m.Usage)
                     {
-                        case EnumUsageLogement.Habitat: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
-                        case EnumUsageLogement.HabitatTemporaire: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
-                        case EnumUsageLogement.Mixte: doc.SetFieldCheck("ChkBienUsageMixte", true); break;
+                        case EnumUsageLogement.Habitation: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
+                        case EnumUsageLogement.ResidenceServices: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
+                        case EnumUsageLogement.MixteHabitationProfessionnel: doc.SetFieldCheck("ChkBienUsageMixte", true); break;
                         case EnumUsageLogement.Professionnel: doc.SetFieldCheck("ChkBienUsageProf", true); break;
                     }
                 }
-                else if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.Agricole)
+                else if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.BienAgricole)
                 {
                     doc.SetFieldCheck("ChkBienUsageAgri", true);
                 }
-                else if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.Autre)
+                else if (per.DetailsPerval.TypeBien == EnumTypeBienPerval.AutresCas)
                 {
                     doc.SetFieldCheck("ChkBienUsageAutre", true);
-                    doc.SetFieldText("TxtBienUsageAutre", EnumTools.GetDescription(EnumTypeBienPerval.Autre));
+                    doc.SetFieldText("TxtBienUsageAutre", EnumTools.GetDescription(EnumTypeBienPerval.AutresCas));
                 }
             }
 
@@ -743,7 +743,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             {
                 bool nonBati = false;
                 bool batiPropre = false;
-                nonBati = bien.DetailsPerval.TypeBien == EnumTypeBienPerval.TerrainAConstruire;
+                nonBati = bien.DetailsPerval.TypeBien == EnumTypeBienPerval.TerrainNonAgricole;
 
                 if (bien.DetailsPerval.ActiveObject is DetailBienAbstractAgricole && bien.DetailsPerval.ActiveObject != null)
                 {
@@ -757,7 +757,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     doc.SetFieldCheck("ChkBienNonBati", true);
                 }
 
-                if (bien.DetailsPerval.TypeBien == EnumTypeBienPerval.Maison || bien.DetailsPerval.TypeBien == EnumTypeBienPerval.AppartementDansEnsembleImmobilier)
+                if (bien.DetailsPerval.TypeBien == EnumTypeBienPerval.MaisonIndividuelle || bien.DetailsPerval.TypeBien == EnumTypeBienPerval.AppartementIndividuel)
                 {
                     batiPropre = true;
                 }
@@ -811,7 +811,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             private static void WriteLots(WordDocument doc, Bien bien)
             {
                 int i = 1;
-                foreach (var l in bien.LotsActifs.OrderBy(o => o.NumDecimal).Where(o => o.TypeLot == TypeLot.LotDeCopropriete))
+                foreach (var l in bien.LotsActifs.OrderBy(o => o.NumDecimal).Where(o => o.TypeLot == TypeLot.Rcp))
                 {
                     if (!string.IsNullOrEmpty(l.Numero))
                         doc.SetFieldText("TxtBienNumLot" + i, l.Numero);
@@ -835,9 +835,9 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 }
 
                 // The age boxes are ticked only when there is exactly one co-ownership lot.
-                if (bien.LotsActifs.Count(o => o.TypeLot == TypeLot.LotDeCopropriete) == 1)
+                if (bien.LotsActifs.Count(o => o.TypeLot == TypeLot.Rcp) == 1)
                 {
-                    Lot l1 = bien.LotsActifs.SingleOrDefault(o => o.TypeLot == TypeLot.LotDeCopropriete);
+                    Lot l1 = bien.LotsActifs.SingleOrDefault(o => o.TypeLot == TypeLot.Rcp);
                     // on précise si le bien a moins de 10 ans
                     if (l1.DetailsPerval.ActiveObject != null && l1.DetailsPerval.ActiveObject is IConstruction)
                     {
@@ -1014,7 +1014,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     // Enum.Parse throws when the returned text is not a TypeVoie name. Aucune
                     // keeps the raw text; any other value is written as its description.
                     var tvs = (TypeVoie)Enum.Parse(typeof(TypeVoie), tv);
-                    if (tvs != TypeVoie.Aucune)
+                    if (tvs != TypeVoie._)
                         doc.SetFieldText("TxtVendVoieType", EnumTools.GetDescriptionOfEnum(tvs));
                     else
                         doc.SetFieldText("TxtVendVoieType", tv);
@@ -1066,7 +1066,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 {
                     var tvs = (TypeVoie)Enum.Parse(typeof(TypeVoie), tv);
 
-                    if (tvs != TypeVoie.Aucune)
+                    if (tvs != TypeVoie._)
                         doc.SetFieldText("TxtAcqVoieType", EnumTools.GetDescriptionOfEnum(tvs));
                     else
                         doc.SetFieldText("TxtAcqVoieType", tv);
@@ -1129,7 +1129,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     // Throws if the type returned is not a TypeVoie name. Aucune keeps the raw
                     // text.
                     TypeVoie tv = (TypeVoie)Enum.Parse(typeof(TypeVoie), typeVoie);
-                    typeVoie = tv != TypeVoie.Aucune ? EnumTools.GetDescriptionOfEnum(tv) : typeVoie;
+                    typeVoie = tv != TypeVoie._ ? EnumTools.GetDescriptionOfEnum(tv) : typeVoie;
                     doc.SetFieldText("TxtEtudeVoieType", typeVoie);
                 }
 

@@ -35,7 +35,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Usager
     /// <summary>The user who files (the notary's office): its kind, its address and its bank details.</summary>
     [Serializable]
     [XmlType(TypeName = "Usager_Type")]
-    public class Usager
+    public partial class Usager
     {
         private AdresseUsagerPviType _adresse;
         private RibType _rib;

@@ -24,7 +24,7 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
             AnnexesExternesPath = annexesExternesPath;
             HasAnnexes = hasAnnexes;
             SchemaEcaase = schema;
-            Parametres = new DeposerActeParametres { Logiciel = logiciel };
+            Parametres = new DeposerActeParametres { Logiciel = logiciel, ChronoOffice = chronoOffice, DateSignature = dateSignature };
         }
 
         public string FluxADeposer { get; }
@@ -55,6 +55,8 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
     public class DeposerActeParametres
     {
         public Logiciel Logiciel { get; set; }
+        public string ChronoOffice { get; set; }
+        public DateTime? DateSignature { get; set; }
         public string ChronoMicen { get; set; }
         public string NatureMinutes { get; set; }
         public int NombreEnveloppesRecueil { get; set; }

@@ -32,6 +32,8 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
         public EtatSeanceSignatureADistance? EtatSeance { get; private set; }
         public string ObjetSeance { get; private set; }
         public RecueilMetaCollection RecueilsMeta { get; private set; }
+        /// <summary>All the session's metadata as the back office gave them.</summary>
+        public Dictionary<string, string> MetaDatasSeance { get; private set; } = new Dictionary<string, string>();
 
         protected override ParameterResponse Envoyer(MinutierContext contexte)
         {
@@ -39,6 +41,7 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
             if (!reponse.HasErreur && reponse.ReponseDTO != null)
             {
                 var metas = reponse.ReponseDTO.MetaDatasSeance ?? new Dictionary<string, string>();
+                MetaDatasSeance = metas;
                 EtatSeance = reponse.ReponseDTO.Etat.ToEtatSeance();
                 ObjetSeance = metas.TryGetValue("objet", out string objet) ? objet : null;
                 RecueilsMeta = new RecueilMetaCollection

@@ -6,7 +6,7 @@ namespace ZalsaRen.Common.Office
 	/// <summary>
 	/// Wraps one Word document.
 	/// </summary>
-	public class WordDocument
+	public partial class WordDocument
 	{
 		private Microsoft.Office.Interop.Word._Document _doc;
 
@@ -63,6 +63,80 @@ namespace ZalsaRen.Common.Office
 			_doc.Save();
 		}
 
+		public void Activate()
+		{
+			_doc.Activate();
+		}
+
+		/// <summary>The selection (the cursor) of the Word window.</summary>
+		public Microsoft.Office.Interop.Word.Selection Selection
+		{
+			get { return _doc.Application.Selection; }
+		}
+
+		/// <summary>Looks for <paramref name="text"/> from the start of <paramref name="range"/>; when found, the range becomes the text found.</summary>
+		public bool Execute(Microsoft.Office.Interop.Word.Range range, object text)
+		{
+			object missing = System.Reflection.Missing.Value;
+			return range.Find.Execute(ref text, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+				ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+		}
+
+		/// <summary>Replaces every <paramref name="find"/> of the document by <paramref name="replace"/>.</summary>
+		public bool FindAndReplace(string find, string replace)
+		{
+			object findText = find;
+			object replaceWith = replace ?? string.Empty;
+			object replaceAll = Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll;
+			object missing = System.Reflection.Missing.Value;
+			return _doc.Content.Find.Execute(ref findText, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+				ref missing, ref missing, ref replaceWith, ref replaceAll, ref missing, ref missing, ref missing, ref missing);
+		}
+
+		/// <summary>Detaches the document from its XML schemas.</summary>
+		public void removeXMLSchemaReferences()
+		{
+			foreach (Microsoft.Office.Interop.Word.XMLSchemaReference reference in ToList(_doc.XMLSchemaReferences))
+				reference.Delete();
+		}
+
+		/// <summary>Deletes the hidden text of the document.</summary>
+		public void removeHiddenText()
+		{
+			Microsoft.Office.Interop.Word.Find find = _doc.Content.Find;
+			find.ClearFormatting();
+			find.Font.Hidden = 1;
+			object findText = string.Empty;
+			object replaceWith = string.Empty;
+			object replaceAll = Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll;
+			object format = true;
+			object missing = System.Reflection.Missing.Value;
+			find.Execute(ref findText, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+				ref missing, ref format, ref replaceWith, ref replaceAll, ref missing, ref missing, ref missing, ref missing);
+		}
+
+		/// <summary>Removes the ranges that the protection left editable for everyone.</summary>
+		public void DeleteEditableRanges()
+		{
+			object everyone = Microsoft.Office.Interop.Word.WdEditorType.wdEditorEveryone;
+			_doc.DeleteAllEditableRanges(ref everyone);
+		}
+
+		/// <summary>Deletes every bookmark of the document (their text stays).</summary>
+		public void removeBookmarks()
+		{
+			foreach (Microsoft.Office.Interop.Word.Bookmark bookmark in ToList(_doc.Bookmarks))
+				bookmark.Delete();
+		}
+
+		private static System.Collections.ArrayList ToList(System.Collections.IEnumerable items)
+		{
+			System.Collections.ArrayList list = new System.Collections.ArrayList();
+			foreach (object item in items)
+				list.Add(item);
+			return list;
+		}
+
 		/// <summary>False when the document has changes not yet saved.</summary>
 		public bool Saved
 		{
@@ -73,6 +147,23 @@ namespace ZalsaRen.Common.Office
 		// Lock files beside a deed's file, which tell the MSWAppBar add-in of the office program not
 		// to run a step on it (raise its variables, initialise it, build its data map) while the
 		// program works on the file.
+		/// <summary>
+		/// The number of paragraphs on each page of the document, in page order.
+		/// </summary>
+		public System.Collections.Generic.List<int> GetPagesParagraphsCount()
+		{
+			var pages = new System.Collections.Generic.List<int>();
+			foreach (Microsoft.Office.Interop.Word.Paragraph paragraph in _doc.Paragraphs)
+			{
+				int page = Convert.ToInt32(paragraph.Range.get_Information(Microsoft.Office.Interop.Word.WdInformation.wdActiveEndPageNumber));
+				while (pages.Count < page)
+					pages.Add(0);
+				if (page > 0)
+					pages[page - 1]++;
+			}
+			return pages;
+		}
+
 		public static void MSWAppBarLockRemontee(string document) { Verrouiller(document, ".wal"); }
 		public static void MSWAppBarUnlockRemontee(string document) { Deverrouiller(document, ".wal"); }
 		public static void MSWAppBarLockInitialisation(string document) { Verrouiller(document, ".wil"); }
@@ -115,6 +206,12 @@ namespace ZalsaRen.Common.Office
 			if (field != null && field.Type == Microsoft.Office.Interop.Word.WdFieldType.wdFieldFormCheckBox)
 				field.CheckBox.Value = value;
 		}
+
+		/// <summary>The name the form writers (042) use for <see cref="SetFormFieldText"/>.</summary>
+		public void SetFieldText(string name, string text) { SetFormFieldText(name, text); }
+
+		/// <summary>The name the form writers (042) use for <see cref="SetFormFieldCheckBoxValue"/>.</summary>
+		public void SetFieldCheck(string name, bool value) { SetFormFieldCheckBoxValue(name, value); }
 
 		/// <summary>Makes the fields' current values their defaults, so a later protection keeps them.</summary>
 		public void LoadFormFieldsDefaultValues()

@@ -207,6 +207,8 @@ namespace Ralbenex.WinNotaires.Data
             /// </summary>
             SeancesADistance = 59,
             CasierJudiciaire = 60,
+            /// <summary>Capital-gains declarations (PVI table of 048).</summary>
+            PVI = 61,
         }
 
 

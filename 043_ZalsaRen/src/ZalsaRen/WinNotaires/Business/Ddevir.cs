@@ -64,7 +64,8 @@ namespace ZalsaRen.WinNotaires.Business
         public string Libelle { get { return _libelle; } set { _libelle = value; NotifyPropertyChanged("Libelle"); } }
         public decimal Montant { get { return _montant; } set { _montant = value; NotifyPropertyChanged("Montant"); } }
         public string Sages { get { return _sages; } set { _sages = value; NotifyPropertyChanged("Sages"); } }
-        public decimal TypeVirement { get { return _type_virement; } set { _type_virement = value; NotifyPropertyChanged("TypeVirement"); } }
+        /// <summary>Manual transfer (TYPE_VIR 1) rather than one made by the e-filing.</summary>
+        public bool TypeVirement { get { return _type_virement != 0; } set { _type_virement = value ? 1 : 0; NotifyPropertyChanged("TypeVirement"); } }
         public string VersionEnv { get { return _version_env; } set { _version_env = value; NotifyPropertyChanged("VersionEnv"); } }
         public decimal Etat { get { return _etat; } set { _etat = value; NotifyPropertyChanged("Etat"); } }
         public DateTime DateCreation { get { return _date_creation; } set { _date_creation = value; NotifyPropertyChanged("DateCreation"); } }

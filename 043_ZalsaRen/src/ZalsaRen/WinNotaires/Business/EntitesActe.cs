@@ -16,6 +16,7 @@ namespace ZalsaRen.WinNotaires.Business
         private DateTime _act_dtmaj;
         private string _act_idsrc;
         private decimal _act_verbib;
+        private string _act_util;
 
         protected override void DBExchange(FieldExchange fex)
         {
@@ -25,7 +26,11 @@ namespace ZalsaRen.WinNotaires.Business
             DB_DateTime(fex, "ACT_DTMAJ", ref _act_dtmaj);
             DB_String(fex, "ACT_IDSRC", ref _act_idsrc, 254, true);
             DB_Decimal(fex, "ACT_VERBIB", ref _act_verbib);
+            DB_String(fex, "ACT_UTIL", ref _act_util, 5, true);
         }
+
+        /// <summary>The initials of the user who drafts the deed (048 names the drafter of a formality after them).</summary>
+        public string Util { get { return _act_util; } set { _act_util = value; NotifyPropertyChanged("Util"); } }
 
         protected override string DBTable(DatabaseCriteria criteria)
         {
@@ -428,6 +433,12 @@ namespace ZalsaRen.WinNotaires.Business
         private decimal _dos_num;
         private decimal _act_num;
         private string _doc_titre;
+        // Télé@ctes documents (048's requisitions and copy requests) also reset these columns when saved.
+        private DateTime _doc_date2;
+        private DateTime _doc_date3;
+        private string _doc_notes;
+        private string _doc_texte;
+        private bool _doc_alarm;
 
         protected override void DBExchange(FieldExchange fex)
         {
@@ -439,7 +450,18 @@ namespace ZalsaRen.WinNotaires.Business
             DB_String(fex, "DOC_CODE", ref _doc_code, 1, true);
             DB_String(fex, "DOC_EXT", ref _doc_ext, 10, true);
             DB_DateTime(fex, "DOC_DATE", ref _doc_date);
+            DB_DateTime(fex, "DOC_DATE2", ref _doc_date2);
+            DB_DateTime(fex, "DOC_DATE3", ref _doc_date3);
+            DB_String(fex, "DOC_NOTES", ref _doc_notes);
+            DB_String(fex, "DOC_TEXTE", ref _doc_texte);
+            DB_Boolean(fex, "DOC_ALARM", ref _doc_alarm);
         }
+
+        public DateTime Date2 { get { return _doc_date2; } set { _doc_date2 = value; NotifyPropertyChanged("Date2"); } }
+        public DateTime Date3 { get { return _doc_date3; } set { _doc_date3 = value; NotifyPropertyChanged("Date3"); } }
+        public string Notes { get { return _doc_notes; } set { _doc_notes = value; NotifyPropertyChanged("Notes"); } }
+        public string Texte { get { return _doc_texte; } set { _doc_texte = value; NotifyPropertyChanged("Texte"); } }
+        public bool Alarm { get { return _doc_alarm; } set { _doc_alarm = value; NotifyPropertyChanged("Alarm"); } }
 
         protected override string DBTable(DatabaseCriteria criteria)
         {

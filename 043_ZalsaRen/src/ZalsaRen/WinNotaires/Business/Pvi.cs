@@ -474,7 +474,7 @@ namespace ZalsaRen.WinNotaires.Business
                 "");
         }
 
-        public bool SaveDocument(string filename)
+        public bool SaveDocument(string filename = null)
         {
             // A null, empty or missing filename skips the copy, and the helper below still runs.
             // In that case it saves whatever file already sits in the temporary folder under

@@ -275,6 +275,12 @@ namespace ZalsaRen.WinNotaires.Business
                 File.Delete(fileInParameterRepTemporaire);
         }
 
+        /// <summary>The document extracted from the file's archive under the standard root (048's requisition storage).</summary>
+        public static string ExtractDocument(String prefixeDoc, Int64 numDos, Int64 numDoc, Int64 numSousDos)
+        {
+            return ExtractDocument(prefixeDoc, numDos, numDoc, numSousDos, "");
+        }
+
         public static string ExtractDocument(String prefixeDoc, Int64 numDos, Int64 numDoc, Int64 numSousDos, String repertoireRacine)
         {
             // Extraction always goes to the temporary folder under the standard document name,

@@ -101,6 +101,18 @@ namespace ZalsaRen.Common
             return text.Replace(search, replacement ?? string.Empty);
         }
 
+        /// <summary>
+        /// A telephone number as the 2005 flux takes it: its ten digits ("+33 1 23 45 67 89" gives "0123456789"); a
+        /// longer number keeps its first ten digits.
+        /// </summary>
+        public static string VerifPhone10(string phone)
+        {
+            string digits = new string((phone ?? string.Empty).Where(char.IsDigit).ToArray());
+            if (digits.Length == 11 && digits.StartsWith("33"))
+                digits = "0" + digits.Substring(2);
+            return digits.Length > 10 ? digits.Substring(0, 10) : digits;
+        }
+
         /// <summary>The text with the HTML special characters escaped.</summary>
         public static string HtmlEncode(string text)
         {

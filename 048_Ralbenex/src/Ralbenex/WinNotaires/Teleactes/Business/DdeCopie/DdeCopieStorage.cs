@@ -207,8 +207,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
                 // because the XML file name and both records are keyed on them.
                 if (demandeCopie.IsNew)
                 {
-                    demandeCopie.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.WinnotDocument);
-                    demandeCopie.Numero = WinnotTools.GetID(WinnotTools.NomObjet.DemCopie);
+                    demandeCopie.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+                    demandeCopie.Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                 }
                 // The creation date is set for a new record, or when it was never set.
                 if (demCopBDD.IsNew() || demandeCopie.DateCreation == DateTime.MinValue)
@@ -295,10 +295,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
             docaactBDD.Num = (int)_demandeCopieBean.NumeroDocument;
             docaactBDD.DosNum = _demandeCopieBean.NumeroDossier;
             docaactBDD.ActNum = _demandeCopieBean.NumeroActe;
-            docaactBDD.Nom = _demandeCopieBean.Titre;
+            docaactBDD.Titre = _demandeCopieBean.Titre;
             docaactBDD.Date = _demandeCopieBean.DateCreation;
             // The code marks the document as a deed copy request.
-            docaactBDD.Code = WinnotTools.CodeDocument.CH_DDECOPIE.GetDescription();
+            docaactBDD.Code = WinnotTools.CodeDocument.DemandeCopieDocument.GetDescription();
             docaactBDD.Date2 = DateTime.MinValue;
             docaactBDD.Date3 = DateTime.MinValue;
             docaactBDD.Notes = "";
@@ -446,7 +446,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
         {
             // The request starts as new and temporary, so SaveDemCopie allocates its numbers.
             ddeCopie.IsNew = true;
-            ddeCopie.Etat = EtatDemCopie.WNOT_DOC_TEMPORAIRE;
+            ddeCopie.Etat = EtatDemCopie.EnCoursDePreparation;
             ddeCopie.NumeroActe = numeroActe;
             ddeCopie.NumeroDossier = numeroDossier;
             ddeCopie.Titre = "";
@@ -482,7 +482,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
             ActionCHType actionCH = new ActionCHType();
             actionCH.Numero_action = "01";
             actionCH.Reference_action = ddeCopie.Titre.Trim();
-            actionCH.Type_action = Enum_Action_CH.CH_DdeCopie;
+            actionCH.Type_action = Enum_Action_CH.D;
             ddeCopie.Action_ch = actionCH;
         }
         #endregion

@@ -44,6 +44,7 @@ using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Planete;
 using ZalsaRen.WinNotaires.SignCommon;
+using static Ralbenex.WinNotaires.Teleactes.Business.SignCommon;
 using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
 #endregion
 
@@ -425,7 +426,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                 return XsltTransform.TransformXmlWithXslt(AtteSend.GetAtte(this), Properties.Resources.attescript);
 
 
-            if (VersionCH == VersionProjet.VERSION2007)
+            if (VersionCH == VersionProjet.Version2007)
                 return XsltTransform.TransformXmlWithXslt(DepotSend.GetActeVente(this), Properties.Resources.depotscript2007sanscadres);
             
             return XsltTransform.TransformXmlWithXslt(TexteActe.AddSecondPartNodeForXsl2008(DepotSend.GetActeVente(this)),Properties.Resources.depotscriptsanscadres);
@@ -568,7 +569,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
             else if (depot.TypeDeDepot == TypeDepot.Servitude)
                 depot.Droits2008 = TeleactesCommon.GetDroitsFromServitude(actNum,depot .DateSignature , depot.ImmeubleActeCollection);
          
-            else if (depot.VersionCH == VersionProjet.VERSION2007)
+            else if (depot.VersionCH == VersionProjet.Version2007)
                 depot.DroitCollection = TeleactesCommon.GetDroitsFromActNum2007(actNum);
           
             else

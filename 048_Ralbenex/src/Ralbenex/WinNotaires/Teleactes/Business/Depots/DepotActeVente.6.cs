@@ -315,8 +315,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                     if (req.IsEligibleANF || req.IsSurFormalite) continue;
                     ProrogationType proro;
                     if (req.IsReqHFComplementaireSeule)
-                        proro = new ProrogationType(req, ProrogationType.ParameterSubtype.Reference_HF);
-                    else proro = new ProrogationType(req, ProrogationType.ParameterSubtype.Reference_V);
+                        proro = new ProrogationType(req, ProrogationType.ParameterSubtype.IsProrogationComplementaire);
+                    else proro = new ProrogationType(req, ProrogationType.ParameterSubtype.REQINIT);
                     if (proro.RequisitionInitiale.ReferenceRequisitionInitiale.Code != "H")
                         return false;
                 }
@@ -562,10 +562,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             // Récupérer la version du projet en fonction du pays ET de la version du CH
             if (string.IsNullOrEmpty(CodeSages))
-                return VersionProjet.Aucun;
+                return VersionProjet.Indeterminee;
 
             // On ne permet pas de changer la version du projet
-            if (Etat > EtatDepot.AStructurer || VersionCH != VersionProjet.Aucun)
+            if (Etat > EtatDepot.AStructurer || VersionCH != VersionProjet.Indeterminee)
                 return VersionCH;
 
             string sVersion = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(CodeSages);
@@ -599,7 +599,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             else
             {
                 VersionCH = TeleactesCommon.GetVersionFromXmlDataMap(xmlDataMap);
-                if (VersionCH == VersionProjet.Aucun)
+                if (VersionCH == VersionProjet.Indeterminee)
                     VersionCH = GetVersion();
             }
 
@@ -647,7 +647,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // The check is skipped for CH2007. Any deposit whose payment terms include
             // mortgage-loan financing should carry at least one inscription; _inscriptions is read
             // without a null check.
-            if (VersionCH == VersionProjet.CH2007) return string.Empty;
+            if (VersionCH == VersionProjet.Version2007) return string.Empty;
             var nDecareIns = 0;
             var nCode2 = 0;
             var bPaiement = false;
@@ -664,7 +664,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             get
             {
-                if (VersionCH == VersionProjet.CH2007) return 0;
+                if (VersionCH == VersionProjet.Version2007) return 0;
                 var lstIdVendeurs = new List<decimal>();
                 foreach (ImmeubleActe immeubleActe in ImmeubleActeCollection)
                 {

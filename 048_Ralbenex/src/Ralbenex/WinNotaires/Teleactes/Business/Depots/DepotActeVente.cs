@@ -69,14 +69,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 prefixe = "SERV ";
             }
 
-            if (depot.VersionCH == VersionProjet.V2007)
+            if (depot.VersionCH == VersionProjet.Version2007)
             {
                 // V2007 and V2008 use different allowed-character sets. The V2008 set drops ÿ and
                 // Ÿ, and only later versions allow ~ + % €. Keep each pattern matched to its
                 // project version when editing.
                 depot.Titre = prefixe + acte.Nom1.KeepOnlyAllowedChars("[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]").Trim();
             }
-            else if (depot.VersionCH == VersionProjet.V2008)
+            else if (depot.VersionCH == VersionProjet.Version2008)
             {
                 depot.Titre = prefixe + acte.Nom1.KeepOnlyAllowedChars("[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]").Trim();
             }

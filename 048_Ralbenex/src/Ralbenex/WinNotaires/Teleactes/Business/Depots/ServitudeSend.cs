@@ -10,6 +10,7 @@ using ZalsaRen.WinNotaires.Business.Service.DTO;
 using Ralbenex.WinNotaires.Teleactes.Business.Planete;
 using Ralbenex.WinNotaires.Teleactes.Common.Properties;
 using Ralbenex.WinNotaires.Teleactes.Business.Serialisation;
+using Ralbenex.WinNotaires.Teleactes.Business.Depots.Serialisation;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Label;
 using System;

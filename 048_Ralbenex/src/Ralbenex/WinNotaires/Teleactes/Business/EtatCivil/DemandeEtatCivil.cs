@@ -15,7 +15,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
     /// </summary>
     [XmlRoot(ElementName = "message_demande")]
     [ZalsaRen.Common.Validation.Validators.HasSelfValidation]
-    public class DemandeEtatCivil : Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.EtatCivilBase, Ralbenex.WinNotaires.Teleactes.Business.Interface.ISignable
+    public partial class DemandeEtatCivil : Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.EtatCivilBase, Ralbenex.WinNotaires.Teleactes.Business.Interface.ISignable
     {
         #region Propriétés supplémentaires de la demande EtatCivil
         private Data.DatabaseItemObjects.EtatCivil.EtatCivil _etatCivilBDD;

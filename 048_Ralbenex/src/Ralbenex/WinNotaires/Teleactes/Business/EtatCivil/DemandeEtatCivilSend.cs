@@ -13,11 +13,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
     using Ralbenex.WinNotaires.Teleactes.Common.XML;
     using Ralbenex.WinNotaires.Teleactes.Common.EtatCivil;
     using Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum;
-    using Ralbenex.Common.LogWinnot.Log;
+    using static Ralbenex.Common.LogWinnot.Log;
     using ZalsaRen.Common;
     using ZalsaRen.WinNotaires.Common;
     using ZalsaRen.WinNotaires.Common.Teleactes;
     using ZalsaRen.WinNotaires.Planete.Services;
+    using Ralbenex.GALRONEX.Common.SacreUserParser;
 
     public static class DemandeEtatCivilSend
     {

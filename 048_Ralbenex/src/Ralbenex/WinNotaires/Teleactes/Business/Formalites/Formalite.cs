@@ -467,7 +467,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 
             // The number is requested before the deed is looked up, so it is requested even when
             // the method then returns null.
-            int newID = WinnotTools.GetID(WinnotTools.NomObjet.FORMALIT);
+            int newID = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
 
             var acte = Acte.GetActe(radiation.NumeroActe);
 
@@ -522,7 +522,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
             Formalit formalit = new Formalit();
             Formalite result = new Formalite(formalit) { _currentFormalite = formalit };
 
-            int newID = WinnotTools.GetID(WinnotTools.NomObjet.FORMALIT);
+            int newID = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
 
             var acte = Acte.GetActe(depot.NumeroActe);
 
@@ -569,7 +569,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
             Formalit formalit = new Formalit();
             Formalite result = new Formalite(formalit) { _currentFormalite = formalit };
 
-            int newID = WinnotTools.GetID(WinnotTools.NomObjet.FORMALIT);
+            int newID = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
 
             var acte = Acte.GetActe(inscription.NumeroActe);
 

@@ -65,7 +65,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         private String _inscriptionSigne = string.Empty;
 
-        private string _ruleset = TeleactesConstantes.Ruleset2009;
+        private string _ruleset = TeleactesConstantes.V2009.Ruleset;
         ///<summary>
         /// Usager
         ///</summary>
@@ -536,9 +536,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         [XmlIgnore]
         [ZalsaRen.Common.Validation.Libelle("Codes SAGES")]
-        [StringLengthValidator(7, 7, Ruleset = TeleactesConstantes.Ruleset2007)]
-        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = TeleactesMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.Ruleset2007)]
-        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = TeleactesMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.Ruleset2008)]
+        [StringLengthValidator(7, 7, Ruleset = TeleactesConstantes.V2007.Ruleset)]
+        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = WinnotMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.V2007.Ruleset)]
+        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = WinnotMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.V2008.Ruleset)]
         public string CodeSages
         {
             get { return _inscriptBDD.Sages; }
@@ -950,9 +950,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             }
         }
 
-        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = ZalsaRen.WinNotaires.Common.WinNotaires.WinnotMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.Ruleset2007)]
-        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = ZalsaRen.WinNotaires.Common.WinNotaires.WinnotMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.Ruleset2008)]
-        [StringLengthValidator(1, RangeBoundaryType.Inclusive, 30, RangeBoundaryType.Inclusive, Ruleset = TeleactesConstantes.Ruleset2007)]
+        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = ZalsaRen.WinNotaires.Common.WinNotaires.WinnotMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.V2007.Ruleset)]
+        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = ZalsaRen.WinNotaires.Common.WinNotaires.WinnotMessages.InvalidCaractereMessage, Ruleset = TeleactesConstantes.V2008.Ruleset)]
+        [StringLengthValidator(1, RangeBoundaryType.Inclusive, 30, RangeBoundaryType.Inclusive, Ruleset = TeleactesConstantes.V2007.Ruleset)]
         [Libelle("Titre de l'inscription")]
         public string Titre
         {
@@ -2275,7 +2275,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             return total;
         }
 
-        [ObjectValidator("RulesetRegul2009", Ruleset = TeleactesConstantes.RulesetRegul2009)]
+        [ObjectValidator("RulesetRegul2009", Ruleset = TeleactesConstantes.V2009.RulesetRegul)]
         public RegulElement ReguLElement
         {
             get { return _regulElement; }
@@ -2291,7 +2291,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         /// <summary>
         /// Child inscriptions (NumeroMere ≠ 0) skip every validation in these rulesets.
         /// </summary>
-        [SelfValidation(Ruleset = TeleactesConstantes.Ruleset2007)]
+        [SelfValidation(Ruleset = TeleactesConstantes.V2007.Ruleset)]
         public override void Validate2007(ValidationResults results)
         {
             if (NumeroMere != 0m)
@@ -2299,7 +2299,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             base.Validate2007(results);
             ValidateCommon(results);
         }
-        [SelfValidation(Ruleset = TeleactesConstantes.Ruleset2008)]
+        [SelfValidation(Ruleset = TeleactesConstantes.V2008.Ruleset)]
         public override void Validate2008(ValidationResults results)
         {
             if (NumeroMere != 0m)
@@ -2324,7 +2324,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                     results.AddResult(new ValidationResult("les Réquisitions complémentaires ne dépendent pas de la même version de téléactes", this, "VersionCH"));
             }
         }
-        [SelfValidation(Ruleset = TeleactesConstantes.Ruleset2009)]
+        [SelfValidation(Ruleset = TeleactesConstantes.V2009.Ruleset)]
         public override void Validate2009(ValidationResults results)
         {
             if (NumeroMere != 0m)
@@ -2361,7 +2361,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             }
         }
 
-        [SelfValidation(Ruleset = TeleactesConstantes.RulesetRegul2009)]
+        [SelfValidation(Ruleset = TeleactesConstantes.V2009.RulesetRegul)]
         public override void Validate2009Regul(ValidationResults results)
         {
             base.Validate2009Regul(results);
@@ -2678,9 +2678,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         public VersionProjet GetVersion()
         {
             if (string.IsNullOrEmpty(CodeSages))
-                return VersionProjet.Aucune;
+                return VersionProjet.Indeterminee;
 
-            if (Etat > EtatInscription.PretAEnvoyer || VersionCH != VersionProjet.Aucune)
+            if (Etat > EtatInscription.PretAEnvoyer || VersionCH != VersionProjet.Indeterminee)
                 return VersionCH;
 
             var strVersion = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(CodeSages);
@@ -2712,7 +2712,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             else
             {
                 VersionCH = TeleactesCommon.GetVersionFromXmlDataMap(xmlDataMap);
-                if (VersionCH == VersionProjet.Aucune)
+                if (VersionCH == VersionProjet.Indeterminee)
                     VersionCH = GetVersion();
             }
             Ruleset = TeleactesConstantes.GetRuleset(VersionCH, TypeInscription);

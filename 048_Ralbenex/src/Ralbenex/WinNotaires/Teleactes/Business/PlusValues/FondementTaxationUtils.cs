@@ -104,23 +104,23 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // --- TFCTC ---
 
             // TFCTC (6)
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase.LigneTFCTC)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase.TFCTC)
                 && FondementTaxationUtils.ShouldHaveLigneTFCTC(plusValuesImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2008
                 {
-                    BaseTaxation = FondementTaxationBase.LigneTFCTC,
+                    BaseTaxation = FondementTaxationBase.TFCTC,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // TCTNRC (8)
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase.LigneTCTNRC)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase.TCTNRC)
                 && FondementTaxationUtils.ShouldHaveLigneTCTNRC(plusValuesImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2008
                 {
-                    BaseTaxation = FondementTaxationBase.LigneTCTNRC,
+                    BaseTaxation = FondementTaxationBase.TCTNRC,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
@@ -143,53 +143,53 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 throw new ArgumentNullException("plusValueImmo");
 
             // Ligne 50
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_50)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne50)
                 && FondementTaxationUtils.ShouldHaveLigne50(plusValueImmo))
             {
                 // The ArticleCGI set here is only a placeholder. The loop at the end replaces it
                 // for every base the switch handles.
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_50,
+                    BaseTaxation = FondementTaxationBase2009.Ligne50,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // CGI 1609 nonies G - Ligne 50
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_50_ART_1609NONIESG)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne50_Art1609NoniesG)
                 && FondementTaxationUtils.ShouldHaveLigne50_Art1609NoniesG(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_50_ART_1609NONIESG,
+                    BaseTaxation = FondementTaxationBase2009.Ligne50_Art1609NoniesG,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // Ligne 100 IMM
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_100_IMM)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne100IMM)
                 && FondementTaxationUtils.ShouldHaveLigne100IMM(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_100_IMM,
+                    BaseTaxation = FondementTaxationBase2009.Ligne100IMM,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // Ligne 51
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_51)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne51)
                 && FondementTaxationUtils.ShouldHaveLigne51(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_51,
+                    BaseTaxation = FondementTaxationBase2009.Ligne51,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // CGI 1609 nonies G - Ligne 51 ou 52
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_51_ART_1609NONIESG)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne51_Art1609NoniesG)
                 && (FondementTaxationUtils.ShouldHaveLigne51_Art1609NoniesG(plusValueImmo)
                     || FondementTaxationUtils.ShouldHaveLigne52_Art1609NoniesG(plusValueImmo)))
             {
@@ -197,46 +197,46 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // either predicate holds, so it is never added twice.
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_51_ART_1609NONIESG,
+                    BaseTaxation = FondementTaxationBase2009.Ligne51_Art1609NoniesG,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // Ligne 101 IMM
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_101_IMM)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne101IMM)
                 && FondementTaxationUtils.ShouldHaveLigne101IMM(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_101_IMM,
+                    BaseTaxation = FondementTaxationBase2009.Ligne101IMM,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // Ligne 52
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_52)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne52)
                 && FondementTaxationUtils.ShouldHaveLigne52(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_52,
+                    BaseTaxation = FondementTaxationBase2009.Ligne52,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // Ligne 102 IMM
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_102_IMM)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne102IMM)
                 && FondementTaxationUtils.ShouldHaveLigne102IMM(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_102_IMM,
+                    BaseTaxation = FondementTaxationBase2009.Ligne102IMM,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // Ligne 400 IMM
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_400_IMM)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Ligne400IMM)
                 && (FondementTaxationUtils.ShouldHaveLigne400IMM(plusValueImmo)
                     || FondementTaxationUtils.ShouldHaveLigne300TAB(plusValueImmo)))
             {
@@ -245,7 +245,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // line 300 (2008 path) can appear.
                 fondementsTaxation.Add(new FondementTaxation2009()
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_400_IMM,
+                    BaseTaxation = FondementTaxationBase2009.Ligne400IMM,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
@@ -253,45 +253,45 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // --- TFCTC ---
 
             // TFCTC Base1 (30)
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_TFCTC_BASE_1)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Base1_TFTCT)
                 && FondementTaxationUtils.ShouldHaveLigneTFCTC_Base1(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_TFCTC_BASE_1,
+                    BaseTaxation = FondementTaxationBase2009.Base1_TFTCT,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // TFCTC Base2 (31)
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_TFCTC_BASE_2)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Base2_TFTCT)
                 && FondementTaxationUtils.ShouldHaveLigneTFCTC_Base2(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_TFCTC_BASE_2,
+                    BaseTaxation = FondementTaxationBase2009.Base2_TFTCT,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // TCTNRC Base5 (32)
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_TCTNRC_BASE_5)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Base5_TCTNRC)
                 && FondementTaxationUtils.ShouldHaveLigneTCTNRC_Base5(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_TCTNRC_BASE_5,
+                    BaseTaxation = FondementTaxationBase2009.Base5_TCTNRC,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
 
             // TCTNRC Base10 (33)
-            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.LIGNE_TCTNRC_BASE_10)
+            if (!fondementsTaxation.BasesTaxation.Contains(FondementTaxationBase2009.Base10_TCTNRC)
                 && FondementTaxationUtils.ShouldHaveLigneTCTNRC_Base10(plusValueImmo))
             {
                 fondementsTaxation.Add(new FondementTaxation2009
                 {
-                    BaseTaxation = FondementTaxationBase2009.LIGNE_TCTNRC_BASE_10,
+                    BaseTaxation = FondementTaxationBase2009.Base10_TCTNRC,
                     ArticleCGI = new CommonsObjects.ArticleCGI2008()
                 });
             }
@@ -323,9 +323,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             {
                 //---LIGNES 50 - 100
 
-                case FondementTaxationBase2009.LIGNE_50:
+                case FondementTaxationBase2009.Ligne50:
                 case FondementTaxationBase2009.LIGNE_50_BIS:
-                case FondementTaxationBase2009.LIGNE_100_IMM:
+                case FondementTaxationBase2009.Ligne100IMM:
                 case FondementTaxationBase2009.LIGNE_100_BIS_IMM:
                     // France is tested before HorsUE, so a seller flagged as both is treated as
                     // French. A seller with neither flag, including an ETNC-only seller, falls to
@@ -341,7 +341,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
                 //---LIGNES 51 - 101
 
-                case FondementTaxationBase2009.LIGNE_51:
+                case FondementTaxationBase2009.Ligne51:
                 case FondementTaxationBase2009.LIGNE_51_BIS:
                     SetDefaultArticleCGI_Ligne51(item, plusValuesImmo, isCedantDOM);
                     break;
@@ -349,7 +349,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // Lines 01 BIS and 101 IMM share the PS-based exemption rule of
                 // SetDefaultArticleCGI_Ligne101.
                 case FondementTaxationBase2009.LIGNE_01_BIS:
-                case FondementTaxationBase2009.LIGNE_101_IMM:
+                case FondementTaxationBase2009.Ligne101IMM:
                     SetDefaultArticleCGI_Ligne101(item, plusValuesImmo, isCedantDOM);
                     break;
 
@@ -358,14 +358,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 case FondementTaxationBase2009.LIGNE_11_BIS_IMM:
                 // Lines 52, 52 BIS and 11 BIS IMM always get the EU non-resident article ("*1"),
                 // whatever the seller flags are.
-                case FondementTaxationBase2009.LIGNE_52:
+                case FondementTaxationBase2009.Ligne52:
                 case FondementTaxationBase2009.LIGNE_52_BIS:
                     // “Impôt dû sur le dépôt déclaratif”
                     item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] { "244", "bis", "A", "I", "1", "*1" }, "Plus value immobilière des non résidents ressortissants de l'Union Européenne");
                     break;
 
                 // Line 102 IMM has its own case but assigns the same article as lines 52.
-                case FondementTaxationBase2009.LIGNE_102_IMM:
+                case FondementTaxationBase2009.Ligne102IMM:
                     item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] { "244", "bis", "A", "I", "1", "*1" }, "Plus value immobilière des non résidents ressortissants de l'Union Européenne");
                     break;
 
@@ -394,8 +394,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
                 //---LIGNES 300 - 400
 
-                case FondementTaxationBase2009.LIGNE_300:
-                case FondementTaxationBase2009.LIGNE_400_IMM:
+                case FondementTaxationBase2009.Ligne300:
+                case FondementTaxationBase2009.Ligne400IMM:
                     // Lines 300 and 400 IMM follow the same flag rule as lines 14. ETNC alone is
                     // enough for "*2" here, unlike the line 50 case.
                     if (isCedantETNC || isCedantHorsUE)
@@ -406,19 +406,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
                 //---LIGNES 30 - 31
 
-                case FondementTaxationBase2009.LIGNE_TFCTC_BASE_1:
+                case FondementTaxationBase2009.Base1_TFTCT:
                 // All three TFCTC bases share article 1529, including BASE_3, which this class
                 // never inserts.
-                case FondementTaxationBase2009.LIGNE_TFCTC_BASE_2:
+                case FondementTaxationBase2009.Base2_TFTCT:
                 case FondementTaxationBase2009.LIGNE_TFCTC_BASE_3:
                     item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] { "1529" }, "Taxe forfaitaire communale sur les terrains nus devenus constructibles - 10% de la base déterminée");
                     break;
 
                 //---LIGNES 32 - 33
 
-                case FondementTaxationBase2009.LIGNE_TCTNRC_BASE_5:
+                case FondementTaxationBase2009.Base5_TCTNRC:
                 // TCTNRC bases 5, 10 and 5_7 share a single article and label covering both rates.
-                case FondementTaxationBase2009.LIGNE_TCTNRC_BASE_10:
+                case FondementTaxationBase2009.Base10_TCTNRC:
                 case FondementTaxationBase2009.LIGNE_TCTNRC_BASE_5_7:
                     item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] {"1605", "nonies"}, "Taxe sur la cession à titre onéreux de terrains nus rendus constructibles, postérieurement au 13 janvier 2010, au profit des jeunes agriculteurs. 5% et/ou 10% de la base déterminée");
                     break;
@@ -430,8 +430,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 case FondementTaxationBase2009.LIGNE_23:
                 case FondementTaxationBase2009.LIGNE_24:
                 case FondementTaxationBase2009.LIGNE_25:
-                case FondementTaxationBase2009.LIGNE_50_ART_1609NONIESG:
-                case FondementTaxationBase2009.LIGNE_51_ART_1609NONIESG:
+                case FondementTaxationBase2009.Ligne50_Art1609NoniesG:
+                case FondementTaxationBase2009.Ligne51_Art1609NoniesG:
                     item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] { "1609", "nonies", "G" }, "Taxe pour le Fonds de Garantie de prêts au logement social");
                     break;
 
@@ -448,14 +448,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         private static void SetDefaultArticleCGI_Ligne50_100_France(FondementTaxation2009 item, PlusValuesImmo plusValuesImmo, bool isCedantDOM)
         {
             decimal exoPV = decimal.Zero;
-            if (item.BaseTaxation == FondementTaxationBase2009.LIGNE_50 ||
+            if (item.BaseTaxation == FondementTaxationBase2009.Ligne50 ||
                 item.BaseTaxation == FondementTaxationBase2009.LIGNE_50_BIS)
                 exoPV = plusValuesImmo.Formulaire2048.PlusValueDetail
                                 .Where(fraction => fraction != null
                                         && !fraction.NetteImposable.ExonerationPlusValue.IsNullOrEmptyOrZero())
                                 .Sum(fraction => decimal.Parse(fraction.NetteImposable.ExonerationPlusValue))
                         + decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale);
-            else if (item.BaseTaxation == FondementTaxationBase2009.LIGNE_100_IMM ||
+            else if (item.BaseTaxation == FondementTaxationBase2009.Ligne100IMM ||
                      item.BaseTaxation == FondementTaxationBase2009.LIGNE_100_BIS_IMM)
                 exoPV = plusValuesImmo.Formulaire2048.PlusValueDetail
                                 .Where(fraction => fraction != null
@@ -565,9 +565,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             if (ShouldHaveLigne300(plusValuesImmo))
                 liste.Add(FondementTaxationBase.Ligne300);
             if (ShouldHaveLigneTFCTC(plusValuesImmo))
-                liste.Add(FondementTaxationBase.LigneTFCTC);
+                liste.Add(FondementTaxationBase.TFCTC);
             if (ShouldHaveLigneTCTNRC(plusValuesImmo))
-                liste.Add(FondementTaxationBase.LigneTCTNRC);
+                liste.Add(FondementTaxationBase.TCTNRC);
         }
 
         public static void DeterminationFondementsTaxationRequis(this Formulaire2048 formulaire2048, PlusValuesImmo plusValuesImmo,
@@ -579,39 +579,39 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             liste = new System.Collections.Generic.List<FondementTaxationBase2009>();
 
             if (ShouldHaveLigne50(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_50);
+                liste.Add(FondementTaxationBase2009.Ligne50);
             if (ShouldHaveLigne100IMM(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_100_IMM);
+                liste.Add(FondementTaxationBase2009.Ligne100IMM);
 
             if (ShouldHaveLigne50_Art1609NoniesG(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_50_ART_1609NONIESG);
+                liste.Add(FondementTaxationBase2009.Ligne50_Art1609NoniesG);
 
             if (ShouldHaveLigne51(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_51);
+                liste.Add(FondementTaxationBase2009.Ligne51);
             if (ShouldHaveLigne101IMM(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_101_IMM);
+                liste.Add(FondementTaxationBase2009.Ligne101IMM);
 
             if (ShouldHaveLigne52(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_52);
+                liste.Add(FondementTaxationBase2009.Ligne52);
             if (ShouldHaveLigne102IMM(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_102_IMM);
+                liste.Add(FondementTaxationBase2009.Ligne102IMM);
 
             // Like the insertion code, this lists LIGNE_51_ART_1609NONIESG once, even when both
             // lines 51 and 52 qualify.
             if (ShouldHaveLigne51_Art1609NoniesG(plusValuesImmo) || ShouldHaveLigne52_Art1609NoniesG(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_51_ART_1609NONIESG);
+                liste.Add(FondementTaxationBase2009.Ligne51_Art1609NoniesG);
 
             if (ShouldHaveLigne400IMM(plusValuesImmo) || ShouldHaveLigne300TAB(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_400_IMM);
+                liste.Add(FondementTaxationBase2009.Ligne400IMM);
 
             if (ShouldHaveLigneTFCTC_Base1(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_TFCTC_BASE_1);
+                liste.Add(FondementTaxationBase2009.Base1_TFTCT);
             if (ShouldHaveLigneTFCTC_Base2(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_TFCTC_BASE_2);
+                liste.Add(FondementTaxationBase2009.Base2_TFTCT);
             if (ShouldHaveLigneTCTNRC_Base5(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_TCTNRC_BASE_5);
+                liste.Add(FondementTaxationBase2009.Base5_TCTNRC);
             if (ShouldHaveLigneTCTNRC_Base10(plusValuesImmo))
-                liste.Add(FondementTaxationBase2009.LIGNE_TCTNRC_BASE_10);
+                liste.Add(FondementTaxationBase2009.Base10_TCTNRC);
         }
 
         #endregion
@@ -653,7 +653,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // Only bases at or after LIGNE_50 in the enum's numeric order are considered. Values
             // declared below it, such as lines 01, 11, 13, 14 and 21 to 25 if they are numbered
             // lower, are never reported as missing. Reordering the enum changes this result.
-            var toutesBases = GenericEnumTools<FondementTaxationBase2009>.GetEnumeration().Where(baseTaxation => baseTaxation >= FondementTaxationBase2009.LIGNE_50);
+            var toutesBases = GenericEnumTools<FondementTaxationBase2009>.GetEnumeration().Where(baseTaxation => baseTaxation >= FondementTaxationBase2009.Ligne50);
             return from baseTaxation in toutesBases.Except(fondementsTaxation.BasesTaxation)
                    where baseTaxation != default(FondementTaxationBase2009)
                    select baseTaxation;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.Common.Tools;
 using Ralbenex.WinNotaires.Teleactes.Business.SvgPlusValues;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;

@@ -7,7 +7,7 @@ using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Teleactes.Business.Utilitaires;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 using ZalsaRen.WinNotaires.BusinessRules;
-using ClassToXml = Ralbenex.WinNotaires.Data.ClassToXml;
+// using ClassToXml = Ralbenex.WinNotaires.Data.ClassToXml; (no such class; the alias is unused)
 using Ralbenex.WinNotaires.Teleactes.Common.Planete;
 using ZalsaRen.WinNotaires.Planete.Constantes;
 using ZalsaRen.Common.Compta;
@@ -22,6 +22,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 {
     public partial class PlusValueImmoToDataSetPvi : IDisposable
     {
+#if DOUBLON // repeats of the fields of PlusValueImmoToDataSetPvi.cs and of LibAbattementExceptionnel/TitreTotal of .7.cs (the fuller copies, which are built)
         private Dictionary<int, PlusValueFraction> _lienFractions = new Dictionary<int, PlusValueFraction>();
         private DataTable _tableMerePVI;
         private DataTable _tableFillePVI;
@@ -86,6 +87,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             get { return _plusValuesImmo.Formulaire2048.TabSDParametre.PvTabSD201603APresence ? "TOTAL A PAYER " : "TOTAL ANNEXE 1736 "; }
         }
+#endif
 
         /// <summary>
         /// This fills the parent and child tables in display order. The order runs: one block per

@@ -20,7 +20,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// Fills the PVI mother row for a sale by a company, along with its share-by-residence
         /// detail rows 8, 9, 10 and, from 2010 on, 12.
         /// </summary>
-        private void UpdateDatasetPVIFrom2048_CessionParSociete(int idMere, int indexParagraphe)
+        private void UpdateDatasetPVIFrom2048_CessionParSociete(int idMere, int indexParagraphe = 0)
         {
             // Files saved under schema Loi201603a have only cases A and B, so they are filled by
             // their own method and none of the code below runs for them.
@@ -153,7 +153,7 @@ _tableFillePVI, string.Empty, "Decimal", false);
         /// Fills the social-levy (PS) counterpart, rows 18 to 21, with lines 101 to 105. Schema
         /// Loi201603a is routed to its two-case variant.
         /// </summary>
-        private void UpdateDatasetPVIFrom2048_CessionParSociete_PS(int idMere, int indexParagraphe)
+        private void UpdateDatasetPVIFrom2048_CessionParSociete_PS(int idMere, int indexParagraphe = 0)
         {
             if (_plusValuesImmo.VersionSchemaImm2048_Saved == PlusValuesImmo.SchemaVersionsPVI.Loi201603a)
             {

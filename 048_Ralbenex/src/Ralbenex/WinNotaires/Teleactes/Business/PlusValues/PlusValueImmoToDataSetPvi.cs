@@ -600,7 +600,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <param name="dataTypeColonne2"></param>
         /// <param name="isColonne1editable"></param>
         /// <param name="isColonne2editable"></param>
-        private void CreateLigneMere(int idMere, string texte, int miseEnForme, object colonne1, object colonne2, int sortIndex, DataTable tableMere, string dataTypeColonne1, string dataTypeColonne2, int isColonne1editable, int isColonne2editable)
+        private void CreateLigneMere(int idMere, string texte, int miseEnForme, object colonne1, object colonne2, int sortIndex, DataTable tableMere, string dataTypeColonne1 = "", string dataTypeColonne2 = "", int isColonne1editable = 0, int isColonne2editable = 0)
         {
             // Deleting first means a row that already exists is always rebuilt, so the IsRowEqual
             // shortcut in CreateOrUpdateLigneMere never applies and change events always fire.
@@ -638,7 +638,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <param name="dataTypeColonne2"></param>
         /// <param name="isColonne1editable"></param>
         /// <param name="isColonne2editable"></param>
-        private void CreateOrUpdateLigneMere(int idMere, string texte, int miseEnForme, object colonne1, object colonne2, int sortIndex, DataTable tableMere, string dataTypeColonne1, string dataTypeColonne2, int isColonne1editable, int isColonne2editable)
+        private void CreateOrUpdateLigneMere(int idMere, string texte, int miseEnForme, object colonne1, object colonne2, int sortIndex, DataTable tableMere, string dataTypeColonne1 = "", string dataTypeColonne2 = "", int isColonne1editable = 0, int isColonne2editable = 0)
         {
             DataRow row;
             bool isNewLine = false;
@@ -724,7 +724,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <param name="dataTypeColonne1"></param>
         /// <param name="dataTypeColonne2"></param>
         /// <param name="isTaux"></param>
-        private void CreateLigneFille(int idMere, int idFille, string texte, int miseEnForme, object colonne1, object colonne2, int colonne1Editable, int colonne2Editable, DataTable tableFille, string dataTypeColonne1, string dataTypeColonne2, bool isTaux)
+        private void CreateLigneFille(int idMere, int idFille, string texte, int miseEnForme, object colonne1, object colonne2, int colonne1Editable, int colonne2Editable, DataTable tableFille, string dataTypeColonne1, string dataTypeColonne2 = "", bool isTaux = false)
         {
             DeleteLigneFille(idFille, tableFille);
             CreateOrUpdateLigneFille(idMere, idFille, texte, miseEnForme, colonne1, colonne2, colonne1Editable, colonne2Editable, tableFille, dataTypeColonne1, dataTypeColonne2, isTaux);
@@ -759,7 +759,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <param name="dataTypeColonne1"></param>
         /// <param name="dataTypeColonne2"></param>
         /// <param name="isTaux"></param>
-        private void CreateOrUpdateLigneFille(int idMere, int idFille, string texte, int miseEnForme, object colonne1, object colonne2, int colonne1Editable, int colonne2Editable, DataTable tableFille, string dataTypeColonne1, string dataTypeColonne2, bool isTaux)
+        private void CreateOrUpdateLigneFille(int idMere, int idFille, string texte, int miseEnForme, object colonne1, object colonne2, int colonne1Editable, int colonne2Editable, DataTable tableFille, string dataTypeColonne1, string dataTypeColonne2 = "", bool isTaux = false)
         {
 
             DataRow row;

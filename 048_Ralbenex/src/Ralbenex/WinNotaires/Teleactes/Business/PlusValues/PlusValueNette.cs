@@ -9,6 +9,8 @@ using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Arguments.P
 using Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.ExtendedArguments;
 using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 using ZalsaRen.Common;
+using TFCTC = Ralbenex.WinNotaires.Teleactes.Common.Pvi.TFCTC;
+using TCTNRC = Ralbenex.WinNotaires.Teleactes.Common.Pvi.TCTNRC;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 {

@@ -341,8 +341,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                         value = value.Substring(0, 30);
 
                 // The title is mirrored into the document record's Nom field so both stay in step.
-                if (_docaactBDD.Nom != value)
-                    _docaactBDD.Nom = value;
+                if (_docaactBDD.Titre != value)
+                    _docaactBDD.Titre = value;
 
                 if (_pviBDD.Titre != value)
                 {
@@ -728,7 +728,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 }
             }
 
-            if (virement != null && NumeroVirement > 0 && (Etat == EtatPvi.PVIValidee && Etat <= EtatPvi.ReceptionAvisOpererNegatif) && virement.EtatVirement == EtatVirement.EcVirementEnCours)
+            if (virement != null && NumeroVirement > 0 && (Etat == EtatPvi.PVIValidee && Etat <= EtatPvi.ReceptionAvisOpererNegatif) && virement.EtatVirement == EtatVirement.EnCoursDePreparation)
             {
                 // The request date is written to the record directly, so no DateDemandeVirement
                 // notification is raised. The Etat setter then notifies and persists the state.
@@ -849,7 +849,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             get
             {
                 // Spéciale mrj CH sinon l'application plante car il n'y a pas de bouton valider 2007 affiché
-                if ((int)this.VersionCH == (int)VersionProjet.Ancienne)
+                if ((int)this.VersionCH == (int)VersionProjet.Version2005)
                 {
                     // The old project version skips the negative fraction check. A full exemption
                     // also allows validation when the ruleset fails.

@@ -158,9 +158,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             {
                 // Any version other than 2007 and 2008, including versions added later, uses the
                 // 2009 rules.
-                case VersionProjet.A2007: return DetermineExonerationRSA2007();
-                case VersionProjet.A2008: return DetermineExonerationRSA2008();
-                case VersionProjet.A2009: return DetermineExonerationRSA2009();
+                case VersionProjet.Version2007: return DetermineExonerationRSA2007();
+                case VersionProjet.Version2008: return DetermineExonerationRSA2008();
+                case VersionProjet.Version2009: return DetermineExonerationRSA2009();
                 default: return DetermineExonerationRSA2009();
             }
         }
@@ -429,7 +429,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         public WinnotDocumentType DocumentType
         {
-            get { return WinnotDocumentType.Teleactes; }
+            get { return WinnotDocumentType.Document; }
         }
 
         public string LibelleEtat
@@ -605,10 +605,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
             if (base.Formulaire2048 != null && base.Formulaire2048.Cedant != null && base.Formulaire2048.Cedant.RepresentantAccredite != null && base.Formulaire2048.Cedant.RepresentantAccredite.IsPersonneMorale2009)
             {
-                // Raison_sociale and QualiteRepresentant are trimmed without a null check, so they
+                // Raison and QualiteRepresentant are trimmed without a null check, so they
                 // must be non-null whenever the representative is a legal entity.
-                if (string.IsNullOrEmpty(base.Formulaire2048.Cedant.RepresentantAccredite.RepresentantPersonneMorale2009.Raison_sociale.Trim()))
-                    results.AddResult(new ValidationResult("Indiquer la raison sociale du représentant accrédité.", base.Formulaire2048.Cedant.RepresentantAccredite.RepresentantPersonneMorale2009.Raison_sociale, "Raison_sociale", null, null));
+                if (string.IsNullOrEmpty(base.Formulaire2048.Cedant.RepresentantAccredite.RepresentantPersonneMorale2009.Raison.Trim()))
+                    results.AddResult(new ValidationResult("Indiquer la raison sociale du représentant accrédité.", base.Formulaire2048.Cedant.RepresentantAccredite.RepresentantPersonneMorale2009.Raison, "Raison", null, null));
 
                 if (string.IsNullOrEmpty(base.Formulaire2048.Cedant.RepresentantAccredite.QualiteRepresentant.Trim()))
                     results.AddResult(new ValidationResult("Indiquer la qualité du représentant accrédité.", base.Formulaire2048.Cedant.RepresentantAccredite.QualiteRepresentant, "QualiteRepresentant", null, null));

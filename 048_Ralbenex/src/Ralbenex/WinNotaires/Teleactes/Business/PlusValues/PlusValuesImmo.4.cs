@@ -13,7 +13,7 @@ using Ralbenex.WinNotaires.Data.Dao.Helpers;
 using Ralbenex.WinNotaires.Data.Entities;
 using Ralbenex.WinNotaires.Data.Helpers;
 using Ralbenex.WinNotaires.Data.Interfaces;
-using Ralbenex.WinNotaires.Resources;
+// using Ralbenex.WinNotaires.Resources; (no such namespace here; nothing of it is used)
 using Ralbenex.WinNotaires.Teleactes.Business.Helpers;
 using Ralbenex.WinNotaires.Teleactes.Business.Helpers.Pvi;
 using Ralbenex.WinNotaires.Teleactes.Business.Virement;

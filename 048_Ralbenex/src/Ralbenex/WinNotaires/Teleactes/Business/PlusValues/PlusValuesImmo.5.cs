@@ -112,7 +112,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
             // Only the 2009 project version checks the 2009 representative fields; every other
             // version, including any later one, goes through the 2008 checks.
-            if (VersionCH == VersionProjet.TeleActes2009)
+            if (VersionCH == VersionProjet.Version2009)
                 return RGPersonneMoraleContientPersonnePhysique2009(out errorMessage);
             else
                 return RGPersonneMoraleContientPersonnePhysique2008(out errorMessage);
@@ -574,7 +574,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             if (Formulaire2048.Cedant.CedantPersonneMorale != null)
             {
-                if (Formulaire2048.Cedant.CedantPersonneMorale.Situation_rcs == Enum_Situation_RCS.Immatricule)
+                if (Formulaire2048.Cedant.CedantPersonneMorale.Situation_rcs == Enum_Situation_RCS.I)
                 {
                     // A registered company needs a registration number; other RCS situations need
                     // none.

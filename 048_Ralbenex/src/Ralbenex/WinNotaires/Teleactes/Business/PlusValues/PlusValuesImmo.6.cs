@@ -127,11 +127,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // Without a code, no version can be derived, so Unknown is returned before any state
             // check.
             if (string.IsNullOrEmpty(CodeSages))
-                return VersionProjet.Unknown;
+                return VersionProjet.Indeterminee;
 
             // Once signed or validated, the stored version is frozen and returned even if it is
             // Unknown; a known stored version also wins over re-deriving from the code.
-            if (Etat == EtatPvi.PVISignee || Etat == EtatPvi.PVIValidee || VersionCH != VersionProjet.Unknown)
+            if (Etat == EtatPvi.PVISignee || Etat == EtatPvi.PVIValidee || VersionCH != VersionProjet.Indeterminee)
                 return VersionCH;
 
             // The code's version text is matched against the Description attributes of
@@ -168,7 +168,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             else
             {
                 VersionCH = TeleactesCommon.GetVersionFromXmlDataMap(xmlDataMap);
-                if (VersionCH == VersionProjet.Unknown)
+                if (VersionCH == VersionProjet.Indeterminee)
                     VersionCH = GetVersion();
             }
 
@@ -219,7 +219,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             get
             {
                 // une formalité doit être signée si le vendeur n'est pas exonéré
-                return (base.Formulaire2048.TypeDeclaration != TypeDeclarationType.VendeurExonere);
+                return (base.Formulaire2048.TypeDeclaration != TypeDeclaration2048IMM.VendeurExonere);
             }
         }
 
@@ -285,9 +285,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // Only the 2008 and 2009 versions have their own writers; every other version,
             // including Unknown, uses the 2007 serialiser.
-            if (pvi.VersionCH == VersionProjet._2008)
+            if (pvi.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteDepot2048Imm2008Doc(pvi, xmlWriter);
-            else if (pvi.VersionCH == VersionProjet._2009)
+            else if (pvi.VersionCH == VersionProjet.Version2009)
                 Serialisation2009.XmlWriteDepot2048Imm2009Doc(pvi.Cerfa, pvi, xmlWriter);
             else Serialisation2007.XmlWritePviDoc2007(pvi, xmlWriter);
         }

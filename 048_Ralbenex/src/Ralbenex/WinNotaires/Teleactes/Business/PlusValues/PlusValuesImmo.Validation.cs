@@ -523,7 +523,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // For 2009 projects, the legal-person or natural-person representative must exist,
             // have an address and name France as its country, ignoring case and surrounding
             // spaces.
-            if (this.VersionCH == VersionProjet.V_2009)
+            if (this.VersionCH == VersionProjet.Version2009)
             {
                 if (!this.Formulaire2048.Cedant.RepresentantAccredite.ContainsRepresentant2009)
                     return false;

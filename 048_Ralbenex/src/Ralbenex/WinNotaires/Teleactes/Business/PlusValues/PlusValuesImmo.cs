@@ -335,7 +335,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             UpdateTitre(acte, pvi);
 
             // Exceptions a gerer pour les redacteurs d actes > 30 caractères
-            if (pvi.VersionCH == IntegratedVersions2048.Version2009_0081_D5_1bis1)
+            if (pvi.VersionCH == VersionProjet.Version2009)
                 pvi.Formulaire2048.RedacteurActe.Nom = Redacteur.GetNomNotaireMoinsXCar(pvi.Formulaire2048.RedacteurActe.Nom, 200);
             else
                 pvi.Formulaire2048.RedacteurActe.Nom = Redacteur.GetNomNotaireMoinsXCar(pvi.Formulaire2048.RedacteurActe.Nom, 30);
@@ -373,7 +373,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             if (pvi.PrixDeVente == 0)
             {
-                VariableActe variablePrixVente = acte.Variables[CodesVariableActe.PrixVente];
+                VariableActe variablePrixVente = acte.Variables[CodesVariableActe.Biens];
                 if (variablePrixVente != null)
                     if (variablePrixVente.Designations != null && variablePrixVente.Designations.Count > 0)
                         pvi.PrixDeVente = variablePrixVente.Designations[0].PrixVente;
@@ -384,7 +384,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // The two allowed-character sets differ only by ÿ and Ÿ, which only Version2008 keeps;
             // all other characters of the deed name are dropped.
-            if (((ICodeSagesContainer)pvi).VersionCH == IntegratedVersions2048.Version2008)
+            if (((ICodeSagesContainer)pvi).VersionCH == VersionProjet.Version2008)
                 pvi.Titre = "PVI " + acte.Nom1.KeepOnlyAllowedChars(@"[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]").Trim();
             else
                 pvi.Titre = "PVI " + acte.Nom1.KeepOnlyAllowedChars(@"[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]").Trim();
@@ -554,7 +554,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             {
                 string attestationSignature = "Maître {0} certifie et atteste que la présente déclaration de plus-value a été signée par le(s) déclarant(s) le {1}";
 
-                if (VersionCH == IntegratedVersions2048.Version2009_0081_D5_1bis1)
+                if (VersionCH == VersionProjet.Version2009)
                 {
                     // A representative that equals a default RepresentantAccredite is treated as
                     // absent, so the plain seller wording is kept.
@@ -686,14 +686,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // NumeroDocument, so the two records stay linked.
                 if (_pviBDD.IsNew())
                 {
-                    _pviBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.NUMDOCA);
+                    _pviBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
                     _pviBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.PVI);
                 }
                 if (_docaactBDD.IsNew())
                     _docaactBDD.Code = "V";
                 _docaactBDD.Num = _pviBDD.NumeroDocument;
                 _docaactBDD.Date = _pviBDD.DateCreation;
-                _docaactBDD.Nom = _pviBDD.Titre;
+                _docaactBDD.Titre = _pviBDD.Titre;
                 _docaactBDD.ActNum = _pviBDD.NumeroActe;
                 _docaactBDD.DosNum = _pviBDD.NumeroDossier;
 

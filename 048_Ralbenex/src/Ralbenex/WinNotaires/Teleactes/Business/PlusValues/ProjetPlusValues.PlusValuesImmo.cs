@@ -57,7 +57,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                     type.Add((CodesVariableActe)EnumTools.GetEnumFromDescription(typeof(CodesVariableActe), cliaact.Code));
                 return type;
             }
-            type.Add(CodesVariableActe.Cedant);
+            type.Add(CodesVariableActe.Vendeurs);
 
             return type;
         }
@@ -76,7 +76,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             for (int i = 0; i < typeVar.Count(); i++)
             {
                 CodesVariableActe typePP = typeVar.ElementAt(i);
-                if (typePP == CodesVariableActe.Acquereur)
+                if (typePP == CodesVariableActe.Acquereurs)
                 {
                     if (client.IsPP())
                         AjouterAcquereurPersonnePhysique(client.Client2PersonnePhysique(client.Num.ToString().Trim()));
@@ -86,7 +86,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                     // person nor a legal entity and nothing was added.
                     return true;
                 }
-                else if (typePP == CodesVariableActe.Cedant)
+                else if (typePP == CodesVariableActe.Vendeurs)
                 {
                     if (client.IsPP())
                         AjouterCedantPersonnePhysique(client.Client2PersonnePhysique(client.Num.ToString().Trim()));
@@ -103,7 +103,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             if (client != null)
             {
-                if (typeVar == CodesVariableActe.Acquereur)
+                if (typeVar == CodesVariableActe.Acquereurs)
                 {
                     // The natural-person and legal-entity checks are separate ifs, unlike the
                     // overload taking several roles. A client passing both checks would be added
@@ -114,7 +114,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                         AjouterAcquereurPersonneMorale(client.Client2PersonneMorale(client.Num.ToString().Trim()));
                     return true;
                 }
-                else if (typeVar == CodesVariableActe.Cedant)
+                else if (typeVar == CodesVariableActe.Vendeurs)
                 {
                     if (client.IsPP())
                         AjouterCedantPersonnePhysique(client.Client2PersonnePhysique(client.Num.ToString().Trim()));

@@ -114,11 +114,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                                             IdentifiantPersonne = item2.ToString(),
                                             IdentifiantDeclaration = item.IdDepotPvi,
                                             IndicateurDeclarationPVI = item.ClauseExonerationPVI == string.Empty ? true : false,
-                                            MentionLegalePVI = item.ClauseExonerationPVI.Substring(0, Math.Min(item.ClauseExonerationPVI.Length, 300)),
+                                            MentionLegalePVI = item.ClauseExonerationPVI.Substring(0, System.Math.Min(item.ClauseExonerationPVI.Length, 300)),
                                             IndicateurDeclarationTFCTC = item.ClauseExonerationTFCTC == string.Empty ? true : false,
-                                            MentionLegaleTFCTC = item.ClauseExonerationTFCTC.Substring(0, Math.Min(item.ClauseExonerationTFCTC.Length, 300)),
+                                            MentionLegaleTFCTC = item.ClauseExonerationTFCTC.Substring(0, System.Math.Min(item.ClauseExonerationTFCTC.Length, 300)),
                                             IndicateurDeclarationTCTNRC = item.ClauseExonerationTCTNRC == string.Empty ? true : false,
-                                            MentionLegaleTCTNRC = item.ClauseExonerationTCTNRC.Substring(0, Math.Min(item.ClauseExonerationTCTNRC.Length, 300))
+                                            MentionLegaleTCTNRC = item.ClauseExonerationTCTNRC.Substring(0, System.Math.Min(item.ClauseExonerationTCTNRC.Length, 300))
                                         }
                                     );
                             }

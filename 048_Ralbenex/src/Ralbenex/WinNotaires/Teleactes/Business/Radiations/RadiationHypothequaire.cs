@@ -27,7 +27,7 @@ using ZalsaRen.Common;
 using ZalsaRen.Common.Extensions;
 using ZalsaRen.Common.Validation;
 using ZalsaRen.Common.Validation.Validators;
-using ZalsaRen.Common.Validation.Validators.RangeValidator;
+using static ZalsaRen.Common.Validation.Validators.RangeValidator;
 using ZalsaRen.Common.Xml;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;

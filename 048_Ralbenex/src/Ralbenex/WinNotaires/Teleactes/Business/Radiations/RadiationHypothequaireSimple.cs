@@ -187,7 +187,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             radiation.IndicationsSignature = Signature.GetIndicationsSignature(ParametresIni.DernierConnecteNomPrenom);
             // Images are fetched only for the Trusty2 device with CH2008 or later. Every other
             // case gets the blank seal and is reported as Trusty1.
-            if (Signature.IsTrusty2() && radiation.VersionCH >= VersionProjet.CH2008)
+            if (Signature.IsTrusty2() && radiation.VersionCH >= VersionProjet.Version2008)
             {
                 if (Signature.GetGifImage(ref image1,ref image2) )
                 {
@@ -358,9 +358,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         private static void XmlWriteFluxRadiation(ICodeSagesContainer radiation, FluxRadiationSimple flux, XmlWriter xmlWriter)
         {
             //Serialisation du flux
-            if (radiation.VersionCH == VersionProjet.CH2008)
+            if (radiation.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteFluxRadiationSimplifiee2008(flux, xmlWriter);
-            else if (radiation.VersionCH == VersionProjet.CH2009)
+            else if (radiation.VersionCH == VersionProjet.Version2009)
                 Serialisation2009.XmlWriteFluxRadiationSimplifiee2009(flux, xmlWriter);
         }
 
@@ -413,9 +413,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         private static void XmlWriteRadiationDoc(RadiationHypothequaireSimple radiation, XmlWriter xmlWriter)
         {
             //Serialisation du flux
-            if (radiation.VersionCH == VersionProjet.CH2008)
+            if (radiation.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteRadiationSimplifieeDoc2008(radiation, xmlWriter);
-            else if (radiation.VersionCH == VersionProjet.CH2009)
+            else if (radiation.VersionCH == VersionProjet.Version2009)
                 throw new NotImplementedException("TODO 2009");
         }
 
@@ -474,8 +474,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             // Without a code SAGES no version is known. Once the state is past Enregistre, or a
             // version is already set, the stored version is kept so a saved filing does not change
             // version.
-            if (string.IsNullOrEmpty(CodeSages)) return VersionProjet.vaNon;
-            else if (Etat > EtatRadiation.Enregistre || VersionCH != VersionProjet.vaNon) return VersionCH;
+            if (string.IsNullOrEmpty(CodeSages)) return VersionProjet.Indeterminee;
+            else if (Etat > EtatRadiation.Enregistre || VersionCH != VersionProjet.Indeterminee) return VersionCH;
             else
             {
                 string version = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(CodeSages);
@@ -502,8 +502,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 //Calcul de la version avec le Code Sages du débiteur
                 // on privilégie la CH2009 pour les radiations créé suite à l'import
                 // des radiations CH2008
-                if (_radiatBDD.Version.EqualsIgnoreCase(((int)VersionProjet.CH2009).ToString()))
-                    VersionCH = VersionProjet.CH2009;
+                if (_radiatBDD.Version.EqualsIgnoreCase(((int)VersionProjet.Version2009).ToString()))
+                    VersionCH = VersionProjet.Version2009;
                 else
                     VersionCH = GetVersion();
             }
@@ -512,7 +512,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 // A version read from the data map takes priority. Only when the map names none
                 // does the code SAGES decide.
                 VersionCH = TeleactesCommon.GetVersionFromXmlDataMap(xmlDataMap);
-                if (VersionCH == VersionProjet.vaNon) //Si aucun RH -> recherche dans la table flux
+                if (VersionCH == VersionProjet.Indeterminee) //Si aucun RH -> recherche dans la table flux
                     VersionCH = GetVersion();
             }
 
@@ -633,7 +633,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 throw new ApplicationException("Impossible de créer la radiation : Version CH insuffisante.");
 
             // The drafting notary's name is cut to 200 characters for CH2009 and to 30 for CH2008.
-            if (radiation.VersionCH == VersionProjet.CH2009)
+            if (radiation.VersionCH == VersionProjet.Version2009)
                 radiation.Formalite.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(radiation.Formalite.Redacteur.Nom, 200);
             else
                 radiation.Formalite.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(radiation.Formalite.Redacteur.Nom, 30);
@@ -679,7 +679,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 radiation._docaactBDD = dbDoc;
             radiation.UpdateRuleset(string.Empty);
 
-            radiation.ThrowIf(r => r.VersionCH < VersionProjet.CH2008, "Impossible d'ouvrir la radiation simplifiée : Version CH insuffisante.");
+            radiation.ThrowIf(r => r.VersionCH < VersionProjet.Version2008, "Impossible d'ouvrir la radiation simplifiée : Version CH insuffisante.");
 
             // Loading sets fields through notifying setters, so the flag is reset here.
             radiation.IsDirty = false; // si l'objet est charger depuis BDD il n'est pas dirty pour le moment ! 
@@ -1507,7 +1507,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 if (int.TryParse(Version, out version))
                     return (VersionProjet)version;
 
-                return VersionProjet.vaNon;
+                return VersionProjet.Indeterminee;
             }
             set
             {
@@ -1836,7 +1836,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         /// <returns>Le chemin vers le fichier .mht</returns>
         public string ToMhtFile()
         {
-            if (VersionCH == VersionProjet.CH2009)
+            if (VersionCH == VersionProjet.Version2009)
                 return Formalite.TexteRadiation.ToMhtFile(Properties.Resources.RadiationSimplMultiScript);
             return Formalite.TexteRadiation.ToMhtFile(Properties.Resources.RadiationSimplScript);
         }
@@ -1871,7 +1871,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             // Ordinaire and OrdinaireAvecOc entries are recomputed and added. Other types
             // contribute nothing. Two ordinary sûretés with assiettes 100000 and 20000 at full
             // rate give 50 + 15 = 65.
-            if (radiation.VersionCH == VersionProjet.CH2009)
+            if (radiation.VersionCH == VersionProjet.Version2009)
             {
                 radiation.CoutRadiation.Cout = 0d;
 
@@ -1897,7 +1897,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         {
             // Unlike CalculCoutTotalAuto, this sums every sûreté's existing cost without
             // recomputing it or filtering by type, so each sûreté's Cout must already be set.
-            if (radiation.VersionCH == VersionProjet.CH2009)
+            if (radiation.VersionCH == VersionProjet.Version2009)
             {
                 radiation.CoutRadiation.Cout = 0d;
                 foreach (SuretesRadiees suretesRadiees in radiation.Formalite.SureteRadiees)

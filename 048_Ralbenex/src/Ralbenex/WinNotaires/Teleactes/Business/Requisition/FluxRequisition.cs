@@ -130,7 +130,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
             }
             // Both prorogation cases share the TG action type; a requisition that is neither keeps
             // Prorogation null, so no prorogation element is written.
-            if (flux.Prorogation != null) flux.Prorogation.Action_ch.Type_action = Enum_Action_CH.TG;
+            if (flux.Prorogation != null) flux.Prorogation.Action_ch.Type_action = Enum_Action_CH.F;
             return flux;
         }
 

@@ -258,7 +258,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
         public static void GetInfoFromWinNotForCreation(RequisitionHF requis, int numeroDossier, int numeroActe)
         {
             requis.IsNew = true;
-            requis.Etat = EtatRequis.Etat_Requis_1;
+            requis.Etat = EtatRequis.EnCoursDePreparation;
             requis.NumeroActe = numeroActe;
             requis.NumeroDossier = numeroDossier;
             requis.Titre = "";
@@ -303,7 +303,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
             // empty.
             actionCh.Numero_action = "01";
             actionCh.Reference_action = requis.Titre.Trim();
-            actionCh.Type_action = Enum_Action_CH.Copie;
+            actionCh.Type_action = Enum_Action_CH.H;
             requis.Action_ch = actionCh;
 
             // Ajout du demandeur (l'étude rédactrice)
@@ -385,9 +385,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
             // With properties, certification ends at the time of the request; without them, at the
             // time it is processed.
             if (requis.ImmeubleCollection.Count > 0)
-                periodeCertification.Terme = Enum_Terme.AuMomentDeLaDemande;
+                periodeCertification.Terme = Enum_Terme.D;
             else
-                periodeCertification.Terme = Enum_Terme.AuMomentDuTraitementDeLaDemande;
+                periodeCertification.Terme = Enum_Terme.P;
 
             requis.Periode_certification = periodeCertification;
 
@@ -508,8 +508,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
                 // on them.
                 if (requisition.IsNew)
                 {
-                    requisition.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.DOCACT);
-                    requisition.Numero = WinnotTools.GetID(WinnotTools.NomObjet.REQUIS);
+                    requisition.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+                    requisition.Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                 }
 
                 // Stamps the creation date only for a new record or one with no date yet, so an
@@ -594,7 +594,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
             docaactBDD.Num =  _requisitionBean.NumeroDocument;
             docaactBDD.DosNum =  _requisitionBean.NumeroDossier;
             docaactBDD.ActNum =  _requisitionBean.NumeroActe;
-            docaactBDD.Nom = _requisitionBean.Titre;
+            docaactBDD.Titre = _requisitionBean.Titre;
             docaactBDD.Date = _requisitionBean.DateCreation;
             docaactBDD.Code = "R";
             docaactBDD.Date2 = DateTime.MinValue;

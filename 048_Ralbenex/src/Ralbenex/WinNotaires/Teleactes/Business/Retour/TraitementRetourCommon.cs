@@ -133,14 +133,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             TypeFlux typeflux = TypeFlux.Indetermine;
             switch (GetVersion(xmlDoc))
             {
-                case VersionProjet.v2007:
-                    typeflux = GetTypeFlux(xmlDoc, NamespaceManager.LoadXmlNamespaceManagerTA2007(xmlDoc), VersionProjet.v2007, docnum);
+                case VersionProjet.Version2007:
+                    typeflux = GetTypeFlux(xmlDoc, NamespaceManager.LoadXmlNamespaceManagerTA2007(xmlDoc), VersionProjet.Version2007, docnum);
                     break;
-                case VersionProjet.v2008:
-                    typeflux = GetTypeFlux(xmlDoc, NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc), VersionProjet.v2008, docnum);
+                case VersionProjet.Version2008:
+                    typeflux = GetTypeFlux(xmlDoc, NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc), VersionProjet.Version2008, docnum);
                     break;
-                case VersionProjet.v2009:
-                    typeflux = GetTypeFlux(xmlDoc, NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc), VersionProjet.v2009, docnum);
+                case VersionProjet.Version2009:
+                    typeflux = GetTypeFlux(xmlDoc, NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc), VersionProjet.Version2009, docnum);
                     break;
             }
             return typeflux;
@@ -276,7 +276,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             ProroFrom proroFrom = ProroFrom.NonLie;
 
             // Si la version est supérieur a la 2007, TA Bidirectionnel
-            if (version >= VersionProjet.v2007)
+            if (version >= VersionProjet.Version2007)
             {
                 // Récupération du reference-dossier-systeme
                 string referenceDossierSysteme = GetCodeTypeDossier(version, xmlDoc, nsmgr);
@@ -324,13 +324,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             switch (version)
             {
-                case VersionProjet.v2007:
+                case VersionProjet.Version2007:
                     xpath = @"//label:label/label:code-type-flux";
                     break;
-                case VersionProjet.v2008:
+                case VersionProjet.Version2008:
                     xpath = @"//label:label/label:code-type-flux";
                     break;
-                case VersionProjet.v2009:
+                case VersionProjet.Version2009:
                     xpath = @"//label:label/label:code-type-flux";
                     break;
                 default:
@@ -346,15 +346,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             switch (version)
             {
-                case VersionProjet.v2007:
+                case VersionProjet.Version2007:
                     // The attribute is searched anywhere in the document; the first match is
                     // taken.
                     xpath = @"//@type-reponse-ch";
                     break;
-                case VersionProjet.v2008:
+                case VersionProjet.Version2008:
                     xpath = @"//@type-reponse-ch";
                     break;
-                case VersionProjet.v2009:
+                case VersionProjet.Version2009:
                     xpath = @"//@type-reponse-ch";
                     break;
                 default:
@@ -370,13 +370,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             switch (version)
             {
-                case VersionProjet.v2007:
+                case VersionProjet.Version2007:
                     xpath = @"//label:label/label:code-type-dossier";
                     break;
-                case VersionProjet.v2008:
+                case VersionProjet.Version2008:
                     xpath = @"//label:label/label:code-type-dossier";
                     break;
-                case VersionProjet.v2009:
+                case VersionProjet.Version2009:
                     xpath = @"//label:label/label:code-type-dossier";
                     break;
                 default:
@@ -396,7 +396,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpath, xpathAction, codeReferenceDossierSysteme;
             string referenceDossierSystemeAction = string.Empty;
 
-            if (version == VersionProjet.v2007)
+            if (version == VersionProjet.Version2007)
             {
                 xpath = @"//label:label/label:code-type-dossier";
                 codeReferenceDossierSysteme = XMLHelper.GetXMLElementValue(xmlDoc, xpath, nsmgr);
@@ -408,7 +408,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     referenceDossierSystemeAction = XMLHelper.GetXMLElementValue(xmlDoc, xpathAction, nsmgr);
                 }
             }
-            else if (version == VersionProjet.v2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpath = @"//label:label/label:code-type-dossier";
                 codeReferenceDossierSysteme = XMLHelper.GetXMLElementValue(xmlDoc, xpath, nsmgr);
@@ -418,7 +418,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     referenceDossierSystemeAction = XMLHelper.GetXMLElementValue(xmlDoc, xpathAction, nsmgr);
                 }
             }
-            else if (version == VersionProjet.v2009)
+            else if (version == VersionProjet.Version2009)
             {
                 xpath = @"//label:label/label:code-type-dossier";
                 codeReferenceDossierSysteme = XMLHelper.GetXMLElementValue(xmlDoc, xpath, nsmgr);
@@ -438,7 +438,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// Fonction qui retourne la version du repertoire TA fourni en paramètre.
         /// </summary>
         /// <param name="xmlDoc">Le document à tester.</param>
-        /// <returns>La version du projet teleactes soit VersionProjet.î2007, VersionProjet.î2008 ou VersionProjet.Inconnue.</returns>
+        /// <returns>La version du projet teleactes soit VersionProjet.î2007, VersionProjet.î2008 ou VersionProjet.Indeterminee.</returns>
         public static VersionProjet GetVersion(XmlDocument xmlDoc)
         {
             if (xmlDoc == null) throw new ArgumentNullException("xmlDoc");
@@ -449,13 +449,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (namespaceURIRacine)
             {
                 case "http://flux.teleactes.copernic.finances.gouv.fr/v2007":
-                    return VersionProjet.v2007;
+                    return VersionProjet.Version2007;
                 case "http://flux.teleactes.copernic.finances.gouv.fr/v2008l":
-                    return VersionProjet.v2008;
+                    return VersionProjet.Version2008;
                 case "http://flux.teleactes.copernic.finances.gouv.fr/v2009":
-                    return VersionProjet.v2009;
+                    return VersionProjet.Version2009;
                 default:
-                    return VersionProjet.Inconnue;
+                    return VersionProjet.Indeterminee;
             }
         }
 
@@ -463,7 +463,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// Fonction qui retourne la version du repertoire TA fourni en paramètre.
         /// </summary>
         /// <param name="xmlDoc">Le document à tester.</param>
-        /// <returns>La version du projet teleactes soit VersionProjet.î2007, VersionProjet.î2008 ou VersionProjet.Inconnue.</returns>
+        /// <returns>La version du projet teleactes soit VersionProjet.î2007, VersionProjet.î2008 ou VersionProjet.Indeterminee.</returns>
         public static VersionVirement GetVersionVirement(XmlDocument xmlDoc)
         {
             if (xmlDoc == null) throw new ArgumentNullException("xmlDoc");
@@ -1050,15 +1050,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         private static XmlNamespaceManager GetNamespaceManager(VersionProjet version, XmlDocument xmlDoc)
         {
             XmlNamespaceManager nsmgr;
-            if (version == VersionProjet.v2005)
+            if (version == VersionProjet.Version2005)
             {
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2005(xmlDoc);
             }
-            else if (version == VersionProjet.v2008)
+            else if (version == VersionProjet.Version2008)
             {
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc);
             }
-            else if (version == VersionProjet.v2009)
+            else if (version == VersionProjet.Version2009)
             {
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
@@ -1075,15 +1075,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpath;
             // Only v2005 uses the underscore label name. Every later version shares the same
             // hyphenated path.
-            if (version == VersionProjet.v2005)
+            if (version == VersionProjet.Version2005)
             {
                 xpath = "//label:reference_externe_dossier";
             }
-            else if (version == VersionProjet.v2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpath = XPathReferenceExterneDossier;
             }
-            else if (version == VersionProjet.v2009)
+            else if (version == VersionProjet.Version2009)
             {
                 xpath = XPathReferenceExterneDossier;
             }
@@ -1098,11 +1098,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         private static string GetXpathNumeroAction(VersionProjet version)
         {
             string xpath;
-            if (version == VersionProjet.v2008)
+            if (version == VersionProjet.Version2008)
             {
                 xpath = "//flux:flux/label:label/label:numero-action";
             }
-            else if (version == VersionProjet.v2009)
+            else if (version == VersionProjet.Version2009)
             {
                 xpath = "//flux:flux/label:label/label:numero-action";
             }

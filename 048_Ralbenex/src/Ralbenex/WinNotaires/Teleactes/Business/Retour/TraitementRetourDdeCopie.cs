@@ -592,7 +592,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // direct proposal, and any other version gives a TA2009 copy request.
                     if (typeReponseCH == "AR")
                     {
-                        if (version == VersionProjet.TA2007) // TA2007
+                        if (version == VersionProjet.Version2007) // TA2007
                         {
                             typeflux = TypeFlux.PROPOSITION_DIRECTE;
                             break;

@@ -490,12 +490,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             // The three branches share the same XPath and differ only in the namespace manager,
             // which maps the prefixes to each version's namespaces.
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathid = "//flux:flux/ar_integration:accuse-reception-integration/ar_integration:date-integration";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathid = "//flux:flux/ar_integration:accuse-reception-integration/ar_integration:date-integration";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc);
@@ -586,7 +586,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpathdroits, xpathtotltax, xpathtotrecu, xpathlignedroits, xpathNature, xpathLibRej, xpathDateRej, xpathRefDecAnnee, xpathRefDecCode, xpathRefDecSeq;
             XmlNamespaceManager xmlNsMgr;
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathnumero = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:date-depot/mention_publication:date-du-depot";
                 xpathannee = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:annee";
@@ -628,7 +628,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathnumero = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:date-depot/mention_publication:date-du-depot";
                 xpathannee = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:annee";
@@ -783,13 +783,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         // The three branches all set the same enlistment paths, so the later
                         // reference block reads the same nodes whatever the version.
-                        if (version == VersionProjet.TeleActe2008)
+                        if (version == VersionProjet.Version2008)
                         {
                             xpathrefannee = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:annee";
                             xpathrefcode = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:code";
                             xpathrefseq = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:sequence";
                         }
-                        else if (version == VersionProjet.TeleActe2009)
+                        else if (version == VersionProjet.Version2009)
                         {
                             xpathrefannee = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:annee";
                             xpathrefcode = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:code";
@@ -806,9 +806,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         sbCommentaire.Append(" ").Append(XMLHelper.GetXMLElementValue(xmlDoc, xpathrefcode, xmlNsMgr));
                         sbCommentaire.Append(" ").AppendLine(XMLHelper.GetXMLElementValue(xmlDoc, xpathrefseq, xmlNsMgr));
 
-                        if (version == VersionProjet.TeleActe2008)
+                        if (version == VersionProjet.Version2008)
                             xpatholdsalaires = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:droits/mention_publication:montant-salaires";
-                        else if (version == VersionProjet.TeleActe2009)
+                        else if (version == VersionProjet.Version2009)
                             xpatholdsalaires = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:droits/mention_publication:montant-salaires";
                         else
                             xpatholdsalaires = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:droits/mention_publication:montant-salaires";
@@ -942,12 +942,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpatholdsalaires = "//mention_publication:mention-publication/mention_publication:publication/mention_publication:droits/mention_publication:montant-salaires";
             XmlNamespaceManager xmlNsMgr;
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathcodesages = xpathrefdepot + "mention_publication:code-sages";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathcodesages = string.Empty;
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc);
@@ -1121,7 +1121,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpathLibRej, xpathDateRej, xpathRefDecAnnee, xpathRefDecCode, xpathRefDecSeq, xpathLibCauses, xpathCausesRefus;
             XmlNamespaceManager xmlNsMgr;
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathrefannee = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/";
                 xpathrefannee += "mention_publication:annee";
@@ -1147,7 +1147,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpatholdsalaires = "//mention_publication:mention-publication/mention_publication:publication/mention_publication:droits/mention_publication:montant-salaires";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathrefannee = "//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/";
                 xpathrefannee += "mention_publication:annee";
@@ -1358,7 +1358,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             XmlNamespaceManager xmlNsMgr;
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathrefannee = "//flux:flux/instance_rejet:instance-rejet/instance_rejet:formalite/instance_rejet:reference-depot/";
                 xpathrefannee += "instance_rejet:annee";
@@ -1603,14 +1603,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpathrefseq = xpathrefdepot + "mention_publication:sequence";
             XmlNamespaceManager xmlNsMgr;
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 // In 2009 the code-sages is read under reference-enliassement, while the rejection
                 // handlers read it under reference-depot.
                 xpathcodesages = xpathenliassement + "mention_publication:code-sages";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathcodesages = string.Empty;
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc);
@@ -1752,7 +1752,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpathcauses, xpathLibCauses, xpathCausesRefus, xpathDateRefus;
             XmlNamespaceManager xmlNsMgr;
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathnumerorefus = "//flux:flux/mention_refus:mention-refus/mention_refus:numero-refus/";
                 xpathcodesages = xpathnumerorefus + "mention_refus:code-sages";
@@ -1762,7 +1762,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpathDateRefus = "//flux:flux/mention_refus:mention-refus/mention_refus:date-refus";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathnumerorefus = "//flux:flux/mention_refus:mentions-refus/mention_refus:numero-refus/";
                 xpathcodesages = string.Empty;
@@ -1843,7 +1843,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 // short label is repeated at the top of its long text and then
                                 // reset, so a long text with no short label before it gets an
                                 // empty heading line.
-                                if (version == VersionProjet.TeleActe2009)
+                                if (version == VersionProjet.Version2009)
                                 {
                                     var shortCauseLabel = string.Empty;
                                     foreach (XmlNode node in nod.ChildNodes)
@@ -1923,7 +1923,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             XmlNamespaceManager xmlNsMgr;
 
 
-            if (version == VersionProjet.TeleActe2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathdate = "//flux:flux/label:label/label:horodatage";
                 // "//ar_inexploit:ano" matches every anomaly anywhere in the document, and each
@@ -1931,7 +1931,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpathcausescourt = "//ar_inexploit:ano";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.TeleActe2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathdate = "//flux:flux/label:label/label:horodatage";
                 xpathcausescourt = "//ar_inexploit:ano";

@@ -558,12 +558,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpathDateIntegration;
             XmlNamespaceManager nsmgr;
 
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathDateIntegration = @"//flux:flux/ar_integration:accuse-reception-integration/ar_integration:date-integration";
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.V2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathDateIntegration = @"//flux:flux/ar_integration:accuse-reception-integration/ar_integration:date-integration";
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc);
@@ -640,13 +640,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string erreur = string.Empty;
             XmlNamespaceManager nsmgr;
 
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathHorodatage = "//flux:flux/label:label/label:horodatage";
                 xpathCauseRejet = @"//ar_inexploit:ano";
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.V2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathHorodatage = "//flux:flux/label:label/label:horodatage";
                 xpathCauseRejet = @"//ar_inexploit:ano";
@@ -951,7 +951,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             // Only V2009 files record a Mention row for each publication. A
                             // non-numeric value leaves that field unset.
-                            if (version == VersionProjet.V2009)
+                            if (version == VersionProjet.Version2009)
                             {
                                 var mention = new Mention();
                                 mention.DosNum = radiat.NumeroDossier;
@@ -1120,7 +1120,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             xpathFormInscriptionLettre = xpathInscriptionChDepot + @"mention_publication:ref-inscription-initiale/reference-formalite-type1:reference-formalite-type1/reference-formalite-type1:lettre-enliassement";
             xpathFormInscriptionNumero = xpathInscriptionChDepot + @"mention_publication:ref-inscription-initiale/reference-formalite-type1:reference-formalite-type1/reference-formalite-type1:numero-enliassement";
 
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathFormInscriptionAn = xpathInscriptionChDepot + @"mention_publication:reference-inscription-initiale/reference-formalite-type1:reference-formalite-type1/reference-formalite-type1:annee";
                 xpathFormInscriptionLettre = xpathInscriptionChDepot + @"mention_publication:reference-inscription-initiale/reference-formalite-type1:reference-formalite-type1/reference-formalite-type1:lettre-enliassement";
@@ -1129,7 +1129,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             string xpathHorodatage;
             XmlNamespaceManager nsmgr;
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathHorodatage = "//flux:flux/label:label/label:horodatage";
                 xpathCodesages = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:code-sages";
@@ -1138,7 +1138,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpathInscriptionSequence = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:sequence";
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.V2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathHorodatage = "//flux:flux/label:label/label:horodatage";
                 xpathCodesages = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:code-sages";
@@ -1261,7 +1261,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             // V2009 files also record one Mention for each publication node,
                             // gathered from the nested reference elements.
-                            if (version == VersionProjet.V2009)
+                            if (version == VersionProjet.Version2009)
                             {
                                 ///////////////////////
                                 //                   //
@@ -1437,7 +1437,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             XmlNamespaceManager nsmgr;
 
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathReferenceDepotAn = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:annee";
                 xpathReferenceDepotCode = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:code";
@@ -1445,7 +1445,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpathCodesages = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:code-sages";
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.V2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathReferenceDepotAn = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:annee";
                 xpathReferenceDepotCode = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-enliassement/mention_publication:code";
@@ -1652,7 +1652,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string xpathCodesages;
             XmlNamespaceManager nsmgr;
 
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathInscriptionAnnee = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:annee";
                 xpathInscriptionCode = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:code";
@@ -1660,7 +1660,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpathCodesages = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:code-sages";
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.V2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathInscriptionAnnee = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:annee";
                 xpathInscriptionCode = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:code";
@@ -1753,7 +1753,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             XmlNamespaceManager nsmgr;
 
-            if (version == VersionProjet.V2009)
+            if (version == VersionProjet.Version2009)
             {
                 xpathRefus = @"//flux:flux/mention_refus:mention-refus";
                 xpathRefusXXXAn = refus + "mention_refus:annee";
@@ -1764,7 +1764,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 xpathCauseLong = xpathCauseLongRefus;
                 nsmgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
-            else if (version == VersionProjet.V2008)
+            else if (version == VersionProjet.Version2008)
             {
                 xpathRefus = @"//flux:flux/mention_refus:mention-refus";
                 // For V2008 and earlier, these paths are absolute and go through mention-refus.
@@ -1860,7 +1860,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                     // In V2009, each long cause is paired with the short cause
                                     // just before it. A long cause with no short cause before it
                                     // gets an empty line in its place.
-                                    if ((int)version == (int)VersionProjet.V2009)
+                                    if ((int)version == (int)VersionProjet.Version2009)
                                     {
                                         string causesCourt = string.Empty;
 

@@ -91,13 +91,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             writer.WriteStartElement("adresse_usager", "http://teleactes.real.not");
             // Attributes must be written before any child content of adresse_usager. This element
             // has only attributes.
-            writer.WriteAttributeString("num-lib", usager.Adresse_usager.Numero_libelle);
-            writer.WriteAttributeString("lieu_dit", usager.Adresse_usager.Lieu_dit);
-            writer.WriteAttributeString("cdpostal", usager.Adresse_usager.Code_postal);
+            writer.WriteAttributeString("num-lib", usager.Adresse_usager.NumeroLibelle);
+            writer.WriteAttributeString("lieu_dit", usager.Adresse_usager.LieuDit);
+            writer.WriteAttributeString("cdpostal", usager.Adresse_usager.CodePostal);
             writer.WriteAttributeString("commune", usager.Adresse_usager.Commune);
             writer.WriteAttributeString("lieu_residence", usager.Adresse_usager.Lieu_residence);
             writer.WriteAttributeString("info-mel", usager.Adresse_usager.Info_mel ? "O" : "N");
-            writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.Residence_batiment);
+            writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.ResidenceBatiment);
             // Fax and telephone attributes appear only when a value is present, and each is passed
             // through VerifPhone10 first.
             if (!string.IsNullOrEmpty(usager.Adresse_usager.Fax))
@@ -249,7 +249,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                         switch (pt.Personne_morale.CategorieJuridiqueDeuxChiffres)
                         {
                             //SYNDICAT DES COPROPRIETAIRES
-                            case ZalsaRen.WinNotaires.Common.Teleactes.CategorieJuridiqueDeuxChiffres.SyndicatDesCoproprietaires:
+                            case ZalsaRen.WinNotaires.Common.Teleactes.CategorieJuridiqueDeuxChiffres._91:
                                 {
                                     xw.WriteStartElement("syndicat", "http://requisition.flux.teleactes.copernic.finances.gouv.fr");
                                     xw.WriteElementString("raison-sociale", pt.Personne_morale.Raison_sociale);
@@ -272,7 +272,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                                 }
 
                             //ASSOCIATION 
-                            case ZalsaRen.WinNotaires.Common.Teleactes.CategorieJuridiqueDeuxChiffres.AggrementeeAssociation:
+                            case ZalsaRen.WinNotaires.Common.Teleactes.CategorieJuridiqueDeuxChiffres._92:
                                 {
                                     xw.WriteStartElement("association", "http://requisition.flux.teleactes.copernic.finances.gouv.fr");
                                     xw.WriteElementString("situationRCS", ZalsaRen.Common.EnumTools.GetXmlValue(pt.Personne_morale.Situation_rcs));
@@ -281,7 +281,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                                         // The registration number is written only when it is
                                         // non-empty and the RCS situation is OUI. Otherwise the
                                         // element is left out entirely.
-                                        if (pt.Personne_morale.Situation_rcs == ZalsaRen.WinNotaires.Common.Teleactes.Enum_Situation_RCS.OUI)
+                                        if (pt.Personne_morale.Situation_rcs == ZalsaRen.WinNotaires.Common.Teleactes.Enum_Situation_RCS.I)
                                         {
                                             xw.WriteElementString("immatriculation", pt.Personne_morale.Immatriculation);
                                         }
@@ -315,7 +315,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                                         // This applies the same rule as for associations: the
                                         // registration number appears only when it is non-empty
                                         // and the situation is OUI.
-                                        if (pt.Personne_morale.Situation_rcs == ZalsaRen.WinNotaires.Common.Teleactes.Enum_Situation_RCS.OUI)
+                                        if (pt.Personne_morale.Situation_rcs == ZalsaRen.WinNotaires.Common.Teleactes.Enum_Situation_RCS.I)
                                         {
                                             xw.WriteElementString("immatriculation", pt.Personne_morale.Immatriculation);
                                         }

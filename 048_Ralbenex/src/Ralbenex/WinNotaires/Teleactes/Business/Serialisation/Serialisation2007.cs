@@ -13,6 +13,9 @@ using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 using Ralbenex.WinNotaires.Teleactes.Common.Radiations;
 using Ralbenex.WinNotaires.Teleactes.Common.Requisition;
 using Ralbenex.WinNotaires.Teleactes.Common.Virement;
+using PersonnePhysiqueType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonnePhysiqueType;
+using PersonneMoraleType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType;
+using AdresseType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType;
 using Ralbenex.WinNotaires.Teleactes.Business.Requisition;
 using Ralbenex.WinNotaires.Teleactes.Business.Inscriptions;
 using Ralbenex.WinNotaires.Teleactes.Business.Radiations;
@@ -369,7 +372,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                     // The subtype depends on whether the linked requisition is complementary only
                     // (REQCOMP) or initial (REQINIT).
                     if (inscriptionProrogation.IsReqHFComplementaireSeule)
-                        prorogation = new ProrogationType(inscriptionProrogation, ProrogationType.ParameterSubtype.REQCOMP);
+                        prorogation = new ProrogationType(inscriptionProrogation, ProrogationType.ParameterSubtype.IsProrogationComplementaire);
                     else
                         prorogation = new ProrogationType(inscriptionProrogation, ProrogationType.ParameterSubtype.REQINIT);
 
@@ -563,7 +566,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             {
                 ProrogationType courantProrogation;
                 if (courantRequis.IsReqHFComplementaireSeule)
-                    courantProrogation = new ProrogationType(courantRequis, ProrogationType.ParameterSubtype.REQCOMP);
+                    courantProrogation = new ProrogationType(courantRequis, ProrogationType.ParameterSubtype.IsProrogationComplementaire);
                 else
                     courantProrogation = new ProrogationType(courantRequis, ProrogationType.ParameterSubtype.REQINIT);
 

@@ -18,6 +18,9 @@ using Ralbenex.WinNotaires.Teleactes.Common.Pvi;
 using Ralbenex.WinNotaires.Teleactes.Common.Radiations;
 using Ralbenex.WinNotaires.Teleactes.Common.Requisition;
 using Ralbenex.WinNotaires.Teleactes.Common.Virement;
+using PersonnePhysiqueType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonnePhysiqueType;
+using PersonneMoraleType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType;
+using AdresseType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType;
 using ZalsaRen.Common;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
@@ -1628,7 +1631,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             xmlWriter.WriteStartElement(
               null,
-              Constantes.Teleactes.GetElementDepot2048Imm(VersionProjet.Teleactes2008),
+              Constantes.Teleactes.GetElementDepot2048Imm(VersionProjet.Version2008),
               "http://teleactes.real.not/v2008l");
 
             if (declaration != null)

@@ -8,6 +8,7 @@ using RequisitionHF = Ralbenex.WinNotaires.Teleactes.Common.Requisition.Requisit
 using DemandeDeVirement = Ralbenex.WinNotaires.Teleactes.Common.Virement.DemandeDeVirement;
 using DestinataireType = Ralbenex.WinNotaires.Teleactes.Common.Virement.DestinataireType;
 using ImmeubleType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.ImmeubleType;
+using RepresentantPersonneMoraleType = Ralbenex.WinNotaires.Teleactes.Common.Pvi.RepresentantPersonneMoraleType;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 {

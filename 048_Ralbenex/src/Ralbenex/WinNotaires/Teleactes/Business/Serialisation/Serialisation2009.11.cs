@@ -1,5 +1,6 @@
 namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation {
     using Ralbenex.WinNotaires.Teleactes.Business.Depots;
+    using Ralbenex.WinNotaires.Teleactes.Business.Depots.Serialisation;
     using Ralbenex.WinNotaires.Teleactes.Common;
     using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
     using Ralbenex.WinNotaires.Teleactes.Common.Depot;

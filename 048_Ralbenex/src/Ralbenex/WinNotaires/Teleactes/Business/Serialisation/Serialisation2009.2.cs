@@ -541,7 +541,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         /// <param name="xmlWriter"></param>
         public static void XmlWriteDepot2048Imm2009(CERFA cerfa, DepotPvi declaration, XmlWriter xmlWriter)
         {
-            xmlWriter.WriteStartElement(Constantes.Teleactes.GetElementDepot2048Imm(VersionProjet.PROJET_2009), "http://teleactes.real.not/v2009");
+            xmlWriter.WriteStartElement(Constantes.Teleactes.GetElementDepot2048Imm(VersionProjet.Version2009), "http://teleactes.real.not/v2009");
 
             // The Id attribute is "Id_OT_" followed by the declaration id, so an IdDepotPvi of
             // "42" gives "Id_OT_42".

@@ -24,6 +24,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 
 	using Ralbenex.WinNotaires.Data;
 	using System.Linq;
+	using RepresentantPersonnePhysiqueType = Ralbenex.WinNotaires.Teleactes.Common.Pvi.RepresentantPersonnePhysiqueType;
 
 	/// <summary>
 	/// Serialisation en version 2009

@@ -42,7 +42,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         {
             // NonDefini means no error file was read by the last UpdateRetourCompta, or it has not
             // run yet.
-            get{if (_Erreur != null)return _Erreur.Code; else return  ZalsaRen.WinNotaires.Common.Teleactes.CodeErreur.NonDefini;}
+            get{if (_Erreur != null)return _Erreur.Code; else return  ZalsaRen.WinNotaires.Common.Teleactes.CodeErreur.PasEnErreur;}
         }
 
         /// <summary>
@@ -200,13 +200,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         {
             // The state is set before saving. SauverVirement throws when the save fails, so true
             // is returned only after a successful save.
-            Virement.Etat = EtatVirement.Annule;
+            Virement.Etat = EtatVirement.Annuler;
             SauverVirement();
             return true;
         }
         #endregion
 
-        public VersionVirement VersionVirement = VersionVirement.V2007;
+        public VersionVirement VersionVirement = VersionVirement.Version2007;
 
         public VirementControleur(int dosnum,int actnum)
         {
@@ -325,7 +325,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             // written to the history.
             TypeFlux fluxType = TypeFlux.VirementV2;
 
-            if (VersionVirement == VersionVirement.V2005)
+            if (VersionVirement == VersionVirement.Version2005)
                 fluxType = TypeFlux.VirementV1;
             
             // The request is saved and zipped before anything is sent. If that fails, nothing is
@@ -359,7 +359,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
                 Tahist.UpdateTaHIST(0, (int)NumeroDocumentParent, "", ((int)fluxType).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), this.Virement.NumeroDActe, this.Virement.NumeroDeDossier, 0, "", Ralbenex.WinNotaires.Data.ParametresIni.DernierConnecte, "");
                 // Envoye is set only after a successful send (or a manual one), then saved once
                 // more. The return value reflects only this second save, not the zip.
-                _virement.Etat = EtatVirement.Envoye;
+                _virement.Etat = EtatVirement.Envoyee;
                 return VirementStorage.Save(Virement);
 
             }
@@ -389,16 +389,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             // returns false without reading anything.
             switch (VersionVirement)
             {
-                case VersionVirement.V2005:
+                case VersionVirement.Version2005:
                     r = UpdateRetourCompta(Parametres.RepertoireReceptionTAV2005, Parametres.RepertoireDesErreursDeVirement, Virement.NumeroDeVirement);
                     break;
-                case VersionVirement.V2007:
+                case VersionVirement.Version2007:
                     r = UpdateRetourCompta(Parametres.RepertoireDesAO, Parametres.RepertoireDesErreursDeVirement, Virement.NumeroDeVirement);
                     break;
-                case VersionVirement.V2008:
+                case VersionVirement.Version2008:
                     r = UpdateRetourCompta(Parametres.RepertoireDesAO, Parametres.RepertoireDesErreursDeVirement, Virement.NumeroDeVirement);
                     break;
-                case VersionVirement.V2009:
+                case VersionVirement.VersionV4:
                     r = UpdateRetourCompta(Parametres.RepertoireDesAO, Parametres.RepertoireDesErreursDeVirement, Virement.NumeroDeVirement);
                     break;
             }
@@ -427,7 +427,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             }
             if (_Erreur != null)
             {
-                Virement.Etat = EtatVirement.EnDefaut;
+                Virement.Etat = EtatVirement.Erreur;
             }
             else
             {
@@ -448,17 +448,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
                     // false and leaves Etat untouched.
                     switch (_AvisOperer.VIREMENT.REFVIRT.ETAT)
                     {
-                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.EnCoursDeTraitement:
-                            Virement.Etat = EtatVirement.Accepte;
+                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.BA:
+                            Virement.Etat = EtatVirement.AOBArecu;
                             break;
-                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.ServiceFait:
-                            Virement.Etat = EtatVirement.Regle;
+                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.OK:
+                            Virement.Etat = EtatVirement.AOPRecu;
                             break;
-                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.Irrecevable:
-                            Virement.Etat = EtatVirement.Rejete;
+                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.KO:
+                            Virement.Etat = EtatVirement.AONRecu;
                             break;
-                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.Suspendu:
-                            Virement.Etat = EtatVirement.EnAttente;
+                        case Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.ETAT.AT:
+                            Virement.Etat = EtatVirement.AOATRecu;
                             break;
                         default:
                             return false;
@@ -712,7 +712,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         public static bool IsCouple(decimal actNum,ClientFrom clientFrom)
         {
             Cliaact cliaactAcqu;
-            if (clientFrom == ClientFrom.Vendeur) cliaactAcqu = ZalsaRen.WinNotaires.Business.Cliaact.GetVendeurCliaactFromActNum(actNum);
+            if (clientFrom == ClientFrom.ActeVendeur) cliaactAcqu = ZalsaRen.WinNotaires.Business.Cliaact.GetVendeurCliaactFromActNum(actNum);
             else cliaactAcqu = ZalsaRen.WinNotaires.Business.Cliaact.GetAcquereurCliaactFromActNum(actNum);
             if (cliaactAcqu == null) return false;
             // A link with a spouse number above zero counts as a couple. A missing link counts as

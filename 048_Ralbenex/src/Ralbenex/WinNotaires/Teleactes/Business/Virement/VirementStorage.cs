@@ -19,6 +19,7 @@ using Ralbenex.WinNotaires.Teleactes.Common.Virement.AO;
 using Ralbenex.WinNotaires.Teleactes.Common.Virement.ERR;
 using Ralbenex.WinNotaires.Teleactes.Common.XML;
 using ZalsaRen.Common;
+using ZalsaRen.Common.Extensions;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.Common.Xml;
@@ -50,11 +51,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
                                    _demandeVirementBDD = new Ddevir(),
                                    NumeroDeDossier = dosnum,
                                    NumeroDActe = actnum,
-                                   Etat = EtatVirement.EnAttente
+                                   Etat = EtatVirement.EnCoursDePreparation
                                };
             // D'office on génère pour la version en cours de décodage.
             if (Parametres.IsComptaV4)
-                instance.VersionVirement = VersionVirement.Version2009;
+                instance.VersionVirement = VersionVirement.VersionV4;
             else if (Parametres.IsComptaEn2008)
                 instance.VersionVirement = VersionVirement.Version2008;
             else if (Parametres.IsComptaEn2007)
@@ -122,7 +123,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
 
                 // A stored state of 0 is forced to EnAttente, overriding the cast made just above.
                 if (virementBDD.Etat == 0)
-                    virementBean.Etat = EtatVirement.EnAttente;
+                    virementBean.Etat = EtatVirement.EnCoursDePreparation;
 
                 // Save relies on IsNew being false here. Unsaved requests from Create or the else
                 // branch keep their default value.
@@ -134,7 +135,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
                 // row and a version taken from the current settings, not null.
                 virementBean = new DemandeDeVirement {_demandeVirementBDD = new Ddevir()};
                 if (Parametres.IsComptaV4)
-                    virementBean.VersionVirement = VersionVirement.Version2009;
+                    virementBean.VersionVirement = VersionVirement.VersionV4;
                 else if (Parametres.IsComptaEn2008)
                     virementBean.VersionVirement = VersionVirement.Version2008;
                 else if (Parametres.IsComptaEn2007)
@@ -169,10 +170,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             // keeps the same virement and document numbers, which also name the archive entry and
             // the outbox file.
             if (virementBean.NumeroDeVirement == 0)
-                virementBean.NumeroDeVirement = WinnotTools.GetID(WinnotTools.NomObjet.VIR);
+                virementBean.NumeroDeVirement = WinnotTools.GetID(WinnotTools.NomObjet.DemandeDeVirement);
 
             if (virementBean.NumeroDeDocument == 0)
-                virementBean.NumeroDeDocument = WinnotTools.GetID(WinnotTools.NomObjet.DOC);
+                virementBean.NumeroDeDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
 
             virementBDD.VirNum = virementBean.NumeroDeVirement;
             virementBDD.DosNum = virementBean.NumeroDeDossier;
@@ -342,7 +343,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             // The writer is chosen from the request's own stored version, not from the current
             // settings. A request saved under an older version is therefore written in that older
             // format.
-            if (virement.VersionVirement == VersionVirement.Version2009)
+            if (virement.VersionVirement == VersionVirement.VersionV4)
                 Serialisation2009.XmlWriteDemandeDeVirement2009(virement, xmlWriter);
             else if (virement.VersionVirement == VersionVirement.Version2008)
                 Serialisation2008.XmlWriteDemandeDeVirement2008(virement, xmlWriter);
@@ -361,7 +362,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         private static string GetFileName(DemandeDeVirement virement, IVirementContainer container)
         {
             string fileName;
-            if (virement.VersionVirement == VersionVirement.Version2009)
+            if (virement.VersionVirement == VersionVirement.VersionV4)
             {
                 // In degraded mode the file goes to the request's own folder and is named with the
                 // virement number. In normal mode it goes to the shared folder and is named with
@@ -432,7 +433,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             int errorCount;
             // Only 2007, 2008 and 2009 have a schema here. For Version2005 this throws
             // NotSupportedException, which SaveToComptaDirectory does not catch.
-            if (version == VersionVirement.Version2009)
+            if (version == VersionVirement.VersionV4)
                 errorCount = XMLHelper.ValidateWithSchema2009(fluxDOM).Count;
             else if (version == VersionVirement.Version2008)
                 errorCount = XMLHelper.ValidateWithSchema2008(fluxDOM).Count;
@@ -509,7 +510,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             else if (container is InscriptionHypothecaire)
             {
                 var insc = (InscriptionHypothecaire)container;
-                fileName = insc.TypeInscription == TypeInscript.Regularisation
+                fileName = insc.TypeInscription == TypeInscript.BordereauRectificatif
                                ? Parametres.MasqueDdeVirRegulTA.Trim()
                                : Parametres.MasqueDdeVirInscriptionTA.Trim();
 
@@ -592,7 +593,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             else if (container is InscriptionHypothecaire)
             {
                 var insc = (InscriptionHypothecaire)container;
-                fileName = insc.TypeInscription == TypeInscript.Regularisation
+                fileName = insc.TypeInscription == TypeInscript.BordereauRectificatif
                                ? Parametres.MasqueDdeVirRegulTA.Trim()
                                : Parametres.MasqueDdeVirInscriptionTA.Trim();
 

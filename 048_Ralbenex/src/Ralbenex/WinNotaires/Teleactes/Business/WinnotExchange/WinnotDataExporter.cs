@@ -197,7 +197,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     if (cad == null)
                     {
                         cad = new Cadastre(desaact);
-                        cad.Id = (decimal)Ralbenex.WinNotaires.Data.WinnotTools.GetID(Ralbenex.WinNotaires.Data.WinnotTools.NomObjet.CADAACT);
+                        cad.Id = (decimal)Ralbenex.WinNotaires.Data.WinnotTools.GetID(Ralbenex.WinNotaires.Data.WinnotTools.NomObjet.Cadastre);
                         VolumeCollection[i].CadastreCollection[j].Identifiant = cad.Id.ToString();
                         VolumeCollection[i].CadastreCollection[j].VolumeID = cad.Id.ToString();
                     }

@@ -134,7 +134,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         /// The spouse block runs when the status is Conjoint or a spouse record exists. A single
         /// client gets no regime, and a widowed client gets a regime but no spouse name.
         /// </summary>
-        public static PersonnePhysiqueType Client2PersonnePhysique(Client client, string idClient)
+        public static PersonnePhysiqueType Client2PersonnePhysique(this Client client, string idClient)
         {
             var newPersonne = new PersonnePhysiqueType();
             if (newPersonne.Etat_civil == null)
@@ -143,12 +143,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             newPersonne.Identifiant = idClient;
             newPersonne.IsClientPersonnePhysiqueDeWinNot = true;
             //Récupération des informations de l'époux
-            if (client.Situation == SituationMatrimonialeClient.Conjoint
+            if (client.Situation == SituationMatrimonialeClient.Marie
                 || client.Conjoint != null)
             {
                 var isClientMarie = true;
                 var isClientConjointMarie = true;
-                if (client.Situation == SituationMatrimonialeClient.Celibataire)
+                if (client.Situation == SituationMatrimonialeClient.CelibataireMajeur || client.Situation == SituationMatrimonialeClient.CelibataireMineur)
                     isClientMarie = false;
                 if (client.Situation == SituationMatrimonialeClient.Veuf)
                     isClientConjointMarie = false;
@@ -290,75 +290,75 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             // The separation events take priority over the regime number; any number outside 0 to
             // 12 gives AUCUN and also clears the spouse name.
-            if (conjointdb.Situation == TypeEvenementEtatCivil.SeparationBien)
+            if (conjointdb.Situation == TypeEvenementEtatCivil.Separation)
             {
-                newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
-                newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.SEPARATION_DE_BIENS_JUDICIAIRE;
+                newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Rég_de_séparation_de_biens;
             }
-            else if (conjointdb.Situation == TypeEvenementEtatCivil.SeparationFait)
+            else if (conjointdb.Situation == TypeEvenementEtatCivil.Separation)
             {
-                newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.AUCUN;
-                newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.AUCUN;
+                newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Aucun;
             }
             else
             {
                 switch (numeroregime)
                 {
                     case 11:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.DIVORCE;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.DIVORCE;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Autre;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Divorce;
                         break;
                     case 9:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_EXPRESSE;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_EXPRESSE;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_conventionnelle;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_conventionnelle_meubl_acqu;
                         break;
                     case 6:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_ENTRE_EPOUX;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_légale;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_universelle;
                         break;
                     case 7:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_ENTRE_EPOUX;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_légale;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_universelle;
                         break;
                     case 8:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_MEUBLES_ACQUETS;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_légale;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_légale_de_meubles_et_acquêts;
                         break;
                     case 5:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.SEPARATION_DE_BIENS_MARIE;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.SEPARATION_DE_BIENS_MARIE;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Rég_de_séparation_de_biens;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Sep_bien_Avec_Soc_Acqu;
                         break;
                     case 1:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX_ACQUETS;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_ENTRE_EPOUX_ACQUETS;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_réduite_aux_acquêts;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_légale_réduite_aux_acquêts;
                         break;
                     case 3:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX_ACQUETS;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_REDUITE_ACQUETS;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_réduite_aux_acquêts;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_conventionnelle_reduit_acqu;
                         break;
                     case 2:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.SEPARATION_DE_BIENS;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.SEPARATION_DE_BIENS;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Rég_de_séparation_de_biens;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Rég_de_séparation_de_biens;
                         break;
                     case 4:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.SEPARATION_DE_BIENS;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.SEPARATION_DE_BIENS_ENRICHISSEMENT;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Rég_de_séparation_de_biens;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Rég_de_participation_aux_acquêts;
                         break;
                     case 0:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NON_COMMUNIQUE;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NonConnu;
                         break;
                     case 10:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NON_COMMUNIQUE;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NonConnu;
                         break;
                     case 12:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NON_COMMUNIQUE;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NonConnu;
                         break;
                     default:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.AUCUN;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.AUCUN;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Aucun;
                         newPersonne.Nom_conjoint = string.Empty;
                         break;
                 }
@@ -370,7 +370,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             return Client2PersonneMorale(client, client.Num.ToString());
         }
 
-        public static PersonneMoraleType Client2PersonneMorale(Client client, string idClient)
+        public static PersonneMoraleType Client2PersonneMorale(this Client client, string idClient)
         {
             var newPersonne = new PersonneMoraleType { IsClientPersonneMoraleDeWinNot = true };
             newPersonne.Identifiant = idClient;
@@ -434,10 +434,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // must be called first.
             if (!PersonneMoraleType.CategoriesCommunes().Contains(newPersonne.CategorieJuridiqueQuatreChiffres)
                 && !String.IsNullOrEmpty(newPersonne.Immatriculation.Trim())
-                && newPersonne.Situation_rcs == Enum_Situation_RCS.NON_IMMATRICULE)
+                && newPersonne.Situation_rcs == Enum_Situation_RCS.N)
             {
                 //S'il y a un SIREN on considére que la société est immatriculée au RCS
-                newPersonne.Situation_rcs = Enum_Situation_RCS.IMMATRICULE;
+                newPersonne.Situation_rcs = Enum_Situation_RCS.I;
             }
         }
 
@@ -467,8 +467,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 if (client.Insee == 0)
                 {
-                    newPersonne.CategorieJuridiqueDeuxChiffres = CategorieJuridiqueDeuxChiffres.PERSONNE_PRIVEE_NON_COMMERCANTE;
-                    newPersonne.CategorieJuridiqueQuatreChiffres = CategorieJuridiqueQuatreChiffres.AUTRE_PERSONNE_PHYSIQUE;
+                    newPersonne.CategorieJuridiqueDeuxChiffres = CategorieJuridiqueDeuxChiffres._19;
+                    newPersonne.CategorieJuridiqueQuatreChiffres = CategorieJuridiqueQuatreChiffres._1900;
                 }
                 else
                 {
@@ -492,8 +492,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // non-trading person.
             if (string.IsNullOrEmpty(newPersonne.CategorieJuridiqueDeuxChiffres.ToString()))
             {
-                newPersonne.CategorieJuridiqueDeuxChiffres = CategorieJuridiqueDeuxChiffres.PERSONNE_PRIVEE_NON_COMMERCANTE;
-                newPersonne.CategorieJuridiqueQuatreChiffres = CategorieJuridiqueQuatreChiffres.AUTRE_PERSONNE_PHYSIQUE;
+                newPersonne.CategorieJuridiqueDeuxChiffres = CategorieJuridiqueDeuxChiffres._19;
+                newPersonne.CategorieJuridiqueQuatreChiffres = CategorieJuridiqueQuatreChiffres._1900;
             }
         }
 
@@ -556,14 +556,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             var newImmeuble = InitImmeubleTeleactes(Desaact, type);
             if (!Desaact.IsVolume)
             {
-                newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.Lot;
+                newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcellesansEDD;
                 // Whole-property imports skip the lot lists and are flagged as not coming from
                 // WinNot.
                 if (!totaliteDubien)
                 {
                     if (Desaact.IsCopropriete || Desaact.CoproprieteMereNum > 0)
                     {
-                        newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.LotAVolumes;
+                        newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcelleavecEDD;
                         newImmeuble.NatureImmeuble2007 = NatureImmeuble2007.ABatiCollectifSansVolumeSansBatiIndiduel;
                     }
 
@@ -577,7 +577,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 }
                 else
                 {
-                    newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.Lot;
+                    newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcellesansEDD;
                     newImmeuble.NatureImmeuble2007 = NatureImmeuble2007.ChampsDeLaMedocratie;
                     newImmeuble.IsBienDeWinNot = false;
                 }
@@ -588,13 +588,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 newImmeuble.IsBienDeWinNot = false;
 
-                newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.LotAVolumes;
+                newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcelleavecEDD;
                 newImmeuble.NatureImmeuble2007 = NatureImmeuble2007.ABatiCollectifSansVolumeSansBatiIndiduel;
                 // A co-ownership volume property, or a whole-property import, is exported as one
                 // building with every cadastre rather than split per assise.
                 if (Desaact.IsCopropriete || totaliteDubien)
                 {
-                    newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.Lot;
+                    newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcellesansEDD;
                     newImmeuble.NatureImmeuble2007 = NatureImmeuble2007.ChampsDeLaMedocratie;
                     newImmeuble.VolumeCollection = GetVolumesFromCadastresBDD(Desaact.Cadastres, Desaact, type);
                     imms.Add(newImmeuble);
@@ -626,7 +626,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             if (!IsAssiseExist)
                             {
                                 newImmeuble = InitImmeubleTeleactes(Desaact, type);
-                                newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.LotAVolumes;
+                                newImmeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcelleavecEDD;
                                 newImmeuble.NatureImmeuble2007 = NatureImmeuble2007.ABatiCollectifSansVolumeSansBatiIndiduel;
                                 try
                                 {
@@ -867,7 +867,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     var eftrs = new EffetRelatifTypeCollection();
 
                     var eftr = new EffetRelatifType();
-                    eftr.Code_ch_depot = codeSages;
+                    eftr.CodeSages = codeSages;
                     eftrs.Add(eftr);
 
                     im.Effet_relatifCollection = eftrs;
@@ -993,7 +993,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                 switch (efr.Type)
                                 {
                                     case EffetRelatifStructureType.Type1:
-                                        var ref1 = new RefType1Type();
+                                        var ref1 = new RefType1DateType();
                                         ref1.CodeSages = codesages;
                                         ref1.Annee = efr.Annee.ToString().Trim();
                                         ref1.Lettre_enliassement = (Enum_Lettre_Enliassement)EnumTools.GetEnumFromDescription(typeof(Enum_Lettre_Enliassement), efr.Lettre.Trim());
@@ -1046,7 +1046,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             switch (afp.Type)
                             {
                                 case EffetRelatifStructureType.Type1:
-                                    var ref1 = new RefType1Type();
+                                    var ref1 = new RefType1DateType();
                                     ref1.Annee = afp.Annee.ToString().Trim();
                                     ref1.Lettre_enliassement = (Enum_Lettre_Enliassement)EnumTools.GetEnumFromDescription(typeof(Enum_Lettre_Enliassement), afp.Lettre.Trim());
                                     if (afp.NumeroEnliassement != 0)
@@ -1106,7 +1106,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             switch (edd.TypeFormalite)
                             {
                                 case TypeFormalite.Type1:
-                                    var ref1 = new RefType1Type(true);
+                                    var ref1 = new RefType1DateType(true);
                                     ref1.CodeSages = codesages;
                                     ref1.Annee = edd.AnneeT1.ToString().Trim();
                                     ref1.Lettre_enliassement = (Enum_Lettre_Enliassement)EnumTools.GetEnumFromDescription(typeof(Enum_Lettre_Enliassement), edd.LettreT1.Trim());
@@ -1126,7 +1126,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                                 // An EDD still being published has no reference yet, so a fixed
                                 // text is sent instead.
-                                case TypeFormalite.PubliE:
+                                case TypeFormalite.EnCoursDePublication:
                                     eddNew.Reference.Reference_formalite_type3 = "En cours de publication";
                                     break;
 
@@ -1411,8 +1411,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     var eddsAll = bien.Copropriete.GetEDDs();
                     foreach (var lot in lots)
                     {
-                        EddLienCollection eddrcp = new EddLienCollection(completeBien.Id, TypeEdd.Rcp);
-                        EddLienCollection eddvol = new EddLienCollection(completeBien.Id, TypeEdd.Vol);
+                        EddLienCollection eddrcp = new EddLienCollection(completeBien.Id, TypeEdd.EddRcp);
+                        EddLienCollection eddvol = new EddLienCollection(completeBien.Id, TypeEdd.EddVol);
                         foreach (Edd edd in eddsAll)
                         {
                             foreach (EddLien eddLien in eddlienTable)
@@ -1421,7 +1421,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                 // the resulting lot of one of that EDD's links.
                                 if (eddLien.EDDNum == edd.Id && (eddLien.ConstituantLot == lot.Id || eddLien.ResultantLot == lot.Id))
                                 {
-                                    if (edd.TypeEDD == TypeEdd.Rcp)
+                                    if (edd.TypeEDD == TypeEdd.EddRcp)
                                         eddrcp.Add(edd);
                                     else
                                         eddvol.Add(edd);
@@ -1435,15 +1435,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         // identically once per lot; the last pass is the one that stays.
                         foreach (Cadastre cades in bien.Cadastres)
                         {
-                            EddLienCollection eddrcpCadastre = new EddLienCollection(completeBien.Id, TypeEdd.Rcp);
-                            EddLienCollection eddvolCadastre = new EddLienCollection(completeBien.Id, TypeEdd.Vol);
+                            EddLienCollection eddrcpCadastre = new EddLienCollection(completeBien.Id, TypeEdd.EddRcp);
+                            EddLienCollection eddvolCadastre = new EddLienCollection(completeBien.Id, TypeEdd.EddVol);
                             foreach (Edd edd in eddsAll)
                             {
                                 foreach (EddLien eddLien in eddlienTable)
                                 {
                                     if (eddLien.ConstituantCadastre == cades.Id && eddLien.EDDNum == edd.Id)
                                     {
-                                        if (edd.TypeEDD == TypeEdd.Rcp)
+                                        if (edd.TypeEDD == TypeEdd.EddRcp)
                                             eddrcpCadastre.Add(edd);
                                         else
                                             eddvolCadastre.Add(edd);
@@ -1543,11 +1543,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             var nature = NatureImmeubleAvecSansEdd.LotAVolumesEtBatiment;
             if (totaliteBien)
-                nature = NatureImmeubleAvecSansEdd.Lot;
+                nature = NatureImmeubleAvecSansEdd.parcellesansEDD;
             else if ((lot.EDDRcps == null || lot.EDDRcps.Count() == 0) && (lot.EDDVolumes == null || lot.EDDVolumes.Count() == 0))
-                nature = NatureImmeubleAvecSansEdd.Lot;
+                nature = NatureImmeubleAvecSansEdd.parcellesansEDD;
             else if (bien.IsCopropriete || bien.CoproprieteMereNum > 0)
-                nature = NatureImmeubleAvecSansEdd.LotAVolumes;
+                nature = NatureImmeubleAvecSansEdd.parcelleavecEDD;
 
             return nature;
         }
@@ -1581,7 +1581,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // For an RCP EDD the cadastres linked to it are added as an unnumbered volume, except
             // in a whole-property import.
-            if (edd.TypeEDD == TypeEdd.Rcp)
+            if (edd.TypeEDD == TypeEdd.EddRcp)
             {
                 var cadastres = new List<Cadastre>();
                 foreach (Cadastre cadastre in bien.Cadastres)

@@ -14,11 +14,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             // A filing slip always uses its own stylesheet whatever the version; only
             // registrations depend on the version.
-            if( typeInscript == TypeInscript.BORDEREAU ) 
+            if( typeInscript == TypeInscript.BordereauRectificatif ) 
                 return XsltTransform.TransformXmlWithXsltPreserveWhiteSpaces( xmlInscription,
                                                                               Properties.Resources.borrscript );
 
-            else if( version >= VersionProjet.Nomeus2008)
+            else if( version >= VersionProjet.Version2008)
                 return XsltTransform.TransformXmlWithXsltPreserveWhiteSpaces( xmlInscription,
                                                                               Properties.Resources.inscrscript2008 );
             else

@@ -1,6 +1,6 @@
 using Ralbenex.Common.Core;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.Log;
+using static Ralbenex.Common.Log;
 using Ralbenex.Common.Query;
 using Ralbenex.Common.Tools;
 using Ralbenex.WinNotaires.Business;

@@ -37,7 +37,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         private readonly Dictionary<Int32, decimal> _abattementTauxMultiplicateurPS = null;
 
         private readonly bool _useAssiettePSForPrelevementsSociaux;
-        private readonly LiquidationDroitsType.ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = LiquidationDroitsType.ForcePersonnePhysiqueL61L62.Desactive;
+        private readonly LiquidationDroitsType.ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = LiquidationDroitsType.ForcePersonnePhysiqueL61L62.None;
         public Constantes2013_Septembre(PlusValuesImmo plusValueImmo)
         {
             decimal taux_Saisi = plusValueImmo.Formulaire2048.AssociesPresents.TauxImpositionCaseD;

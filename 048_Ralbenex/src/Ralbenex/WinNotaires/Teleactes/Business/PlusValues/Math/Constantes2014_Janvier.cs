@@ -27,7 +27,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         private readonly Dictionary<Int32, decimal> _abattementTauxMultiplicateurPS = null;
 
         private readonly bool _useAssiettePSForPrelevementsSociaux;
-        private readonly LiquidationDroitsType.ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = LiquidationDroitsType.ForcePersonnePhysiqueL61L62.Desactive;
+        private readonly LiquidationDroitsType.ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = LiquidationDroitsType.ForcePersonnePhysiqueL61L62.None;
 
         public Constantes2014_Janvier(PlusValuesImmo plusValueImmo)
         {

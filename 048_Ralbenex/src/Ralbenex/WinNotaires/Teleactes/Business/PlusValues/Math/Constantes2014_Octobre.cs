@@ -79,7 +79,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         /// <summary>
         /// Forçage du taux des lignes 61 et 62 pour les personnes physiques.
         /// </summary>
-        private readonly ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = ForcePersonnePhysiqueL61L62.Rien;
+        private readonly ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = ForcePersonnePhysiqueL61L62.None;
 
         #endregion Variables privées
 

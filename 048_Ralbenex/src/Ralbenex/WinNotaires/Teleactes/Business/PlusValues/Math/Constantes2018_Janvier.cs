@@ -15,7 +15,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         /// </summary>
         private readonly decimal _tauxLigne62B;
 
-        private readonly LiquidationDroitsType.ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = LiquidationDroitsType.ForcePersonnePhysiqueL61L62.Aucun;
+        private readonly LiquidationDroitsType.ForcePersonnePhysiqueL61L62 _personnePhysiqueForceTauxL61L62 = LiquidationDroitsType.ForcePersonnePhysiqueL61L62.None;
 
         private bool _exonerationPlusValueL45Enabled;
         private bool _abattementExceptionnelL47Enabled;

@@ -34,24 +34,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition.FichierImmobilier
 
 					if (demandePersonnesMoralesOkResponse.PersonnesMorales == null || !demandePersonnesMoralesOkResponse.PersonnesMorales.Any())
 					{
-						errorType = InformationPersonneErrorType.AucunePersonne;
+						errorType = InformationPersonneErrorType.NoResult;
 						error = InformationPersonneBase.MessageAucunePersonne;
 					}
 					else if (demandePersonnesMoralesOkResponse.PersonnesMorales.Length > 1)
 					{
-						errorType = InformationPersonneErrorType.PlusieursPersonne;
+						errorType = InformationPersonneErrorType.MultiplesResults;
 						error = InformationPersonneBase.MessagePlusieursPersonne;
 						personnesMorales = demandePersonnesMoralesOkResponse.PersonnesMorales;
 					}
 					else
 					{
-						errorType = InformationPersonneErrorType.Ok;
+						errorType = InformationPersonneErrorType.None;
 						personnesMorales = demandePersonnesMoralesOkResponse.PersonnesMorales;
 					}
 				}
 				else if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
 				{
-					errorType = InformationPersonneErrorType.BadRequestError;
+					errorType = InformationPersonneErrorType.BadRequest;
 					var badRequestResponse = JsonConvert.DeserializeObject<BadRequestResponse>(response.FluxJson);
 					// The 400 message appends the deserialized body's ToString, so the detail
 					// shown depends on how BadRequestResponse formats itself.
@@ -71,7 +71,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition.FichierImmobilier
 			}
 			catch (Exception ex)
 			{
-				errorType = InformationPersonneErrorType.OtherError;
+				errorType = InformationPersonneErrorType.Unknown;
 				error = "Erreur lors de l'appel du service de demande d'informations de personnnes morale";
 				Log.ExceptionLogger.Info("DemanderInfoPersonneMorale Erreur appel WS demande info personne morale : ", ex);
 				return null;

@@ -39,24 +39,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition.FichierImmobilier
 					// and error.
 					if (demandePersonnesPhysiquesOkResponse.PersonnesPhysiques == null || !demandePersonnesPhysiquesOkResponse.PersonnesPhysiques.Any())
 					{
-						errorType = InformationPersonneErrorType.AucunePersonne;
+						errorType = InformationPersonneErrorType.NoResult;
 						error = InformationPersonneBase.MessageAucunePersonne;
 					}
 					else if (demandePersonnesPhysiquesOkResponse.PersonnesPhysiques.Length > 1)
 					{
-						errorType = InformationPersonneErrorType.PlusieursPersonne;
+						errorType = InformationPersonneErrorType.MultiplesResults;
 						error = InformationPersonneBase.MessagePlusieursPersonne;
 						personnesPhysique = demandePersonnesPhysiquesOkResponse.PersonnesPhysiques;
 					}
 					else
 					{
-						errorType = InformationPersonneErrorType.Ok;
+						errorType = InformationPersonneErrorType.None;
 						personnesPhysique = demandePersonnesPhysiquesOkResponse.PersonnesPhysiques;
 					}
 				}
 				else if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
 				{
-					errorType = InformationPersonneErrorType.BadRequestError;
+					errorType = InformationPersonneErrorType.BadRequest;
 					var badRequestResponse = JsonConvert.DeserializeObject<BadRequestResponse>(response.FluxJson);
 					error = String.Format("{0}{1}{2}", InformationPersonneBase.MessagErreur400, Environment.NewLine, badRequestResponse);
 					codeErreurBadRequest = badRequestResponse?.Erreur?.Code;
@@ -74,7 +74,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition.FichierImmobilier
 			}
 			catch (Exception ex)
 			{
-				errorType = InformationPersonneErrorType.OtherError;
+				errorType = InformationPersonneErrorType.Unknown;
 				error = "Erreur lors de l'appel du service de demande d'informations de personnnes physique";
 				Log.ExceptionLogger.Info("DemanderInfoPersonnePhysique Erreur appel WS demande info personne physique : ", ex);
 				return null;

@@ -1,0 +1,12 @@
+// Written for this build: ISignable's second member, which DemandeEtatCivil.cs lacks. A civil-status request has no
+// notary tag of its own to seal: the whole request is signed.
+namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
+{
+    public partial class DemandeEtatCivil
+    {
+        public bool SignerBaliseNotaire(SignCommon.SceauAbsentDelegate evt)
+        {
+            return SignerFlux();
+        }
+    }
+}

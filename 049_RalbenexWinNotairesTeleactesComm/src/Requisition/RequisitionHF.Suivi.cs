@@ -1,0 +1,93 @@
+using System;
+using System.Xml.Serialization;
+using ZalsaRen.WinNotaires.Common.Teleactes;
+using UsagerType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Usager.Usager;
+using VirementCDCType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.VirementCDC.VirementCDC;
+
+namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
+{
+    /// <summary>The title of the office asking (notary, clerk…).</summary>
+    public partial class DemandeurType
+    {
+        [XmlIgnore]
+        public Enum_Titre Titre { get; set; }
+    }
+
+    /// <summary>The end of the certified period: at the request, or at its processing.</summary>
+    public partial class PeriodeCertificationType
+    {
+        [XmlElement("terme")]
+        public Enum_Terme Terme { get; set; }
+
+        /// <summary>No starting point: the certification then covers everything since the 1956 reform.</summary>
+        public void SetDefaultValuePointDepart()
+        {
+            Point_depart = default(DateTime);
+        }
+    }
+
+    /// <summary>
+    /// The follow-up of a requisition as the office keeps it (its Requis record): state, dates, numbers of the
+    /// initial/mother/child requisitions, transfer, the land-registry office's integration reference, and the sender
+    /// (Usager) and payment (VirementCDC) blocks its flux carries.
+    /// </summary>
+    public partial class RequisitionHF
+    {
+        private UsagerType _usager;
+        private VirementCDCType _virementCDC;
+
+        [XmlIgnore]
+        public UsagerType Usager
+        {
+            get { return _usager ?? (_usager = new UsagerType()); }
+            set { _usager = value; }
+        }
+
+        [XmlIgnore]
+        public VirementCDCType VirementCDC
+        {
+            get { return _virementCDC ?? (_virementCDC = new VirementCDCType()); }
+            set { _virementCDC = value; }
+        }
+
+        /// <summary>The requisition covers lots of a co-ownership (general record, "fg").</summary>
+        [XmlElement("fg")] public bool FicheGenerale { get; set; }
+        [XmlElement("reference")] public string ReferenceRequisition { get; set; } = string.Empty;
+        /// <summary>The reference of the land-file request (ANF) whose returned PDF files start with it.</summary>
+        [XmlElement("reference-demande-anf")] public string ReferenceDemandeAnf { get; set; } = string.Empty;
+        [XmlElement("version")] public VersionProjet VersionCH { get; set; } = VersionProjet.Version2009;
+
+        [XmlIgnore] public EtatRequis Etat { get; set; } = EtatRequis.EnCoursDePreparation;
+        [XmlIgnore] public bool IsNew { get; set; } = true;
+        [XmlIgnore] public bool ActeSigné { get; set; }
+        [XmlIgnore] public bool HideInSuivi { get; set; }
+        [XmlIgnore] public bool IsSurFormalite { get; set; }
+        [XmlIgnore] public bool IsEligibleANF { get; set; }
+        [XmlIgnore] public string InitialesUtilisateur { get; set; } = string.Empty;
+        [XmlIgnore] public string Erreur { get; set; } = string.Empty;
+        [XmlIgnore] public string ErreurLong { get; set; } = string.Empty;
+
+        [XmlIgnore] public DateTime DateMajFichier { get; set; }
+        [XmlIgnore] public DateTime DateDemandeVirement { get; set; }
+        [XmlIgnore] public DateTime DateReceptionAOP { get; set; }
+        [XmlIgnore] public DateTime DateEnvoi { get; set; }
+        [XmlIgnore] public DateTime DateSignature { get; set; }
+        [XmlIgnore] public DateTime DateIntegrationFIDJI { get; set; }
+        [XmlIgnore] public DateTime DateAcceptation { get; set; }
+        [XmlIgnore] public DateTime DateRenouvellementRéquisition { get; set; }
+        [XmlIgnore] public DateTime DateReponseDifferee { get; set; }
+
+        [XmlIgnore] public int NumeroDeRéquisitionInitiale { get; set; }
+        [XmlIgnore] public int NumeroDeRéquisitionMère { get; set; }
+        [XmlIgnore] public int NumeroDeRéquisitionFille { get; set; }
+        [XmlIgnore] public int NumeroDeVirement { get; set; }
+        [XmlIgnore] public int NumeroAction { get; set; }
+        [XmlIgnore] public decimal NumeroDepot { get; set; }
+        [XmlIgnore] public decimal NumeroInscription { get; set; }
+
+        [XmlIgnore] public string IntegrationAnneeReference { get; set; } = string.Empty;
+        [XmlIgnore] public string IntegrationNumeroReference { get; set; } = string.Empty;
+        [XmlIgnore] public string IntegrationReferenceCode { get; set; } = string.Empty;
+        [XmlIgnore] public string IntegrationReferenceKey { get; set; } = string.Empty;
+    }
+}
