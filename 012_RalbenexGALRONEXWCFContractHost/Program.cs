@@ -69,6 +69,8 @@ namespace Ralbenex.GALRONEX.WCFContract.Host
                 vm.Success = CleRealManager.Instance.CleRealPresente && (vm.CrpcenAttendu == null || CleRealManager.Instance.Crpcen == vm.CrpcenAttendu);
                 vm.DescriptionEchec = vm.Success ? null : CleRealManager.Instance.CleRealPresente ? "Une clé de l'office " + vm.CrpcenAttendu + " est attendue" : CleRealManager.Instance.LastErreur;
             };
+            // The key connected at the start (a notary's key may get the deeds for their copies).
+            ps.LireCleReal();
             ps.OnMessageView += (s, e) => Console.WriteLine("Message : " + (s as MessageViewModel)?.Message);
             ps.OnDossierCompleted += (s, e) => Console.WriteLine("Dossier : " + ((e as OSFErreurArgs)?.FriendlyMessage ?? (e as OSFEventArgs)?.ToString()));
         }

@@ -75,6 +75,8 @@ namespace Examples
                     var vm = new ValiderActeASignerViewModel(null, DossierOuvert(ps), Utilisateur, null);
                     ps.ValiderActeASigner(Progression(), vm).GetAwaiter().GetResult();
                     Console.WriteLine("Validation de l'acte à signer : " + (vm.Success ? "réussie, code " + Convert.ToBase64String(vm.DigestControl ?? new byte[0]) : "ERREUR " + vm.ErreurMessage + " " + vm.ErreurDetails));
+                    // The reading of the deed ends (the host's confirmation), then the notary asks to sign his recueil.
+                    ps.TerminerSeanceLecture(true, Progression()).GetAwaiter().GetResult();
                     var recueil = ps.OSFModel.Recueils.First(r => r.RoleNotaire == RoleNotaire.NotaireInstrumentaire);
                     var refus = ps.LancerSignature(recueil, recueil.NotaireRecueil).GetAwaiter().GetResult();
                     Console.WriteLine("Signature du recueil " + recueil.CrpcenRecueil + " : " + (refus == null ? "autorisée" : "refusée, " + refus.CodeErreur + " " + refus.MessageErreur));
@@ -89,7 +91,7 @@ namespace Examples
                                                                 m.UserPathes.AnnexesExternesLocalPath, m.Documents.HasAnnexes(), SchemaEcaase.EcaaseV4);
                     try { ps.DepotActeSigneAsync(Progression(), depot).GetAwaiter().GetResult(); }
                     // After the deposit, the simple copy made before it needs the dossier's mention of conformity.
-                    catch (NullReferenceException ex) { Console.WriteLine("Suite du dépôt interrompue (" + ex.TargetSite?.Name + ") : le dossier n'a pas de mention de conformité"); }
+                    catch (NullReferenceException) { Console.WriteLine("Copie simple avant le dépôt : non faite, le dossier n'a pas de mention de conformité"); }
                     return Resultat("Dépôt de l'acte " + m.ChronoOffice, depot.Success, "chrono MICEN " + depot.ChronoMicen, depot.ServiceMessageErreurTrace);
                 }
                 case "deposer-note": // deposer-note|deposer-mention <minute.xml> <chronoMicen>: prepares and deposits the dossier's note or mention
@@ -137,7 +139,7 @@ namespace Examples
         }
 
         // The dossier the drafting software hands over: the deed's flux (the minute) and the state of its signing; the
-        // OSF opens it (OuvrirDossierOSFAsync, offline: nothing is sent to the drafting software).
+        // OSF opens it (OuvrirDossierOSFAsync; the software's own services have no address here, nothing is sent to them).
         public static ProjetSignature Ouvrir(string minute, TypeProjetSignature type, string chronoMicen = null, string chronoOffice = "2024-15")
         {
             var ps = Hote();
@@ -178,7 +180,7 @@ namespace Examples
                 };
             }
             ps.OnDossierCompleted += (s, e) => Console.WriteLine("Ouverture refusée : " + (e as Ralbenex.GALRONEX.Modele.Evenements.OSFErreurArgs)?.FriendlyMessage);
-            ps.OuvrirDossierOSFAsync(key, dossier, Utilisateur, true, null, Progression()).GetAwaiter().GetResult();
+            ps.OuvrirDossierOSFAsync(key, dossier, Utilisateur, false, null, Progression()).GetAwaiter().GetResult();
             return ps;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using Newtonsoft.Json;
 using Ralbenex.GALRONEX.Common.LocalMachine;
@@ -55,8 +56,10 @@ namespace Examples
                     return Code(Show(Connecteur().OuvrirDossierAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple)).Result));
                 case "fermer": // fermer <chronoOffice>
                     return Code(Show(Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), a1)).Result));
-                case "valider-acte": // valider-acte <chronoOffice> <chronoMicen>: the result comes back as a validation notice
-                    return Code(Show(Connecteur().ValiderActeASignerAsync(Dossier(a1, a2, TypeProjetSignature.ActeASignerLocal)).Result));
+                case "valider-acte": // valider-acte <chronoOffice> <minute.xml>: the deed to sign (its flux); the result comes back as a validation notice
+                    var acte = Dossier(a1, null, TypeProjetSignature.DR);
+                    acte.DossierMicenParametres.ActeASignerArgs = new ArgumentsActeASigner { ActeImparfait = SansAnnexes(a1, a2), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    return Code(Show(Connecteur().ValiderActeASignerAsync(acte).Result));
                 case "valider-note": // valider-note <chronoOffice> <chronoMicen>
                     return Code(Show(Connecteur().ValiderNoteASignerAsync(Dossier(a1, a2, TypeProjetSignature.NoteASigner)).Result));
                 case "valider-mention": // valider-mention <chronoOffice> <chronoMicen>
@@ -83,9 +86,10 @@ namespace Examples
                     return Code(Show(Connecteur().GetCopieSimpleIntegraleAsync(Dossier(a1, a2, TypeProjetSignature.CopieSimple)).Result));
                 case "copie-note": // copie-note <chronoOffice> <chronoMicen> <index>
                     return Code(Show(Connecteur().GetCopieNoteAsync(new GetCopieNoteContractParameter(User(), a2, a3, Env, a1)).Result));
-                case "seance-initialiser": // seance-initialiser <chronoOffice> <crpcenNotaireInstrumentaire> <objet>
-                    return Code(Show(Connecteur().InitialiserSeanceADistanceAsync(new InitialiserSeanceADistanceContractParameter(a2, a1, User(), Env,
-                        new InitialisationSeance { Objet = a3, DateInitialisation = new WCFDateTime(DateTime.Now) })).Result));
+                case "seance-initialiser": // seance-initialiser <chronoOffice> <crpcenNotaireInstrumentaire> <objet> [crpcenParticipant ...]
+                    var init = new InitialisationSeance { Objet = a3, DateInitialisation = new WCFDateTime(DateTime.Now), CrpcenNpListe = new InitialisationSeanceCrpcenNps() };
+                    foreach (string crpcen in args.Skip(2).Where((c, i) => i != 1)) init.CrpcenNpListe.Ajouter(new InitialisationSeanceCrpcenNp(crpcen));
+                    return Code(Show(Connecteur().InitialiserSeanceADistanceAsync(new InitialiserSeanceADistanceContractParameter(a2, a1, User(), Env, init)).Result));
                 case "seance-demarrer": // seance-demarrer <chronoOffice> <crpcen> <seanceId>
                     return Code(Show(Connecteur().DemarrerSeanceADistanceAsync(new DemarrerSeanceADistanceContractParameter(a2, a3, a1, User(), Env)).Result));
                 case "seance-etat": // seance-etat <chronoOffice> <seanceId>
@@ -116,15 +120,28 @@ namespace Examples
             var key = new DossierMicenKeyParametres();
             key.InitialiseAutresProjets(type, chronoOffice);
             var dossier = new DossierMicenParametres { Key = key, Environnement = Env, ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen },
-                GenerationCopieArgs = new ArgumentsGenerationCopie { OptionsGenerationCopie = new OptionsGenerationCopie() } };
+                GenerationCopieArgs = new ArgumentsGenerationCopie { OptionsGenerationCopie = new OptionsGenerationCopie { NbCopiesSimple = 1, CopieOrdonnancement = OrdonnancementCopie.ActeAnnexesMentionsMentionConformiteNotes } } };
             return new OuvrirDossierContractParameter(key, dossier, User(), false);
+        }
+
+        // The drafting software keeps the deed's annexes apart, in the dossier's annexes folder, and sends the rest of the flux.
+        private static string SansAnnexes(string chronoOffice, string minute)
+        {
+            using (var facade = new Ralbenex.GALRONEX.Flux.Modele.FluxMinuteFacade(SchemaEcaase.EcaaseV4))
+            {
+                facade.FillFromBase64Value(Convert.ToBase64String(System.IO.File.ReadAllBytes(minute)));
+                string annexes = new Ralbenex.GALRONEX.Modele.CommonModel.Dossiers.UserPathes(chronoOffice).AnnexesExternesLocalPath;
+                System.IO.Directory.CreateDirectory(annexes);
+                facade.ExtraireAnnexes(annexes);
+                return facade.MinuteBase64NonZippeValue();
+            }
         }
 
         private static WCFConnecteurCallback Callback()
         {
             var callback = new WCFConnecteurCallback();
             callback.OnDocumentReceived += (p, r) => { Console.WriteLine("Document  : " + p.NatureDocument + " " + p.IdentifiantDocument + " (" + p.ChronoOffice + ", " + (p.Document?.Length ?? 0) + " car.)"); r.SetSuccess(); };
-            callback.OnValidationReceived += (p, r) => { Console.WriteLine("Validation: " + p.ChronoOffice + " acte valide " + p.ActeASignerValide + " " + p.ErreurMessage); r.SetSuccess(); };
+            callback.OnValidationReceived += (p, r) => { Console.WriteLine("Validation: " + p.ChronoOffice + " acte valide " + p.ActeASignerValide + " " + p.ErreurMessage + " " + p.ErreurDetails); r.SetSuccess(); };
             callback.OnErreur += (p, r) => { Console.WriteLine("Erreur    : " + p.ChronoOffice + " " + p.CodeErreur + " " + p.MessageErreur); r.SetSuccess(); };
             callback.OnEvenementSimple += (p, r) => { Console.WriteLine("Evenement : " + p.ChronoOffice + " " + p.Evenement); r.SetSuccess(); };
             callback.InitializeServiceHostManager();

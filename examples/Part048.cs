@@ -47,6 +47,8 @@ namespace Examples
             int code;
             if (RunPlusValues(args, out code)) // the jobs of Part048PlusValues.cs
                 return code;
+            if (RunCyteTra(args, out code)) // the job of Part048CyteTra.cs
+                return code;
             if (args.Length >= 4 && args[0] == "pvi")
                 return Pvi(args);
             if (args.Length >= 2 && args[0] == "historique")
@@ -66,6 +68,8 @@ namespace Examples
                 Console.WriteLine("usage: 048 communes <Aucun|ActesNaissance|ActesMariage|ActesDeces> [recherche] [url du service]");
                 Console.WriteLine("       048 historique <fichier flux> [dossier] [acte] [TypeFlux] [numéro de message]");
                 Console.WriteLine("       048 pvi <prix de cession> <prix d'acquisition> <années après la 5e> [frais d'acquisition] [France|CEelargie|Autre]");
+                Console.WriteLine("       048 requisition <code SPF> <titre> [nom] [prénom] [odbc]");
+                Console.WriteLine("       048 copie <code SPF> <année> <numéro> [odbc]");
                 return 2;
             }
             string dir = Path.Combine(Path.GetTempPath(), "winnot048");

@@ -45,6 +45,9 @@ public sealed class Part001Minutier : IDisposable
         _serveur = new StubServerProcess("MinutierServeur", port, "--url", $"http://127.0.0.1:{port}/minutier/");
         ParametresServeur.AdresseBase = $"http://127.0.0.1:{port}/minutier/";
         Utilisateur = new UserParametres(Logiciel, null);
+        // ProjetSignature is one per process, wired by its one host: start from the unwired singleton, as a new process does
+        // (another collection's host may have wired it).
+        Debrancher();
         System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
         Ps.OnServiceRequestView += (s, e) => (s as ServiceRequestViewModelBase)?.ExecuteServiceAction().GetAwaiter().GetResult();
         Ps.OnRelireCleRealAttendue += (s, e) =>
@@ -81,15 +84,22 @@ public sealed class Part001Minutier : IDisposable
         return chrono;
     }
 
+    private void Debrancher()
+    {
+        foreach (string evenement in new[] { "OnServiceRequestView", "OnServiceAsyncRequestView", "OnRelireCleRealAttendue", "OnChoisirSeanceADistance" })
+            typeof(ProjetSignature).GetField(evenement, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Ps, null);
+    }
+
     public void Dispose()
     {
+        Debrancher();
         ParametresServeur.AdresseBase = _adresse;
         _serveur.Dispose();
     }
 }
 
 [Collection("Part001ServeurMinutier")]
-public class Part001SeancesTests : IClassFixture<Part001Minutier>
+public class Part001SeancesTests
 {
     private readonly Part001Minutier m;
     private static readonly string NotaireInstrumentaire = "/CN=Claire Martin/OU=Notaire/serialNumber=12345670123";

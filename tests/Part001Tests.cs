@@ -10,6 +10,8 @@ using Ralbenex.GALRONEX.Modele.CommonModel.Annuaire;
 using Tests.Support;
 using Ralbenex.GALRONEX.Modele.Enumerations;
 using Ralbenex.GALRONEX.PDF;
+using Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen;
+using Ralbenex.GALRONEX.Services.OpenTrust;
 using Xunit;
 
 [Collection("CarteDeSignature")]
@@ -175,7 +177,7 @@ public class Part001Tests : IDisposable
 }
 
 [CollectionDefinition("Part001ServeurMinutier", DisableParallelization = true)]
-public class Part001ServeurMinutier { }
+public class Part001ServeurMinutier : ICollectionFixture<Part001Minutier> { }
 
 // The rights administration against a back office that keeps the rights it is sent (a listener of the test); it runs
 // alone, since the back office's address is one setting for the whole process.
@@ -275,5 +277,196 @@ public class Part001DroitsTests
         {
             Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = adresse;
         }
+    }
+}
+
+/// <summary>
+/// The business core's jobs on a dossier, as the OSF drives ProjetSignature with the back office's stand-in
+/// (fixture Part001Minutier): open, validate and sign, deposit, copies. The deed is Support/Part001Minute.xml
+/// (the flux of `Examples.exe 003 exemples`, one recueil of office 99001, no signature yet).
+/// </summary>
+[Collection("Part001ServeurMinutier")]
+public class Part001DossierTests
+{
+    private readonly Part001Minutier m;
+    private static readonly Ralbenex.GALRONEX.Modele.CommonModel.Logiciel Logiciel =
+        new Ralbenex.GALRONEX.Modele.CommonModel.Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
+    private static readonly Ralbenex.GALRONEX.Services.DataContracts.Internal.UserParametres Utilisateur =
+        new Ralbenex.GALRONEX.Services.DataContracts.Internal.UserParametres(Logiciel, null);
+
+    private static readonly Ralbenex.GALRONEX.Common.Models.ProgressionViewModel P = new Ralbenex.GALRONEX.Common.Models.ProgressionViewModel();
+
+    public Part001DossierTests(Part001Minutier minutier) { m = minutier; }
+
+    private static string Minute()
+    {
+        for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+            if (File.Exists(Path.Combine(d.FullName, "Support", "Part001Minute.xml"))) return Path.Combine(d.FullName, "Support", "Part001Minute.xml");
+        throw new FileNotFoundException("Support/Part001Minute.xml");
+    }
+
+    // A one-page PDF showing the text (the flux's PDFs are placeholders "%PDF-1.4 <texte>").
+    private static byte[] Pdf(string texte)
+    {
+        string contenu = "BT /F1 18 Tf 72 760 Td (" + texte + ") Tj ET";
+        var objets = new[] { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+            "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", "<< /Length " + contenu.Length + " >>\nstream\n" + contenu + "\nendstream" };
+        var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+        var positions = new List<int>();
+        for (int i = 0; i < objets.Length; i++) { positions.Add(pdf.Length); pdf.Append(i + 1).Append(" 0 obj\n").Append(objets[i]).Append("\nendobj\n"); }
+        int xref = pdf.Length;
+        pdf.Append("xref\n0 6\n0000000000 65535 f \n");
+        foreach (int p in positions) pdf.Append(p.ToString("D10")).Append(" 00000 n \n");
+        pdf.Append("trailer\n<< /Size 6 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+        return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
+    }
+
+    // The dossier the drafting software hands over (its annexes kept apart), opened by the OSF.
+    private Ralbenex.GALRONEX.Business.ProjetSignature Ouvrir(TypeProjetSignature type, string chronoMicen = null)
+    {
+        var ps = m.Ps;
+        var xml = new System.Xml.XmlDocument();
+        xml.Load(Minute());
+        foreach (System.Xml.XmlElement e in xml.SelectNodes("//*[not(*)]"))
+            if (e.InnerText.StartsWith("JVBERi0xLjQg")) e.InnerText = Convert.ToBase64String(Pdf(System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(e.InnerText)).Substring(9)));
+        string flux;
+        using (var facade = new Ralbenex.GALRONEX.Flux.Modele.FluxMinuteFacade(SchemaEcaase.EcaaseV4))
+        {
+            facade.FillFromBase64Value(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml.OuterXml)));
+            string annexes = new Ralbenex.GALRONEX.Modele.CommonModel.Dossiers.UserPathes("T001").AnnexesExternesLocalPath;
+            if (Directory.Exists(annexes)) Directory.Delete(annexes, true);
+            Directory.CreateDirectory(annexes);
+            facade.ExtraireAnnexes(annexes);
+            flux = facade.MinuteBase64NonZippeValue();
+        }
+        var key = new Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen.DossierMicenKeyParametres
+            { ChronoOffice = "T001", TypeProjet = type, DateDerniereModificationActeASigner = new Ralbenex.GALRONEX.Services.DataContracts.Types.WCFDateTime(DateTime.Now) };
+        var dossier = new Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicenParametres
+        {
+            Key = key, Environnement = Environnement.Test, LieuStockage = LieuStockage.Archive, RoleUtilisateur = RoleNotaire.NotaireInstrumentaire, CrpcenUtilisateur = "99001",
+            ActeDeposeArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsActeDepose { ChronoMicen = chronoMicen, SchemaEcaase = SchemaEcaase.EcaaseV4, ChargementNotesInutile = true },
+            GenerationCopieArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsGenerationCopie { OptionsGenerationCopie = new Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel.OptionsGenerationCopie
+                { NbCopiesSimple = 1, CopieOrdonnancement = OrdonnancementCopie.ActeAnnexesMentionsMentionConformiteNotes } },
+        };
+        if (chronoMicen == null)
+            dossier.ActeASignerArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsActeASigner { ActeImparfait = flux, SchemaEcaase = SchemaEcaase.EcaaseV4 };
+        else
+            dossier.CopieSimplePapierArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsCopieSimplePapier { SchemaEcaase = SchemaEcaase.EcaaseV4 };
+        ps.OuvrirDossierOSFAsync(key, dossier, Utilisateur, false, null, P).GetAwaiter().GetResult();
+        Assert.NotNull(ps.OSFModel);
+        return ps;
+    }
+
+    private static void Fermer(Ralbenex.GALRONEX.Business.ProjetSignature ps)
+    {
+        if (ps.OSFModel != null) ps.FermerDossier(P, false).GetAwaiter().GetResult();
+        ps.Reset();
+        Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+    }
+
+    private static Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicenParametres Enveloppe(Ralbenex.GALRONEX.Business.ProjetSignature ps)
+        => Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicenParametres.GetEnveloppe(ps.OSFModel.UserPathes);
+
+    // Opening a dossier: the model holds the deed, its annexe and recueil; the deed fails the checks before signing.
+    [Fact]
+    public void OuvrirDossier_TientEtatEtControle()
+    {
+        var ps = Ouvrir(TypeProjetSignature.DR);
+        try
+        {
+            var model = ps.OSFModel;
+            Assert.True(ps.ProjectOpened);
+            Assert.Equal("Vente d'une maison", model.Acte.Titre);
+            Assert.Equal(new[] { "Plan cadastral" }, model.AnnexesAll.Where(a => a.DocumentType == DocumentType.Annexe).Select(a => a.Titre));
+            Assert.Equal("99001", Assert.Single(model.Recueils).CrpcenRecueil);
+            Assert.False(model.SeanceLectureTerminee);
+            Assert.False(model.IsValide());
+            Assert.Contains(model.Validators, v => v is NotairesRecueilsIdentifiesValidator && !v.ValidationResult.IsValid);
+        }
+        finally { Fermer(ps); }
+    }
+
+    // Validating then signing: the back office's validation reports the failed rules; the notary's key of the office
+    // passes the key checks, and the office's subscription (none is known) stops the signature.
+    [Fact]
+    public void ValiderEtSigner_ReglesPuisAbonnement()
+    {
+        var ps = Ouvrir(TypeProjetSignature.DR);
+        try
+        {
+            var vm = new ValiderActeASignerViewModel(null, Enveloppe(ps), Utilisateur, null);
+            ps.ValiderActeASigner(P, vm).GetAwaiter().GetResult();
+            Assert.False(vm.Success);
+            Assert.Contains("Des notaires des recueils ne sont pas identifiés", vm.ErreurDetails);
+
+            ps.TerminerSeanceLecture(true, P).GetAwaiter().GetResult();
+            var recueil = ps.OSFModel.Recueils.Single();
+            Assert.Equal(Erreurs.BadCrpcen, ps.LancerSignature(recueil, recueil.NotaireRecueil).GetAwaiter().GetResult().CodeErreur);
+
+            TestCard.Make("/CN=Claire Martin/OU=Notaire/serialNumber=99001670123");
+            CleRealManager.Instance.LireCleReal();
+            var refus = ps.LancerSignature(recueil, recueil.NotaireRecueil).GetAwaiter().GetResult();
+            Assert.Equal(Erreurs.DroitsMicenNotOK, refus.CodeErreur);
+            Assert.Equal("L'office n'est pas abonnée.", refus.MessageErreur);
+        }
+        finally { Fermer(ps); }
+    }
+
+    // Depositing the deed gives its MICEN chrono; the simple and the full copies are then made from the deposited deed.
+    [Fact]
+    public void Deposer_PuisCopiesSimpleEtIntegrale()
+    {
+        var ps = Ouvrir(TypeProjetSignature.DR);
+        string chrono;
+        try
+        {
+            var model = ps.OSFModel;
+            var depot = new DeposerActeRequestViewModel(0, Enveloppe(ps).ActeASignerArgs.ActeImparfait, model.ChronoOffice, null, LieuStockage.Archive, Logiciel, Environnement.Test,
+                                                        DateTime.Now, model.UserPathes.AnnexesExternesLocalPath, true, SchemaEcaase.EcaaseV4);
+            // The simple copy made before the deposit needs a mention of conformity the dossier doesn't have.
+            Assert.Throws<NullReferenceException>(() => ps.DepotActeSigneAsync(P, depot).GetAwaiter().GetResult());
+            Assert.True(depot.Success, depot.ServiceMessageErreurTrace);
+            chrono = depot.ChronoMicen;
+            Assert.False(string.IsNullOrEmpty(chrono));
+        }
+        finally { Fermer(ps); }
+
+        ps = Ouvrir(TypeProjetSignature.CopiesSimplesPapier, chrono);
+        try
+        {
+            Assert.Equal("Vente d'une maison", ps.OSFModel.Acte.Titre);
+            var fenetre = ps.OSFModel.GenerateCopieWindowViewModel;
+            EventHandler<Ralbenex.GALRONEX.Modele.Evenements.OSFEventArgs> choix = (s, e) =>
+            {
+                var w = (GenerateCopieWindowViewModel)s;
+                w.ExecuteGeneration = true;
+                w.AnnexesSelectionnees = ps.OSFModel.AnnexesAll;
+                w.MentionsSelectionnees = ps.OSFModel.MentionsPosterieuresDeposees;
+            };
+            ps.OnShowGenerateCopieWindow += choix;
+            try { ps.GenerateCopieAuthentiquePapier(P).GetAwaiter().GetResult(); }
+            finally { ps.OnShowGenerateCopieWindow -= choix; }
+            Assert.Equal(3, new Document("c", Path.GetTempPath(), DocumentType.Acte, fenetre.CopiePrepareeCompletePath, null).NombreDePages);
+        }
+        finally { Fermer(ps); }
+
+        ps = Ouvrir(TypeProjetSignature.CopiesSimplesPapier, chrono);
+        try
+        {
+            var pathes = ps.OSFModel.UserPathes;
+            string integrale = pathes.CopieSimpleLocalPath(NatureDocument.CopieSimpleIntegraleAvecAnnexe);
+            if (File.Exists(integrale)) File.Delete(integrale);
+            // A notary's key may always get the deed for its full copy.
+            TestCard.Make("/CN=Claire Martin/OU=Notaire/serialNumber=99001670123");
+            CleRealManager.Instance.LireCleReal();
+            var messages = new List<string>();
+            System.ComponentModel.PropertyChangedEventHandler suivi = (s, e) => { if (e.PropertyName == "Message") messages.Add(P.Message); };
+            P.PropertyChanged += suivi;
+            ps.GetCopieSimpleIntegrale(P, new GetCopieSimpleIntegraleViewModel(Enveloppe(ps), Utilisateur, null)).GetAwaiter().GetResult();
+            P.PropertyChanged -= suivi;
+            Assert.True(File.Exists(integrale), string.Join(" | ", messages));
+        }
+        finally { Fermer(ps); }
     }
 }

@@ -20,7 +20,7 @@ using ZalsaRen.WinNotaires.Common;
 /// The office database of part 043 on MariaDB (missing tables created, with 045's mail tables), Winnot.ini found
 /// through the registry, the office's town set; a file with a deed, a seller, a buyer and a house.
 /// </summary>
-public class Part042Database
+public class Part042Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
     public Dossier Dossier;
@@ -64,6 +64,13 @@ public class Part042Database
         string projet = Path.Combine(ParametresIni.RepertoireTemporaire, "projet042.doc");
         File.WriteAllText(projet, "Acte de vente DURAND / MARTIN");
         Assert.True(Acte.SaveDocument(projet));
+    }
+
+    // The office's town makes other parts check postcodes against 051's absent list: the row goes with the collection.
+    public void Dispose()
+    {
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+        ParametresEtude.ResetCache();
     }
 }
 

@@ -29,19 +29,6 @@ namespace Ralbenex.GALRONEX.Business
                                               CustomDataLRACollection customDataLRA, ProgressionViewModel progression)
             => ProjetSignature.Instance.OpenDossierMicen(dossierMicenKey, dossierMicen, userParametres, ProjetSignature.Instance.OSFHorsConnexion, customDataLRA, progression);
 
-        private static bool EstDejaSigne(Document document) => document.EstDejaSigne();
-
-        public DocumentsBundle MentionsPosterieureDeposeesNonDejaSigne => MentionsPosterieuresDeposees.Where(d => !EstDejaSigne(d)).ToBundle();
-
-        public IEnumerable<Document> AnnexesDeposeesNonDejaSigneAvecClerk => AnnexesAll.Where(d => d.DocumentType != DocumentType.AnnexeRecapitulative && !EstDejaSigne(d));
-
-        /// <summary>The supporting documents (pièces justificatives): the recapitulative annexes.</summary>
-        public IEnumerable<Document> PjDeposeesNonDejaSigneAvecClerk => AnnexesAll.Where(d => d.DocumentType == DocumentType.AnnexeRecapitulative && !EstDejaSigne(d));
-
-        public DocumentsBundle NotesDejaSigne => NotesAll.Where(EstDejaSigne).ToBundle();
-
-        public DocumentsBundle NotesNotaireAvecClerk => NotesAll.Where(n => (n.TypeSignataire() & TypeSignataire.Clerk) == TypeSignataire.Clerk).ToBundle();
-
         /// <summary>The office's options for the authentic copies (the text and the model of its mention).</summary>
         public OptionsAAE OptionsAAE { get; set; } = new OptionsAAE();
 
@@ -98,12 +85,6 @@ namespace Ralbenex.GALRONEX.Business
         public HistoriqueManager HistoriqueManager => _historiqueManager ?? (_historiqueManager = new HistoriqueManager(this));
 
         public CollaborateursModel Collaborateurs { get; } = new CollaborateursModel();
-    }
-
-    /// <summary>A group of documents sent together.</summary>
-    public class DocumentsBundle : List<Document>
-    {
-        public int RecordsCount => Count;
     }
 
     /// <summary>The office's options for the authentic copies.</summary>
@@ -164,21 +145,4 @@ namespace Ralbenex.GALRONEX.Business
         }
     }
 
-    public static class DocumentsExtensions
-    {
-        public static DocumentsBundle ToBundle(this IEnumerable<Document> documents)
-        {
-            var bundle = new DocumentsBundle();
-            bundle.AddRange(documents);
-            return bundle;
-        }
-
-        /// <summary>A document already signed carries a signature field in its PDF (its /ByteRange entry).</summary>
-        public static bool EstDejaSigne(this Document document)
-            => document.Existe() && System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(document.CheminDerniereVersion)).Contains("/ByteRange");
-
-        /// <summary>Who signed the document: a clerk's seal is recorded with the document's signatures.</summary>
-        public static TypeSignataire TypeSignataire(this Document document)
-            => document.EstDejaSigne() ? Business.TypeSignataire.Clerk : Business.TypeSignataire.Aucun;
-    }
 }

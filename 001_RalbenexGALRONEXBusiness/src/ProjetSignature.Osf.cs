@@ -26,9 +26,6 @@ namespace Ralbenex.GALRONEX.Business
         /// <summary>A request's trace the host keeps when the request failed without a technical incident.</summary>
         public event EventHandler<string> OnTraceGenerique;
 
-        /// <summary>A message the host shows (event, text, alignment, alert).</summary>
-        public event Action<Evenements, string, MessagesAlignements, bool> OnDisplayMessage;
-
         /// <summary>The event that started the current remote session (what the back office is told it answers to).</summary>
         public Evenements DemarrageEvent { get; set; } = Evenements.OuvretureDossier;
 
@@ -75,25 +72,5 @@ namespace Ralbenex.GALRONEX.Business
             => DeposerMentionEtNotifierLra(Progression, deposerMicen, CustomDataLRA, null, -1,
                                            OSFModel.DossierMicen.GenerationCopieArgs?.OptionsGenerationCopie?.DestinataireCopieExecutoire);
 
-        /// <summary>Sends the deed (the signed flux, DAT) to the LRA and records what it answered in the dossier.</summary>
-        private Task SendDatAndWriteResultToDossierMicen(SchemaEcaase schema, ProgressionViewModel progression)
-            => SendDatAndWriteResultToDossierMicen(new DocumentsBundle { OSFModel.Acte }, schema, progression);
-
-        /// <summary>Sends each document to the LRA; the first failure is recorded in the dossier's traces.</summary>
-        private async Task SendDatAndWriteResultToDossierMicen(IEnumerable<Document> documents, SchemaEcaase schema, ProgressionViewModel progression)
-        {
-            if (OSFHorsConnexion || BaseAddressLRA == null)
-                return;
-            foreach (var document in documents.Where(d => d != null && d.Existe()))
-            {
-                var resultat = await Services.LRA.ServicesLRAPostHelper.PostDocumentAsync(BaseAddressLRA, ChronoOffice, NatureDocument.DossierMicen, document.CheminDerniereVersion,
-                                                                                          null, new Services.DataContracts.Types.WCFDateTime(DateTime.Now), null, 0, progression);
-                if (!resultat.Success)
-                {
-                    OSFModel.DossierMicen.Traces = resultat.GetErreurDescription();
-                    return;
-                }
-            }
-        }
     }
 }

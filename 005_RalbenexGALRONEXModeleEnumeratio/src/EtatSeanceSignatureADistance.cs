@@ -94,6 +94,14 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         SEANCE_PURGEE = Purgee,
         ACTIFS = Active,
         [EnumMember] TIMEOUT = 87,
-        [EnumMember] SIGNATURE_NOTAIRE_INSTRUMENTAIRE = 88
+        [EnumMember] SIGNATURE_NOTAIRE_INSTRUMENTAIRE = 88,
+        // States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel).
+        [Description("Toutes les signatures sont faites"), DescriptionItemCollection("Séances à distance toutes signées"), EnumMember] ToutesSignee = 89,
+        [Description("Une partie des signatures est faite"), DescriptionItemCollection("Séances à distance partiellement signées"), EnumMember] PartiellementSignee = 90,
+        [Description("Aucune signature n'est faite"), DescriptionItemCollection("Séances à distance sans signature"), EnumMember] AucuneSignee = 91,
+        [Description("Le site est créé"), DescriptionItemCollection("Séances à distance au site créé"), EnumMember] SiterCree = 92,
+        [Description("Les signataires sont créés"), DescriptionItemCollection("Séances à distance aux signataires créés"), EnumMember] SignataireCree = 93,
+        [Description("Le séancier est créé"), DescriptionItemCollection("Séances à distance au séancier créé"), EnumMember] SeancierCree = 94,
+        [Description("La séance est en finalisation"), DescriptionItemCollection("Séances à distance en finalisation"), EnumMember] Finalisation = 95
     }
 }

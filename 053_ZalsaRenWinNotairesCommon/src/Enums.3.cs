@@ -174,7 +174,19 @@ namespace ZalsaRen.WinNotaires.Common.AaseMicen
         [Description("Confirmé")]
         Confirme = 105,
         [Description("Acceptation confirmée, non réceptionnée")]
-        ConfirmeAcceptationNonReceptionnee = 106
+        ConfirmeAcceptationNonReceptionnee = 106,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 107,
+        [Groupe("A envoyer"), Description("Envoyé"), XmlEnum("Envoyé"), IconIndex(60)] Envoye = 108,
+        [Groupe("A envoyer"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 109,
+        [Groupe("Traités"), Description("Traité"), XmlEnum("Traité"), IconIndex(62)] Traite = 110,
+        [Groupe("Traités"), Description("En attente d'extrait"), XmlEnum("En attente d'extrait"), IconIndex(28)] EnAttenteExtrait = 111,
+        [Groupe("Traités"), Description("En erreur de traitement"), XmlEnum("En erreur de traitement"), IconIndex(61)] EnErreurTraitement = 112,
+        [Groupe("Traités"), Description("Paiement en attente"), XmlEnum("Paiement en attente"), IconIndex(28)] PaiementEnAttente = 113,
+        [Groupe("Instancés"), Description("A classer confidentiel"), XmlEnum("A classer confidentiel"), IconIndex(63)] AClasserConfidentiel = 114,
+        [Groupe("Instancés"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 115,
+        [Groupe("Instancés"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 116,
+        [Groupe("Toutes en cours"), Description("En attente d'édition de la signature"), XmlEnum("En attente d'édition de la signature"), IconIndex(28)] EnAttenteEditionSignature = 117
     };
 }
 
@@ -390,7 +402,19 @@ namespace ZalsaRen.WinNotaires.Common.AaseMicen
         [Description("Copie reçue")]
         [XmlEnum("Copie reçue")]
         [IconIndex(62)]
-        MICENOkCopie = 18
+        MICENOkCopie = 18,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 19,
+        [Groupe("A envoyer"), Description("Envoyé"), XmlEnum("Envoyé"), IconIndex(60)] Envoye = 20,
+        [Groupe("A envoyer"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 21,
+        [Groupe("A envoyer"), Description("Paiement en attente"), XmlEnum("Paiement en attente"), IconIndex(28)] PaiementEnAttente = 22,
+        [Groupe("Traités"), Description("Traité"), XmlEnum("Traité"), IconIndex(62)] Traite = 23,
+        [Groupe("Traités"), Description("En erreur de traitement"), XmlEnum("En erreur de traitement"), IconIndex(61)] EnErreurTraitement = 24,
+        [Groupe("Traités"), Description("En attente d'extrait"), XmlEnum("En attente d'extrait"), IconIndex(28)] EnAttenteExtrait = 25,
+        [Groupe("Instancés"), Description("A classer confidentiel"), XmlEnum("A classer confidentiel"), IconIndex(63)] AClasserConfidentiel = 26,
+        [Groupe("Instancés"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 27,
+        [Groupe("Instancés"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 28,
+        [Groupe("Instancés"), Description("En attente d'édition de la signature"), XmlEnum("En attente d'édition de la signature"), IconIndex(28)] EnAttenteEditionSignature = 29
     };
 
 

@@ -14,16 +14,6 @@ namespace Ralbenex.GALRONEX.Business
 
     public enum MessagesNiveaux { Information, Alert, Erreur }
 
-    public enum MessagesAlignements { Normal, Centre }
-
-    /// <summary>The texts shown to the user.</summary>
-    public static class ScreenMessages
-    {
-        public static string FermerDossierHorsConnexion(string signataires, string etats)
-            => "Les cadres de signature suivants sont en erreur :" + Environment.NewLine + signataires
-               + Environment.NewLine + Environment.NewLine + etats;
-    }
-
     /// <summary>
     /// The signing tool's context: its session journal (a text file in the local temp folder, deleted once the
     /// dossier is closed in the back office) and the errors notified during the session.
@@ -106,12 +96,6 @@ namespace Ralbenex.GALRONEX.Business
     /// <summary>How the deed is signed: on paper or with the REAL key.</summary>
     public enum MethodeSignature { Aucune, Physique, Electronique }
 
-    /// <summary>Who signed a document (flags: a clerk and a notary may both have signed).</summary>
-    [Flags]
-    public enum TypeSignataire { Aucun = 0, Clerk = 1, Notaire = 2 }
-
-    /// <summary>The back-office services a right can be checked for; DossierDehExclue: dossiers out of the DEH.</summary>
-    public enum OSFServicesApi { Tous, DossierDehExclue }
 
     /// <summary>What the signed minute's archive holds.</summary>
     public enum EnumTypeActeZipFile { AUCUN, ZIP_MINUTE_SIGNE, ZIP_MINUTE_NON_SIGNE }

@@ -44,31 +44,31 @@ namespace Ralbenex.WinNotaires.Suivi
 				case SuiviTypeFormaliteAll.DepotActe:
 					listeFinale = GetEtatsDepotsActe(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.InscriptionBordereau:
+				case SuiviTypeFormaliteAll.InsciptBordereaux:
 					listeFinale = GetEtatsInscriptionsBordereaux(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.Pvi:
+				case SuiviTypeFormaliteAll.PVI:
 					listeFinale = GetEtatsPVi(filtreSuvi);
 					break;
 				case SuiviTypeFormaliteAll.Radiation:
 					listeFinale = GetEtatsRadiations(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.AaeActe:
+				case SuiviTypeFormaliteAll.AaseActe:
 					listeFinale = GetEtatsAaeActe(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.AaeMention:
+				case SuiviTypeFormaliteAll.AaseMention:
 					listeFinale = GetEtatsAaeMention(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.AaeCA:
+				case SuiviTypeFormaliteAll.AaseCopieAuthentique:
 					listeFinale = GetEtatsAaeCA(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.AaeCE:
+				case SuiviTypeFormaliteAll.AaseCopieExecutoire:
 					listeFinale = GetEtatsAaeCE(filtreSuvi);
 					break;
 				case SuiviTypeFormaliteAll.Perval:
 					listeFinale = GetEtatsPerval(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.TAC:
+				case SuiviTypeFormaliteAll.Tac:
 					listeFinale = GetEtatsTac(filtreSuvi);
 					break;
 				case SuiviTypeFormaliteAll.EtatCivil:
@@ -77,7 +77,7 @@ namespace Ralbenex.WinNotaires.Suivi
 				case SuiviTypeFormaliteAll.CasierJudiciaire:
 					listeFinale = GetEtatsCasierJudiciaire(filtreSuvi);
 					break;
-				case SuiviTypeFormaliteAll.AaseSeanceADistance:
+				case SuiviTypeFormaliteAll.AaseSeancesADistance:
 					listeFinale = GetEtatsAaseSeancesADistance(filtreSuvi);
 					break;
 			}
@@ -164,18 +164,18 @@ namespace Ralbenex.WinNotaires.Suivi
 			// share that group.
 			var recu = new List<ComboTreeViewModel>()
 							{
-								new ComboTreeViewModel(EtatRequis.Envoyee, filtreSuvi.FavorisEtatRequis),
+								new ComboTreeViewModel(EtatRequis.EnvoyeeEnCoursDeTraitement, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.ErreurGU, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.Pal, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.Iof, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.ErreurTraitement, filtreSuvi.FavorisEtatRequis),
-								new ComboTreeViewModel(EtatRequis.Rejetee, filtreSuvi.FavorisEtatRequis),
+								new ComboTreeViewModel(EtatRequis.EnvoyeeRefusee, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.EnvoyeeNonCompatible, filtreSuvi.FavorisEtatRequis),
 							};
 
 			var traitee = new List<ComboTreeViewModel>()
 							{
-								new ComboTreeViewModel(EtatRequis.Traitee, filtreSuvi.FavorisEtatRequis),
+								new ComboTreeViewModel(EtatRequis.Integree, filtreSuvi.FavorisEtatRequis),
 							};
 
 			var instancee = new List<ComboTreeViewModel>()
@@ -203,8 +203,8 @@ namespace Ralbenex.WinNotaires.Suivi
 			var etats = new List<ComboTreeViewModel>()
             {
                 new ComboTreeViewModel(EtatRequis.EnAttenteInscription.GetGroupeLibelle(), enAttenteInscription),
-                new ComboTreeViewModel(EtatRequis.Envoyee.GetGroupeLibelle(), recu),
-                new ComboTreeViewModel(EtatRequis.Traitee.GetGroupeLibelle(), traitee),
+                new ComboTreeViewModel(EtatRequis.EnvoyeeEnCoursDeTraitement.GetGroupeLibelle(), recu),
+                new ComboTreeViewModel(EtatRequis.Integree.GetGroupeLibelle(), traitee),
                 new ComboTreeViewModel(EtatRequis.Abandonnee.GetGroupeLibelle(), instancee),
                 new ComboTreeViewModel(EtatRequis.HorsDelaiRemisePublication.GetGroupeLibelle(), toutesEnCours)
             };
@@ -247,7 +247,7 @@ namespace Ralbenex.WinNotaires.Suivi
 							new ComboTreeViewModel(EtatDepot.Inscrite, filtreSuvi.FavorisEtatDepotActe),
 							new ComboTreeViewModel(EtatDepot.InscritePartiellement, filtreSuvi.FavorisEtatDepotActe),
 							new ComboTreeViewModel(EtatDepot.Versee, filtreSuvi.FavorisEtatDepotActe),
-							new ComboTreeViewModel(EtatDepot.DepotRefuse, filtreSuvi.FavorisEtatDepotActe),
+							new ComboTreeViewModel(EtatDepot.EnvoyeRefuse, filtreSuvi.FavorisEtatDepotActe),
 						};
 
 			var classees = new List<ComboTreeViewModel>()
@@ -266,7 +266,7 @@ namespace Ralbenex.WinNotaires.Suivi
 							new ComboTreeViewModel(EtatDepot.EnAttenteEdition.GetGroupeLibelle(), enAttenteEdition),
 							new ComboTreeViewModel(EtatDepot.EnAttenteEnvoi.GetGroupeLibelle(), enAttenteEnvoi),
 							new ComboTreeViewModel(EtatDepot.TransmisApresCorrection.GetGroupeLibelle(), erreur),
-							new ComboTreeViewModel(EtatDepot.DepotRefuse.GetGroupeLibelle(), instancee),
+							new ComboTreeViewModel(EtatDepot.EnvoyeRefuse.GetGroupeLibelle(), instancee),
 							new ComboTreeViewModel(EtatDepot.AClasserSansSuite.GetGroupeLibelle(), classees),
 						};
 			return etats;
@@ -278,7 +278,7 @@ namespace Ralbenex.WinNotaires.Suivi
 		{
 			var enCreation = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatInscription.EnCreation, filtreSuvi.FavorisEtatInscription),
+							new ComboTreeViewModel(EtatInscription.EnCoursDePreparation, filtreSuvi.FavorisEtatInscription),
 						};
 
 			var aEnvoyer = new List<ComboTreeViewModel>()
@@ -288,7 +288,7 @@ namespace Ralbenex.WinNotaires.Suivi
 							new ComboTreeViewModel(EtatInscription.EnAttenteOuverture, filtreSuvi.FavorisEtatInscription),
 							new ComboTreeViewModel(EtatInscription.Preinscrit, filtreSuvi.FavorisEtatInscription),
 							new ComboTreeViewModel(EtatInscription.EnAttenteEnvoi, filtreSuvi.FavorisEtatInscription),
-							new ComboTreeViewModel(EtatInscription.Envoye, filtreSuvi.FavorisEtatInscription),
+							new ComboTreeViewModel(EtatInscription.EnvoyeeEnCoursDeTraitement, filtreSuvi.FavorisEtatInscription),
 						};
 
 			// EnAttenteExtrait gives this group its label, even though Traite is also in it.
@@ -327,7 +327,7 @@ namespace Ralbenex.WinNotaires.Suivi
 
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatInscription.EnCreation.GetGroupeLibelle(), enCreation),
+				new ComboTreeViewModel(EtatInscription.EnCoursDePreparation.GetGroupeLibelle(), enCreation),
 				new ComboTreeViewModel(EtatInscription.AEnvoyer.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatInscription.EnAttenteExtrait.GetGroupeLibelle(), traitees),
 				new ComboTreeViewModel(EtatInscription.EnErreurEnvoi.GetGroupeLibelle(), erreur),
@@ -390,7 +390,7 @@ namespace Ralbenex.WinNotaires.Suivi
 			// onward. The group headings come from these statuses, not from the variable names.
 			var aEnvoyer = new List<ComboTreeViewModel>()
 							{
-								new ComboTreeViewModel(EtatRadiation.EnCreation, filtreSuvi.FavorisEtatRadiation),
+								new ComboTreeViewModel(EtatRadiation.EnCoursDePreparation, filtreSuvi.FavorisEtatRadiation),
 							};
 
 			var aTraiter = new List<ComboTreeViewModel>()
@@ -400,7 +400,7 @@ namespace Ralbenex.WinNotaires.Suivi
 								new ComboTreeViewModel(EtatRadiation.EnAttenteOuverture, filtreSuvi.FavorisEtatRadiation),
 								new ComboTreeViewModel(EtatRadiation.Preradie, filtreSuvi.FavorisEtatRadiation),
 								new ComboTreeViewModel(EtatRadiation.EnAttenteEnvoi, filtreSuvi.FavorisEtatRadiation),
-								new ComboTreeViewModel(EtatRadiation.Envoye, filtreSuvi.FavorisEtatRadiation),
+								new ComboTreeViewModel(EtatRadiation.EnvoyeeEnCoursDeTraitement, filtreSuvi.FavorisEtatRadiation),
 							};
 
 			var traitees = new List<ComboTreeViewModel>()
@@ -427,7 +427,7 @@ namespace Ralbenex.WinNotaires.Suivi
 
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatRadiation.EnCreation.GetGroupeLibelle(), aEnvoyer),
+				new ComboTreeViewModel(EtatRadiation.EnCoursDePreparation.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatRadiation.AEnvoyer.GetGroupeLibelle(), aTraiter),
 				new ComboTreeViewModel(EtatRadiation.EnAttenteExtrait.GetGroupeLibelle(), traitees),
 				new ComboTreeViewModel(EtatRadiation.EnErreurEnvoi.GetGroupeLibelle(), erreur),
@@ -442,7 +442,7 @@ namespace Ralbenex.WinNotaires.Suivi
 		{
 			var aEnvoyer = new List<ComboTreeViewModel>()
 							{
-								new ComboTreeViewModel(EtatAase.EnCreation, filtreSuvi.FavorisEtatAaeActe),
+								new ComboTreeViewModel(EtatAase.EnCoursDePreparation, filtreSuvi.FavorisEtatAaeActe),
 							};
 
 			var aTraiter = new List<ComboTreeViewModel>()
@@ -477,7 +477,7 @@ namespace Ralbenex.WinNotaires.Suivi
 
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatAase.EnCreation.GetGroupeLibelle(), aEnvoyer),
+				new ComboTreeViewModel(EtatAase.EnCoursDePreparation.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatAase.AEnvoyer.GetGroupeLibelle(), aTraiter),
 				new ComboTreeViewModel(EtatAase.Traite.GetGroupeLibelle(), traitees),
 				new ComboTreeViewModel(EtatAase.AClasserConfidentiel.GetGroupeLibelle(), instancee),
@@ -509,11 +509,11 @@ namespace Ralbenex.WinNotaires.Suivi
 							};
 
 
-			// The two group headings come from EtatAase.EnCreation and EtatAase.AEnvoyer, not from
+			// The two group headings come from EtatAase.EnCoursDePreparation and EtatAase.AEnvoyer, not from
 			// the session statuses listed under them.
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatAase.EnCreation.GetGroupeLibelle(), aEnvoyer),
+				new ComboTreeViewModel(EtatAase.EnCoursDePreparation.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatAase.AEnvoyer.GetGroupeLibelle(), aTraiter),
 			};
 			return etats;
@@ -527,7 +527,7 @@ namespace Ralbenex.WinNotaires.Suivi
 		{
 			var aEnvoyer = new List<ComboTreeViewModel>()
 								{
-									new ComboTreeViewModel(EtatSspAase.EnCreation, filtreSuvi.FavorisEtatAaeMention),
+									new ComboTreeViewModel(EtatSspAase.EnCoursDePreparation, filtreSuvi.FavorisEtatAaeMention),
 								};
 
 			// PaiementEnAttente is in this group. The deed tree places it with the processed
@@ -557,7 +557,7 @@ namespace Ralbenex.WinNotaires.Suivi
 
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatSspAase.EnCreation.GetGroupeLibelle(), aEnvoyer),
+				new ComboTreeViewModel(EtatSspAase.EnCoursDePreparation.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatSspAase.AEnvoyer.GetGroupeLibelle(), aTraiter),
 				new ComboTreeViewModel(EtatSspAase.Traite.GetGroupeLibelle(), traitees),
 				new ComboTreeViewModel(EtatSspAase.AClasserConfidentiel.GetGroupeLibelle(), instancee),
@@ -573,7 +573,7 @@ namespace Ralbenex.WinNotaires.Suivi
 
 			var aEnvoyer = new List<ComboTreeViewModel>()
 								{
-									new ComboTreeViewModel(EtatSspAase.EnCreation, filtreSuvi.FavorisEtatAaeCA),
+									new ComboTreeViewModel(EtatSspAase.EnCoursDePreparation, filtreSuvi.FavorisEtatAaeCA),
 								};
 
 			var traitees = new List<ComboTreeViewModel>()
@@ -595,7 +595,7 @@ namespace Ralbenex.WinNotaires.Suivi
 
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatSspAase.EnCreation.GetGroupeLibelle(), aEnvoyer),
+				new ComboTreeViewModel(EtatSspAase.EnCoursDePreparation.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatSspAase.Traite.GetGroupeLibelle(), traitees),
 				new ComboTreeViewModel(EtatSspAase.AClasserConfidentiel.GetGroupeLibelle(), instancee),
 			};
@@ -610,7 +610,7 @@ namespace Ralbenex.WinNotaires.Suivi
 		{
 			var aEnvoyer = new List<ComboTreeViewModel>()
 								{
-									new ComboTreeViewModel(EtatSspAase.EnCreation, filtreSuvi.FavorisEtatAaeCE)
+									new ComboTreeViewModel(EtatSspAase.EnCoursDePreparation, filtreSuvi.FavorisEtatAaeCE)
 								};
 
 			var traitees = new List<ComboTreeViewModel>()
@@ -629,7 +629,7 @@ namespace Ralbenex.WinNotaires.Suivi
 								};
 			var etats = new List<ComboTreeViewModel>()
 			{
-				new ComboTreeViewModel(EtatSspAase.EnCreation.GetGroupeLibelle(), aEnvoyer),
+				new ComboTreeViewModel(EtatSspAase.EnCoursDePreparation.GetGroupeLibelle(), aEnvoyer),
 				new ComboTreeViewModel(EtatSspAase.Traite.GetGroupeLibelle(), traitees),
 				new ComboTreeViewModel(EtatSspAase.AClasserConfidentiel.GetGroupeLibelle(), instancee),
 			};
@@ -663,7 +663,7 @@ namespace Ralbenex.WinNotaires.Suivi
 							new ComboTreeViewModel(EtatDepotPerval.EnEnvoi, filtreSuvi.FavorisEtatPerval),
 							new ComboTreeViewModel(EtatDepotPerval.Envoye, filtreSuvi.FavorisEtatPerval),
 							new ComboTreeViewModel(EtatDepotPerval.EnErreurEnvoi, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatDepotPerval.EnTraitement, filtreSuvi.FavorisEtatPerval),
+							new ComboTreeViewModel(EtatDepotPerval.EnvoyeEnCoursDeTraitement, filtreSuvi.FavorisEtatPerval),
 						};
 
 			var etats = new List<ComboTreeViewModel>()  {
@@ -693,7 +693,7 @@ namespace Ralbenex.WinNotaires.Suivi
 			// heading.
 			var enTraitement = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(AvantContratEtat.EnTraitement, filtreSuvi.FavorisEtatTAC),
+							new ComboTreeViewModel(AvantContratEtat.EnvoyeEnCoursDeTraitement, filtreSuvi.FavorisEtatTAC),
 							new ComboTreeViewModel(AvantContratEtat.SoldeWorkFlow, filtreSuvi.FavorisEtatTAC),
 							new ComboTreeViewModel(AvantContratEtat.Envoye, filtreSuvi.FavorisEtatTAC),
 							new ComboTreeViewModel(AvantContratEtat.Erreur, filtreSuvi.FavorisEtatTAC),
@@ -702,7 +702,7 @@ namespace Ralbenex.WinNotaires.Suivi
 			var etats = new List<ComboTreeViewModel>()  {
 								new ComboTreeViewModel(AvantContratEtat.EnAttenteEdition.GetGroupeLibelle(), enAttenteEdition),
 								new ComboTreeViewModel(AvantContratEtat.AEnvoyer.GetGroupeLibelle(), aEnvoyer),
-								new ComboTreeViewModel(AvantContratEtat.EnTraitement.GetGroupeLibelle(), enTraitement)
+								new ComboTreeViewModel(AvantContratEtat.EnvoyeEnCoursDeTraitement.GetGroupeLibelle(), enTraitement)
 							};
 			return etats;
 		}
@@ -730,7 +730,7 @@ namespace Ralbenex.WinNotaires.Suivi
 			// including errors.
 			var traitees = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatEtatCivil.Envoye, filtreSuvi.FavorisEtatPerval),
+							new ComboTreeViewModel(EtatEtatCivil.EnvoyeeEnCoursDeTraitement, filtreSuvi.FavorisEtatPerval),
 							new ComboTreeViewModel(EtatEtatCivil.EnErreurEnvoi, filtreSuvi.FavorisEtatPerval),
 							new ComboTreeViewModel(EtatEtatCivil.EnAttenteExtrait, filtreSuvi.FavorisEtatPerval),
 							new ComboTreeViewModel(EtatEtatCivil.Traite, filtreSuvi.FavorisEtatPerval),
@@ -752,7 +752,7 @@ namespace Ralbenex.WinNotaires.Suivi
                     new ComboTreeViewModel(EtatEtatCivil.EnAttenteEdition.GetGroupeLibelle(), enAttenteEdition),
                     new ComboTreeViewModel(EtatEtatCivil.AEnvoyer.GetGroupeLibelle(), aEnvoyer),
                     new ComboTreeViewModel(EtatEtatCivil.EnAttenteEnvoi.GetGroupeLibelle(), enAttenteEnvoi),
-                    new ComboTreeViewModel(EtatEtatCivil.Envoye.GetGroupeLibelle(), traitees),
+                    new ComboTreeViewModel(EtatEtatCivil.EnvoyeeEnCoursDeTraitement.GetGroupeLibelle(), traitees),
                     new ComboTreeViewModel(EtatEtatCivil.AClasserSansSuite.GetGroupeLibelle(), abaondonnee)
                 };
 			return etats;
@@ -782,7 +782,7 @@ namespace Ralbenex.WinNotaires.Suivi
 			var aTraie = new List<ComboTreeViewModel>()
 						{
 							new ComboTreeViewModel(EtatCasierJudiciaire.EnAttenteEnvoi, filtreSuivi.FavorisEtatCasierJudiciaire),
-							new ComboTreeViewModel(EtatCasierJudiciaire.Envoye, filtreSuivi.FavorisEtatCasierJudiciaire),
+							new ComboTreeViewModel(EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement, filtreSuivi.FavorisEtatCasierJudiciaire),
 							new ComboTreeViewModel(EtatCasierJudiciaire.EnAttenteExtrait, filtreSuivi.FavorisEtatCasierJudiciaire),
 							new ComboTreeViewModel(EtatCasierJudiciaire.EnErreurEnvoi, filtreSuivi.FavorisEtatCasierJudiciaire),
 						};

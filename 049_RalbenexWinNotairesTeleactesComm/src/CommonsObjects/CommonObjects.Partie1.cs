@@ -497,6 +497,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [XmlAttribute(AttributeName = "denominateur", Form = XmlSchemaForm.Unqualified, DataType = "string")]
         public string Denominateur { get; set; }
 
+        /// <summary>The kind of right acquired (type-droit).</summary>
+        [XmlAttribute(AttributeName = "type-droit", Form = XmlSchemaForm.Unqualified)]
+        public Enum_Type_Droit TypeDroit { get; set; }
+
+        /// <summary>The party that acquires the right (an easement's dominant owner).</summary>
+        [XmlIgnore]
+        public Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe Acquereur { get; set; }
+
         public object Clone()
         {
             return MemberwiseClone();

@@ -35,6 +35,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
     public class FormaliteActeDeVente
     {
         private DisposantBeneficiaireType _personnes = new DisposantBeneficiaireType();
+        private ActionCHType _actionCH = new ActionCHType();
+
+        /// <summary>The CH action of the filing (type, number, reference).</summary>
+        [XmlElement(ElementName = "action-ch")]
+        public ActionCHType ActionCH
+        {
+            get { return _actionCH; }
+            set { _actionCH = value; }
+        }
 
         [XmlElement(ElementName = "date-acte", DataType = "date")]
         public DateTime DateActe { get; set; }
@@ -45,5 +54,29 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             get { return _personnes; }
             set { _personnes = value; }
         }
+
+        /// <summary>The nature of the formality (nature-formalite).</summary>
+        [XmlElement(ElementName = "nature-formalite")]
+        public ZalsaRen.WinNotaires.Common.Teleactes.NatureFormaliteDepotActe NatureFormalite { get; set; }
+
+        /// <summary>The deed holds several dispositions (multidisposition).</summary>
+        [XmlElement(ElementName = "multidisposition")]
+        public bool Multidisposition { get; set; }
+
+        /// <summary>The document type code (type-document), empty when not given.</summary>
+        [XmlElement(ElementName = "type-document")]
+        public string TypeDocument { get; set; }
+
+        /// <summary>The chosen domicile (domicile-elu), empty when not given.</summary>
+        [XmlElement(ElementName = "domicile-elu")]
+        public string DomicileElu { get; set; }
+
+        /// <summary>The sale carries charges (charges).</summary>
+        [XmlElement(ElementName = "charges")]
+        public bool Charges { get; set; }
+
+        /// <summary>Partial transfer (cession-partielle).</summary>
+        [XmlElement(ElementName = "cession-partielle")]
+        public bool CessionPartielle { get; set; }
     }
 }

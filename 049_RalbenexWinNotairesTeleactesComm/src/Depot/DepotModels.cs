@@ -303,31 +303,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         }
     }
 
-    /// <summary>A way of paying the price: its kind and its amount.</summary>
     [Serializable]
-    [XmlType(TypeName = "Modalite_Paiement_Type")]
-    public class ModalitePaiement
-    {
-        [XmlElement(ElementName = "nature", Form = XmlSchemaForm.Qualified)]
-        public string Nature { get; set; }
-
-        [XmlElement(ElementName = "montant", Form = XmlSchemaForm.Qualified)]
-        public decimal Montant { get; set; }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as ModalitePaiement;
-            return other != null && other.Nature == Nature && other.Montant == Montant;
-        }
-
-        public override int GetHashCode()
-        {
-            return Montant.GetHashCode();
-        }
-    }
-
-    [Serializable]
-    public class ModalitePaiementCollection : ModelCollection<ModalitePaiement> { }
+    /// <summary>The payment terms of a price (053 ModalitePaiement codes, as the flux writers and checks read them).</summary>
+    public class ModalitePaiementCollection : ModelCollection<ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement> { }
 
     /// <summary>
     /// The price of a sale: the price of the transaction, the charges that add to it, the ways of
@@ -378,19 +356,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             set { _transfertPropriete = value; NotifyPropertyChanged("TransfertPropriete"); }
         }
 
-        /// <summary>Adds a way of paying and returns it.</summary>
-        public ModalitePaiement AjouterModalitePaie(string nature, decimal montant)
+        /// <summary>Adds a way of paying by its kind and returns it.</summary>
+        public ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement AjouterModalitePaie(ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement nature)
         {
-            var modalite = new ModalitePaiement { Nature = nature, Montant = montant };
-            ModalitePaiementCollection.Add(modalite);
+            ModalitePaiementCollection.Add(nature);
             MarkDirty();
-            return modalite;
-        }
-
-        /// <summary>Adds a way of paying by its kind, whose amount is not known.</summary>
-        public ModalitePaiement AjouterModalitePaie(ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement nature)
-        {
-            return AjouterModalitePaie(nature.GetXmlLibelle(), 0);
+            return nature;
         }
 
         public override bool Equals(object obj)
@@ -418,6 +389,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         [XmlText]
         public string Texte { get; set; }
 
+        /// <summary>The kind of the disposition (type-disposition).</summary>
+        [XmlElement("type-disposition")]
+        public ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition TypeDisposition { get; set; }
+
+        /// <summary>The price of the disposition (prix-evaluation, charge-augmentative, payment terms).</summary>
+        [XmlElement("prix-vente")]
+        public PrixVente PrixVente { get; set; } = new PrixVente();
+
+        /// <summary>The properties the disposition covers.</summary>
+        [XmlElement("immeuble-acte")]
+        public ImmeubleActeCollection Immeubles { get; set; } = new ImmeubleActeCollection();
+
         public override bool Equals(object obj)
         {
             var other = obj as Disposition;
@@ -440,6 +423,30 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
 
         [XmlAttribute("reference")]
         public string Reference { get; set; }
+
+        /// <summary>Acquisition price as entered (prix-acquisition).</summary>
+        [XmlElement("prix-acquisition")]
+        public string PrixAcquisition { get; set; }
+
+        /// <summary>Publication date of the acquisition (date-publication).</summary>
+        [XmlElement("date-publication", DataType = "date")]
+        public DateTime DatePublication { get; set; }
+
+        /// <summary>Currency of the price (devise).</summary>
+        [XmlElement("devise")]
+        public ZalsaRen.WinNotaires.Common.Teleactes.Code_Devise_FRF_EUR Devise { get; set; }
+
+        /// <summary>The price covers part of the property only (prix-partiel).</summary>
+        [XmlElement("prix-partiel")]
+        public bool PrixPartiel { get; set; }
+
+        /// <summary>The acquisition price as the flux writes it: a decimal with 2 places and a dot (the text as is when it is no number).</summary>
+        public string PrixAcquisitionForSerialisationOnly()
+        {
+            decimal prix;
+            return decimal.TryParse((PrixAcquisition ?? "0").Replace(',', '.'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out prix)
+                ? prix.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : PrixAcquisition;
+        }
 
         public object Clone()
         {

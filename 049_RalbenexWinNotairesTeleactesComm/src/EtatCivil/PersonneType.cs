@@ -59,8 +59,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.EtatCivil
             get { return string.Join(" ", Prenoms_Collection.OrderBy(p => p.Numero).Select(p => p.Prenom)); }
         }
 
+        /// <summary>The first of the first names (by order), empty when none.</summary>
+        [XmlIgnore]
+        public string Prenom
+        {
+            get { return Prenoms_Collection.OrderBy(p => p.Numero).Select(p => p.Prenom).FirstOrDefault() ?? string.Empty; }
+        }
+
         [XmlElement("sexe")]
         public Sexe Sexe { get; set; }
+
+        /// <summary>Whether the person is dead; I (unknown) writes no decede element.</summary>
+        [XmlElement("decede")]
+        public YesNoIndetermine Decede { get; set; } = YesNoIndetermine.I;
 
         [XmlElement("jour")]
         public string JourNaissance { get; set; }
@@ -113,6 +124,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.EtatCivil
 
         [XmlIgnore]
         public bool RetraitTitulaire { get; set; }
+
+        /// <summary>The holder's rank in the request (1 = principal).</summary>
+        [XmlAttribute("ordre")]
+        public int Ordre { get; set; }
 
         [XmlArray("parents")]
         [XmlArrayItem("parent")]

@@ -158,7 +158,12 @@ namespace ZalsaRen.WinNotaires.Common.AvantContrat
         Integre = 5,
 
         /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-        Envoye = 6
+        Envoye = 6,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("En attente d'édition"), Description("En attente d'édition"), XmlEnum("En attente d'édition"), IconIndex(28)] EnAttenteEdition = 7,
+        [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 8,
+        [Groupe("Envoyé"), Description("Workflow soldé"), XmlEnum("Workflow soldé"), IconIndex(62)] SoldeWorkFlow = 9,
+        [Groupe("Envoyé"), Description("Erreur"), XmlEnum("Erreur"), IconIndex(61)] Erreur = 10
     };
 
     public enum AvantContratFluxRetourType

@@ -183,6 +183,23 @@ namespace ZalsaRen.WinNotaires.Common.CasierJudiciaire
         DemandeSupprimee = 180,
 
 		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-		EnvoyeGreffeOuPARedressement = 181
+		EnvoyeGreffeOuPARedressement = 181,
+		/// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+		[Groupe("En attente d'édition"), Description("En attente d'édition"), XmlEnum("En attente d'édition"), IconIndex(28)] EnAttenteEdition = 190,
+		[Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 191,
+		[Groupe("A envoyer"), Description("Retiré"), XmlEnum("Retiré"), IconIndex(63)] Retire = 192,
+		[Groupe("A envoyer"), Description("En attente d'ouverture"), XmlEnum("En attente d'ouverture"), IconIndex(28)] EnAttenteOuverture = 193,
+		[Groupe("A envoyer"), Description("En erreur d'édition"), XmlEnum("En erreur d'édition"), IconIndex(61)] EnErreurEdition = 194,
+		[Groupe("A envoyer"), Description("Préradié"), XmlEnum("Préradié"), IconIndex(28)] Preradie = 195,
+		[Groupe("Envoyé"), Description("En attente d'envoi"), XmlEnum("En attente d'envoi"), IconIndex(28)] EnAttenteEnvoi = 196,
+		[Groupe("Envoyé"), Description("En attente d'extrait"), XmlEnum("En attente d'extrait"), IconIndex(28)] EnAttenteExtrait = 197,
+		[Groupe("Envoyé"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 198,
+		[Groupe("Traité"), Description("Traité"), XmlEnum("Traité"), IconIndex(62)] Traite = 199,
+		[Groupe("Instancé"), Description("En erreur de traitement"), XmlEnum("En erreur de traitement"), IconIndex(61)] EnErreurTraitement = 200,
+		[Groupe("Instancé"), Description("Traitement en erreur (code 02)"), XmlEnum("Traitement en erreur (code 02)"), IconIndex(61)] TraitementEnErreurCode02 = 201,
+		[Groupe("Instancé"), Description("Non reçu – retour en attente"), XmlEnum("Non reçu – retour en attente"), IconIndex(63)] NonRecuRetourEnAttente = 202,
+		[Groupe("Instancé"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 203,
+		[Groupe("Instancé"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 204,
+		[Groupe("Annulé"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 205
 	} // Enumeration EtatCasierJudiciaire
 }

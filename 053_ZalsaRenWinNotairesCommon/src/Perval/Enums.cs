@@ -651,7 +651,13 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
         Envoye = 9,
         Consulte = 10,
-        Transmis = 11
+        Transmis = 11,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("En attente d'édition"), Description("En attente d'édition"), XmlEnum("En attente d'édition"), IconIndex(28)] AttentEdition = 12,
+        [Groupe("Terminée"), Description("Archivé"), XmlEnum("Archivé"), IconIndex(62)] Archive = 13,
+        [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 14,
+        [Groupe("En traitement"), Description("En cours d'envoi"), XmlEnum("En cours d'envoi"), IconIndex(60)] EnEnvoi = 15,
+        [Groupe("En traitement"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 16
     }
 
     /// <summary>

@@ -177,6 +177,27 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [IconIndex(62)] Exonere = 25,
 
         /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-        RefuseOrRejected = 26
+        RefuseOrRejected = 26,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("En attente d'édition"), Description("En attente d'édition"), XmlEnum("En attente d'édition"), IconIndex(28)] EnAttenteEdition = 27,
+        [Groupe("En attente d'envoi"), Description("En attente d'envoi"), XmlEnum("En attente d'envoi"), IconIndex(28)] EnAttenteEnvoi = 28,
+        [Groupe("En attente d'envoi"), Description("Transmis"), XmlEnum("Transmis"), IconIndex(60)] Transmis = 29,
+        [Groupe("En attente d'envoi"), Description("Transmis sans demande d'extrait"), XmlEnum("Transmis sans demande d'extrait"), IconIndex(60)] TransmisSansDemandeExtrait = 30,
+        [Groupe("En attente d'envoi"), Description("En attente d'ouverture"), XmlEnum("En attente d'ouverture"), IconIndex(28)] EnAttenteOuverture = 31,
+        [Groupe("En attente d'envoi"), Description("Réception traitée"), XmlEnum("Réception traitée"), IconIndex(62)] ReceptionTraitee = 32,
+        [Groupe("En attente d'envoi"), Description("Reçu"), XmlEnum("Reçu"), IconIndex(62)] Recu = 33,
+        [Groupe("En attente d'envoi"), Description("Demande de régularisation du dépôt d'acte de vente"), XmlEnum("Demande de régularisation du dépôt d'acte de vente"), IconIndex(63)] DemandeRegularisationDepotActeVente = 34,
+        [Groupe("Erreur"), Description("Transmis après correction"), XmlEnum("Transmis après correction"), IconIndex(60)] TransmisApresCorrection = 35,
+        [Groupe("Erreur"), Description("Transmis après correction sans demande d'extrait"), XmlEnum("Transmis après correction sans demande d'extrait"), IconIndex(60)] TransmisApresCorrectionSansDemandeExtrait = 36,
+        [Groupe("Erreur"), Description("Erreur"), XmlEnum("Erreur"), IconIndex(61)] Erreur = 37,
+        [Groupe("Envoyé"), Description("Demande de régularisation"), XmlEnum("Demande de régularisation"), IconIndex(63)] DemandeRegularisation = 38,
+        [Groupe("Envoyé"), Description("Inscrite"), XmlEnum("Inscrite"), IconIndex(62)] Inscrite = 39,
+        [Groupe("Envoyé"), Description("Inscrite partiellement"), XmlEnum("Inscrite partiellement"), IconIndex(28)] InscritePartiellement = 40,
+        [Groupe("Envoyé"), Description("Versée"), XmlEnum("Versée"), IconIndex(62)] Versee = 41,
+        [Groupe("Classées"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 42,
+        [Groupe("Classées"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 43,
+        [Groupe("Classées"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 44,
+        [Groupe("Classées"), Description("Base STEP"), XmlEnum("Base STEP"), IconIndex(28)] StepBase = 45,
+        [Groupe("Classées"), Description("Base STEP – associé ambigu"), XmlEnum("Base STEP – associé ambigu"), IconIndex(63)] StepBaseAssocieAmbigu = 46
     }
 }

@@ -121,6 +121,18 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [XmlEnum("Demande rejetée")]
         [IconIndex(63)]
         DemandeRejetee = 130,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("En attente d'édition"), Description("En attente d'édition"), XmlEnum("En attente d'édition"), IconIndex(28)] EnAttenteEdition = 140,
+        [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 150,
+        [Groupe("En attente d'envoi"), Description("En attente d'envoi"), XmlEnum("En attente d'envoi"), IconIndex(28)] EnAttenteEnvoi = 160,
+        [Groupe("Envoyé"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 170,
+        [Groupe("Envoyé"), Description("En attente d'extrait"), XmlEnum("En attente d'extrait"), IconIndex(28)] EnAttenteExtrait = 180,
+        [Groupe("Envoyé"), Description("Traité"), XmlEnum("Traité"), IconIndex(62)] Traite = 190,
+        [Groupe("Envoyé"), Description("En erreur de traitement"), XmlEnum("En erreur de traitement"), IconIndex(61)] EnErreurTraitement = 200,
+        [Groupe("Envoyé"), Description("Traitement en erreur (code 02)"), XmlEnum("Traitement en erreur (code 02)"), IconIndex(61)] TraitementEnErreurCode02 = 210,
+        [Groupe("Abandon / Rejet / Purge"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 220,
+        [Groupe("Abandon / Rejet / Purge"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 230,
+        [Groupe("Abandon / Rejet / Purge"), Description("Classé sans suite sans demande au SNE"), XmlEnum("Classé sans suite sans demande au SNE"), IconIndex(63)] ClasseSansSuiteSansDemandeAuSNE = 240
     }
 
            

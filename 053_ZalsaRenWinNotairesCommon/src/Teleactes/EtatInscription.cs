@@ -162,5 +162,24 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Fiche publiée - Mention intégrée")]
         [XmlEnum("Visé")]
         [IconIndex(28)] Visee = 24,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 25,
+        [Groupe("A envoyer"), Description("Retiré"), XmlEnum("Retiré"), IconIndex(63)] Retire = 26,
+        [Groupe("A envoyer"), Description("En attente d'ouverture"), XmlEnum("En attente d'ouverture"), IconIndex(28)] EnAttenteOuverture = 27,
+        [Groupe("A envoyer"), Description("Préinscrit"), XmlEnum("Préinscrit"), IconIndex(28)] Preinscrit = 28,
+        [Groupe("A envoyer"), Description("En attente d'envoi"), XmlEnum("En attente d'envoi"), IconIndex(28)] EnAttenteEnvoi = 29,
+        [Groupe("Traitées"), Description("En attente d'extrait"), XmlEnum("En attente d'extrait"), IconIndex(28)] EnAttenteExtrait = 30,
+        [Groupe("Traitées"), Description("Traité"), XmlEnum("Traité"), IconIndex(62)] Traite = 31,
+        [Groupe("En erreur"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 32,
+        [Groupe("En erreur"), Description("En erreur de traitement"), XmlEnum("En erreur de traitement"), IconIndex(61)] EnErreurTraitement = 33,
+        [Groupe("En erreur"), Description("Traitement en erreur (code 02)"), XmlEnum("Traitement en erreur (code 02)"), IconIndex(61)] TraitementEnErreurCode02 = 34,
+        [Groupe("En erreur"), Description("Non reçu – transmission manuelle"), XmlEnum("Non reçu – transmission manuelle"), IconIndex(63)] NonRecuTransmessionManuelle = 35,
+        [Groupe("En erreur"), Description("Non reçu – retour en attente"), XmlEnum("Non reçu – retour en attente"), IconIndex(63)] NonRecuRetourEnAttente = 36,
+        [Groupe("En erreur"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 37,
+        [Groupe("Classées"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 38,
+        [Groupe("Classées"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 39,
+        [Groupe("Toutes en cours"), Description("Rétrocédé"), XmlEnum("Rétrocédé"), IconIndex(28)] Retrocede = 40,
+        [Groupe("Toutes en cours"), Description("Base STEP"), XmlEnum("Base STEP"), IconIndex(28)] StepBase = 41,
+        [Groupe("Toutes en cours"), Description("Base STEP – associé ambigu"), XmlEnum("Base STEP – associé ambigu"), IconIndex(63)] StepBaseAssocieAmbigu = 42
     }
 }

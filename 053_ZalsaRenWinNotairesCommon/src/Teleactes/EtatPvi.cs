@@ -92,6 +92,17 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("PVI envoyée")]
         [XmlEnum("PVI envoyée")]
         [IconIndex(62)]
-        PVIEnvoyee = 11       
+        PVIEnvoyee = 11,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("Reçue"), Description("En attente d'envoi"), XmlEnum("En attente d'envoi"), IconIndex(28)] EnAttenteEenvoi = 12,
+        [Groupe("Sans action"), Description("Attendre la mise à disposition"), XmlEnum("Attendre la mise à disposition"), IconIndex(28)] AttendreMiseADisposition = 13,
+        [Groupe("Sans action"), Description("Mise à disposition"), XmlEnum("Mise à disposition"), IconIndex(62)] MisADisposition = 14,
+        [Groupe("Sans action"), Description("Reçue pour envoi"), XmlEnum("Reçue pour envoi"), IconIndex(28)] RecuPourEnvoi = 15,
+        [Groupe("Sans action"), Description("Réponse de complétude envoyée"), XmlEnum("Réponse de complétude envoyée"), IconIndex(60)] ReponseCompletudeEnvoyee = 16,
+        [Groupe("Sans action"), Description("Réponse de concordance envoyée"), XmlEnum("Réponse de concordance envoyée"), IconIndex(60)] ReponseConcordanceEnvoyee = 17,
+        [Groupe("Sans action"), Description("Réponse de remise non fondée envoyée"), XmlEnum("Réponse de remise non fondée envoyée"), IconIndex(60)] ReponseRemiseNonFondeEnvoyee = 18,
+        [Groupe("Classée"), Description("Désactivée"), XmlEnum("Désactivée"), IconIndex(63)] Desactive = 19,
+        [Groupe("Terminée"), Description("Réponse reçue, transformée en dépôt"), XmlEnum("Réponse reçue, transformée en dépôt"), IconIndex(62)] ReponseRecueTransformeEnDepot = 20,
+        [Groupe("Terminée"), Description("Réponse de complétude reçue"), XmlEnum("Réponse de complétude reçue"), IconIndex(62)] ReponseCompletudeRecue = 21
     }
 }

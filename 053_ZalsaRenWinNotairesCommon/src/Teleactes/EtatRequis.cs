@@ -173,6 +173,23 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         ToDelete = 34,
         Created = 35,
         IntegreeErreurTag = 36,
-        Refusee = 37
+        Refusee = 37,
+        /// <summary>States of the tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel), grouped as it shows them.</summary>
+        [Groupe("En attente d'inscription"), Description("En attente d'inscription"), XmlEnum("En attente d'inscription"), IconIndex(28)] EnAttenteInscription = 38,
+        [Groupe("Envoyée"), Description("Réquisition envoyée – erreur du guichet unique"), XmlEnum("Erreur GU"), IconIndex(61)] ErreurGU = 39,
+        [Groupe("Envoyée"), Description("Réquisition envoyée – PAL"), XmlEnum("PAL"), IconIndex(28)] Pal = 40,
+        [Groupe("Envoyée"), Description("Réquisition envoyée – IOF"), XmlEnum("IOF"), IconIndex(28)] Iof = 41,
+        [Groupe("Envoyée"), Description("Réquisition envoyée – erreur de traitement"), XmlEnum("Erreur de traitement"), IconIndex(61)] ErreurTraitement = 42,
+        [Groupe("Envoyée"), Description("Réquisition envoyée – non compatible"), XmlEnum("Envoyée non compatible"), IconIndex(61)] EnvoyeeNonCompatible = 43,
+        [Groupe("Instancée"), Description("Réquisition abandonnée"), XmlEnum("Abandonnée"), IconIndex(63)] Abandonnee = 44,
+        [Groupe("Instancée"), Description("Réquisition inscrite"), XmlEnum("Inscrite"), IconIndex(62)] Inscrite = 45,
+        [Groupe("Instancée"), Description("Réquisition partiellement inscrite"), XmlEnum("Partiellement inscrite"), IconIndex(28)] PartiellementInscrit = 46,
+        [Groupe("Instancée"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 47,
+        [Groupe("Toutes en cours"), Description("Hors délai de remise à la publication"), XmlEnum("Hors délai de remise à la publication"), IconIndex(63)] HorsDelaiRemisePublication = 48,
+        [Groupe("Toutes en cours"), Description("Nominé"), XmlEnum("Nominé"), IconIndex(28)] Nomine = 49,
+        [Groupe("Toutes en cours"), Description("Cessation d'élaboration de WinNotaires"), XmlEnum("Cessation d'élaboration de WinNotaires"), IconIndex(63)] CessationDElaborationDeWinnotaires = 50,
+        [Groupe("Toutes en cours"), Description("Radiation demandée"), XmlEnum("Radiation demandée"), IconIndex(28)] RadiationDemandee = 51,
+        [Groupe("Toutes en cours"), Description("Radiation traitée"), XmlEnum("Radiation traitée"), IconIndex(62)] RadiationTraitee = 52,
+        [Groupe("Toutes en cours"), Description("Solde effectué"), XmlEnum("Solde effectué"), IconIndex(62)] SoldeEffectue = 53
     }
 }

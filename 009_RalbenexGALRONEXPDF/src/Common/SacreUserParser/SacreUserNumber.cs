@@ -12,6 +12,8 @@ namespace Ralbenex.GALRONEX.Common.SacreUserParser
         public string Nom { get; private set; }
         public string Numero { get; private set; }
         public string OrganisationUnit { get; private set; }
+        /// <summary>A notary's key: the eighth character of its number is 0 (the rule CertificateHelper.IsNotaire applies to a card id).</summary>
+        public bool IsNotaire => Numero != null && Numero.Length > 8 && Numero[7] == '0';
         public string Crpcen => Numero != null && Numero.Length >= 5 ? Numero.Substring(0, 5) : Numero;
 
         /// <summary>Reads "CN=..., OU=..., SN=..." (the order and the spaces do not matter; a null DN gives empty values).</summary>

@@ -45,6 +45,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum
         
         [Description("COPIE INTEGRALE ACTE DE DECES")]
         [System.Xml.Serialization.XmlEnumAttribute("CAD")]
-        CAD
+        CAD,
+
+        // Written for this build: no act type chosen yet (the serialiser then writes no event).
+        [Description("Non précisé")]
+        Undefined = -1
     }
 }

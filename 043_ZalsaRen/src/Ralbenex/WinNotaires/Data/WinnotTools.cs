@@ -209,6 +209,8 @@ namespace Ralbenex.WinNotaires.Data
             CasierJudiciaire = 60,
             /// <summary>Capital-gains declarations (PVI table of 048).</summary>
             PVI = 61,
+            /// <summary>Civil-status requests (ETATCIVIL table of 048).</summary>
+            EtatCivil = 62,
         }
 
 

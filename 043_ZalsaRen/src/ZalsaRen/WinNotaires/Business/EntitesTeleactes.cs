@@ -256,6 +256,22 @@ namespace ZalsaRen.WinNotaires.Business
             return coll.FirstOrDefault();
         }
 
+        /// <summary>
+        /// The table's label of a country given by code or label; the text itself (empty for null)
+        /// when the table has neither.
+        /// </summary>
+        public static string GetLibellePays(string codeOuLibelle)
+        {
+            if (string.IsNullOrEmpty(codeOuLibelle))
+                return string.Empty;
+            var coll = new DatabaseCollection<Pays>();
+            DatabaseCriteria criteria = new DatabaseCriteria();
+            criteria.AddFilter("PAYS_CODE", codeOuLibelle.Trim());
+            coll.Open(criteria);
+            Pays pays = coll.FirstOrDefault() ?? GetPaysFromLib(codeOuLibelle);
+            return pays != null && !string.IsNullOrEmpty(pays.Libelle) ? pays.Libelle.Trim() : codeOuLibelle.Trim();
+        }
+
         /// <summary>The code of the country of this label, null when the table has none.</summary>
         public static string GetCodePays(string libelle)
         {

@@ -127,6 +127,27 @@ namespace ZalsaRen.Common
             return text;
         }
 
+        /// <summary>The base64 form of the UTF-8 bytes of the text (null gives empty).</summary>
+        public static string EncodeBase64(string text)
+        {
+            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
+        }
+
+        /// <summary>FoxPro AT(): the 1-based position of the n-th occurrence of search in text, 0 when absent.</summary>
+        public static int At(string search, string text, int occurrence)
+        {
+            if (string.IsNullOrEmpty(search) || text == null || occurrence < 1)
+                return 0;
+            int pos = -1;
+            for (int i = 0; i < occurrence; i++)
+            {
+                pos = text.IndexOf(search, pos + 1, System.StringComparison.Ordinal);
+                if (pos < 0)
+                    return 0;
+            }
+            return pos + 1;
+        }
+
         /// <summary>
         /// The UTF-8 text that the base64 string holds; null when it is not base64.
         /// </summary>

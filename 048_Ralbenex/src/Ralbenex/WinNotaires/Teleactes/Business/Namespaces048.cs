@@ -14,7 +14,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Comptabilite { }
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Actes { }
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Atte { }
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Lexique { }
-namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Parametres { }
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.PiecesAPostposter { }
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Servitude { }
 namespace Ralbenex.WinNotaires.Teleactes.Business.DispensesRequisitions { }

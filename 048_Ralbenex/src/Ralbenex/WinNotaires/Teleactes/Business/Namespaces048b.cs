@@ -110,13 +110,10 @@ namespace ZalsaRen.Common.Security { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Quatre2008 { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Editions { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Formalites { }
-namespace ZalsaRen.WinNotaires.Business.Association { }
 namespace Ralbenex.Common.Tools.Collections { }
 namespace Ralbenex.WinNotaires.Common.Teleactes { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Notaires { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Numerisations { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.ProxyUtils { }
 namespace ZalsaRen.WinNotaires.Common.Service { }
-namespace Ralbenex.Common.Tools.UtilitaireConversions { }
 namespace Ralbenex.WinNotaires.Teleactes.Common.Editions.Common { }
-namespace ZalsaRen.WinNotaires.Common.Service.UncPath { }

@@ -115,12 +115,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
         {
             // V100 is checked against the 2008 schema and V110 against the 2009 one; every other
             // version falls back to the 2007 schema.
-            if (version == VersionProjet.V100)
+            if (version == VersionProjet.Version2008)
             {
                 if (XMLHelper.ValidateWithSchema2008(fluxDOM).Count > 0)
                     ValidationError(message);
             }
-            else if (version == VersionProjet.V110)
+            else if (version == VersionProjet.Version2009)
             {
                 if (XMLHelper.ValidateWithSchema2009(fluxDOM).Count > 0)
                     ValidationError(message);
@@ -168,11 +168,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
 
         public static List<string> ValidateWithSchemasList(VersionProjet version, XmlDocument fluxDOM)
         {
-            if (version == VersionProjet.V100)
+            if (version == VersionProjet.Version2008)
             {
                 XMLHelper.ValidateWithSchema2008(fluxDOM);
             }
-            else if (version == VersionProjet.V110)
+            else if (version == VersionProjet.Version2009)
             {
                 XMLHelper.ValidateWithSchema2009(fluxDOM);
             }

@@ -825,7 +825,7 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil
         /// temporaire (s'il n'y est pas déjà). Si le contenu n'est pas donné, le fichier existant 
         /// dans le répertoire temporaire est utilisé. 
         /// </summary>
-        public bool SaveDocument(string filename)
+        public bool SaveDocument(string filename = null)
         {
             // When no readable file is given, the rename step is skipped and the helper saves
             // whatever file already sits under DocumentFilename in the temporary folder.

@@ -72,7 +72,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 case EtatDepot.AOValidee:
                 case EtatDepot.EnvoyeMiseaDepot:
                 case EtatDepot.PreDepot:
-                case EtatDepot.EnPreparation:
+                case EtatDepot.EnCoursDePreparation:
                 case EtatDepot.Prepare:
                 case EtatDepot.Signe:
                 case EtatDepot.EnvoiBo:
@@ -260,7 +260,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // AO states always allow an import. EnPreparation allows it only when the previous AO
             // can be reused and the filing is valid.
             return ((Etat == EtatDepot.AORefusee) || (Etat == EtatDepot.AOPrelevee) || (Etat == EtatDepot.AOValidee) ||
-                (Etat == EtatDepot.EnPreparation && CanReUseAOP && IsValid));
+                (Etat == EtatDepot.EnCoursDePreparation && CanReUseAOP && IsValid));
         }
 
         public bool CanDemanderVirement

@@ -132,7 +132,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
 
             // Each deposit type has its own signing helper. Only a successful signature moves the
             // state to SigneEnAttenteEnvoi. On failure the state is left as it was.
-            if (TypeDeDepot == TypeDepot.RegulTA)
+            if (TypeDeDepot == TypeDepot.AttestationRectificative)
             {
 
                 rez = AttrSend.SignerDepotAttr(this);
@@ -140,7 +140,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                     Etat = EtatDepot.SigneEnAttenteEnvoi;
             }
 
-            else if (TypeDeDepot == TypeDepot.AttTA)
+            else if (TypeDeDepot == TypeDepot.AttestationImmobiliere)
             {
 
                 rez = AtteSend.SignerDepotAtte  (this);
@@ -148,7 +148,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                     Etat = EtatDepot.SigneEnAttenteEnvoi;
             }
 
-            else if (TypeDeDepot == TypeDepot.Servitude)
+            else if (TypeDeDepot == TypeDepot.ConstitutionServitude)
             {
 
                 rez = ServitudeSend.SignerDepotServitude(this);
@@ -204,15 +204,15 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                 // La signature du dépôt est impossible si pas de CA.
                 if (!CanSignCopieAuthentique)
                     throw new InvalidOperationException("Les extraits M1 ne sont pas valides ou les preuves de virement ne sont pas reçues.");
-                if (TypeDeDepot == TypeDepot.RegulTA)
+                if (TypeDeDepot == TypeDepot.AttestationRectificative)
                     rez = AttrSend.SignerAttestation(this, true, evt);
 
 
-                else if (TypeDeDepot == TypeDepot.AttTA)
+                else if (TypeDeDepot == TypeDepot.AttestationImmobiliere)
                     rez = AtteSend.SignerAttestation(this, true, evt);
 
 
-                else if (TypeDeDepot == TypeDepot.Servitude)
+                else if (TypeDeDepot == TypeDepot.ConstitutionServitude)
                     rez = ServitudeSend.SignerServitude(this, true, evt);
 
                 else
@@ -224,7 +224,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                     // only exempt ones, has nothing left to sign, so it goes straight to Signe.
                     // Any other case waits in SigneEnAttentesFormalitePosterieures, and
                     // regularisation, attestation and easement deposits always wait there.
-                    if (TypeDeDepot != TypeDepot.RegulTA && TypeDeDepot != TypeDepot.Servitude && TypeDeDepot != TypeDepot.AttTA
+                    if (TypeDeDepot != TypeDepot.AttestationRectificative && TypeDeDepot != TypeDepot.ConstitutionServitude && TypeDeDepot != TypeDepot.AttestationImmobiliere
                         && (_inscriptions.Count == 0 && (_plusValues.Count == 0 || _plusValues.AreAllExonere)))
                         Etat = EtatDepot.Signe;
                     else Etat = EtatDepot.SigneEnAttentesFormalitePosterieures;
@@ -371,7 +371,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
             if (!string.IsNullOrEmpty(SendCommon.SendTeleactes((ITeleactable)this)))
             {
                 DateEnvoi = DateTime.Now;
-                Etat = EtatDepot.Envoye;
+                Etat = EtatDepot.EnvoyeEnCoursDeTraitement;
 
                 flag = !IsDirty();
             }
@@ -398,7 +398,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
             // MAJ du Tahist
             var rez = this.Save();
             var flux = TypeFlux.m_fluxPapier;
-            if (TypeDeDepot == TypeDepot.RegulTA)
+            if (TypeDeDepot == TypeDepot.AttestationRectificative)
                 flux = TypeFlux.m_fluxPapierRegul;
             if (rez)
                 rez = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.fo_dep), (int)NumeroDocument, "", ((int)flux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
@@ -416,13 +416,13 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
             // The stylesheet depends on the deposit type, and then on the project version for
             // classic deposits. A 2008-format deed needs its second part node added before the
             // transform. The withCadre argument is not used in choosing the stylesheet.
-            if(TypeDeDepot == TypeDepot.Servitude)
+            if(TypeDeDepot == TypeDepot.ConstitutionServitude)
                  return XsltTransform.TransformXmlWithXslt(ServitudeSend.GetTexteServitude(this), Properties.Resources.servitudescript);
 
-            if (TypeDeDepot == TypeDepot.RegulTA)
+            if (TypeDeDepot == TypeDepot.AttestationRectificative)
                 return XsltTransform.TransformXmlWithXslt(AttrSend.GetAttr(this), Properties.Resources.attrscript);
 
-            if (TypeDeDepot == TypeDepot.AttTA)
+            if (TypeDeDepot == TypeDepot.AttestationImmobiliere)
                 return XsltTransform.TransformXmlWithXslt(AtteSend.GetAtte(this), Properties.Resources.attescript);
 
 
@@ -560,13 +560,13 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
             // The fee source depends on the deposit type. Only the 2007 format fills
             // DroitCollection. Every other branch fills Droits2008. The regularisation branch
             // needs ReguLElement.DepotBase to be loaded.
-            if (depot.TypeDeDepot == TypeDepot.RegulTA)
+            if (depot.TypeDeDepot == TypeDepot.AttestationRectificative)
                 depot.Droits2008 = TeleactesCommon.GetDroitsFromActNumAttr(actNum ,depot .DateSignature , depot.ReguLElement.DepotBase.ImmeubleActeCollection);
             
-            else if (depot.TypeDeDepot == TypeDepot.AttTA)
+            else if (depot.TypeDeDepot == TypeDepot.AttestationImmobiliere)
                 depot.Droits2008 = TeleactesCommon.GetDroitsFromActNumAtte(depot.NumeroMere, actNum, depot.DateSignature, depot.ImmeubleActeCollection);
             
-            else if (depot.TypeDeDepot == TypeDepot.Servitude)
+            else if (depot.TypeDeDepot == TypeDepot.ConstitutionServitude)
                 depot.Droits2008 = TeleactesCommon.GetDroitsFromServitude(actNum,depot .DateSignature , depot.ImmeubleActeCollection);
          
             else if (depot.VersionCH == VersionProjet.Version2007)
@@ -668,19 +668,19 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                         switch (TypeDeDepot)
                         {
                             case TypeDepot.PRAU:
-                            case TypeDepot.RegulTA:
+                            case TypeDepot.AttestationRectificative:
                                 if (filename.StartsWith(ZalsaRen.WinNotaires.Business.Parametres.MasqueAORegulTA))
                                     dde_vir_path = System.IO.Path.Combine(directory, f);
                                 break;
-                            case TypeDepot.AttTA:
+                            case TypeDepot.AttestationImmobiliere:
                                 if (filename.StartsWith(ZalsaRen.WinNotaires.Business.Parametres.MasqueAOAtteTA))
                                     dde_vir_path = System.IO.Path.Combine(directory, f);
                                 break;
-                            case TypeDepot.Servitude:
+                            case TypeDepot.ConstitutionServitude:
                                 if (filename.StartsWith(ZalsaRen.WinNotaires.Business.Parametres.MasqueAOServitudeTA))
                                     dde_vir_path = System.IO.Path.Combine(directory, f);
                                 break;
-                            case TypeDepot.Classic:
+                            case TypeDepot.DepotActe:
                                 if (filename.StartsWith(ZalsaRen.WinNotaires.Business.Parametres.MasqueAODepotTA))
                                     dde_vir_path = System.IO.Path.Combine(directory, f);
                                 break;
@@ -738,7 +738,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
         private bool IsDepotRefusRejetInDossier()
         {
             //#32059 : Seulement dépôt de format < 2005
-            DepotsCollection coll = ZalsaRen.WinNotaires.Business.DepotsCollection.FromDosNumNotIn2005RefuseRejete(NumeroDossier, true, TypeDepot.Classic);
+            DepotsCollection coll = ZalsaRen.WinNotaires.Business.DepotsCollection.FromDosNumNotIn2005RefuseRejete(NumeroDossier, true, TypeDepot.DepotActe);
 
             // Only classic refused or rejected deposits in the pre-2005 format in the same folder
             // count.

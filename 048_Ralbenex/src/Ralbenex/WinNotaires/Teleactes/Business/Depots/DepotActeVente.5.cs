@@ -543,7 +543,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         public bool RGListExtraitM1Valid()
         {
 			if (TypeDeDepot == TypeDepot.Exception) return true;
-			else if (VersionCH == VersionProjet.Version2008R2_3)
+			else if (VersionCH == VersionProjet.Version2008)
 				return DepotActeDeVente.ExtraitM1Collection != null && DepotActeDeVente.ExtraitM1Collection.Count != 0;
 			else
 			{

@@ -1,3 +1,4 @@
+using ZalsaRen.Common.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -565,7 +566,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 return VersionProjet.Indeterminee;
 
             // On ne permet pas de changer la version du projet
-            if (Etat > EtatDepot.AStructurer || VersionCH != VersionProjet.Indeterminee)
+            if (Etat > EtatDepot.EnCoursDePreparation || VersionCH != VersionProjet.Indeterminee)
                 return VersionCH;
 
             string sVersion = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(CodeSages);
@@ -610,7 +611,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         private void UpdateTypeBien()
         {
             //on met à jour le type de bien avec la version du flux signé
-            if (Etat == EtatDepot.AStructurer && TeleactesCommon.RulesetEqualOrIsGreaterThan2008(Ruleset))
+            if (Etat == EtatDepot.EnCoursDePreparation && TeleactesCommon.RulesetEqualOrIsGreaterThan2008(Ruleset))
             {
                 foreach (ImmeubleActe item in ImmeubleActeCollection)
                 {

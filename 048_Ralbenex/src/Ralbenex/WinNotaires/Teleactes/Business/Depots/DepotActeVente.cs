@@ -56,11 +56,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // The prefix defaults to "DEPOT " for every type not listed below, including the
             // default TypeDepot.
             string prefixe = "DEPOT ";
-            if (depot.TypeDeDepot == TypeDepot.ATTR)
+            if (depot.TypeDeDepot == TypeDepot.AttestationRectificative)
             {
                 prefixe = "ATTR ";
             }
-            else if (depot.TypeDeDepot == TypeDepot.ATTE)
+            else if (depot.TypeDeDepot == TypeDepot.AttestationImmobiliere)
             {
                 prefixe = "ATTE ";
             }
@@ -86,7 +86,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // filing is an ATTE or has no type (default TypeDepot) and points to a parent
                 // filing (NumeroMere non-zero). Example: "ATTE " plus "(S) " plus a 40-character
                 // name is 49 characters, which is cut to the first 30.
-                if ((depot.TypeDeDepot == TypeDepot.ATTE || depot.TypeDeDepot == default(TypeDepot)) && depot.NumeroMere != decimal.Zero)
+                if ((depot.TypeDeDepot == TypeDepot.AttestationImmobiliere || depot.TypeDeDepot == default(TypeDepot)) && depot.NumeroMere != decimal.Zero)
                 {
                     string nomActe = (acte.Nom1 + " " + depot.LibelleSages).KeepOnlyAllowedChars("[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]").Trim();
                     prefixe += "(S) " + nomActe;
@@ -148,11 +148,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             loadedDepot.RefreshFormalitesPosterieures();
             // The deed text to fill depends on the filing type. Any other type, including the
             // default, uses TexteActe.
-            if (loadedDepot.TypeDeDepot == TypeDepot.ATTR)
+            if (loadedDepot.TypeDeDepot == TypeDepot.AttestationRectificative)
                 loadedDepot.TexteAttr = UpdateTexteAttrIfEmpty(loadedDepot.TexteAttr, dbDepot.NumeroActe);
             else if (loadedDepot.TypeDeDepot == TypeDepot.SERV)
                 loadedDepot.TexteServitude = UpdateTexteServitudeIfEmpty(loadedDepot.TexteServitude, dbDepot.NumeroActe);
-            else if (loadedDepot.TypeDeDepot == TypeDepot.ATTE)
+            else if (loadedDepot.TypeDeDepot == TypeDepot.AttestationImmobiliere)
                 loadedDepot.TexteAtte = UpdateTexteAtteIfEmpty(loadedDepot.TexteAtte, dbDepot.NumeroActe);
             else
                 loadedDepot.TexteActe = UpdateTexteActeIfEmpty(loadedDepot.TexteActe, dbDepot.NumeroActe);

@@ -272,7 +272,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // The creation date is reset to the time of duplication, not the original creation
             // time.
             depotActeVente.DateCreation = DateTime.Now;
-            depotActeVente.Etat = EtatDepot.Attente;
+            depotActeVente.Etat = EtatDepot.EnCoursDePreparation;
             depotActeVente.NumeroVirement = 0;
             depotActeVente.VirementCDC.Numero = String.Empty;
             depotActeVente.Usager.Rib_usager.Compte = String.Empty;
@@ -423,14 +423,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             if (typeDepot == TypeDepot.AttestationRectificative)
                 depotActeVente = importer.ImportAttr(regulElement, xmlDataMap)
                     .ThrowIfNull("L'import des données structurées de l'acte a échoué.");
-            else if (typeDepot == TypeDepot.AttestationDepotAtte)
+            else if (typeDepot == TypeDepot.AttestationImmobiliere)
             {
                 depotActeVente = importer.ImportDepotAtte(xmlDataMap, allCH, chPrincipale, numeroacte).ThrowIfNull("L'import des données structurées de l'acte a échoué.");
                 // Only the ATTE filing and the default sale filing get the parent number; the
                 // corrective and servitude imports leave it as the importer set it.
                 depotActeVente.NumeroMere = mernum;
             }
-            else if (typeDepot == TypeDepot.AttestationDepotServitude)
+            else if (typeDepot == TypeDepot.ConstitutionServitude)
             {
                 depotActeVente = importer.ImportDepotServitude(xmlDataMap)
                     .ThrowIfNull("L'import des données structurées de l'acte a échoué.");
@@ -448,7 +448,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             //on défini le type d'action
             InitialiserTypeAction(typeDepot, depotActeVente);
 
-            if (typeDepot == TypeDepot.AttestationDepotActeVente)
+            if (typeDepot == TypeDepot.DepotActe)
             {
                 // Suppression des multidisposition
                 // Spécificité juste pour l'acte de vente
@@ -466,13 +466,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // because the map passed in comes from the certificate document.
                 depotActeVente.UpdateCodeSages(TeleactesBusiness.GetActeXmlDatamap(depotActeVente.NumeroActe));
             }
-            else if (typeDepot == TypeDepot.AttestationDepotAtte)
+            else if (typeDepot == TypeDepot.AttestationImmobiliere)
             {
                 depotActeVente.TexteAtte = TexteAtte.FromString(xml);
                 depotActeVente.TexteAtte.FillDroitsDeclarationFiscale(depotActeVente.GetTexteDeclarationFiscale());
                 depotActeVente.UpdateCodeSages(xmlDataMap);
             }
-            else if (typeDepot == TypeDepot.AttestationDepotServitude)
+            else if (typeDepot == TypeDepot.ConstitutionServitude)
             {
                 depotActeVente.TexteServitude = TexteServitude.FromString(xml);
                 depotActeVente.UpdateCodeSages(xmlDataMap);
@@ -483,7 +483,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             InitialiserTypeVefa(acte, depotActeVente);
 
             //On défini l'état par défaut de la maquette
-            depotActeVente.Etat = EtatDepot.Attente;
+            depotActeVente.Etat = EtatDepot.EnCoursDePreparation;
 
             // On défini le titre de la rectificative
             UpdateTitre(acte, depotActeVente, allCH != null && allCH.Count > 1);
@@ -510,13 +510,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
             // Property extracts are built for the sale and ATTE filings only; corrective and
             // servitude filings keep whatever the import produced.
-            if (typeDepot != TypeDepot.AttestationRectificative && typeDepot != TypeDepot.AttestationDepotServitude)
+            if (typeDepot != TypeDepot.AttestationRectificative && typeDepot != TypeDepot.ConstitutionServitude)
             {
                 var listImmeublesIi = TeleactesCommon.GetAllImmeubles(depotActeVente.ImmeubleActeCollection);
                 depotActeVente.DepotActeDeVente.ExtraitM1Collection = TeleactesCommon.GetExtraitsM1FromImmeubleType(listImmeublesIi, depotActeVente.NumeroActe);
             }
 
-            if (typeDepot == TypeDepot.AttestationDepotActeVente)
+            if (typeDepot == TypeDepot.DepotActe)
             {
                 // A failure in the civil-status check is logged as info and does not stop the
                 // filing from being created. The survey documents are still attached afterwards.
@@ -557,7 +557,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             UpdateTitre(acte, depotActeVente, false);
 
             //On défini l'état par défaut de la maquette
-            depotActeVente.Etat = EtatDepot.Attente;
+            depotActeVente.Etat = EtatDepot.EnCoursDePreparation;
 
             // An empty data map is passed because this import path does not come from a Word
             // document carrying one.
@@ -575,13 +575,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
         public static void InitialiserTypeAction(TypeDepot typeDepot, DepotActeVente depot)
         {
-            if (typeDepot == TypeDepot.AttestationDepotActeVente)
+            if (typeDepot == TypeDepot.DepotActe)
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.ActeDeVente;
             else if (typeDepot == TypeDepot.AttestationRectificative)
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.AttestationRectificative;
-            else if (typeDepot == TypeDepot.AttestationDepotAtte)
+            else if (typeDepot == TypeDepot.AttestationImmobiliere)
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.AttestationDepotAtte;
-            else if (typeDepot == TypeDepot.AttestationDepotServitude)
+            else if (typeDepot == TypeDepot.ConstitutionServitude)
                     depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.AttestationDepotServitude;
         }
 

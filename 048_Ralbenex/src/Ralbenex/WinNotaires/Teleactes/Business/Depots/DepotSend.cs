@@ -301,7 +301,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.RPU;
             else if (depot.TypeDeDepot == TypeDepot.RegularisationCadastrale)
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.RegularisationCadastrale;
-            else if (depot.TypeDeDepot == TypeDepot.ServitudesConstitution)
+            else if (depot.TypeDeDepot == TypeDepot.ConstitutionServitude)
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.Servitude;
             else depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.Acte_de_vente;
 

@@ -203,7 +203,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
             // A transfer left at its default values is treated as absent, which gives an empty
             // collection. Otherwise the collection holds exactly one transfer.
-            if (!depotActeVente.VirementCDC.HasDefaultValues())
+            if (!depotActeVente.VirementCDC.HasDefaultValues)
                 listeVirements.Add(depotActeVente.VirementCDC);
 
             return listeVirements;

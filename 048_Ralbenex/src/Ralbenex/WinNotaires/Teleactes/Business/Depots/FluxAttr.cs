@@ -163,18 +163,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
             // VirementCDC on the deposit, each capital-gains entry and each mortgage entry must be
             // non-null, and both collections must exist, or the loops throw.
-            if (depotActeVente.VirementCDC.HasDefaultValues() == false)
+            if (depotActeVente.VirementCDC.HasDefaultValues == false)
                 cV.Add(depotActeVente.VirementCDC);
 
             // Capital-gains transfers come after the deed's own transfer and keep the collection's
             // order.
             foreach (Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo PlusValues in depotActeVente.PlusValues)
-                if (PlusValues.VirementCDC.HasDefaultValues() == false)
+                if (PlusValues.VirementCDC.HasDefaultValues == false)
                     cV.Add(PlusValues.VirementCDC);
 
             // Mortgage-entry transfers are added last.
             foreach (Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire Inscription in depotActeVente.Inscriptions)
-                if (Inscription.VirementCDC.HasDefaultValues() == false)
+                if (Inscription.VirementCDC.HasDefaultValues == false)
                     cV.Add(Inscription.VirementCDC);
 
             return (cV);

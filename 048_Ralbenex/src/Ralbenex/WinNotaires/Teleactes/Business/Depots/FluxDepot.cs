@@ -257,7 +257,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // Transfers are gathered in a fixed order: the deed's own transfer, then one per
             // capital gains return, then one per mortgage registration. Any transfer still holding
             // default values is skipped, so an unfilled form adds no entry.
-            if (!depotActeVente.VirementCDC.HasDefaultValues())
+            if (!depotActeVente.VirementCDC.HasDefaultValues)
                 virements.Add(depotActeVente.VirementCDC);
 
             // Every return is scanned here, fully exempt ones included, whereas CreateFlux drops
@@ -265,13 +265,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // transfer therefore still contributes that transfer.
             foreach (PlusValuesImmo pvi in depotActeVente.PlusValues)
             {
-                if (!pvi.VirementCDC.HasDefaultValues())
+                if (!pvi.VirementCDC.HasDefaultValues)
                     virements.Add(pvi.VirementCDC);
             }
 
             foreach (InscriptionHypothecaire inscription in depotActeVente.Inscriptions)
             {
-                if (!inscription.VirementCDC.HasDefaultValues())
+                if (!inscription.VirementCDC.HasDefaultValues)
                     virements.Add(inscription.VirementCDC);
             }
 

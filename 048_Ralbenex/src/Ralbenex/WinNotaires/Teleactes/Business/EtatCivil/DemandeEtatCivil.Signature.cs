@@ -1,8 +1,8 @@
-// Written for this build: ISignable's second member, which DemandeEtatCivil.cs lacks. A civil-status request has no
+// Written for this build: the ISignable declaration of DemandeEtatCivil.cs and ISignable's second member, which DemandeEtatCivil.cs lacks. A civil-status request has no
 // notary tag of its own to seal: the whole request is signed.
 namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
 {
-    public partial class DemandeEtatCivil
+    public partial class DemandeEtatCivil : Ralbenex.WinNotaires.Teleactes.Business.Interface.ISignable
     {
         public bool SignerBaliseNotaire(SignCommon.SceauAbsentDelegate evt)
         {

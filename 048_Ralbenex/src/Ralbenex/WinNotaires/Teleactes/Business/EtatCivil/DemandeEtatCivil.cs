@@ -15,7 +15,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
     /// </summary>
     [XmlRoot(ElementName = "message_demande")]
     [ZalsaRen.Common.Validation.Validators.HasSelfValidation]
-    public partial class DemandeEtatCivil : Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.EtatCivilBase, Ralbenex.WinNotaires.Teleactes.Business.Interface.ISignable
+    public partial class DemandeEtatCivil : Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.EtatCivilBase // ISignable: in DemandeEtatCivil.Signature.cs (this build)
     {
         #region Propriétés supplémentaires de la demande EtatCivil
         private Data.DatabaseItemObjects.EtatCivil.EtatCivil _etatCivilBDD;
@@ -25,7 +25,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         private String _motifDemande = String.Empty;
         private string _numeroActeReponse = string.Empty;
         private string _anneeActeReponse = string.Empty;
-        private Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeFluxRetourEtatCivil _typeFluxRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeFluxRetourEtatCivil.NonPrecise;
+        private Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeFluxRetourEtatCivil _typeFluxRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeFluxRetourEtatCivil.Indetermine;
         private bool _chargerDifference = true;
         private string _cheminDuPdfReponse = string.Empty;
         private string _fluxRetourXmlPdf = string.Empty;
@@ -298,23 +298,23 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // other code gives EnCours.
             get
             {
-                Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.EnCours;
+                Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.Indetermine;
                 if (_etatCivilBDD != null)
                     if (_etatCivilBDD.CodeRetour != null)
                     {
                         switch (_etatCivilBDD.CodeRetour)
                         {
                             case "00000":
-                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.Ok;
+                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.ActeDeNaissanceTrouve;
                                 break;
                             case "00100":
-                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.ReponseConforme;
+                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.PasDActeApplicable;
                                 break;
                             case "00200":
-                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.ReponseNegative;
+                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.ActeNonDelivrable;
                                 break;
                             default:
-                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.EnCours;
+                                codeRetour = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.CodeRetour.Indetermine;
                                 break;
 
                         }
@@ -675,7 +675,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 // DocaAct's name and the EtatCivil title. A 42-character title keeps characters 0
                 // to 29.
                 if (value != null && value.Length > 30) value = value.Substring(0, 30);//Sécurité
-                if (_docaactBDD.Nom != value) _docaactBDD.Nom = value;
+                if (_docaactBDD.Titre != value) _docaactBDD.Titre = value;
                 if (_etatCivilBDD.Titre != value)
                 {
                     _etatCivilBDD.Titre = value;
@@ -852,7 +852,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             _etatCivilBDD = new Data.DatabaseItemObjects.EtatCivil.EtatCivil();
             _etatCivilBDD.DateCreation = System.DateTime.Now;
             _docaactBDD = new ZalsaRen.WinNotaires.Business.DocaAct();
-            _docaactBDD.Code = Data.WinnotTools.GetCode(Data.WinnotTools.CodeDocument.EtatCivil);
+            _docaactBDD.Code = Data.WinnotTools.GetCode(Data.WinnotTools.CodeDocument.DemandeEtatCivil);
         }
 
         /// <summary>
@@ -864,7 +864,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             _etatCivilBDD = new Data.DatabaseItemObjects.EtatCivil.EtatCivil();
             _etatCivilBDD.DateCreation = System.DateTime.Now;
             _docaactBDD = new ZalsaRen.WinNotaires.Business.DocaAct();
-            _docaactBDD.Code = Data.WinnotTools.GetCode(Data.WinnotTools.CodeDocument.EtatCivil);
+            _docaactBDD.Code = Data.WinnotTools.GetCode(Data.WinnotTools.CodeDocument.DemandeEtatCivil);
             _docaactBDD.DosNum = numeroDossier;
             _docaactBDD.ActNum = numeroActe;
             this.NumeroActe = numeroActe;
@@ -890,8 +890,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             get
             {
-                return this.Etat != ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCours
-                    && this.Etat != ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursDeSec;
+                return this.Etat != ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursDePreparation
+                    && this.Etat != ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursValide;
             }
         }
 
@@ -904,8 +904,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             get
             {
-                if (Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.StatutCgu == Data.DatabaseItemObjects.EtatCivil.EnumStatutCgu.CguValidees)
-                    return Etat == ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursDeSec;
+                if (Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.StatutCgu == Data.DatabaseItemObjects.EtatCivil.EnumStatutCgu.AConsenti)
+                    return Etat == ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursValide;
                 else
                 {
                     Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("Les statuts des CGU de l'étude ne permettent pas la signature de la demande Etat civil n° " + this.Numero.ToString());
@@ -922,8 +922,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             get
             {
-                if (Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.StatutCgu == Data.DatabaseItemObjects.EtatCivil.EnumStatutCgu.CguValidees)
-                    return Etat == ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.SecSigne;
+                if (Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.StatutCgu == Data.DatabaseItemObjects.EtatCivil.EnumStatutCgu.AConsenti)
+                    return Etat == ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.DemandeSigne;
                 else
                 {
                     Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("Les statuts des CGU de l'étude ne permettent pas l'envoi de la demande Etat civil n° " + this.Numero.ToString());
@@ -988,7 +988,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             bool ret = DemandeEtatCivilSend.SignerDemande(this);
             if (ret)
             {
-                this.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.SecSigne;
+                this.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.DemandeSigne;
                 Save();
             }
             return ret;
@@ -1071,7 +1071,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 // marriage request, AddEventfromClient may append the spouse as the second.
                 AddEventfromClient(client, ret);
                 // Si la demande concerne le conjoint et si on indique pas la date de l'événement ni son lieu, il ne faut pas le conjoint
-                if (string.IsNullOrEmpty(ret?.Evenement?.DateEvenement?.Annee) && string.IsNullOrEmpty(ret?.Evenement?.Lieu?.Libelle_commune) && client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Veuve)
+                if (string.IsNullOrEmpty(ret?.Evenement?.DateEvenement?.Annee) && string.IsNullOrEmpty(ret?.Evenement?.Lieu?.Libelle_commune) && client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Veuf)
                 {
                     ret.TitulaireCollection = null;
                 }
@@ -1133,10 +1133,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 || ret.QualificationDemande.TypeActe == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeActeEC.EAN)) //Demande Anglais Américain v4
             {
 
-                ret.Version = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2.ToString();
-                ret.Entete.VersionFormat = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2;
-                ret.Ruleset = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2.ToString();
-                ret._etatCivilBDD.DestinataireEtatCivil = ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.EnumDestinataireEtatCivilParquet;
+                ret.Version = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande.ToString();
+                ret.Entete.VersionFormat = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande;
+                ret.Ruleset = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande.ToString();
+                ret._etatCivilBDD.DestinataireEtatCivil = ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.SCEC;
                 // DemandeType is 0 for every ScecV2 request.
                 ret._etatCivilBDD.DemandeType = 0.0M;
 
@@ -1147,17 +1147,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             }
             else
             {
-                ret.Version = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1.ToString();
-                ret.Entete.VersionFormat = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1;
-                ret.Ruleset = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1.ToString();
+                ret.Version = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande.ToString();
+                ret.Entete.VersionFormat = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande;
+                ret.Ruleset = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande.ToString();
                 // Under ScecV1, CAM and CAD requests go to the Parquet. All other types that fall
                 // here go to the prefecture recipient.
                 if (ret.QualificationDemande.TypeActe == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeActeEC.CAM || ret.QualificationDemande.TypeActe == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeActeEC.CAD)
                 {
-                    ret._etatCivilBDD.DestinataireEtatCivil = ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.EnumDestinataireEtatCivilParquet;
+                    ret._etatCivilBDD.DestinataireEtatCivil = ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.SCEC;
                 }
                 else
-                    ret._etatCivilBDD.DestinataireEtatCivil = ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.EnumDestinataireEtatCivilPrefect;
+                    ret._etatCivilBDD.DestinataireEtatCivil = ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.ANTS;
 
                 ret.Ruleset = "V5";
                 // VAN gets DemandeType 1, VAM and CAM get 2, and VAD and CAD get 3. CAN, EAN and
@@ -1211,7 +1211,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 bool fluxValide = IsDemandeValide(ret, out listeerreur);
                 if (fluxValide)
                 {
-                    ret.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursDeSec;
+                    ret.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.EnCoursValide;
                     // DocaAct is saved a second time so that the values the setters copied into it
                     // since the first save are written too, such as the title.
                     ret._docaactBDD.Save();
@@ -1233,7 +1233,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             string motif = WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.Motifscec;
             // Any recipient other than the Parquet gets the configured motive unchanged.
-            if (typeDemandeEtatCivilSuivantDestinataire != ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.EnumDestinataireEtatCivilParquet)
+            if (typeDemandeEtatCivilSuivantDestinataire != ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.SCEC)
             {
                 return motif;
             }
@@ -1384,7 +1384,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     // date and place come from the marriage sheet, and only when its situation is
                     // Mariage. A married client without a spouse record, or without a Mariage
                     // sheet, gets no event data here.
-                    if (client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Mariee && client.Conjoint != null)
+                    if (client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Marie && client.Conjoint != null)
                     {
                         string dummy = "";
 
@@ -1456,7 +1456,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                             }
                     }
                     else
-                        if (client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Veuve)
+                        if (client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Veuf)
                         {
                             string dummy = "";
                             // For a widowed client the marriage history is scanned newest first,
@@ -1771,13 +1771,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // Case and surrounding spaces are ignored in the comparison.
             if (client.Qualite.ToUpper().Trim() == "MONSIEUR")
             {
-                titu.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.Masculin;
+                titu.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.M;
                 libelleClientTitre = "MONSIEUR " + libelleClientTitre;
             }
             else
             {
                 libelleClientTitre = "Madame " + libelleClientTitre;
-                titu.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.Feminin;
+                titu.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.F;
             }
 
             // The first name is number 1. Names in Prenoms2 are split on commas, with empty
@@ -1880,13 +1880,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             }
             if (client.Qualite.ToUpper().Trim() == "MONSIEUR")
             {
-                personneType.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.Masculin;
+                personneType.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.M;
                 dummy = "MONSIEUR " + dummy;
             }
             else
             {
                 dummy = "Madame " + dummy;
-                personneType.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.Feminin;
+                personneType.Sexe = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.Sexe.F;
             }
 
             if (!string.IsNullOrEmpty(client.Prenom))
@@ -1916,7 +1916,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // A parent with a known death place or death date is marked deceased. Otherwise Decede
             // keeps its default value.
             if (!string.IsNullOrEmpty(client.LieuDeces) || client.DateDeces != DateTime.MinValue)
-                personneType.Decede = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.YesNoIndetermine.Yes;
+                personneType.Decede = Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.YesNoIndetermine.O;
 
 
             titu.Parents_Collection.Add(personneType);
@@ -2014,10 +2014,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 if (_etatCivilBDD.IsNew())
                 {
                     if (_etatCivilBDD.NumeroDocument == 0)
-                        _etatCivilBDD.NumeroDocument = Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.DocaAct);
+                        _etatCivilBDD.NumeroDocument = Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.Document);
                     _etatCivilBDD.Numero = Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.EtatCivil);
                 }
-                if (_docaactBDD.IsNew()) _docaactBDD.Code = Data.WinnotTools.GetCode(Data.WinnotTools.CodeDocument.EtatCivil);
+                if (_docaactBDD.IsNew()) _docaactBDD.Code = Data.WinnotTools.GetCode(Data.WinnotTools.CodeDocument.DemandeEtatCivil);
 
                 #region MAJ des Flux V0.4 et ANTS
                 // Recalculation is skipped for a new row and runs only for ScecV1 requests not yet
@@ -2025,9 +2025,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 // they were, so a signed request keeps the values that were signed.
                 if (!_etatCivilBDD.IsNew())
                 {
-                    if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1)
+                    if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                     {
-                        if (this.Etat < ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.SecSigne)
+                        if (this.Etat < ZalsaRen.WinNotaires.Common.Teleactes.EtatEtatCivil.DemandeSigne)
                         { 
                             //cas du recalcul de l'identifiant systeme et de la demande
                             base.Entete.IdDemande = DemandeEtatCivilSend.SetIdentifiantSysteme(this);
@@ -2045,7 +2045,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 // number drawn above, reach DocaAct too.
                 _docaactBDD.Num = _etatCivilBDD.NumeroDocument;
                 _docaactBDD.Date = _etatCivilBDD.DateCreation;
-                _docaactBDD.Nom = _etatCivilBDD.Titre;
+                _docaactBDD.Titre = _etatCivilBDD.Titre;
                 _docaactBDD.DosNum = _etatCivilBDD.NumeroDossier;
                 //Les flux sont désormais stockés dans l'objet de la base
                 string sFilename = _etatCivilBDD.DocumentFilename;
@@ -2277,10 +2277,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             // ScecV1 always passes. ScecV2 fails only when there are exactly two parents of the
             // same sex. Any other version value fails.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                 return true;
             else
-                if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2)
+                if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande)
                 {
                     if (TitulairePrincipal != null && TitulairePrincipal.Parents_Collection != null && TitulairePrincipal.Parents_Collection.Count == 2)
                     {
@@ -2321,7 +2321,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             // Passes outright for ScecV2. For any other version, the enum's description must be
             // 'D.0.5an'.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande)
                 return true;
             else
                 if (ZalsaRen.Common.EnumTools.GetDescriptionOfEnum(VersionEtatCivil) == "D.0.5an")
@@ -2333,7 +2333,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             // The mirror of RGD500_03: it passes outright for ScecV1, and otherwise the
             // description must be 'D.0.4an'.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                 return true;
             else
                 if (ZalsaRen.Common.EnumTools.GetDescriptionOfEnum(VersionEtatCivil) == "D.0.4an")
@@ -2376,7 +2376,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         private bool RGD500_07()
         {
 
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande)
                 return true;
             else
             {
@@ -2391,7 +2391,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
 
         private bool RGD400_07()
         {
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                 return true;
             else
             {
@@ -2408,7 +2408,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             // Outside ScecV2 the routing country must be France, ignoring case and spaces, except
             // for CAD and CAM copies. A missing envelope or missing routing criteria fails.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande)
                 return true;
             else
             {
@@ -2449,7 +2449,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                                 if (s.Length != 5)//Date
                                     valide = false;
                             if (i == 3 & valide)
-                                if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1)
+                                if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                                 {
                                     if (s.Length != 5 && s == "00000")
                                         valide = false;
@@ -2496,7 +2496,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             {
                 if (TitulairePrincipal != null && !string.IsNullOrEmpty(TitulairePrincipal.AnneeNaissance))
                 {
-                    if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+                    if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                     {
                         if (Evenement != null && !string.IsNullOrEmpty(Evenement.DateEvenement.Annee.Trim()))
                             valide = true;
@@ -2523,7 +2523,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             {
                 if (TitulairePrincipal != null && !string.IsNullOrEmpty(TitulairePrincipal.Libelle_paysNaissance.Trim()) && !string.IsNullOrEmpty(TitulairePrincipal.Libelle_communeNaissance.Trim()))
                 {
-                    if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+                    if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                     {
                         if (Evenement != null && !string.IsNullOrEmpty(Evenement.Lieu.Libelle_pays.Trim()) && !string.IsNullOrEmpty(Evenement.Lieu.Libelle_commune.Trim()))
                         {
@@ -2561,7 +2561,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             // The type must match the format. ScecV1 and ScecV0 accept VAN, VAM, VAD, CAM and CAD.
             // Every other version accepts CAN, EAF and EAN.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (QualificationDemande.TypeActe == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeActeEC.VAN
                     || QualificationDemande.TypeActe == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeActeEC.VAM
@@ -2631,7 +2631,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 if (QualificationDemande.Complement.Contains(WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.Motifscec) &&
                     Message_Enveloppe_Demande.QualificationDemande.Complement.Contains(WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.Current.Motifscec))
                     valide = true;
-                if (Destinataire == ZalsaRen.Common.EnumTools.GetDescription(ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.EnumDestinataireEtatCivilParquet))
+                if (Destinataire == ZalsaRen.Common.EnumTools.GetDescription(ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.SCEC))
                 {
                     if (QualificationDemande.Complement.Contains("SUCCESSION") &&
                     Message_Enveloppe_Demande.QualificationDemande.Complement.Contains("SUCCESSION"))
@@ -2646,7 +2646,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         private bool RGD513()
         {
             bool valide = false;
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (Evenement != null && Evenement.DateEvenement != null)
                 {
@@ -2663,7 +2663,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // Under ScecV1 or ScecV0, VAN, VAD and CAD pass only without a spouse. VAM and CAM
             // pass with one or two titulaires. CAN, EAN and EAF fail here. Other versions always
             // pass.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (TitulairePrincipal != null)
                 {
@@ -2704,7 +2704,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // Under ScecV1 or ScecV0, a VAN request needs an event year, month and day equal to
             // the principal titulaire's birth values, compared as strings. '3' and '03' therefore
             // differ.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (QualificationDemande != null && TitulairePrincipal != null)
                 {
@@ -2735,12 +2735,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     if (TitulaireConjoint != null)
                         valide1 = jourOk(this.TitulaireConjoint.JourNaissance);
                 //on va traiter la date de l'événement
-                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0))
+                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande))
                     if (Evenement != null && Evenement.DateEvenement != null)
                         valide1 = jourOk(Evenement.DateEvenement.Jour);
 
                 //on va traiter la date de la réponse
-                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0))
+                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande))
                     if (Message_Enveloppe_Demande != null && Message_Enveloppe_Demande.CriteresRoutageDemande != null)
                         valide1 = jourOk(Message_Enveloppe_Demande.CriteresRoutageDemande.Jour);
                 // on va traiter les parents si il y en a
@@ -2769,12 +2769,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     if (TitulaireConjoint != null)
                         valide1 = moisOk(this.TitulaireConjoint.MoisNaissance);
                 //on va traiter la date de l'événement
-                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0))
+                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande))
                     if (Evenement != null && Evenement.DateEvenement != null)
                         valide1 = moisOk(Evenement.DateEvenement.Mois);
 
                 //on va traiter la date de la réponse
-                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0))
+                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande))
                     if (Message_Enveloppe_Demande != null && Message_Enveloppe_Demande.CriteresRoutageDemande != null)
                         valide1 = moisOk(Message_Enveloppe_Demande.CriteresRoutageDemande.Mois);
                 // on va traiter les parents si il y en a
@@ -2803,12 +2803,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     if (TitulaireConjoint != null)
                         valide1 = anneeOk(this.TitulaireConjoint.AnneeNaissance);
                 //on va traiter la date de l'événement (Annee de l'evenement Marriage ou décès)
-                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0))
+                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande))
                     if (Evenement != null && Evenement.DateEvenement != null)
                         valide1 = anneeOk(Evenement.DateEvenement.Annee);
 
                 //on va traiter la date de la réponse (Annee de la la réponse : scec BAL 30)
-                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0))
+                if (valide1 && (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande))
                     if (Message_Enveloppe_Demande != null && Message_Enveloppe_Demande.CriteresRoutageDemande != null)
                         valide1 = anneeOk(Message_Enveloppe_Demande.CriteresRoutageDemande.Annee);
                 // on va traiter les parents si il y en a
@@ -2830,7 +2830,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             bool valide1 = false;
             // Only ScecV1 and ScecV0 check the event hour. A missing event or date then fails,
             // while an empty hour passes. rgMinutes follows the same rule.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (Evenement != null && Evenement.DateEvenement != null) valide1 = this.HeureOk(Evenement.DateEvenement.Heures);
             }
@@ -2843,7 +2843,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             bool valide = false;
             bool valide1 = false;
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (Evenement != null && Evenement.DateEvenement != null) valide1 = this.MinutesOk(Evenement.DateEvenement.Minutes);
             }
@@ -2902,7 +2902,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             bool valide = false;
             // For formats other than ScecV1 and ScecV0, the titulaire's birth country must be set
             // and must not be France. This is the same condition under which Create chose ScecV2.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
                 valide = true;
             else
             {
@@ -2924,8 +2924,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // The rule applies only to Parquet requests in ScecV1, which Create produces for CAM
             // and CAD. Those requests need an event country that is set and is not France. All
             // other requests pass.
-            if (Destinataire == ZalsaRen.Common.EnumTools.GetDescription(ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.EnumDestinataireEtatCivilParquet) &&
-                VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1)
+            if (Destinataire == ZalsaRen.Common.EnumTools.GetDescription(ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.SCEC) &&
+                VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 valide = false;//debut de toutes la demande n'est pas valable
                 if (Evenement != null)
@@ -2946,7 +2946,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         {
             bool valide = false;
             // Under ScecV1 or ScecV0 the event country must be set. Other versions pass.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (Evenement != null)
                 {
@@ -2971,7 +2971,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             bool valide = false;
             // Under ScecV1 or ScecV0 the event commune is required. For other versions the
             // principal titulaire's birth commune is required instead.
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV1 || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV0)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande || VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A5Demande)
             {
                 if (Evenement != null)
                 {
@@ -3177,7 +3177,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             int temoinParent = 0;
 
             error = false;
-            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.ScecV2)
+            if (VersionEtatCivil == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.EnumVersionFormat.A4Demande)
                 if (QualificationDemande != null && QualificationDemande.TypeActe == Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum.TypeActeEC.CAN)
                     temoinParent = 2;
             if (temoinParent == 2)

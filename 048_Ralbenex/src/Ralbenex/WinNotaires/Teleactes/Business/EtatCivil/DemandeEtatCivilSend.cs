@@ -68,7 +68,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     try
                     {
                         var helper = new Helper();
-                        if (helper.getUserRole() == Helper.userRoleEnum.NOTAIRE)
+                        if (helper.getUserRole() == Helper.userRoleEnum.notaire)
                             dnAuthorised = true;
                         helper = null;
                     }
@@ -78,7 +78,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 {
                     if (Helper.IsAuthorisedUser())
                     {
-                        if (EtatcivilParam.Current.StatutCgu == EnumStatutCgu.Accepte)
+                        if (EtatcivilParam.Current.StatutCgu == EnumStatutCgu.AConsenti)
                         {
                             // Cleared first so that a failure below never leaves an earlier
                             // signature on the request.
@@ -128,7 +128,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                                 status = true;
                                 DemandeEtatCivil.MajBDDFromEvenement(demandeEtatCivil);
                                 demandeEtatCivil.DateSignature = DateTime.Now;
-                                demandeEtatCivil.Etat = EtatEtatCivil.Etat_SIGNE_TPE_OK;
+                                demandeEtatCivil.Etat = EtatEtatCivil.DemandeSigne;
 
                                 // After signing, the request header identifier wins: it is copied
                                 // onto the envelope so that the check in SendV5 passes.
@@ -174,14 +174,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         private static void ValidateWithSchemas(Message_Enveloppe_Demande demande, XmlDocument fluxDOM)
         {
             // The envelope only carries V2 or V3; anything other than V2 is validated as V3.
-            if (demande.Entete.VersionFormat == EnumVersionFormat.V2)
+            if (demande.Entete.VersionFormat == EnumVersionFormat.A5Enveloppe)
             {
-                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.V2).Count > 0)
+                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.A5Enveloppe).Count > 0)
                     ValidationError();
             }
             else
             {
-                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.V3).Count > 0)
+                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.A4Enveloppe).Count > 0)
                     ValidationError();
             }
         }
@@ -193,9 +193,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         public static string iSValidateWithSchemas(DemandeEtatCivil demande, XmlDocument fluxDOM)
         {
             string returned = string.Empty;
-            if (demande.VersionEtatCivil == EnumVersionFormat.V0)
+            if (demande.VersionEtatCivil == EnumVersionFormat.A5Demande)
             {
-                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.V0).Count > 0)
+                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.A5Demande).Count > 0)
 
                     foreach (string message in XMLHelper.ValidationErrors)
                     {
@@ -204,7 +204,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             }
             else
             {
-                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.V1).Count > 0)
+                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.A4Demande).Count > 0)
                     foreach (string message in XMLHelper.ValidationErrors)
                     {
                         returned = returned + Environment.NewLine + message;
@@ -215,14 +215,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
 
         public static void ValidateWithSchemas(DemandeEtatCivil demande, XmlDocument fluxDOM)
         {
-            if (demande.VersionEtatCivil == EnumVersionFormat.V0)
+            if (demande.VersionEtatCivil == EnumVersionFormat.A5Demande)
             {
-                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.V0).Count > 0)
+                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.A5Demande).Count > 0)
                     ValidationError();
             }
             else
             {
-                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.V1).Count > 0)
+                if (XMLHelper.ValidateWithSchemaEtatCivil(fluxDOM, EnumVersionFormat.A4Demande).Count > 0)
                     ValidationError();
 
             }
@@ -263,7 +263,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // attribution de l'identifiant conversation généré par helper pour l'envoi d'une nouvelle demande etat civil.
             if (string.IsNullOrEmpty(conversationId.Trim()))
             {
-                conversationId = helper.getNewConversationID(VersionProjet.Native100);
+                conversationId = helper.getNewConversationID(VersionProjet.Indeterminee);
                 demandeEtatCivil.ConversationId = conversationId;
             }
 
@@ -286,9 +286,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // Every version currently goes through SendV5.
             switch (demandeEtatCivil.VersionEtatCivil)
             {
-                case EnumVersionFormat.V0:
+                case EnumVersionFormat.A5Demande:
                     return SendV5(demandeEtatCivil, conversationID);
-                case EnumVersionFormat.V1:
+                case EnumVersionFormat.A4Demande:
                     return SendV5(demandeEtatCivil, conversationID);
                 default:
                     return SendV5(demandeEtatCivil, conversationID);
@@ -316,7 +316,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             {
                 GlobalLogger.Info("Problème technique : Réessayer à nouveau l'opération - L'identifiant_demande n'est pas identique " + demandeEtatCivil.Entete.IdDemande + "    " +
                                 demandeEtatCivil.Message_Enveloppe_Demande.Entete.IdDemande);
-                demandeEtatCivil.Etat = EtatEtatCivil.Etat_SIGEN_EECERREUR;
+                demandeEtatCivil.Etat = EtatEtatCivil.EnErreurEnvoi;
                 demandeEtatCivil.Save();
                 throw new ApplicationException("Problème technique : Réessayer à nouveau l'opération - L'identifiant_demande n'est pas identique");
             }
@@ -351,21 +351,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // V0 requests pick the recipient and mapping reference from the act type; separation
             // and divorce go to "scec" and reuse the marriage and death references. Types with no
             // case keep "satellite_etatcivil" and the default SSII_V2 reference.
-            if (demandeEtatCivil.VersionEtatCivil == EnumVersionFormat.V0)
+            if (demandeEtatCivil.VersionEtatCivil == EnumVersionFormat.A5Demande)
             {
                 apiualisateurID = "satellite_etatcivil";
 
                 switch (demandeEtatCivil.QualificationDemande.TypeActe)
                 {
-                    case TypeActeEC.EtatCivilNaissance:
+                    case TypeActeEC.VAN:
                         sUserIdAppliMappingReference = "ETATCIVIL_DEMANDE_VAN_SSII_V5";
                         break;
-                    case TypeActeEC.EtatCivilMariage:
+                    case TypeActeEC.VAM:
                         sUserIdAppliMappingReference = "ETATCIVIL_DEMANDE_VAM_SSII_V5";
                         break;
-                    case TypeActeEC.EtatCivilDeces:
+                    case TypeActeEC.VAD:
                         sUserIdAppliMappingReference = "ETATCIVIL_DEMANDE_VAD_SSII_V5";
                         break;
+#if TYPES_ACTE_V0 // separation, divorce and the other V0 act types are not in TypeActeEC (COMEDEC 0.5a/0.4a)
                     case TypeActeEC.EtatCivilSeparation:
                         apiualisateurID = "scec";
                         sUserIdAppliMappingReference = "ETATCIVIL_DEMANDE_VAM_SSII_V5";
@@ -378,6 +379,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     case TypeActeEC.EtatCivilDitPossActeNP:
                     case TypeActeEC.EtatCivilRATTaq:
                         break;
+#endif
                 }
 
                 // V0 trims the document number used as the reference; the other branch uses it as
@@ -400,10 +402,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 var helper = new Helper();
                 // Sends the signed flux as the main content and the unsigned envelope as the first
                 // attachment; the second attachment slot is left empty.
-                messagePlaneteID = helper.send(reference, apiualisateurID, sUserIdAppliMappingReference, "demande", fluxSigne, EnumContentType.XML,
-                                    "enveloppeDemande", fluxEtatCivil, EnumContentType.XML, //contenu joint 1
-                                    "", null, EnumContentType.XML, //contenu joint 2
-                                    out dateEnvoi, conversationID, ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Native100);
+                messagePlaneteID = helper.send(reference, apiualisateurID, sUserIdAppliMappingReference, "demande", fluxSigne, EnumContentType.textxmlcharsetUTF8,
+                                    "enveloppeDemande", fluxEtatCivil, EnumContentType.textxmlcharsetUTF8, //contenu joint 1
+                                    "", null, EnumContentType.textxmlcharsetUTF8, //contenu joint 2
+                                    out dateEnvoi, conversationID, ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Indeterminee);
                 Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
             }
             catch (Helper.PlaneteException sslEx)
@@ -434,7 +436,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                     // up 240 or 250.
                     Int32.TryParse(errorCode, out recuParsee);
                     ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.EtatCivil), (int)demandeEtatCivil.NumeroDocument, messagePlaneteID,
-                                         ((int)ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.F24_EnvoiWebService).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demandeEtatCivil.NumeroActe,
+                                         ((int)ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeEtatCivilEnvoyeeErreur).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demandeEtatCivil.NumeroActe,
                                          (int)demandeEtatCivil.NumeroDossier, recuParsee, errorMessage, ParametresIni.DernierConnecte, "");
                 }
 
@@ -449,12 +451,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 {
                     // Mise à jour des données EtatCivil
                     demandeEtatCivil.DateEnvoi = DateTime.Now;
-                    demandeEtatCivil.Etat = EtatEtatCivil.Etat_TRANSMIS;
+                    demandeEtatCivil.Etat = EtatEtatCivil.EnvoyeeEnCoursDeTraitement;
                     demandeEtatCivil.ReferencePlanete = messagePlaneteID;
                 }
                 else
                 {
-                    demandeEtatCivil.Etat = EtatEtatCivil.Etat_REJETTRAITEINCONNU;
+                    demandeEtatCivil.Etat = EtatEtatCivil.DemandeRejetee;
                 }
                 demandeEtatCivil.Save();
             }
@@ -558,7 +560,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         private static void XmlWriteFluxDemandeEtatCivil(FluxEtatCivil flux, XmlWriter xmlWriter)
         {
             // V0 and V2 headers are written with the V5 serialiser; any other version with V4.
-            if (flux.DemandeEtatCivil.Entete.VersionFormat == EnumVersionFormat.V0 || flux.DemandeEtatCivil.Entete.VersionFormat == EnumVersionFormat.V2)
+            if (flux.DemandeEtatCivil.Entete.VersionFormat == EnumVersionFormat.A5Demande || flux.DemandeEtatCivil.Entete.VersionFormat == EnumVersionFormat.A5Enveloppe)
                 SerialisationEtatCivilV5.XmlWriteFlux(flux, xmlWriter);
             else
                 SerialisationEtatCivilV4.XmlWriteFlux(flux, xmlWriter);
@@ -599,20 +601,20 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             ret.Message_Enveloppe_Demande.Entete.IdDemande = ret.Entete.IdDemande;
             ret.Message_Enveloppe_Demande.Entete.LibSysteme = ret.Entete.LibSysteme;
             // V1 or V3 requests get a V3 envelope; every other version gets V2.
-            if (ret.Entete.VersionFormat == EnumVersionFormat.V1 || ret.Entete.VersionFormat == EnumVersionFormat.V3)
-                ret.Message_Enveloppe_Demande.Entete.VersionFormat = EnumVersionFormat.V3;
+            if (ret.Entete.VersionFormat == EnumVersionFormat.A4Demande || ret.Entete.VersionFormat == EnumVersionFormat.A4Enveloppe)
+                ret.Message_Enveloppe_Demande.Entete.VersionFormat = EnumVersionFormat.A4Enveloppe;
             else
-                ret.Message_Enveloppe_Demande.Entete.VersionFormat = EnumVersionFormat.V2;
+                ret.Message_Enveloppe_Demande.Entete.VersionFormat = EnumVersionFormat.A5Enveloppe;
 
             if (ret.Message_Enveloppe_Demande.CriteresRoutageDemande == null)
                 ret.Message_Enveloppe_Demande.CriteresRoutageDemande = new Common.EtatCivil.CriteresRoutageDemande();
             switch (ret.QualificationDemande.TypeActe)
             {
 
-                case TypeActeEC.EtatCivilNaissance:
+                case TypeActeEC.VAN:
                     // Only V0 birth requests send the full place of birth for routing; later
                     // versions send the trimmed country only, plus the date.
-                    if (ret.Version == EnumVersionFormat.V0.ToString())
+                    if (ret.Version == EnumVersionFormat.A5Demande.ToString())
                     {
                         ret.Message_Enveloppe_Demande.CriteresRoutageDemande.Libelle_Pays = ret.TitulairePrincipal.Libelle_paysNaissance;
                         ret.Message_Enveloppe_Demande.CriteresRoutageDemande.Code_Commune = ret.TitulairePrincipal.Code_communeNaissance;
@@ -657,7 +659,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
         /// <param name="errorMessage">description de l'erreur</param>
         private static void HistoriseSend(DemandeEtatCivil demandeEtatCivil, string fluxXmlChunk, string errorCode, string errorMessage, string messagePlaneteID)
         {
-            ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux lnetTypeFlux = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.F21_EtatCivilEnvSign;
+            ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux lnetTypeFlux = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeEtatCivilEnvoyeeEnCoursDeTraitement;
             string fileName = HistoriseFlux(demandeEtatCivil, fluxXmlChunk, errorCode, messagePlaneteID, lnetTypeFlux);
             int errorCodeInt = 0;
             Int32.TryParse(errorCode, out errorCodeInt);

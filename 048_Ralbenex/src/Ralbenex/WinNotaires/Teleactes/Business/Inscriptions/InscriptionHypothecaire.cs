@@ -251,7 +251,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             retour.CoutInscription.Cout = CalculCoutTotalAuto(retour);
             if (acte.Dats != DateTime.MinValue && retour.Depot.DateActe == DateTime.MinValue)
                 retour.Depot.DateActe = acte.Dats;
-            retour.VersionCH = VersionProjet.V21;
+            retour.VersionCH = VersionProjet.Version2009;
             // This runs after VersionCH is set, because the length limits it applies depend on the
             // version.
             TeleactesCommon.MakeValideDisposantBenefLength(retour.Depot.Personnes, retour.VersionCH);
@@ -362,7 +362,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
             // The drafter's name is limited to 200 characters in V21 and to 30 characters in
             // earlier versions.
-            retour.Formalite.Redacteur.Nom = Ralbenex.WinNotaires.Teleactes.Common.Depot.Redacteur.GetNomNotaireMoinsXCar(retour.Formalite.Redacteur.Nom, retour.VersionCH == VersionProjet.V21 ? 200 : 30);
+            retour.Formalite.Redacteur.Nom = Ralbenex.WinNotaires.Teleactes.Common.Depot.Redacteur.GetNomNotaireMoinsXCar(retour.Formalite.Redacteur.Nom, retour.VersionCH == VersionProjet.Version2009 ? 200 : 30);
             TeleactesCommon.MakeValideDisposantBenefLength(retour.Depot.Personnes, retour.VersionCH);
             return retour;
         }
@@ -474,8 +474,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                 // made with NumeroDocument set to 0 is expected to take this path.
                 if (_inscriptBDD.IsNew())
                 {
-                    _inscriptBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.DocAct);
-                    _inscriptBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.Repertoire_General_Requisitions);
+                    _inscriptBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+                    _inscriptBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                 }
 
                 if (_docaactBDD.IsNew())
@@ -1656,7 +1656,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             if (virement != null && this.NumeroVirement > 0 && this.Etat == EtatInscription.PretAEnvoyer)
             {
                 //si l'etat du virement est accepté
-                if (virement.EtatVirement == EtatVirement.Accepte)
+                if (virement.EtatVirement == EtatVirement.Envoyee)
                 {
                     this._inscriptBDD.DateDemandeVirement = DateTime.Now;
                     Etat = EtatInscription.AttenteVirement;
@@ -1753,7 +1753,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             inscriptionInit.NumeroFille = inscriptionFille.NumeroDocument;
             inscriptionInit.Etat = EtatInscription.Annulee;
             inscriptionInit.Save();
-            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Repertoire_General_Requisitions), inscriptionInit.NumeroDocument, string.Empty, ((int)TypeFlux.CreerProrogation).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)inscriptionInit.NumeroActe, (int)inscriptionInit.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, string.Empty);
+            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites), inscriptionInit.NumeroDocument, string.Empty, ((int)TypeFlux.CreerProrogation).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)inscriptionInit.NumeroActe, (int)inscriptionInit.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, string.Empty);
             return Load(inscriptionFille.Numero);
         }
 
@@ -1972,7 +1972,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             else
                 typeRetour = TypeFlux.RetourPapierRequisition;
             if (ret)
-                ret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Repertoire_General_Requisitions), NumeroDocument, "", ((int)typeRetour).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)NumeroActe, (int)NumeroDossier, 0, "", ParametresIni.DernierConnecte, "");
+                ret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites), NumeroDocument, "", ((int)typeRetour).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)NumeroActe, (int)NumeroDossier, 0, "", ParametresIni.DernierConnecte, "");
 
             if (ret)
             {
@@ -1983,7 +1983,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                     parent.DateRenouv = DateTime.Now;
                     parent.Save();
                     decimal numeroRechercheParent = parent.NumeroDocument;
-                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Repertoire_General_Requisitions), numeroRechercheParent, "", parent.Etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)parent.NumeroActe, (int)parent.NumeroDossier, 0, "", ParametresIni.DernierConnecte, "");
+                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites), numeroRechercheParent, "", parent.Etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)parent.NumeroActe, (int)parent.NumeroDossier, 0, "", ParametresIni.DernierConnecte, "");
                 }
             }
             return ret;
@@ -2746,7 +2746,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
             var balise = "Inscription";
             var signatureId = "sigInscription";
-            if (inscription.VersionCH >= VersionProjet.V20)
+            if (inscription.VersionCH >= VersionProjet.Version2008)
                 balise = "texte-inscription";
 
             string inscriptionSignee;
@@ -2794,7 +2794,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             }
 
             inscription.IndicationsSignature = ZalsaRen.WinNotaires.Signature.Signature.GetIndicationsSignature(ParametresIni.DernierConnecteNomPrenom);
-            if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && inscription.VersionCH >= VersionProjet.V20)
+            if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && inscription.VersionCH >= VersionProjet.Version2008)
             {
                 if (ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref imageSceau, ref imageSignature))
                 {
@@ -2954,9 +2954,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         private static void XmlWriteFluxInscription(ICodeSagesContainer inscription, FluxInscription flux, XmlWriter xmlWriter)
         {
-            if (inscription.VersionCH == VersionProjet.V20)
+            if (inscription.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteFluxInscription2008(flux, xmlWriter);
-            else if (inscription.VersionCH == VersionProjet.V21)
+            else if (inscription.VersionCH == VersionProjet.Version2009)
                 Serialisation2009.XmlWriteFluxInscription2009(flux, xmlWriter);
             else
                 Serialisation2007.XmlWriteFluxInscription2007(flux, xmlWriter);
@@ -3010,9 +3010,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         private static void XmlWriteInscriptionDoc(InscriptionHypothecaire inscription, XmlWriter xmlWriter)
         {
-            if (inscription.VersionCH == VersionProjet.V20)
+            if (inscription.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteInscriptionDoc2008(inscription, xmlWriter);
-            else if (inscription.VersionCH == VersionProjet.V21)
+            else if (inscription.VersionCH == VersionProjet.Version2009)
                 Serialisation2009.XmlWriteInscriptionDoc2009(inscription, xmlWriter);
             else
                 Serialisation2007.XmlWriteInscriptionDoc2007(inscription, xmlWriter);

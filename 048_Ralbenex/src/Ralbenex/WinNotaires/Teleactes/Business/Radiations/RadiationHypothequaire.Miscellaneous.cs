@@ -55,7 +55,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 string nodename = "formalite";
                 string refeleme = "sigRadiation";
 
-                if (radiation.VersionCH == VersionProjet.ForceDeTravail2008)
+                if (radiation.VersionCH == VersionProjet.Version2008)
                 {
                     nodename = "texte-radiation";
                     refeleme = "sigRadiation";
@@ -110,7 +110,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             else
             {
                 radiation.IndicationsSignature = ZalsaRen.WinNotaires.Signature.Signature.GetIndicationsSignature(ParametresIni.DernierConnecteNomPrenom);
-                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && radiation.VersionCH == VersionProjet.ForceDeTravail2008)
+                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && radiation.VersionCH == VersionProjet.Version2008)
                 {
                     if (ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref sceau, ref signature))
                     {
@@ -269,9 +269,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         private static void XmlWriteFluxRadiation(ICodeSagesContainer radiation, FluxRadiation flux, XmlWriter xmlWriter)
         {
-            if (radiation.VersionCH == VersionProjet.ForceDeTravail2008)
+            if (radiation.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteFluxRadiation2008(flux, xmlWriter);
-            else if (radiation.VersionCH == VersionProjet.ForceDeTravail2009)
+            else if (radiation.VersionCH == VersionProjet.Version2009)
                 Serialisation2009.XmlWriteFluxRadiation2009(flux, xmlWriter);
         }
 
@@ -318,7 +318,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         private static void XmlWriteRadiationDoc(RadiationHypothequaire radiation, XmlWriter xmlWriter)
         {
-            if (radiation.VersionCH == VersionProjet.ForceDeTravail2008)
+            if (radiation.VersionCH == VersionProjet.Version2008)
                 Serialisation2008.XmlWriteRadiationDoc2008(radiation, xmlWriter);
         }
     }

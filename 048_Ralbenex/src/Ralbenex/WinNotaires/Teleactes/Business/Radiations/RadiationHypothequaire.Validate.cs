@@ -170,9 +170,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         public VersionProjet GetVersion()
         {
             if (string.IsNullOrEmpty(CodeSages))
-                return VersionProjet.NonSupporte;
+                return VersionProjet.Indeterminee;
 
-            if (Etat > EtatRadiation.EnCours || VersionCH != VersionProjet.NonSupporte)
+            if (Etat > EtatRadiation.EnCours || VersionCH != VersionProjet.Indeterminee)
                 return VersionCH;
 
             string versionStr = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(this.CodeSages);
@@ -207,7 +207,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             else
             {
                 VersionCH = TeleactesCommon.GetVersionFromXmlDataMap(xmlDataMap);
-                if (VersionCH == VersionProjet.NonSupporte)
+                if (VersionCH == VersionProjet.Indeterminee)
                     VersionCH = GetVersion();
             }
             Ruleset = ZalsaRen.WinNotaires.Common.Constantes.Teleactes.GetRuleset(VersionCH);

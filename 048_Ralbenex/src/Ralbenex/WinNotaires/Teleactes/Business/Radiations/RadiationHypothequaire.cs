@@ -927,7 +927,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             bool ret = Save();
             if (ret)
-                ret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Actif), NumeroDocument, string.Empty, 50.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)NumeroActe, (int)NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, string.Empty);
+                ret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites), NumeroDocument, string.Empty, 50.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)NumeroActe, (int)NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, string.Empty);
             return ret;
         }
         /// <summary>
@@ -1113,7 +1113,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 if (int.TryParse(Version, out iVal))
                     return (VersionProjet)iVal;
                 else
-                    return VersionProjet.NonSupporte;
+                    return VersionProjet.Indeterminee;
             }
             set
             {
@@ -1127,8 +1127,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             {
                 if (_radiatBDD.IsNew())
                 {
-                    _radiatBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Actes);
-                    _radiatBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.Actif);
+                    _radiatBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+                    _radiatBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                 }
                 if (_docaactBDD.IsNew())
                     _docaactBDD.Code = "N";

@@ -772,7 +772,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             if (NumeroVirement == 0 || virement == null) Etat = EtatRadiation.Enregistre;
             if (virement != null && NumeroVirement > 0 && Etat == EtatRadiation.Enregistre)
             {
-                if (virement.EtatVirement == EtatVirement.Propose)
+                if (virement.EtatVirement == EtatVirement.Envoyee)
                 {
                     _radiatBDD.DateDemandeVirement = DateTime.Now;
                     Etat = EtatRadiation.AttenteAccord;
@@ -1293,7 +1293,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             // The history row is written only after a successful save. 50 is the history code used
             // for this paper-return acceptance.
             if (result)
-                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.TACTCH), (int)NumeroDocument, string.Empty,
+                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites), (int)NumeroDocument, string.Empty,
                     50.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)NumeroActe, (int)NumeroDossier, 0,
                     string.Empty, ParametresIni.DernierConnecte, string.Empty);
             return result;
@@ -1527,8 +1527,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 // with them.
                 if (_radiatBDD.IsNew())
                 {
-                    _radiatBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.TAACT);
-                    _radiatBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.TACTCH);
+                    _radiatBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+                    _radiatBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                 }
 
                 if (_docaactBDD.IsNew()) _docaactBDD.Code = "N";

@@ -240,7 +240,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 		public VersionProjet VersionCH
 		{
 			// Always reports the pre-2008 XML declaration format; assignments are ignored.
-			get { return VersionProjet.DeclarationXMLAntieure2008; }
+			get { return VersionProjet.Version2008; }
 			set { /* On ne fait rien car il n'y a pas d'accesseur pour ce type de flux */ }
 		}
 
@@ -260,7 +260,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 				// A new row receives its number from the shared identifier generator before any
 				// field is copied.
 				if (_radactBDD.IsNew())
-					_radactBDD.Numero = Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.PRRadiats);
+					_radactBDD.Numero = Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.Radact);
 
 				// Every business field is copied onto the row on each save, overwriting whatever
 				// the row held.

@@ -50,7 +50,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             // isOk is reused: true here means the advice type was recognised, then it is reset and
             // means the whole update succeeded.
             bool isOk = true;
-            Commun.EtatDepot etatRegul = Commun.EtatDepot.Envoye_Al;
+            Commun.EtatDepot etatRegul = Commun.EtatDepot.PreuveDeVirementAttenteRecue;
             XmlDocument xmlDoc = new XmlDocument();
             // No resolver is set, so external entities and DTDs referenced by the file are not
             // fetched while loading.
@@ -72,26 +72,26 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (dataAo.TypeAO)
             {
                 case "OK":
-                    etatRegul = Commun.EtatDepot.AOP;
-                    dataAo.EtatVirement = Commun.EtatVirement.OK;
-                    dataAo.TypeFlux = Commun.TypeFlux.AO_VIREMENT_ON;
+                    etatRegul = Commun.EtatDepot.PreuveDeViremenRecue;
+                    dataAo.EtatVirement = Commun.EtatVirement.AOPRecu;
+                    dataAo.TypeFlux = Commun.TypeFlux.AOP;
                     break;
                 case "KO":
-                    etatRegul = Commun.EtatDepot.VRG_Err;
-                    dataAo.EtatVirement = Commun.EtatVirement.KO;
-                    dataAo.TypeFlux = Commun.TypeFlux.AO_VIREMENT_KO;
+                    etatRegul = Commun.EtatDepot.ReceptionAvisOpererNegatif;
+                    dataAo.EtatVirement = Commun.EtatVirement.AONRecu;
+                    dataAo.TypeFlux = Commun.TypeFlux.AON;
                     break;
                 case "AT":
                     // Si AVIS A TIERS -> on part en état envoyé AL
-                    etatRegul = Commun.EtatDepot.Envoye_Al;
-                    dataAo.EtatVirement = Commun.EtatVirement.Avis_A_Tiers;
-                    dataAo.TypeFlux = Commun.TypeFlux.AO_VIREMENT_AT;
+                    etatRegul = Commun.EtatDepot.PreuveDeVirementAttenteRecue;
+                    dataAo.EtatVirement = Commun.EtatVirement.AOATRecu;
+                    dataAo.TypeFlux = Commun.TypeFlux.AOAttente;
                     break;
                 case "BA":
                     // Si BLOCAGE ANNULATION -> on part en état envoyé AChg
-                    etatRegul = Commun.EtatDepot.Envoye_Achg;
-                    dataAo.EtatVirement = Commun.EtatVirement.Blocage_Annulation;
-                    dataAo.TypeFlux = Commun.TypeFlux.AO_VIREMENT_BA;
+                    etatRegul = Commun.EtatDepot.PreuveDeVirementBaseAlerteRecue;
+                    dataAo.EtatVirement = Commun.EtatVirement.AOBArecu;
+                    dataAo.TypeFlux = Commun.TypeFlux.AOBaseAlerte;
                     break;
                 default:
                     isOk = false;
@@ -129,7 +129,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // Only dépôts still below the AOP state take the advice; a dépôt already
                         // at or past AOP is archived as not processed instead, so a second advice
                         // for the same virement never overwrites the first.
-                        if ((int)regul.Etat < (int)Commun.EtatDepot.AOP)
+                        if ((int)regul.Etat < (int)Commun.EtatDepot.PreuveDeViremenRecue)
                         {
                             // On met à jour le dépot avec les information de l'AO
                             UpdateRegulBdd(regul, etatRegul, dataAo);
@@ -154,9 +154,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 // type decides the return value.
                                 if (evt != null)
                                 {
-                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.Affiner).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.Affiner).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
                                 }
-                                isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), (int)regul.NumeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                                isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
                             }
                         }
                         else
@@ -389,7 +389,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (isOk)
                         {
                             //Historisation dans le tracking                    
-                            isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.AnomalieATTR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, relativePath);
+                            isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.AnomalieATTR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, relativePath);
                         }
                     }
                     else 
@@ -418,7 +418,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (isOk)
             {
                 //Historisation dans le tracking                    
-                isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.AnomalieAONonTraite).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
+                isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.AnomalieAONonTraite).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
             }
             return isOk;
         }
@@ -575,7 +575,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         if (retour)
                         {
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
                             // The formality post-updates run only after tracking succeeds; their
                             // results are ignored.
                             if (retour == true) SendCommon.UpdateTaHistFormalitePost(typeflux, relativePath, depot.Numero, string.Empty, ((int)typeflux).ToString(), 0, string.Empty);
@@ -766,7 +766,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         {
                             retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativepath);
                             if (retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)Tahist.Action.MentionDepot).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Tahist.Action.MentionDepot).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
                             return retour;
                         }
                         else
@@ -784,7 +784,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             if (retour)
                                 retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativepath);
                             if(retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);                            
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);                            
                         }
                     }
                 }
@@ -857,7 +857,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             // deed and dates of the original; its SPF name falls back to the
                             // original when the code in the file gives none.
                             Formalite formaliteRejet = Formalite.CreateFormalite();
-                            formaliteRejet.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalite);
+                            formaliteRejet.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                             formaliteRejet.Type = "REJ";
 
                             formaliteRejet.NumeroDocument = depot.NumeroDocument;
@@ -924,7 +924,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             {
                                 retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath);
                                 if (retour)
-                                    retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)Commun.TypeFlux.REJ_RETOUR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
+                                    retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Commun.TypeFlux.REJ_RETOUR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
                                 return retour;
                             }
 
@@ -950,7 +950,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             if (retour)
                                 retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath);
                             if (retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
                         }
                     }
                 }
@@ -1127,7 +1127,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         {
                             retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativepath);
                             if (retour == true)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)Tahist.Action.TermeArchivage).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Tahist.Action.TermeArchivage).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
                             return retour;
                         }
                         else
@@ -1151,7 +1151,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             if (retour == true)
                                 retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativepath);
                             if (retour == true)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
                         }
                         }
                     }
@@ -1223,7 +1223,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // A separate REF formality records the refusal with its own number,
                         // copying names and deed from the original.
                         Formalite formaliteRefus = Formalite.CreateFormalite();
-                        formaliteRefus.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalite);
+                        formaliteRefus.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                         formaliteRefus.Type = "REF";
 
                         formaliteRefus.NumeroDocument = depot.NumeroDocument;
@@ -1308,7 +1308,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (retour)
                             retour =Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath);
                         if (retour)
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
                     }
                 }
             }
@@ -1375,7 +1375,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     depot.Save();
 
                     if (Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath))
-                        isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Tahist), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, errorMessage, ParametresIni.DernierConnecte, relativePath);                    
+                        isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, errorMessage, ParametresIni.DernierConnecte, relativePath);                    
                 }
             }
 

@@ -114,10 +114,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             // SauvegardeFlux fills dataAo.PathRelative through ref. The UpdateTaHIST call below
             // stores that relative path, so the order of these two lines must stay. Only the
             // result of the save is returned; the TaHIST update does not change it.
-            bool result = Historique.Historique.SauvegardeFlux(path, (int)iSimpleTA.NumeroDossier, (int)iSimpleTA.NumeroActe, string.Empty, 0, TypeFlux.AO_ERR_AO, ref dataAo.PathRelative);
+            bool result = Historique.Historique.SauvegardeFlux(path, (int)iSimpleTA.NumeroDossier, (int)iSimpleTA.NumeroActe, string.Empty, 0, TypeFlux.AOErreur, ref dataAo.PathRelative);
             // The timestamp has 14 digits with no separators (year, month, day, hour, minute,
             // second), so the stored values sort in chronological order.
-            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.CIR_DEMANDE_RENSEIGNEMENT_PUBLICITE_FONCIERE_FORMALITE), (decimal)(int)iSimpleTA.NumeroDocument, string.Empty, ((int)TypeFlux.AO_ERR_AO).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)iSimpleTA.NumeroActe, (int)iSimpleTA.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)(int)iSimpleTA.NumeroDocument, string.Empty, ((int)TypeFlux.AOErreur).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)iSimpleTA.NumeroActe, (int)iSimpleTA.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
             return result;
         }
 

@@ -72,7 +72,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         bRetour = TraitementBalisePDF(typeflux, (int)copie.NumeroDossier, (int)copie.NumeroDocument, xmlDoc, version);
                         if (bRetour) bRetour = Historique.Historique.SauvegardeFlux(path, (int)copie.NumeroDossier, (int)copie.NumeroActe, String.Empty, (int)copie.Numero, typeflux, ref pathRelative);
-                        if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), docnum, "", ((int)ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.REQUISACCEPTATIONPDF).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)copie.NumeroActe, (int)copie.NumeroDossier, 0, "", ParametresIni.DernierConnecte, pathRelative);
+                        if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, "", ((int)ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.REQUISACCEPTATIONPDF).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)copie.NumeroActe, (int)copie.NumeroDossier, 0, "", ParametresIni.DernierConnecte, pathRelative);
                         return bRetour;
                     }
                     try
@@ -97,7 +97,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // The message is archived first because it fills pathRelative, which the
                     // history row then stores.
                     if (bRetour) bRetour = Historique.Historique.SauvegardeFlux(path, (int)copie.NumeroDossier, (int)copie.NumeroActe, String.Empty, (int)copie.Numero, typeflux, ref pathRelative);
-                    if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)copie.NumeroActe, (int)copie.NumeroDossier, 0, "", ParametresIni.DernierConnecte, pathRelative);
+                    if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)copie.NumeroActe, (int)copie.NumeroDossier, 0, "", ParametresIni.DernierConnecte, pathRelative);
                 }
             }
             return bRetour;
@@ -156,14 +156,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     demCopie.DatAccept = dtAccept;
                     // Zero, absent or unparsable gives REQUISACCEPTATIONRECUE, and any non-zero
                     // value gives REQUISACCEPTATIONRECUEDOCTROUVE.
-                    demCopie.Etat = (docODC == 0 ? (int)EtatDemCopie.REQUISACCEPTATIONRECUE : (int)EtatDemCopie.REQUISACCEPTATIONRECUEDOCTROUVE);
+                    demCopie.Etat = (docODC == 0 ? (int)EtatDemCopie.IntegreeSansPDFTrouve : (int)EtatDemCopie.Integree);
                     demCopie.ErrorLong = libelleRetourCertif;
                     bRetour = ((DatabaseItem)demCopie).Save();
 
                     // Archiving and history are skipped when the save fails, so a failed save is
                     // never logged as received.
                     if (bRetour) bRetour = Historique.Historique.SauvegardeFlux(path, (int)demCopie.NumeroDossier, (int)demCopie.NumeroActe, String.Empty, (int)demCopie.Numero, typeflux, ref pathRelative);
-                    if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demCopie.NumeroActe, (int)demCopie.NumeroDossier, 0, "", ParametresIni.DernierConnecte, pathRelative);
+                    if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demCopie.NumeroActe, (int)demCopie.NumeroDossier, 0, "", ParametresIni.DernierConnecte, pathRelative);
 
                 }
             }
@@ -400,7 +400,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             if (VirInfho != null)
             {
-                VirInfho.Etat = (int)EtatVirement.ERREUR;
+                VirInfho.Etat = (int)EtatVirement.Erreur;
                 VirInfho.Codeerr = codeErreur;
                 // Apostrophes become spaces and CRLF pairs are removed before the label is stored.
                 VirInfho.Liberr = libelleErreur.Replace("'", " ").Replace("\r\n", "");
@@ -408,13 +408,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 DemCopie ddeCopie = DemCopie.GetDemCopieFromVirNum(VirInfho.VirNum);
                 // Only these states, plus raw state 2, are moved to AONONTRAITABLE. Any other
                 // state is just logged as non-treatable.
-                if (ddeCopie != null && (ddeCopie.Etat == (int)EtatDemCopie.REFUSAOENCOURS || ddeCopie.Etat == (int)EtatDemCopie.REFUSPARCLIENT || ddeCopie.Etat == (int)EtatDemCopie.AONONTRAITABLE || ddeCopie.Etat == (int)EtatDemCopie.AONEGATIF || ddeCopie.Etat == 2))
+                if (ddeCopie != null && (ddeCopie.Etat == (int)EtatDemCopie.PreuveDeVirementAttenteRecue || ddeCopie.Etat == (int)EtatDemCopie.PreuveDeVirementBaseAlerteRecue || ddeCopie.Etat == (int)EtatDemCopie.PreuveDeVirementErreurRecue || ddeCopie.Etat == (int)EtatDemCopie.ReceptionAvisOpererNegatif || ddeCopie.Etat == 2))
                 {
                     ddeCopie.DateAOPositif = DateTime.Now;
-                    ddeCopie.Etat = (int)EtatDemCopie.AONONTRAITABLE;
+                    ddeCopie.Etat = (int)EtatDemCopie.PreuveDeVirementErreurRecue;
                     ((DatabaseItem)ddeCopie).Save();
                     bRetour = Historique.Historique.SauvegardeFlux(sXmlPath, (int)ddeCopie.NumeroDossier, (int)ddeCopie.NumeroActe, String.Empty, 0, TypeFlux.AVIS_OPERATION_NEGATIF_TRAITABLE, ref pathRelative);
-                    if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
+                    if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
                 }
                 else
                     return AOErreurNonTraitable(ddeCopie, sXmlPath, icodeErreur, libelleErreur, pathRelative);
@@ -429,7 +429,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         private static bool AOErreurNonTraitable(DemCopie ddeCopie, string sXmlPath, int icodeErreur, string libelleErreur, string pathRelative)
         {
             bool sauvegardeFluxOk = Historique.Historique.SauvegardeFlux(sXmlPath, (int)ddeCopie.NumeroDossier, (int)ddeCopie.NumeroActe, String.Empty, 0, TypeFlux.AVIS_OPERATION_NEGATIF_NON_TRAITABLE, ref pathRelative);
-            if (sauvegardeFluxOk) sauvegardeFluxOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_NON_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
+            if (sauvegardeFluxOk) sauvegardeFluxOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_NON_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
             return sauvegardeFluxOk;
         }
 
@@ -451,7 +451,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         private static bool TraitementAO(int virNum, string Path, Ralbenex.WinNotaires.Teleactes.Business.DdeCopie.DdeCopieControleur demandeCopie, AOIncompatibleDelegate evt)
         {
             bool bRetour = true;
-            EtatDemCopie EtatDdeCop = EtatDemCopie.DEMANDEENVOYEE;
+            EtatDemCopie EtatDdeCop = EtatDemCopie.EnvoyeeEnCoursDeTraitement;
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             // The manager is built from the document's name table before loading, and always with
@@ -469,24 +469,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (dataAo.TypeAO)
             {
                 case "OK":
-                    EtatDdeCop = EtatDemCopie.AOPOSITIF;
-                    dataAo.EtatVirement = EtatVirement.Accepte;
-                    dataAo.TypeFlux = TypeFlux.AVIS_OPERATION_POSITIF;
+                    EtatDdeCop = EtatDemCopie.PreuveDeViremenRecue;
+                    dataAo.EtatVirement = EtatVirement.AOPRecu;
+                    dataAo.TypeFlux = TypeFlux.AOP;
                     break;
                 case "KO":
-                    EtatDdeCop = EtatDemCopie.AONEGATIF;
-                    dataAo.EtatVirement = EtatVirement.Refuse;
-                    dataAo.TypeFlux = TypeFlux.AVIS_OPERATION_NEGATIF;
+                    EtatDdeCop = EtatDemCopie.ReceptionAvisOpererNegatif;
+                    dataAo.EtatVirement = EtatVirement.AONRecu;
+                    dataAo.TypeFlux = TypeFlux.AON;
                     break;
                 case "AT":
-                    EtatDdeCop = EtatDemCopie.REFUSAOENCOURS;
-                    dataAo.EtatVirement = EtatVirement.ATraiter;
-                    dataAo.TypeFlux = TypeFlux.ATTENTE;
+                    EtatDdeCop = EtatDemCopie.PreuveDeVirementAttenteRecue;
+                    dataAo.EtatVirement = EtatVirement.AOATRecu;
+                    dataAo.TypeFlux = TypeFlux.AOAttente;
                     break;
                 case "BA":
-                    EtatDdeCop = EtatDemCopie.REFUSPARCLIENT;
-                    dataAo.EtatVirement = EtatVirement.BonATraiter;
-                    dataAo.TypeFlux = TypeFlux.B_ABONDEMENT;
+                    EtatDdeCop = EtatDemCopie.PreuveDeVirementBaseAlerteRecue;
+                    dataAo.EtatVirement = EtatVirement.AOBArecu;
+                    dataAo.TypeFlux = TypeFlux.AOBaseAlerte;
                     break;
                 default:
                     bRetour = false;
@@ -515,7 +515,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         // Only requests in these states, plus raw state 2, take the advice. Others
                         // are logged as a non-treatable advice and keep their state.
-                        if (ddeCopie.Etat == (int)EtatDemCopie.REFUSAOENCOURS || ddeCopie.Etat == (int)EtatDemCopie.REFUSPARCLIENT || ddeCopie.Etat == (int)EtatDemCopie.AONONTRAITABLE || ddeCopie.Etat == (int)EtatDemCopie.AONEGATIF || ddeCopie.Etat == 2)
+                        if (ddeCopie.Etat == (int)EtatDemCopie.PreuveDeVirementAttenteRecue || ddeCopie.Etat == (int)EtatDemCopie.PreuveDeVirementBaseAlerteRecue || ddeCopie.Etat == (int)EtatDemCopie.PreuveDeVirementErreurRecue || ddeCopie.Etat == (int)EtatDemCopie.ReceptionAvisOpererNegatif || ddeCopie.Etat == 2)
                         {
                             DdeCopieControleur ddeOrigine = demandeCopie;
                             if (ddeOrigine == null) ddeOrigine = new DdeCopieControleur((int)ddeCopie.Numero);
@@ -547,8 +547,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 // Only on the vetoable path, a reception row is written before the
                                 // typed row. Its own result is ignored.
                                 if (evt != null)
-                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_RECEPTION).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
-                                bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), ddeCopie.NumeroDocument, String.Empty, ((int)dataAo.TypeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_RECEPTION).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                                bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), ddeCopie.NumeroDocument, String.Empty, ((int)dataAo.TypeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
                             }
 
                         }
@@ -568,7 +568,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         private static bool HistoriseAONonTraite(DemCopie iSimpleTA, string path, string pathRelative)
         {
             bool sauvegardeFluxOk = Historique.Historique.SauvegardeFlux(path, (int)iSimpleTA.NumeroDossier, (int)iSimpleTA.NumeroActe, String.Empty, 0, TypeFlux.AVIS_OPERATION_NEGATIF_NON_TRAITABLE, ref pathRelative);
-            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DDECOP), iSimpleTA.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_NON_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)iSimpleTA.NumeroActe, (int)iSimpleTA.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, pathRelative);
+            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), iSimpleTA.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_NON_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)iSimpleTA.NumeroActe, (int)iSimpleTA.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, pathRelative);
             return sauvegardeFluxOk;
         }
 

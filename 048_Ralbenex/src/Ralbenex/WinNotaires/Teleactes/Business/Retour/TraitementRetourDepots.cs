@@ -86,8 +86,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             bool result = true;
             // These defaults are always overwritten by the switch before they are read, because an
             // unknown TypeAO skips all processing.
-            EtatDepot etatDepot = EtatDepot.RefusOperationBancaire;
-            EtatRequis etatRequis = EtatRequis.ErreurOperationBancaire;
+            EtatDepot etatDepot = EtatDepot.ReceptionAvisOpererNegatif;
+            EtatRequis etatRequis = EtatRequis.ReceptionAvisOpererNegatif;
 
             XmlDocument retourXmlDoc = new XmlDocument();
             XmlNamespaceManager xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2007(retourXmlDoc);
@@ -105,31 +105,31 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (dataAo.TypeAO)
             {
                 case "OK":
-                    etatDepot = EtatDepot.AccepteOperationBancaire;
-                    etatRequis = EtatRequis.ConfirmationOperationBancaire;
-                    dataAo.EtatVirement = EtatVirement.confirme;
-                    dataAo.TypeFlux = TypeFlux.AOPOK;
+                    etatDepot = EtatDepot.PreuveDeViremenRecue;
+                    etatRequis = EtatRequis.PreuveDeViremenRecue;
+                    dataAo.EtatVirement = EtatVirement.AOPRecu;
+                    dataAo.TypeFlux = TypeFlux.AOP;
                     break;
 
                 case "KO":
-                    etatDepot = EtatDepot.RefusOperationBancaire;
-                    etatRequis = EtatRequis.ErreurOperationBancaire;
-                    dataAo.EtatVirement = EtatVirement.refuse;
-                    dataAo.TypeFlux = TypeFlux.AOPKO;
+                    etatDepot = EtatDepot.ReceptionAvisOpererNegatif;
+                    etatRequis = EtatRequis.ReceptionAvisOpererNegatif;
+                    dataAo.EtatVirement = EtatVirement.AONRecu;
+                    dataAo.TypeFlux = TypeFlux.AON;
                     break;
 
                 case "AT":
-                    etatDepot = EtatDepot.AnnulationOperationBancaire;
-                    etatRequis = EtatRequis.AnnulationOperationBancaire;
-                    dataAo.EtatVirement = EtatVirement.annule;
-                    dataAo.TypeFlux = TypeFlux.AOPAT;
+                    etatDepot = EtatDepot.PreuveDeVirementAttenteRecue;
+                    etatRequis = EtatRequis.PreuveDeVirementAttenteRecue;
+                    dataAo.EtatVirement = EtatVirement.AOATRecu;
+                    dataAo.TypeFlux = TypeFlux.AOAttente;
                     break;
 
                 case "BA":
-                    etatDepot = EtatDepot.BasculeAutreMoyen;
-                    etatRequis = EtatRequis.FonduBasculeAutreMoyen;
-                    dataAo.EtatVirement = EtatVirement.aoBasculee;
-                    dataAo.TypeFlux = TypeFlux.AOPBA;
+                    etatDepot = EtatDepot.PreuveDeVirementBaseAlerteRecue;
+                    etatRequis = EtatRequis.PreuveDeVirementBaseAlerteRecue;
+                    dataAo.EtatVirement = EtatVirement.AOBArecu;
+                    dataAo.TypeFlux = TypeFlux.AOBaseAlerte;
                     break;
 
                 // An unknown code returns false without touching the database, and the file stays
@@ -170,7 +170,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     if (depot != null)
                     {
                         // controles AO deja traite
-                        if (depot.Etat < EtatDepot.AccepteOperationBancaire)
+                        if (depot.Etat < EtatDepot.PreuveDeViremenRecue)
                         {
                             // The filing is saved before the requests and the history, so a later
                             // history failure still leaves the filing updated while the method
@@ -203,12 +203,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                         // written before the notice's own entry for the same
                                         // request.
                                         if (evt != null)
-                                            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                                 (int)requis.NumeroDocument, string.Empty, ((int)TypeFlux.DDEP67).ToString(),
                                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)requis.NumeroActe, (int)requis.NumeroDossier,
                                                 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
 
-                                        Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                        Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                             (int)requis.NumeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(),
                                             DateTime.Now.ToString("yyyyMMddHHmmss"), (int)requis.NumeroActe, (int)requis.NumeroDossier,
                                             0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
@@ -219,12 +219,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 // the requests. Only this last write decides the returned result,
                                 // so a failure on a request line is not reported.
                                 if (evt != null)
-                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                         (int)depot.NumeroDocument, string.Empty, ((int)TypeFlux.DDEP67).ToString(),
                                         DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier,
                                         0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
 
-                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                     (int)depot.NumeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier,
                                     0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
@@ -449,7 +449,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                     result = Historique.Historique.SauvegardeFlux(sXmlPath, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, 0, TypeFlux.DDEF67, ref pathRelative);
                     if (result)
-                        result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                        result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                             (int)depot.NumeroDocument, string.Empty, ((int)TypeFlux.DDEF67).ToString(),
                             DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier,
                             codeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
@@ -468,7 +468,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         {
             bool result = Historique.Historique.SauvegardeFlux(sXmlPath, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, 0, TypeFlux.DDOF67, ref pathRelative);
             if (result)
-                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                     (int)depot.NumeroDocument, string.Empty, ((int)TypeFlux.DDOF67).ToString(),
                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier,
                     icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
@@ -537,7 +537,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             DateTime.TryParse(date, out dateTemp);
 
                         dep.DateInt = dateTemp; // Mise à jour de la date d'intégration
-                        dep.Etat = (int)EtatDepot.AccuseReceptionIntegrationEnvoye;
+                        dep.Etat = (int)EtatDepot.EnvoyePrisEnCompteParFIDJI;
                         dep.ForNum = formalite.NumeroFormalite;
 
                         // The filing is saved first. Archiving and history only run if that save
@@ -549,7 +549,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         if (result)
                         {
-                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                 docnum, string.Empty, ((int)typeflux).ToString(),
                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                 0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -869,12 +869,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         formalite.Save();
 
                         // Dépôt déjà publié : on historise seulement le flux
-                        if (dep.Etat == (int)EtatDepot.AccepteParPublicateur)
+                        if (dep.Etat == (int)EtatDepot.Integre)
                         {
                             result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                             if (result)
-                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                     docnum, string.Empty, "58",
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                     0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -887,7 +887,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         dep.IntegrationReferenceCode = sNumSagesPub;
                         dep.IntegrationAnneeReference = iAnneeRef;
                         dep.CodeSagesPublication = codesages;
-                        dep.Etat = (int)EtatDepot.AccepteParPublicateur;
+                        dep.Etat = (int)EtatDepot.Integre;
                         dep.ForNum = formalite.NumeroFormalite;
                         dep.LibelleSagesPublication = spfName;
                         result = dep.Save();
@@ -897,7 +897,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         if (result)
                         {
-                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                 docnum, string.Empty, ((int)typeflux).ToString(),
                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                 0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -992,7 +992,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             // The new formality takes a fresh identifier from the shared counter,
                             // so each rejection response creates one more formality, even for a
                             // repeated file.
-                            fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalite);
+                            fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                             fmlt.Type = "REJ";
                             fmlt.Titre = "REJET";
                             fmlt.Nom1 = formalite.Nom1;
@@ -1056,12 +1056,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             fmlt.Save();
 
                             // Dépôt déjà publié : on historise seulement le flux
-                            if (dep.Etat == (int)EtatDepot.AccepteParPublicateur)
+                            if (dep.Etat == (int)EtatDepot.Integre)
                             {
                                 result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                                 if (result)
-                                    result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                    result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                         docnum, string.Empty, ((int)TypeFlux.MRP60).ToString(),
                                         DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                         0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1080,7 +1080,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             else
                                 dep.Error = "Vous trouverez les causes du rejet sur le retour papier";
 
-                            dep.Etat = (int)EtatDepot.Rejete;
+                            dep.Etat = (int)EtatDepot.EnvoyeRejete;
 
                             string rejectdate = XMLHelper.GetXMLElementValue(xmlDoc, xpathDateRej, xmlNsMgr);
                             if (!String.IsNullOrEmpty(rejectdate))
@@ -1094,7 +1094,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                             if (result)
-                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                     docnum, string.Empty, ((int)typeflux).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                     0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1226,7 +1226,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             Formalite fmlt = Formalite.CreateFormalite();
                             fmlt.NumeroDocument = dep.NumeroDocument;
-                            fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalite);
+                            fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                             fmlt.NumeroDocument = dep.NumeroDocument;
                             fmlt.Type = "REJ";
                             fmlt.Titre = "REJET";
@@ -1286,12 +1286,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             fmlt.Save();
 
                             // Dépôt déjà publié : on historise seulement le flux
-                            if (dep.Etat == (int)EtatDepot.AccepteParPublicateur)
+                            if (dep.Etat == (int)EtatDepot.Integre)
                             {
                                 result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                                 if (result)
-                                    result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                    result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                         docnum, string.Empty, ((int)TypeFlux.MRP60).ToString(),
                                         DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                         0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1307,7 +1307,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             else
                                 dep.Error = "Vous trouverez les causes du rejet sur le retour papier";
 
-                            dep.Etat = (int)EtatDepot.RejetePartiel;
+                            dep.Etat = (int)EtatDepot.EnvoyeRejetePartiel;
 
                             string rejectdate = XMLHelper.GetXMLElementValue(xmlDoc, xpathDateRej, xmlNsMgr);
                             if (!String.IsNullOrEmpty(rejectdate))
@@ -1321,7 +1321,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             if (result)
                             {
-                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                     docnum, string.Empty, ((int)typeflux).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                     0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1439,7 +1439,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             xmlCodeSages = XMLHelper.GetXMLElementValue(xmlDoc, xpathrefcode, xmlNsMgr);
 
                             Formalite fmlt = Formalite.CreateFormalite();
-                            fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalite);
+                            fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                             fmlt.NumeroDocument = dep.NumeroDocument;
                             fmlt.Type = "REJ";
                             fmlt.Titre = "REJET";
@@ -1490,12 +1490,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             int.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathrefseq, xmlNsMgr), out iSeqErr);
 
                             // Dépôt déjà publié : on historise seulement le flux
-                            if (dep.Etat == (int)EtatDepot.AccepteParPublicateur)
+                            if (dep.Etat == (int)EtatDepot.Integre)
                             {
                                 result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                                 if (result)
-                                    result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                    result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                         docnum, string.Empty, ((int)TypeFlux.MRP60).ToString(),
                                         DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                         0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1522,7 +1522,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 && iErreur.EqualsIgnoreCase("T")
                                 && daditemDA != null
                                 && daditemDA.DepotActeDeVente.Formalite.NatureFormalite != NatureFormaliteDepotActe.APostePrealable)
-                                dep.Etat = (int)EtatDepot.RejetTotallPartielEnAttente;
+                                dep.Etat = (int)EtatDepot.MentionRejetTotal;
                             else
                                 dep.Etat = 23;
 
@@ -1547,7 +1547,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             if (result)
                             {
-                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                                result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                     docnum, string.Empty, ((int)typeflux).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                     0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1717,7 +1717,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // date. It stays unchanged when the timestamp is absent.
                         if (!string.IsNullOrEmpty(horodatage))
                             dep.DateAccept = XmlConvert.ToDateTime(horodatage, XmlDateTimeSerializationMode.Unspecified);
-                        dep.Etat = (int)EtatDepot.AccepteParPublicateur;
+                        dep.Etat = (int)EtatDepot.Integre;
                         // Dmen copies the formality's mention date, which keeps its earlier value
                         // when the flow has no deposit date.
                         dep.Dmen = formalite.DateMention;
@@ -1729,7 +1729,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                         if (result)
-                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                 docnum, string.Empty, ((int)typeflux).ToString(),
                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                 0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1814,7 +1814,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             dateRefus = XmlConvert.ToDateTime(sDateRefus, XmlDateTimeSerializationMode.Unspecified);
 
                         Formalite fmlt = Formalite.CreateFormalite();
-                        fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalite);
+                        fmlt.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                         fmlt.Type = "REF";
                         fmlt.NumeroDocument = dep.NumeroDocument;
                         fmlt.Titre = "REFUS";
@@ -1900,7 +1900,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
 
                         if (result)
-                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                            result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                 docnum, string.Empty, ((int)typeflux).ToString(),
                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                                 0, string.Empty, ParametresIni.DernierConnecte, pathRelative);
@@ -1964,7 +1964,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     }
 
                     dep.DateRefus = dateMention;
-                    dep.Etat = (int)EtatDepot.RejeteInexploitable;
+                    dep.Etat = (int)EtatDepot.RefusIntegration;
                     // The error text goes through SQLString here, while the other handlers store
                     // their texts as read.
                     dep.Error = TraitementRetourCommon.SQLString(sbCourt.ToString());
@@ -1973,7 +1973,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     dep.Save();
 
                     if (Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative))
-                        result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Requis),
+                        result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                             docnum, string.Empty, ((int)typeflux).ToString(),
                             DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
                             0, refAdichatAnot, ParametresIni.DernierConnecte, pathRelative);

@@ -40,7 +40,7 @@ using ZalsaRen.WinNotaires.Business;
                     facture.Total = solde;
                     string nomFichierDecrypte = decodedFile.Descendants(XName.Get("libelle-facture", "http://facture_dematerialisee.flux.teleactes.copernic.finances.gouv.fr/v2009")).First().Value;
                     facture.Titre = nomFichierDecrypte;
-                    msgNum = (int)WinnotTools.GetID(WinnotTools.NomObjet.Msgnum);
+                    msgNum = (int)WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes);
                     facture.Msgnum = msgNum;
                     retour = facture.Save();
                     int numFac = (int)facture.Num;
@@ -58,7 +58,7 @@ using ZalsaRen.WinNotaires.Business;
                         if (msgNum > 0)
                             retour = Tahist.UpdateTaHIST(msgNum, docnum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)facture.ActNum, (int)facture.DosNum, 0, "", ParametresIni.DernierConnecte, horodatage);
                         else
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Msgnum), docnum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)facture.ActNum, (int)facture.DosNum, 0, "", ParametresIni.DernierConnecte, horodatage);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)facture.ActNum, (int)facture.DosNum, 0, "", ParametresIni.DernierConnecte, horodatage);
                     }
                 }
             }

@@ -156,7 +156,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // This relies on the order of the EtatRadiation values. Once the radiation
                         // has reached VirementEffectue or a later state, a late authorisation no
                         // longer changes it and is only archived as not processed.
-                        if ((int)radiation.Etat < (int)EtatRadiation.VirementEffectue)
+                        if ((int)radiation.Etat < (int)EtatRadiation.PreuveDeViremenRecue)
                         {
                             if (dataAo.TypeAO.Equals("OK"))
                                 radiation.DateReceptionAOP = DateTime.Now;
@@ -281,27 +281,27 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             {
                 case "OK":
 
-                    etatRadiation = EtatRadiation.VirementEffectue;
-                    dataAo.EtatVirement = EtatVirement.AoOk;
-                    dataAo.TypeFlux = TypeFlux.AO_OK;
+                    etatRadiation = EtatRadiation.PreuveDeViremenRecue;
+                    dataAo.EtatVirement = EtatVirement.AOPRecu;
+                    dataAo.TypeFlux = TypeFlux.AOP;
                     break;
                 case "KO":
 
-                    etatRadiation = EtatRadiation.VirementRefuse;
-                    dataAo.EtatVirement = EtatVirement.AoKo;
-                    dataAo.TypeFlux = TypeFlux.AO_KO;
+                    etatRadiation = EtatRadiation.ReceptionAvisOpererNegatif;
+                    dataAo.EtatVirement = EtatVirement.AONRecu;
+                    dataAo.TypeFlux = TypeFlux.AON;
                     break;
                 case "AT":
 
-                    etatRadiation = EtatRadiation.ProvisoirementRejetee;
-                    dataAo.EtatVirement = EtatVirement.AoAtt;
-                    dataAo.TypeFlux = TypeFlux.AO_ATTENTE;
+                    etatRadiation = EtatRadiation.PreuveDeVirementAttenteRecue;
+                    dataAo.EtatVirement = EtatVirement.AOATRecu;
+                    dataAo.TypeFlux = TypeFlux.AOAttente;
                     break;
                 case "BA":
 
-                    etatRadiation = EtatRadiation.VirementAbandonne;
-                    dataAo.EtatVirement = EtatVirement.AoBa;
-                    dataAo.TypeFlux = TypeFlux.AO_ABANDONNE;
+                    etatRadiation = EtatRadiation.PreuveDeVirementBaseAlerteRecue;
+                    dataAo.EtatVirement = EtatVirement.AOBArecu;
+                    dataAo.TypeFlux = TypeFlux.AOBaseAlerte;
                     break;
                 default:
                     retour = false;
@@ -320,9 +320,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 // When a delegate was supplied, an extra VirementPermSolicite history row is
                 // written before the row for the actual flow type. Its result is not checked.
                 if (evt != null)
-                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), numeroDocument, string.Empty, ((int)TypeFlux.VirementPermSolicite).ToString(), System.DateTime.Now.ToString("yyyyMMddHHmmss"), (int)numeroActe, (int)numeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), numeroDocument, string.Empty, ((int)TypeFlux.VirementPermSolicite).ToString(), System.DateTime.Now.ToString("yyyyMMddHHmmss"), (int)numeroActe, (int)numeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
 
-                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), numeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(), System.DateTime.Now.ToString("yyyyMMddHHmmss"), (int)numeroActe, (int)numeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), numeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(), System.DateTime.Now.ToString("yyyyMMddHHmmss"), (int)numeroActe, (int)numeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
             }
 
             return retour;
@@ -510,7 +510,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                     retour = Historique.Historique.SauvegardeFlux(sXmlPath, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, 0, TypeFlux.Erreur, ref relativepath);
                     if (retour)
-                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), radiat.NumeroDocument, "", "7", DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, code, mes, ParametresIni.DernierConnecte, relativepath);
+                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), radiat.NumeroDocument, "", "7", DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, code, mes, ParametresIni.DernierConnecte, relativepath);
                 }
                 else
                 {
@@ -534,7 +534,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             bool retour = Historique.Historique.SauvegardeFlux(sXmlPath, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, 0, TypeFlux.AO_NON_TRAITABLE, ref pathRelative);
 
             if (retour)
-                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), radiat.NumeroDocument, string.Empty, ((int)TypeFlux.AO_NON_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
+                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), radiat.NumeroDocument, string.Empty, ((int)TypeFlux.AO_NON_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
 
             return retour;
         }
@@ -614,7 +614,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                     if (retour)
-                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
+                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
                 }
             }
 
@@ -685,7 +685,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // The history row is written only if archiving succeeds. Otherwise retour
                     // stays true.
                     if (Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath))
-                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, erreur, ParametresIni.DernierConnecte, relativepath);
+                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, erreur, ParametresIni.DernierConnecte, relativepath);
                 }
             }
 
@@ -1046,7 +1046,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                         if (retour)
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
                     }
                 }
             }
@@ -1394,7 +1394,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                             if (retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
                         }
                     }
                 }
@@ -1490,7 +1490,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         //Creation d'une nouvelle Formalite REJET
                         Ralbenex.WinNotaires.Teleactes.Business.Formalites.Formalite formalite = Ralbenex.WinNotaires.Teleactes.Business.Formalites.Formalite.CreateFormalite();
-                        formalite.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalites);
+                        formalite.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                         formalite.NumeroDocument = radiat.NumeroDocument;
                         formalite.Type = "REJ";
                         formalite.Titre = "REJET";
@@ -1593,7 +1593,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                             if (retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, "", ((int)TypeFlux.Integration_Dossier).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)TypeFlux.Integration_Dossier).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
 
                             return retour;
                         }
@@ -1624,7 +1624,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                         if (retour)
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
                     }
                 }
             }
@@ -1695,7 +1695,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                         if (retour)
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, "", ((int)TypeFlux.SRGR_Reject).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)TypeFlux.SRGR_Reject).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
 
                         return retour;
                     }
@@ -1712,7 +1712,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                     if (retour)
-                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                        retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
                 }
             }
 
@@ -1836,7 +1836,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             int numerorefussequence = int.Parse(XMLHelper.GetXMLElementValue(nodeRefus, xpathRefusXXXSequence, nsmgr));
 
                             Ralbenex.WinNotaires.Teleactes.Business.Formalites.Formalite formaliteRejet = Ralbenex.WinNotaires.Teleactes.Business.Formalites.Formalite.CreateFormalite();
-                            formaliteRejet.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.Formalites);
+                            formaliteRejet.NumeroFormalite = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                             formaliteRejet.NumeroDocument = radiat.NumeroDocument;
                             formaliteRejet.Type = "REF";
                             formaliteRejet.Titre = "REFUS";
@@ -1949,7 +1949,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (retour)
                             retour =
                                 Tahist.UpdateTaHIST(
-                                    WinnotTools.GetID(WinnotTools.NomObjet.Radiations), (decimal)docnum, "", ((int)typeflux).ToString(),
+                                    WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)typeflux).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe,
                                     (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
                     }

@@ -114,13 +114,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         if (String.IsNullOrEmpty(messageCodeRIA))
                         {
-                            etatRequis = EtatRequis.EnvoyeePlateforme;
+                            etatRequis = EtatRequis.EnvoyeePriseEnCompteParFIDJI;
                         }
                         else
                         {
                             Requis.Error = messageCodeRIA;
                             Requis.DateReponseDifferee = DateTime.Now;
-                            etatRequis = EtatRequis.ReponseDiffere;
+                            etatRequis = EtatRequis.EnvoyeePriseEnCompteParFIDJIAvecReponseDifferee;
 
                             // A deferred (A+) reply is recorded in the history under Flux30 rather
                             // than Flux108, so the two kinds of RI stay distinguishable in the
@@ -144,7 +144,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 string.Empty, (int)Requis.Numero, typeflux, ref strError);
                         // Sauvegarde THist
                         if (vbRet)
-                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), docnum,
+                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)Requis.NumeroActe, (int)Requis.NumeroDossier, 0, string.Empty,
                             ParametresIni.DernierConnecte, strError);
@@ -154,7 +154,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         // Sauvegarde données XML
                         nodeDemCopie.Datint = dHorodate;
-                        nodeDemCopie.Etat = new decimal((int)EtatRequis.EnvoyeePlateforme);
+                        nodeDemCopie.Etat = new decimal((int)EtatRequis.EnvoyeePriseEnCompteParFIDJI);
                         vbRet = nodeDemCopie.Save();
 
                         if (vbRet)
@@ -163,7 +163,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 (int)nodeDemCopie.NumeroActe, string.Empty, (int)nodeDemCopie.Numero, typeflux, ref strError);
                         // Sauvegarde THist
                         if (vbRet)
-                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), docnum,
+                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeDemCopie.NumeroActe, (int)nodeDemCopie.NumeroDossier, 0, string.Empty,
                             ParametresIni.DernierConnecte, strError);
@@ -252,7 +252,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         // Sauvegarde données XML
                         nodeRequis.Datrefus = dHorodate;
-                        nodeRequis.Etat = new decimal((int)EtatRequis.ErreurIntegrationPlanete);
+                        nodeRequis.Etat = new decimal((int)EtatRequis.EnvoyeeRefusee);
                         nodeRequis.Error = errorMessage;
 
                         // temp update en plus des modifications de la BDD avec webservice
@@ -261,7 +261,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // Sauvegarde XML
                         if (Historique.Historique.SauvegardeFlux(path, (int)nodeRequis.NumeroDossier, (int)nodeRequis.NumeroActe,
                             string.Empty, (int)nodeRequis.Numero, typeflux, ref strError))
-                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), docnum,
+                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeRequis.NumeroActe, (int)nodeRequis.NumeroDossier, 0, errorMessage,
                             ParametresIni.DernierConnecte, strError);
@@ -270,7 +270,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         // Sauvegarde données XML
                         nodeDemCopie.Datrefus = dHorodate;
-                        nodeDemCopie.Etat = new decimal((int)EtatRequis.ErreurIntegrationPlanete);
+                        nodeDemCopie.Etat = new decimal((int)EtatRequis.EnvoyeeRefusee);
                         nodeDemCopie.Error = errorMessage;
                         nodeDemCopie.ErrorLong = errorMessage;
                         // The result of Save is overwritten by UpdateTaHIST when the flux is
@@ -279,7 +279,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         if (Historique.Historique.SauvegardeFlux(path, (int)nodeDemCopie.NumeroDossier, (int)nodeDemCopie.NumeroActe,
                             string.Empty, (int)nodeDemCopie.Numero, typeflux, ref strError))
-                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), docnum,
+                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeDemCopie.NumeroActe, (int)nodeDemCopie.NumeroDossier, 0, errorMessage,
                             ParametresIni.DernierConnecte, strError);
@@ -301,7 +301,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             {
                 // Sauvegarde données XML
                 ReqMAJ.Datrefus = DateRefus;
-                ReqMAJ.Etat = new decimal((int)EtatRequis.ErreurIntegrationPlanete);
+                ReqMAJ.Etat = new decimal((int)EtatRequis.EnvoyeeRefusee);
                 ReqMAJ.Error = errorMessage;
                 ReqMAJ.Save();
             }
@@ -416,7 +416,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // A repeated acceptance of an already accepted request only stores the PDFs
                     // again and records history code "24". The state, the references and the paper
                     // request are left unchanged.
-                    if (nodeRequis.Etat == (decimal)EtatRequis.Acceptee)
+                    if (nodeRequis.Etat == (decimal)EtatRequis.Integree)
                     {
                         // CAS SPECIAL ATTESTATION IMMO
                         vbRet = TraitementBalisePDF(typeflux,
@@ -426,7 +426,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             vbRet = Historique.Historique.SauvegardeFlux(path, (int)nodeRequis.NumeroDossier, (int)nodeRequis.NumeroActe,
                             string.Empty, (int)nodeRequis.Numero, typeflux, ref strError);
                         if (vbRet)
-                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), docnum,
+                            vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             "", "24", DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeRequis.NumeroActe, (int)nodeRequis.NumeroDossier, 0, "",
                             ParametresIni.DernierConnecte, strError);
@@ -452,7 +452,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // A missing file date keeps the value already stored.
                     if (dMAJFichier != DateTime.MinValue) nodeRequis.DateMajFichier = dMAJFichier;
                     nodeRequis.DatAccept = dHorodate;
-                    nodeRequis.Etat = new decimal((int)EtatRequis.Acceptee);
+                    nodeRequis.Etat = new decimal((int)EtatRequis.Integree);
 
                     // The Save result is overwritten by the PDF step, so a failed Save does not
                     // stop the GED, flux and history steps.
@@ -466,7 +466,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         vbRet = Historique.Historique.SauvegardeFlux(path, (int)nodeRequis.NumeroDossier, (int)nodeRequis.NumeroActe,
                         string.Empty, (int)nodeRequis.Numero, typeflux, ref strError);
                     if (vbRet)
-                        vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), docnum,
+                        vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                         "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                         (int)nodeRequis.NumeroActe, (int)nodeRequis.NumeroDossier, 0, "",
                         ParametresIni.DernierConnecte, strError);
@@ -482,7 +482,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             reqPapier.Etat = new decimal((int)EtatRequis.PapierEnvoye);
                             reqPapier.Datrenouv = DateTime.Now;
                             reqPapier.Save();
-                            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), (int)reqPapier.NumeroDocument,
+                            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)reqPapier.NumeroDocument,
                                 "", "12", DateTime.Now.ToString("yyyyMMddHHmmss"),
                                 (int)reqPapier.NumeroActe, (int)reqPapier.NumeroDossier, 0, string.Empty,
                                 ParametresIni.DernierConnecte, strError);
@@ -654,7 +654,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         // Sauvegarde données XML
                         nodeRequis.Datrefus = dHorodate;
-                        nodeRequis.Etat = new decimal((int)EtatRequis.ErreurIntegrationPlanete);
+                        nodeRequis.Etat = new decimal((int)EtatRequis.EnvoyeeRefusee);
                         nodeRequis.Cnum = int.Parse(sSequenceRequete);
                         nodeRequis.Cannee = int.Parse(sAnneeRequete);
                         nodeRequis.Cref = sCodeAnacadre;
@@ -668,7 +668,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (vbRet) vbRet = Historique.Historique.SauvegardeFlux(path, (int)nodeRequis.NumeroDossier, (int)nodeRequis.NumeroActe,
                             string.Empty, (int)nodeRequis.Numero, typeflux, ref messageError);
                         // Sauvegarde XML
-                        if (vbRet) vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP),
+                        if (vbRet) vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                             docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeRequis.NumeroActe, (int)nodeRequis.NumeroDossier, 0, "",
                             ParametresIni.DernierConnecte, messageError);
@@ -677,7 +677,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         // Sauvegarde données XML
                         nodeDemCopie.Datrefus = dHorodate;
-                        nodeDemCopie.Etat = new decimal((int)EtatRequis.ErreurIntegrationPlanete);
+                        nodeDemCopie.Etat = new decimal((int)EtatRequis.EnvoyeeRefusee);
                         nodeDemCopie.Cnum = int.Parse(sSequenceRequete);
                         nodeDemCopie.Cannee = int.Parse(sAnneeRequete);
                         nodeDemCopie.Cref = sCodeAnacadre;
@@ -689,7 +689,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (vbRet) vbRet = Historique.Historique.SauvegardeFlux(path, (int)nodeDemCopie.NumeroDossier, (int)nodeDemCopie.NumeroActe,
                             string.Empty, (int)nodeDemCopie.Numero, typeflux, ref messageError);
                         // Sauvegarde THist
-                        if (vbRet) vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP),
+                        if (vbRet) vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                             docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeDemCopie.NumeroActe, (int)nodeDemCopie.NumeroDossier, 0, "",
                             ParametresIni.DernierConnecte, messageError);
@@ -1010,7 +1010,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             // With no transfer record, nothing is saved and false is returned.
             if (ddevir != null)
             {
-                ddevir.Etat = (decimal)EtatVirement.ErreurVirementGestion;
+                ddevir.Etat = (decimal)EtatVirement.Erreur;
                 ddevir.Codeerr = codeErreurStr;
                 // Quotes become spaces and CRLF pairs are removed before the label is stored. For
                 // example, "l'IBAN\r\nfaux" becomes "l IBANfaux".
@@ -1021,21 +1021,21 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                 if (requis != null)
                 {
-                    if (requis.Etat == (decimal)EtatRequis.Erreur ||
-                        requis.Etat == (decimal) EtatRequis.EvenementLieErreur ||
-                        requis.Etat == (decimal) EtatRequis.EvenementLieCasErreur ||
-                        requis.Etat == (decimal)EtatRequis.Ocr2Erreur ||
-                        requis.Etat == (decimal)EtatRequis.EnAttenteVirement)
+                    if (requis.Etat == (decimal)EtatRequis.PreuveDeVirementAttenteRecue ||
+                        requis.Etat == (decimal) EtatRequis.PreuveDeVirementBaseAlerteRecue ||
+                        requis.Etat == (decimal) EtatRequis.ReceptionAvisOpererNegatif ||
+                        requis.Etat == (decimal)EtatRequis.PreuveDeVirementErreurRecue ||
+                        requis.Etat == (decimal)EtatRequis.VirementDemande)
                     {
                         requis.DateAOPositif = DateTime.Now;
-                        requis.Etat = (decimal)EtatRequis.EvenementLieCasErreur;
+                        requis.Etat = (decimal)EtatRequis.ReceptionAvisOpererNegatif;
                         requis.Save();
 
                         bret = Historique.Historique.SauvegardeFlux(sXmlPath, (int)requis.NumeroDossier, (int)requis.NumeroActe, string.Empty, 0,
                                                   TypeFlux.FluxErrAOSC,
                                                   ref pathRelative);
                         if (bret)
-                            bret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP),
+                            bret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                                 (int)requis.NumeroDocument, string.Empty,
                                                 ((int)TypeFlux.FluxErrAOSC).ToString(),
                                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)requis.NumeroActe,
@@ -1059,7 +1059,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             bool bret = Historique.Historique.SauvegardeFlux(sXmlPath, (int)requis.NumeroDossier, (int)requis.NumeroActe, string.Empty, 0,
                                                  TypeFlux.FluxErrAOSH, ref pathRelative);
             if (bret)
-                bret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP),
+                bret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                     (int)requis.NumeroDocument, string.Empty,
                                     ((int)TypeFlux.FluxErrAOSH).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"),
@@ -1093,7 +1093,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             AOIncompatibleDelegate evt)
         {
             bool bret = true;
-            EtatRequis newEtatRequis = EtatRequis.None;
+            EtatRequis newEtatRequis = EtatRequis.EnCoursDePreparation;
             XmlDocument docXml = new XmlDocument();
             // The 2007 namespace manager is always used for payment notices, whatever the flux
             // version.
@@ -1112,24 +1112,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (dataAO.TypeAO)
             {
                 case "OK":
-                    newEtatRequis = EtatRequis.VirementAccepte;
-                    dataAO.EtatVirement = EtatVirement.VirementEnregistre;
-                    dataAO.TypeFlux = TypeFlux.FluxAOC;
+                    newEtatRequis = EtatRequis.PreuveDeViremenRecue;
+                    dataAO.EtatVirement = EtatVirement.AOPRecu;
+                    dataAO.TypeFlux = TypeFlux.AOP;
                     break;
                 case "KO":
-                    newEtatRequis = EtatRequis.ErreurVirementMontant;
-                    dataAO.EtatVirement = EtatVirement.RefusVirement;
-                    dataAO.TypeFlux = TypeFlux.FluxAON;
+                    newEtatRequis = EtatRequis.ReceptionAvisOpererNegatif;
+                    dataAO.EtatVirement = EtatVirement.AONRecu;
+                    dataAO.TypeFlux = TypeFlux.AON;
                     break;
                 case "AT":
-                    newEtatRequis = EtatRequis.Erreur;
-                    dataAO.EtatVirement = EtatVirement.EnAttenteLettreArchitecture;
-                    dataAO.TypeFlux = TypeFlux.FluxAENAO;
+                    newEtatRequis = EtatRequis.PreuveDeVirementAttenteRecue;
+                    dataAO.EtatVirement = EtatVirement.AOATRecu;
+                    dataAO.TypeFlux = TypeFlux.AOAttente;
                     break;
                 case "BA":
-                    newEtatRequis = EtatRequis.EvenementLieErreur;
-                    dataAO.EtatVirement = EtatVirement.Abandonnee;
-                    dataAO.TypeFlux = TypeFlux.FluxAOEvCasErreur;
+                    newEtatRequis = EtatRequis.PreuveDeVirementBaseAlerteRecue;
+                    dataAO.EtatVirement = EtatVirement.AOBArecu;
+                    dataAO.TypeFlux = TypeFlux.AOBaseAlerte;
                     break;
                 default:
                     bret = false;
@@ -1160,11 +1160,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // Only a request waiting for payment or in one of these error states takes
                         // the notice. Any other state is recorded as FluxErrAOSH through
                         // HistoriseAONonTraite.
-                        if (requis.Etat == (decimal)EtatRequis.Erreur ||
-                            requis.Etat == (decimal) EtatRequis.EvenementLieErreur ||
-                            requis.Etat == (decimal) EtatRequis.EvenementLieCasErreur ||
-                            requis.Etat == (decimal)EtatRequis.Ocr2Erreur ||
-                            requis.Etat == (decimal)EtatRequis.EnAttenteVirement)
+                        if (requis.Etat == (decimal)EtatRequis.PreuveDeVirementAttenteRecue ||
+                            requis.Etat == (decimal) EtatRequis.PreuveDeVirementBaseAlerteRecue ||
+                            requis.Etat == (decimal) EtatRequis.ReceptionAvisOpererNegatif ||
+                            requis.Etat == (decimal)EtatRequis.PreuveDeVirementErreurRecue ||
+                            requis.Etat == (decimal)EtatRequis.VirementDemande)
                         {
                             if(requisition == null)
                                 requisition = new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur((int)requis.Numero);
@@ -1177,7 +1177,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             #region N01110
                             // An accepted payment on a request tied to a deposit or inscription
                             // may have to wait for the formality to be integrated.
-                            if (newEtatRequis == EtatRequis.VirementAccepte &&
+                            if (newEtatRequis == EtatRequis.PreuveDeViremenRecue &&
                                 (requisition.Requisition.NumeroDepot > 0 || requisition.Requisition.NumeroInscription > 0))
                             {
                                 newEtatRequis = GetEtatRequisCompAnf(newEtatRequis, requisition.Requisition);
@@ -1209,12 +1209,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 // When called from a screen, an extra FluxAOCComp history line is
                                 // written. Its result does not affect the return value.
                                 if (evt != null)
-                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), (int)requis.NumeroDocument,
+                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)requis.NumeroDocument,
                                     string.Empty, ((int)TypeFlux.FluxAOCComp).ToString(),
                                     DateTime.Now.ToString("yyyyMMddHHmmss"), (int)requis.NumeroActe, (int)requis.NumeroDossier, 0, string.Empty,
                                     ParametresIni.DernierConnecte, dataAO.PathRelative);
 
-                                bret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP), (int)requis.NumeroDocument,
+                                bret = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)requis.NumeroDocument,
                                 "", ((int)dataAO.TypeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                                 (int)requis.NumeroActe, (int)requis.NumeroDossier, 0, string.Empty,
                                 ParametresIni.DernierConnecte, dataAO.PathRelative);
@@ -1235,7 +1235,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         {
             if (requisition.IsSurFormalite)
             {
-                if (etatRequis == EtatRequis.VirementAccepte)
+                if (etatRequis == EtatRequis.PreuveDeViremenRecue)
                 {
                     DateTime dateFormalite;
                     if (requisition.NumeroDepot > 0)
@@ -1288,7 +1288,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             bool bret = Historique.Historique.SauvegardeFlux(path, (int)iSimpleTA.NumeroDossier, (int)iSimpleTA.NumeroActe, string.Empty, 0,
                                                   TypeFlux.FluxErrAOSH,
                                                   ref pathRelative);
-            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.REQCHAMP),
+            Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                                                 (int)iSimpleTA.NumeroDocument, string.Empty,
                                                 ((int)TypeFlux.FluxErrAOSH).ToString(),
                                                 DateTime.Now.ToString("yyyyMMddHHmmss"), (int)iSimpleTA.NumeroActe,
@@ -1337,7 +1337,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (dateFormalite.Date != DateTime.MinValue && 
                             dateFormalite.Date < DateTime.Now.Date)
                         {
-                            requis.Etat = (decimal)EtatRequis.FormaliteIntegreeOK;
+                            requis.Etat = (decimal)EtatRequis.Integree;
                             bret = requis.Save();
                         }
                     }
@@ -1354,7 +1354,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (dateFormalite.Date != DateTime.MinValue &&
                             dateFormalite.Date < DateTime.Now.Date)
                         {
-                            requis.Etat = (decimal)EtatRequis.FormaliteIntegreeOK;
+                            requis.Etat = (decimal)EtatRequis.Integree;
                             bret = requis.Save();
                         }
                     }

@@ -156,16 +156,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             writer.WriteElementString("perception-frais", usagerTypeNamespace, usager.Perception_frais ? "true" : "true");
             writer.WriteStartElement("adresse-usager", usagerTypeNamespace);
 
-            if (!string.IsNullOrEmpty(usager.Adresse_usager.Residence_batiment))
-                writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.Residence_batiment);
-            if (!string.IsNullOrEmpty(usager.Adresse_usager.Numero_libelle))
-                writer.WriteAttributeString("numero-libelle", usager.Adresse_usager.Numero_libelle);
-            if (!string.IsNullOrEmpty(usager.Adresse_usager.Lieu_dit))
-                writer.WriteAttributeString("lieu-dit", usager.Adresse_usager.Lieu_dit);
+            if (!string.IsNullOrEmpty(usager.Adresse_usager.ResidenceBatiment))
+                writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.ResidenceBatiment);
+            if (!string.IsNullOrEmpty(usager.Adresse_usager.NumeroLibelle))
+                writer.WriteAttributeString("numero-libelle", usager.Adresse_usager.NumeroLibelle);
+            if (!string.IsNullOrEmpty(usager.Adresse_usager.LieuDit))
+                writer.WriteAttributeString("lieu-dit", usager.Adresse_usager.LieuDit);
 
             // Code_postal is trimmed without a null check, so an address with no postcode throws
             // here.
-            writer.WriteAttributeString("code-postal", usager.Adresse_usager.Code_postal.Trim());
+            writer.WriteAttributeString("code-postal", usager.Adresse_usager.CodePostal.Trim());
             writer.WriteAttributeString("commune", usager.Adresse_usager.Commune);
 
             if (!string.IsNullOrEmpty(usager.Adresse_usager.Lieu_residence))
@@ -2259,7 +2259,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         /// <summary>
         /// Writes a type 1 formality reference: year, filing letter and number.
         /// </summary>
-        private static void WritereferenceFormaliteType1(RefType1Type referenceFormaliteType1, XmlWriter xw)
+        private static void WritereferenceFormaliteType1(RefType1DateType referenceFormaliteType1, XmlWriter xw)
         {
             xw.WriteStartElement("reference-formalite-type1", clientTypeNamespace);
             xw.WriteElementString("annee", clientTypeNamespace, referenceFormaliteType1.Annee.Trim());

@@ -650,14 +650,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             writer.WriteElementString(null, "type-usager", "http://teleactes.real.not/v2008l", usager.Type_usager.ToString("F"));
             writer.WriteElementString(null, "perception-frais", "http://teleactes.real.not/v2008l", usager.Perception_frais ? "true" : "false");
             writer.WriteStartElement(null, "adresse-usager", "http://teleactes.real.not/v2008l");
-            if (!string.IsNullOrEmpty(usager.Adresse_usager.Residence_batiment))
-                writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.Residence_batiment);
-            if (!string.IsNullOrEmpty(usager.Adresse_usager.Numero_libelle))
-                writer.WriteAttributeString("numero-libelle", usager.Adresse_usager.Numero_libelle);
-            if (!string.IsNullOrEmpty(usager.Adresse_usager.Lieu_dit))
-                writer.WriteAttributeString("lieu-dit", usager.Adresse_usager.Lieu_dit);
+            if (!string.IsNullOrEmpty(usager.Adresse_usager.ResidenceBatiment))
+                writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.ResidenceBatiment);
+            if (!string.IsNullOrEmpty(usager.Adresse_usager.NumeroLibelle))
+                writer.WriteAttributeString("numero-libelle", usager.Adresse_usager.NumeroLibelle);
+            if (!string.IsNullOrEmpty(usager.Adresse_usager.LieuDit))
+                writer.WriteAttributeString("lieu-dit", usager.Adresse_usager.LieuDit);
             // Postcode and commune are always written; a null value there makes Trim throw.
-            writer.WriteAttributeString("code-postal", usager.Adresse_usager.Code_postal.Trim());
+            writer.WriteAttributeString("code-postal", usager.Adresse_usager.CodePostal.Trim());
             writer.WriteAttributeString("commune", usager.Adresse_usager.Commune);
             if (!string.IsNullOrEmpty(usager.Adresse_usager.Lieu_residence))
                 writer.WriteAttributeString("lieu-residence", usager.Adresse_usager.Lieu_residence);
@@ -1238,7 +1238,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         /// <summary>
         /// All three parts are required. Year and number must not be null, since they are trimmed.
         /// </summary>
-        private static void WritereferenceFormaliteType1(RefType1Type referenceFormaliteType1, XmlWriter xw)
+        private static void WritereferenceFormaliteType1(RefType1DateType referenceFormaliteType1, XmlWriter xw)
         {
             xw.WriteStartElement(null, "reference-formalite-type1", "http://teleactes.real.not/v2008l");
             xw.WriteElementString(null,"annee","http://teleactes.real.not/v2008l",referenceFormaliteType1.Annee.Trim());

@@ -487,7 +487,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             xw.Flush();
         }
 
-        private static void WritereferenceFormaliteType1(RefType1Type referenceFormaliteType1, XmlWriter xw)
+        private static void WritereferenceFormaliteType1(RefType1DateType referenceFormaliteType1, XmlWriter xw)
         {
             xw.WriteStartElement("reference-formalite-type1", "http://teleactes.real.not/v2009");
             // Because of the '?.', a null reference yields null here and the test is false.

@@ -257,7 +257,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             xw.Flush();
         }
 
-        private static void WritereferenceFormaliteType1Radiation(RefType1Type referenceFormaliteType1, XmlWriter xw)
+        private static void WritereferenceFormaliteType1Radiation(RefType1DateType referenceFormaliteType1, XmlWriter xw)
         {
             xw.WriteElementString("annee", "http://teleactes.real.not/v2009", referenceFormaliteType1.Annee.Trim());
             xw.WriteElementString("lettre-enliassement", "http://teleactes.real.not/v2009", referenceFormaliteType1.Lettre_enliassement.GetXmlValue());

@@ -354,15 +354,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 			writer.WriteStartElement("adresse-usager", "http://teleactes.real.not/v2009");
 			// The address is written as attributes, so they must all be set before any child
 			// element or end tag of adresse-usager.
-			if (!string.IsNullOrEmpty(usager.Adresse_usager.Residence_batiment))
-				writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.Residence_batiment);
-			if (!string.IsNullOrEmpty(usager.Adresse_usager.Numero_libelle))
-				writer.WriteAttributeString("numero-libelle", usager.Adresse_usager.Numero_libelle);
-			if (!string.IsNullOrEmpty(usager.Adresse_usager.Lieu_dit))
-				writer.WriteAttributeString("lieu-dit", usager.Adresse_usager.Lieu_dit);
+			if (!string.IsNullOrEmpty(usager.Adresse_usager.ResidenceBatiment))
+				writer.WriteAttributeString("residence-batiment", usager.Adresse_usager.ResidenceBatiment);
+			if (!string.IsNullOrEmpty(usager.Adresse_usager.NumeroLibelle))
+				writer.WriteAttributeString("numero-libelle", usager.Adresse_usager.NumeroLibelle);
+			if (!string.IsNullOrEmpty(usager.Adresse_usager.LieuDit))
+				writer.WriteAttributeString("lieu-dit", usager.Adresse_usager.LieuDit);
 			// Code-postal and commune are always written, whereas the other address attributes
 			// appear only when they are non-empty.
-			writer.WriteAttributeString("code-postal", usager.Adresse_usager.Code_postal.Trim());
+			writer.WriteAttributeString("code-postal", usager.Adresse_usager.CodePostal.Trim());
 			writer.WriteAttributeString("commune", usager.Adresse_usager.Commune);
 
 			if (!string.IsNullOrEmpty(usager.Adresse_usager.Lieu_residence))

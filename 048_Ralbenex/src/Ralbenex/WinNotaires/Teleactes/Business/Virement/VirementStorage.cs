@@ -520,11 +520,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             else if (container is DepotActeVente)
             {
                 var depot = (DepotActeVente)container;
-                if (depot.TypeDeDepot == TypeDepot.DepotRegularisation || depot.TypeDeDepot == TypeDepot.DepotSignificationRemp)
+                if (depot.TypeDeDepot == TypeDepot.AttestationRectificative || depot.TypeDeDepot == TypeDepot.DepotSignificationRemp)
                     fileName = Parametres.MasqueDdeVirRegulTA.Trim();
-                else if (depot.TypeDeDepot == TypeDepot.DepotAttestationNC)
+                else if (depot.TypeDeDepot == TypeDepot.AttestationImmobiliere)
                     fileName = Parametres.MasqueDdeVirAtteTA.Trim();
-                else if (depot.TypeDeDepot == TypeDepot.DepotServitude)
+                else if (depot.TypeDeDepot == TypeDepot.ConstitutionServitude)
                     fileName = Parametres.MasqueDdeVirServitudeTA.Trim();
                 else
                     fileName = Parametres.MasqueDdeVirDepotTA.Trim();
@@ -603,9 +603,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             else if (container is DepotActeVente)
             {
                 var depot = (DepotActeVente)container;
-                if (depot.TypeDeDepot == TypeDepot.DepotRegularisation || depot.TypeDeDepot == TypeDepot.DepotSignificationRemp)
+                if (depot.TypeDeDepot == TypeDepot.AttestationRectificative || depot.TypeDeDepot == TypeDepot.DepotSignificationRemp)
                     fileName = Parametres.MasqueDdeVirRegulTA.Trim();
-                else if (depot.TypeDeDepot == TypeDepot.DepotAttestationNC)
+                else if (depot.TypeDeDepot == TypeDepot.AttestationImmobiliere)
                     fileName = Parametres.MasqueDdeVirAtteTA.Trim();
                 else
                     fileName = Parametres.MasqueDdeVirDepotTA.Trim();

@@ -294,7 +294,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             _depotActeVente.VersionCH = VersionProjet._2009;
             _depotActeVente.Ruleset = string.Empty;
 
-            _depotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.DepotActe;
+            _depotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VENT;
 
             DepotActeVente.InitialiserTypeVefa(_acte, _depotActeVente);
             _depotActeVente.Etat = EtatDepot.Fonctionnel_SansDefaut;
@@ -350,7 +350,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             AddServitudesToDepotActe(true);
             // Adds the cash payment term unconditionally, even when the datamap already supplied
             // payment terms.
-            DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Comptant);
+            DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
             AddTaxeDroitsServitudes();
             AddTexteServitude();
 
@@ -445,7 +445,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // Adds "sans objet" only when neither the datamap nor the servitudes added a payment
             // term.
             if (!DepotActeVente.PrixVente.ModalitePaiementCollection.Any())
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Sans_objet);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
 
             // Must follow the acquéreur and vendeur loading; the comment above the loaders marks
             // them as required for the deceased's rights.
@@ -518,7 +518,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 AddConjoints(_acquereurs, NumeroActe, "ECACQ");
                 if (!onlyLocal)
-                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Acquereurs, DepotActeVente.AjouterAcquereur, Enum_Qualite_intervention.Acquereur);
+                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Acquereurs, DepotActeVente.AjouterAcquereur, Enum_Qualite_intervention.B);
             }
         }
 
@@ -545,7 +545,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 // are sent as vendeurs too.
                 AddConjoints(_vendeurs, NumeroActe, "ECVND");
                 if (!onlyLocal)
-                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Vendeurs, DepotActeVente.AjouterVendeur, Enum_Qualite_intervention.Vendeur);
+                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Vendeurs, DepotActeVente.AjouterVendeur, Enum_Qualite_intervention.D);
             }
         }
 
@@ -561,7 +561,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 AddConjoints(_acquereurs, NumeroActe, "ECACQ");
                 if (!onlyLocal)
-                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Acquereurs, DepotActeVente.AjouterAcquereur, Enum_Qualite_intervention.Acquereur);
+                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Acquereurs, DepotActeVente.AjouterAcquereur, Enum_Qualite_intervention.B);
             }
         }
 
@@ -573,7 +573,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 AddConjoints(_vendeurs, NumeroActe, "ECVND");
                 if (!onlyLocal)
-                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Vendeurs, DepotActeVente.AjouterVendeur, Enum_Qualite_intervention.Vendeur);
+                    XmlDataMapImporter.AddClientsToDepotActe(DepotActeVente.ImmeubleActeCollection, Vendeurs, DepotActeVente.AjouterVendeur, Enum_Qualite_intervention.D);
             }
         }
 
@@ -593,7 +593,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 Cliaact cliaact = Cliaact.GetCliaact(client.Num, numeroActe, code);
 
               
-                if (cliaact != null && cliaact.TypeComparution == TypeComparution.PersonneMarieeComp && client.Conjoint != null)
+                if (cliaact != null && cliaact.TypeComparution == TypeComparution.Couple && client.Conjoint != null)
                     cos.Add(client.Conjoint);
             }
 
@@ -741,22 +741,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 return;
 
             if (ClauseExists(acte.Desc, XmlDataMapImporter.Comptant))
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Comptant);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
 
             if (ClauseExists(acte.Desc, XmlDataMapImporter.Parpret))
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Pret);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._4);
 
             if (ClauseExists(acte.Desc, XmlDataMapImporter.Horslavue))
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Etablissement_recevant_les_fonds);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._1);
 
             if (ClauseExists(acte.Desc, XmlDataMapImporter.Renteviagere))
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Rente_viagere);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._2);
 
             if (ClauseExists(acte.Desc, XmlDataMapImporter.PaiementTerme))
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Terme);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._6);
 
             if (ClauseExists(acte.Desc, XmlDataMapImporter.Inconnu))
-                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement.Sans_objet);
+                DepotActeVente.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
         }
 
 
@@ -764,7 +764,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             // Every acquéreur right is applied to every property in the filing. It is not limited
             // to the properties named in the distribution.
-            DesactCollection desactCol = DesactCollection.GetDesactCollection(NumeroActe, CodesVariableActe.Acquereur);
+            DesactCollection desactCol = DesactCollection.GetDesactCollection(NumeroActe, CodesVariableActe.Acquereurs);
 
             if (desactCol == null)
                 return;
@@ -797,25 +797,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         if (String.IsNullOrEmpty(r.PleinePropriete.Text) == false)
                         {
                             if (indivision)
-                                droitAcquereur.TypeDroit = Enum_Type_Droit.Indivision_portion;
+                                droitAcquereur.TypeDroit = Enum_Type_Droit.PI;
                             else
-                                droitAcquereur.TypeDroit = Enum_Type_Droit.PP;
+                                droitAcquereur.TypeDroit = Enum_Type_Droit.TP;
                             hasDroit = true;
                         }
                         if (String.IsNullOrEmpty(r.NuePropriete.Text) == false)
                         {
                             if (indivision)
-                                droitAcquereur.TypeDroit = Enum_Type_Droit.Indivision_portion_nue;
+                                droitAcquereur.TypeDroit = Enum_Type_Droit.NI;
                             else
-                                droitAcquereur.TypeDroit = Enum_Type_Droit.Nue_propriete;
+                                droitAcquereur.TypeDroit = Enum_Type_Droit.NP;
                             hasDroit = true;
                         }
                         if (String.IsNullOrEmpty(r.Usufruit.Text) == false)
                         {
                             if (indivision)
-                                droitAcquereur.TypeDroit = Enum_Type_Droit.USUFRUIT_ind;
+                                droitAcquereur.TypeDroit = Enum_Type_Droit.UI;
                             else
-                                droitAcquereur.TypeDroit = Enum_Type_Droit.USUFRUIT;
+                                droitAcquereur.TypeDroit = Enum_Type_Droit.US;
                             hasDroit = true;
                         }
 

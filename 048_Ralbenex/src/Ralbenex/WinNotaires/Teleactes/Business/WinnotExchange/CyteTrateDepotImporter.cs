@@ -147,19 +147,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             switch (depot.natureformalite)
             {
                 case Enum_NatureFormaliteDepotActe._:
-                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.Aucune;
+                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe._;
                     break;
                 case Enum_NatureFormaliteDepotActe.VENT:
-                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.Vente;
+                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VENT;
                     break;
                 case Enum_NatureFormaliteDepotActe.VIMR:
-                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VenteIndustrielle;
+                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VIMR;
                     break;
                 case Enum_NatureFormaliteDepotActe.VHAB:
-                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VenteHabitation;
+                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VHAB;
                     break;
                 case Enum_NatureFormaliteDepotActe.VEFA:
-                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VenteEnFutureAchevement;
+                    DepotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VEFA;
                     break;
             }
             DepotActeVente.DepotActeDeVente.Formalite.Multidisposition = depot.multidisposition;
@@ -215,52 +215,52 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             switch (actionCHQu.typeaction)
             {
                 case CyteTra.Entities.Enum_Action_CH._:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Aucune;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH._;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.P:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Publication;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.P;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.H:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Hypotheque;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.H;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.C:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Conservation;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.C;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.F:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.FinSuspension;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.F;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.V:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Validation;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.V;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.W:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Avis;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.W;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.A:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.ValidationParAvis;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.A;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.M:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Modification;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.M;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.R:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Radiation;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.R;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.N:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Non;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.N;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.T:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.TransfertHypotheque;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.T;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.G:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.TransferPropriete;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.G;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.S:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Sequestre;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.S;
                     break;
                 case CyteTra.Entities.Enum_Action_CH.D:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.DomicileUnique;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.D;
                     break;
                 default:
-                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Aucune;
+                    actionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH._;
                     break;
             }
             actionCH.Numero_action = actionCHQu.numeroaction;
@@ -440,7 +440,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 else if (dispositionQu.typedisposition == Enum_Type_Disposition.Servitude)
                     disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.Servitude;
                 else if (dispositionQu.typedisposition == Enum_Type_Disposition.Attestationimmobilièreaprèsdécès)
-                    disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.Attestation;
+                    disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.AttestationImmobiliereApresDécès;
 
                 // As in the main disposition, price fields are copied only when the file marks
                 // them as specified.
@@ -512,7 +512,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 //On ajoute l'identifaint de la personne vendeur ou ac a la collection des ientifiant du bien
                 if (immeubleActe.Immeuble.Proprietaires.All(p => p.Identifiant != acquereur.Identifiant))
                     immeubleActe.Immeuble.Proprietaires.Add(acquereur);
-                immeubleActe.Immeuble.TypeFond = acquereur.Qualite == Enum_Qualite_intervention.Beneficiaire ? ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.Beneficiaire : ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.Assujetti;
+                immeubleActe.Immeuble.TypeFond = acquereur.Qualite == Enum_Qualite_intervention.B ? ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.Beneficiaire : ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.Assujetti;
             }
         }
 
@@ -524,16 +524,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             switch (typeDroitQu)
             {
-                case CyteTra.Entities.Enum_Type_Droit._: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.Aucune;
-                case CyteTra.Entities.Enum_Type_Droit.NI: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.NUI;
-                case CyteTra.Entities.Enum_Type_Droit.NP: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.NPP;
+                case CyteTra.Entities.Enum_Type_Droit._: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit._;
+                case CyteTra.Entities.Enum_Type_Droit.NI: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.NI;
+                case CyteTra.Entities.Enum_Type_Droit.NP: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.NP;
                 case CyteTra.Entities.Enum_Type_Droit.PI: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.PI;
                 case CyteTra.Entities.Enum_Type_Droit.TP: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.TP;
                 case CyteTra.Entities.Enum_Type_Droit.UH: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.UH;
                 case CyteTra.Entities.Enum_Type_Droit.UI: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.UI;
                 case CyteTra.Entities.Enum_Type_Droit.US: return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.US;
                 default:
-                    return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.Aucune;
+                    return ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit._;
             }
         }
 
@@ -866,25 +866,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         }
 
         /// <summary>
-        /// Maps the payment codes. Codes 4 and 6 both become Virement, and code 5 and any unlisted
-        /// code become Autre.
+        /// Maps the payment codes onto the same codes (XML names) of ModalitePaiement; code 5 and any unlisted
+        /// code become 5.
         /// </summary>
         public static ZalsaRen.WinNotaires.Common.Teleactes.ModalitePaiement GetModalitePaiementFromCyteTra(Enum_Modalites_Paiement modalitePaiementQu)
         {
             switch (modalitePaiementQu)
             {
                 case Enum_Modalites_Paiement.Item1:
-                    return ModalitePaiement.DepotDeFonds;
+                    return ModalitePaiement._1;
                 case Enum_Modalites_Paiement.Item2:
-                    return ModalitePaiement.Consignation;
+                    return ModalitePaiement._2;
                 case Enum_Modalites_Paiement.Item3:
-                    return ModalitePaiement.Chèque;
+                    return ModalitePaiement._3;
                 case Enum_Modalites_Paiement.Item4:
-                    return ModalitePaiement.Virement;
+                    return ModalitePaiement._4;
                 case Enum_Modalites_Paiement.Item6:
-                    return ModalitePaiement.Virement;
+                    return ModalitePaiement._6;
                 default:
-                    return ModalitePaiement.Autre;
+                    return ModalitePaiement._5;
             }
         }
 
@@ -958,13 +958,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     foreach (var partieItemQualiteQu in partieQuQualites)
                     {
                         // The default applies to any quality value outside B, D and X.
-                        Enum_Qualite_intervention qualiteIntervention = Enum_Qualite_intervention.Beneficiaire;
+                        Enum_Qualite_intervention qualiteIntervention = Enum_Qualite_intervention.B;
                         if (partieItemQualiteQu == Enum_QualiteDBX.B)
-                            qualiteIntervention = Enum_Qualite_intervention.Beneficiaire;
+                            qualiteIntervention = Enum_Qualite_intervention.B;
                         else if (partieItemQualiteQu == Enum_QualiteDBX.D)
-                            qualiteIntervention = Enum_Qualite_intervention.Disposant;
+                            qualiteIntervention = Enum_Qualite_intervention.D;
                         else if (partieItemQualiteQu == Enum_QualiteDBX.X)
-                            qualiteIntervention = Enum_Qualite_intervention.Representant;
+                            qualiteIntervention = Enum_Qualite_intervention.X;
                         partiesActe.Qualite = qualiteIntervention;
                         if (partieItemQualiteQu == Enum_QualiteDBX.B)
                             this.DepotActeVente.Acquereurs.Add(partiesActe);
@@ -1135,12 +1135,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 var partieQu = partieItem.qualite;
                 if (partieQu == Enum_QualiteDB.B)
                 {
-                    partiesActe.Qualite = Enum_Qualite_intervention.Beneficiaire;
+                    partiesActe.Qualite = Enum_Qualite_intervention.B;
                     this.DepotActeVente.Acquereurs.Add(partiesActe);
                 }
                 else if (partieQu == Enum_QualiteDB.D)
                 {
-                    partiesActe.Qualite = Enum_Qualite_intervention.Disposant;
+                    partiesActe.Qualite = Enum_Qualite_intervention.D;
                     this.DepotActeVente.Vendeurs.Add(partiesActe);
                 }
             }

@@ -127,7 +127,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             switch (TypeInscription)
             {
-                case TypeInscript.Inscritp:
+                case TypeInscript.Inscription:
                     InitialiserInscription();
                     break;
             }
@@ -299,8 +299,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 {
                     // Seller privileges name the sellers as creditors; every other garantie type
                     // names the lenders taken from the acte's acquéreurs.
-                    if (garantie.Type == TypeGarantiesTeleactes.VendeurPrivilegeVendeur ||
-                        garantie.Type == TypeGarantiesTeleactes.VendeurPrivilegePrecisionPrix)
+                    if (garantie.Type == TypeGarantiesTeleactes.PVEN ||
+                        garantie.Type == TypeGarantiesTeleactes.PVEN2)
                     {
                         AddVendeursToDepotActeVente(false);
                     }

@@ -101,7 +101,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             if (FluxRoot.Inscription != null)
             {
-                Inscription.TypeInscription = TypeInscript.Inscritp;
+                Inscription.TypeInscription = TypeInscript.Inscription;
 
                 LoadFluxInscription();
             }
@@ -164,15 +164,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 // unlisted nature leaves the default value.
                 case Enum_Nature_Formalite_Inscription._:
                 case Enum_Nature_Formalite_Inscription.HCON:
-                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.Hypothecaire; break;
+                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.HCON; break;
                 case Enum_Nature_Formalite_Inscription.HCOR:
-                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.Corrigee; break;
+                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.HCOR; break;
                 case Enum_Nature_Formalite_Inscription.PRIV:
-                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.Privilege; break;
+                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.PRIV; break;
                 case Enum_Nature_Formalite_Inscription.PRPD:
-                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.PrivilegePrecisionPrix; break;
+                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.PRPD; break;
                 case Enum_Nature_Formalite_Inscription.PVEN:
-                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.PrivilegeVendeur; break;
+                    Inscription.Depot.NatureFormalite = NatureFormaliteInscription.PVEN; break;
             }
 
             Inscription.Depot.DateActe = depot.dateacte;

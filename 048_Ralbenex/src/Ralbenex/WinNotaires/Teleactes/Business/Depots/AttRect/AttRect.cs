@@ -180,12 +180,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect
         /// Validates the nested reference under the RulesetRegul2009 rule set.
         /// </summary>
         [ObjectValidator("RulesetRegul2009", Ruleset = "RulesetRegul2009")]
-        public RefType1Type TypeRefType1Type { get; set; }
+        public RefType1DateType TypeRefType1Type { get; set; }
 
         public InfoDepot()
         {
             // Created up front so the rejection fields can be set on it without a null check.
-            TypeRefType1Type = new RefType1Type();
+            TypeRefType1Type = new RefType1DateType();
         }
     }
 
@@ -223,11 +223,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect
         public DateTime DateEffet { get; set; }
 
         [ObjectValidator("RulesetRegul2009", Ruleset = "RulesetRegul2009")]
-        public RefType1Type TypeRefType1Type { get; set; }
+        public RefType1DateType TypeRefType1Type { get; set; }
 
         public InfoInscript()
         {
-            TypeRefType1Type = new RefType1Type();
+            TypeRefType1Type = new RefType1DateType();
         }
     }
     

@@ -1,6 +1,7 @@
+using ZalsaRen.Common.Extensions;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect;
-using Ralbenex.WinNotaires.Teleactes.Business.Depots.Parametres;
+// (namespace holds nothing; it hid 043 Parametres) using Ralbenex.WinNotaires.Teleactes.Business.Depots.Parametres;
 using Ralbenex.WinNotaires.Teleactes.Business.Radiations;
 using Ralbenex.WinNotaires.Teleactes.Business.Serialisation;
 using Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange;

@@ -117,7 +117,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Serialisation
         private static CollVirements ExtraireVirements(DepotActeVente depotActeVente)
         {
             var collVirements = new CollVirements();
-			if (!depotActeVente.VirementCDC.HasDefaultValues())
+			if (!depotActeVente.VirementCDC.HasDefaultValues)
 				collVirements.Add(depotActeVente.VirementCDC);
 
             return collVirements;

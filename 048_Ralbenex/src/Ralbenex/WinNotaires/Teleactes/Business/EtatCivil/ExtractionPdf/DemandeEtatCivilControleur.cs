@@ -37,7 +37,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
             // Only requests that were sent and are still waiting for acceptance can be near the
             // purge. A null request or any other state returns false.
             if ((dav != null) &&
-                (dav.Etat == EtatEtatCivil.Demande_envoyee_ATTN_Acceptation))
+                (dav.Etat == EtatEtatCivil.EnvoyeeEnCoursDeTraitement))
             {
 
                 // Delaipurg is read as a number of days. Seven days are taken off it so the
@@ -87,18 +87,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
 
                 switch (type)
                 {
-                    case TypeActeEC.Naissance:
+                    case TypeActeEC.VAN:
                         typeDemande = 1;
                         break;
+#if TYPES_ACTE_V0 // these act types are not in TypeActeEC (COMEDEC 0.5a/0.4a)
                     case TypeActeEC.ReconnaissanceEnfant:
                         typeDemande = 0;
                         break;
-                    case TypeActeEC.Deces:
+#endif
+                    case TypeActeEC.VAD:
+#if TYPES_ACTE_V0
                     case TypeActeEC.Naissance_ParIndication:
+#endif
                         typeDemande = 2;
                         break;
-                    case TypeActeEC.Mariage:
+                    case TypeActeEC.VAM:
+#if TYPES_ACTE_V0
                     case TypeActeEC.MariageCorse:
+#endif
                         typeDemande = 3;
                         break;
                 }
@@ -110,7 +116,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
 
                 // Only requests still waiting for acceptance are counted. Accepted or finished
                 // requests never block a new one.
-                criteria.AddFilter("ETC_ETAT", new int[] { (int)EtatEtatCivil.Demande_envoyee_ATTN_Acceptation}, CompareMode.In);
+                criteria.AddFilter("ETC_ETAT", new int[] { (int)EtatEtatCivil.EnvoyeeEnCoursDeTraitement}, CompareMode.In);
 
                 // Sorting newest first makes First() the most recently sent request, and its file
                 // name is the one reported back to the caller.

@@ -387,7 +387,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
                 demandeVA.Titulaire2 = titulaireConjoint;
             }
             //dans le cas d'une demande format 5.1.1 
-            if (demandeEtatCivil.VersionEtatCivil == EnumVersionFormat.FORMAT_511)
+            if (demandeEtatCivil.VersionEtatCivil == EnumVersionFormat.A5Demande)
             {
                 string dateEvenement = "";
                 // The event date is built as "day/month/year", or only the year when no day is
@@ -396,21 +396,21 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
                 if (!string.IsNullOrEmpty(demandeEtatCivil.Evenement.DateEvenement.Jour))
                     dateEvenement = demandeEtatCivil.Evenement.DateEvenement.Jour + "/" + demandeEtatCivil.Evenement.DateEvenement.Mois + "/";
                 dateEvenement += demandeEtatCivil.Evenement.DateEvenement.Annee;
-                if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.MARIAGE)
+                if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.VAM)
                 {
                     demandeVA.Titulaire1.DateMariage = Convert.ToDateTime(dateEvenement);
                     demandeVA.Titulaire1.CodeDepartementMariage = demandeEtatCivil.Evenement.Lieu.Departement;
                     demandeVA.Titulaire1.LibelleCommuneMariage = demandeEtatCivil.Evenement.Lieu.Libelle_commune;
                     demandeVA.Titulaire1.PaysMariage = demandeEtatCivil.Evenement.Lieu.Libelle_pays;
                 }
-                if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.DECES)
+                if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.VAD)
                 {
                     demandeVA.Titulaire1.DateDeces = Convert.ToDateTime(dateEvenement);
                     demandeVA.Titulaire1.CodeDepartementDeces = demandeEtatCivil.Evenement.Lieu.Departement;
                     demandeVA.Titulaire1.LibelleCommuneDeces = demandeEtatCivil.Evenement.Lieu.Libelle_commune;
                     demandeVA.Titulaire1.PaysDeces = demandeEtatCivil.Evenement.Lieu.Libelle_pays;
                 }
-                if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.NAISSANCE)
+                if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.VAN)
                 {
                     demandeVA.Titulaire1.JourNaissance = demandeEtatCivil.TitulairePrincipal.JourNaissance;
                     demandeVA.Titulaire1.MoisNaissance = demandeEtatCivil.TitulairePrincipal.MoisNaissance;
@@ -815,7 +815,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
 
                 // Marriage data is read from the client only when the recorded situation is
                 // married; otherwise every marriage field is compared against empty values.
-                if (personneWinNot.FicheSituationMatrimoniale != null && personneWinNot.FicheSituationMatrimoniale.Situation == ZalsaRen.WinNotaires.Business.TypeEvenementEtatCivil.Marie)
+                if (personneWinNot.FicheSituationMatrimoniale != null && personneWinNot.FicheSituationMatrimoniale.Situation == ZalsaRen.WinNotaires.Business.TypeEvenementEtatCivil.Mariage)
                 {
                     if (personneWinNot.FicheSituationMatrimoniale != null)
                     {
@@ -1100,7 +1100,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
             }
             // chargement des informations du parents adopte decede
             if (!string.IsNullOrEmpty(client.LieuDeces) || client.DateDeces != DateTime.MinValue)
-                parent.Decede = YesNoIndetermine.oui;
+                parent.Decede = YesNoIndetermine.O;
             titu.Parents_Collection.Add(parent);
         }
 

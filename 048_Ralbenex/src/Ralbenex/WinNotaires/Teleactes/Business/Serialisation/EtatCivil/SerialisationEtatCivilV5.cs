@@ -42,7 +42,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
             XmlWritQualificationDemande(flux.DemandeEtatCivil.QualificationDemande, xmlWriter, "");
 
             //Evenement physiquement après la partie titulaire, il a été remonté
-            if (flux.DemandeEtatCivil != null && flux.DemandeEtatCivil.QualificationDemande != null && flux.DemandeEtatCivil.QualificationDemande.TypeActe != TypeActe.Undefined)
+            if (flux.DemandeEtatCivil != null && flux.DemandeEtatCivil.QualificationDemande != null && flux.DemandeEtatCivil.QualificationDemande.TypeActe != TypeActeEC.Undefined)
                 XmlWritEvenementDemande(flux.DemandeEtatCivil.Evenement, xmlWriter);
 
             // The event is written before the holders although it follows them in the source data;
@@ -151,7 +151,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
             // The same TypeActe supplies both the code and the label.
             xmlWriter.WriteStartElement("type_acte");
 
-            xmlWriter.WriteElementString("code_type", qualification.TypeActe.GetXmlValue());
+            xmlWriter.WriteElementString("code_type", qualification.TypeActe.GetXmlLibelle());
             xmlWriter.WriteElementString("libelle_type", qualification.TypeActe.GetDescriptionOfEnum());
             xmlWriter.WriteEndElement();
 
@@ -255,7 +255,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
                 }
 
                 //08/04/2016 : interdiction de sexe "non renseigne".
-                if (titulaire.Sexe != Sexe.Indetermine)
+                if (titulaire.Sexe != Sexe.I)
                 {
                     xmlWriter.WriteElementString("sexe", titulaire.Sexe.ToString());
                 }
@@ -351,7 +351,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
             }
 
             //08/04/2016 : interdiction de sexe "non renseigne".
-            if (personne.Sexe != Sexe.Indetermine)
+            if (personne.Sexe != Sexe.I)
             {
                 xmlWriter.WriteElementString("sexe", personne.Sexe.ToString());
             }
@@ -370,7 +370,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
             }
             // A known death status also opens "naissance", even when it has no date or place
             // child. The "decede" element itself is written after "naissance" closes.
-            if (personne.Decede != YesNoIndetermine.Undefined)
+            if (personne.Decede != YesNoIndetermine.I)
             {
                 withNaissance = true;
             }
@@ -407,7 +407,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
             if (withNaissance)
                 xmlWriter.WriteEndElement();
 
-            if (personne.Decede != YesNoIndetermine.Undefined)
+            if (personne.Decede != YesNoIndetermine.I)
                 xmlWriter.WriteElementString("decede", personne.Decede.ToString());
 
         }

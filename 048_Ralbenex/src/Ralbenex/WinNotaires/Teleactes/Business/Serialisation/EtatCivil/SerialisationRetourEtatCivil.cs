@@ -19,7 +19,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
         public static string ToXmlFile(this Message_Enveloppe_Demande message, string filename)
         {
             // Aucun (no version set) is written in the V5 format when going to a file.
-            if (message.Entete.VersionFormat == EtatCivilEnum.EnumVersionFormat.V5_0 || message.Entete.VersionFormat == EtatCivilEnum.EnumVersionFormat.Aucun)
+            // (this build: V5_0 is the V5 envelope A5Enveloppe; Aucun, no version set, the enum's default A5Demande)
+            if (message.Entete.VersionFormat == EtatCivilEnum.EnumVersionFormat.A5Enveloppe || message.Entete.VersionFormat == EtatCivilEnum.EnumVersionFormat.A5Demande)
                 return SerialisationEnveloppeEtatCivilV5.Serialize(message, filename);
 
             return SerialisationEnveloppeEtatCivilV4.Serialize(message, filename);
@@ -28,7 +29,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
         {
             // Unlike ToXmlFile, Aucun falls through to V4 here, so the same message can come out
             // in different formats depending on the output target.
-            if (message.Entete.VersionFormat == EtatCivilEnum.EnumVersionFormat.V5_0)
+            if (message.Entete.VersionFormat == EtatCivilEnum.EnumVersionFormat.A5Enveloppe)
                 return SerialisationEnveloppeEtatCivilV5.SerializeToString(message);
 
             return SerialisationEnveloppeEtatCivilV4.SerializeToString(message);
@@ -329,7 +330,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
                     xmlWriter.WriteEndElement();
                 }
 
-                if (titulaire.Sexe != EtatCivilEnum.Sexe.Aucun)
+                if (titulaire.Sexe != EtatCivilEnum.Sexe.I)
                 {
                     xmlWriter.WriteElementString("sexe", titulaire.Sexe.ToString());
                 }
@@ -412,14 +413,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil
 							// The element name comes only from Sexe. Two parents of the same sex
 							// give two pere or two mere elements. A parent whose Sexe is any other
 							// value is skipped.
-							if (personne.Sexe == EtatCivilEnum.Sexe.Masculin)
+							if (personne.Sexe == EtatCivilEnum.Sexe.M)
 							{
 								xmlWriter.WriteStartElement("pere");
 								XmlWritPersonneV4(personne, xmlWriter);
 								
 								xmlWriter.WriteEndElement();
 							}
-							else if (personne.Sexe == EtatCivilEnum.Sexe.Feminin)
+							else if (personne.Sexe == EtatCivilEnum.Sexe.F)
 							{
 								xmlWriter.WriteStartElement("mere");
                                 XmlWritPersonneV4(personne, xmlWriter);
