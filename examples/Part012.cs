@@ -21,6 +21,8 @@ namespace Examples
     public static class Part012
     {
         private const Environnement Env = Environnement.Test;
+        // The office of the example's deed (Support/Part001Minute.xml of the tests: one recueil of office 99001).
+        private const string Crpcen = "99001";
 
         private static string _lra;
 
@@ -60,10 +62,14 @@ namespace Examples
                     var acte = Dossier(a1, null, TypeProjetSignature.DR);
                     acte.DossierMicenParametres.ActeASignerArgs = new ArgumentsActeASigner { ActeImparfait = SansAnnexes(a1, a2), SchemaEcaase = SchemaEcaase.EcaaseV4 };
                     return Code(Show(Connecteur().ValiderActeASignerAsync(acte).Result));
-                case "valider-note": // valider-note <chronoOffice> <chronoMicen>
-                    return Code(Show(Connecteur().ValiderNoteASignerAsync(Dossier(a1, a2, TypeProjetSignature.NoteASigner)).Result));
-                case "valider-mention": // valider-mention <chronoOffice> <chronoMicen>
-                    return Code(Show(Connecteur().ValiderMentionASignerAsync(Dossier(a1, a2, TypeProjetSignature.MentionPosterieureASigner)).Result));
+                case "valider-note": // valider-note <chronoOffice> <chronoMicen> <note.xml>: the note to sign on a deposited deed
+                    var note = Dossier(a1, a2, TypeProjetSignature.NoteASigner);
+                    note.DossierMicenParametres.NoteDepotArgs = new ArgumentsNoteDepot { NoteDepotBase64 = Base64(a3), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    return Code(Show(Connecteur().ValiderNoteASignerAsync(note).Result));
+                case "valider-mention": // valider-mention <chronoOffice> <chronoMicen> <mention.xml>: the mention to sign on a deposited deed
+                    var mention = Dossier(a1, a2, TypeProjetSignature.MentionPosterieureASigner);
+                    mention.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = Base64(a3), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    return Code(Show(Connecteur().ValiderMentionASignerAsync(mention).Result));
                 case "etat-acte": // etat-acte <chronoOffice> <chronoMicen>
                     return Code(Show(Connecteur().GetEtatActeAsync(new GetEtatActeContractParameter(User(), a2, Env, a1)).Result));
                 case "etat-note": // etat-note <chronoOffice> <chronoMicen> <index>
@@ -119,7 +125,8 @@ namespace Examples
         {
             var key = new DossierMicenKeyParametres();
             key.InitialiseAutresProjets(type, chronoOffice);
-            var dossier = new DossierMicenParametres { Key = key, Environnement = Env, ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen },
+            var dossier = new DossierMicenParametres { Key = key, Environnement = Env, LieuStockage = LieuStockage.Archive, RoleUtilisateur = RoleNotaire.NotaireInstrumentaire, CrpcenUtilisateur = Crpcen,
+                ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen, SchemaEcaase = SchemaEcaase.EcaaseV4, NombreMentionsDeposeesConnu = true },
                 GenerationCopieArgs = new ArgumentsGenerationCopie { OptionsGenerationCopie = new OptionsGenerationCopie { NbCopiesSimple = 1, CopieOrdonnancement = OrdonnancementCopie.ActeAnnexesMentionsMentionConformiteNotes } } };
             return new OuvrirDossierContractParameter(key, dossier, User(), false);
         }
@@ -155,6 +162,8 @@ namespace Examples
         }
 
         private static int Code(Ralbenex.GALRONEX.Services.DataContracts.Common.ContractReponseBase reponse) => reponse.Success ? 0 : 1;
+
+        private static string Base64(string fichier) => fichier == null ? null : Convert.ToBase64String(System.IO.File.ReadAllBytes(fichier));
 
         private static string Arg(string[] args, int i) => args.Length > i ? args[i] : null;
     }

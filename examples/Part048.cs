@@ -49,6 +49,8 @@ namespace Examples
                 return code;
             if (RunCyteTra(args, out code)) // the job of Part048CyteTra.cs
                 return code;
+            if (RunEtatCivil(args, out code)) // the job of Part048EtatCivil.cs
+                return code;
             if (args.Length >= 4 && args[0] == "pvi")
                 return Pvi(args);
             if (args.Length >= 2 && args[0] == "historique")

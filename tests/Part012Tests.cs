@@ -10,7 +10,7 @@ using Xunit;
 public class Part012Tests
 {
     [Fact]
-    public async Task CallbackHostReceivesDocument()
+    public async Task CallbackHostReceivesDocumentAndError()
     {
         using (var callback = new WCFConnecteurCallback())
         {
@@ -22,6 +22,10 @@ public class Part012Tests
             Assert.True(result.Success, result.Erreur);
             Assert.Equal("ID-1", received?.IdentifiantDocument);
             Assert.Contains("\"Success\":true", result.StringValue);
+            PostErreurContractParameter erreur = null;
+            callback.OnErreur += (p, r) => { erreur = p; r.SetSuccess(); };
+            Assert.True((await WebRequestHelper.SendAsync(callback.BaseAddressLRA, "/PostErreurAsync", new PostErreurContractParameter("OFF-1", null, Evenements.GETACTE, Erreurs.ErreurGax, "refus"))).Success);
+            Assert.Equal(Erreurs.ErreurGax, erreur?.CodeErreur);
         }
     }
 
@@ -114,15 +118,6 @@ public class Part012ServiceTests : System.IDisposable
     }
 
     [Fact]
-    public async Task Dossier_OpeningIsHandedOffAndClosingNamesTheOpenDossier()
-    {
-        Assert.False((await Connecteur().OuvrirDossierAsync(null)).Success);
-        var fermer = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "0999999"));
-        Assert.False(fermer.Success);
-        Assert.StartsWith("Le dossier ouvert dans l'OSF est le ", fermer.ErreurMessage);
-    }
-
-    [Fact]
     public async Task Acte_StateProofAndAttestationFromTheBackOffice()
     {
         var etat = await Connecteur().GetEtatActeAsync(new GetEtatActeContractParameter(User(), "2026-M-1", Environnement.Test, "0123456"));
@@ -146,5 +141,186 @@ public class Part012ServiceTests : System.IDisposable
         Assert.Equal(Preuve, attestationMention.AttestationSignature);
         Assert.Contains("/minutier/actes/2026-M-1/notes/1/etat", _chemins);
         Assert.Contains("/minutier/actes/2026-M-1/mentions/2/etat", _chemins);
+    }
+}
+
+// The jobs end to end: the service opened by its start, called through WCFConnecteur over REST/JSON, with the back
+// office's stand-in (stubs/MinutierServeur) and a notary's key of office 12345 in the reader; the notices come back
+// to the callback host. The deed is Support/Part001Minute.xml (office 99001) with its PDF placeholders made PDFs.
+[Collection("Part012Service")]
+public class Part012ParcoursTests : System.IDisposable
+{
+    private static readonly string Osf = ServicesAddresses.WCFBaseAddressOSF(null, ServicesAddresses.FindFreePort().ToString());
+    private readonly WCFConnecteurCallback _callback = new WCFConnecteurCallback();
+    private readonly Tests.Support.StubServerProcess _minutier;
+    private readonly string _adresseMinutier = Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase;
+    private readonly System.Collections.Concurrent.BlockingCollection<object> _avis = new System.Collections.Concurrent.BlockingCollection<object>();
+
+    static Part012ParcoursTests()
+    {
+        typeof(Ralbenex.GALRONEX.WCFContract.Host.Program).GetMethod("Open").Invoke(null, new object[] { new System.Uri(Osf).Port.ToString() });
+    }
+
+    public Part012ParcoursTests()
+    {
+        int port = ServicesAddresses.FindFreePort();
+        _minutier = new Tests.Support.StubServerProcess("MinutierServeur", port, "--url", $"http://127.0.0.1:{port}/minutier/");
+        Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = $"http://127.0.0.1:{port}/minutier/";
+        _callback.OnDocumentReceived += (p, r) => { _avis.Add(p); r.SetSuccess(); };
+        _callback.OnValidationReceived += (p, r) => { _avis.Add(p); r.SetSuccess(); };
+        _callback.OnErreur += (p, r) => { _avis.Add(p); r.SetSuccess(); };
+        _callback.InitializeServiceHostManager();
+        Tests.Support.TestCard.Make("/CN=Claire Martin/OU=Notaire/serialNumber=12345670123");
+        Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance.LireCleReal();
+    }
+
+    public void Dispose()
+    {
+        Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = _adresseMinutier;
+        System.Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+        Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance.Reset();
+        _callback.Dispose();
+        _minutier.Dispose();
+    }
+
+    private static WCFConnecteur Connecteur() => new WCFConnecteur(CommunicationTechnology.REST, Osf);
+
+    private T Avis<T>() where T : class
+    {
+        while (_avis.TryTake(out object avis, 60000))
+            if (avis is T t) return t;
+        return null;
+    }
+
+    private UserParametres User() => new UserParametres(new Ralbenex.GALRONEX.Modele.CommonModel.Logiciel(LRA.WinNot, "SSII01", "WN", "2024.1", _callback.BaseAddressLRA, Osf, true), System.DateTime.Now);
+
+    private OuvrirDossierContractParameter Dossier(TypeProjetSignature type, string chronoMicen = null)
+    {
+        var key = new Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen.DossierMicenKeyParametres();
+        key.InitialiseAutresProjets(type, "T012");
+        var dossier = new DossierMicenParametres
+        {
+            Key = key, Environnement = Environnement.Test, LieuStockage = LieuStockage.Archive, RoleUtilisateur = RoleNotaire.NotaireInstrumentaire, CrpcenUtilisateur = "99001",
+            ActeDeposeArgs = new ArgumentsActeDepose { ChronoMicen = chronoMicen, SchemaEcaase = SchemaEcaase.EcaaseV4, NombreMentionsDeposeesConnu = true },
+            GenerationCopieArgs = new ArgumentsGenerationCopie { OptionsGenerationCopie = new Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel.OptionsGenerationCopie
+                { NbCopiesSimple = 1, CopieOrdonnancement = OrdonnancementCopie.ActeAnnexesMentionsMentionConformiteNotes } },
+        };
+        return new OuvrirDossierContractParameter(key, dossier, User(), false);
+    }
+
+    // A one-page PDF showing the text.
+    private static string Pdf(string texte)
+    {
+        string contenu = "BT /F1 18 Tf 72 760 Td (" + texte + ") Tj ET";
+        var objets = new[] { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+            "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", "<< /Length " + contenu.Length + " >>\nstream\n" + contenu + "\nendstream" };
+        var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+        var positions = new System.Collections.Generic.List<int>();
+        for (int i = 0; i < objets.Length; i++) { positions.Add(pdf.Length); pdf.Append(i + 1).Append(" 0 obj\n").Append(objets[i]).Append("\nendobj\n"); }
+        int xref = pdf.Length;
+        pdf.Append("xref\n0 6\n0000000000 65535 f \n");
+        foreach (int p in positions) pdf.Append(p.ToString("D10")).Append(" 00000 n \n");
+        pdf.Append("trailer\n<< /Size 6 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+        return System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(pdf.ToString()));
+    }
+
+    private static string Minute()
+    {
+        var xml = new System.Xml.XmlDocument();
+        for (var d = new System.IO.DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+            if (System.IO.File.Exists(System.IO.Path.Combine(d.FullName, "Support", "Part001Minute.xml"))) { xml.Load(System.IO.Path.Combine(d.FullName, "Support", "Part001Minute.xml")); break; }
+        foreach (System.Xml.XmlElement e in xml.SelectNodes("//*[not(*)]"))
+            if (e.InnerText.StartsWith("JVBERi0xLjQg")) e.InnerText = Pdf(System.Text.Encoding.ASCII.GetString(System.Convert.FromBase64String(e.InnerText)).Substring(9));
+        return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml.OuterXml));
+    }
+
+    // The deed deposited in the back office as the deposit sends it (its flux in base 64); returns its MICEN chrono.
+    private static string Deposer()
+    {
+        using (var client = new System.Net.WebClient())
+        {
+            client.Headers["Content-Type"] = "application/json";
+            string reponse = client.UploadString(Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase + "actes", "{\"ChronoOffice\":\"T012\",\"Flux\":\"" + Minute() + "\"}");
+            return (string)Newtonsoft.Json.Linq.JObject.Parse(reponse)["ChronoMicen"];
+        }
+    }
+
+    // The drafting software keeps the deed's annexes apart, in the dossier's annexes folder, and sends the rest of the flux.
+    private static string SansAnnexes()
+    {
+        using (var facade = new Ralbenex.GALRONEX.Flux.Modele.FluxMinuteFacade(SchemaEcaase.EcaaseV4))
+        {
+            facade.FillFromBase64Value(Minute());
+            string annexes = new Ralbenex.GALRONEX.Modele.CommonModel.Dossiers.UserPathes("T012").AnnexesExternesLocalPath;
+            System.IO.Directory.CreateDirectory(annexes);
+            facade.ExtraireAnnexes(annexes);
+            return facade.MinuteBase64NonZippeValue();
+        }
+    }
+
+    [Fact]
+    public async Task Dossier_OuvertPuisFerme()
+    {
+        Assert.True((await Connecteur().OuvrirDossierAsync(Dossier(TypeProjetSignature.CopieSimple, Deposer()))).Success);
+        var autre = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "0999999"));
+        Assert.Equal("Le dossier ouvert dans l'OSF est le T012.", autre.ErreurMessage);
+        var fermer = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "T012"));
+        Assert.True(fermer.Success, fermer.ErreurMessage);
+    }
+
+    // The deed to sign is checked by the Rules and its answer comes back as a validation notice.
+    [Fact]
+    public async Task ValiderActe_AvisDeValidationAvecLesReglesEchouees()
+    {
+        var acte = Dossier(TypeProjetSignature.DR);
+        acte.DossierMicenParametres.ActeASignerArgs = new ArgumentsActeASigner { ActeImparfait = SansAnnexes(), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+        Assert.True((await Connecteur().ValiderActeASignerAsync(acte)).Success);
+        var avis = Avis<PostValidationContractParameter>();
+        Assert.False(avis.ActeASignerValide);
+        Assert.Contains("Des notaires des recueils ne sont pas identifiés", avis.ErreurDetails);
+    }
+
+    [Fact]
+    public async Task ValiderMention_SurUnActeDepose()
+    {
+        SansAnnexes();
+        var mention = Dossier(TypeProjetSignature.MentionPosterieureASigner, Deposer());
+        string xml = "<MentionDepot xmlns=\"http://ecaase.real.not/2016/04\"><DonneesTechniquesMention /><MentionPosterieure id=\"MEN2\"><DonneesSignees><MentionMetadonnees>"
+            + "<DateEtablissement>0001-01-01T00:00:00</DateEtablissement><Nature>Publicité foncière</Nature><Libelle>Publicité foncière</Libelle></MentionMetadonnees>"
+            + "<CorpsMention><ImageCorps>" + Pdf("Mention") + "</ImageCorps></CorpsMention></DonneesSignees></MentionPosterieure></MentionDepot>";
+        mention.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml)), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+        var reponse = await Connecteur().ValiderMentionASignerAsync(mention);
+        Assert.True(reponse.Success, reponse.ErreurMessage + " " + reponse.FriendlyErreurMessage);
+    }
+
+    // The notary's key may get the deed: its full simple copy comes back as a document notice.
+    [Fact]
+    public async Task CopieSimple_AvisDeDocument()
+    {
+        Assert.True((await Connecteur().GetCopieSimpleIntegraleAsync(Dossier(TypeProjetSignature.CopieSimple, Deposer()))).Success);
+        var document = Avis<PostDocumentContractParameter>();
+        Assert.NotNull(document?.Document);
+        Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(System.Convert.FromBase64String(document.Document)).Substring(0, 4));
+    }
+
+    [Fact]
+    public async Task SeanceADistance_DuDebutALaFin()
+    {
+        var init = new Ralbenex.GALRONEX.Services.DataContracts.Internal.SeanceSignature.InitialisationSeance
+            { Objet = "Vente", DateInitialisation = new Ralbenex.GALRONEX.Services.DataContracts.Types.WCFDateTime(System.DateTime.Now),
+              CrpcenNpListe = new Ralbenex.GALRONEX.Services.DataContracts.Internal.SeanceSignature.InitialisationSeanceCrpcenNps() };
+        init.CrpcenNpListe.Ajouter(new Ralbenex.GALRONEX.Services.DataContracts.Internal.SeanceSignature.InitialisationSeanceCrpcenNp("12345"));
+        var c = Connecteur();
+        var seance = await c.InitialiserSeanceADistanceAsync(new InitialiserSeanceADistanceContractParameter("12345", "T012", User(), Environnement.Test, init));
+        Assert.True(seance.Success, seance.ErreurMessage);
+        string id = seance.IdSeance;
+        Assert.Contains((await c.ListeSeancesSignatureADistanceAsync(new ListeSeancesSignatureADistanceContractParameter(User(), Environnement.Test, null))).ListeSeances.Liste, s => s.SeanceId == id);
+        Assert.True((await c.DemarrerSeanceADistanceAsync(new DemarrerSeanceADistanceContractParameter("12345", id, "T012", User(), Environnement.Test))).Success);
+        Assert.Equal(EtatSeanceSignatureADistance.EnSignature, (await c.GetEtatSeanceADistanceAsync(new GetEtatSeanceADistanceContractParameter("T012", User(), Environnement.Test, id))).Etat);
+        Assert.True((await c.SuspendreSeanceADistanceAsync(new SuspendreSeanceADistanceContractParameter("12345", id, "T012", User(), Environnement.Test))).Success);
+        Assert.True((await c.ReactiverSeanceADistanceAsync(new ReactiverSeanceADistanceContractParameter("12345", id, "T012", User(), Environnement.Test))).Success);
+        Assert.True((await c.SupprimerSeanceADistanceAsync(new SupprimerSeanceADistanceContractParameter("12345", id, "T012", User(), Environnement.Test))).Success);
+        Assert.False((await c.SupprimerSeanceADistanceAsync(new SupprimerSeanceADistanceContractParameter("12345", id, "T012", User(), Environnement.Test))).Success);
     }
 }

@@ -40,7 +40,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // Names used by the business core (001).
         ACTE_PDF = Acte,
         CorpsActe = MentionPosterieure, // the body of a later mention (001 OSFModelExtensionSchemaV4.AddDocuments reads it as a mention)
-        CorpsNote = Note,
+        CorpsNote = NoteASigner, // the body of the note to sign (003 extracts it as NoteASigner; 001 AddDocuments builds it as a Note, which Documents.NoteASigner reads)
         AnnexeMention = AnnexeMentionPosterieure,
         [EnumMember] CorpsDocumentDAdministration = 24,
         [EnumMember] Minute = 25,

@@ -300,7 +300,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
         /// </summary>
         /// <param name="droit"></param>
         /// <param name="bien"></param>
-        public static void GetTopadForDroits(IDroits droit, Bien bien)
+        public static void GetTopadForDroits(this IDroits droit, Bien bien)
         {
             // The department is derived from the property's postal code. It is used on every
             // branch below, except the first, which takes its department from the lookup.
@@ -1333,7 +1333,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
         /// L'ajout se fera à la page suivante de la dernière
         /// </remarks>
         /// <param name="paragraphes"></param>
-        public static void AddCertificatConformite(Paragraphes paragraphes)
+        public static void AddCertificatConformite(this Paragraphes paragraphes)
         {
             // A null list is left untouched instead of throwing.
             if (paragraphes == null)

@@ -73,7 +73,10 @@ namespace ZalsaRen.WinNotaires.Common
 		PublicationSumultanee = 6,
 
 		/// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-		DivisionReunion = 7
+		DivisionReunion = 7,
+		/// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+		[Description("Sans type")] SansType = 8,
+		[Description("Inconnu valeure constante")] InconnuValeureConstante = 9
 	}
 
 	/// <summary>

@@ -331,3 +331,21 @@ namespace ZalsaRen.Common.Validation
         }
     }
 }
+
+namespace ZalsaRen.Common.Validation
+{
+    /// <summary>Shortcuts of the block: is an object valid for a ruleset — by default the one its own Ruleset property names.</summary>
+    public static class ValidatorUtils
+    {
+        public static bool IsValid(this object target)
+        {
+            PropertyInfo p = target.GetType().GetProperty("Ruleset", typeof(string));
+            return IsValid(target, p == null ? string.Empty : (string)p.GetValue(target, null));
+        }
+
+        public static bool IsValid(this object target, string ruleset)
+        {
+            return ValidationFactory.CreateValidatorFromAttributes(target.GetType(), ruleset).Validate(target).IsValid;
+        }
+    }
+}

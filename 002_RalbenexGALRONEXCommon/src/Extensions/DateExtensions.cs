@@ -64,7 +64,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
                 return jour;
             if (formatDate == FormatDateSignature.ArreteJJMMMMAA)
                 return jour;
-            if (formatDate == FormatDateSignature.DateEtHeure || formatDate == FormatDateSignature.ComplementLieuEtDate)
+            if (formatDate == FormatDateSignature.DateEtHeure || formatDate == FormatDateSignature.ComplementLieuEtDate || formatDate == FormatDateSignature.DATE_ECAAS)
                 return jour;
             return string.Format("{0}{1}{2}", annee, Environment.NewLine, jour).ToUpper();
         }
@@ -102,6 +102,11 @@ namespace Ralbenex.GALRONEX.Common.Extensions
                     // Follows the place on the same line: "A l'Office, le 13 décembre 2026".
                     annee = string.Empty;
                     jour = date == null ? ", le .. ... ...." : ", le " + date.Value.ToString("d MMMM yyyy");
+                    break;
+                case FormatDateSignature.DATE_ECAAS:
+                    // The date of the signature stamps (001 OSFModel): "Signée électroniquement par le Notaire le 13/12/2026 à 15:10".
+                    annee = string.Empty;
+                    jour = date == null ? "le ../../.... à ..:.." : "le " + date.Value.ToString("dd/MM/yyyy 'à' HH:mm");
                     break;
                 default:
                     // Any new FormatDateSignature value must be added here, otherwise every OSF

@@ -61,6 +61,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             set { _adresseCollection = value; NotifyPropertyChanged("AdresseCollection"); }
         }
 
+        /// <summary>The addresses are written when at least one of them is filled in.</summary>
+        public bool ShouldSerializeAdresseCollection()
+        {
+            return _adresseCollection != null && System.Linq.Enumerable.Any(_adresseCollection, a => a != null && !a.IsEmpty());
+        }
+
         /// <summary>The first address, created when there is none.</summary>
         [XmlIgnore]
         public AdresseType Adresse
@@ -263,6 +269,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [XmlAttribute("code-sages")]
         public string CodeSages { get; set; }
 
+        /// <summary>The address reference of a parcel in a non-renovated cadastre, and whether the parcel is in enjoyment (from a CyteTra flux).</summary>
+        [XmlElement("ref-cadastrale-adresse-cadastre-non-renove")]
+        public string CadastreNonRenove { get; set; }
+        [XmlIgnore]
+        public bool Jouissance { get; set; }
+
         /// <summary>The volume the parcel belongs to (the office's own number; not in the flow).</summary>
         [XmlIgnore]
         public string VolumeID { get; set; }
@@ -301,7 +313,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     }
 
     [Serializable]
-    public class ReferenceCadastraleTeleactesTypeCollection : ModelCollection<ReferenceCadastraleTeleactesType> { }
+    public class ReferenceCadastraleTeleactesTypeCollection : ModelCollection<ReferenceCadastraleTeleactesType>
+    {
+        /// <summary>Numbers of the volumes that share these parcels (filled when volumes are grouped for the 2007 stylesheet).</summary>
+        [XmlIgnore] public System.Collections.Generic.List<string> VolumeID { get; } = new System.Collections.Generic.List<string>();
+    }
 
     /// <summary>A volume of a property: its number (when it has one) and its cadastral references.</summary>
     [Serializable]
@@ -475,7 +491,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     }
 
     [Serializable]
-    public class EffetRelatifTypeCollection : ModelCollection<EffetRelatifType> { }
+    public class EffetRelatifTypeCollection : ModelCollection<EffetRelatifType>
+    {
+        /// <summary>Gives every earlier-filing reference the land-registry office (SAGES code) of the filing.</summary>
+        public void SetCodeChDepot(string codeSages)
+        {
+            foreach (EffetRelatifType effet in this)
+                effet.CodeSages = codeSages;
+        }
+    }
 
     /// <summary>
     /// The right a party acquires on a property: its nature and its share (numerator/denominator).

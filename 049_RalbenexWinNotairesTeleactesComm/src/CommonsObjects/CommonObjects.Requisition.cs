@@ -31,6 +31,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             return Personne_physique != null;
         }
 
+        /// <summary>Name and first name of the person held (natural or legal); empty when it holds none.</summary>
+        public string GetNom()
+        {
+            return IsPersonnePhysique() ? Personne_physique.GetNom() : Personne_morale == null ? string.Empty : Personne_morale.GetNom();
+        }
+
+        public string GetPrenom()
+        {
+            return IsPersonnePhysique() ? Personne_physique.GetPrenom() : Personne_morale == null ? string.Empty : Personne_morale.GetPrenom();
+        }
+
         /// <summary>The office's identifier of the person held (natural or legal).</summary>
         [XmlIgnore]
         public string Identifiant

@@ -236,6 +236,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [XmlElement("base-taxable", Form = XmlSchemaForm.Qualified)]
         public decimal Basetaxable { get; set; }
 
+        /// <summary>An exempt duty: its base is left out of the deposit's tax base (CalculAssiette2008).</summary>
+        [XmlIgnore]
+        public bool Exoneration { get; set; }
+
         /// <summary>The duty's place in its article: the levels after the number (e.g. "F quinquies" of 1594).</summary>
         [XmlIgnore]
         public string Libelle { get { return string.Join(" ", Articlecgi.GetListeNumeros().Skip(1)); } }

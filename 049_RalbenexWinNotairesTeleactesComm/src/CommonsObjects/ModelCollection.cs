@@ -34,6 +34,30 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
                 action(item);
         }
 
+        /// <summary>
+        /// Sorts the list in place by one property of its elements (numbers compared as numbers, other values as text; stable).
+        /// </summary>
+        public void Sort(string propertyName)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            if (property == null || Count < 2) return;
+            Func<T, object> key = item =>
+            {
+                object value = item == null ? null : property.GetValue(item, null);
+                decimal number;
+                return value != null && decimal.TryParse(value.ToString(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number)
+                    ? (object)number : value;
+            };
+            var sorted = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(this, key, Comparer<object>.Create((a, b) =>
+                a is decimal && b is decimal ? ((decimal)a).CompareTo((decimal)b) : string.CompareOrdinal(a == null ? null : a.ToString(), b == null ? null : b.ToString()))));
+            bool raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            ClearItems();
+            foreach (var item in sorted) Add(item);
+            RaiseListChangedEvents = raise;
+            ResetBindings();
+        }
+
         public override bool Equals(object obj)
         {
             if (ReferenceEquals(this, obj)) return true;

@@ -32,8 +32,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
     /// <summary>The formality of a sale-deed deposit: the deed's date and the names of its parties.</summary>
     [Serializable]
     [XmlType(TypeName = "Formalite_Acte_Vente_Type")]
-    public class FormaliteActeDeVente
+    public class FormaliteActeDeVente : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        private bool _csiNeant;
+
+        /// <summary>No CSI is due (the "Néant" box of the CSI amount).</summary>
+        [XmlIgnore]
+        public bool CsiNeant
+        {
+            get { return _csiNeant; }
+            set { if (_csiNeant != value) { _csiNeant = value; PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs("CsiNeant")); } }
+        }
+
         private DisposantBeneficiaireType _personnes = new DisposantBeneficiaireType();
         private ActionCHType _actionCH = new ActionCHType();
 

@@ -317,7 +317,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
     {
         private decimal _prixTransaction;
         private decimal _chargeAugmentative;
-        private decimal _coutCSI;
+        private double _coutCSI;
         private ModalitePaiementCollection _modalites;
         private bool _transfertPropriete;
 
@@ -336,7 +336,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         }
 
         [XmlElement(ElementName = "cout-csi", Form = XmlSchemaForm.Qualified)]
-        public decimal CoutCSI
+        public double CoutCSI
         {
             get { return _coutCSI; }
             set { if (_coutCSI != value) { _coutCSI = value; NotifyPropertyChanged("CoutCSI"); } }

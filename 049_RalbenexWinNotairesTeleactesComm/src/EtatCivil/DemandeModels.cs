@@ -47,7 +47,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.EtatCivil
         [XmlElement("date_systeme")]
         public DateTime Horodatage { get; set; }
         [XmlElement("identifiant_systeme")]
-        public string IdSysteme { get; set; } = "NOT";
+        public string IdSysteme { get; set; } = "not"; // RGD400_01: always "not"
         [XmlElement("libelle_systeme")]
         public string LibSysteme { get; set; } = "SYS-NOTAIRE";
         [XmlElement("identifiant_demande")]
@@ -110,9 +110,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.EtatCivil
         [XmlElement("type_acte")]
         public TypeActeEC TypeActe { get; set; }
         [XmlElement("code_motif")]
-        public string CodeMotif { get; set; } = string.Empty;
+        public string CodeMotif { get; set; } = "NOT"; // RGD500_05
         [XmlElement("libelle_motif")]
-        public string LibMotif { get; set; } = string.Empty;
+        public string LibMotif { get; set; } = "Demande Notaire"; // RGD500_06
         [XmlElement("complement")]
         public string Complement { get; set; }
     }

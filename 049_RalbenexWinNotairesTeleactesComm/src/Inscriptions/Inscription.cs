@@ -238,6 +238,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
         [XmlIgnore]
         public string Signature { get; set; }
 
+        /// <summary>The signer's indications (name and quality) shown with the signature.</summary>
+        public string IndicationsSignature { get; set; }
+
         [XmlIgnore]
         public virtual bool IsDirty
         {

@@ -172,6 +172,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
 
         [XmlElement("taux-reduction")]
         public string TauxReduction { get { return Get("TauxReduction"); } set { Set("TauxReduction", value); } }
+        /// <summary>The reduction rate with two decimals and a dot, as the flux writes it (the text as is when it is no number).</summary>
+        public string TauxReductionFormat2Dec
+        {
+            get
+            {
+                decimal taux;
+                return decimal.TryParse((TauxReduction ?? string.Empty).Replace(',', '.'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out taux)
+                    ? taux.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : TauxReduction;
+            }
+        }
 
         [XmlElement("montant-reduction")]
         public string MontantReduction { get { return Get("MontantReduction"); } set { Set("MontantReduction", value); } }

@@ -184,6 +184,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
             set { _formalite = value; NotifyPropertyChanged("Formalite"); }
         }
 
+        /// <summary>The signer's indications (name and quality) shown with the signature.</summary>
+        public string IndicationsSignature { get; set; }
+
         [XmlIgnore]
         public virtual bool IsDirty
         {

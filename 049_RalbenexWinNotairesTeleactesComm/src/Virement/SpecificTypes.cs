@@ -262,6 +262,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 
 
 
+		/// <summary>The 2009 IBAN parts (country + check digits, BBAN, bank branch, BIC), as the 2009 flux writes them; empty by default and then not serialised.</summary>
+		[System.Xml.Serialization.XmlElementAttribute(ElementName="zone-cpyctr")] [DefaultValue("")] public string ZoneCpyctr { get; set; } = string.Empty;
+		[System.Xml.Serialization.XmlElementAttribute(ElementName="zone-bban")] [DefaultValue("")] public string ZoneBban { get; set; } = string.Empty;
+		[System.Xml.Serialization.XmlElementAttribute(ElementName="domiciliation")] [DefaultValue("")] public string Domiciliation { get; set; } = string.Empty;
+		[System.Xml.Serialization.XmlElementAttribute(ElementName="zone-bic")] [DefaultValue("")] public string ZoneBic { get; set; } = string.Empty;
+
 		#region BuildOverrides2007
 
 		/// <summary>

@@ -81,5 +81,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Demande de copie")]
         [XmlEnum("D")]
         D,
+        /// <summary>Action type that 048 Depots/DepotSend sets for a TypeDepot.RPU filing; its one-letter CH code is not in the first commit.</summary>
+        [Description("RPU")] RPU
     }
 }

@@ -43,5 +43,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Tiers fonds servant")]
         [XmlEnum("X")]
         X,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("Both")] Both
     }
 }

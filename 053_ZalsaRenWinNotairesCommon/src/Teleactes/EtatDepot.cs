@@ -198,6 +198,30 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Groupe("Classées"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 43,
         [Groupe("Classées"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 44,
         [Groupe("Classées"), Description("Base STEP"), XmlEnum("Base STEP"), IconIndex(28)] StepBase = 45,
-        [Groupe("Classées"), Description("Base STEP – associé ambigu"), XmlEnum("Base STEP – associé ambigu"), IconIndex(63)] StepBaseAssocieAmbigu = 46
+        [Groupe("Classées"), Description("Base STEP – associé ambigu"), XmlEnum("Base STEP – associé ambigu"), IconIndex(63)] StepBaseAssocieAmbigu = 46,
+        /// <summary>States that 048's filings code (Depots, Inscriptions, Radiations, Retour) sets or tests.</summary>
+        [Description("AO prelevee"), XmlEnum("AO prelevee")] AOPrelevee = 47,
+        [Description("AO refusee"), XmlEnum("AO refusee")] AORefusee = 48,
+        [Description("AO validee"), XmlEnum("AO validee")] AOValidee = 49,
+        [Description("AO SI SIMR rej remettre pour creglt"), XmlEnum("AO SI SIMR rej remettre pour creglt")] AO_SI_SIMR_RejRemettrePourCreglt = 50,
+        [Description("AO SI SIP SI pub"), XmlEnum("AO SI SIP SI pub")] AO_SI_SIP_SIPub = 51,
+        [Description("AO SI SIRJ rej au publ"), XmlEnum("AO SI SIRJ rej au publ")] AO_SI_SIRJ_RejAuPubl = 52,
+        [Description("Accepte par bureau"), XmlEnum("Accepte par bureau")] AccepteParBureau = 53,
+        [Description("Attente IM1"), XmlEnum("Attente IM1")] AttenteIM1 = 54,
+        [Description("Depose"), XmlEnum("Depose")] Depose = 55,
+        [Description("En erreur apres envoi"), XmlEnum("En erreur apres envoi")] EnErreurApresEnvoi = 56,
+        [Description("Envoi bo"), XmlEnum("Envoi bo")] EnvoiBo = 57,
+        [Description("Envoye misea depot"), XmlEnum("Envoye misea depot")] EnvoyeMiseaDepot = 58,
+        [Description("Pre depot"), XmlEnum("Pre depot")] PreDepot = 59,
+        [Description("Prepare"), XmlEnum("Prepare")] Prepare = 60,
+        [Description("Re signer ges apres"), XmlEnum("Re signer ges apres")] ReSignerGesApres = 61,
+        [Description("Signe"), XmlEnum("Signe")] Signe = 62,
+        [Description("Signe en attente CA"), XmlEnum("Signe en attente CA")] SigneEnAttenteCA = 63,
+        [Description("Signe en attente envoi"), XmlEnum("Signe en attente envoi")] SigneEnAttenteEnvoi = 64,
+        [Description("Signe en attentes formalite posterieures"), XmlEnum("Signe en attentes formalite posterieures")] SigneEnAttentesFormalitePosterieures = 65,
+        [Description("Signe post comptable"), XmlEnum("Signe post comptable")] SignePostComptable = 66,
+        [Description("TRAITE AVEC SUITE"), XmlEnum("TRAITE AVEC SUITE")] TRAITE_AVEC_SUITE = 67,
+        [Description("TRAITE SANS SUITE"), XmlEnum("TRAITE SANS SUITE")] TRAITE_SANS_SUITE = 68,
+        [Description("Valide"), XmlEnum("Valide")] Valide = 69
     }
 }

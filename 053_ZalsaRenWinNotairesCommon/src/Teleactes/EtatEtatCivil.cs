@@ -132,7 +132,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Groupe("Envoyé"), Description("Traitement en erreur (code 02)"), XmlEnum("Traitement en erreur (code 02)"), IconIndex(61)] TraitementEnErreurCode02 = 210,
         [Groupe("Abandon / Rejet / Purge"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 220,
         [Groupe("Abandon / Rejet / Purge"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 230,
-        [Groupe("Abandon / Rejet / Purge"), Description("Classé sans suite sans demande au SNE"), XmlEnum("Classé sans suite sans demande au SNE"), IconIndex(63)] ClasseSansSuiteSansDemandeAuSNE = 240
+        [Groupe("Abandon / Rejet / Purge"), Description("Classé sans suite sans demande au SNE"), XmlEnum("Classé sans suite sans demande au SNE"), IconIndex(63)] ClasseSansSuiteSansDemandeAuSNE = 240,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("Entierement"), XmlEnum("Entierement")] Entierement = 250,
+        [Description("Precomplete"), XmlEnum("Precomplete")] Precomplete = 251
     }
 
            

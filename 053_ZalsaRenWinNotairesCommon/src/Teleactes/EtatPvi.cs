@@ -103,6 +103,18 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Groupe("Sans action"), Description("Réponse de remise non fondée envoyée"), XmlEnum("Réponse de remise non fondée envoyée"), IconIndex(60)] ReponseRemiseNonFondeEnvoyee = 18,
         [Groupe("Classée"), Description("Désactivée"), XmlEnum("Désactivée"), IconIndex(63)] Desactive = 19,
         [Groupe("Terminée"), Description("Réponse reçue, transformée en dépôt"), XmlEnum("Réponse reçue, transformée en dépôt"), IconIndex(62)] ReponseRecueTransformeEnDepot = 20,
-        [Groupe("Terminée"), Description("Réponse de complétude reçue"), XmlEnum("Réponse de complétude reçue"), IconIndex(62)] ReponseCompletudeRecue = 21
+        [Groupe("Terminée"), Description("Réponse de complétude reçue"), XmlEnum("Réponse de complétude reçue"), IconIndex(62)] ReponseCompletudeRecue = 21,
+        /// <summary>States that 048's filings code (Depots, Inscriptions, Radiations, Retour) sets or tests.</summary>
+        [Description("Attente signature"), XmlEnum("Attente signature")] AttenteSignature = 22,
+        [Description("En attente"), XmlEnum("En attente")] EnAttente = 23,
+        [Description("En cours"), XmlEnum("En cours")] EnCours = 24,
+        [Description("En cours de publication PVI"), XmlEnum("En cours de publication PVI")] EnCoursDePublicationPVI = 25,
+        [Description("En erreur"), XmlEnum("En erreur")] EnErreur = 26,
+        [Description("Erreur au depot D envoi"), XmlEnum("Erreur au depot D envoi")] ErreurAuDepotDEnvoi = 27,
+        [Description("Erreur lors de L envoi"), XmlEnum("Erreur lors de L envoi")] ErreurLorsDeLEnvoi = 28,
+        [Description("OT non disponible"), XmlEnum("OT non disponible")] OTNonDisponible = 29,
+        [Description("Prepare"), XmlEnum("Prepare")] Prepare = 30,
+        [Description("Refuse"), XmlEnum("Refuse")] Refuse = 31,
+        [Description("Signe non envoye"), XmlEnum("Signe non envoye")] SigneNonEnvoye = 32
     }
 }

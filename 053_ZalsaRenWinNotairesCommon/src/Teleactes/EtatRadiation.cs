@@ -163,6 +163,29 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Groupe("En erreur"), Description("Non reçu – retour en attente"), XmlEnum("Non reçu – retour en attente"), IconIndex(63)] NonRecuRetourEnAttente = 34,
         [Groupe("Traité"), Description("Traité"), XmlEnum("Traité"), IconIndex(62)] Traite = 35,
         [Groupe("Traité"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 36,
-        [Groupe("Traité"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 37
+        [Groupe("Traité"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 37,
+        /// <summary>States that 048's filings code (Depots, Inscriptions, Radiations, Retour) sets or tests.</summary>
+        [Description("AO SI SIMR rej remettre pour creglt"), XmlEnum("AO SI SIMR rej remettre pour creglt")] AO_SI_SIMR_RejRemettrePourCreglt = 38,
+        [Description("Accorder virement"), XmlEnum("Accorder virement")] AccorderVirement = 39,
+        [Description("Ao apic transmise"), XmlEnum("Ao apic transmise")] AoApicTransmise = 40,
+        [Description("Attente accord"), XmlEnum("Attente accord")] AttenteAccord = 41,
+        [Description("Attente signature balise pour envoi"), XmlEnum("Attente signature balise pour envoi")] AttenteSignatureBalisePourEnvoi = 42,
+        [Description("Attente signature flux pour envoi"), XmlEnum("Attente signature flux pour envoi")] AttenteSignatureFluxPourEnvoi = 43,
+        [Description("Autres operations"), XmlEnum("Autres operations")] AutresOperations = 44,
+        [Description("Balise notaire formalite signe"), XmlEnum("Balise notaire formalite signe")] BaliseNotaireFormaliteSigne = 45,
+        [Description("Cloturer accepte"), XmlEnum("Cloturer accepte")] CloturerAccepte = 46,
+        [Description("Cloturer refuse"), XmlEnum("Cloturer refuse")] CloturerRefuse = 47,
+        [Description("Comptabilisation folio O charges avances de journal calcul"), XmlEnum("Comptabilisation folio O charges avances de journal calcul")] ComptabilisationFolioOChargesAvancesDeJournalCalcul = 48,
+        [Description("Confirmation reception refus AOP"), XmlEnum("Confirmation reception refus AOP")] ConfirmationReceptionRefusAOP = 49,
+        [Description("Demande A positive"), XmlEnum("Demande A positive")] DemandeAPositive = 50,
+        [Description("Demande A refus"), XmlEnum("Demande A refus")] DemandeARefus = 51,
+        [Description("Flux signe"), XmlEnum("Flux signe")] FluxSigne = 52,
+        [Description("Flux signe envoye"), XmlEnum("Flux signe envoye")] FluxSigneEnvoye = 53,
+        [Description("Mise au role fid"), XmlEnum("Mise au role fid")] MiseAuRoleFid = 54,
+        [Description("Mise au role justif adr"), XmlEnum("Mise au role justif adr")] MiseAuRoleJustifAdr = 55,
+        [Description("Radiation provisoirement acceptee"), XmlEnum("Radiation provisoirement acceptee")] RadiationProvisoirementAcceptee = 56,
+        [Description("Radiation provisoirement rejetee"), XmlEnum("Radiation provisoirement rejetee")] RadiationProvisoirementRejetee = 57,
+        [Description("SG AR envoi AR"), XmlEnum("SG AR envoi AR")] SG_AR_EnvoiAR = 58,
+        [Description("Validation du virement"), XmlEnum("Validation du virement")] ValidationDuVirement = 59
     }
 }

@@ -32,6 +32,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
 
         [XmlEnum(Name = "VEFA")]
         [Description("EN L'ETAT FUTUR D'ACHEVEMENT")]
-        VEFA
+        VEFA,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("A poste prealable")] APostePrealable,
+        [Description("Succession charges foncieres")] SuccessionChargesFoncieres
     }
 }

@@ -29,6 +29,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [XmlEnum(Name = "HCOR")]
         [Description("HYPOTHEQUE RECHARGEABLE")]
         HCOR,
-
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("Avenant")] Avenant
     }
 }

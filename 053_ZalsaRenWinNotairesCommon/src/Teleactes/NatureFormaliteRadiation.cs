@@ -16,5 +16,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [XmlEnum(Name = "RATO")]
         [Description("RADIATION TOTALE")]
         RATO,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("Mention")] Mention
     }
 }

@@ -18,6 +18,13 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         Y,
         Pp,
         PpCoDeb,
-        PersMoraleConsDeId
+        PersMoraleConsDeId,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [System.ComponentModel.Description("Caution")] Caution,
+        [System.ComponentModel.Description("Debiteur caution")] DebiteurCaution,
+        [System.ComponentModel.Description("Debiteur")] Debiteur,
+        [System.ComponentModel.Description("Debiteur identifiable")] DebiteurIdentifiable,
+        [System.ComponentModel.Description("Debiteur non identifiable")] DebiteurNonIdentifiable,
+        [System.ComponentModel.Description("Debiteur mobilier")] DebiteurMobilier
     }
 }

@@ -16,5 +16,30 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         AttestationImmobiliere,
         [Description("Constitution de servitude")]
         ConstitutionServitude,
+        /// <summary>Filing kinds that 048's filings code tests (appended: values 5 onwards).</summary>
+        [Description("ACQUIS")] ACQUIS,
+        [Description("Acii demande")] AciiDemande,
+        [Description("Acte additionnel")] ActeAdditionnel,
+        [Description("Attestation liee")] AttestationLiee,
+        [Description("Audit")] Audit,
+        [Description("Authentique")] Authentique,
+        [Description("Avenant sans rectification")] AvenantSansRectification,
+        [Description("Chaine servitude")] ChaineServitude,
+        [Description("Changement simple")] ChangementSimple,
+        [Description("Complementaire")] Complementaire,
+        [Description("Depot complementaire")] DepotComplementaire,
+        [Description("Depot regularisation bordereau")] DepotRegularisationBordereau,
+        [Description("Depot signification remp")] DepotSignificationRemp,
+        [Description("Donation")] Donation,
+        [Description("Exception")] Exception,
+        [Description("Normal")] Normal,
+        [Description("PRAU")] PRAU,
+        [Description("RPU")] RPU,
+        [Description("Regularisation cadastrale")] RegularisationCadastrale,
+        [Description("Succession")] Succession,
+        [Description("VEND HYPO")] VEND_HYPO,
+        [Description("VEND NON HYPO")] VEND_NON_HYPO,
+        [Description("Vente ou assimilee")] VenteOuAssimilee,
+        [Description("Vente sans pvi")] VenteSansPvi
     }
 }

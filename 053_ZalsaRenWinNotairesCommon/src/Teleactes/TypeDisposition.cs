@@ -11,6 +11,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [XmlEnum("Attestation immobilière après décès")]
         AttestationImmobiliereApresDécès,
         [XmlEnum("Vente")]
-        Vente
+        Vente,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [System.ComponentModel.Description("Charge")] Charge
     }
 }

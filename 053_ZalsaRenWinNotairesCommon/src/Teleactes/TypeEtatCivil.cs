@@ -15,7 +15,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Mariage")]
         Mariage,
         [Description("Deces")]
-        Deces
+        Deces,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("Centre independant etat civil")] CentreIndependantEtatCivil,
+        [Description("Minute etak info")] MinuteEtakInfo
     }
     
 }

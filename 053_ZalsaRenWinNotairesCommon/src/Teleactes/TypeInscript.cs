@@ -8,6 +8,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("Inscription")]
         Inscription,
         [Description("Boredereau rectificatif")]
-        BordereauRectificatif
+        BordereauRectificatif,
+        /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
+        [Description("Constat")] Constat
     }
 }

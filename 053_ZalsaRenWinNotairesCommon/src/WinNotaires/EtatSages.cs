@@ -15,6 +15,8 @@ namespace ZalsaRen.WinNotaires.Common.WinNotaires {
         /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
         Inactif = 3,
         BientotInactif = 4,
-        Fusion = 5
+        Fusion = 5,
+        /// <summary>No SAGES information known (048 Radiations).</summary>
+        [Description("Unknow")] Unknow = 6
     }
 }

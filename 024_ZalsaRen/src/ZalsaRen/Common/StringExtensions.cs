@@ -38,6 +38,16 @@ namespace ZalsaRen.Common
 		}
 
 		/// <summary>
+		/// True when the text is a number above zero ("12", "0,50"); false for null, blank, zero, negative or no number.
+		/// </summary>
+		public static bool IsPositive(this string source)
+		{
+			decimal value;
+			string text = (source ?? string.Empty).Trim().Replace(" ", string.Empty).Replace(',', '.');
+			return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value) && value > 0m;
+		}
+
+		/// <summary>
 		/// True for null, an empty or blank text, or a number equal to zero ("0", "0,00").
 		/// </summary>
 		public static bool IsNullOrEmptyOrZero(this string source)

@@ -18,5 +18,7 @@ namespace CyteTra.Entities
         Attestationimmobilièreaprèsdécès,
 
         Vente,
+        [XmlEnum("Donation partage")]
+        Donationpartage,
     }
 }

@@ -16,6 +16,18 @@ namespace Ralbenex.WinNotaires.Data
         #region Enum
 
         /// <summary>
+        /// Steps of a filing's signature written to its history rows (TAHIST message field) by the
+        /// signing code: preview, print, waiting for the capital-gains form, waiting for the registration.
+        /// </summary>
+        public enum Etats
+        {
+            DocApercu = 901,
+            Impression = 902,
+            EnAttentePV = 903,
+            EnAttenteInscription = 904
+        }
+
+        /// <summary>
         /// Code des documents générés par WinNotaires
         /// </summary>
         public enum CodeDocument
@@ -459,7 +471,7 @@ namespace Ralbenex.WinNotaires.Data
                         break;
 
                     case NomObjet.Facture:
-                        if (Facture.Doublon(val) > 0)
+                        if (ZalsaRen.WinNotaires.Business.Facture.Doublon(val) > 0)
                         {
                             numberOfRecur++;
                             val = GetID(myObj, ref numberOfRecur);

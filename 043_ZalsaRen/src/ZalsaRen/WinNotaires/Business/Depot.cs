@@ -2024,7 +2024,7 @@ namespace ZalsaRen.WinNotaires.Business
             return WinnotDocumentHelper.ExtractDocument("D", (long)this.NumeroDossier, (long)this.NumeroDocument, (long)this.NumeroActe, "");
         }
 
-        public bool SaveDocument(string filename)
+        public bool SaveDocument(string filename = null)
         {
             // A missing or empty path skips the copy, and the save below still runs on whatever is
             // already in the temporary folder.

@@ -124,6 +124,12 @@ namespace ZalsaRen.WinNotaires.Business
             get { return Path.Combine(DataHelper.GetPathAndCreateItIfNotExists(DosNum, ActNum), DocumentFilename); }
         }
 
+        /// <summary>The document as Word 2003 XML (as Acte.ExtractWord2003XmlDocument does for a deed); null when it has none.</summary>
+        public string ExtractWord2003XmlDocument()
+        {
+            return WinnotDocumentHelper.ConvertedToWord2003XmlDocument(ExtractDocument());
+        }
+
         /// <summary>Copies the document's file into the temporary folder; null when it has none.</summary>
         public string ExtractDocument()
         {

@@ -17,6 +17,9 @@ namespace ZalsaRen.WinNotaires.Business
         private string _act_idsrc;
         private decimal _act_verbib;
         private string _act_util;
+        private bool _act_oktele;
+        private bool _act_multi;
+        private bool _act_servit;
 
         protected override void DBExchange(FieldExchange fex)
         {
@@ -27,7 +30,17 @@ namespace ZalsaRen.WinNotaires.Business
             DB_String(fex, "ACT_IDSRC", ref _act_idsrc, 254, true);
             DB_Decimal(fex, "ACT_VERBIB", ref _act_verbib);
             DB_String(fex, "ACT_UTIL", ref _act_util, 5, true);
+            DB_Boolean(fex, "ACT_OKTELE", ref _act_oktele);
+            DB_Boolean(fex, "ACT_MULTI", ref _act_multi);
+            DB_Boolean(fex, "ACT_SERVIT", ref _act_servit);
         }
+
+        /// <summary>The deed passed the e-filing checks (048 ValiditeDepot keeps it up to date).</summary>
+        public bool OkTeleactes { get { return _act_oktele; } set { _act_oktele = value; NotifyPropertyChanged("OkTeleactes"); } }
+        /// <summary>The deed holds several dispositions.</summary>
+        public bool ActeMultidisposition { get { return _act_multi; } set { _act_multi = value; NotifyPropertyChanged("ActeMultidisposition"); } }
+        /// <summary>The deed creates an easement.</summary>
+        public bool ActeConstitutionServitude { get { return _act_servit; } set { _act_servit = value; NotifyPropertyChanged("ActeConstitutionServitude"); } }
 
         /// <summary>The initials of the user who drafts the deed (048 names the drafter of a formality after them).</summary>
         public string Util { get { return _act_util; } set { _act_util = value; NotifyPropertyChanged("Util"); } }
@@ -313,7 +326,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// A mortgage release of a deed (RADACT), with the land registry office code.
     /// </summary>
-    public class Radact : DatabaseItemWithTransac
+    public partial class Radact : DatabaseItemWithTransac
     {
         private decimal _rad_num;
         private decimal _act_num;
@@ -325,6 +338,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "RAD_NUM", ref _rad_num);
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
             DB_String(fex, "CH_CODE", ref _ch_code, 13, true);
+            DBExchangeTeleactes(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

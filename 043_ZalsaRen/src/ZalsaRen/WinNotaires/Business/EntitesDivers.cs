@@ -74,6 +74,8 @@ namespace ZalsaRen.WinNotaires.Business
         private DateTime _dateenr;
         private DateTime _datefichie;
         private bool _indicateur;
+        private string _nom;
+        private bool _anfactif;
 
         protected override void DBExchange(FieldExchange fex)
         {
@@ -86,6 +88,8 @@ namespace ZalsaRen.WinNotaires.Business
             DB_DateTime(fex, "DATEENR", ref _dateenr);
             DB_DateTime(fex, "DATEFICHIE", ref _datefichie);
             DB_Boolean(fex, "INDICATEUR", ref _indicateur);
+            DB_String(fex, "NOM", ref _nom, 60, true);
+            DB_Boolean(fex, "ANFACTIF", ref _anfactif);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -95,15 +99,18 @@ namespace ZalsaRen.WinNotaires.Business
 
         public SagesInfo() : base(WinnotDB.Connection) { }
 
-        public string Code { get { return _code; } }
-        public string CodeSagesActif { get { return _codeactiv; } }
-        public string Codeactiv { get { return _codeactiv; } }
-        public DateTime Dateinacti { get { return _dateinacti; } }
-        public DateTime Dateprevi { get { return _dateprevi; } }
-        public DateTime Datetrt { get { return _datetrt; } }
-        public DateTime Dateenr { get { return _dateenr; } }
-        public DateTime Datefichie { get { return _datefichie; } }
-        public bool Indicateur { get { return _indicateur; } }
+        public string Code { get { return _code; } set { _code = value; } }
+        public string CodeSagesActif { get { return _codeactiv; } set { _codeactiv = value; } }
+        public string Codeactiv { get { return _codeactiv; } set { _codeactiv = value; } }
+        public DateTime Dateinacti { get { return _dateinacti; } set { _dateinacti = value; } }
+        public DateTime Dateprevi { get { return _dateprevi; } set { _dateprevi = value; } }
+        public DateTime Datetrt { get { return _datetrt; } set { _datetrt = value; } }
+        public DateTime Dateenr { get { return _dateenr; } set { _dateenr = value; } }
+        public DateTime Datefichie { get { return _datefichie; } set { _datefichie = value; } }
+        public bool Indicateur { get { return _indicateur; } set { _indicateur = value; } }
+        /// <summary>The office's name (NOM) and whether the land-file service (ANF) is open there (ANFACTIF).</summary>
+        public string Nom { get { return _nom; } set { _nom = value; } }
+        public bool Anfactif { get { return _anfactif; } set { _anfactif = value; } }
 
         /// <summary>
         /// The history of the office, from the cache, or read when the cache lacks the code or
@@ -245,6 +252,18 @@ namespace Ralbenex.WinNotaires.Business.BaseJuridique
             Clauses coll = new Clauses();
             DatabaseCriteria criteria = new DatabaseCriteria(readOnly ? CriteriaOptimizeMode.Readonly : CriteriaOptimizeMode.None);
             criteria.AddFilter("CL_BIBLE", bible);
+            criteria.Sort = "CL_NUM";
+            coll.Open(criteria);
+            return coll;
+        }
+
+        /// <summary>The office's own clauses of a library made from a WinNot clause (their CL_SOURCE is its number).</summary>
+        public static Clauses GetClausesEtudeFromClauseWinNot(string bible, string numClauseWinNot)
+        {
+            Clauses coll = new Clauses();
+            DatabaseCriteria criteria = new DatabaseCriteria();
+            criteria.AddFilter("CL_BIBLE", bible);
+            criteria.AddFilter("CL_SOURCE", numClauseWinNot ?? string.Empty);
             criteria.Sort = "CL_NUM";
             coll.Open(criteria);
             return coll;

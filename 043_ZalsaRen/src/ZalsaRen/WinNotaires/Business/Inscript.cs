@@ -317,7 +317,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// <summary>
         /// Méthode statique pour charger une Inscription depuis le numéro de document, le numéro d'action et le type d'inscription
         /// </summary>
-        public static Inscript GetInscriptFromDepDocNumActionNum(decimal docNum, decimal actionNum, TypeInscript typeInscript)
+        public static Inscript GetInscriptFromDepDocNumActionNum(decimal docNum, decimal actionNum, TypeInscript typeInscript = TypeInscript.Inscription)
         {
             // When several inscriptions share the document, action and type, the first one
             // returned by the collection wins.
@@ -1317,7 +1317,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// </summary>
         /// <param name="filename"></param>
         /// <returns></returns>
-        public bool SaveDocument(string filename)
+        public bool SaveDocument(string filename = null)
         {
             // A null, empty or missing source file is skipped silently and the helper is still
             // called, so whatever is already in the temporary folder under the document name gets

@@ -58,5 +58,7 @@ namespace ZalsaRen.WinNotaires.Business
         public static string MasqueAOAtteTA { get { return Ini("MasqueAOAtteTA", MasqueAODepotTA); } }
         public static string MasqueAOServitudeTA { get { return Ini("MasqueAOServitudeTA", MasqueAODepotTA); } }
         public static string MasqueAORadiationSimplTA { get { return Ini("MasqueAORadiationSimplTA", MasqueAORadiationTA); } }
+        /// <summary>Prefix of the dematerialised-invoice files copied for the accounts (Winnot.ini MasqueFAC).</summary>
+        public static string MasqueFAC { get { return Ini("MasqueFAC", string.Empty); } }
     }
 }

@@ -1192,7 +1192,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// <summary>
         /// Sauvegarde le document associé - save the document
         /// </summary>
-        public bool SaveDocument(string filename)
+        public bool SaveDocument(string filename = null)
         {
             // When a source file is given and exists, it is first copied into the temporary folder
             // under the name the document helper expects, replacing any older copy there; the

@@ -310,6 +310,13 @@ base.DB_String(fex, "CONVERSID", ref _conversid, 40, true);
             set { _conversid = value; }
         }
 
+        /// <summary>The same row for callers holding the deed and file numbers as decimals, with or without a file name.</summary>
+        public static bool UpdateTaHIST(int msgnum, decimal docnum, string dginum, string fluxid, string horodatage,
+            decimal actnum, decimal dosnum, int errcode, string errmsg, string initiales, string FileName = "")
+        {
+            return UpdateTaHIST(msgnum, docnum, dginum, fluxid, horodatage, (int)actnum, (int)dosnum, errcode, errmsg, initiales, FileName, "");
+        }
+
         public static bool UpdateTaHIST(int msgnum,
             decimal docnum,
             string dginum,

@@ -84,6 +84,19 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.AutresOperationsPublies
         public decimal TaxeDepartementale { get { return _aop_taxdep; } set { _aop_taxdep = value; NotifyPropertyChanged("TaxeDepartementale"); } }
         public decimal DroitFixe { get { return _aop_drfixe; } set { _aop_drfixe = value; NotifyPropertyChanged("DroitFixe"); } }
     }
+
+    /// <summary>The other published operations of a deed (AOPACT rows).</summary>
+    public class AopActCollection : DatabaseCollection<AopAct>
+    {
+        public static AopActCollection FromActNum(decimal actNum)
+        {
+            AopActCollection coll = new AopActCollection();
+            DatabaseCriteria criteria = new DatabaseCriteria();
+            criteria.AddFilter("ACT_NUM", actNum);
+            coll.Open(criteria);
+            return coll;
+        }
+    }
 }
 
 namespace Ralbenex.WinNotaires.Data.AutresOperationsPublies

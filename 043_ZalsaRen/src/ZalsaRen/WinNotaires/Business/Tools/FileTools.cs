@@ -18,6 +18,37 @@ namespace ZalsaRen.Common.IO
         /// <summary>
         /// Adds the trailing directory separator a folder path lacks; an empty path stays empty.
         /// </summary>
+        /// <summary>True when the lock file in folder is held open by another run.</summary>
+        public static bool IsFileLocked(string folder, string fileName)
+        {
+            string path = Path.Combine(folder ?? string.Empty, fileName);
+            if (!File.Exists(path))
+                return false;
+            try
+            {
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>Creates and holds the lock file in folder, shared with nobody, until UnLockFile.</summary>
+        public static FileStream LockFile(string folder, string fileName)
+        {
+            Directory.CreateDirectory(folder);
+            return new FileStream(Path.Combine(folder, fileName), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+        }
+
+        /// <summary>Releases a lock file taken by LockFile; null is ignored.</summary>
+        public static void UnLockFile(FileStream lockFile)
+        {
+            if (lockFile != null)
+                lockFile.Dispose();
+        }
+
         public static string AddBS(string path)
         {
             if (string.IsNullOrEmpty(path))

@@ -50,7 +50,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 DepotActeVente depotActeVente = formalite as DepotActeVente;
                 // Rectificatif deposits and non-sale formalities keep their existing conformity
                 // text; only other sale deposits get it rewritten here.
-                if (depotActeVente != null && depotActeVente.TypeDeDepot != TypeDepot.Rectificatif)
+                if (depotActeVente != null && depotActeVente.TypeDeDepot != TypeDepot.ActeRectificatif)
                     {
                     // This wording certifies conformity to the minute completed by a later
                     // mention; it is used only when the caller reports a later formality on the

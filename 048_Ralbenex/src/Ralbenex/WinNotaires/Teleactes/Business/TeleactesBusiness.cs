@@ -48,7 +48,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 case SuiviTypeFormalite.Depot:
                     xmlRejetRefus = XmlCauseRejetRefusDepot(numeroDocument, typeRefus);
                     break;
-                case SuiviTypeFormalite.Inscription:
+                case SuiviTypeFormalite.Insciption:
                     xmlRejetRefus = XmlCauseRejetRefusInscripion(numeroDocument, typeRefus);
                     break;
                 case SuiviTypeFormalite.Radiation:
@@ -245,11 +245,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 ruleset == "RulesetServitude2009" ||
                 ruleset == "RulesetSimulation2009")
             {
-                if (personne != null && personne.CategorieJuridiqueQuatreChiffres == CategorieJuridiqueQuatreChiffres.Aucune)
+                if (personne != null && personne.CategorieJuridiqueQuatreChiffres == CategorieJuridiqueQuatreChiffres.@_)
                     return (EnumTools.GetList(
                                        typeof(CategorieJuridiqueQuatreChiffres))).Where(eCatJur =>
                                                                                         (eCatJur.Value.ToString().StartsWith(personne.CategorieJuridiqueDeuxChiffres.ToString()) ||
-                                                                                        (CategorieJuridiqueQuatreChiffres)eCatJur.Value == CategorieJuridiqueQuatreChiffres.Aucune)).ToList();
+                                                                                        (CategorieJuridiqueQuatreChiffres)eCatJur.Value == CategorieJuridiqueQuatreChiffres.@_)).ToList();
                 return EnumTools.GetList(typeof(CategorieJuridiqueQuatreChiffres));
             }
 
@@ -258,11 +258,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
             if (ruleset == "Ruleset2008" || ruleset == "Perval2008" ||
                 ruleset == "RulesetExoPVI2008")
             {
-                if (personne != null && personne.CategorieJuridiqueQuatreChiffres == CategorieJuridiqueQuatreChiffres.Aucune)
+                if (personne != null && personne.CategorieJuridiqueQuatreChiffres == CategorieJuridiqueQuatreChiffres.@_)
                     return (EnumTools.GetList(
                                        typeof(CategorieJuridiqueQuatreChiffres))).Where(eCatJur =>
                                                                                         (eCatJur.Value.ToString().StartsWith(personne.CategorieJuridiqueDeuxChiffres.ToString()) ||
-                                                                                        (CategorieJuridiqueQuatreChiffres)eCatJur.Value == CategorieJuridiqueQuatreChiffres.Aucune) && 
+                                                                                        (CategorieJuridiqueQuatreChiffres)eCatJur.Value == CategorieJuridiqueQuatreChiffres.@_) && 
                                                                                         !TeleactesCommon.NewCategoriesJuridiques2009.Contains((CategorieJuridiqueQuatreChiffres)eCatJur.Value)).ToList();
                 return (EnumTools.GetList(
                                    typeof(CategorieJuridiqueQuatreChiffres))).Where(
@@ -418,21 +418,21 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
             string numDpt = string.Empty;
 
             //Récupération des éléments nécessaires au calcul
-            if (depot.VersionCH == RulesetDepotChoice.Choice2007)
+            if (depot.VersionCH == VersionProjet.Version2007)
             {
                 assietteMutationOnéreuse = CalculAssiette(depot.DroitCollection);
                 numDpt = GetCodeDepartement(depot.DroitCollection);
                 depot.CoutDuDepot.CoutSalaireConservateur = CalculSalaireConservateur(depot.DroitCollection,
                                                                                           depot.NumeroActe);
             }
-            else if (depot.VersionCH == RulesetDepotChoice.Choice2008)
+            else if (depot.VersionCH == VersionProjet.Version2008)
             {
                 assietteMutationOnéreuse = CalculAssiette2008(depot.Droits2008, depot.ActeDesc, depot.SufBible, depot.PrixVente.PrixTransaction);
                 numDpt = GetCodeDepartement(depot.Droits2008);
                 depot.CoutDuDepot.CoutSalaireConservateur = CalculSalaireConservateur2008(depot,
                                                                                           depot.NumeroActe);
             }
-            else // RulesetDepotChoice.Choice2009
+            else // VersionProjet.Version2009
             {
                 assietteMutationOnéreuse = CalculAssiette2008(depot.Droits2008, depot.ActeDesc, depot.SufBible, depot.PrixVente.PrixTransaction);
                 numDpt = GetCodeDepartement(depot.Droits2008);
@@ -510,7 +510,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
             string numDpt = string.Empty;
 
             //Récupération des éléments nécessaires au calcul
-            if (depot.VersionCH == RulesetDepotChoice.Choice2007)
+            if (depot.VersionCH == VersionProjet.Version2007)
             {
                 assietteMutationOnéreuse = CalculAssiette(depot.DroitCollection);
                 numDpt = GetCodeDepartement(depot.DroitCollection);
@@ -527,9 +527,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
             coutDroitsInfo = CalculDesDroits(depot, assietteMutationOnéreuse, numDpt, depot.NumeroActe, depot.SufBible, depot.ActeDesc);
 
             double csiInfo;
-            if (depot.VersionCH == RulesetDepotChoice.Choice2007)
+            if (depot.VersionCH == VersionProjet.Version2007)
                 csiInfo = CalculSalaireConservateur(depot.DroitCollection, depot.NumeroActe);
-            else if (depot.VersionCH == RulesetDepotChoice.Choice2008)
+            else if (depot.VersionCH == VersionProjet.Version2008)
                 csiInfo = CalculSalaireConservateur2008(depot, depot.NumeroActe);
             else csiInfo = CalculCSI(depot);
 
@@ -598,7 +598,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 return 0;
 
             //Si le dépôt a un dépôt mère, le montant des droits est de 0€ ; un acte additionnel sans dépôt mère est à 125€
-            if (depot.TypeDeDepot == TypeDepot.ActeAdditionnel || depot.TypeDeDepot == TypeDepot.Depot)
+            if (depot.TypeDeDepot == TypeDepot.ActeAdditionnel || depot.TypeDeDepot == TypeDepot.DepotActe)
             {
                 // A deposit or additional deed attached to a parent deposit (NumeroMere > 0) owes
                 // no duties of its own. An additional deed without a parent is a flat 125,
@@ -950,7 +950,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
             double res = 0;
             // Only dispositions of type real servitude count. Each one adds its own CSI as
             // computed by Servitude, and the out parameters are not used here.
-            List<decimal> numServitude = depot.Dispositions.Where(d => d.TypeDisposition == TypeDisposition.ServitudeReelle).Select(d => d.Numero).ToList();
+            List<decimal> numServitude = depot.Dispositions.Where(d => d.TypeDisposition == TypeDisposition.Servitude).Select(d => d.Numero).ToList();
             decimal csiTotalServitude = 0;
             bool SmicAugmente;
             string dateTimeNow;

@@ -16,6 +16,7 @@ using Ralbenex.WinNotaires.Teleactes.Business.Serialisation;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 {
+    using Signature = ZalsaRen.WinNotaires.SignatureOT.Signature; // the namespace Business.Signature would hide the class
 	public static class AtteSend
 	{
 		public static bool SignerDepotAtte(DepotActeVente depot)
@@ -213,7 +214,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 			depot.DepotActeDeVente.Formalite.ActionCH.Numero_action = "01";
 			// On affiche la référence complète (sur 30 caractères)
 			depot.DepotActeDeVente.Formalite.ActionCH.Reference_action = (depot.Titre.Trim().Length > 30 ? depot.Titre.Substring(0, 30) : depot.Titre.Trim());
-			depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.Depot_titre_seul;
+			depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.T;
 
 			// vérifie si objet valable:
             if (!ValidItem.IsValidObject(depot, depot.Ruleset, ref result))
@@ -319,7 +320,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 			// The timestamp is formatted as yyyyMMddHHmmss in local time. The document, act and
 			// file numbers are cast to int, so a value outside the int range throws an
 			// OverflowException only if the project compiles with overflow checking on.
-			Tahist.UpdateTaHIST((int)WinnotTools.GetID(WinnotTools.NomObjet.Extraction), (decimal)(int)obj.NumeroDocument, String.Empty,
+			Tahist.UpdateTaHIST((int)WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)(int)obj.NumeroDocument, String.Empty,
 				etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)obj.NumeroActe,
 				(int)obj.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, String.Empty);
 		}

@@ -94,17 +94,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                                     case EtatPvi.EnAttente:
                                     case EtatPvi.EnCours:
                                     case EtatPvi.EnErreur:
-                                    case EtatPvi.EnPreparation:
+                                    case EtatPvi.EnCoursDePreparation:
                                     case EtatPvi.Prepare:
                                     case EtatPvi.Refuse:
-                                    case EtatPvi.Signe:
-                                    case EtatPvi.Valide:
+                                    case EtatPvi.PVISignee:
+                                    case EtatPvi.PVIValidee:
                                         break;
                                     case EtatPvi.AttenteSignature:
                                         // A declaration waiting for signature is moved on, to
                                         // Signe when fully exempt and to Valide otherwise, so it
                                         // need not be signed again for the new office.
-                                        if (pvi.ExonerationTotal) pvi.Etat = EtatPvi.Signe; else pvi.Etat = EtatPvi.Valide;
+                                        if (pvi.ExonerationTotal) pvi.Etat = EtatPvi.PVISignee; else pvi.Etat = EtatPvi.PVIValidee;
                                         break;
                                     default:
                                         break;
@@ -380,7 +380,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             // Only inscriptions with deposit number -1 are asked for, meaning inscriptions not
             // linked to any filing.
-            InscriptCollection InscriptionsPatrimoine = InscriptCollection.FromActNum(NumeroActe, new decimal[] { -1 }, TypeInscript.InscriptionHypothecaire);
+            InscriptCollection InscriptionsPatrimoine = InscriptCollection.FromActNum(NumeroActe, new decimal[] { -1 }, TypeInscript.Inscription);
             if (InscriptionsPatrimoine.Count > 0)
             {
                 List<InscriptionHypothecaire> list = new List<InscriptionHypothecaire>();
@@ -553,7 +553,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                     }
                     // The state is set and the form reset before the first save. AjouterPvi then
                     // links the saved number to this filing.
-                    pvi.Etat = EtatPvi.EnPreparation;
+                    pvi.Etat = EtatPvi.EnCoursDePreparation;
                     pvi.ResetFormulaire2048();
                     pvi.Save();
                     AjouterPvi(pvi);
@@ -579,7 +579,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // unsaved additions are dropped.
             this.Inscriptions.Clear();
             this.PlusValues.Clear();
-            foreach (Inscript inscr in InscriptCollection.FromDepNum(this.Numero, TypeInscript.InscriptionHypothecaire)) _inscriptions.Add(InscriptionHypothecaire.LoadFromInscript(inscr));
+            foreach (Inscript inscr in InscriptCollection.FromDepNum(this.Numero, TypeInscript.Inscription)) _inscriptions.Add(InscriptionHypothecaire.LoadFromInscript(inscr));
             foreach (Pvi pvi in PviCollection.FromDepNum(this.Numero)) _plusValues.Add(PlusValuesImmo.LoadFromPvi(pvi));
             this.RefreshProrogations();
         }
@@ -603,7 +603,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // beyond is enough, even if others are behind.
             bool ret = (_plusValues.Count <= 0);
             foreach (PlusValuesImmo pvi in _plusValues)
-                if (pvi.Etat >= EtatPvi.Valide) ret = true;
+                if (pvi.Etat >= EtatPvi.PVIValidee) ret = true;
             return ret;
         }
 

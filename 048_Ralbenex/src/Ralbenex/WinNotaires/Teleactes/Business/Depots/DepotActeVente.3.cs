@@ -96,7 +96,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                 if (_plusValues.Count > 0 & rez)
                 {
                     foreach (var pvi in _plusValues)
-                        if (pvi.Etat < EtatPvi.Signe)
+                        if (pvi.Etat < EtatPvi.PVISignee)
                             rez = false;
                 }
             }
@@ -401,7 +401,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
             if (TypeDeDepot == TypeDepot.AttestationRectificative)
                 flux = TypeFlux.m_fluxPapierRegul;
             if (rez)
-                rez = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.fo_dep), (int)NumeroDocument, "", ((int)flux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
+                rez = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)NumeroDocument, "", ((int)flux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                                         (int)NumeroActe, (int)NumeroDossier, 0, "", ParametresIni.DernierConnecte);
             return rez;
         }
@@ -590,7 +590,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
            {
                foreach (var inscription in _inscriptions)
                {
-                   inscription.Etat = EtatInscription.Envoyee;
+                   inscription.Etat = EtatInscription.EnvoyeeEnCoursDeTraitement;
                    inscription.Save();
                }
            }
@@ -599,7 +599,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
            {
                foreach (var pvi in _plusValues)
                {
-                   pvi.Etat = EtatPvi.Envoyee;
+                   pvi.Etat = EtatPvi.PVIEnvoyee;
                    pvi.Save();
                }
            }

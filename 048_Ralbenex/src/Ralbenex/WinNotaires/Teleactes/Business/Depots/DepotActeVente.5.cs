@@ -495,7 +495,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             // Relies on the declared order of EtatPvi: every state from Valide onward counts as
             // validated.
-            return plusValuesImmo.Etat >= EtatPvi.Valide;
+            return plusValuesImmo.Etat >= EtatPvi.PVIValidee;
         }
 
         static private bool PviVirementDone(PlusValuesImmo plusValuesImmo)

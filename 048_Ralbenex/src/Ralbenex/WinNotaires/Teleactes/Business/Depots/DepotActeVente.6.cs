@@ -615,14 +615,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             {
                 foreach (ImmeubleActe item in ImmeubleActeCollection)
                 {
-                    if (item.Immeuble.NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd.AucunType)
+                    if (item.Immeuble.NatureImmeubleAvecSansEdd == NatureImmeubleAvecSansEdd._)
                     {
                         // Lots or numbered volumes mean co-ownership; otherwise the type is set to
                         // Absence.
                         if (item.Immeuble.LotCollection.Count > 0 || item.Immeuble.VolumeCollection.HasVolumesNumero)
-                            item.Immeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.Copropriete_lot;
+                            item.Immeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcelleavecEDD;
                         else
-                            item.Immeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.Absence;
+                            item.Immeuble.NatureImmeubleAvecSansEdd = NatureImmeubleAvecSansEdd.parcellesansEDD;
                     }
                 }
             }
@@ -653,7 +653,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             var nCode2 = 0;
             var bPaiement = false;
                 nDecareIns = _inscriptions.Count;
-                bPaiement = PrixVente.ModalitePaiementCollection.Contains(ModalitePaiement.FinancementPretHypothecaireContrats);
+                bPaiement = PrixVente.ModalitePaiementCollection.Contains(ModalitePaiement._4);
 
             if (nDecareIns <= 0 & bPaiement)
                 return "Votre dépôt devrait contenir au moins une inscription";

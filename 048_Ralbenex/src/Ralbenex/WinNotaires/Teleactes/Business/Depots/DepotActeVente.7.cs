@@ -49,7 +49,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 PartiesActe partieActe = new PartiesActe();
                 partieActe.ClientPersonneMorale = (PersonneMoraleType)plusValue.Formulaire2048.Cedant.CedantPersonneMorale.Clone();
                 partieActe.Identifiant = plusValue.Formulaire2048.Cedant.CedantPersonneMorale.Identifiant;
-                partieActe.Qualite = EnumQualite.Enum_Qualite_intervention_vendeur;
+                partieActe.Qualite = EnumQualite.D;
                 partieActeCollection.Add(partieActe);
             }
             else
@@ -59,7 +59,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                     PartiesActe partieActe = new PartiesActe();
                     partieActe.ClientPersonnePhysique = (PersonnePhysiqueType)personnePhysiqueType.Clone();
                     partieActe.Identifiant = personnePhysiqueType.Identifiant;
-                    partieActe.Qualite = EnumQualite.Enum_Qualite_intervention_vendeur;
+                    partieActe.Qualite = EnumQualite.D;
                     partieActeCollection.Add(partieActe);
                 }
             }
@@ -79,7 +79,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 PartiesActe partieActe = new PartiesActe();
                 partieActe.ClientPersonneMorale = (PersonneMoraleType)personneMoralType.Clone();
                 partieActe.Identifiant = personneMoralType.Identifiant;
-                partieActe.Qualite = EnumQualite.Enum_Qualite_intervention_acquereurs;
+                partieActe.Qualite = EnumQualite.B;
                 partieActeCollection.Add(partieActe);
             }
 
@@ -88,7 +88,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 PartiesActe partieActe = new PartiesActe();
                 partieActe.ClientPersonnePhysique = (PersonnePhysiqueType)personnePhysiqueType.Clone();
                 partieActe.Identifiant = personnePhysiqueType.Identifiant;
-                partieActe.Qualite = EnumQualite.Enum_Qualite_intervention_acquereurs;
+                partieActe.Qualite = EnumQualite.B;
                 partieActeCollection.Add(partieActe);
             }
 

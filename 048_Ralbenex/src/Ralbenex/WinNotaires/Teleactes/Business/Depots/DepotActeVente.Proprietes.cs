@@ -73,7 +73,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         public TypeDepot TypeDeDepot { get { return _depotBDD.TypeDeDepot; } set { if (_depotBDD.TypeDeDepot != value) { _depotBDD.TypeDeDepot = value; NotifyPropertyChanged("TypeDeDepot"); } } }
         public EtatDepot Etat { get { return _depotBDD.EtatDepot; } set { if (_depotBDD.EtatDepot != value) { _depotBDD.Etat = (int)value; NotifyPropertyChanged("Etat"); } } }
         public bool HideInSuivi { get { return _depotBDD.HideInSuivi; } set { if (_depotBDD.HideInSuivi != value) { _depotBDD.HideInSuivi = value; NotifyPropertyChanged("HideInSuivi"); } } }
-        [XmlIgnore] public bool IsNew { get { return _depotBDD.IsNew(); } }
+        /// <summary>Set to true, the filing's DEPOT row becomes a fresh unsaved copy of itself (saved as a new row).</summary>
+        [XmlIgnore] public bool IsNew
+        {
+            get { return _depotBDD.IsNew(); }
+            set { if (value && !_depotBDD.IsNew()) { var row = new ZalsaRen.WinNotaires.Business.Depot(); row.CopyFrom(_depotBDD); _depotBDD = row; } }
+        }
+
+        /// <summary>The deed's bible suffix (ACTES.ACT_SUFB: SUC, LIC, SER… markers), empty when the deed is not found.</summary>
+        [XmlIgnore] public string SufBible { get { var acte = NumeroActe > 0 ? Acte.GetActe(NumeroActe) : null; return acte == null ? string.Empty : (acte.Sufb ?? string.Empty); } }
+
+        /// <summary>The deed's description (ACTES.ACT_DESC), empty when the deed is not found.</summary>
+        [XmlIgnore] public string ActeDesc { get { var acte = NumeroActe > 0 ? Acte.GetActe(NumeroActe) : null; return acte == null ? string.Empty : (acte.Desc ?? string.Empty); } }
 
         public DateTime DateCreation
         {

@@ -64,7 +64,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             {
                 prefixe = "ATTE ";
             }
-            else if (depot.TypeDeDepot == TypeDepot.SERV)
+            else if (depot.TypeDeDepot == TypeDepot.ConstitutionServitude)
             {
                 prefixe = "SERV ";
             }
@@ -150,7 +150,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // default, uses TexteActe.
             if (loadedDepot.TypeDeDepot == TypeDepot.AttestationRectificative)
                 loadedDepot.TexteAttr = UpdateTexteAttrIfEmpty(loadedDepot.TexteAttr, dbDepot.NumeroActe);
-            else if (loadedDepot.TypeDeDepot == TypeDepot.SERV)
+            else if (loadedDepot.TypeDeDepot == TypeDepot.ConstitutionServitude)
                 loadedDepot.TexteServitude = UpdateTexteServitudeIfEmpty(loadedDepot.TexteServitude, dbDepot.NumeroActe);
             else if (loadedDepot.TypeDeDepot == TypeDepot.AttestationImmobiliere)
                 loadedDepot.TexteAtte = UpdateTexteAtteIfEmpty(loadedDepot.TexteAtte, dbDepot.NumeroActe);
@@ -281,15 +281,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // they are copied into the DocaAct row below.
                 if (_depotBDD.IsNew())
                 {
-                    _depotBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.DepNum);
-                    _depotBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.NumDepot);
+                    _depotBDD.NumeroDocument = WinnotTools.GetID(WinnotTools.NomObjet.Document);
+                    _depotBDD.Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites);
                 }
                 // The DocaAct row mirrors the filing's number, date, title, deed and file on every
                 // save.
                 if (_docaactBDD.IsNew()) _docaactBDD.Code = "D";
                 _docaactBDD.Num = _depotBDD.NumeroDocument;
                 _docaactBDD.Date = _depotBDD.DateCreation;
-                _docaactBDD.Nom = _depotBDD.Titre;
+                _docaactBDD.Titre = _depotBDD.Titre;
                 _docaactBDD.ActNum = _depotBDD.NumeroActe;
                 _docaactBDD.DosNum = _depotBDD.NumeroDossier;
 
@@ -538,10 +538,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             }
 
             if (acquereursToAdd.Any())
-                XmlDataMapImporter.AddClientsToDepotActe(ImmeubleActeCollection, acquereursToAdd, AjouterAcquereur, Enum_Qualite_intervention.ACQUEREUR);
+                XmlDataMapImporter.AddClientsToDepotActe(ImmeubleActeCollection, acquereursToAdd, AjouterAcquereur, Enum_Qualite_intervention.B);
 
             if (vendeursToAdd.Any())
-                XmlDataMapImporter.AddClientsToDepotActe(ImmeubleActeCollection, vendeursToAdd, AjouterVendeur, Enum_Qualite_intervention.VENDEUR);
+                XmlDataMapImporter.AddClientsToDepotActe(ImmeubleActeCollection, vendeursToAdd, AjouterVendeur, Enum_Qualite_intervention.D);
 
             // Servitude deeds skip assigning sellers to each property.
             if (SufBible != "SER")

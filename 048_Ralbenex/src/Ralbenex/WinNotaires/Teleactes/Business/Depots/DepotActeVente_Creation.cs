@@ -570,19 +570,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         public static void InitialiserTypeVefa(Acte acte, DepotActeVente depot)
         {
             if (acte.Sufb.EqualsIgnoreCase("VFA") || acte.Sufb.EqualsIgnoreCase("JVE") || acte.Sufb.EqualsIgnoreCase("VPF"))
-                depot.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.Bien;
+                depot.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VEFA;
         }
 
         public static void InitialiserTypeAction(TypeDepot typeDepot, DepotActeVente depot)
         {
             if (typeDepot == TypeDepot.DepotActe)
-                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.ActeDeVente;
+                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.P;
             else if (typeDepot == TypeDepot.AttestationRectificative)
-                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.AttestationRectificative;
+                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.G;
             else if (typeDepot == TypeDepot.AttestationImmobiliere)
-                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.AttestationDepotAtte;
+                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.T;
             else if (typeDepot == TypeDepot.ConstitutionServitude)
-                    depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.AttestationDepotServitude;
+                    depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.S;
         }
 
         public static void InitialiserInfoBaseDepot(TypeDepot typeDepot, DepotActeVente depot, Acte acte)

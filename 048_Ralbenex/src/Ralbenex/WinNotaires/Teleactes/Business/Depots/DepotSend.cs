@@ -104,7 +104,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // The XML declaration is removed so the signed deed can be embedded inside the
                 // full flow.
                 depot.ActeVenteSigne = strXmlActes.Replace("<?xml version=\"1.0\" encoding=\"UTF-8\"?>", string.Empty);
-                HistoriseSignature(depot, (int)ZalsaRen.WinNotaires.Data.WinnotTools.Etats.DocApercu);
+                HistoriseSignature(depot, (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.DocApercu);
 
                 return true;
             }
@@ -173,7 +173,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 depot.IndicationsSignature = ZalsaRen.WinNotaires.Signature.Signature.GetIndicationsSignature(ParametresIni.DernierConnecteNomPrenom);
                 // The device images are used only when Trusty2 is active and the flow version is
                 // 2008 or later. Otherwise execution falls through to the blank-seal default.
-                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && depot.VersionCH >= FluxFormalite.Cst2008)
+                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && depot.VersionCH >= VersionProjet.Version2008)
                 {
 
                     //image Sceau & signature
@@ -254,7 +254,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // FluxSigne and the date are set only after validation succeeds.
                 depot.FluxSigne = signedFlux;
                 depot.DateSignature = DateTime.Now;
-                HistoriseSignature(depot, (int)ZalsaRen.WinNotaires.Data.WinnotTools.Etats.Impression);
+                HistoriseSignature(depot, (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.Impression);
 
                 return true;
             }
@@ -300,10 +300,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             if (depot.TypeDeDepot == TypeDepot.RPU)
                 depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.RPU;
             else if (depot.TypeDeDepot == TypeDepot.RegularisationCadastrale)
-                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.RegularisationCadastrale;
+                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.G;
             else if (depot.TypeDeDepot == TypeDepot.ConstitutionServitude)
-                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.Servitude;
-            else depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.Acte_de_vente;
+                depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.S;
+            else depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.P;
 
             // With outrepasseObjetValide set, all three validations are skipped rather than run
             // and ignored.
@@ -375,11 +375,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // 2009 writer takes the attachments flag.
             switch (depot.VersionCH)
             {
-                case FluxDepot.Cst2008:
+                case VersionProjet.Version2008:
                     Serialisation2008.XmlWriteFluxActeVente2008(flux, xmlWriter, fluxComplet);
                     break;
 
-                case FluxDepot.Cst2009:
+                case VersionProjet.Version2009:
                     Serialisation2009.XmlWriteFluxActeVente2009(flux, xmlWriter, fluxComplet, withPieceAnnexes);
                     break;
 
@@ -431,7 +431,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             }
             // From version 2008 on, the formalite root element is renamed Acte-vente by plain text
             // replacement. This replaces every occurrence of those substrings in the text.
-            if (depot.VersionCH >= FluxDepot.Cst2008)
+            if (depot.VersionCH >= VersionProjet.Version2008)
             {
                 outputString = outputString.Replace("<formalite ", "<Acte-vente ");
                 outputString = outputString.Replace("</formalite>", "</Acte-vente>");
@@ -443,10 +443,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             switch (depot.VersionCH)
             {
-                case FluxDepot.Cst2008:
+                case VersionProjet.Version2008:
                     Serialisation2008.XmlWriteDocFormalite2008(depot, xmlWriter);
                     break;
-                case FluxDepot.Cst2009:
+                case VersionProjet.Version2009:
                     Serialisation2009.XmlWriteDocFormalite2009(depot, xmlWriter);
                     break;
                 default:
@@ -471,7 +471,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             {
                 // A capital-gains return can be signed only once it has reached the EnAttentePV
                 // state.
-                if ((int)pvi.Etat < (int)ZalsaRen.WinNotaires.Data.WinnotTools.Etats.EnAttentePV)
+                if ((int)pvi.Etat < (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.EnAttentePV)
                     return "";
                 resultat = PlusValuesImmo.GetPVI(pvi, false, false);
 
@@ -479,7 +479,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 string idBalise = "sigDepotPvi";
                 // From version 2008 on, the signature id prefix changes. The id argument is
                 // appended so that several signatures within one flow stay distinct.
-                if (pvi.VersionCH >= Ralbenex.WinNotaires.Teleactes.Common.Teleactes.Cst2008)
+                if (pvi.VersionCH >= VersionProjet.Version2008)
                 {
                     idBalise = "sigPVITFCTC";
                 }
@@ -498,7 +498,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 {
                     // A mortgage registration can be signed only once it has reached the
                     // EnAttenteInscription state.
-                    if ((int)inscription.Etat < (int)ZalsaRen.WinNotaires.Data.WinnotTools.Etats.EnAttenteInscription)
+                    if ((int)inscription.Etat < (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.EnAttenteInscription)
                         return "";
 
                     InscriptionHypothecaire.GetImagesSignature(inscription, evt);
@@ -531,7 +531,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         /// </summary>
         public static void HistoriseSignature(ITeleactable obj, int etat)
         {
-            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DEPOT_TELEACTE), obj.NumeroDocument, "", etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), obj.NumeroActe, obj.NumeroDossier, 0, "", ParametresIni.DernierConnecte);
+            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), obj.NumeroDocument, "", etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), obj.NumeroActe, obj.NumeroDossier, 0, "", ParametresIni.DernierConnecte);
         }
         #endregion
     }

@@ -469,7 +469,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // runs on the trimmed title, but the cut is taken from the untrimmed one, so a title
             // with leading spaces keeps them in the 30 characters.
             depot.DepotActeDeVente.Formalite.ActionCH.Reference_action = depot.Titre.Trim().Length > 30 ? depot.Titre.Substring(0, 30) : depot.Titre.Trim();
-            depot.DepotActeDeVente.Formalite.ActionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.Enum_Action_CH_Attestation;
+            depot.DepotActeDeVente.Formalite.ActionCH.Type_action = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Action_CH.T;
 
             // Errors from the depot ruleset are passed through GestionErreursEFR, keyed by
             // CodeSages. The process only stops if some errors remain after that filtering. Label
@@ -570,7 +570,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             // The timestamp is written in the fixed format yyyyMMddHHmmss using local time; for
             // example, 2:05:09 pm gives 140509 at the end. The etat value is stored as text.
-            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.TeleactesDepot), obj.NumeroDocument,
+            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(Data.WinnotTools.GetID(Data.WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), obj.NumeroDocument,
                                                                  string.Empty, etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), obj.NumeroActe,
                                                                  obj.NumeroDossier, 0, string.Empty, Data.ParametresIni.DernierConnecte, string.Empty);
         }

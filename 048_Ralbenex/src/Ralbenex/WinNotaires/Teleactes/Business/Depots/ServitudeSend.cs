@@ -94,7 +94,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 depot.ActeVenteSigne = strXmlActes.Replace("<?xml version=\"1.0\" encoding=\"UTF-8\"?>", string.Empty);
                 // Records the deed signature in the history under the preview state; signing the
                 // full flow records the print state instead.
-                HistoriseSignature(depot, (int)ZalsaRen.WinNotaires.Data.WinnotTools.Etats.DocApercu);
+                HistoriseSignature(depot, (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.DocApercu);
 
                 return true;
             }
@@ -171,7 +171,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // The device images are used only when Trusty2 is active and the flow version is
                 // 2008 or later. Otherwise the blank seal and the default certificate below are
                 // used.
-                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && depot.VersionCH >= FluxFormalite.Cst2008)
+                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && depot.VersionCH >= VersionProjet.Version2008)
                 {
 
                     //image Sceau & signature
@@ -254,7 +254,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 // a rejected flow leaves FluxSigne empty.
                 depot.FluxSigne = signedFlux;
                 depot.DateSignature = DateTime.Now;
-                HistoriseSignature(depot, (int)ZalsaRen.WinNotaires.Data.WinnotTools.Etats.Impression);
+                HistoriseSignature(depot, (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.Impression);
 
                 return true;
             }
@@ -286,7 +286,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // example, a 42-character title keeps its first 30 characters. The length test uses
             // the trimmed title, but the cut is taken from the untrimmed one.
             depot.DepotActeDeVente.Formalite.ActionCH.Reference_action = depot.Titre.Trim().Length > 30 ? depot.Titre.Substring(0, 30) : depot.Titre.Trim();
-            depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.Servitude;
+            depot.DepotActeDeVente.Formalite.ActionCH.Type_action = Enum_Action_CH.S;
 
             // If GestionErreursEFR clears the message, the error is not thrown.
             if (!ValidItem.IsValidObject(depot, depot.Ruleset, ref errorMessage))
@@ -359,7 +359,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         private static void XmlWriteFluxServitude(ICodeSagesContainer depot, bool fluxComplet, FluxServitude flux, XmlWriter xmlWriter)
         {
             // Only the 2009 version is serialised for easements; any other version throws.
-            if ((int)depot.VersionCH == FluxServitude.Cst2009)
+            if ((int)depot.VersionCH == VersionProjet.Version2009)
                 Serialisation2009.XmlWriteFluxServitude2009(flux, xmlWriter, fluxComplet);
             else
                 throw new NotSupportedException("Cette version de CH n'est pas supportée!");
@@ -376,7 +376,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         /// </summary>
         public static void HistoriseSignature(ITeleactable obj, int etat)
         {
-            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.DEPOT_TELEACTE), obj.NumeroDocument, "", etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), obj.NumeroActe, obj.NumeroDossier, 0, "", ParametresIni.DernierConnecte);
+            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), obj.NumeroDocument, "", etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), obj.NumeroActe, obj.NumeroDossier, 0, "", ParametresIni.DernierConnecte);
         }
     }
 }

@@ -137,7 +137,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
 				// Images are read from the card only for this card type and CH version ID2008 or
 				// later; in every other case the placeholder seal is used and Trusty1 is returned.
-				if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && inscription.VersionCH >= ExtractVersionCH.ID2008)
+				if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && inscription.VersionCH >= VersionProjet.Version2008)
 				{
 					if (ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref imageSceau, ref imageSignature))
 					{
@@ -242,7 +242,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 			// title, but Substring works on the untrimmed one, so leading spaces are kept when the
 			// title is cut.
 			inscription.Depot.ActionCH.Reference_action = inscription.Titre.Trim().Length > 30 ? inscription.Titre.Substring(0, 30) : inscription.Titre.Trim();
-			inscription.Depot.ActionCH.Type_action = Enum_Action_CH.AUTRES; //pas de choix pour l'utilisateur - 2009				
+			inscription.Depot.ActionCH.Type_action = Enum_Action_CH.G; //pas de choix pour l'utilisateur - 2009				
 
 			if (!ValidItem.IsValidObject(inscription, inscription.Ruleset, ref msgErr))
 			{
@@ -334,7 +334,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 		{
 			// Only ID2009 can be serialised; every other version throws, even though validators
 			// exist for the 2007 and 2008 rulesets.
-			if (inscription.VersionCH == ExtractVersionCH.ID2009)
+			if (inscription.VersionCH == VersionProjet.Version2009)
 			{
 				Serialisation2009.XmlWriteFluxBorr2009(flux, xmlWriter);
 				return;

@@ -29,6 +29,8 @@ using Ralbenex.WinNotaires.Teleactes.Common.Interfaces;
 using Ralbenex.WinNotaires.Teleactes.Common.Requisition;
 using Ralbenex.WinNotaires.Teleactes.Common.Serialization;
 using Ralbenex.WinNotaires.Teleactes.Common.Virement;
+using PersonneMoraleType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType;
+using PersonnePhysiqueType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonnePhysiqueType;
 using Ralbenex.WinNotaires.Teleactes.Common.Xml;
 using ZalsaRen.Common;
 using ZalsaRen.Common.IO;
@@ -282,7 +284,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         {
             if (updatestate == null)
                 updatestate = new StateDelegate(delegate { });
-            if (type == TypeInscript.Borr && regul == null)
+            if (type == TypeInscript.BordereauRectificatif && regul == null)
                 throw new ArgumentNullException("regul");
             var bordereau = DocaAct.GetDocaAct(numeroBordereau);
             if (bordereau == null)
@@ -304,7 +306,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             if (type == TypeInscript.Inscription && (importer.Garanties == null || importer.Garanties.Count <= 0))
                 throw new ApplicationException("Votre bordereau ne contenant pas de créance, \r\nl'inscription dématérialisée a été annulée.");
             var semiAuto = false;
-            var retour = type == TypeInscript.Borr ? importer.ImportBorr(regul) : importer.ImportInscription(ref semiAuto);
+            var retour = type == TypeInscript.BordereauRectificatif ? importer.ImportBorr(regul) : importer.ImportInscription(ref semiAuto);
             if (retour == null)
                 throw new ApplicationException("L'import des données structurée du bordereau à échoué");
             if (type == TypeInscript.Inscription && retour.Formalite.ImmeubleGreveCollection.Count <= 0)
@@ -324,7 +326,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             else
                 retour.UpdateCodeSages(string.Empty);
 
-            if (type == TypeInscript.Borr)
+            if (type == TypeInscript.BordereauRectificatif)
             {
                 retour.Formalite.TexteBorr = TexteBorr.FromString(parser.Xml);
                 retour.Formalite.TexteBorr.Version = retour.VersionCH;
@@ -338,7 +340,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             var base_taxable = retour.Formalite.CreanceGarantie.MontantAccessoires + retour.Formalite.CreanceGarantie.MontantPret;
             Droits2008Collection DroitsToUse = null;
             string domicileEluTemp = "";
-            if (type == TypeInscript.Borr)
+            if (type == TypeInscript.BordereauRectificatif)
             {
                 try
                 {
@@ -397,7 +399,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         public static void GetDroits(Acte acte, XmlActeParser parser, InscriptionHypothecaire ret, decimal basetaxable, Droits2008Collection droitInscription)
         {
-            if (ret.TypeInscription == TypeInscript.Borr)
+            if (ret.TypeInscription == TypeInscript.BordereauRectificatif)
             {
 
 
@@ -436,7 +438,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             if (string.IsNullOrEmpty(path))
             {
                 var msg = "Impossible d'extraire le document (Docaact) de l'inscription n°" + dbIns.NumeroDocument;
-                if (docaact != null && Archivd.GetArchivd(docaact.DosNum) != null)
+                if (docaact != null && Dossier.GetDossier(docaact.DosNum)?.IsArchive == true) // archived file (DOS_ARCHIV)
                     msg += ", le dossier " + docaact.DosNum + " est archivé.";
                 throw new ApplicationException(msg);
             }
@@ -484,7 +486,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                 _inscriptBDD.Necheance = Formalite.OptionEcheance;
                 _docaactBDD.Num = _inscriptBDD.NumeroDocument;
                 _docaactBDD.Date = _inscriptBDD.DateCreation;
-                _docaactBDD.Nom = _inscriptBDD.Titre;
+                _docaactBDD.Titre = _inscriptBDD.Titre;
                 _docaactBDD.ActNum = _inscriptBDD.NumeroActe;
                 _docaactBDD.DosNum = _inscriptBDD.NumeroDossier;
 
@@ -530,7 +532,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         private void InitActionCH()
         {
-            Depot.ActionCH.Type_action = Enum_Action_CH.Cotation_Ruban_Hypotheque;
+            Depot.ActionCH.Type_action = Enum_Action_CH.V;
             Depot.ActionCH.Numero_action = "01";
         }
 
@@ -602,7 +604,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                 {
                     return SagesDepot.EtatSages;
                 }
-                return EtatSages.EnActivite;
+                return EtatSages.Actif;
             }
         }
 
@@ -963,8 +965,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                 // the limit on the action reference.
                 if (value != null && value.Length > 30)
                     value = value.Substring(0, 30);
-                if (_docaactBDD.Nom != value)
-                    _docaactBDD.Nom = value;
+                if (_docaactBDD.Titre != value)
+                    _docaactBDD.Titre = value;
                 if (_inscriptBDD.Titre != value)
                 {
                     if (Depot.ActionCH != null)
@@ -1164,10 +1166,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         {
             get
             {
-                if (TypeInscription == TypeInscript.Borr)
-                    return Code_Type_Dossier_Type.Code07;
+                if (TypeInscription == TypeInscript.BordereauRectificatif)
+                    return Code_Type_Dossier_Type.G;
                 else
-                    return Code_Type_Dossier_Type.Code03;
+                    return Code_Type_Dossier_Type.V;
             }
         }
 
@@ -1286,7 +1288,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             {
                 switch (partie.Qualite)
                 {
-                    case QualiteInterventionInscription.Creancier:
+                    case QualiteInterventionInscription.C:
                         Formalite.Creanciers.Add(partie);
                         break;
                     case QualiteInterventionInscription.Caution:
@@ -1336,7 +1338,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             {
                 switch (partie.Qualite)
                 {
-                    case QualiteInterventionInscription.Creancier:
+                    case QualiteInterventionInscription.C:
                         RetirerCreancier(partie);
                         break;
                     case QualiteInterventionInscription.Caution:
@@ -1413,7 +1415,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                     {
                         // First() throws if an added property is not found in the collection by
                         // its Winnot ID. The null check after it never applies.
-                        var collectionImm = Formalite.ImmeubleGreveCollection.Where(i => i.GetIdWinnot() == bien.Id);
+                        var collectionImm = Formalite.ImmeubleGreveCollection.Where(i => i.GetIdWinnot() == bien.BienId);
                         var imm = collectionImm.First();
                         if (imm != null)
                             imm.Effet_relatifCollection.Clear();
@@ -1421,7 +1423,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                     }
                 }
                 XmlDataMapImporter.AddClients(DebiteursToAdd, Formalite.Debiteurs, QualiteInterventionInscription.Debiteur, true);
-                XmlDataMapImporter.AddClients(CreanciersToAdd, Formalite.Creanciers, QualiteInterventionInscription.Creancier);
+                XmlDataMapImporter.AddClients(CreanciersToAdd, Formalite.Creanciers, QualiteInterventionInscription.C);
                 XmlDataMapImporter.AddClients(CautionsToAdd, Formalite.Debiteurs, QualiteInterventionInscription.Caution, true);
                 XmlDataMapImporter.AddClients(DebiteursEtCautionsToAdd, Formalite.Debiteurs, QualiteInterventionInscription.DebiteurCaution, true);
                 IsDirty = true;
@@ -1450,19 +1452,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                             // First() throws if the identifier is missing. For a Borr, the
                             // matching item in the regul list must also exist.
                             Formalite.Creanciers.Remove(Formalite.Creanciers.Where(c => c.Identifiant == idToDelete).First());
-                            if (TypeInscription == TypeInscript.Borr)
+                            if (TypeInscription == TypeInscript.BordereauRectificatif)
                                 ReguLElement.ElementsAModifierInscript.Creanciers.Remove(ReguLElement.ElementsAModifierInscript.Creanciers.Where(c => c.Identifiant == idToDelete).First());
                             break;
                         case "T":
                         case "C":
                         case "Y":
                             Formalite.Debiteurs.Remove(Formalite.Debiteurs.Where(v => v.Identifiant == idToDelete).First());
-                            if (TypeInscription == TypeInscript.Borr)
+                            if (TypeInscription == TypeInscript.BordereauRectificatif)
                                 ReguLElement.ElementsAModifierInscript.Debiteurs.Remove(ReguLElement.ElementsAModifierInscript.Debiteurs.Where(d => d.Identifiant == idToDelete).First());
                             break;
                         case "I":
                             Formalite.ImmeubleGreveCollection.Remove(Formalite.ImmeubleGreveCollection.Where(i => i.Identifiant == idToDelete).First());
-                            if (TypeInscription == TypeInscript.Borr)
+                            if (TypeInscription == TypeInscript.BordereauRectificatif)
                                 ReguLElement.ElementsAModifierInscript.Biens.Remove(ReguLElement.ElementsAModifierInscript.Biens.Where(b => b.Identifiant == idToDelete).First());
                             break;
                     }
@@ -1528,7 +1530,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         public void UpdateTitre()
         {
-            if (TypeInscription == TypeInscript.Borr)
+            if (TypeInscription == TypeInscript.BordereauRectificatif)
             {
                 Titre = "Bordereau rectificatif";
             }
@@ -1536,10 +1538,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             {
                 switch(Depot.NatureFormalite)
                 {
-                    case NatureFormaliteInscription.Ppd:
+                    case NatureFormaliteInscription.PRPD:
                         Titre = "INSCRIPT PPD";
                         break;
-                    case NatureFormaliteInscription.Pven:
+                    case NatureFormaliteInscription.PVEN:
                         Titre = "INSCRIPT PVEN";
                         break;
                     default:
@@ -1793,8 +1795,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             {
                 case EtatInscription.PretAEnvoyer:
                 case EtatInscription.AttenteVirement:
-                case EtatInscription.Refusee:
-                case EtatInscription.Rejete:
+                case EtatInscription.EnvoyeeRefusee:
+                case EtatInscription.EnvoyeRejete:
                 case EtatInscription.VirementAccepte:
                 case EtatInscription.AttenteRejetAP:
                 case EtatInscription.NonEnvoye:
@@ -1839,8 +1841,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         public bool CanImportAO()
         {
-            if (Etat == EtatInscription.Rejete
-                || Etat == EtatInscription.Refusee
+            if (Etat == EtatInscription.EnvoyeRejete
+                || Etat == EtatInscription.EnvoyeeRefusee
                 || Etat == EtatInscription.AttenteVirement)
                 return true;
             return false;
@@ -1866,7 +1868,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         }
         public bool CanConsulterVirement
         {
-            get { return !(Etat != EtatInscription.AttenteVirement && Etat != EtatInscription.Refusee && Etat != EtatInscription.NonEnvoye && Etat != EtatInscription.Rejete && Etat != EtatInscription.AttenteRejetAP && Etat != EtatInscription.EnregistreMfu && Etat != EtatInscription.AttenteSpf && Etat != EtatInscription.EnvoyeNonReceptionne && Etat != EtatInscription.Annulee && Etat != EtatInscription.AccepteNonIntegre && Etat != EtatInscription.NonIntegre && Etat != EtatInscription.RecuPapier && Etat != EtatInscription.AttenteManuel && Etat != EtatInscription.Renouvelee && Etat != EtatInscription.RejetRetourPapier && Etat != EtatInscription.IntegralementAccepte && Etat != EtatInscription.AcceptationRetourPapier)
+            get { return !(Etat != EtatInscription.AttenteVirement && Etat != EtatInscription.EnvoyeeRefusee && Etat != EtatInscription.NonEnvoye && Etat != EtatInscription.EnvoyeRejete && Etat != EtatInscription.AttenteRejetAP && Etat != EtatInscription.EnregistreMfu && Etat != EtatInscription.AttenteSpf && Etat != EtatInscription.EnvoyeNonReceptionne && Etat != EtatInscription.Annulee && Etat != EtatInscription.AccepteNonIntegre && Etat != EtatInscription.NonIntegre && Etat != EtatInscription.RecuPapier && Etat != EtatInscription.AttenteManuel && Etat != EtatInscription.Renouvelee && Etat != EtatInscription.RejetRetourPapier && Etat != EtatInscription.IntegralementAccepte && Etat != EtatInscription.AcceptationRetourPapier)
                 || Etat == EtatInscription.VirementAccepte; }
         }
         public bool CanEnvoyerInscription
@@ -1891,7 +1893,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             }
             if (!CanSignFluxInscriptionComplet && !Helper.IsAuthorisedUser())
                 throw new InvalidOperationException("Cette opération n'est pas autorisée.");
-            var retour = TypeInscription == TypeInscript.Borr ? BorrSend.SignerBorr(this) : InscriptionHypothecaire.SignerInscription(this);
+            var retour = TypeInscription == TypeInscript.BordereauRectificatif ? BorrSend.SignerBorr(this) : InscriptionHypothecaire.SignerInscription(this);
             if (retour)
             {
                 Etat = EtatInscription.AttenteSpf;
@@ -1914,7 +1916,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             }
             if (!CanSignBaliseInscription && !Helper.IsAuthorisedUser())
                 throw new InvalidOperationException("Cette opération n'est pas autorisée.");
-            var retour = TypeInscription == TypeInscript.Borr ?
+            var retour = TypeInscription == TypeInscript.BordereauRectificatif ?
                 BorrSend.SignerBaliseBorr(this, true, evt) : InscriptionHypothecaire.SignerBaliseInscription(this, true, evt);
 
             if (retour)
@@ -2062,7 +2064,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         public String TransformXSLTBordereau()
         {
-            if (TypeInscription == TypeInscript.Borr)
+            if (TypeInscription == TypeInscript.BordereauRectificatif)
                 return XmlBordereauParser.TransformInscription(Formalite.TexteBorr.ToString(), VersionCH, TypeInscription);
             return XmlBordereauParser.TransformInscription(Formalite.TexteInscription.ToString(), VersionCH, TypeInscription);
         }
@@ -2206,9 +2208,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         /// </summary>
         public static double CalculDuCoutAuxHypotheques(InscriptionHypothecaire inscript, double montantPret, double accessoire, bool pretOrdinaire, NatureFormaliteInscription nature)
         {
-            if (inscript.TypeInscription == TypeInscript.Borr)
+            if (inscript.TypeInscription == TypeInscript.BordereauRectificatif)
                 return 0;
-            if (!(pretOrdinaire && nature != NatureFormaliteInscription.Ppd && nature != NatureFormaliteInscription.Pven) || nature == NatureFormaliteInscription.Avenant)
+            if (!(pretOrdinaire && nature != NatureFormaliteInscription.PRPD && nature != NatureFormaliteInscription.PVEN) || nature == NatureFormaliteInscription.Avenant)
                 return 0;
             // Worked example: a base of 220,000 gives a tax of 1,540 and fees of 32.956 on it, so
             // 1,572.956, which rounds to 1,573. A base of 3,000 gives about 21.45, which is raised
@@ -2254,7 +2256,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
         /// </summary>
         public static double CalculSalaireConservateur(InscriptionHypothecaire inscript, double montantPret, double accessoire)
         {
-            if (inscript.TypeInscription == TypeInscript.Borr)
+            if (inscript.TypeInscription == TypeInscript.BordereauRectificatif)
                 return 8;
             var salaire = CalculAssiette(montantPret, accessoire) * 0.0005;
             if (salaire < 8)
@@ -2310,7 +2312,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             if (RGPenalitesDeRetard())
                 results.AddResult(new ValidationResult("Si entre l'acte et le dépôt il y a un délai supérieur à 1 mois, le déposant encourt des pénalités", CoutInscription, "CoutPenalites"));
 
-            if (TypeInscription == TypeInscript.Borr)
+            if (TypeInscription == TypeInscript.BordereauRectificatif)
             {
                 if (!CheckIfModifForBorr())
                     results.AddResult(new ValidationResult("Attention, vous n’avez pas modifié les données structurées initialement transmises au service de la publicité foncière. Confirmez-vous votre saisie ?", this, "DepotActeDeVente"));
@@ -2337,7 +2339,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             if (RGPenalitesDeRetard())
                 results.AddResult(new ValidationResult("Si entre l'acte et le dépôt il y a un délai supérieur à 1 mois, le déposant encourt des pénalités", CoutInscription, "CoutPenalites"));
             
-            if (TypeInscription == TypeInscript.Borr)
+            if (TypeInscription == TypeInscript.BordereauRectificatif)
             {
                 if (!CheckIfModifForBorr())
                     results.AddResult(new ValidationResult("Attention, vous n’avez pas modifié les données structurées initialement transmises au service de la publicité foncière. Confirmez-vous votre saisie ?", this, "DepotActeDeVente"));
@@ -2448,7 +2450,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                 results.AddResult(new ValidationResult("Un client ne doit pas lié en tant que 'débiteur et caution' puis 'caution' ou 'débiteur'", Formalite, "Debiteurs"));
 
 
-            if (TypeInscription == TypeInscript.Borr)
+            if (TypeInscription == TypeInscript.BordereauRectificatif)
                 return;
 
 
@@ -2479,7 +2481,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         private bool RGRefus()
         {
-            if (IsRefusPrealable && (string.IsNullOrEmpty(RefusAnnee) || RefusAnnee.Length != 4 || string.IsNullOrEmpty(RefusCode) || string.IsNullOrEmpty(RefusNumero)))
+            if (Depot.IsRefusPrealable && (string.IsNullOrEmpty(Depot.RefusAnnee) || Depot.RefusAnnee.Length != 4 || string.IsNullOrEmpty(Depot.RefusCode) || string.IsNullOrEmpty(Depot.RefusNumero)))
                 return false;
 
             return true;
@@ -2497,7 +2499,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
         private bool RGMontantRechargeable()
         {
-            if (Depot.NatureFormalite == NatureFormaliteInscription.RangUtile && Formalite.CreanceGarantie.MontantSommeRechargeable <= 0)
+            if (Depot.NatureFormalite == NatureFormaliteInscription.HCOR && Formalite.CreanceGarantie.MontantSommeRechargeable <= 0)
                 return false;
             return true;
         }
@@ -2884,7 +2886,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             var strErreur = string.Empty;
             inscription.Depot.ActionCH.Numero_action = "01";
             inscription.Depot.ActionCH.Reference_action = inscription.Titre.Trim().Length > 30 ? inscription.Titre.Substring(0, 30) : inscription.Titre.Trim();
-            inscription.Depot.ActionCH.Type_action = Enum_Action_CH.Cotation_Ruban_Hypotheque;
+            inscription.Depot.ActionCH.Type_action = Enum_Action_CH.V;
 
             if (!ValidItem.IsValidObject(inscription, inscription.Ruleset, ref strErreur))
             {
@@ -2968,7 +2970,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
 
             inscription.Depot.ActionCH.Numero_action = numeroAction.ToString().PadLeft(2, '0');
             inscription.Depot.ActionCH.Reference_action = inscription.Titre.Trim().Length > 30 ? inscription.Titre.Substring(0, 30) : inscription.Titre.Trim();
-            inscription.Depot.ActionCH.Type_action = Enum_Action_CH.Cotation_Ruban_Hypotheque;
+            inscription.Depot.ActionCH.Type_action = Enum_Action_CH.V;
 
             if (!ValidItem.IsValidObject(inscription, inscription.Ruleset, ref strErreur))
             {

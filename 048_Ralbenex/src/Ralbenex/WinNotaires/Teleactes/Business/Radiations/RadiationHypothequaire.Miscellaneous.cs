@@ -205,7 +205,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             radiation.Depot.ActionCH.Reference_action = radiation.Titre.Trim().Length > 30 ? radiation.Titre.Substring(0, 30) : radiation.Titre.Trim();
 
-            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.RadiationHypothecaire;
+            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.W;
 
             if (avecValidation)
             {
@@ -285,7 +285,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             string reason = string.Empty;
             radiation.Depot.ActionCH.Numero_action = "01";
             radiation.Depot.ActionCH.Reference_action = radiation.Titre.Trim().Length > 30 ? radiation.Titre.Substring(0, 30) : radiation.Titre.Trim();
-            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.RadiationHypothecaire;
+            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.W;
 
             if (!ValidItem.IsValidObject(radiation, radiation.Ruleset, ref reason))
                 throw new ApplicationException(reason);

@@ -172,7 +172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             if (string.IsNullOrEmpty(CodeSages))
                 return VersionProjet.Indeterminee;
 
-            if (Etat > EtatRadiation.EnCours || VersionCH != VersionProjet.Indeterminee)
+            if (Etat > EtatRadiation.EnCoursDePreparation || VersionCH != VersionProjet.Indeterminee)
                 return VersionCH;
 
             string versionStr = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(this.CodeSages);

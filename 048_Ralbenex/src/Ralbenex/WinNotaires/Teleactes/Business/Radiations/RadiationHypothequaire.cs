@@ -206,7 +206,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         /// </summary>
         private void InitActionCH()
         {
-            Depot.ActionCH.Type_action = Enum_Action_CH.RadiationHypothecaire;
+            Depot.ActionCH.Type_action = Enum_Action_CH.W;
             Depot.ActionCH.Numero_action = "01";
         }
 
@@ -235,7 +235,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public bool CanPerformVirement()
         {
-            return Etat == EtatRadiation.EnCours &&
+            return Etat == EtatRadiation.EnCoursDePreparation &&
                    Numero > 0 &&
                    ValidatorUtils.IsValid(this) &&
                    NumeroVirement <= 0;
@@ -245,7 +245,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         {
             return Etat == EtatRadiation.ValidationDuVirement ||
                    Etat == EtatRadiation.VirementRéalisé ||
-                   (Etat == EtatRadiation.EnCours && NumeroVirement > 0);
+                   (Etat == EtatRadiation.EnCoursDePreparation && NumeroVirement > 0);
         }
 
         public bool HasVirement()
@@ -284,10 +284,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             _virement = virement;
             if (NumeroVirement == 0
                 || virement == null)
-                Etat = EtatRadiation.EnCours;
+                Etat = EtatRadiation.EnCoursDePreparation;
             if ((virement != null)
                 && (NumeroVirement > 0)
-                && (Etat == EtatRadiation.EnCours)
+                && (Etat == EtatRadiation.EnCoursDePreparation)
                 )
             {
                 if (virement.EtatVirement == EtatVirement.EnregistréElectroniquementOuReçu)
@@ -404,7 +404,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         {
             get
             {
-                return Code_Type_Dossier_Type.Radiation;
+                return Code_Type_Dossier_Type.W;
             }
         }
 
@@ -732,8 +732,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 if ((value != null)
                     && (value.Length > 30))
                     value = value.Substring(0, 30);
-                if (_docaactBDD.Nom != value)
-                    _docaactBDD.Nom = value;
+                if (_docaactBDD.Titre != value)
+                    _docaactBDD.Titre = value;
                 if (_radiatBDD.Titre != value)
                 {
                     if (Depot.ActionCH != null)
@@ -967,7 +967,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             switch (Etat)
             {
-                case EtatRadiation.EnCours:
+                case EtatRadiation.EnCoursDePreparation:
                 case EtatRadiation.ValidationDuVirement:
                 case EtatRadiation.VirementRéalisé:
                 case EtatRadiation.EnregistréRefusElectronique:
@@ -1089,7 +1089,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 if (SagesDepot != null && SagesDepot.SagesInformation != null && !string.IsNullOrEmpty(SagesDepot.SagesInformation.Nom))
                     return SagesDepot.EtatSages;
                 else
-                    return EtatSages.EnCours;
+                    return EtatSages.Unknow;
             }
         }
 
@@ -1136,7 +1136,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 // Une radiation distante n'a pas d'id
                 _docaactBDD.Num = _radiatBDD.NumeroDocument;
                 _docaactBDD.Date = _radiatBDD.DateCreation;
-                _docaactBDD.Nom = _radiatBDD.Titre;
+                _docaactBDD.Titre = _radiatBDD.Titre;
                 _docaactBDD.ActNum = _radiatBDD.NumeroActe;
                 _docaactBDD.DosNum = _radiatBDD.NumeroDossier;
 
@@ -1431,7 +1431,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         #endregion
         public bool IsLocked
         {
-            get { return Etat != EtatRadiation.EnCours; }
+            get { return Etat != EtatRadiation.EnCoursDePreparation; }
         }
 
         public void AjouterProrogation(RequisitionHF proro)

@@ -39,13 +39,15 @@ using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Common.WinNotaires;
 using ZalsaRen.WinNotaires.Tools;
-using Signature = ZalsaRen.WinNotaires.Signature.Signature;
 using SignatureOT = ZalsaRen.WinNotaires.SignatureOT;
 
 #endregion
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 {
+    // Inside the namespace: the (empty) namespace Business.Signature would otherwise hide this alias.
+    using Signature = ZalsaRen.WinNotaires.Signature.Signature;
+
     [HasSelfValidation]
     public class RadiationHypothequaireSimple
         : RadiationSimplifiee, ITeleactable, ISimpleTeleactable, ICodeSagesContainer, IVirementContainer,
@@ -276,7 +278,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             // untrimmed first 30 characters otherwise. Leading spaces are therefore kept only for
             // long titles.
             radiation.Depot.ActionCH.Reference_action = (radiation.Titre.Trim().Length > 30 ? radiation.Titre.Substring(0, 30) : radiation.Titre.Trim());
-            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.Radiation;
+            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.R;
 
             //Validation des donnees
             if (!ValidItem.IsValidObject(radiation, radiation.Ruleset, ref msg))
@@ -370,7 +372,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             radiation.Depot.ActionCH.Numero_action = "01";
             radiation.Depot.ActionCH.Reference_action = (radiation.Titre.Trim().Length > 30 ? radiation.Titre.Substring(0, 30) : radiation.Titre.Trim());
-            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.Radiation;
+            radiation.Depot.ActionCH.Type_action = Enum_Action_CH.R;
 
             //Validation des donnees
             if (!ValidItem.IsValidObject(radiation, radiation.Ruleset, ref msg))
@@ -475,7 +477,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             // version is already set, the stored version is kept so a saved filing does not change
             // version.
             if (string.IsNullOrEmpty(CodeSages)) return VersionProjet.Indeterminee;
-            else if (Etat > EtatRadiation.Enregistre || VersionCH != VersionProjet.Indeterminee) return VersionCH;
+            else if (Etat > EtatRadiation.EnCoursDePreparation || VersionCH != VersionProjet.Indeterminee) return VersionCH;
             else
             {
                 string version = ZalsaRen.WinNotaires.Business.CodeSages.GetVersion(CodeSages);
@@ -548,9 +550,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         {
             // For a prior refusal, the year must be exactly 4 characters, and the code and number
             // must be non-empty.
-            if (IsRefusPrealable &&
-                (string.IsNullOrEmpty(RefusAnnee) || RefusAnnee.Length != 4 || string.IsNullOrEmpty(RefusCode) ||
-                 string.IsNullOrEmpty(RefusNumero)))
+            if (Depot.IsRefusPrealable &&
+                (string.IsNullOrEmpty(Depot.RefusAnnee) || Depot.RefusAnnee.Length != 4 || string.IsNullOrEmpty(Depot.RefusCode) ||
+                 string.IsNullOrEmpty(Depot.RefusNumero)))
             {
                 results.AddResult(new ValidationResult("Les références de refus préalable sont erronées", this,
                                                        "IsRefusPrealable", null, null));
@@ -704,7 +706,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         private void InitActionCH()
         {
-            Depot.ActionCH.Type_action = Enum_Action_CH.Radiation;
+            Depot.ActionCH.Type_action = Enum_Action_CH.R;
             Depot.ActionCH.Numero_action = "01";
         }
 
@@ -727,13 +729,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public bool CanPerformVirement()
         {
-            return Etat == EtatRadiation.Enregistre && Numero > 0 && this.IsValid() && NumeroVirement <= 0;
+            return Etat == EtatRadiation.EnCoursDePreparation && Numero > 0 && this.IsValid() && NumeroVirement <= 0;
         }
 
         public bool CanCancelVirement()
         {
             return Etat == EtatRadiation.AttenteAccord || Etat == EtatRadiation.AccorderVirement
-                  || (Etat == EtatRadiation.Enregistre && NumeroVirement > 0);
+                  || (Etat == EtatRadiation.EnCoursDePreparation && NumeroVirement > 0);
         }
 
         public bool HasVirement()
@@ -769,8 +771,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             // With no virement number, or no virement, the filing goes back to Enregistre. Only a
             // proposed virement on an Enregistre filing moves it to AttenteAccord and stamps the
             // request date. The record is always saved.
-            if (NumeroVirement == 0 || virement == null) Etat = EtatRadiation.Enregistre;
-            if (virement != null && NumeroVirement > 0 && Etat == EtatRadiation.Enregistre)
+            if (NumeroVirement == 0 || virement == null) Etat = EtatRadiation.EnCoursDePreparation;
+            if (virement != null && NumeroVirement > 0 && Etat == EtatRadiation.EnCoursDePreparation)
             {
                 if (virement.EtatVirement == EtatVirement.Envoyee)
                 {
@@ -864,7 +866,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public Code_Type_Dossier_Type CodeTypeDossier
         {
-            get { return Code_Type_Dossier_Type.Radiation; }
+            get { return Code_Type_Dossier_Type.R; }
         }
 
         public bool IsRetourPapier
@@ -1140,8 +1142,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 // action reference, so all three stay equal. The cut comes before the equality
                 // test so a long value matching the stored prefix changes nothing.
                 if (value != null && value.Length > 30) value = value.Substring(0, 30);
-                if (_docaactBDD.Nom != value)
-                    _docaactBDD.Nom = value;
+                if (_docaactBDD.Titre != value)
+                    _docaactBDD.Titre = value;
                 if (_radiatBDD.Titre == value) return;
 
                 if (Depot.ActionCH != null) Depot.ActionCH.Reference_action = value;
@@ -1270,7 +1272,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             if (!string.IsNullOrEmpty(SendCommon.SendTeleactes(this)))
             {
                 DateEnvoi = DateTime.Now;
-                Etat = EtatRadiation.Envoye;
+                Etat = EtatRadiation.EnvoyeeEnCoursDeTraitement;
                 dateEnvoi = Save();
             }
             return dateEnvoi;
@@ -1334,7 +1336,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             switch (Etat)
             {
-                case EtatRadiation.Enregistre:
+                case EtatRadiation.EnCoursDePreparation:
                 case EtatRadiation.AttenteAccord:
                 case EtatRadiation.DemandeAPositive:
                 case EtatRadiation.DemandeARefus:
@@ -1349,7 +1351,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                         switch (dep.Etat)
                         {
 
-                            case EtatRadiation.Enregistre:
+                            case EtatRadiation.EnCoursDePreparation:
                             case EtatRadiation.AttenteAccord:
                             case EtatRadiation.DemandeAPositive:
                             case EtatRadiation.DemandeARefus:
@@ -1400,7 +1402,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 return Etat == EtatRadiation.AttenteAccord || Etat == EtatRadiation.DemandeARefus
                       || Etat == EtatRadiation.AttenteSignatureBalisePourEnvoi
                        || Etat == EtatRadiation.DemandeAPositive || Etat == EtatRadiation.CloturerRefuse
-                       || Etat == EtatRadiation.AttenteSignatureFluxPourEnvoi || Etat == EtatRadiation.Envoye
+                       || Etat == EtatRadiation.AttenteSignatureFluxPourEnvoi || Etat == EtatRadiation.EnvoyeeEnCoursDeTraitement
                        || Etat == EtatRadiation.CloturerAccepte
                        || Etat == EtatRadiation.MiseAuRoleFid || Etat == EtatRadiation.MiseAuRoleJustifAdr
                        || Etat == EtatRadiation.ConfirmationReceptionRefusAOP || Etat == EtatRadiation.FluxSigneEnvoye
@@ -1534,7 +1536,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 if (_docaactBDD.IsNew()) _docaactBDD.Code = "N";
                 _docaactBDD.Num = _radiatBDD.NumeroDocument; 
                 _docaactBDD.Date = _radiatBDD.DateCreation;
-                _docaactBDD.Nom = _radiatBDD.Titre;
+                _docaactBDD.Titre = _radiatBDD.Titre;
                 _docaactBDD.ActNum = _radiatBDD.NumeroActe;
                 _docaactBDD.DosNum = _radiatBDD.NumeroDossier;
 
@@ -1826,7 +1828,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             get
             {
                 // Any state other than Enregistre locks the filing.
-                return Etat != EtatRadiation.Enregistre;
+                return Etat != EtatRadiation.EnCoursDePreparation;
             }
         }
 

@@ -130,9 +130,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 			// date, volume and number. Save writes back whichever of the two is non-null.
 			if (rad.Type1)
 			{
-				rad.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1 = new RefType1Type();
+				rad.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1 = new RefType1DateType();
 
-				RefType1Type ref1 = rad.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1;
+				RefType1DateType ref1 = rad.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1;
 				if (ref1 != null)
 				{
 					ref1.Annee = dbRad.Type1Annee;
@@ -282,7 +282,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 _radactBDD.RAD_IDTYGA = Typegarantie;
 
 
-				RefType1Type type1 = InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1;
+				RefType1DateType type1 = InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1;
 				if (type1 != null)
 				{
 					_radactBDD.Type1Annee = type1.Annee;

@@ -154,7 +154,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 // type decides the return value.
                                 if (evt != null)
                                 {
-                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.Affiner).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
+                                    Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Commun.TypeFlux.VirementPermSolicite).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
                                 }
                                 isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)dataAo.TypeFlux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, dataAo.PathRelative);
                             }
@@ -199,7 +199,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             // Same culture-dependent parse as for the delegate: a '.' decimal separator is
             // replaced by ',' before parsing, and a malformed amount throws here after the state
             // was set in memory but before Save.
-            regul.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ","));
+            regul.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
             regul.VirementCDC.Numero = dataAo.NumeroAO;
             regul.VirementCDC.Reference_externe = dataAo.RefExterne;
 
@@ -389,7 +389,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         if (isOk)
                         {
                             //Historisation dans le tracking                    
-                            isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.AnomalieATTR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, relativePath);
+                            isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Commun.TypeFlux.AOErreur).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, relativePath);
                         }
                     }
                     else 
@@ -418,7 +418,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (isOk)
             {
                 //Historisation dans le tracking                    
-                isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Tahist.Action.AnomalieAONonTraite).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
+                isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (int)regul.NumeroDocument, string.Empty, ((int)Commun.TypeFlux.FluxAONonTraite).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)regul.NumeroActe, (int)regul.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
             }
             return isOk;
         }
@@ -433,39 +433,39 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// <exception cref="NotSupportedException">Lancée si pas de cas de flux</exception>
         internal static Commun.TypeFlux GetTypeFlux(string codeTypeFlux, string typeReponseCH, string codeTypeDossier)
         {
-            Commun.TypeFlux ret = Commun.TypeFlux.Unknown;
+            Commun.TypeFlux ret = Commun.TypeFlux.Indetermine;
             switch (codeTypeFlux)
             {
                 case "RI":
-                    ret = Commun.TypeFlux.AR_RECEPTION;
+                    ret = Commun.TypeFlux.IntegrationATTR;
                     break;
                 case "AR":
-                    ret = Commun.TypeFlux.AR_RECEPTION_CORRECTION;
+                    ret = Commun.TypeFlux.RefusIntegrationATTR;
                     break;
                 case "SI":
                     if (typeReponseCH.Equals("PB"))
                     {
-                        ret = Commun.TypeFlux.MENTION_RETOUR;
+                        ret = Commun.TypeFlux.AcceptationATTRInitial;
                     }
                     else if (typeReponseCH.Equals("RF"))
                     {
-                        ret = Commun.TypeFlux.REF_RETOUR;
+                        ret = Commun.TypeFlux.RefusATTR;
                     }
                     else if (typeReponseCH.Equals("RJ"))
                     {
-                        ret = Commun.TypeFlux.REJ_RETOUR;
+                        ret = Commun.TypeFlux.RefusDefinitifATTR;
                     }
                     else if (typeReponseCH.Equals("RP"))
                     {
-                        ret = Commun.TypeFlux.PUB_RETOUR;
+                        ret = Commun.TypeFlux.RejetPartielATTR;
                     }
                     else if (typeReponseCH.Equals("RG"))
                     {
-                        ret = Commun.TypeFlux.REG_RETOUR;
+                        ret = Commun.TypeFlux.PublicationRegularisationATTR;
                     }
                     break;
                 case "FT":
-                    ret = Commun.TypeFlux.FT_RETOUR;
+                    ret = Commun.TypeFlux.FactureDematerialiseeV4;
                     break;
                 default:
                     throw new NotSupportedException(string.Format("Cas de flux retour non prévu : {0} - {1}", codeTypeFlux, typeReponseCH));
@@ -766,7 +766,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         {
                             retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativepath);
                             if (retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Tahist.Action.MentionDepot).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Commun.TypeFlux.AcceptationATTRInitial).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
                             return retour;
                         }
                         else
@@ -924,7 +924,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             {
                                 retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath);
                                 if (retour)
-                                    retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Commun.TypeFlux.REJ_RETOUR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
+                                    retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Commun.TypeFlux.RefusDefinitifATTR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativePath);
                                 return retour;
                             }
 
@@ -1127,7 +1127,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         {
                             retour = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativepath);
                             if (retour == true)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Tahist.Action.TermeArchivage).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)Commun.TypeFlux.PublicationRegularisationATTR).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, string.Empty, ParametresIni.DernierConnecte, relativepath);
                             return retour;
                         }
                         else

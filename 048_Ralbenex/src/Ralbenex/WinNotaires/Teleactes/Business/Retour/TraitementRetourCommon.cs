@@ -471,7 +471,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             string namespaceURIRacine = xmlDoc.DocumentElement.NamespaceURI;
 
-            return VersionVirement.v2007;
+            return VersionVirement.Version2007;
         }
 
         // This function handles volumineux flux

@@ -367,13 +367,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             // The three versions use the same XPaths and differ only in the namespace set bound to
             // the intp prefix.
-            if (version == VersionVirement.ToulouseTA2008)
+            if (version == VersionVirement.Version2008)
             {
                 codeErreurStr = "//intp:Erreur/@code";
                 messageErreurXPath = "//intp:Erreur";
                 ns = ZalsaRen.WinNotaires.Common.Teleactes.NamespaceManager.LoadXmlNamespaceManagerTA2008(xmlDoc);
             }
-            else if (version == VersionVirement.ToulouseTA2009)
+            else if (version == VersionVirement.VersionV4)
             {
                 codeErreurStr = "//intp:Erreur/@code";
                 messageErreurXPath = "//intp:Erreur";
@@ -532,7 +532,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             ddeOrigine.Demande.VirementCDC.Date = dataAo.DateVirement;
                             ddeOrigine.Demande.VirementCDC.Libelle = dataAo.Libelle;
-                            ddeOrigine.Demande.VirementCDC.Montant = Decimal.Parse(dataAo.Montant.Replace(".", ","));
+                            ddeOrigine.Demande.VirementCDC.Montant = Decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
                             ddeOrigine.Demande.VirementCDC.Numero = dataAo.NumeroAO;
                             ddeOrigine.Demande.VirementCDC.Reference_externe = dataAo.RefExterne;
 
@@ -578,7 +578,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// </summary>
         public static TypeFlux GetTypeFlux(string codeTypeFlux, string typeReponseCH, string codeTypeDossier, VersionProjet version)
         {
-            TypeFlux typeflux = TypeFlux.INCONNUE;
+            TypeFlux typeflux = TypeFlux.Indetermine;
             switch (codeTypeFlux)
             {
                 case ("RI"):

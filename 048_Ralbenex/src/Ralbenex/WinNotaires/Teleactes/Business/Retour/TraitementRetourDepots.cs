@@ -259,7 +259,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             depot.VirementCDC.Libelle = dataAo.Libelle;
 
             // Pour la decimale erreur de conversion dans la bdd on employé replace
-            depot.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ","));
+            depot.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
             depot.VirementCDC.Numero = dataAo.NumeroAO;
             depot.VirementCDC.Reference_externe = dataAo.RefExterne;
             depot.Save();

@@ -88,9 +88,9 @@ using ZalsaRen.WinNotaires.Business;
             switch (codeTypeFlux)
             {
                 case "FT": //Facture notaire
-                    return TypeFlux.TL_FACEnvoyeRecu;
+                    return TypeFlux.FactureDematerialiseeV4;
                 default:
-                    return TypeFlux.Inconnu;
+                    return TypeFlux.Indetermine;
             }
         }
     }

@@ -172,7 +172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             radiation.VirementCDC.Date = dataAo.DateVirement;
                             radiation.VirementCDC.Libelle = dataAo.Libelle;
-                            radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ","));
+                            radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
                             radiation.VirementCDC.Numero = dataAo.NumeroAO;
                             radiation.VirementCDC.Reference_externe = dataAo.RefExterne;
                             radiation.Save();
@@ -257,7 +257,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         radiation.VirementCDC.Date = dataAo.DateVirement;
                         radiation.VirementCDC.Libelle = dataAo.Libelle;
-                        radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")); 
+                        radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString(); 
                         radiation.VirementCDC.Numero = dataAo.NumeroAO;
                         radiation.VirementCDC.Reference_externe = dataAo.RefExterne;
                         radiation.Save();
@@ -1593,7 +1593,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                             if (retour)
-                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)TypeFlux.Integration_Dossier).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                                retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)TypeFlux.IntegrationRadiation).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
 
                             return retour;
                         }
@@ -1695,7 +1695,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
 
                         if (retour)
-                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)TypeFlux.SRGR_Reject).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
+                            retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)docnum, "", ((int)TypeFlux.RegularisationRadiation).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, "", ParametresIni.DernierConnecte, relativepath);
 
                         return retour;
                     }
@@ -1973,7 +1973,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (radiat != null)
             {
                 radiat.DateRefus = DateRefus;
-                radiat.Etat = (int)EtatRadiation.RadiationRefusee;
+                radiat.Etat = (int)EtatRadiation.EnvoyeeRefusee;
                 radiat.Error = errorMessage;
 
                 radiat.Save();
@@ -1989,31 +1989,31 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// <returns></returns>
         public static TypeFlux GetTypeFlux(string codeTypeFlux, string typeReponseCH, string codeTypeDossier)
         {
-            TypeFlux retour = TypeFlux.Unknown;
+            TypeFlux retour = TypeFlux.Indetermine;
             switch (codeTypeFlux)
             {
                 case "RI":
-                    retour = TypeFlux.Integration_Dossier;
+                    retour = TypeFlux.IntegrationRadiation;
                     break;
                 case "AR":
-                    retour = TypeFlux.Accuse_Reception;
+                    retour = TypeFlux.RefusIntegrationRadiation;
                     break;
                 case "SI":
                     // The SI subtype is chosen from the reply type. An unknown subtype leaves the
                     // value as Unknown. A null reply type throws at the Equals calls below.
                     if (typeReponseCH == "PB")
-                        retour = TypeFlux.Signification_Depot;  // flux TeleActes V2007 et V2008
+                        retour = TypeFlux.AcceptationRadiationInitiale;  // flux TeleActes V2007 et V2008
                     if (typeReponseCH.Equals("RF"))
-                        retour = TypeFlux.Signification_Refus;  // S.I.R.F flux TeleActes V2009
+                        retour = TypeFlux.RefusRadiation;  // S.I.R.F flux TeleActes V2009
                     if (typeReponseCH.Equals("RJ"))
-                        retour = TypeFlux.Signification_Depot_Rejet;
+                        retour = TypeFlux.RefusDefinitifRadiation;
                     if (typeReponseCH.Equals("RP"))
-                        retour = TypeFlux.SRPU_Inscription_TS;
+                        retour = TypeFlux.RejetPartielRadiation;
                     if (typeReponseCH.Equals("RG"))
-                        retour = TypeFlux.SRGR_Reject;
+                        retour = TypeFlux.RegularisationRadiation;
                     break;
                 case "FT":
-                    retour = TypeFlux.Mise_A_Jour_Interlocuteur;
+                    retour = TypeFlux.FactureDematerialiseeV4;
                     break;
                 default:
                     // Any other flow code raises NotSupportedException, so callers have to handle

@@ -125,8 +125,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             // A deferred (A+) reply is recorded in the history under Flux30 rather
                             // than Flux108, so the two kinds of RI stay distinguishable in the
                             // history.
-                            if (typeflux == TypeFlux.Flux108)
-                                typeflux = TypeFlux.Flux30;
+                            if (typeflux == TypeFlux.IntegrationRequisition)
+                                typeflux = TypeFlux.ReponseRequisitionDifferee;
                         }
 
                         // Once the request is integrated or refused, a late RI must not move it
@@ -723,7 +723,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 sAnnexePath = "//flux:flux/requisition_acceptation:requisition-acceptation/requisition_acceptation:annexe-usager";
                 // A Flux71 reply has no state document. Its annex slot is filled from the user or
                 // notary annex instead.
-                if (typeflux == TypeFlux.Flux71)
+                if (typeflux == TypeFlux.AcceptationRequisInitialeSansER)
                 {
                     sEtatReponsePath = string.Empty;
                     sAnnexeEtatReponsePath = sAnnexePath;
@@ -735,7 +735,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 sEtatReponsePath = "//flux:flux/requisition_acceptation:requisition-acceptation/requisition_acceptation:etat-reponse";
                 sAnnexeEtatReponsePath = "//flux:flux/requisition_acceptation:requisition-acceptation/requisition_acceptation:annexe-etat-reponse";
                 sAnnexePath = "//flux:flux/requisition_acceptation:requisition-acceptation/requisition_acceptation:annexe-notaire";
-                if (typeflux == TypeFlux.Flux71)
+                if (typeflux == TypeFlux.AcceptationRequisInitialeSansER)
                 {
                     sEtatReponsePath = string.Empty;
                     sAnnexeEtatReponsePath = sAnnexePath;
@@ -760,13 +760,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     QuavodexGedXTools gedXTools = new QuavodexGedXTools();
                     foreach (Docged d in docged)
                     {
-                        gedXTools.DeleteDocument((int)d?.Gedid.Value, (decimal)docnum);
+                        gedXTools.DeleteDocument((int)d.Gedid, (decimal)docnum);
                     }
                 }
 
                 // The Flux71 test must come first. For Flux71 the path is empty, and
                 // SelectSingleNode would throw on an empty XPath.
-                if (typeflux != TypeFlux.Flux71 && 
+                if (typeflux != TypeFlux.AcceptationRequisInitialeSansER && 
                     xmlDoc.SelectSingleNode(sEtatReponsePath, myManager) != null)
                 {
                     string sEtatReponse = xmlDoc.SelectSingleNode(sEtatReponsePath, myManager).InnerText;
@@ -791,9 +791,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 // document.
                 switch (typeflux)
                 {
-                    case TypeFlux.Flux12:
-                    case TypeFlux.Flux10:
-                    case TypeFlux.Flux71:
+                    case TypeFlux.AcceptationRequisInitialeProrogée:
+                    case TypeFlux.AcceptationRequisInitiale:
+                    case TypeFlux.AcceptationRequisInitialeSansER:
                         if (xmlDoc.SelectSingleNode(sAnnexeEtatReponsePath, myManager) != null 
                             || (!string.IsNullOrEmpty(sAnnexePath) && xmlDoc.SelectSingleNode(sAnnexePath, myManager) != null))
                         {
@@ -987,7 +987,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             {
                 myManager = NamespaceManager.LoadXmlNamespaceManagerTA2008(docXml);
             }
-            else if (versionVirement == VersionVirement.Version2009)
+            else if (versionVirement == VersionVirement.VersionV4)
             {
                 myManager = NamespaceManager.LoadXmlNamespaceManagerTA2009(docXml);
             }
@@ -1196,7 +1196,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             requisition.Requisition.VirementCDC.Date = dataAO.DateVirement;
                             requisition.Requisition.VirementCDC.Libelle = dataAO.Libelle;
-                            requisition.Requisition.VirementCDC.Montant = decimal.Parse(dataAO.Montant.Replace(".", ","));
+                            requisition.Requisition.VirementCDC.Montant = decimal.Parse(dataAO.Montant.Replace(".", ",")).ToString();
                             requisition.Requisition.VirementCDC.Numero = dataAO.NumeroAO;
                             requisition.Requisition.VirementCDC.Reference_externe = dataAO.RefExterne;
                             Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionStorage.SaveRequis(
@@ -1376,33 +1376,33 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         public static TypeFlux GetTypeFlux(String codeTypeFlux, String typeReponseCH, String codeTypeDossier, 
             VersionProjet version)
         {
-            TypeFlux retour = TypeFlux.None;
+            TypeFlux retour = TypeFlux.Indetermine;
             switch (codeTypeFlux)
             {
                 case "RI":
-                    retour = TypeFlux.Flux108;
+                    retour = TypeFlux.IntegrationRequisition;
                     break;
                 case "AR":
-                    retour = TypeFlux.Flux109;
+                    retour = TypeFlux.RefusIntegrationRequis;
                     break;
                 case "SI":
                     if (typeReponseCH == "AR")
                     {
                         if (version == VersionProjet.Version2007)
                         {
-                            retour = TypeFlux.Flux10;
+                            retour = TypeFlux.AcceptationRequisInitiale;
                             break;
                         }
                         //P01287 : Distinction doc. ANF sur CR SI à 'AR' : entre 2008/2009 et 2007.
                         else
-                            retour = TypeFlux.Flux71;
+                            retour = TypeFlux.AcceptationRequisInitialeSansER;
                     }
                     else if (typeReponseCH == "EI")
-                        retour = TypeFlux.Flux10;
+                        retour = TypeFlux.AcceptationRequisInitiale;
                     else if (typeReponseCH == "ER")
-                        retour = TypeFlux.Flux12;
+                        retour = TypeFlux.AcceptationRequisInitialeProrogée;
                     else if (typeReponseCH == "RR")
-                        retour = TypeFlux.Flux11;
+                        retour = TypeFlux.RefusRequis;
                     break;
             }
 

@@ -1321,9 +1321,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             // The nature is "natural person" when any natural-person transferor exists, otherwise
             // "legal entity", even if no legal entity is set.
             if (depotPvi.Formulaire2048.Cedant.CedantPersonnePhysique.Count > 0)
-                xw.WriteElementString("nature-cedant", pviTypeNamespace, NatureCedant.PERSONNE_PHYSIQUE.GetXmlValue());
+                xw.WriteElementString("nature-cedant", pviTypeNamespace, NatureCedant.P.GetXmlValue());
             else
-                xw.WriteElementString("nature-cedant", pviTypeNamespace, NatureCedant.PERSONNE_MORALE.GetXmlValue());
+                xw.WriteElementString("nature-cedant", pviTypeNamespace, NatureCedant.M.GetXmlValue());
 
             int nbrfrac = 0;
             foreach (var pvd in depotPvi.Formulaire2048.PlusValueDetail)
@@ -1994,7 +1994,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                 writer.WriteAttributeString("voie-numero", adresse.Voie_numero.Trim());
             if (!string.IsNullOrEmpty(adresse.Voie_extension))
                 writer.WriteAttributeString("voie-extension", adresse.Voie_extension);
-            if (adresse.Voie_type != TypeVoie.NULL_TYPEVOIE) // correspond à la variante non-renseignée
+            if (adresse.Voie_type != TypeVoie._) // correspond à la variante non-renseignée
                 writer.WriteAttributeString("voie-type",  adresse.Voie_type.GetXmlValue());
             if (!string.IsNullOrEmpty(adresse.Voie))
                 writer.WriteAttributeString("voie", adresse.Voie);
@@ -2222,7 +2222,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                         xw.WriteAttributeString("voie_numero", ddevir.Affaire.Adresse.Voie_numero.Trim());
                     if (!string.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie_extension))
                         xw.WriteAttributeString("voie_extension", ddevir.Affaire.Adresse.Voie_extension);
-                    if (ddevir.Affaire.Adresse.Voie_type != TypeVoie.NULL_TYPEVOIE)
+                    if (ddevir.Affaire.Adresse.Voie_type != TypeVoie._)
                         xw.WriteAttributeString("voie_type", ddevir.Affaire.Adresse.Voie_type.GetXmlValue());
                     if (!string.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie))
                         xw.WriteAttributeString("voie", ddevir.Affaire.Adresse.Voie);

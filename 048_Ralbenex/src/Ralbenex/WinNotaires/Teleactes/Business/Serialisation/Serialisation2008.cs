@@ -372,7 +372,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             }
             // Encumbered properties are listed only for a total release; a partial one leaves them
             // out.
-            if (radiation.Depot.NatureFormalite.Equals(NatureFormaliteRadiation.Totale))
+            if (radiation.Depot.NatureFormalite.Equals(NatureFormaliteRadiation.RATO))
                 XmlWriteImmeubles2008(xw, "http://teleactes.real.not/v2008l", "immeuble-greve", radiation.Formalite.ImmeubleGreveCollection, true);
             // The release text is written raw between line breaks and must be well-formed XML. A
             // null text gives only the two line breaks.
@@ -457,7 +457,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             XmlWrite2008Droits(xw, radiation.Formalite.Droits2008);
 
             // As in the standard release, properties are listed only for a total release.
-            if (radiation.Depot.NatureFormalite.Equals(NatureFormaliteRadiationSimplifiee.Totale))
+            if (radiation.Depot.NatureFormalite.Equals(NatureFormaliteRadiationSimplifiee.RAST))
                 XmlWriteImmeubles2008(xw, "http://teleactes.real.not/v2008l", "immeuble-greve", radiation.Formalite.ImmeubleGreveCollection, true);
             StringBuilder sb = new StringBuilder(Environment.NewLine).Append(radiation.Formalite.TexteRadiation).Append(Environment.NewLine);
             xw.WriteRaw(sb.ToString());
@@ -830,7 +830,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 
             // AucunType means the company-register situation is unknown, and the attribute is then
             // left out.
-            if (pers.Situation_rcs != SituationRCS.AucunType)
+            if (pers.Situation_rcs != Enum_Situation_RCS._)
                 xw.WriteAttributeString("situation-rcs", pers.Situation_rcs.GetXmlValue());
 
             if (!string.IsNullOrEmpty(pers.Immatriculation))
@@ -2564,9 +2564,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                 // A non-empty natural-person list means a natural-person seller; anything else is
                 // treated as a legal person.
                 if (form2048.Cedant.CedantPersonnePhysique != null && form2048.Cedant.CedantPersonnePhysique.Count > 0)
-                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.Personne_physique.GetXmlValue());
+                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.P.GetXmlValue());
                 else
-                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.Personne_morale.GetXmlValue());
+                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.M.GetXmlValue());
 
                 // ComplementsPvi must not be null on this path.
                 foreach (FondementTaxation2008 fondTax in declaration.ComplementsPvi.FondementTaxation2008)

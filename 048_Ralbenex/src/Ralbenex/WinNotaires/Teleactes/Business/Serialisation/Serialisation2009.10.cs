@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using ZalsaRen.Common;
+using static ZalsaRen.WinNotaires.Business.GapExtensions; // GetXmlValue(Enum)
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
 using DemandeCopie = Ralbenex.WinNotaires.Teleactes.Common.DdeCopie.DemandeCopie;
 using RequisitionHF = Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF;

@@ -15,6 +15,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
     using ZalsaRen.WinNotaires.Common;
     using ZalsaRen.WinNotaires.Common.Teleactes;
     using ZalsaRen.Common;
+    using static ZalsaRen.WinNotaires.Business.GapExtensions; // GetXmlValue(Enum)
     using Ralbenex.WinNotaires.Teleactes.Common.Frais;
 
     /// <summary>
@@ -334,7 +335,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                 XmlWrite2009Droits(xw, suretesRadiees.Droits2008);
                 // Encumbered buildings are listed only for a full radiation (RADIATION_ENTIERE);
                 // for other natures they are omitted.
-                if (radiation.Depot.NatureFormalite.Equals(NatureFormaliteRadiationSimplifiee.RADIATION_ENTIERE))
+                if (radiation.Depot.NatureFormalite.Equals(NatureFormaliteRadiationSimplifiee.RAST))
                     XmlWriteImmeubles2009(xw, "http://teleactes.real.not/v2009", "immeuble-greve", suretesRadiees.ImmeubleGreveCollection, true);
 
                 xw.WriteEndElement();

@@ -373,10 +373,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 			{
 				// The group is written only for these four declaration types; any other type
 				// writes nothing, not even an empty elements-PVI.
-				if (	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDuComplementaireEt2Ter
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDuMontantBrut
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDu20SurPvis
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotPs
+				if (	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVITFCTC
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TCTNRC
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC
 					)
 				{
 					xmlWriter.WriteStartElement("elements-PVI", "http://teleactes.real.not/v2009");
@@ -406,10 +406,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 		{
 			if (form2048 != null)
 			{
-				if (	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDuComplementaireEt2Ter
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDuMontantBrut
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDu20SurPvis
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotPs
+				if (	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVITFCTC
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TCTNRC
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC
 					)
 				{
 					xmlWriter.WriteStartElement("elements-PVI", "http://teleactes.real.not/v2009");
@@ -451,10 +451,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
       {
 			// Same four declaration types as the TAB-SD writer; only these produce an elements-PVI
 			// group.
-			if (form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDuComplementaireEt2Ter
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDuMontantBrut
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotDu20SurPvis
-					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.ImpotPs
+			if (form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVITFCTC
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TCTNRC
+					||	form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC
 					)
 				{
 					xmlWriter.WriteStartElement("elements-PVI", "http://teleactes.real.not/v2009");

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Schema;
 using ZalsaRen.Common;
+using static ZalsaRen.WinNotaires.Business.GapExtensions; // GetXmlValue(Enum)
 using ZalsaRen.WinNotaires.Common;
 using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
 using Ralbenex.WinNotaires.Teleactes.Common;

@@ -279,7 +279,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                 // Rectificatif_hors_Taxes. The negated AND of inequalities is a membership test on
                 // the first three, and the OR adds the fourth. For any other type nothing at all
                 // is emitted for this section.
-                if (!((form2048.TypeDeclaration != TypeDeclaration2048IMM.Rectificatif_TEPVDLR_Taxes) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.Evenement_TEPVDLR_Taxes) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.Complementaire_Taxes)) || form2048.TypeDeclaration == TypeDeclaration2048IMM.Rectificatif_hors_Taxes) {
+                if (!((form2048.TypeDeclaration != TypeDeclaration2048IMM.TFCTC) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.PVITFCTC) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.TFCTC_TCTNRC)) || form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC) {
                     // The wrapper is opened before the TFCTC null check. A qualifying declaration
                     // with no TFCTC data therefore still produces an empty elements element.
                     xmlWriter.WriteStartElement(BalisesXML.ELEMENTS_TFCTC, BalisesXML.NS_URL_MGDIS_2009);
@@ -346,7 +346,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                 // This is the same membership test as the TFCTC section, but on the TEPVDC types.
                 // The block is written only for Rectificatif_TEPVDC_Taxes, Evenement_TEPVDC_Taxes,
                 // Complementaire_Taxes or Rectificatif_hors_Taxes.
-                if (!((form2048.TypeDeclaration != TypeDeclaration2048IMM.Rectificatif_TEPVDC_Taxes) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.Evenement_TEPVDC_Taxes) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.Complementaire_Taxes)) || form2048.TypeDeclaration == TypeDeclaration2048IMM.Rectificatif_hors_Taxes) {
+                if (!((form2048.TypeDeclaration != TypeDeclaration2048IMM.TCTNRC) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.PVI_TCTNRC) && (form2048.TypeDeclaration != TypeDeclaration2048IMM.TFCTC_TCTNRC)) || form2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC) {
                     // Unlike the TFCTC section, a null TCTNRC suppresses the whole wrapper
                     // element. Nothing is written, not even an empty element.
                     if (form2048.TCTNRC != null) {

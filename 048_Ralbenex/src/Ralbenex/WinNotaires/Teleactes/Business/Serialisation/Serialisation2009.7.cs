@@ -117,10 +117,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
              && declaration.Formulaire2048 != null
              && declaration.ComplementsPvi != null
              && (
-               (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048Pvi)
-            || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048PviTfctc)
-            || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048PviNRC)
-            || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.Z2)
+               (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVI)
+            || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVITFCTC)
+            || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TCTNRC)
+            || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC)
               )
             )
             {
@@ -146,10 +146,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             if (
                 (declaration != null)
                 &&
-                ((declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048Tfctc)
-                   || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048PviTfctc)
-                   || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048TfctcNRC)
-                   || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.Z2)
+                ((declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.TFCTC)
+                   || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVITFCTC)
+                   || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.TFCTC_TCTNRC)
+                   || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC)
                 ))
             {
 
@@ -176,10 +176,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             if (
                    (declaration != null)
                    && (
-                         (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048NRC)
-                      || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048PviNRC)
-                      || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.NewD2048TfctcNRC)
-                      || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.Z2)
+                         (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.TCTNRC)
+                      || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TCTNRC)
+                      || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.TFCTC_TCTNRC)
+                      || (declaration.Formulaire2048.TypeDeclaration == TypeDeclaration2048IMM.PVI_TFCTC_TCTNRC)
                       )
                 )
             {
@@ -249,9 +249,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                 // A transferor with at least one natural person is declared a natural person, and
                 // any other transferor a legal entity.
                 if (form.Cedant.CedantPersonnePhysique != null && form.Cedant.CedantPersonnePhysique.Count > 0)
-                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.PersonnePhysique.GetXmlValue());
+                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.P.GetXmlValue());
                 else
-                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.PersonneMorale.GetXmlValue());
+                    xmlWriter.WriteElementString("nature-cedant", NatureCedant.M.GetXmlValue());
 
                 //Fondement de la taxation
                 foreach (FondementTaxation2009 fondTax in declaration.ComplementsPvi.FondementTaxation2009)

@@ -178,7 +178,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 
             xw.WriteStartElement("disposition", "http://teleactes.real.not/v2009");
             xw.WriteElementString("identifiant-disposition", "1");
-            xw.WriteElementString("type-disposition", EnumTools.GetXmlValue(TypeDisposition.FormaliteActeVente));
+            xw.WriteElementString("type-disposition", EnumTools.GetXmlValue(TypeDisposition.Vente));
             // When acteDeVente is null (an older saved replay, per the comment above), charges and
             // cession-partielle fall back to "0", which xs:boolean also reads as false.
             xw.WriteElementString("charges", (acteDeVente != null) ? acteDeVente.Formalite.Charges.ToString().ToLower() : "0");

@@ -44,7 +44,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             xw.WriteStartElement("depot", "http://teleactes.real.not/v2009");
             XmlWriteActionCH2009Generique(acteDeVente.Formalite.ActionCH, "http://teleactes.real.not/v2009", "actionCH", xw);
-            xw.WriteElementString("nature-formalite", "http://teleactes.real.not/v2009", EnumTools.GetXmlValue(NatureFormaliteAttestationImmo.Attestation_apres_deces));
+            xw.WriteElementString("nature-formalite", "http://teleactes.real.not/v2009", EnumTools.GetXmlValue(NatureFormaliteAttestationImmo.ATTE));
             xw.WriteElementString("multidisposition", "http://teleactes.real.not/v2009", "false");
 
             xw.WriteElementString("date-acte", "http://teleactes.real.not/v2009", XmlConvert.ToString(acteDeVente.Formalite.DateActe, "yyyy-MM-dd"));
@@ -146,7 +146,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             // Unlike the surrounding elements, the disposition children here are written with no
             // namespace argument. Only modalite-paiement is given the v2009 namespace.
             xw.WriteElementString("identifiant-disposition", "1");
-            xw.WriteElementString("type-disposition", EnumTools.GetXmlValue(TypeDisposition.Transfert_de_propriete));
+            xw.WriteElementString("type-disposition", EnumTools.GetXmlValue(TypeDisposition.Vente));
             // bool.ToString gives "True"/"False". Lowering it gives the xs:boolean form.
             xw.WriteElementString("charges", acteDeVente.Formalite.Charges.ToString().ToLower());
             // Invariant-style format with two decimals and no grouping: 1234.5 becomes "1234.50".
@@ -274,7 +274,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             xw.WriteStartElement("depot", "http://teleactes.real.not/v2009");
 
             XmlWriteActionCH2009Generique(inscription.Depot.ActionCH, "http://teleactes.real.not/v2009", "actionCH", xw);
-            xw.WriteElementString("nature-formalite", "http://teleactes.real.not/v2009", EnumTools.GetXmlValue(NatureFormaliteRegularisation.MODIFICATIONS));
+            xw.WriteElementString("nature-formalite", "http://teleactes.real.not/v2009", EnumTools.GetXmlValue(NatureFormaliteRegularisation.BORR));
             xw.WriteElementString("multidisposition", "http://teleactes.real.not/v2009", "false");
 
             xw.WriteElementString("date-acte", "http://teleactes.real.not/v2009", XmlConvert.ToString(inscription.Depot.DateActe, "yyyy-MM-dd"));
@@ -425,7 +425,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             xw.WriteStartElement("depot", "http://teleactes.real.not/v2009");
 
             XmlWriteActionCH2009Generique(acteDeVente.Formalite.ActionCH, "http://teleactes.real.not/v2009", "actionCH", xw);
-            xw.WriteElementString("nature-formalite", "http://teleactes.real.not/v2009", EnumTools.GetXmlValue(NatureFormaliteRegularisation.Vente));
+            xw.WriteElementString("nature-formalite", "http://teleactes.real.not/v2009", EnumTools.GetXmlValue(NatureFormaliteRegularisation.ATTR));
             xw.WriteElementString("multidisposition", "http://teleactes.real.not/v2009", "false");
             xw.WriteElementString("date-acte", "http://teleactes.real.not/v2009", XmlConvert.ToString(acteDeVente.Formalite.DateActe, "yyyy-MM-dd"));
             if (!string.IsNullOrEmpty(acteDeVente.Formalite.TypeDocument))

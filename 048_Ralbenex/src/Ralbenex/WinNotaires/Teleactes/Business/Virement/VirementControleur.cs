@@ -323,10 +323,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         {
             // Only V2005 sends the V1 flow; every other version sends V2. The value is only
             // written to the history.
-            TypeFlux fluxType = TypeFlux.VirementV2;
+            TypeFlux fluxType = TypeFlux.DemandeDeVirement;
 
             if (VersionVirement == VersionVirement.Version2005)
-                fluxType = TypeFlux.VirementV1;
+                fluxType = TypeFlux.DemandeDeVirement2005;
             
             // The request is saved and zipped before anything is sent. If that fails, nothing is
             // sent and an exception is raised instead of returning false.

@@ -186,7 +186,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             if (extraitm1 == null) return;
             foreach (Extrait_M1 extraitM1Item in extraitm1)
             {
-                var extraitM1 = new Ralbenex.WinNotaires.Teleactes.Common.Depot.ExtraitM1();
+                var extraitM1 = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.ExtraitM1();
                 extraitM1.Date = extraitM1Item.date;
                 extraitM1.Numero = extraitM1Item.numero;
                 DepotActeVente.DepotActeDeVente.ExtraitM1Collection.Add(extraitM1);
@@ -405,7 +405,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                 if (immDisposition.identifiantpersonne == acquereur.Identifiant)
                                 {// l'acquereur est la bon
                                     var personne = XmlDataMapImporter.GetPersonneFromPartie(acquereur, "Ruleset2009");
-                                    var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.Depot.DroitAcquereurType();
+                                    var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.DroitAcquereurType();
                                     droitAcqu.TypeDroit = ConvertTypeDroit(immDisposition.typedroit);
                                     droitAcqu.Acquereur = personne;
 
@@ -504,7 +504,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             if (immDispQu.identifiantpersonne == acquereur.Identifiant)
             {
                 var personne = XmlDataMapImporter.GetPersonneFromPartie(acquereur, "Ruleset2009");
-                var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.Depot.DroitAcquereurType();
+                var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.DroitAcquereurType();
                 droitAcqu.TypeDroit = ConvertTypeDroit(immDispQu.typedroit);
                 droitAcqu.Acquereur = personne;
                 if (!immeubleActe.DroitAcquereurCollection.Any(d => d.Equals(droitAcqu)))
@@ -512,7 +512,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 //On ajoute l'identifaint de la personne vendeur ou ac a la collection des ientifiant du bien
                 if (immeubleActe.Immeuble.Proprietaires.All(p => p.Identifiant != acquereur.Identifiant))
                     immeubleActe.Immeuble.Proprietaires.Add(acquereur);
-                immeubleActe.Immeuble.TypeFond = acquereur.Qualite == Enum_Qualite_intervention.B ? ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.Beneficiaire : ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.Assujetti;
+                immeubleActe.Immeuble.TypeFond = acquereur.Qualite == Enum_Qualite_intervention.B ? ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.FondDominant : ZalsaRen.WinNotaires.Business.Bien.TypeFondServitude.FondServant;
             }
         }
 
@@ -660,7 +660,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 if (refFormItem is Ref_Type1_Type)
                 {
                     var ref1QU = refFormItem as Ref_Type1_Type;
-                    var ref1 = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.RefType1Type() { Annee = ref1QU.annee, Lettre_enliassement = ref1QU.lettreenliassement, Numero_enliassement = ref1QU.numeroenliassement };
+                    var ref1 = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.RefType1DateType() { Annee = ref1QU.annee, Lettre_enliassement = ref1QU.lettreenliassement, Numero_enliassement = ref1QU.numeroenliassement };
                     referenceFormalite.Reference_formalite_type1 = ref1;
                 }
                 else if (refFormItem is Ref_Type2_Type)
@@ -707,7 +707,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             if (declarationFiscaleQu == null) return;
             declarationFiscale.PrixAcquisition = declarationFiscaleQu.prixacquisition.ToString();
             declarationFiscale.DatePublication = declarationFiscaleQu.datepublication;
-            declarationFiscale.Devise = declarationFiscaleQu.devise;
+            declarationFiscale.Devise = declarationFiscaleQu.devise == Code_Devise_FRFEUR.FRF ? Code_Devise_FRF_EUR.FRF : Code_Devise_FRF_EUR.EUR;
             declarationFiscale.PrixPartiel = declarationFiscaleQu.prixpartiel;
         }
 
@@ -720,7 +720,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             foreach (var partieItem in parties)
             {
-                var partiesActe = new Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe() { Identifiant = partieItem.identifiant, Qualite = partieItem.qualite };
+                var partiesActe = new Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe() { Identifiant = partieItem.identifiant, Qualite = (Enum_Qualite_intervention)partieItem.qualite };
                 if (partieItem.Item is Personne_Physique_Type1)
                 {
                     var personnePhysique = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonnePhysiqueType();
@@ -781,11 +781,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             pp.Nom_conjoint = ppQu.nomconjoint;
 
             if (ppQu.etatcivil.civilite == Enum_Civilite1.madame)
-                pp.Etat_civil.Civilite = Enum_Civilite.Madame;
+                pp.Etat_civil.Civilite = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Civilite.madame;
             else if (ppQu.etatcivil.civilite == Enum_Civilite1.monsieur)
-                pp.Etat_civil.Civilite = Enum_Civilite.Monsieur;
+                pp.Etat_civil.Civilite = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Civilite.monsieur;
             else if (ppQu.etatcivil.civilite == Enum_Civilite1.mademoiselle)
-                pp.Etat_civil.Civilite = Enum_Civilite.Mademoiselle;
+                pp.Etat_civil.Civilite = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Civilite.mademoiselle;
 
             pp.Etat_civil.Nom = ppQu.etatcivil.nom;
             DateTime dateNaiss;
@@ -830,7 +830,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             adresse.Localite = adressQu.localite;
             adresse.Libelle_pays = adressQu.libellepays;
             if (adressQu.voietypeSpecified)
-                adresse.Voie_type = adressQu.voietype;
+                adresse.Voie_type = (ZalsaRen.WinNotaires.Common.TypeVoie)adressQu.voietype;
         }
 
         /// <summary>
@@ -1002,7 +1002,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                     foreach (var acquereur in DepotActeVente.Acquereurs)
                     {
-                        var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.Depot.DroitAcquereurType();
+                        var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.DroitAcquereurType();
                         var personne = XmlDataMapImporter.GetPersonneFromPartie(acquereur, "Ruleset2009");
                         droitAcqu.TypeDroit = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.TP;
                         droitAcqu.Acquereur = personne;
@@ -1020,7 +1020,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             if (declarationFiscaleQu == null) return;
             declarationFiscale.PrixAcquisition = declarationFiscaleQu.prixacquisition.ToString();
             declarationFiscale.DatePublication = declarationFiscaleQu.datepublication;
-            declarationFiscale.Devise = declarationFiscaleQu.devise;
+            declarationFiscale.Devise = declarationFiscaleQu.devise == Code_Devise_FRFEUR.FRF ? Code_Devise_FRF_EUR.FRF : Code_Devise_FRF_EUR.EUR;
             declarationFiscale.PrixPartiel = declarationFiscaleQu.prixpartiel;
         }
 
@@ -1163,7 +1163,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                     foreach (var acquereur in DepotActeVente.Acquereurs)
                     {
-                        var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.Depot.DroitAcquereurType();
+                        var droitAcqu = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.DroitAcquereurType();
                         var personne = XmlDataMapImporter.GetPersonneFromPartie(acquereur, "Ruleset2009");
                         droitAcqu.TypeDroit = ZalsaRen.WinNotaires.Common.Teleactes.Enum_Type_Droit.TP;
                         droitAcqu.Acquereur = personne;

@@ -239,7 +239,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 // The element is kept as raw XML, including its namespace declarations, and any
                 // failure leaves the text unset.
                 string xml = xtexte.ToString();
-                Inscription.Formalite.TexteInscription = TexteInscription.FromString(xml);
+                Inscription.Formalite.TexteInscription = Ralbenex.WinNotaires.Teleactes.Common.Inscriptions.TexteInscription.FromString(xml);
 				Inscription.Formalite.TexteInscription.Id = "texteInscription";
             }
             catch (Exception)

@@ -12,6 +12,7 @@ using Ralbenex.WinNotaires.Teleactes.Business.Inscriptions;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect
 {
+    using Formalites = ZalsaRen.WinNotaires.Business.Formalites; // the namespace Business.Formalites would hide 043's class
     /// <summary>
     /// Objecf managérial réutilisable partout pour gérer les informations transitant par l'attestation de rectification
     /// </summary>
@@ -87,7 +88,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect
         public static List<InfoInscript> GetInscriptsEnRejet(decimal actNum)
         {
             // Unlike filings, there is no null check here; a null collection would throw.
-            InscriptCollection inscriptsBase = InscriptCollection.FromActe(actNum, TypeInscript.HYPO);
+            InscriptCollection inscriptsBase = InscriptCollection.FromActe(actNum, TypeInscript.Inscription);
             var inscripts = inscriptsBase.Where(i => (i.EtatInscription == EtatInscription.TRAITE_AVEC_SUITE || i.EtatInscription == EtatInscription.TRAITE_SANS_SUITE) && i.Version.Equals("2009"));
             if (!inscripts.Any())
                 return null;

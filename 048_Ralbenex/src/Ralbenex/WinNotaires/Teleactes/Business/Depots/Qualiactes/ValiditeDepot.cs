@@ -315,7 +315,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 if (HasPlusPlusInFirstPart(depot, typeDepotEncoursTrt))
                     tmpresult += Environment.NewLine + "- La première partie de votre acte contient des '++++'!";
 
-                if (typeDepotEncoursTrt == TypeDepot.Acte)
+                if (typeDepotEncoursTrt == TypeDepot.DepotActe)
                 {
                     // The other operations tag may be filled only for a multi-disposition
                     // formality.
@@ -336,7 +336,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                     if (!string.IsNullOrEmpty(tmpReturnmsg))
                         tmpresult += Environment.NewLine + tmpReturnmsg;
                 }
-                else if (typeDepotEncoursTrt == TypeDepot.Attestation)
+                else if (typeDepotEncoursTrt == TypeDepot.AttestationRectificative)
                 {
                     // Gestion de l'attestation de propriété rectificative
                     XDocument xDoc = XDocument.Parse(XmlSerialization.RemoveNamespaces(xmlDatamap));
@@ -555,7 +555,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
         {
             string texteActeNN = string.Empty;
 
-            if (typeDepotEncoursTrt == TypeDepot.Attestation)
+            if (typeDepotEncoursTrt == TypeDepot.AttestationRectificative)
                 texteActeNN = depot.TexteAtte.PartieNormalisee.ToStringWinnot();
             else if (typeDepotEncoursTrt == TypeDepot.ChaineServitude)
                 texteActeNN = depot.TexteServitude.ToStringWinnot();
@@ -829,10 +829,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                         AddErrorMessageIfNotExist(ref tmpresult, errorMessage);
                         continue;
                     }
-                    if ((xmlEdd.Reference.Reference_formalite_type1 != null && curEdd.TypeFormalite != TypeFormalite.T1) ||
-                        (xmlEdd.Reference.Reference_formalite_type2 != null && curEdd.TypeFormalite != TypeFormalite.T2) ||
+                    if ((xmlEdd.Reference.Reference_formalite_type1 != null && curEdd.TypeFormalite != TypeFormalite.Type1) ||
+                        (xmlEdd.Reference.Reference_formalite_type2 != null && curEdd.TypeFormalite != TypeFormalite.Type2) ||
                         (xmlEdd.Reference.Reference_formalite_type3 != null &&
-                            (curEdd.TypeFormalite != TypeFormalite.T3 && curEdd.TypeFormalite != TypeFormalite.SansType && curEdd.TypeFormalite != TypeFormalite.InconnuValeureConstante)))
+                            (curEdd.TypeFormalite != TypeFormalite.Type3 && curEdd.TypeFormalite != TypeFormalite.SansType && curEdd.TypeFormalite != TypeFormalite.InconnuValeureConstante)))
                     {
                         AddErrorMessageIfNotExist(ref tmpresult, errorMessage);
                         continue;
@@ -935,32 +935,32 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 // share the same check as their plain form.
                 switch (droitAcqu.TypeDroit)
                 {
-                    case Enum_Type_Droit.dtPleinePropriete:
+                    case Enum_Type_Droit.TP:
                         if (string.IsNullOrEmpty(rep.PleinePropriete.Text))
                             AddErrorMessageIfNotExist(ref errorMessage, errorQuotePart);
 
                         break;
-                    case Enum_Type_Droit.dtPleineProprieteIndivise:
+                    case Enum_Type_Droit.PI:
                         if (string.IsNullOrEmpty(rep.PleinePropriete.Text))
                             AddErrorMessageIfNotExist(ref errorMessage, errorQuotePart);
 
                         break;
-                    case Enum_Type_Droit.dtNuePropriete:
+                    case Enum_Type_Droit.NP:
                         if (string.IsNullOrEmpty(rep.NuePropriete.Text))
                             AddErrorMessageIfNotExist(ref errorMessage, errorQuotePart);
 
                         break;
-                    case Enum_Type_Droit.dtNueProprieteIndivise:
+                    case Enum_Type_Droit.NI:
                         if (string.IsNullOrEmpty(rep.NuePropriete.Text))
                             AddErrorMessageIfNotExist(ref errorMessage, errorQuotePart);
 
                         break;
-                    case Enum_Type_Droit.dtUsufruit:
+                    case Enum_Type_Droit.US:
                         if (string.IsNullOrEmpty(rep.Usufruit.Text))
                             AddErrorMessageIfNotExist(ref errorMessage, errorQuotePart);
 
                         break;
-                    case Enum_Type_Droit.dtUsufruitIndivis:
+                    case Enum_Type_Droit.UI:
                         if (string.IsNullOrEmpty(rep.Usufruit.Text))
                             AddErrorMessageIfNotExist(ref errorMessage, errorQuotePart);
 
@@ -1076,7 +1076,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
 
                 // Outside a plain Acte deposit, more than one servitude stops the check at once
                 // and also shows a message box.
-                if (typeDepot != TypeDepot.Acte && servantC != null && servantC.Count > 1)
+                if (typeDepot != TypeDepot.DepotActe && servantC != null && servantC.Count > 1)
                 {
                     MessageBox.Show(ErrorDepotCSMultiple, "Dépôt");
                     return ErrorDepotCSMultiple;
@@ -1086,7 +1086,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                     Servact servant = servantC.First();
                     // The first servitude decides; a positive ProprietaireFondDominant blocks
                     // non-Acte deposits.
-                    if (typeDepot != TypeDepot.Acte && servant.ProprietaireFondDominant > 0)
+                    if (typeDepot != TypeDepot.DepotActe && servant.ProprietaireFondDominant > 0)
                     {
                         MessageBox.Show(ErrorDepotCSSansFondDominant, "Dépôt");
                         return ErrorDepotCSSansFondDominant;
@@ -1114,7 +1114,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 List<string> allCh = null;
 
 
-                if (typeDepot == TypeDepot.Acte)
+                if (typeDepot == TypeDepot.DepotActe)
                 {
                     allCh = XmlDataMapImporter.GetAllCHFromActeDatamap(numeroActe, parser);
 
@@ -1227,7 +1227,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 {
                     CloseCopyDocumentByActNum(numeroActe);
                     string validCMError = string.Empty;
-                    if (depot.TypeDeDepot == TypeDepot.Acte)
+                    if (depot.TypeDeDepot == TypeDepot.DepotActe)
                         validCMError = AuMoinsUnCadastre(depot);
 
                     if (!string.IsNullOrEmpty(validCMError))
@@ -1238,7 +1238,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 // Only Acte deposits are checked against the ruleset; errors are appended to
                 // errorMissingFields, which is empty here because a non-empty value returned
                 // earlier.
-                if (depot.TypeDeDepot == TypeDepot.Acte)
+                if (depot.TypeDeDepot == TypeDepot.DepotActe)
                     ValidItem.IsValidObject(depot, toValide, ref errorMissingFields);
 
                 if (!string.IsNullOrEmpty(errorMissingFields))
@@ -1347,7 +1347,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
         private static void FillDepotWithDefaultValues(DepotActeVente depot)
         {
             // Valeurs par défaut
-            depot.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.C;
+            depot.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VENT;
 
             depot.Usager.Rib_usager.Code_banque = "12345";
             depot.Usager.Rib_usager.Code_guichet = "13245";
