@@ -62,13 +62,13 @@ namespace Examples
                     var acte = Dossier(a1, null, TypeProjetSignature.DR);
                     acte.DossierMicenParametres.ActeASignerArgs = new ArgumentsActeASigner { ActeImparfait = SansAnnexes(a1, a2), SchemaEcaase = SchemaEcaase.EcaaseV4 };
                     return Code(Show(Connecteur().ValiderActeASignerAsync(acte).Result));
-                case "valider-note": // valider-note <chronoOffice> <chronoMicen> <note.xml>: the note to sign on a deposited deed
+                case "valider-note": // valider-note <chronoOffice> <chronoMicen> <note.xml> [corps.pdf]: the note to sign on a deposited deed (its body: a PDF/A)
                     var note = Dossier(a1, a2, TypeProjetSignature.NoteASigner);
-                    note.DossierMicenParametres.NoteDepotArgs = new ArgumentsNoteDepot { NoteDepotBase64 = Base64(a3), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    note.DossierMicenParametres.NoteDepotArgs = new ArgumentsNoteDepot { NoteDepotBase64 = Flux(a3, Arg(args, 4)), SchemaEcaase = SchemaEcaase.EcaaseV4 };
                     return Code(Show(Connecteur().ValiderNoteASignerAsync(note).Result));
-                case "valider-mention": // valider-mention <chronoOffice> <chronoMicen> <mention.xml>: the mention to sign on a deposited deed
+                case "valider-mention": // valider-mention <chronoOffice> <chronoMicen> <mention.xml> [corps.pdf]: the mention to sign on a deposited deed
                     var mention = Dossier(a1, a2, TypeProjetSignature.MentionPosterieureASigner);
-                    mention.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = Base64(a3), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    mention.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = Flux(a3, Arg(args, 4)), SchemaEcaase = SchemaEcaase.EcaaseV4 };
                     return Code(Show(Connecteur().ValiderMentionASignerAsync(mention).Result));
                 case "etat-acte": // etat-acte <chronoOffice> <chronoMicen>
                     return Code(Show(Connecteur().GetEtatActeAsync(new GetEtatActeContractParameter(User(), a2, Env, a1)).Result));
@@ -109,9 +109,10 @@ namespace Examples
                 case "seances": // seances: the remote signing sessions
                     return Code(Show(Connecteur().ListeSeancesSignatureADistanceAsync(new ListeSeancesSignatureADistanceContractParameter(User(), Env, null)).Result));
                 default:
-                    Console.WriteLine("jobs: rappels [s] | ping | ouvrir|fermer|valider-acte|valider-note|valider-mention|copie-simple <office> <micen> | "
-                        + "etat-|preuve-|attestation-(acte|note|mention) <office> <micen> [index] | copie-note <office> <micen> <index> | "
-                        + "seance-initialiser <office> <crpcen> | seance-(demarrer|suspendre|reactiver|supprimer) <office> <crpcen> <seance> | seance-etat <office> <seance> | seances");
+                    Console.WriteLine("jobs: rappels [s] | ping | ouvrir|copie-simple <office> <micen> | fermer <office> | valider-acte <office> <minute.xml> | "
+                        + "valider-note|valider-mention <office> <micen> <flux.xml> [corps.pdf] | etat-|preuve-|attestation-(acte|note|mention) <office> <micen> [index] | "
+                        + "copie-note <office> <micen> <index> | seance-initialiser <office> <crpcen> <objet> [crpcenParticipant ...] | "
+                        + "seance-(demarrer|suspendre|reactiver|supprimer) <office> <crpcen> <seance> | seance-etat <office> <seance> | seances");
                     return 2;
             }
         }
@@ -163,7 +164,13 @@ namespace Examples
 
         private static int Code(Ralbenex.GALRONEX.Services.DataContracts.Common.ContractReponseBase reponse) => reponse.Success ? 0 : 1;
 
-        private static string Base64(string fichier) => fichier == null ? null : Convert.ToBase64String(System.IO.File.ReadAllBytes(fichier));
+        // The flux of a note or mention (as `Examples.exe 003 exemples` writes them), its empty body filled with the PDF given.
+        private static string Flux(string fichier, string corps)
+        {
+            string xml = System.IO.File.ReadAllText(fichier);
+            if (corps != null) xml = xml.Replace("<ImageCorps />", "<ImageCorps>" + Convert.ToBase64String(System.IO.File.ReadAllBytes(corps)) + "</ImageCorps>");
+            return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml));
+        }
 
         private static string Arg(string[] args, int i) => args.Length > i ? args[i] : null;
     }

@@ -51,6 +51,8 @@ namespace Examples
                 return code;
             if (RunEtatCivil(args, out code)) // the job of Part048EtatCivil.cs
                 return code;
+            if (RunFormalites(args, out code)) // the job of Part048Formalites.cs
+                return code;
             if (args.Length >= 4 && args[0] == "pvi")
                 return Pvi(args);
             if (args.Length >= 2 && args[0] == "historique")

@@ -169,6 +169,7 @@ public class Part012ParcoursTests : System.IDisposable
         _callback.OnDocumentReceived += (p, r) => { _avis.Add(p); r.SetSuccess(); };
         _callback.OnValidationReceived += (p, r) => { _avis.Add(p); r.SetSuccess(); };
         _callback.OnErreur += (p, r) => { _avis.Add(p); r.SetSuccess(); };
+        _callback.OnEvenementSimple += (p, r) => { _avis.Add(p); r.SetSuccess(); };
         _callback.InitializeServiceHostManager();
         Tests.Support.TestCard.Make("/CN=Claire Martin/OU=Notaire/serialNumber=12345670123");
         Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance.LireCleReal();
@@ -179,6 +180,8 @@ public class Part012ParcoursTests : System.IDisposable
         Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = _adresseMinutier;
         System.Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
         Ralbenex.GALRONEX.Services.OpenTrust.CleRealManager.Instance.Reset();
+        // The OSF's window drops the closed dossier's model (as Part001's tests do): the session operations refuse while one is loaded.
+        Ralbenex.GALRONEX.Business.ProjetSignature.Instance.Reset();
         _callback.Dispose();
         _minutier.Dispose();
     }
@@ -263,6 +266,8 @@ public class Part012ParcoursTests : System.IDisposable
     public async Task Dossier_OuvertPuisFerme()
     {
         Assert.True((await Connecteur().OuvrirDossierAsync(Dossier(TypeProjetSignature.CopieSimple, Deposer()))).Success);
+        // The opening is handed off: the OSF tells when the dossier is open.
+        while (Avis<PostEvenementSimpleContractParameter>()?.Evenement is Evenements e && e != Evenements.ProjectOpened) { }
         var autre = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "0999999"));
         Assert.Equal("Le dossier ouvert dans l'OSF est le T012.", autre.ErreurMessage);
         var fermer = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "T012"));

@@ -65,6 +65,7 @@ namespace Microsoft.Office.Interop.Word
 
     public interface _Document
     {
+        string Name { get; }
         string FullName { get; }
         bool Saved { get; set; }
         XMLNodes XMLNodes { get; }

@@ -196,6 +196,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     [XmlType(TypeName = "Prenom_Etat_Civil")]
     public class PrenomEtatCivilType : Virement.PrenomEtatCivilType, ICloneable
     {
+        public PrenomEtatCivilType() { }
+
+        /// <summary>A first name and its rank (CyteTra import).</summary>
+        public PrenomEtatCivilType(int numero, string prenom)
+        {
+            Numero = numero;
+            Prenom = prenom;
+        }
+
         public object Clone()
         {
             return MemberwiseClone();
@@ -272,6 +281,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <summary>The address reference of a parcel in a non-renovated cadastre, and whether the parcel is in enjoyment (from a CyteTra flux).</summary>
         [XmlElement("ref-cadastrale-adresse-cadastre-non-renove")]
         public string CadastreNonRenove { get; set; }
+        /// <summary>The non-renovated cadastre reference is in use for this parcel (the requisition flux then carries it).</summary>
+        [XmlIgnore]
+        public bool NonRenoveActif { get; set; }
         [XmlIgnore]
         public bool Jouissance { get; set; }
 
@@ -527,7 +539,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         /// <summary>The party that acquires the right (an easement's dominant owner).</summary>
         [XmlIgnore]
-        public Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe Acquereur { get; set; }
+        public Personne Acquereur { get; set; } // Personne: what every caller assigns (GetPersonneFromPartie); writers read .Identifiant
 
         public object Clone()
         {
@@ -548,7 +560,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     }
 
     [Serializable]
-    public class DroitAcquereurTypeCollection : ModelCollection<DroitAcquereurType> { }
+    public class DroitAcquereurTypeCollection : ModelCollection<DroitAcquereurType>
+    {
+        public new DroitAcquereurTypeCollection Clone() { return (DroitAcquereurTypeCollection)base.Clone(); }
+    }
 }
 
 namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects

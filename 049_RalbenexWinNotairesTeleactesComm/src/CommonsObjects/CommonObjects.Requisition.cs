@@ -8,6 +8,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
     /// <summary>What a requisition asks about the properties it names.</summary>
     public partial class ImmeubleTypeCollection
     {
+        public new ImmeubleTypeCollection Clone() { return (ImmeubleTypeCollection)base.Clone(); }
+
         /// <summary>True when one of the properties is a co-ownership lot (a parcel under a division deed, or lots named).</summary>
         public bool ContainsEdd()
         {

@@ -182,6 +182,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             return result;
         }
 
+        /// <summary>The article is in force at the date (the table holds it for that date).</summary>
+        public static bool ExistArtCgi(ArticleCGI2008 article, DateTime date)
+        {
+            return article != null && Referentiel.Any(e => e.Article.Equals(article) && e.Debut <= date && date <= e.Fin);
+        }
+
         /// <summary>
         /// The label of the article in force at the date; empty when the table has none.
         /// </summary>

@@ -208,6 +208,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         [StringLengthValidator(1, 200, Ruleset = "Ruleset2009")]
         public string Beneficiaire { get; set; }
 
+        /// <summary>An empty side (no party found) is written "NEANT", the element being required.</summary>
+        public void FillDefaultValues()
+        {
+            if (string.IsNullOrWhiteSpace(Disposant)) Disposant = "NEANT";
+            if (string.IsNullOrWhiteSpace(Beneficiaire)) Beneficiaire = "NEANT";
+        }
+
         public object Clone()
         {
             return MemberwiseClone();
@@ -235,6 +242,21 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         [XmlElement(ElementName = "numero")]
         public string Numero { get; set; }
+
+        /// <summary>
+        /// The extract is still valid: dated within the last six months (the same limit as the filing's
+        /// RGExtraitM1DateValide: a date exactly six months old has expired).
+        /// </summary>
+        public bool RGModele1NonExpire()
+        {
+            return Date >= DateTime.Today.AddMonths(-6).AddDays(1);
+        }
+
+        /// <summary>The extract is still valid but expires within the next 15 days.</summary>
+        public bool EtraitM1ExpireDans15Jours()
+        {
+            return RGModele1NonExpire() && Date.AddMonths(6) <= DateTime.Today.AddDays(15);
+        }
 
         public override bool Equals(object obj)
         {

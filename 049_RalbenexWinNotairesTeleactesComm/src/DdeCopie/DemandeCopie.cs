@@ -105,6 +105,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.DdeCopie
         [XmlElement("date-creation")] public DateTime DateCreation { get; set; }
         [XmlIgnore] public DateTime DateDemandeVirement { get; set; }
         [XmlIgnore] public DateTime DateReceptionAOP { get; set; }
+        [XmlIgnore] public DateTime DateRéceptionAON { get; set; }
         [XmlIgnore] public DateTime DateEnvoi { get; set; }
         [XmlIgnore] public DateTime DateSignature { get; set; }
         [XmlIgnore] public DateTime DateIntegrationFIDJI { get; set; }

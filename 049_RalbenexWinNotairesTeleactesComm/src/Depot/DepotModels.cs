@@ -212,6 +212,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         }
         private Paragraphes _certifications;
 
+        /// <summary>The sections of a corrective attestation (ATTR) — same layout as the corrective slip's; written only when filled in.</summary>
+        [XmlArray("attestation-rectificative")]
+        [XmlArrayItem("par", typeof(Paragraphe))]
+        public Paragraphes AttestationRectificative { get; set; }
+        public bool ShouldSerializeAttestationRectificative() { return AttestationRectificative != null && AttestationRectificative.Count > 0; }
+
+        [XmlArray("rectifications")]
+        [XmlArrayItem("par", typeof(Paragraphe))]
+        public Paragraphes Rectifications { get; set; }
+        public bool ShouldSerializeRectifications() { return Rectifications != null && Rectifications.Count > 0; }
+
+        [XmlArray("rejet-formalite")]
+        [XmlArrayItem("par", typeof(Paragraphe))]
+        public Paragraphes RejetFormalite { get; set; }
+        public bool ShouldSerializeRejetFormalite() { return RejetFormalite != null && RejetFormalite.Count > 0; }
+
         /// <summary>Applies the action to each section, in document order.</summary>
         public void ProcessParagraphes(Action<Paragraphes> action)
         {
@@ -389,6 +405,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         [XmlText]
         public string Texte { get; set; }
 
+        /// <summary>The office's number of the disposition's record (an easement's SERVACT number); not in the flux.</summary>
+        [XmlIgnore]
+        public decimal Numero { get; set; }
+
         /// <summary>The kind of the disposition (type-disposition).</summary>
         [XmlElement("type-disposition")]
         public ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition TypeDisposition { get; set; }
@@ -400,6 +420,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         /// <summary>The properties the disposition covers.</summary>
         [XmlElement("immeuble-acte")]
         public ImmeubleActeCollection Immeubles { get; set; } = new ImmeubleActeCollection();
+
+        /// <summary>For a servitude: its title.</summary>
+        [XmlAttribute("titre")]
+        public string Titre { get; set; }
+
+        /// <summary>The disposition's identifier in the deed (identifiant-disposition).</summary>
+        [XmlAttribute("identifiant")]
+        public string Identifiant { get; set; }
+
+        /// <summary>The disposition carries charges (charges), as FormaliteActeDeVente.</summary>
+        [XmlElement(ElementName = "charges")]
+        public bool Charges { get; set; }
+
+        /// <summary>Partial transfer (cession-partielle), as FormaliteActeDeVente.</summary>
+        [XmlElement(ElementName = "cession-partielle")]
+        public bool CessionPartielle { get; set; }
 
         public override bool Equals(object obj)
         {

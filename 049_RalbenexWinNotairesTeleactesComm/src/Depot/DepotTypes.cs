@@ -15,7 +15,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
 {
     /// <summary>The parties of a deed (sellers, buyers, representatives).</summary>
     [Serializable]
-    public class PartiesActeCollection : ModelCollection<PartiesActe>
+    public class PartiesActeCollection : ModelCollection<PartiesActe>, IParties<PartiesActe>
     {
         public new PartiesActeCollection Clone()
         {
@@ -67,6 +67,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         {
             var codes = this.Select(i => i.Immeuble.VolumeCollection.GetCodeSages()).Distinct().ToList();
             return codes.Count == 1 ? codes[0] : null;
+        }
+
+        /// <summary>
+        /// Every earlier publication the properties cite is a type-3 reference whose office record (EFR) is still being
+        /// published; false when they cite none.
+        /// </summary>
+        public bool HasOnlyType3EnCoursPublication()
+        {
+            var effets = this.Where(i => i.Immeuble != null).SelectMany(i => i.Immeuble.Effet_relatifCollection).ToList();
+            return effets.Count > 0 && effets.All(e =>
+            {
+                decimal id;
+                if (string.IsNullOrEmpty(e.Reference.Reference_formalite_type3) || !decimal.TryParse(e.ID, out id)) return false;
+                var record = ZalsaRen.WinNotaires.Business.EffetRelatif.GetEffetRelatif(id);
+                return record != null && record.Type == ZalsaRen.WinNotaires.Business.EffetRelatifStructureType.EnCoursDePublication;
+            });
         }
     }
 

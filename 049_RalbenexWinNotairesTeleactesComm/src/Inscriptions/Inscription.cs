@@ -227,6 +227,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
             set { _depot = value; NotifyPropertyChanged("Depot"); }
         }
 
+        /// <summary>The prior refusal of the filing (year, number, code), kept on its depot part; the 2009 writer reads it here.</summary>
+        [XmlIgnore] public bool IsRefusPrealable { get { return Depot.IsRefusPrealable; } set { Depot.IsRefusPrealable = value; } }
+        [XmlIgnore] public string RefusAnnee { get { return Depot.RefusAnnee; } set { Depot.RefusAnnee = value; } }
+        [XmlIgnore] public string RefusNumero { get { return Depot.RefusNumero; } set { Depot.RefusNumero = value; } }
+        [XmlIgnore] public string RefusCode { get { return Depot.RefusCode; } set { Depot.RefusCode = value; } }
+
         [XmlElement("formalite")]
         public FormaliteInscription Formalite
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -9,7 +10,27 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 {
     /// <summary>The parties (creditors, debtors) of a registration.</summary>
     [Serializable]
-    public class PartiesInscriptionCollection : ModelCollection<PartiesInscription> { }
+    public class PartiesInscriptionCollection : ModelCollection<PartiesInscription>, IParties<PartiesInscription>
+    {
+        public new PartiesInscriptionCollection Clone() { return (PartiesInscriptionCollection)base.Clone(); }
+
+        // IParties (what TeleactesCommon.GetDisposantBeneficiaire reads), as PartiesActeCollection
+        public bool AreAllPersonnesPhysique { get { return this.All(p => p.IsPersonnePhysique()); } }
+
+        public bool AreAllPersonnesPhysiqueAndRegimeFill
+        {
+            get
+            {
+                return AreAllPersonnesPhysique && this.All(p => p.ClientPersonnePhysique != null
+                    && p.ClientPersonnePhysique.Regime_matrimonial_2008 != ZalsaRen.WinNotaires.Common.Teleactes.Enum_Regime_Matrimonial_2008._);
+            }
+        }
+
+        public string NamesIfAreAllPersonnesPhysique
+        {
+            get { return AreAllPersonnesPhysique ? string.Join(" ET ", this.Select(p => p.GetNom())) : string.Empty; }
+        }
+    }
 
     /// <summary>The renewals of a registration.</summary>
     [Serializable]

@@ -275,7 +275,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
     {
         private string _nom = string.Empty;
         private string _prenoms = string.Empty;
-        private AdresseUsagerPviType _adresse;
+        private Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType _adresse;
 
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
@@ -302,13 +302,29 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
             set { if (_prenoms != value) { _prenoms = value; NotifyPropertyChanged("Prenoms"); } }
         }
 
+        /// <summary>The first names one by one (numero, prenom) as the 2009 flux writes them: those of Prenoms, split on commas or spaces.</summary>
+        [XmlIgnore]
+        public IEnumerable<Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PrenomEtatCivilType> PrenomCollection
+        {
+            get
+            {
+                int numero = 0;
+                return (_prenoms ?? string.Empty).Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(p => new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PrenomEtatCivilType { Numero = ++numero, Prenom = p })
+                    .ToList();
+            }
+        }
+
         [XmlElement("adresse")]
         [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
-        public AdresseUsagerPviType Adresse
+        public Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType Adresse
         {
-            get { return _adresse ?? (_adresse = new AdresseUsagerPviType()); }
+            get { return _adresse ?? (_adresse = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType()); }
             set { if (_adresse != value) { _adresse = value; NotifyPropertyChanged("Adresse"); } }
         }
+
+        /// <summary>The address is written when it is filled in.</summary>
+        public bool ShouldSerializeAdresse() { return _adresse != null && !_adresse.IsEmpty(); }
     }
 
     /// <summary>The legal entity representing the seller (2009 form): its name and address.</summary>
@@ -316,7 +332,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
     public class RepresentantPersonneMoraleType : ComparableType<RepresentantPersonneMoraleType>, INotifyPropertyChanged
     {
         private string _raison = string.Empty;
-        private AdresseUsagerPviType _adresse;
+        private Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType _adresse;
 
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
@@ -335,12 +351,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
             set { if (_raison != value) { _raison = value; NotifyPropertyChanged("Raison"); } }
         }
 
+        /// <summary>The legal category (4 digits) of the representing entity.</summary>
+        [XmlElement("categorie-juridique")]
+        public ZalsaRen.WinNotaires.Common.Teleactes.CategorieJuridiqueQuatreChiffres CategorieJuridiqueQuatreChiffres { get; set; }
+
         [XmlElement("adresse")]
         [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
-        public AdresseUsagerPviType Adresse
+        public Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType Adresse
         {
-            get { return _adresse ?? (_adresse = new AdresseUsagerPviType()); }
+            get { return _adresse ?? (_adresse = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.AdresseType()); }
             set { if (_adresse != value) { _adresse = value; NotifyPropertyChanged("Adresse"); } }
         }
+
+        /// <summary>The address is written when it is filled in.</summary>
+        public bool ShouldSerializeAdresse() { return _adresse != null && !_adresse.IsEmpty(); }
     }
 }

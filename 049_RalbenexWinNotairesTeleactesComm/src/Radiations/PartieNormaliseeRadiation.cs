@@ -44,6 +44,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
             get { return _mainLevee ?? (_mainLevee = new Paragraphes()); }
             set { _mainLevee = value; }
         }
+
+        /// <summary>The text of the sections, one line each (as the other standardised parts give it).</summary>
+        public string ToStringWinnot()
+        {
+            var sb = new System.Text.StringBuilder();
+            sb.AppendLine(DateRedacteur.ToString());
+            sb.AppendLine(ComparantsPouvoirs.ToString());
+            sb.AppendLine(IndicationsPrealables.ToString());
+            sb.AppendLine(MainLevee.ToString());
+            return sb.ToString();
+        }
     }
 
     /// <summary>
@@ -92,6 +103,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
         {
             get { return _publication ?? (_publication = new Paragraphes()); }
             set { _publication = value; }
+        }
+
+        /// <summary>The text of the sections, one line each (as the other standardised parts give it).</summary>
+        public string ToStringWinnot()
+        {
+            var sb = new System.Text.StringBuilder();
+            sb.AppendLine(DateRedacteur.ToString());
+            sb.AppendLine(ReferHypothConvMentionsMargeConvRechargement.ToString());
+            sb.AppendLine(SuretesRadiees.ToString());
+            sb.AppendLine(Certification.ToString());
+            sb.AppendLine(Publication.ToString());
+            return sb.ToString();
         }
     }
 }

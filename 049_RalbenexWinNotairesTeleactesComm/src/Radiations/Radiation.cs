@@ -149,6 +149,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
             get { return _texte ?? (_texte = new TexteRadiationSimplifiee()); }
             set { _texte = value; }
         }
+
+        private RenouvellementInscriptionCollection _renouvellements;
+
+        /// <summary>The renewals of the released registration.</summary>
+        public RenouvellementInscriptionCollection RenouvellementInscriptionCollection
+        {
+            get { return _renouvellements ?? (_renouvellements = new RenouvellementInscriptionCollection()); }
+            set { _renouvellements = value; }
+        }
     }
 
     /// <summary>
@@ -160,7 +169,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 
     /// <summary>Base of a simplified release (RadiationHypothequaireSimple).</summary>
     [Serializable]
-    public class RadiationSimplifiee : RadiationBase<DepotRadiationSimplifiee, FormaliteRadiationSimplifiee> { }
+    public class RadiationSimplifiee : RadiationBase<DepotRadiationSimplifiee, FormaliteRadiationSimplifiee>
+    {
+        /// <summary>The prior refusal of the filing (year, number, code), kept on its depot part; the 2009 writer reads it here.</summary>
+        [XmlIgnore] public bool IsRefusPrealable { get { return Depot.IsRefusPrealable; } set { Depot.IsRefusPrealable = value; } }
+        [XmlIgnore] public string RefusAnnee { get { return Depot.RefusAnnee; } set { Depot.RefusAnnee = value; } }
+        [XmlIgnore] public string RefusNumero { get { return Depot.RefusNumero; } set { Depot.RefusNumero = value; } }
+        [XmlIgnore] public string RefusCode { get { return Depot.RefusCode; } set { Depot.RefusCode = value; } }
+    }
 
     [Serializable]
     public abstract class RadiationBase<TDepot, TFormalite> : NotifyPropertyChangeBase

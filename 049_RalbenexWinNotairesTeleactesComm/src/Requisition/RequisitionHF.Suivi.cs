@@ -67,9 +67,26 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         [XmlIgnore] public string Erreur { get; set; } = string.Empty;
         [XmlIgnore] public string ErreurLong { get; set; } = string.Empty;
 
+        /// <summary>The name of the land-registry office (SPF) the requisition goes to, empty when the code is unknown.</summary>
+        [XmlIgnore] public string LibelleSages
+        {
+            get
+            {
+                var sages = string.IsNullOrEmpty(CodeSages) ? null : ZalsaRen.WinNotaires.Business.CodeSages.GetSagesMemeInactif(CodeSages);
+                return sages == null ? string.Empty : sages.Nom;
+            }
+        }
+
+        /// <summary>The office that sends the requisition (the sender block's name).</summary>
+        [XmlIgnore] public string OfficeEmetteur { get { return Usager.Nom; } }
+
+        /// <summary>The number of properties the requisition names.</summary>
+        public int GetNBBiens() { return ImmeubleCollection.Count; }
+
         [XmlIgnore] public DateTime DateMajFichier { get; set; }
         [XmlIgnore] public DateTime DateDemandeVirement { get; set; }
         [XmlIgnore] public DateTime DateReceptionAOP { get; set; }
+        [XmlIgnore] public DateTime DateRéceptionAON { get; set; }
         [XmlIgnore] public DateTime DateEnvoi { get; set; }
         [XmlIgnore] public DateTime DateSignature { get; set; }
         [XmlIgnore] public DateTime DateIntegrationFIDJI { get; set; }

@@ -615,6 +615,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("SG RR rejet requis info")] SG_RR_RejetRequisInfo = 286,
         [Description("Virement perm solicite")] VirementPermSolicite = 287,
         [Description("m flux papier")] m_fluxPapier = 288,
-        [Description("m flux papier regul")] m_fluxPapierRegul = 289
+        [Description("m flux papier regul")] m_fluxPapierRegul = 289,
+        [Description("AO SION NON déta")] AO_SION_NONDéTa = 290,
+        [Description("AO SIP situati pub dépot")] AO_SIP_SituatiPubDépot = 291,
+        [Description("CP SIR AA si réalis dem copie")] CP_SIR_AAsiRéalisdemCopie = 292,
+        [Description("CP SIRPBCNR évé non réali dem copi")] CP_SIRPBCNR_ÉvéNonRéaliDemCopi = 293
     }
 }

@@ -138,6 +138,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Presentation
         [XmlIgnore]
         public IEnumerable<Table> Tables { get { return _items.OfType<Table>(); } }
 
+        /// <summary>The parts of the paragraph's content (texts, line breaks, tables), live: clearing it empties the paragraph.</summary>
+        [XmlIgnore]
+        public List<object> Paragraphes { get { return _items; } }
+
         /// <summary>Replaces each table holding merged cells by the tables TableCollection.Optimize makes of it.</summary>
         public void OptimizeTables()
         {

@@ -11,6 +11,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Usager
     [XmlType(TypeName = "Rib_Type")]
     public class RibType
     {
+        public RibType() { }
+
+        /// <summary>A copy of other bank details (a rectifying filing keeps the RIB of the filing it rectifies).</summary>
+        public RibType(RibType other)
+        {
+            if (other == null) return;
+            Code = other.Code; Compte = other.Compte; Domiciliation = other.Domiciliation;
+            Code_banque = other.Code_banque; Code_guichet = other.Code_guichet; Cle_rib = other.Cle_rib;
+        }
+
         [XmlElement(ElementName = "code", Form = XmlSchemaForm.Qualified)]
         [StringLengthValidator(1, 10, Ruleset = "Ruleset2007")]
         public string Code { get; set; } = string.Empty;

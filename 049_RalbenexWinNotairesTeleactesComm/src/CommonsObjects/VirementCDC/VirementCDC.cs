@@ -12,7 +12,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.VirementCDC
     /// </summary>
     [Serializable]
     [XmlType(TypeName = "Virement_CDC_Type")]
-    public partial class VirementCDC
+    public partial class VirementCDC : ComparableType<VirementCDC>
     {
         [XmlElement(ElementName = "numero", Form = XmlSchemaForm.Qualified)]
         [StringLengthValidator(1, 20, Ruleset = "Ruleset2007")]

@@ -13,6 +13,19 @@ namespace ZalsaRen.Common.Xml
         {
             var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, IgnoreWhitespace = false };
             using (XmlReader reader = XmlReader.Create(xmlDocumentPath, settings))
+                Parse(reader, handler);
+        }
+
+        /// <summary>The same, for a document held in a string.</summary>
+        public static void ParseXmlString(string xml, IXmlSaxHandler handler)
+        {
+            var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, IgnoreWhitespace = false };
+            using (XmlReader reader = XmlReader.Create(new System.IO.StringReader(xml ?? string.Empty), settings))
+                Parse(reader, handler);
+        }
+
+        private static void Parse(XmlReader reader, IXmlSaxHandler handler)
+        {
             {
                 handler.StartDocument();
                 while (reader.Read())

@@ -6,6 +6,15 @@ namespace ZalsaRen.WinNotaires.Business
 {
     public partial class EffetRelatif
     {
+        /// <summary>The title-deed reference of that number (EFR_NUM), null when there is none.</summary>
+        public static EffetRelatif GetEffetRelatif(decimal num)
+        {
+            if (num <= 0)
+                return null;
+            var effet = new EffetRelatif();
+            return effet.Open(num) ? effet : null;
+        }
+
         private int _efr_annee;
         private string _efr_lettre = string.Empty;
         private decimal _efr_numenl;

@@ -9,7 +9,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// Complementary data of a deed (ACTES2, one row per ACT_NUM).
     /// </summary>
-    public class Actes2 : DatabaseItemWithTransac
+    public partial class Actes2 : DatabaseItemWithTransac
     {
         private decimal _act_num;
         private string _act_compl;
@@ -33,6 +33,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Boolean(fex, "ACT_OKTELE", ref _act_oktele);
             DB_Boolean(fex, "ACT_MULTI", ref _act_multi);
             DB_Boolean(fex, "ACT_SERVIT", ref _act_servit);
+            DBExchangeDataMap(fex);
         }
 
         /// <summary>The deed passed the e-filing checks (048 ValiditeDepot keeps it up to date).</summary>
@@ -80,7 +81,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// The properties of a deed or of a file, through DES_ACT (DA_NUM, ACT_NUM, DA_CODE).
     /// </summary>
-    public class BiensActe : DatabaseCollection<Bien>
+    public partial class BiensActe : DatabaseCollection<Bien>
     {
         /// <summary>
         /// The fetch option that makes Bien read DESAACT joined to DES_ACT.
@@ -206,6 +207,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "DSG_PRIX", ref _dsg_prix);
             DB_Decimal(fex, "DSG_PRXM", ref _dsg_prxm);
             DBExchangePerval(fex);
+            DBExchangeDataMap(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -304,6 +306,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "GAR_NUM", ref _gar_num);
             DB_Decimal(fex, "ACT_NUM", ref _act_num);
             DB_Decimal(fex, "PRE_NUM", ref _pre_num);
+            DBExchangeDataMap(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -511,7 +514,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// <summary>
     /// A tax or duty line of a deed or servitude (TAXEDROI), for the rights tables.
     /// </summary>
-    public class TaxeDroi : DatabaseItemWithTransac
+    public partial class TaxeDroi : DatabaseItemWithTransac
     {
         private decimal _td_num;
         private decimal _sra_num;
@@ -531,6 +534,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "ASSIETTE", ref _assiette);
             DB_Decimal(fex, "TAUX", ref _taux);
             DB_Decimal(fex, "TAXE", ref _taxe);
+            DBExchangeDataMap(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)

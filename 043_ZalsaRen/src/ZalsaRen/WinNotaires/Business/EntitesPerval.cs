@@ -57,6 +57,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_Decimal(fex, "PRE_TAUX", ref _pre_taux);
             DB_DateTime(fex, "PRE_DTEXIG", ref _pre_dtexig);
             DB_String(fex, "PRE_ETAB", ref _pre_etab, 100, true);
+            DBExchangeDataMap(fex);
         }
 
         /// <summary>The interest rate, in percent.</summary>
@@ -122,7 +123,7 @@ namespace ZalsaRen.WinNotaires.Business
         public decimal BienId { get { return _da_num; } set { _da_num = value; } }
     }
 
-    public class ImmeublesGreves : DatabaseCollection<ImmeubleGreve>
+    public partial class ImmeublesGreves : DatabaseCollection<ImmeubleGreve>
     {
         public static ImmeublesGreves FromGarNum(decimal garNum)
         {

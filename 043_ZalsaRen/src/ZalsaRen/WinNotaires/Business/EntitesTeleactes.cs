@@ -138,7 +138,7 @@ namespace ZalsaRen.WinNotaires.Business
     /// A property as described in a deed (DESACT): its designation code, its succession value, its
     /// exemption and its land-registry extract (model 1).
     /// </summary>
-    public class Desact : DatabaseItem
+    public partial class Desact : DatabaseItem
     {
         private decimal _da_num;
         private decimal _act_num;
@@ -161,6 +161,7 @@ namespace ZalsaRen.WinNotaires.Business
             DB_DateTime(fex, "DA_DATEM1", ref _date_m1);
             DB_String(fex, "DA_NUMM1", ref _numero_m1, 20, true);
             DB_String(fex, "DA_REPACQ", ref _repart_acq, 254, true);
+            DBExchangeDataMap(fex);
         }
 
         protected override string DBTable(DatabaseCriteria criteria)
@@ -196,7 +197,7 @@ namespace ZalsaRen.WinNotaires.Business
     }
 
     /// <summary>The property descriptions of a deed.</summary>
-    public class DesactCollection : DatabaseCollection<Desact>
+    public partial class DesactCollection : DatabaseCollection<Desact>
     {
         /// <summary>The descriptions, in the deed, of the properties given.</summary>
         public static DesactCollection GetDesactFromBiensActe(List<decimal> biensNum, decimal actNum)

@@ -18,6 +18,8 @@ namespace ZalsaRen.WinNotaires.Business
 
         public static decimal IDWinnot { get { return Etude.IDWinnot; } }
         public static decimal DelaiValidite { get { return Etude.DelaiValidite; } }
+        /// <summary>Root folder of the document store (GED) that the stored documents' relative paths start from; by default GED under the data folder.</summary>
+        public static string GEDDocumentsPath { get { return Ini("GEDDocumentsPath", Path.Combine(ParametresIni.RepertoireDesDonnees ?? string.Empty, "GED")); } }
 
         /// <summary>Main folder of the e-filings from 2007 on.</summary>
         public static string RepertoireTA { get { return ParametresIni.RepertoireT2007(Etude.RepertoireTAV2007 ?? string.Empty) ?? string.Empty; } }

@@ -9,7 +9,7 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.AutresOperationsPublies
     /// <summary>
     /// The row of another published operation of a deed (AOPACT): its kind, tax base and rights.
     /// </summary>
-    public class AopAct : DatabaseItem
+    public partial class AopAct : DatabaseItem
     {
         private decimal _aop_num;
         private decimal _act_num;

@@ -265,7 +265,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
 
 
             // Concaténation des PVI et inscriptions en ISimpleTeleactable et ajout dans la liste formalites.
-            var formalites = PlusValues.Where(pvi => pvi.Formulaire2048.TypeDeclaration != TypeDeclaration.Exoneration).Cast<ISimpleTeleactable>().ToList();
+            var formalites = PlusValues.Where(pvi => pvi.Formulaire2048.TypeDeclaration != TypeDeclaration2048IMM.VendeurExonere).Cast<ISimpleTeleactable>().ToList();
             formalites.AddRange(Inscriptions.Cast<ISimpleTeleactable>());
             
             foreach (ISimpleTeleactable pvi in formalites)

@@ -159,7 +159,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         /// <returns></returns>
         public static string GetDocumentEtatCivilFromDossierClient(decimal numeroDossier, decimal idClient)
         {
-            var listDocuments = DocaActCollection.GetFromDossier(numeroDossier, Ralbenex.WinNotaires.Data.WinnotTools.CodeDocument.EtatCivil);
+            var listDocuments = DocaActCollection.GetFromDossier(numeroDossier, Ralbenex.WinNotaires.Data.WinnotTools.CodeDocument.DemandeEtatCivil);
             foreach (DocaAct act in listDocuments)
             {
                 var item = Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatCivil.GetEtatCivilByDocNum(act.Num);

@@ -23,7 +23,7 @@ using Ralbenex.WinNotaires.Teleactes.Common.Interfaces;
 using Ralbenex.WinNotaires.Teleactes.Common.Requisition;
 using Ralbenex.WinNotaires.Teleactes.Common.Validators;
 using Ralbenex.Notaires.EtatCivil.ExtractionPdf;
-using Acte = Ralbenex.Notaires.EtatCivil.ExtractionPdf.Acte;
+// unused alias of a type the tree lacks: using Acte = Ralbenex.Notaires.EtatCivil.ExtractionPdf.Acte;
 using Ralbenex.WinNotaires.Data.Interfaces;
 using Ralbenex.Common.Tools;
 

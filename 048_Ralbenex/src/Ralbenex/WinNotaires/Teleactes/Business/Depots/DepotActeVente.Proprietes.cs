@@ -80,6 +80,65 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             set { if (value && !_depotBDD.IsNew()) { var row = new ZalsaRen.WinNotaires.Business.Depot(); row.CopyFrom(_depotBDD); _depotBDD = row; } }
         }
 
+        /// <summary>Every state after preparation counts as locked: the filing's cost and M1 dates are no longer recomputed or checked.</summary>
+        [XmlIgnore] public bool IsLocked { get { return Etat > EtatDepot.EnCoursDePreparation; } }
+
+        /// <summary>The deed's properties lie in more than one land-registry office (SPF).</summary>
+        [XmlIgnore] public bool IsMultiSPF
+        {
+            get
+            {
+                var offices = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                foreach (var immeubleActe in ImmeubleActeCollection)
+                {
+                    string code = immeubleActe.Immeuble == null ? null : immeubleActe.Immeuble.VolumeCollection.GetCodeSages();
+                    if (!string.IsNullOrEmpty(code)) offices.Add(code);
+                }
+                return offices.Count > 1;
+            }
+        }
+
+        /// <summary>
+        /// With properties in several offices: this filing's office is competent for a duty row when one of the filing's
+        /// parcels lies in the row's commune and belongs to this office (a parcel naming no office counts for it).
+        /// </summary>
+        public bool SPFisCompetent(ICalculDroit calcul)
+        {
+            if (calcul == null) return false;
+            foreach (var immeubleActe in ImmeubleActeCollection)
+            {
+                if (immeubleActe.Immeuble == null) continue;
+                foreach (var volume in immeubleActe.Immeuble.VolumeCollection)
+                    foreach (var parcelle in volume.CadastreCollection)
+                        if (string.Equals(parcelle.Code_commune, calcul.CodeCommune, StringComparison.OrdinalIgnoreCase)
+                            && string.Equals(parcelle.Code_departement, calcul.CodeDepartement, StringComparison.OrdinalIgnoreCase)
+                            && (string.IsNullOrEmpty(parcelle.CodeSages) || string.Equals(parcelle.CodeSages, CodeSages, StringComparison.OrdinalIgnoreCase)))
+                            return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// With properties in several offices: this filing's office is competent for another published operation when one
+        /// of the operation's properties (DESAACT number, the first part of the property's Identifiant "n°A…") is a property
+        /// of this filing in this office.
+        /// </summary>
+        public bool SPFisCompetent(Ralbenex.WinNotaires.Data.DatabaseItemObjects.AutresOperationsPublies.AopAct operation)
+        {
+            if (operation == null) return false;
+            var biens = new System.Collections.Generic.HashSet<decimal>(System.Linq.Enumerable.Select(operation.Immeubles, b => b.Id));
+            foreach (var immeubleActe in ImmeubleActeCollection)
+            {
+                if (immeubleActe.Immeuble == null || string.IsNullOrEmpty(immeubleActe.Immeuble.Identifiant)) continue;
+                decimal numero;
+                string prefixe = immeubleActe.Immeuble.Identifiant.Split('A')[0];
+                if (decimal.TryParse(prefixe, out numero) && biens.Contains(numero)
+                    && string.Equals(immeubleActe.Immeuble.VolumeCollection.GetCodeSages(), CodeSages, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+            return false;
+        }
+
         /// <summary>The deed's bible suffix (ACTES.ACT_SUFB: SUC, LIC, SER… markers), empty when the deed is not found.</summary>
         [XmlIgnore] public string SufBible { get { var acte = NumeroActe > 0 ? Acte.GetActe(NumeroActe) : null; return acte == null ? string.Empty : (acte.Sufb ?? string.Empty); } }
 

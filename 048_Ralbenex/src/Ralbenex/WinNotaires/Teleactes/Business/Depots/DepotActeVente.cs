@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using Ralbenex.WinNotaires.Teleactes.Common.Interfaces;
 using Ralbenex.WinNotaires.Teleactes.Common.Depot;
-using ACCategories = Ralbenex.WinNotaires.Teleactes.Common.Depot.ActeDeVente.Categories;
+// unused alias of a type the tree lacks: using ACCategories = Ralbenex.WinNotaires.Teleactes.Common.Depot.ActeDeVente.Categories;
 using Ralbenex.WinNotaires.Teleactes.Common.Depot.Attr;
 using Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte;
 using Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude;

@@ -373,7 +373,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         /// Cree un depot acte de vente à partir de l'acte
         /// </summary>
         public static DepotActeVente Create(decimal numeroacte, decimal docNum, TypeDepot typeDepot,
-            UpdateStateDelegate updatestate, string docpath, ref XmlActeParser parser, RegulElement regulElement, List<string> allCH, CodeSages chPrincipale, decimal mernum)
+            UpdateStateDelegate updatestate, string docpath, ref XmlActeParser parser, RegulElement regulElement = null, List<string> allCH = null, CodeSages chPrincipale = null, decimal mernum = 0)
         {
             // A no-op callback lets the progress calls below run without null checks.
             if (updatestate == null) updatestate = s => { };

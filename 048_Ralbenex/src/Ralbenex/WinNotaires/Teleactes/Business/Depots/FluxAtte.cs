@@ -368,7 +368,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
                 // Card images are only fetched on a Trusty2 card with a CH version of 2008 or
                 // later. Otherwise control falls through to the blank-seal default below.
-                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && depot.VersionCH >= VersionCH.VERSION_2008)
+                if (ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() && depot.VersionCH >= ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2008)
                 {
                     if (ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref imageSceau, ref imageSignature))
                     {
@@ -542,8 +542,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             // Only CH 2009 can be serialized; any other version throws, including the 2008
             // versions accepted when the seal images are fetched.
-            if (depot.VersionCH == VersionCH.VERSION_2009)
-                Serialisation.Serialisation2009.XmlWriteFluxAttr2009(flux, xmlWriter, fluxComplet);
+            if (depot.VersionCH == ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009)
+                Business.Serialisation.Serialisation2009.XmlWriteFluxAttr2009(flux, xmlWriter, fluxComplet);
             else
                 throw new NotSupportedException("Cette version de CH n'est pas supportée!");
         }

@@ -359,7 +359,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         private static void XmlWriteFluxServitude(ICodeSagesContainer depot, bool fluxComplet, FluxServitude flux, XmlWriter xmlWriter)
         {
             // Only the 2009 version is serialised for easements; any other version throws.
-            if ((int)depot.VersionCH == VersionProjet.Version2009)
+            if ((int)depot.VersionCH == (int)VersionProjet.Version2009)
                 Serialisation2009.XmlWriteFluxServitude2009(flux, xmlWriter, fluxComplet);
             else
                 throw new NotSupportedException("Cette version de CH n'est pas supportée!");

@@ -1407,7 +1407,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
             {
                 if (BiensToAdd.Any())
                 {
-                    CodeSages = XmlDataMapImporter.AddBiens(BiensToAdd, Formalite.ImmeubleGreveCollection, WinnotDataImporter.ImportType.Inscription);
+                    CodeSages = XmlDataMapImporter.AddBiens(BiensToAdd.Select(g => Bien.GetBien(g.BienId)).Where(b => b != null), Formalite.ImmeubleGreveCollection, WinnotDataImporter.ImportType.Inscription); // 043 ImmeublesGreves holds the GARIMM links; AddBiens takes the properties
 
                     //Seuls les immeubles préexistants ont des effets relatifs, sinon on sera bloqué
                     //au moment de la génération du flux

@@ -244,7 +244,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         public bool CanCancelVirement()
         {
             return Etat == EtatRadiation.ValidationDuVirement ||
-                   Etat == EtatRadiation.VirementRéalisé ||
+                   Etat == EtatRadiation.PreuveDeVirementAttenteRecue ||
                    (Etat == EtatRadiation.EnCoursDePreparation && NumeroVirement > 0);
         }
 
@@ -255,8 +255,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public bool CanImportAO()
         {
-            return Etat == EtatRadiation.VirementAcceptéEtValidé ||
-                   Etat == EtatRadiation.EnregistréRefusElectronique ||
+            return Etat == EtatRadiation.ReceptionAvisOpererNegatif ||
+                   Etat == EtatRadiation.PreuveDeVirementBaseAlerteRecue ||
                    Etat == EtatRadiation.ValidationDuVirement;
         }
 
@@ -267,12 +267,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public bool CanSignFluxRadiationComplet()
         {
-            return Etat == EtatRadiation.SignéRadiationPrêtÀEnvoyer;
+            return Etat == EtatRadiation.BaliseRadiationSignee;
         }
 
         public bool CanEnvoyerRadiation()
         {
-            return Etat == EtatRadiation.IntegréACH;
+            return Etat == EtatRadiation.FluxCompletSigne;
         }
 
         #endregion
@@ -290,7 +290,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 && (Etat == EtatRadiation.EnCoursDePreparation)
                 )
             {
-                if (virement.EtatVirement == EtatVirement.EnregistréElectroniquementOuReçu)
+                if (virement.EtatVirement == EtatVirement.Envoyee)
                 {
                     _radiatBDD.DateDemandeVirement = DateTime.Now;
                     Etat = EtatRadiation.ValidationDuVirement;
@@ -900,7 +900,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             if (!string.IsNullOrEmpty(SendCommon.SendTeleactes(this)))
             {
                 DateEnvoi = DateTime.Now;
-                Etat = EtatRadiation.EnvoyéACH;
+                Etat = EtatRadiation.EnvoyeeEnCoursDeTraitement;
                 result = Save();
             }
             return result;
@@ -923,7 +923,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         public bool TraitementRetourPapier()
         {
             DateAcceptation = DateTime.Now;
-            Etat = EtatRadiation.SignéRadiationPrêtÀEnvoyer;
+            Etat = EtatRadiation.BaliseRadiationSignee;
 
             bool ret = Save();
             if (ret)
@@ -959,34 +959,34 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             }
             base.Formalite.ImmeubleGreveCollection = TeleactesBusiness.ChangeSpf(base.Formalite.ImmeubleGreveCollection, CodeSagesCorrigé);
 
-            if (Etat == EtatRadiation.IntegréACH//9
+            if (Etat == EtatRadiation.FluxCompletSigne//9
                 )
             {
-                Etat = EtatRadiation.SignéRadiationPrêtÀEnvoyer;//8
+                Etat = EtatRadiation.BaliseRadiationSignee;//8
             }
 
             switch (Etat)
             {
                 case EtatRadiation.EnCoursDePreparation:
                 case EtatRadiation.ValidationDuVirement:
-                case EtatRadiation.VirementRéalisé:
-                case EtatRadiation.EnregistréRefusElectronique:
-                case EtatRadiation.VirementAcceptéEtValidé:
-                case EtatRadiation.LoiDeFinancesSignée:
+                case EtatRadiation.PreuveDeVirementAttenteRecue:
+                case EtatRadiation.PreuveDeVirementBaseAlerteRecue:
+                case EtatRadiation.ReceptionAvisOpererNegatif:
+                case EtatRadiation.PreuveDeVirementErreurRecue:
                 case EtatRadiation.AutresOperations:
-                case EtatRadiation.SignéRadiationPrêtÀEnvoyer:
-                case EtatRadiation.IntegréACH:
+                case EtatRadiation.BaliseRadiationSignee:
+                case EtatRadiation.FluxCompletSigne:
                     Save();
                     break;
 
-                case EtatRadiation.EnvoyéACH://10
+                case EtatRadiation.EnvoyeeEnCoursDeTraitement://10
                 case EtatRadiation.BaliseNotaireFormaliteSigne://11
-                case EtatRadiation.FluxCompletSigne://12
-                case EtatRadiation.CommandeRémunérationEnvoyé://13
-                case EtatRadiation.ClôactToutEnvoyé://14
-                case EtatRadiation.EnregistréSansPièce://19
+                case EtatRadiation.EnvoyeeRefusee://12
+                case EtatRadiation.ReponseCHRecueEnCoursDeValidation://13
+                case EtatRadiation.Integree://14
+                case EtatRadiation.RefusIntegration://19
                 case EtatRadiation.ComptabilisationFolioOChargesAvancesDeJournalCalcul://22
-                case EtatRadiation.EnregistréSansPièceEtEphémèreTerminé://24
+                case EtatRadiation.Visee://24
                 break;
             }
         }
@@ -1008,19 +1008,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
             get
             {
                 return Etat == EtatRadiation.ValidationDuVirement
-                       || Etat == EtatRadiation.VirementRéalisé
+                       || Etat == EtatRadiation.PreuveDeVirementAttenteRecue
                        || Etat == EtatRadiation.AutresOperations
-                       || Etat == EtatRadiation.EnregistréRefusElectronique
-                       || Etat == EtatRadiation.VirementAcceptéEtValidé
-                       || Etat == EtatRadiation.SignéRadiationPrêtÀEnvoyer
-                       || Etat == EtatRadiation.EnvoyéACH
-                       || Etat == EtatRadiation.EnregistréSansPièce
+                       || Etat == EtatRadiation.PreuveDeVirementBaseAlerteRecue
+                       || Etat == EtatRadiation.ReceptionAvisOpererNegatif
+                       || Etat == EtatRadiation.BaliseRadiationSignee
+                       || Etat == EtatRadiation.EnvoyeeEnCoursDeTraitement
+                       || Etat == EtatRadiation.RefusIntegration
                        || Etat == EtatRadiation.FluxCompletSigne
-                       || Etat == EtatRadiation.CommandeRémunérationEnvoyé
+                       || Etat == EtatRadiation.ReponseCHRecueEnCoursDeValidation
                     //Les radiations doivent avoir leur gros bouton bleu comme toutes les opé.
-                       || Etat == EtatRadiation.LoiDeFinancesSignée
+                       || Etat == EtatRadiation.PreuveDeVirementErreurRecue
                        || Etat == EtatRadiation.BaliseNotaireFormaliteSigne
-                       || Etat == EtatRadiation.ClôactToutEnvoyé;
+                       || Etat == EtatRadiation.Integree;
             }
         }
 
@@ -1399,7 +1399,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             if (result)
             {
-                Etat = EtatRadiation.IntegréACH;
+                Etat = EtatRadiation.FluxCompletSigne;
                 Save();
             }
 
@@ -1421,7 +1421,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
             if (result)
             {
-                Etat = EtatRadiation.SignéRadiationPrêtÀEnvoyer;
+                Etat = EtatRadiation.BaliseRadiationSignee;
                 Save();
             }
 

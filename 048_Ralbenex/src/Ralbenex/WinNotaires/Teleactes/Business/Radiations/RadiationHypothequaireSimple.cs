@@ -1879,7 +1879,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
                 foreach (SuretesRadiees suretesRadiees in radiation.Formalite.SureteRadiees)
                 {
-                    if (suretesRadiees.FormaliteRadiatType==TypeFormaliteRadiat.Ordinaire  || suretesRadiees.FormaliteRadiatType == TypeFormaliteRadiat.OrdinaireAvecOc )
+                    if (suretesRadiees.FormaliteRadiatType==TypeFormaliteRadiat.InscriptInit  || suretesRadiees.FormaliteRadiatType == TypeFormaliteRadiat.InscriptRenouvel )
                     {
                         CalculCoutTotalAuto(suretesRadiees.CoutRadiation);
                         radiation.CoutRadiation.Cout += suretesRadiees.CoutRadiation.Cout;

@@ -81,7 +81,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             return TraitementRetourInscription.TraitementSIMRInscription(docnum, path, typeflux, xmlDoc, 0, version);
         }
 
-        /// <summary>The reply kind of a rectifying-slip file from its code-type-flux and type-reponse-ch labels.</summary>
+        /// <summary>The reply kind of a rectifying-slip file from its code-type-flux and type-reponse-ch labels (the kinds TraitementRetourCommon routes on).</summary>
         public static TypeFlux GetTypeFlux(string codeTypeFlux, string typeReponseCH, string codeTypeDossier)
         {
             switch (codeTypeFlux)

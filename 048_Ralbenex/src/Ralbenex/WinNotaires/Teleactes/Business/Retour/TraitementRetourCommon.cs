@@ -860,142 +860,142 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         // An acknowledgement is routed to TraitementRIRequisition, and an
                         // information rejection to TraitementARRequisition.
-                        case TypeFlux.SG_AR_AccuseReceptDemanInform:
+                        case TypeFlux.IntegrationRequisition:
                             bResult = TraitementRetourRequis.TraitementRIRequisition(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, proForm,versionProjet);
                             break;
-                        case TypeFlux.SG_RI_RejetInfo:
+                        case TypeFlux.RefusIntegrationRequis:
                             bResult = TraitementRetourRequis.TraitementARRequisition(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, proForm,versionProjet);
                             break;
-                        case TypeFlux.RC_RequisRenseignement:
-                        case TypeFlux.RC_RJ_RappelJugi:
-                        case TypeFlux.CP_REC_RecommandationRepAutmDemCopi:
+                        case TypeFlux.AcceptationRequisInitiale:
+                        case TypeFlux.AcceptationRequisInitialeProrogée:
+                        case TypeFlux.AcceptationRequisInitialeSansER:
                             bResult = TraitementRetourRequis.TraitementAcceptationRequisitionInitiale(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, proForm, versionProjet);
                             break;
-                        case TypeFlux.SG_RR_RejetRequisInfo:
+                        case TypeFlux.RefusRequis:
                             bResult = TraitementRetourRequis.TraitementRefusRequisition(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, proForm,versionProjet);
                             break;
-                        case TypeFlux.AO_SI_PDPEG_DépôtAttestationImmo:
+                        case TypeFlux.IntegrationDepot:
                             bResult = TraitementRetourDepots.TraitementRIDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SION_NONDéTa:
+                        case TypeFlux.PublicationRegularisationDepot:
                             bResult = TraitementRetourDepots.TraitementSIRGDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_REQ_FormWINNotNONDEPLOY:
+                        case TypeFlux.RefusDefinitifDepot:
                             bResult = TraitementRetourDepots.TraitementRejetDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_REQ_NONDéTa:
+                        case TypeFlux.RejetPartielDepot:
                             bResult = TraitementRetourDepots.TraitementRejetPartielDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SIMR_SIMRéformatDép:
+                        case TypeFlux.MentionRejetDepot:
                             bResult = TraitementRetourDepots.TraitementSIMRDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SIP_SituatiPubDépot:
+                        case TypeFlux.AcceptationDepotInitial:
                             bResult = TraitementRetourDepots.TraitementPublicationDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_REF_RefusRegDépôtAppImmo:
+                        case TypeFlux.RefusDepot:
                             bResult = TraitementRetourDepots.TraitementRefusDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_AR_AccuseRegistDépot:
+                        case TypeFlux.RefusIntegrationDepot:
                             bResult = TraitementRetourDepots.TraitementARDepot(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_PDPEPH_DépôtInscript:
+                        case TypeFlux.IntegrationInscription:
                             bResult = TraitementRetourInscription.TraitementRIInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_AR_AccuseRDépôtInscript:
+                        case TypeFlux.RefusIntegrationInscription:
                             bResult = TraitementRetourInscription.TraitementARInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SIP_SituatiPubInscrip:
+                        case TypeFlux.AcceptationInscriptionInitiale:
                             bResult = TraitementRetourInscription.TraitementSIPBInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRF_SITFormaImmoInscript:
+                        case TypeFlux.RefusInscription:
                             bResult = TraitementRetourInscription.TraitementSIRFInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRJ_SITPJINSCRIPTION:
+                        case TypeFlux.RefusDefinitifInscription:
                             bResult = TraitementRetourInscription.TraitementSIRJInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRP_SITProroINSCRIPTION:
+                        case TypeFlux.RejetPartielInscription:
                             bResult = TraitementRetourInscription.TraitementSIRPInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SIMR_SIMRéformatInscript:
+                        case TypeFlux.MentionRejetInscription:
                             bResult = TraitementRetourInscription.TraitementSIMRInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRG_SITGEInscription:
+                        case TypeFlux.RegularisationInscription:
                             bResult = TraitementRetourInscription.TraitementSIRGInscription(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_PDPEPR_DépôtRadi:
+                        case TypeFlux.IntegrationRadiation:
                             bResult = TraitementRetourRadiation.TraitementRIRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_AR_AccuseRDépôtRadi:
+                        case TypeFlux.RefusIntegrationRadiation:
                             bResult = TraitementRetourRadiation.TraitementARRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SIP_SituatiPubRadia:
+                        case TypeFlux.AcceptationRadiationInitiale:
                             bResult = TraitementRetourRadiation.TraitementSIPBRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRF_SITFormaImmoRadia:
+                        case TypeFlux.RefusRadiation:
                             bResult = TraitementRetourRadiation.TraitementSIRFRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRJ_SITPJRadiation:
+                        case TypeFlux.RefusDefinitifRadiation:
                             bResult = TraitementRetourRadiation.TraitementSIRJRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
                         // Extension notices for releases go to the same handler as SIRJ.
-                        case TypeFlux.AO_SIRJ_SITProroRadiation:
+                        case TypeFlux.RejetPartielRadiation:
                             bResult = TraitementRetourRadiation.TraitementSIRJRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SIRG_SITGERadia:
+                        case TypeFlux.RegularisationRadiation:
                             bResult = TraitementRetourRadiation.TraitementSIRGRadiation(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.MDFAC_VersTLTFacturDemat:
+                        case TypeFlux.FactureDematerialiseeV4:
                             bResult = TraitementRetourFacturesDemat.TraitementFacture(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
 
                         // Régularisations de dépot
-                        case TypeFlux.AO_SI_SI_DemReguPubFonc:
+                        case TypeFlux.IntegrationATTR:
                             bResult = TraitementRetourAttr.TraitementRI_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIRG_SitGenerReguPubFonc:
+                        case TypeFlux.PublicationRegularisationATTR:
                             bResult = TraitementRetourAttr.TraitementSIRG_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIR_Sit5jRejAuPubl:
+                        case TypeFlux.RefusDefinitifATTR:
                             bResult = TraitementRetourAttr.TraitementRejet_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
                         // Extension notices for deposit regularisations go to the rejection
                         // handler.
-                        case TypeFlux.AO_SI_SIRP_SitProReguPubFonc:
+                        case TypeFlux.RejetPartielATTR:
                             bResult = TraitementRetourAttr.TraitementRejet_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIP_SitPubReguPubFonc:
+                        case TypeFlux.AcceptationATTRInitial:
                             bResult = TraitementRetourAttr.TraitementPublication_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SITEF_SitRefReguPubFonc:
+                        case TypeFlux.RefusATTR:
                             bResult = TraitementRetourAttr.TraitementRefus_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIAR_AccRecReguPubFonc:
+                        case TypeFlux.RefusIntegrationATTR:
                             bResult = TraitementRetourAttr.TraitementAR_ATTR(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
 
                         // Régularisations des BORR
-                        case TypeFlux.AO_SI_SI_DemRegulBORD:
+                        case TypeFlux.IntegrationBorr:
                             bResult = TraitementRetourBORR.TraitementRI_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIRG_SitGenerRegularBORD:
+                        case TypeFlux.PublicationRegularisationBorr:
                             bResult = TraitementRetourBORR.TraitementSIRG_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIRJ_SitPJRegularBORD:
+                        case TypeFlux.RefusDefinitifBorr:
                             bResult = TraitementRetourBORR.TraitementSIRJ_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIRP_SitProReguBORD:
+                        case TypeFlux.RejetPartielBorr:
                             bResult = TraitementRetourBORR.TraitementSIRP_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIPB_SitPubReguBORD:
+                        case TypeFlux.AcceptationBorrInitial:
                             bResult = TraitementRetourBORR.TraitementSIPB_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIRF_SitFImmoReguBORD:
+                        case TypeFlux.RefusBorr:
                             bResult = TraitementRetourBORR.TraitementSIRF_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIAR_AccuseRegularBORD:
+                        case TypeFlux.RefusIntegrationBorr:
                             bResult = TraitementRetourBORR.TraitementAR_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
-                        case TypeFlux.AO_SI_SIMR_SIMRMandatReguBORD:
+                        case TypeFlux.MentionRejetBorr:
                             bResult = TraitementRetourBORR.TraitementSIMR_Borr(numeroDossierVol, filePath, typeFlux, xmlDoc, versionProjet);
                             break;
 

@@ -76,7 +76,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                 // Files whose flux type is not a known civil-status response are skipped and left
                 // in the reception folder.
-                if (typRetEtatCivil == TypeFluxRetourEtatCivil.aucun)
+                if (typRetEtatCivil == TypeFluxRetourEtatCivil.Indetermine)
                 {
                     continue;
                 }
@@ -262,7 +262,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                 // This test is always true at this point, because aucun was already skipped above,
                 // so the else branch is never reached.
-                if (typRetEtatCivil != TypeFluxRetourEtatCivil.aucun)
+                if (typRetEtatCivil != TypeFluxRetourEtatCivil.Indetermine)
                 {
                     XDocument xDocEnv = null;
 
@@ -309,7 +309,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // SCEC responses have no contexte_demande, so only the system identifier is
                     // tried for them. For other types, the identifier is the fallback when the
                     // context gives 0.
-                    if (typRetEtatCivil != TypeFluxRetourEtatCivil.FluxV1SCEC)
+                    if (typRetEtatCivil != TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_SCEC)
                     {
                         numDocuEtatCivil = GetNumeroDocumentBycontexte_demande(xDocEnv);
                     }
@@ -399,36 +399,36 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             {
                                 int numero_document = (int)demandeEtatCivil.NumeroDocument;
                                 string strInfoOut = string.Empty;
-                                TypeFlux typflux = TypeFlux.EtatCivilDemande;
+                                TypeFlux typflux = TypeFlux.DemandeEtatCivilEnvoyeeEnCoursDeTraitement;
 
                                 // The history flux type follows the state set by the parsing steps
                                 // above. Any other state keeps EtatCivilDemande.
                                 switch (demandeEtatCivil.Etat)
                                 {
-                                    case EtatEtatCivil.reçu:
-                                        typflux = TypeFlux.EtatCivilReponse;
+                                    case EtatEtatCivil.ReponseRecuePositive:
+                                        typflux = TypeFlux.DemandeEtatCivilReponseOk;
                                         break;
-                                    case EtatEtatCivil.validé:
-                                        typflux = TypeFlux.EtatCivilReponse;
+                                    case EtatEtatCivil.ReponseRecueVisee:
+                                        typflux = TypeFlux.DemandeEtatCivilReponseOk;
                                         break;
-                                    case EtatEtatCivil.erreur:
-                                        typflux = TypeFlux.EtatCivilErreur;
+                                    case EtatEtatCivil.ReponseRecueNegative:
+                                        typflux = TypeFlux.DemandeEtatCivilReponsePasOk;
                                         break;
-                                    case EtatEtatCivil.rejet:
-                                        typflux = TypeFlux.EtatCivilRejet;
+                                    case EtatEtatCivil.DemandeRejetee:
+                                        typflux = TypeFlux.DemandeEtatCivilStatutRejet;
                                         break;
-                                    case EtatEtatCivil.purgé:
-                                        typflux = TypeFlux.EtatCivilPurge;
+                                    case EtatEtatCivil.DemandePurgee:
+                                        typflux = TypeFlux.DemandeEtatCivilStatutPurge;
                                         break;
-                                    case EtatEtatCivil.erreurEnvoi:
-                                        typflux = TypeFlux.EtatCivilErreurEnvoi;
+                                    case EtatEtatCivil.EnErreurEnvoi:
+                                        typflux = TypeFlux.DemandeEtatCivilStatutErreur;
                                         break;
                                 }
 
                                 Historique.Historique.SauvegardeFlux(soapFile, (int)demandeEtatCivil.NumeroDossier, (int)demandeEtatCivil.NumeroActe, "", numero_document, typflux, ref strInfoOut);
                                 // The timestamp is written as yyyyMMddHHmmss local time. The
                                 // object id comes from the HISTORIQUE table counter.
-                                Tahist.UpdateTaHIST(Ralbenex.WinNotaires.Data.WinnotTools.GetID(WinnotTools.NomObjet.TableHISTORIQUE), numero_document, numero_document.ToString(), ((int)typflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demandeEtatCivil.NumeroActe, (int)demandeEtatCivil.NumeroDossier, 0, "", ParametresIni.DernierConnecte, strInfoOut);
+                                Tahist.UpdateTaHIST(Ralbenex.WinNotaires.Data.WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), numero_document, numero_document.ToString(), ((int)typflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demandeEtatCivil.NumeroActe, (int)demandeEtatCivil.NumeroDossier, 0, "", ParametresIni.DernierConnecte, strInfoOut);
                             }
                             demandeEtatCivil = null;
                         }
@@ -492,16 +492,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             string fichierPDFRecu = string.Empty;
             switch (typeFluxRetour)
             {
-                case TypeFluxRetourEtatCivil.FluxV1VAD:
-                case TypeFluxRetourEtatCivil.FluxV1VAM:
-                case TypeFluxRetourEtatCivil.FluxV1VAN:
-                case TypeFluxRetourEtatCivil.FluxV1:
+                case TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_VAD_V5:
+                case TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_VAM_V5:
+                case TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_VAN_V5:
+                case TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_V1:
                     fichierPDFRecu = GetInfoFromRetoursAntsEnveloppe(xDoc, fluxXmlEnveloppe, typeFluxRetour, dav);
                     break;
-                case TypeFluxRetourEtatCivil.FluxStatutDemandeEtatCivil:
+                case TypeFluxRetourEtatCivil.ETATCIVIL_DEMANDE_STATUT:
                     fichierPDFRecu = GetInfoFromRetoursFluxStatut(xDoc, fluxXmlEnveloppe, typeFluxRetour, dav);
                     break;
-                case TypeFluxRetourEtatCivil.FluxV1SCEC:
+                case TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_SCEC:
                     fichierPDFRecu = GetInfoFromRetoursSCEC(xDoc, fluxXmlEnveloppe, typeFluxRetour, dav);
                     break;
             }
@@ -545,10 +545,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (code_retour)
             {
                 case "00000":
-                    dav.Etat = EtatEtatCivil.reçu;
+                    dav.Etat = EtatEtatCivil.ReponseRecuePositive;
                     break;
                 default:
-                    dav.Etat = EtatEtatCivil.erreur;
+                    dav.Etat = EtatEtatCivil.ReponseRecueNegative;
                     break;
             }
 
@@ -579,16 +579,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (code_retour)
             {
                 case "00000":
-                    dav.Etat = EtatEtatCivil.reçu;
+                    dav.Etat = EtatEtatCivil.ReponseRecuePositive;
                     break;
                 case "00100":
-                    dav.Etat = EtatEtatCivil.erreur;
+                    dav.Etat = EtatEtatCivil.ReponseRecueNegative;
                     break;
                 case "00200":
-                    dav.Etat = EtatEtatCivil.erreur;
+                    dav.Etat = EtatEtatCivil.ReponseRecueNegative;
                     break;
                 default:
-                    dav.Etat = EtatEtatCivil.erreur;
+                    dav.Etat = EtatEtatCivil.ReponseRecueNegative;
                     break;
             }
 
@@ -621,13 +621,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (status.ToUpper().Trim())
             {
                 case "PURGEE":
-                    dav.Etat = EtatEtatCivil.purgé;
+                    dav.Etat = EtatEtatCivil.DemandePurgee;
                     break;
                 case "ERREUR":
-                    dav.Etat = EtatEtatCivil.erreurEnvoi;
+                    dav.Etat = EtatEtatCivil.EnErreurEnvoi;
                     break;
                 case "REJET":
-                    dav.Etat = EtatEtatCivil.rejet;
+                    dav.Etat = EtatEtatCivil.DemandeRejetee;
                     break;
             }
 
@@ -656,25 +656,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (typeflux)
             {
                 case "ETATCIVIL_REPONSE_SCEC":
-                    rt = TypeFluxRetourEtatCivil.FluxV1SCEC;
+                    rt = TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_SCEC;
                     break;
                 case "ETATCIVIL_REPONSE_V1":
-                    rt = TypeFluxRetourEtatCivil.FluxV1;
+                    rt = TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_V1;
                     break;
                 case "ETATCIVIL_REPONSE_VAN_V5":
-                    rt = TypeFluxRetourEtatCivil.FluxV1VAN;
+                    rt = TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_VAN_V5;
                     break;
                 case "ETATCIVIL_REPONSE_VAM_V5":
-                    rt = TypeFluxRetourEtatCivil.FluxV1VAM;
+                    rt = TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_VAM_V5;
                     break;
                 case "ETATCIVIL_REPONSE_VAD_V5":
-                    rt = TypeFluxRetourEtatCivil.FluxV1VAD;
+                    rt = TypeFluxRetourEtatCivil.ETATCIVIL_REPONSE_VAD_V5;
                     break;
                 case "ETATCIVIL_DEMANDE_STATUT":
-                    rt = TypeFluxRetourEtatCivil.FluxStatutDemandeEtatCivil;
+                    rt = TypeFluxRetourEtatCivil.ETATCIVIL_DEMANDE_STATUT;
                     break;
                 default:
-                    rt = TypeFluxRetourEtatCivil.aucun;
+                    rt = TypeFluxRetourEtatCivil.Indetermine;
                     break;
 
             }
@@ -817,7 +817,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (rev.Mentions != null && rev.Mentions.Count > 0)
             {
                 //etat statut = en cours dans tous les cas
-                dav.Etat = EtatEtatCivil.validé;
+                dav.Etat = EtatEtatCivil.ReponseRecueVisee;
 
                 dav.CollectionMentions = new MentionsRetourCollection();
 

@@ -120,7 +120,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             return Traite(docnum, path, typeflux, xmlDoc, version, EtatInscription.MentionRejetTotal, Refus);
         }
 
-        /// <summary>The reply kind of an inscription file from its code-type-flux and type-reponse-ch labels.</summary>
+        /// <summary>The reply kind of an inscription file from its code-type-flux and type-reponse-ch labels (the kinds TraitementRetourCommon routes on).</summary>
         public static TypeFlux GetTypeFlux(string codeTypeFlux, string typeReponseCH, string codeTypeDossier)
         {
             switch (codeTypeFlux)

@@ -228,7 +228,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 
             // A complementary requisition is sent as a prorogation of the initial one, and the
             // Requisition object is not serialised in that case.
-            if (flux.Requisition.IsRequiComplementaire)
+            if (flux.Requisition.IsReqHFComplementaireSeule)
                 XmlWriteProrogation2007(flux.Prorogation, xmlWriter);
             else
                 XmlWriteRequisition2007(flux.Requisition, xmlWriter, true);
@@ -1552,7 +1552,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             #region persphy
             //client-perso-phy
-            if (pers.Regime_matrimonial != TypeRegimeMatrimonial.AUTRES_REGIMES) xw.WriteAttributeString("regime-matrimonial", pers.Regime_matrimonial.GetXmlValue());
+            if (pers.Regime_matrimonial != Enum_Regime_Matrimonial.Autre) xw.WriteAttributeString("regime-matrimonial", pers.Regime_matrimonial.GetXmlValue());
             if (!string.IsNullOrEmpty(pers.Nom_conjoint)) xw.WriteAttributeString("nom-conjoint", pers.Nom_conjoint);
             xw.WriteStartElement("etat-civil", clientTypeNamespace);
             xw.WriteAttributeString("civilite", pers.Etat_civil.Civilite.ToString("F"));
@@ -1677,7 +1677,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             // Categorie_juridique instead.
             xw.WriteAttributeString("categorie-juridique", pers.CategorieJuridiqueDeuxChiffres.GetXmlValue());
             if (!string.IsNullOrEmpty(pers.Ville_siege_social)) xw.WriteAttributeString("ville-siege-social", pers.Ville_siege_social);
-            if (pers.Situation_rcs != TypePersonneMoraleSituationRCS.NULL_SituationRcs) xw.WriteAttributeString("situation-rcs", pers.Situation_rcs.GetXmlValue());
+            if (pers.Situation_rcs != Enum_Situation_RCS._) xw.WriteAttributeString("situation-rcs", pers.Situation_rcs.GetXmlValue());
             if (!string.IsNullOrEmpty(pers.Immatriculation)) xw.WriteAttributeString("immatriculation", pers.Immatriculation.Trim());
             if (!string.IsNullOrEmpty(pers.Sigle)) xw.WriteAttributeString("sigle", pers.Sigle);
             if (pers.ShouldSerializeDate_depot_statuts()) xw.WriteAttributeString("date-depot-statuts", XmlConvert.ToString(pers.Date_depot_statuts, "yyyy-MM-dd"));
@@ -2198,7 +2198,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                     xw.WriteStartElement("personne_morale", Transfert2007Namespace);
                     xw.WriteAttributeString("raison_sociale", ddevir.Affaire.Personne_morale.Raison_sociale);
 
-                    if (ddevir.Affaire.Personne_morale.Categorie_juridique != TypePersonneMoraleCategorieJuridique.NULL_CategorieJuridique)
+                    if (ddevir.Affaire.Personne_morale.Categorie_juridique != CategorieJuridiqueDeuxChiffres._)
                         xw.WriteAttributeString("categorie_juridique", ddevir.Affaire.Personne_morale.Categorie_juridique.GetXmlValue());
 
                     if (!string.IsNullOrEmpty(ddevir.Affaire.Personne_morale.Immatriculation))

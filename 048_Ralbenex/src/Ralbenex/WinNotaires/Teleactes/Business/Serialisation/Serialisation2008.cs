@@ -483,7 +483,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             XmlWriteVirement2008(flux.Virement, xmlWriter);
             // The choice is driven by the request's IsRequiComplementaire flag; flux.Prorogation
             // must be set when that flag is true.
-            if (flux.Requisition.IsRequiComplementaire)
+            if (flux.Requisition.IsReqHFComplementaireSeule)
                 XmlWriteProrogation2008(flux.Prorogation, xmlWriter);
             else
                 XmlWriteRequisition2008(flux.Requisition, xmlWriter);
@@ -628,7 +628,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             if (label.ShouldSerializeReference_dossier())
                 writer.WriteElementString(null, "reference-dossier", "http://label.flux.teleactes.copernic.finances.gouv.fr/v2008l", label.Reference_dossier);
             // AucunType marks that no action type is set, and the element is then left out.
-            if (label.Code_type_action != CodeTypeAction.AucunType)
+            if (label.Code_type_action != Code_type_action.Aucun)
                 writer.WriteElementString(null, "code-type-action", "http://label.flux.teleactes.copernic.finances.gouv.fr/v2008l", label.Code_type_action.ToString("F"));
             if (!string.IsNullOrEmpty(label.Numero_action))
                 writer.WriteElementString(null, "numero-action", "http://label.flux.teleactes.copernic.finances.gouv.fr/v2008l", label.Numero_action.Trim());
@@ -720,7 +720,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             // The matrimonial regime goes out as its numeric enum value; AucunType leaves the
             // attribute out.
-            if (pers.Regime_matrimonial_2008 != RegimeMatrimonial2008.AucunType)
+            if (pers.Regime_matrimonial_2008 != Enum_Regime_Matrimonial_2008._)
                 xw.WriteAttributeString("regime-matrimonial", ((int)pers.Regime_matrimonial_2008).ToString());
             if (!string.IsNullOrEmpty(pers.Nom_conjoint))
                 xw.WriteAttributeString("nom-conjoint", pers.Nom_conjoint);
@@ -1045,7 +1045,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             if (!string.IsNullOrEmpty(adresse.Ligne3)) writer.WriteAttributeString("ligne3", adresse.Ligne3);
             if (!string.IsNullOrEmpty(adresse.Voie_numero)) writer.WriteAttributeString("voie-numero", adresse.Voie_numero.Trim());
             if (!string.IsNullOrEmpty(adresse.Voie_extension)) writer.WriteAttributeString("voie-extension", adresse.Voie_extension);
-            if (adresse.Voie_type != CodeVoie.AucunType) writer.WriteAttributeString("voie-type", adresse.Voie_type.GetXmlValue());
+            if (adresse.Voie_type != TypeVoie._) writer.WriteAttributeString("voie-type", adresse.Voie_type.GetXmlValue());
             if (!string.IsNullOrEmpty(adresse.Voie)) writer.WriteAttributeString("voie", adresse.Voie);
             if (!string.IsNullOrEmpty(adresse.Lieu_dit)) writer.WriteAttributeString("lieu-dit", adresse.Lieu_dit);
             if (!string.IsNullOrEmpty(adresse.Code_postal)) writer.WriteAttributeString("code-postal", adresse.Code_postal.Trim());
@@ -1202,7 +1202,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                         xw.WriteAttributeString("voie_numero", ddevir.Affaire.Adresse.Voie_numero.Trim());
                     if (!string.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie_extension))
                         xw.WriteAttributeString("voie_extension", ddevir.Affaire.Adresse.Voie_extension);
-                    if (ddevir.Affaire.Adresse.Voie_type != CodeVoie.AucunType)
+                    if (ddevir.Affaire.Adresse.Voie_type != TypeVoie._)
                         xw.WriteAttributeString("voie_type", ddevir.Affaire.Adresse.Voie_type.GetXmlValue());
                     if (!string.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie))
                         xw.WriteAttributeString("voie", ddevir.Affaire.Adresse.Voie);

@@ -27,7 +27,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 
             if (!String.IsNullOrEmpty(pers.Ville_siege_social)) xw.WriteAttributeString("ville-siege-social", pers.Ville_siege_social);
             if (!String.IsNullOrEmpty(pers.VilleDeclarationRCS)) xw.WriteAttributeString("ville-declaration-rcs", pers.VilleDeclarationRCS);
-            if (pers.Situation_rcs != Situation_rcs.NONRENSEIGNE) xw.WriteAttributeString("situation-rcs", pers.Situation_rcs.GetXmlValue());
+            if (pers.Situation_rcs != ZalsaRen.WinNotaires.Common.Teleactes.Enum_Situation_RCS._) xw.WriteAttributeString("situation-rcs", pers.Situation_rcs.GetXmlValue());
             // The registration number is trimmed. Other text attributes, such as the company name
             // and the acronym, are written as they stand.
             if (!String.IsNullOrEmpty(pers.Immatriculation)) xw.WriteAttributeString("immatriculation", pers.Immatriculation.Trim());
@@ -53,10 +53,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         /// </summary>
         public static void XmlWriteRepresentantPersonneMorale2009(XmlWriter xw, RepresentantPersonneMoraleType pers)
         {
-            if (!String.IsNullOrEmpty(pers.Raison_sociale))
-                xw.WriteElementString("raison-sociale", "http://teleactes.real.not/v2009", pers.Raison_sociale);
+            if (!String.IsNullOrEmpty(pers.Raison))
+                xw.WriteElementString("raison-sociale", "http://teleactes.real.not/v2009", pers.Raison);
 
-            if (pers.CategorieJuridiqueQuatreChiffres != CategorieJuridiqueRepresentant.NONRENSEIGNE)
+            if (pers.CategorieJuridiqueQuatreChiffres != ZalsaRen.WinNotaires.Common.Teleactes.CategorieJuridiqueQuatreChiffres.@_)
                 xw.WriteElementString("categorie-juridique", "http://teleactes.real.not/v2009", pers.CategorieJuridiqueQuatreChiffres.GetXmlValue());
 
             if (pers.ShouldSerializeAdresse())
@@ -278,7 +278,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             if (!String.IsNullOrEmpty(adresse.BoitePostal)) writer.WriteAttributeString("bp", adresse.BoitePostal);
             if (!string.IsNullOrEmpty(adresse.Voie_numero)) writer.WriteAttributeString("voie-numero", adresse.Voie_numero.Trim());
             if (!String.IsNullOrEmpty(adresse.Voie_extension)) writer.WriteAttributeString("voie-extension", adresse.Voie_extension);
-            if (adresse.Voie_type != Voie_type.NONRENSEIGNE) writer.WriteAttributeString("voie-type", adresse.Voie_type.GetXmlValue());
+            if (adresse.Voie_type != ZalsaRen.WinNotaires.Common.TypeVoie._) writer.WriteAttributeString("voie-type", adresse.Voie_type.GetXmlValue());
             if (!String.IsNullOrEmpty(adresse.Voie)) writer.WriteAttributeString("voie", adresse.Voie);
             if (!string.IsNullOrEmpty(adresse.Lieu_dit)) writer.WriteAttributeString("lieu-dit", adresse.Lieu_dit);
             if (!string.IsNullOrEmpty(adresse.Code_postal)) writer.WriteAttributeString("code-postal", adresse.Code_postal.Trim());
@@ -460,7 +460,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
                     if (!String.IsNullOrEmpty(ddevir.Affaire.Adresse.Ligne3)) xw.WriteAttributeString("ligne3", ddevir.Affaire.Adresse.Ligne3);
                     if (!String.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie_numero)) xw.WriteAttributeString("voie_numero", ddevir.Affaire.Adresse.Voie_numero.Trim());
                     if (!String.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie_extension)) xw.WriteAttributeString("voie_extension", ddevir.Affaire.Adresse.Voie_extension);
-                    if (ddevir.Affaire.Adresse.Voie_type != Voie_type.NONRENSEIGNE) xw.WriteAttributeString("voie_type", ddevir.Affaire.Adresse.Voie_type.GetXmlValue());
+                    if (ddevir.Affaire.Adresse.Voie_type != ZalsaRen.WinNotaires.Common.TypeVoie._) xw.WriteAttributeString("voie_type", ddevir.Affaire.Adresse.Voie_type.GetXmlValue());
                     if (!String.IsNullOrEmpty(ddevir.Affaire.Adresse.Voie)) xw.WriteAttributeString("voie", ddevir.Affaire.Adresse.Voie);
                     if (!String.IsNullOrEmpty(ddevir.Affaire.Adresse.Lieu_dit)) xw.WriteAttributeString("lieu_dit", ddevir.Affaire.Adresse.Lieu_dit);
                     if (!String.IsNullOrEmpty(ddevir.Affaire.Adresse.Code_postal)) xw.WriteAttributeString("code_postal", ddevir.Affaire.Adresse.Code_postal.Trim());

@@ -172,7 +172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation {
                 // Every seller is listed as owner of the servient property; for dominant
                 // properties the rights of each acquirer are written after the tax declaration
                 // instead.
-                if (acte3.Immeuble.TypeFond == TypeFondServitude.Servant) {
+                if (acte3.Immeuble.TypeFond == TypeFondServitude.FondServant) {
                     foreach (PartiesActe acte in acteVente.Vendeurs) {
                         xw.WriteElementString("proprietaire-fonds-servant", acte.Identifiant.Trim());
                     }
@@ -180,7 +180,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation {
                 XmlWriteDeclarationFiscale2009(xw, acte3);
                 // A property that is neither servient nor dominant gets only its description and
                 // tax declaration.
-                if (acte3.Immeuble.TypeFond == TypeFondServitude.Dominant) {
+                if (acte3.Immeuble.TypeFond == TypeFondServitude.FondDominant) {
                     foreach (DroitAcquereurType type in acte3.DroitAcquereurCollection) {
                         xw.WriteStartElement("droit-proprietaire-fonds-dominant", "http://teleactes.real.not/v2009");
                         xw.WriteElementString("identifiant", type.Acquereur.Identifiant.Trim());

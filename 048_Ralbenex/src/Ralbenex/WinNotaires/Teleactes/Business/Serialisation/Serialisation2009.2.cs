@@ -347,7 +347,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             xw.WriteStartElement("inscription-initiale", "http://teleactes.real.not/v2009");
             xw.WriteElementString("code-ch-depot", "http://teleactes.real.not/v2009", inscriptionInitiale.CodeSages);
-            xw.WriteElementString("date-inscription-initiale", "http://teleactes.real.not/v2009", XmlConvert.ToString(inscriptionInitiale.DateInscriptionInitiale, "yyyy-MM-dd"));
+            xw.WriteElementString("date-inscription-initiale", "http://teleactes.real.not/v2009", XmlConvert.ToString(inscriptionInitiale.DateInscription, "yyyy-MM-dd"));
             
             xw.WriteStartElement("reference-inscription-initiale", "http://teleactes.real.not/v2009");
             // As in the full radiation, Type1 wins over Type2, and when both are null the

@@ -16,10 +16,10 @@ using static Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo;
 using Ralbenex.WinNotaires.Teleactes.Serialize;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
 using Ralbenex.WinNotaires.Teleactes.Common.InscriptionCadastre;
-using TeleactesEnveloppeExpediteurType = Ralbenex.WinNotaires.Teleactes.Common.Enveloppe.ExpediteurType;
-using TeleactesEnveloppeDestinataireType = Ralbenex.WinNotaires.Teleactes.Common.Enveloppe.DestinataireType;
+// unused alias of a type the tree lacks: using TeleactesEnveloppeExpediteurType = Ralbenex.WinNotaires.Teleactes.Common.Enveloppe.ExpediteurType;
+// unused alias of a type the tree lacks: using TeleactesEnveloppeDestinataireType = Ralbenex.WinNotaires.Teleactes.Common.Enveloppe.DestinataireType;
 
-using CodeEutType = ZalsaRen.WinNotaires.Common.CodeEutType;
+// unused alias of a type the tree lacks: using CodeEutType = ZalsaRen.WinNotaires.Common.CodeEutType;
 
 using CommonTeleactes = ZalsaRen.WinNotaires.Common.Teleactes;
 

@@ -14,6 +14,7 @@ using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Applicative.InscriptionHypothecaire;
 using ZalsaRen.WinNotaires.Common.Applicative.InscriptionHypothecaire.Exchange;
 using ZalsaRen.Common;
+using static ZalsaRen.WinNotaires.Business.GapExtensions; // GetXmlValue(Enum)
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.VirementCDC;
 using Ralbenex.WinNotaires.Teleactes.Business.Depots;
 using Ralbenex.WinNotaires.Teleactes.Common.Signature;

@@ -9,6 +9,7 @@ using Ralbenex.WinNotaires.Teleactes.Business.Inscriptions;
 using Ralbenex.WinNotaires.Teleactes.Common.Inscriptions;
 using ZalsaRen.Common;
 using System.Xml;
+using DroitAcquereurType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.DroitAcquereurType;
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 {

@@ -521,7 +521,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 			// These attributes land on the element the caller has opened, so this method must be
 			// called before the caller writes any child element. The regime is written as its
 			// numeric enum value.
-			if(pers.Regime_matrimonial_2008 != RegimeMatrimonialPersPhysiquePM.Aucun)
+			if(pers.Regime_matrimonial_2008 != ZalsaRen.WinNotaires.Common.Teleactes.Enum_Regime_Matrimonial_2008._)
 				xw.WriteAttributeString("regime-matrimonial", ((int)pers.Regime_matrimonial_2008).ToString());
 			if(!string.IsNullOrEmpty(pers.Nom_conjoint))
 				xw.WriteAttributeString("nom-conjoint", pers.Nom_conjoint);

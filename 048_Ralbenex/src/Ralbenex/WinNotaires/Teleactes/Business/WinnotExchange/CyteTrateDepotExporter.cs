@@ -97,11 +97,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             // Only sale, easement and attestation are handled. Any other TypeDepot leaves
             // _depotActeVente null, so GetFluxFromActe returns an empty string.
-            if (TypeDepot == TypeDepot.ActeVente)
+            if (TypeDepot == TypeDepot.DepotActe)
                 InitialiserActeVente();
-            else if (TypeDepot == TypeDepot.ActeServitude)
+            else if (TypeDepot == TypeDepot.ConstitutionServitude)
                 InitialiserServitude();
-            else if (TypeDepot == TypeDepot.Attestation)
+            else if (TypeDepot == TypeDepot.AttestationImmobiliere)
                 InitialiserAttestationImmobiliere();
         }
 
@@ -149,7 +149,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // Returns an empty string when Initialiser has not built a filing.
             if (_depotActeVente == null) return string.Empty;
 
-            return TypeDepot == TypeDepot.ActeServitude
+            return TypeDepot == TypeDepot.ConstitutionServitude
                 ? ServitudeSend.GetUnsignedFlux(DepotActeVente, true)
                 : DepotSend.GetUnsignedFlux(DepotActeVente, true);
         }
@@ -166,9 +166,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             
             // Attestations are serialised here by AtteSend. GetFluxFromActe sends them through
             // DepotSend instead.
-            if (TypeDepot == TypeDepot.ActeServitude)
+            if (TypeDepot == TypeDepot.ConstitutionServitude)
                 content = ServitudeSend.GetUnsignedFlux(DepotActeVente, true);
-            else if (TypeDepot == TypeDepot.Attestation)
+            else if (TypeDepot == TypeDepot.AttestationImmobiliere)
                 content = AtteSend.GetUnsignedFlux(DepotActeVente, true);
             else
                 content = Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotSend.GetUnsignedFlux(DepotActeVente, true);
@@ -291,18 +291,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // filing is forced to the 2009 format, a blank ruleset, the deed-deposit nature and a
             // fully functional state.
             DepotActeVente.InitialiserTypeAction(TypeDepot, _depotActeVente);
-            _depotActeVente.VersionCH = VersionProjet._2009;
+            _depotActeVente.VersionCH = VersionProjet.Version2009;
             _depotActeVente.Ruleset = string.Empty;
 
             _depotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VENT;
 
             DepotActeVente.InitialiserTypeVefa(_acte, _depotActeVente);
-            _depotActeVente.Etat = EtatDepot.Fonctionnel_SansDefaut;
+            _depotActeVente.Etat = EtatDepot.EnCoursDePreparation;
 
             DepotActeVente.UpdateTitre(_acte, _depotActeVente, false);
 
             // Maximum 200 caractères !
-            _depotActeVente.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(_depotActeVente.Redacteur.Nom, _depotActeVente.VersionCH == VersionProjet._2009 ? 200 : 30);
+            _depotActeVente.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(_depotActeVente.Redacteur.Nom, _depotActeVente.VersionCH == VersionProjet.Version2009 ? 200 : 30);
 
             // Mettre à jour les droits acquereurs
             DepotActeVente.GetDroitsFromActNum(_depotActeVente, _acte.Num);
@@ -313,7 +313,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // Default M1 extracts are built from every property of the filing, except for
             // easements and corrective attestations.
-            if (TypeDepot != TypeDepot.AttestationRectificative && TypeDepot != TypeDepot.ActeServitude)
+            if (TypeDepot != TypeDepot.AttestationRectificative && TypeDepot != TypeDepot.ConstitutionServitude)
             {
                 // Mettre des valeurs par défault aux extraits M1
                 var imms = TeleactesCommon.GetAllImmeubles(_depotActeVente.ImmeubleActeCollection);
@@ -382,7 +382,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 // Parse errors and missing text are swallowed, so the filing may have no deed text
                 // or signed text and no error is raised.
                 DepotActeVente.TexteServitude = TexteServitude.FromString(parser.Xml);
-                DepotActeVente.TexteServitude.Version = VersionProjet._2009;
+                DepotActeVente.TexteServitude.Version = VersionProjet.Version2009;
                 DepotActeVente.ActeVenteSigne = DepotActeVente.TexteServitude.ToString();
             }
             catch
@@ -407,7 +407,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
         private void AddTaxeDroitsServitudes()
         {
-            var taxeDroitsCollection = Ralbenex.WinNotaires.Business.TaxeDroitsCollection.FromActNum(NumeroActe);
+            var taxeDroitsCollection = ZalsaRen.WinNotaires.Business.TaxeDroitsCollection.FromActNum(NumeroActe);
 
             if (!taxeDroitsCollection.Any())
                 return;
@@ -483,7 +483,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 // The tax-declaration rights are filled before the version is set and the text is
                 // serialised into ActeVenteSigne.
                 DepotActeVente.TexteAtte.FillDroitsDeclarationFiscale(DepotActeVente.GetTexteDeclarationFiscale());
-                DepotActeVente.TexteAtte.Version = VersionProjet._2009;
+                DepotActeVente.TexteAtte.Version = VersionProjet.Version2009;
                 DepotActeVente.ActeVenteSigne = DepotActeVente.TexteAtte.ToString();
             }
             catch
@@ -635,7 +635,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                 // Parse failures leave TexteActe and ActeVenteSigne as they were.
                 DepotActeVente.TexteActe = TexteActe.FromString(parser.Xml);
-                DepotActeVente.TexteActe.Version = VersionProjet._2009;
+                DepotActeVente.TexteActe.Version = VersionProjet.Version2009;
                 DepotActeVente.ActeVenteSigne = DepotActeVente.TexteActe.ToString();
             }
             catch

@@ -54,7 +54,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // easement. The TypeDepot passed to the constructor does not choose the branch.
             if (FluxRoot.ActeVente != null)
             {
-                DepotActeVente.TypeDeDepot = TypeDepot.ActeVente;
+                DepotActeVente.TypeDeDepot = TypeDepot.DepotActe;
                 LoadFluxVente();
                 // This runs after LoadFluxVente, so it replaces the multidisposition flag copied
                 // from the depot tag. The flag is true only when the other-operations part of the
@@ -69,7 +69,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             }
             else if (FluxRoot.Servitude != null)
             {
-                DepotActeVente.TypeDeDepot = TypeDepot.Servitude;
+                DepotActeVente.TypeDeDepot = TypeDepot.ConstitutionServitude;
                 LoadFluxServitude();
             }
         }
@@ -436,7 +436,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                 //Le type de disposition
                 if (dispositionQu.typedisposition == Enum_Type_Disposition.Donationpartage || dispositionQu.typedisposition == Enum_Type_Disposition.Vente)
-                    disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.DonationPartage;
+                    disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.Vente;
                 else if (dispositionQu.typedisposition == Enum_Type_Disposition.Servitude)
                     disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.Servitude;
                 else if (dispositionQu.typedisposition == Enum_Type_Disposition.Attestationimmobilièreaprèsdécès)

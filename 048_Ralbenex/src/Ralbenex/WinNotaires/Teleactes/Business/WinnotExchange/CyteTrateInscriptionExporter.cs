@@ -327,7 +327,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
         private void InitialiserInscriptionHypotecaire()
         {
-            _inscription.Version = EnumTools.GetDescription(VersionProjet.Y2009);
+            _inscription.Version = EnumTools.GetDescription(VersionProjet.Version2009);
             _inscription.NumeroBordereau = NumerBordereau;
             _inscription.NumeroActe = NumeroActe;
             _inscription.NumeroDepot = -1;
@@ -365,7 +365,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // The notary name is truncated to 200 characters for the 2009 version and to 30
             // otherwise.
-            _inscription.Formalite.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(_inscription.Formalite.Redacteur.Nom, (_inscription.VersionCH == VersionProjet.Y2009) ? 200 : 30);
+            _inscription.Formalite.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(_inscription.Formalite.Redacteur.Nom, (_inscription.VersionCH == VersionProjet.Version2009) ? 200 : 30);
             TeleactesCommon.MakeValideDisposantBenefLength(_inscription.Depot.Personnes, _inscription.VersionCH);
         }
 
@@ -402,18 +402,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             if ((Preteurs != null) && (Preteurs.Any()))
             {
                 if (!onlyLocal)
-                    XmlDataMapImporter.AddClients(Preteurs, _inscription.Formalite.Creanciers, QualiteInterventionInscription.Acquereur);
+                    XmlDataMapImporter.AddClients(Preteurs, _inscription.Formalite.Creanciers, QualiteInterventionInscription.C);
             }
         }
 
         private void AddVendeursToDepotActeVente(bool onlyLocal = false)
         {
-            _vendeurs = ClientCollection.FromActeVendeur(NumeroActe);
+            _vendeurs = ClientCollection.FromActeVendeur(NumeroActe, null);
 
             if ((Vendeurs != null) && (Vendeurs.Any()))
             {
                 if (!onlyLocal)
-                    XmlDataMapImporter.AddClients(Vendeurs, _inscription.Formalite.Creanciers, QualiteInterventionInscription.Acquereur);
+                    XmlDataMapImporter.AddClients(Vendeurs, _inscription.Formalite.Creanciers, QualiteInterventionInscription.C);
             }
         }
         

@@ -350,11 +350,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 // Spouses are linked only when both ends were built above and both have a Concubin
                 // record. The link is always set in both directions.
-                Client client1 = this.FindClient(list, table.LinkIDNum);
+                Client client1 = FindClient(list, table.LinkIDNum);
                 Concubin concubin1 = (Concubin)null;
                 if (client1 != null)
                     concubin1 = Concubin.GetConcubin(client1.Num);
-                Client client2 = this.FindClient(list, table.LinkID2Num);
+                Client client2 = FindClient(list, table.LinkID2Num);
                 Concubin concubin2 = (Concubin)null;
                 if (client2 != null)
                     concubin2 = Concubin.GetConcubin(client2.Num);
@@ -400,12 +400,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 while (enumerator.MoveNext())
                 {
                     XmlDataMapImporter.TableInfo current = enumerator.Current;
-                    Ralbenex.WinNotaires.Business.TaxeDroi taxeDroi = (Ralbenex.WinNotaires.Business.TaxeDroi)null;
-                    List<Ralbenex.WinNotaires.Business.TaxeDroi> cachedObjects = this.GetCachedObjects<Ralbenex.WinNotaires.Business.TaxeDroi>();
+                    ZalsaRen.WinNotaires.Business.TaxeDroi taxeDroi = (ZalsaRen.WinNotaires.Business.TaxeDroi)null;
+                    List<ZalsaRen.WinNotaires.Business.TaxeDroi> cachedObjects = this.GetCachedObjects<ZalsaRen.WinNotaires.Business.TaxeDroi>();
                     if (cachedObjects != null)
-                        taxeDroi = cachedObjects.Find((Predicate<Ralbenex.WinNotaires.Business.TaxeDroi>)(e => e.Num == current.ID));
+                        taxeDroi = cachedObjects.Find((Predicate<ZalsaRen.WinNotaires.Business.TaxeDroi>)(e => e.Num == current.ID));
                     if (taxeDroi == null)
-                        taxeDroi = Ralbenex.WinNotaires.Business.TaxeDroi.GetTaxeDroi(current.ID);
+                        taxeDroi = ZalsaRen.WinNotaires.Business.TaxeDroi.GetTaxeDroi(current.ID);
                     // Taxes are never created here. A number not found in the cache or the
                     // database is skipped.
                     if (taxeDroi == null)
@@ -564,10 +564,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         edd1 = Edd.GetEdd(entity.ID);
                     if (edd1 == null)
                     {
-                        edd1 = new Edd(desaact, TypeEdd.Principal);
+                        edd1 = new Edd(desaact, TypeEdd.Ordinaire);
                         edd1.BienId = desaact.Id;
                         edd1.Id = entity.ID;
-                        edd1.TypeFormalite = TypeFormalite.Modificative;
+                        edd1.TypeFormalite = TypeFormalite.Type3;
                     }
                     if (!string.IsNullOrEmpty(entity.Role))
                     {
@@ -577,19 +577,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         int num1 = entity.Role.ToInteger();
                         bool flag = num1 >= 10;
                         int num2 = num1 % 10;
-                        edd1.TypeEDD = flag ? TypeEdd.Rectificative : TypeEdd.Principal;
+                        edd1.TypeEDD = flag ? TypeEdd.Modificatif : TypeEdd.Ordinaire;
                         edd1.TypeFormalite = (TypeFormalite)num2;
                         // Units digit 9 is mapped explicitly to UsageEcrit2 instead of the raw
                         // cast value.
                         if (num2 == 9)
-                            edd1.TypeFormalite = TypeFormalite.UsageEcrit2;
+                            edd1.TypeFormalite = TypeFormalite.InconnuValeureConstante;
                     }
                     XmlDataMapImporter.TableInfo xmlData = this.FindTable("edd", entity.ID);
                     if (xmlData != null)
                         this.UpdateDataMapObject((object)edd1, xmlData);
                     // The EDD text is loaded only for the Modificative, UsageEcrit2 and
                     // Syndicaliste formalities. An empty text never overwrites an existing one.
-                    if (!(edd1.TypeFormalite != TypeFormalite.Modificative && edd1.TypeFormalite != TypeFormalite.UsageEcrit2) || edd1.TypeFormalite == TypeFormalite.Syndicaliste)
+                    if (!(edd1.TypeFormalite != TypeFormalite.Type3 && edd1.TypeFormalite != TypeFormalite.InconnuValeureConstante) || edd1.TypeFormalite == TypeFormalite.SansType)
                     {
                         string text = this.FindText("EDD", "EDD_TEXTE", entity.ID);
                         if (!string.IsNullOrEmpty(text))
@@ -639,7 +639,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             effetRelatif = new EffetRelatif(bien);
                             effetRelatif.BienId = desaact.Id;
                             effetRelatif.Id = entity.ID;
-                            effetRelatif.Type = EffetRelatifStructureType.Titre;
+                            effetRelatif.Type = EffetRelatifStructureType.Type3;
                         }
                         // When a role is present it fixes the type: 1 is monographic, 2 is volume,
                         // anything else is title.
@@ -648,13 +648,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             switch (entity.Role.ToInteger())
                             {
                                 case 1:
-                                    effetRelatif.Type = EffetRelatifStructureType.Monographique;
+                                    effetRelatif.Type = EffetRelatifStructureType.Type1;
                                     break;
                                 case 2:
-                                    effetRelatif.Type = EffetRelatifStructureType.Volume;
+                                    effetRelatif.Type = EffetRelatifStructureType.Type2;
                                     break;
                                 default:
-                                    effetRelatif.Type = EffetRelatifStructureType.Titre;
+                                    effetRelatif.Type = EffetRelatifStructureType.Type3;
                                     break;
                             }
                         }
@@ -666,11 +666,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             if (string.IsNullOrEmpty(entity.Role))
                             {
                                 if (xmlData.FieldExists("efr_annee"))
-                                    effetRelatif.Type = EffetRelatifStructureType.Monographique;
+                                    effetRelatif.Type = EffetRelatifStructureType.Type1;
                                 else if (xmlData.FieldExists("efr_volume"))
-                                    effetRelatif.Type = EffetRelatifStructureType.Volume;
+                                    effetRelatif.Type = EffetRelatifStructureType.Type2;
                                 else
-                                    effetRelatif.Type = EffetRelatifStructureType.Titre;
+                                    effetRelatif.Type = EffetRelatifStructureType.Type3;
                             }
                             if (xmlData.FieldExists("efr_texte"))
                                 effetRelatif.Texte = xmlData.GetField("efr_texte");
@@ -704,13 +704,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     }
                     EffetRelatif effr = effetRelatif;
                     if (efrRelatif.FieldExists("efr_annee"))
-                        effr.Type = EffetRelatifStructureType.Monographique;
+                        effr.Type = EffetRelatifStructureType.Type1;
                     else if (efrRelatif.FieldExists("efr_volume"))
-                        effr.Type = EffetRelatifStructureType.Volume;
+                        effr.Type = EffetRelatifStructureType.Type2;
                     else
-                        effr.Type = EffetRelatifStructureType.Titre;
+                        effr.Type = EffetRelatifStructureType.Type3;
                     if (efrRelatif.FieldExists("efr_annee"))
-                        effr.Annee = efrRelatif.GetDecimalField("efr_annee");
+                        effr.Annee = efrRelatif.GetIntField("efr_annee");
                     if (efrRelatif.FieldExists("efr_lettre"))
                         effr.Lettre = efrRelatif.GetField("efr_lettre");
                     if (efrRelatif.FieldExists("efr_numenl"))

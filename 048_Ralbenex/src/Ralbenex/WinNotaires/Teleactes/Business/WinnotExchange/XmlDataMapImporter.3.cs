@@ -18,7 +18,7 @@ using Ralbenex.WinNotaires.Teleactes.Common.Formalites;
 using Ralbenex.WinNotaires.Teleactes.Common.Helpers;
 using Ralbenex.WinNotaires.Teleactes.Common.Inscriptions;
 using Ralbenex.WinNotaires.Teleactes.Common.Radiations;
-using Association = ZalsaRen.WinNotaires.Business.Association;
+// using Association = ZalsaRen.WinNotaires.Business.Association; (unused alias; no such type in the tree)
 
 namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 {
@@ -117,7 +117,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 				cachedCadastres = new List<Cadastre>(desaact.Cadastres);
 				AddObjectsToCache(cachedCadastres);
 			}
-            CadastresCollection cadastres = new CadastresCollection(bien);
+            CadastresCollection cadastres = new CadastresCollection();
             foreach (var cad in tables.GetCadastres(id))
             {
                 // Lookup order is the cache, then stored data, then a new parcel. This keeps the
@@ -364,7 +364,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         public IEnumerable<DesignationActe> GetDesignations()
         {
             var dp = DesignationsActe.GetDesignations(ActeNum, "DESGN");
-            return dp ?? new List<DesignationActe>();
+            return (IEnumerable<DesignationActe>)dp ?? new List<DesignationActe>();
         }
 
 		/// <summary>
@@ -575,7 +575,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 				Acte a = Acte.GetActe(_actnum);
 				if (a != null)
 				{
-					VariableActe v = a.Variables[CodesVariableActe.IMMEUBLES_PARTICIPATIFS_ACTUELS];
+					VariableActe v = a.Variables[CodesVariableActe.Biens];
 
 					#region MyRegion
 
@@ -629,16 +629,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 				Acte a = Acte.GetActe(_actnum);
 				if (a != null)
 				{
-					VariableActe v = a.Variables[CodesVariableActe.ACQUEREURS];
+					VariableActe v = a.Variables[CodesVariableActe.Acquereurs];
 					if (v != null && v.Clients != null)
 					{
-                        AddClients(v.Clients, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.DEBITEUR);
+                        AddClients(v.Clients, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.Debiteur);
 					}
 				}
 			}
 			else
-                AddClients(Acquereurs, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.DEBITEUR);
-            AddClients(Vendeurs, depotRadiation.Formalite.Creanciers, QualiteInterventionInscription.CREANCIER);
+                AddClients(Acquereurs, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.Debiteur);
+            AddClients(Vendeurs, depotRadiation.Formalite.Creanciers, QualiteInterventionInscription.C);
             // Disposant and beneficiary are derived from the creditor and debtor lists, so both
             // lists must be filled before this call. Guarantors are added to the debtors only
             // afterwards, so they never influence the beneficiary.
@@ -647,24 +647,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             depotRadiation.Depot.Personnes.FillDefaultValues();
 			// Guarantors from the exchange data are added first. When there are none, those stored
 			// on the act are used instead, so the two sources are never combined.
-			AddClients(Cautions, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.GARANT);
+			AddClients(Cautions, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.Caution);
 			if (Cautions.Count == 0)
 			{
 				Acte a = Acte.GetActe(_actnum);
 				if (a != null)
 				{
-					VariableActe v = a.Variables[CodesVariableActe.GARANTS];
+					VariableActe v = a.Variables[CodesVariableActe.Cautions];
 					if (v != null)
 					{
 						ClientsActe clients = v.Clients;
 						if (clients != null && clients.Count > 0)
-						    AddClients(clients, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.GARANT);
+						    AddClients(clients, depotRadiation.Formalite.Debiteurs, QualiteInterventionInscription.Caution);
 					}
 				}
 			}
 			#endregion
 
-			depotRadiation.Formalite.Redacteur.Nom = Redacteur.GetNomNotaireMoins30Car(GetNomNotaire());
+			depotRadiation.Formalite.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(GetNomNotaire(), 30);
 			depotRadiation.Depot.DateActe = GetDateActe();
 			// This initial registration date is a first value only. A type 2 reference replaces it
 			// with the reference date, and a parseable "Date inscription" answer replaces it
@@ -675,7 +675,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
 			// The initial registration record decides the reference format. When it is absent, the
 			// filing keeps its default type flags, its default fees and its default nature.
-			Radact radInit = Radact.GetRadactInitialeFromActNum(_actnum);
+			Radact radInit = Radact.GetRadactFromActNum(_actnum);
 
 			if (radInit != null)
 			{
@@ -689,7 +689,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 {
 					depotRadiation.Type1 = true;
 					depotRadiation.Type2 = false;
-					depotRadiation.Formalite.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1 = new RefType1Type();
+					depotRadiation.Formalite.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1 = new RefType1DateType();
 					depotRadiation.Formalite.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1.Annee = radInit.Type1Annee;
 					// The enlistment letter is read from the RADACT exchange table, not from
 					// radInit. The year and the number come from radInit, so the two sources must
@@ -751,14 +751,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 					// partial releases by court order add nothing here.
 					switch ((TypeFormaliteRadiat) sureteRadiee.TypeFormalite)
 					{
-						case TypeFormaliteRadiat.TOTAL:
+						case TypeFormaliteRadiat.InscriptInit:
 							break;
 
-						case TypeFormaliteRadiat.RENOUVELLEMENT:
+						case TypeFormaliteRadiat.InscriptRenouvel:
 							RenouvellementInscription renouvellement = new RenouvellementInscription();
 							if (sureteRadiee.IsType1)
 							{
-								renouvellement.ReferenceRenouvellementInscription.ReferenceFormaliteType1 = new RefType1Type();
+								renouvellement.ReferenceRenouvellementInscription.ReferenceFormaliteType1 = new RefType1DateType();
 								renouvellement.ReferenceRenouvellementInscription.ReferenceFormaliteType1.Annee = sureteRadiee.Type1Annee;
 								renouvellement.ReferenceRenouvellementInscription.ReferenceFormaliteType1.Lettre_enliassement = (Enum_Lettre_Enliassement)EnumTools.GetEnumFromDescription(typeof(Enum_Lettre_Enliassement), sureteRadiee.Type1Lettre);
 								renouvellement.ReferenceRenouvellementInscription.ReferenceFormaliteType1.Numero_enliassement = sureteRadiee.Type1Numero;
@@ -776,13 +776,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 							depotRadiation.Formalite.RenouvellementInscriptionCollection.Add(renouvellement);
 							break;
 
-						case TypeFormaliteRadiat.AVENANT:
+						case TypeFormaliteRadiat.Avenant:
 							AvenantInscription avenantInscription = new AvenantInscription();
 							// An amendment gets a reference only when it is type 1. A type 2
 							// amendment is added with just its CH deposit code.
 							if (sureteRadiee.IsType1)
 							{
-								avenantInscription.ReferenceFormaliteType1 = new RefType1Type();
+								avenantInscription.ReferenceFormaliteType1 = new RefType1DateType();
 								avenantInscription.ReferenceFormaliteType1.Annee = sureteRadiee.Type1Annee;
 								avenantInscription.ReferenceFormaliteType1.Lettre_enliassement = (Enum_Lettre_Enliassement)EnumTools.GetEnumFromDescription(typeof(Enum_Lettre_Enliassement), sureteRadiee.Type1Lettre);
 								avenantInscription.ReferenceFormaliteType1.Numero_enliassement = sureteRadiee.Type1Numero;
@@ -792,7 +792,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 							depotRadiation.Formalite.AvenantInscriptionCollection.Add(avenantInscription);
 							break;
 
-						case TypeFormaliteRadiat.PARTIELLE_TRIB:
+						case TypeFormaliteRadiat.BordereauRectificatif:
 							break;
 					}
 				}

@@ -36,7 +36,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                 if (acte != null)
                 {
-                    VariableActe var = acte.Variables[CodesVariableActe.RadierPretImmeuble];
+                    VariableActe var = acte.Variables[CodesVariableActe.Biens];
 
                     if (var != null && var.Biens != null)
                     {
@@ -110,9 +110,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     radiationHypothequaire.Type1 = true;
                     radiationHypothequaire.Formalite.InscriptionInitiale.
                         ReferenceInscriptionInitiale.ReferenceFormaliteType1 =
-                        new RefType1Type();
+                        new RefType1DateType();
 
-                    RefType1Type refType = radiationHypothequaire.
+                    RefType1DateType refType = radiationHypothequaire.
                         Formalite.InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1;
 
                     refType.Annee = GetRadT1Annee();
@@ -219,7 +219,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         suretesRadiees.Type1 = true;
                         suretesRadiees.InscriptionInitiale.
                             ReferenceInscriptionInitiale.ReferenceFormaliteType1 =
-                            new RefType1Type();
+                            new RefType1DateType();
 
                         var refType = suretesRadiees.
                             InscriptionInitiale.ReferenceInscriptionInitiale.ReferenceFormaliteType1;
@@ -232,7 +232,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         refType.Numero_enliassement = radact.Type1Numero;
                         refType.CodeSages = radact.ChCode;
 
-                        suretesRadiees.InscriptionInitiale.DateInscriptionInitiale = radact.ChDate;
+                        suretesRadiees.InscriptionInitiale.DateInscription = radact.ChDate;
                     }
                     else
                     {
@@ -249,7 +249,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         refType.Numero = radact.Type2Numero;
                         refType.CodeSages = radact.ChCode;
 
-                        suretesRadiees.InscriptionInitiale.DateInscriptionInitiale = radact.Type2Date;
+                        suretesRadiees.InscriptionInitiale.DateInscription = radact.Type2Date;
                     }
 
                     // The record's formality type is converted by its integer value, so both enums
@@ -525,17 +525,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 (from Client debiteur in pret.Debiteurs
                  select debiteur),
                 inscription.Formalite.Debiteurs,
-                QualiteInterventionInscription.DebiteurPrincipal,
+                QualiteInterventionInscription.Debiteur,
                 true);
 
             // For a long lease or a construction lease the creditors are the sellers. For loans
             // they are the lenders.
-            if (garantie.Type == TypeGarantiesTeleactes.BailDAOS || garantie.Type == TypeGarantiesTeleactes.CreanceCarlhian)
+            if (garantie.Type == TypeGarantiesTeleactes.PVEN2 || garantie.Type == TypeGarantiesTeleactes.PCOP)
                 //Client d'un bail emphytéotique ou d'un baial à construction, c'est un créancier, pas une caution
-                AddClients(Vendeurs, inscription.Formalite.Creanciers, QualiteInterventionInscription.Preteur);
+                AddClients(Vendeurs, inscription.Formalite.Creanciers, QualiteInterventionInscription.C);
             else
                 //Pour des prêts on inscrit le prêteur
-                AddClients(Preteurs, inscription.Formalite.Creanciers, QualiteInterventionInscription.Preteur);
+                AddClients(Preteurs, inscription.Formalite.Creanciers, QualiteInterventionInscription.C);
 
 
             //A partir des informations précédentes, on calcul le disposant et le bénéficiaire
@@ -591,25 +591,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             switch (garantie.Type)
             {
-                case TypeGarantiesTeleactes.PPD:
-                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.VendeurPPD;
+                case TypeGarantiesTeleactes.PRPD:
+                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.PRPD;
                     break;
 
-                case TypeGarantiesTeleactes.PSPD:
-                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.PresteurPP;
+                case TypeGarantiesTeleactes.PVEN:
+                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.PVEN;
                     break;
 
-                case TypeGarantiesTeleactes.Pret:
-                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.Bien;
+                case TypeGarantiesTeleactes.HCON:
+                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.HCON;
                     break;
 
-                case TypeGarantiesTeleactes.BailDAOS:
-                case TypeGarantiesTeleactes.CreanceCarlhian:
-                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.CreanceAbstraiteDeGarantie;
+                case TypeGarantiesTeleactes.PVEN2:
+                case TypeGarantiesTeleactes.PCOP:
+                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.PRIV;
                     break;
 
                 default:
-                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.PretConventionOP;
+                    inscription.Depot.NatureFormalite = NatureFormaliteInscription.HCOR;
                     break;
             }
 
@@ -626,7 +626,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 Version = EnumTools.GetDescription(VersionProjet.Version2009),
                 Depot = { DateActe = GetDateRectif() },
-                TypeInscription = TypeInscript.Insciption,
+                TypeInscription = TypeInscript.Inscription,
                 ReguLElement = regulElement
             };
 

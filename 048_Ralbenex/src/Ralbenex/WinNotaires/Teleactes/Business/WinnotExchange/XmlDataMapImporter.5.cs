@@ -52,7 +52,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // Buyers are added before the properties because AddBiensToDepotActe reads
             // depot.Acquereurs to attach each buyer's acquired rights to every property.
-            AddClientsToDepotActe(depot.ImmeubleActeCollection, Acquereurs, depot.AjouterAcquereur, Enum_Qualite_intervention.Acquereur);
+            AddClientsToDepotActe(depot.ImmeubleActeCollection, Acquereurs, depot.AjouterAcquereur, Enum_Qualite_intervention.B);
 
             // Description des immeubles
             depot.CodeSages = AddBiensToDepotActe(Immeubles, depot.ImmeubleActeCollection, depot.Acquereurs, chPrincipale);
@@ -63,7 +63,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // Sellers must be added after the properties. AddClientsToDepotActe writes each seller
             // number into the VendeurCollection of the properties already in the collection, and
             // properties added later would get no sellers.
-            AddClientsToDepotActe(depot.ImmeubleActeCollection, Vendeurs, depot.AjouterVendeur, Enum_Qualite_intervention.Vendeur);
+            AddClientsToDepotActe(depot.ImmeubleActeCollection, Vendeurs, depot.AjouterVendeur, Enum_Qualite_intervention.D);
             // false and the two nulls mean this sale import passes no parties to the easements.
             // The parties were already added above.
             AddServitudesToDepotActe(Servitudes, depot, Immeubles, false, null, null);
@@ -171,7 +171,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             };
 
             // Depot parent
-            depot.DepotParent = regulElement.DepotBase.NumeroDocument;
+            depot.NumeroMere = regulElement.DepotBase.NumeroDocument;
 
             // Date de l'acte le cas echeant
             depot.DepotActeDeVente.Formalite.DateActe = GetDateRectif();
@@ -212,7 +212,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // The bank details come from the deposit already sent. When that deposit can't be
             // loaded, the user's bank details are left as created.
             if (depotBase != null)
-                depot.Usager.Rib_usager = new RibBancaireType(depotBase.Usager.Rib_usager);
+                depot.Usager.Rib_usager = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Usager.RibType(depotBase.Usager.Rib_usager);
 
             return depot;
         }
@@ -233,86 +233,86 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     // Each check is independent, so several payment terms can be added for one
                     // act.
                     if (ClauseExists(comptantSer))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Comptant);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
 
                     // 0614 appears in both SER lists, so that one clause adds both cash and free
                     // deferred payment.
                     var differeSer = new[] { "0616", "0614" };
                     if (ClauseExists(differeSer))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéGratuit);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._1);
                     break;
                 // The lists below are clause codes looked up through ClauseExists. Each listed
                 // clause present adds the payment term shown.
                 case "LIC":
                     var comptant = new[] { "1500" };
                     if (ClauseExists(comptant))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Comptant);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
 
                     var terme = new[] { "1550" };
                     if (ClauseExists(terme))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéOnéreux);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._4);
 
                     var horsVue = new[] { "1530" };
                     if (ClauseExists(horsVue))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéGratuit);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._1);
 
                     var rente = new[] { "1570" };
                     if (ClauseExists(rente))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Inconnu);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
                     break;
 
                 case "VFA":
                     var comptantVfa = new[] { "1424" };
                     if (ClauseExists(comptantVfa))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéOnéreux);                   
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._4);                   
 
                     var rdvVfa = new[] { "1418", "1421", "1427" };
                     if (ClauseExists(rdvVfa))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Inconnu);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
                     break;
 
                 case "VPF":
                     var comptantVpf = new[] { "1025" };
                     if (ClauseExists(comptantVpf))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéOnéreux);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._4);
                     
                     var differeVpf = new[] { "1015" };
                     if (ClauseExists(differeVpf))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Inconnu);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
                     break;
                 case "JVE":
                         var comptantJve = new[] { "0140", "0142" };
                         if (ClauseExists(comptantJve))
-                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéOnéreux);
+                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement._4);
 
                         var differeJve = new[] { "0144" };
                         if (ClauseExists(differeJve))
-                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Inconnu);
+                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
                         break;
                 // The named clause lists are used for any set not matched above.
                 default:
                     if (ClauseExists(Comptant))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Comptant);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
                     if (ClauseExists(Parpret))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéOnéreux);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._4);
                     if (ClauseExists(Horslavue))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.DifferéGratuit);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._1);
                     if (ClauseExists(Renteviagere))
-                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement.RenteViagère);
+                        dav.PrixVente.AjouterModalitePaie(ModalitePaiement._2);
                     // Only the V2009 version uses the term and unknown lists. Other versions use
                     // the fixed code list below for unknown payment.
-                    if (dav.VersionCH == CommonTeleactes.Enum_Version_CH.V2009)
+                    if (dav.VersionCH == VersionProjet.Version2009)
                     {
                         if (ClauseExists(PaiementTerme))
-                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Terme);
+                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement._6);
                         if (ClauseExists(Inconnu))
-                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Inconnu);
+                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
                     }
                     else
                     {
                         var inconnu = new[] { "0120", "0130", "0140", "0142", "1011", "1012", "1475", "1510", "1540", "1575", "1580", "1582", "1584", "1586", "1590", "1592", "1670", "1672", "1700", "1710", "1745" };
                         if (ClauseExists(inconnu))
-                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement.Inconnu);
+                            dav.PrixVente.AjouterModalitePaie(ModalitePaiement._5);
                     }
                     break;
             }
@@ -421,25 +421,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         if (fi.Name == "qp_pp")
                         {
                             if (nbDroits > 1)
-                                drr.TypeDroit = Enum_Type_Droit.Indivise;
+                                drr.TypeDroit = Enum_Type_Droit.PI;
                             else
-                                drr.TypeDroit = Enum_Type_Droit.PleinePropriété;
+                                drr.TypeDroit = Enum_Type_Droit.TP;
                             droitReconnu = true;
                         }
                         if (fi.Name == "qp_np")
                         {
                             if (nbDroits > 1)
-                                drr.TypeDroit = Enum_Type_Droit.NuePropriete;
+                                drr.TypeDroit = Enum_Type_Droit.NI;
                             else
-                                drr.TypeDroit = Enum_Type_Droit.UsufruitAvecDeniersOuNue;
+                                drr.TypeDroit = Enum_Type_Droit.NP;
                             droitReconnu = true;
                         }
                         if (fi.Name == "qp_uf")
                         {
                             if (nbDroits > 1)
-                                drr.TypeDroit = Enum_Type_Droit.UsufruitDont;
+                                drr.TypeDroit = Enum_Type_Droit.UI;
                             else
-                                drr.TypeDroit = Enum_Type_Droit.UsufruitSansDenier;
+                                drr.TypeDroit = Enum_Type_Droit.US;
                             droitReconnu = true;
                         }
 
@@ -514,7 +514,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         /// <param name="partie">The partie.</param>
         /// <param name="ruleset">The ruleset.</param>
         /// <returns></returns>
-        public static Personne GetPersonneFromPartie(PartiesActe partie, string ruleset)
+        public static Personne GetPersonneFromPartie(PartiesActe partie, string ruleset = "Ruleset2009")
         {
             // A party that is neither a legal entity nor a natural person gets only its
             // identifier.
@@ -571,7 +571,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 ajouter(partie);
                 // Only sellers are written onto the properties, and only onto those present at
                 // this call.
-                if (enumQualite == Enum_Qualite_intervention.Vendeur)
+                if (enumQualite == Enum_Qualite_intervention.D)
                 {
                     // Remplir la liste des vendeurs de chaque immurbeble pour les servitudes conjointes
                     foreach (var immActe in immeubles)

@@ -78,13 +78,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         {
                             // mise a jour (pour affichage) du numéro de l'Servitude dans l'immeuble
                             immFondsServant.SraNum = servitude.Numero;
-                            codeSages = AddServitudeImm(immFondsServant, immServ, immActesXml, Bien.TypeFondServitude.FondsServant);
+                            codeSages = AddServitudeImm(immFondsServant, immServ, immActesXml, Bien.TypeFondServitude.FondServant);
                         }
                         foreach (var immFondsDominant in servitude.ImmeublesFondsDominants)
                         {
                             // mise a jour (pour affichage) du numéro de l'Servitude dans l'immeuble
                             immFondsDominant.SraNum = servitude.Numero;
-                            codeSages = AddServitudeImm(immFondsDominant, immDom, immActesXml, Bien.TypeFondServitude.FondsDominant);
+                            codeSages = AddServitudeImm(immFondsDominant, immDom, immActesXml, Bien.TypeFondServitude.FondDominant);
                         }
                         foreach (var immActeXml in immActesXml)
                         {
@@ -110,7 +110,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                     // collection cannot be changed while it is being enumerated.
                                     if (pp != null && pp.Ca_Conjoint == 3m && pp.Ca_NumConjoint > decimal.Zero && pp.Conjoint != null && !proprietairesServ.Any(p => (p.Identifiant == ((Client)pp.Conjoint).Num.ToString())))
                                     {
-                                        var partieDroits = new PartiesActe() { Qualite = Enum_Qualite_intervention.Attributaire, Identifiant = ((Client)pp.Conjoint).Num.ToString() };
+                                        var partieDroits = new PartiesActe() { Qualite = Enum_Qualite_intervention.B, Identifiant = ((Client)pp.Conjoint).Num.ToString() };
                                         partieDroits.ClientPersonnePhysique = WinnotDataImporter.Client2PersonnePhysique((Client)pp.Conjoint);
                                         proprietairesDom.Add(partieDroits);
                                     }
@@ -125,23 +125,23 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                 var personne = GetPersonneFromPartie(proprietaire);
                                 var droitAcquereur = new DroitAcquereurType
                                 {
-                                    TypeDroit = Enum_Type_Droit.Definitif,
+                                    TypeDroit = Enum_Type_Droit.TP,
                                     Acquereur = personne
                                 };
                                 droitAcquereurCollection.Add(droitAcquereur);
-                                if (immActeXml.TypeFond == Bien.TypeFondServitude.FondsServant)
+                                if (immActeXml.TypeFond == Bien.TypeFondServitude.FondServant)
                                 {
                                     // A servient owner counts as a seller when the deed is a
                                     // constitution deed or the owner is already a seller of the
                                     // filing; otherwise it is only a disposing party. Dominant
                                     // owners are always beneficiaries.
-                                    proprietaire.Qualite = fromActeConstitutionServitude || depotActeVente.Vendeurs.Any(v => v.Identifiant == proprietaire.Identifiant) ? Enum_Qualite_intervention.Vendeur : Enum_Qualite_intervention.Disposant;
+                                    proprietaire.Qualite = fromActeConstitutionServitude || depotActeVente.Vendeurs.Any(v => v.Identifiant == proprietaire.Identifiant) ? Enum_Qualite_intervention.D : Enum_Qualite_intervention.D;
                                     if (fromActeConstitutionServitude)
                                         depotActeVente.Vendeurs.Add(proprietaire);
                                 }
                                 else
                                 {
-                                    proprietaire.Qualite = Enum_Qualite_intervention.Attributaire;
+                                    proprietaire.Qualite = Enum_Qualite_intervention.B;
                                     if (fromActeConstitutionServitude)
                                         depotActeVente.Acquereurs.Add(proprietaire);
                                 }
@@ -193,7 +193,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         /// </summary>
         private static void AddClientAcquereur(DepotActeVente depotActeVente, Client c)
         {
-            var proprietaire = new PartiesActe() { Qualite = Enum_Qualite_intervention.Attributaire, Identifiant = c.Num.ToString() };
+            var proprietaire = new PartiesActe() { Qualite = Enum_Qualite_intervention.B, Identifiant = c.Num.ToString() };
             if (c.IsPP())
             {
                 proprietaire.ClientPersonnePhysique = WinnotDataImporter.Client2PersonnePhysique(c);
@@ -305,11 +305,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // Only heirs without a date of death become beneficiaries; deceased persons are added
             // as sellers further down.
-            AddClientsToDepotActe(result.ImmeubleActeCollection, Heritiers.Where(h => h.DateDeces == default(DateTime)), result.AjouterAcquereur, Enum_Qualite_intervention.Attributaire);
+            AddClientsToDepotActe(result.ImmeubleActeCollection, Heritiers.Where(h => h.DateDeces == default(DateTime)), result.AjouterAcquereur, Enum_Qualite_intervention.B);
             result.CodeSages = AddBiensToDepotActe(Immeubles, result.ImmeubleActeCollection, result.Acquereurs, chPrincipale, WinnotDataImporter.ImportType.DepotAtte, tables, ActeNum);
             result.UpdateCodeSages(xmlDataMap);
-            result.PrixVente.AjouterModalitePaie(ModalitePaiement.Comptant);
-            AddClientsToDepotActe(result.ImmeubleActeCollection, Defunts, result.AjouterVendeur, Enum_Qualite_intervention.Vendeur);
+            result.PrixVente.AjouterModalitePaie(ModalitePaiement._3);
+            AddClientsToDepotActe(result.ImmeubleActeCollection, Defunts, result.AjouterVendeur, Enum_Qualite_intervention.D);
 
             AddServitudesToDepotActe(Servitudes, result, Immeubles);
 

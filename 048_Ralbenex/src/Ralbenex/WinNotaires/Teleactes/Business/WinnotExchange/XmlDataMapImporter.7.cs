@@ -18,9 +18,9 @@ using ZalsaRen.Common.Extensions;
 using ZalsaRen.WinNotaires.Business;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Teleactes;
-using UncPath = ZalsaRen.WinNotaires.Common.Service.UncPath;
+// using UncPath = ZalsaRen.WinNotaires.Common.Service.UncPath; (unused alias; no such type in the tree)
 
-using UtilitaireConversions = Ralbenex.Common.Tools.UtilitaireConversions;
+// using UtilitaireConversions = Ralbenex.Common.Tools.UtilitaireConversions; (unused alias; no such type in the tree)
 using Ralbenex.Common.DataAccess;
 using Ralbenex.WinNotaires.Teleactes.Common.Inscriptions;
 using ZalsaRen.Common;
@@ -696,7 +696,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             // must be added after the vendors and buyers.
                             if (((PartiesInscription) dest[i]).Identifiant == dm.Num.ToString() && ((PartiesInscription) dest[i]).Qualite == QualiteInterventionInscription.Debiteur)                            
                             {
-                                ((PartiesInscription)dest[i]).Qualite = QualiteInterventionInscription.Les2;
+                                ((PartiesInscription)dest[i]).Qualite = QualiteInterventionInscription.DebiteurCaution;
                                 //on modifie aussi le conjoint car Acte.Parties ne contient pas les conjoints.
                                 if (dm.Conjoint != null && bPasDeConjoint == false)
                                 {
@@ -707,7 +707,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                         // place they get the combined quality. It is skipped when
                                         // bPasDeConjoint is true.
                                         if (((PartiesInscription)dest[k]).Identifiant == ((Client)dm.Conjoint).Num.ToString() && ((PartiesInscription)dest[k]).Qualite == QualiteInterventionInscription.Debiteur)
-                                            ((PartiesInscription)dest[k]).Qualite = QualiteInterventionInscription.Les2;
+                                            ((PartiesInscription)dest[k]).Qualite = QualiteInterventionInscription.DebiteurCaution;
                                     }
                                 }
                                 b_dejaAjoute = true;                                 
@@ -760,7 +760,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             AddClients(Acquereurs, validator.Parties, QualiteInterventionInscription.Debiteur);
 
             //Preteurs
-            AddClients(Preteurs, validator.Parties, QualiteInterventionInscription.Creance);
+            AddClients(Preteurs, validator.Parties, QualiteInterventionInscription.C);
 
             //Cautions
             AddClients(Cautions, validator.Parties, QualiteInterventionInscription.Caution);

@@ -249,6 +249,28 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
             CloseDocument(DocCopyName(docName));
         }
 
+        /// <summary>Closes without saving the Word document of that name when Word has it open (nothing without Word).</summary>
+        private static void CloseDocument(string docName)
+        {
+            try
+            {
+                WordApplication app = WordApplication.GetApplication();
+                if (app == null || app.NativeApp == null) return;
+                foreach (_Document document in app.NativeApp.Documents)
+                {
+                    if (string.Equals(document.Name, docName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        object saveChanges = false, missing = Type.Missing;
+                        document.Close(ref saveChanges, ref missing, ref missing);
+                        return;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
         public static void CloseDocumentByActNum(int numeroActe)
         {
             string docName;
@@ -341,7 +363,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                     // Gestion de l'attestation de propriété rectificative
                     XDocument xDoc = XDocument.Parse(XmlSerialization.RemoveNamespaces(xmlDatamap));
                     Acte acte = Acte.GetActe(numeroActe);
-                    var clients = acte.GetPartiesActe(CodesVariableActe.Defunt);
+                    var clients = acte.GetPartiesActe(CodesVariableActe.Vendeurs);
                     int counDefunts = clients.Count();
 
                     // clients.Count() above runs before this null test.
@@ -423,7 +445,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
 
                 if (namespacexml.Equals("http://schemas.quavodex.fr/acte-mainlevee-simpl-tv2008") || namespacexml.Equals("http://schemas.quavodex.fr/acte-mainlevee-simpl-tv2009"))
                 {
-                    RadiationHypothequaireSimple Rsimple = RadiationHypothequaireSimple.CreateByDataMap(numeroActe, xmlDatamap, xml, chDepot, chPrincipale: chDepot?.Code);
+                    RadiationHypothequaireSimple Rsimple = RadiationHypothequaireSimple.CreateByDataMap(numeroActe, xmlDatamap, xml, chDepot, ChPrincipaleFromActe: chDepot?.Code, updatestate: null);
 
                     //essaye de créer une radiation simplifiée via datamap, 
                     //Si ça échoue le datamap n'est pas conforme
@@ -531,7 +553,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
             try
             {
                 Acte acte = Acte.GetActe(numeroActe);
-                var clients = acte.GetPartiesActe(CodesVariableActe.Defunt);
+                var clients = acte.GetPartiesActe(CodesVariableActe.Vendeurs);
 
                 foreach (Client client in clients)
                 {
@@ -747,11 +769,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
 
                     // The structure type in the deed must agree with the record; type 3 text
                     // accepts types T3, T4, T5 and BLANK.
-                    if ((xmlEfr.Reference.Reference_formalite_type1 != null && curEFR.Type != EffetRelatifStructureType.T1) ||
-                        (xmlEfr.Reference.Reference_formalite_type2 != null && curEFR.Type != EffetRelatifStructureType.T2) ||
+                    if ((xmlEfr.Reference.Reference_formalite_type1 != null && curEFR.Type != EffetRelatifStructureType.Type1) ||
+                        (xmlEfr.Reference.Reference_formalite_type2 != null && curEFR.Type != EffetRelatifStructureType.Type2) ||
                         (xmlEfr.Reference.Reference_formalite_type3 != null &&
-                            (curEFR.Type != EffetRelatifStructureType.T3 && curEFR.Type != EffetRelatifStructureType.T4 &&
-                            curEFR.Type != EffetRelatifStructureType.T5 && curEFR.Type != EffetRelatifStructureType.BLANK)))
+                            (curEFR.Type != EffetRelatifStructureType.Type3 && curEFR.Type != EffetRelatifStructureType.EnCoursDePublication &&
+                            curEFR.Type != EffetRelatifStructureType.SaisieLibre && curEFR.Type != default(EffetRelatifStructureType))))
                     {
                         AddErrorMessageIfNotExist(ref tmpresult, errorMessage);
                         continue;
@@ -774,8 +796,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                     {
                         // type 2 : verif date, numero, volume
                         if (xmlEfr.Reference.Reference_formalite_type2.Date != curEFR.Date ||
-                            !xmlEfr.Reference.Reference_formalite_type2.Numero.EqualsIgnoreCase(curEFR.NumeroT2.ToString()) ||
-                            !xmlEfr.Reference.Reference_formalite_type2.Volume.EqualsIgnoreCase(curEFR.VolumeT2.ToString()))
+                            !xmlEfr.Reference.Reference_formalite_type2.Numero.EqualsIgnoreCase(curEFR.NumeroVolume.ToString()) ||
+                            !xmlEfr.Reference.Reference_formalite_type2.Volume.EqualsIgnoreCase(curEFR.Volume.ToString()))
                         {
                             AddErrorMessageIfNotExist(ref tmpresult, errorMessage);
                             continue;
@@ -1135,7 +1157,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 if (!string.IsNullOrEmpty(xmlDatamap) && !string.IsNullOrEmpty(xml))
                     depot = DepotActeVente.CreateByDataMap(numeroActe, 0, typeDepot, xmlDatamap, xml, null, null, allCh, chPrincipale, 0, parser);
                 else
-                    depot = DepotActeVente.Create(numeroActe, 0, typeDepot, null, xmldocPath, ref parser, allCh: allCh, chPrincipale: chPrincipale);
+                    depot = DepotActeVente.Create(numeroActe, 0, typeDepot, null, xmldocPath, ref parser, allCH: allCh, chPrincipale: chPrincipale);
 
                 if (depot != null)
                 {
@@ -1161,7 +1183,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                                 // A fresh parser is used for each linked depot so the shared
                                 // parser passed by ref keeps the state of the main depot.
                                 var xmlParser = new XmlActeParser();
-                                auxilDepot = DepotActeVente.Create(numeroActe, 0, typeDepot, null, xmldocPath, ref xmlParser, allCh: allCh, chPrincipale: secondaryCH, curAuxilCH: curAuxilCH);
+                                auxilDepot = DepotActeVente.Create(numeroActe, 0, typeDepot, null, xmldocPath, ref xmlParser, allCH: allCh, chPrincipale: secondaryCH, mernum: curAuxilCH);
                             }
 
                             if (auxilDepot != null)
@@ -1395,7 +1417,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
                 depot.TexteActe.FillImageSceau();
                 depot.TexteActe.FillCertificatConformite();
 
-                if (depot.VersionCH == ContextHypotheque.CH2007)
+                if (depot.VersionCH == VersionProjet.Version2007)
                 {
                     string result = SerialiseActeVente(depot);
 
