@@ -53,6 +53,10 @@ namespace Examples
                 return code;
             if (RunFormalites(args, out code)) // the job of Part048Formalites.cs
                 return code;
+            if (RunFlux(args, out code)) // the job of Part048Flux.cs
+                return code;
+            if (RunCouts(args, out code)) // the jobs of Part048Couts.cs
+                return code;
             if (args.Length >= 4 && args[0] == "pvi")
                 return Pvi(args);
             if (args.Length >= 2 && args[0] == "historique")

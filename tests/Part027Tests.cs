@@ -32,6 +32,8 @@ public class Part027Database
         ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
 
         // Absent, or older than its DESAACT.DOS_NUM column: (re)created.
+        // A file's mails (045's tables) are listed with its documents.
+        Ralbenex.WinNotaires.Mail.Data.MailTables.CreateMissing();
         if (WinnotDB.Connection.ExecuteSQL("SELECT DOS_NUM FROM DESAACT"))
             return;
         string sql;
@@ -44,6 +46,7 @@ public class Part027Database
             WinnotDB.Connection.ExecuteSQL("DROP " + words[1] + " IF EXISTS " + words[2]);
             WinnotDB.Connection.ExecuteSQL(statement);
         }
+        Ralbenex.WinNotaires.Mail.Data.MailTables.CreateMissing();
         Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT 1 FROM UTILISAT"), "MariaDB not reachable");
     }
 }

@@ -349,7 +349,7 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.False(minimum);
         Assert.Equal(15m, Servitude.CalculerCsiAop(12500, out minimum, out detail));
         Assert.True(minimum);
-        Assert.Equal("12500.00 x 0.10 % = 13.00 €", detail);
+        Assert.Equal($"{12500m:0.00} x 0.10 % = {13m:0.00} €", detail);
         Assert.Equal(0m, Servitude.CalculerCsiServitude(999999, out minimum, out detail));
     }
 

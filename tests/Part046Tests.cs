@@ -42,6 +42,8 @@ public class Part046Database
             WinnotDB.Connection.ExecuteSQL(statement.Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ")
                 .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
         Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT PER_XML FROM PERVAL"), "MariaDB not reachable");
+        // The deposits' numbers come from NUMERO, which other parts' tests may have made anew.
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM PERVAL");
     }
 
     /// <summary>The office's reception folder, emptied (PARAM has no key: its row is written anew).</summary>

@@ -15,7 +15,15 @@ public class Part048EtatCivilTests : IClassFixture<Part048Database>
     {
         // The office's settings: its CRPCEN (request identifier) and its civil-status motive (rule RGD512).
         var etude = ParametresEtude.Current;
-        if (string.IsNullOrEmpty(etude.Crpcen)) { etude.Crpcen = "75001"; etude.Save(); }
+        if (string.IsNullOrEmpty(etude.Crpcen))
+        {
+            // PARAM has no key: its row is written anew.
+            WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+            ParametresEtude.ResetCache();
+            etude = ParametresEtude.Current;
+            etude.Crpcen = "75001";
+            etude.Save();
+        }
         WinnotDB.Connection.ExecuteSQL("INSERT INTO ETATCIVP (MOTIFSCEC, STATUTCGU) SELECT 'VENTE', 2 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ETATCIVP)");
         Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.ResetCache();
     }

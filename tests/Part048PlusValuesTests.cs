@@ -208,3 +208,49 @@ public class Part048PlusValuesWinnotExchangeTests
         }
     }
 }
+
+/// <summary>
+/// Part 048: the capital-gains form 2048-IMM computed through PlusValuesImmo and its PlusValueNette engine.
+/// </summary>
+public class Part048PlusValuesCalculTests
+{
+    private static Ralbenex.WinNotaires.Teleactes.Common.Pvi.PlusValueFraction Calculer(decimal prixVente, decimal prixAcquisition, string annees)
+    {
+        var pvi = new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo();
+        pvi.VersionCH = ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009;
+        pvi.VersionSchemaImm2048_Saved = Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo.SchemaVersionsPVI.Loi201603a;
+        pvi.Cerfa2048_IMM_SD = true;
+        pvi.PrixDeVente = prixVente;
+        pvi.PrixAcquisition = prixAcquisition;
+        pvi.Formulaire2048.PlusValueDetail.AddNew();
+        pvi.Formulaire2048.PlusValueDetail[0].NetteImposable.NombreAnneeDetention = annees;
+        pvi.Formulaire2048.PlusValueDetail[0].NetteImposablePS.NombreAnneeDetention = annees;
+        new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValueNette(pvi);
+        var f = pvi.Formulaire2048.PlusValueDetail[0];
+        return f;
+    }
+
+    [Fact]
+    public void SalePriceOfTheDeedGivesTheGrossGainOfTheFirstRow()
+    {
+        var f = Calculer(200000m, 100000m, "0");
+        Assert.Equal("200000", f.Brute.PrixCession);
+        Assert.Equal("100000", f.Brute.ValeurVenale);
+        Assert.Equal("100000", f.Brute.Brute);
+    }
+
+    // The row counts the years held beyond the 5th. 2048-IMM since 2014: the income-tax base loses 6 % a year from the 6th
+    // year (exempt after 22 years), the social-levy base 1.65 % a year from the 6th, then 9 % a year from the 23rd (exempt
+    // after 30): 15 years held give 60 % and 16.5 %, 27 years 100 % and 73 %.
+    [Theory]
+    [InlineData("10", "40000", "83500")]
+    [InlineData("22", "0", "27000")]
+    [InlineData("30", "0", "0")]
+    public void HoldingYearsAbateTheIncomeTaxAndTheSocialLevyBases(string annees, string netIR, string netPS)
+    {
+        var f = Calculer(200000m, 100000m, annees);
+        Assert.Equal("100000", f.Brute.Brute);
+        Assert.Equal(netIR, f.NetteImposable.NetImposable);
+        Assert.Equal(netPS, f.NetteImposablePS.NetImposable);
+    }
+}

@@ -106,6 +106,8 @@ public class Part049Tests
     [Fact]
     public void Formulaire2048_TaxOnBuildableLand_DefaultsAndReset()
     {
+        // With an office town, the drafting office's address is checked against 051's postcode list, absent here.
+        Ralbenex.WinNotaires.Data.ParametresEtude.Current.VilleEtude = null;
         var formulaire = RoundTrip(new Formulaire2048());
         Assert.True(formulaire.TFCTC.HasDefaultValues);
         formulaire.TFCTC.BaseTaxable.PrixCessionTerrain = "150000";

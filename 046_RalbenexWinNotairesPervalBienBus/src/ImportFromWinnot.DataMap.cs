@@ -67,10 +67,10 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			{
 				dp.Depot.CopyFrom(dav.DepotActeDeVente);
 				dp.Depot.Formalite.DateActe = xdi.GetDateActe();
-				dp.ActeVente.Redacteur.Nom = Redacteur.GetNomNotaireMoins30Car(xdi.GetNomNotaire());
+				dp.ActeVente.Redacteur.Nom = Redacteur.GetNomNotaireMoinsXCar(xdi.GetNomNotaire(), 30);
 				dp.ActeVente.PrixVente.PrixTransaction = xdi.GetPrixVente();
 				dp.ActeVente.PrixVente.ChargeAugmentative = xdi.GetChargesAugmentatives();
-				dp.ActeVente.Droits2008 = TeleactesCommon.GetDroitsFromActNum2008(xdi.ActeNum, dp.Depot.Formalite.DateActe, TypeDepot.ActeDepotVente, dav.NumeroMere, dav.CodeSages);
+				dp.ActeVente.Droits2008 = TeleactesCommon.GetDroitsFromActNum2008(xdi.ActeNum, dp.Depot.Formalite.DateActe, TypeDepot.DepotActe, dav.NumeroMere, dav.CodeSages);
 			}
 			Acte acte = Acte.GetActe(xdi.ActeNum);
 			ImportCommun(dp, xdi.GetDesignations().FirstOrDefault(), xdi.Immeubles, xdi.Prets, acte, xdi.Bible, xdi.GetClauses().ToList(), xdi.Acquereurs, xdi.Vendeurs);
@@ -111,7 +111,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 				{
 					if (immeuble.DroitAcquereurCollection != null)
 					{
-						foreach (Ralbenex.WinNotaires.Teleactes.Common.Depot.DroitAcquereurType droit in immeuble.DroitAcquereurCollection)
+						foreach (Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.DroitAcquereurType droit in immeuble.DroitAcquereurCollection)
 						{
 							droit.Acquereur.Nom = "XXXX";
 							droit.Acquereur.Prenom = "XXXX";

@@ -18,6 +18,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         public double CoutProrogation { get; set; }
         public double Cout { get; set; }
 
+        /// <summary>The duty rows of the deed (WinNot entities, not part of the stored XML).</summary>
+        [System.Xml.Serialization.XmlIgnore]
         public List<TaxeDroi> TaxesDroits
         {
             get { return _taxesDroits ?? (_taxesDroits = new List<TaxeDroi>()); }

@@ -11,6 +11,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
     [XmlType(TypeName = "Depot_Acte_Vente_Type")]
     public class DepotActeDeVente
     {
+        /// <summary>Takes every readable and writable property of another filing (a shallow copy).</summary>
+        public void CopyFrom(DepotActeDeVente source)
+        {
+            if (source == null) return;
+            foreach (var property in typeof(DepotActeDeVente).GetProperties())
+                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0)
+                    property.SetValue(this, property.GetValue(source));
+        }
+
         private FormaliteActeDeVente _formalite = new FormaliteActeDeVente();
         private ExtraitM1Collection _extraitM1Collection = new ExtraitM1Collection();
 

@@ -83,6 +83,27 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         /// <summary>The number of properties the requisition names.</summary>
         public int GetNBBiens() { return ImmeubleCollection.Count; }
 
+        /// <summary>Properties beyond the first one the requisition names.</summary>
+        public int GetNbImmSup() { return Math.Max(0, ImmeubleCollection.Count - 1); }
+
+        /// <summary>Persons beyond the first one the requisition names.</summary>
+        public int GetNbPersonnesSup() { return Math.Max(0, PersonneCollection.Count - 1); }
+
+        /// <summary>
+        /// The part of the requisition's cost (Cout.Total, the amount it is sent with) that falls to its properties: the
+        /// total shared evenly between everything it names (the tree holds no tariff of its own for the office's history).
+        /// </summary>
+        public double GetCoutBiens() { return CoutParElement() * ImmeubleCollection.Count; }
+
+        /// <summary>The part of the cost that falls to the persons beyond the first (same sharing as GetCoutBiens).</summary>
+        public double GetCoutPers() { return CoutParElement() * GetNbPersonnesSup(); }
+
+        private double CoutParElement()
+        {
+            int elements = ImmeubleCollection.Count + PersonneCollection.Count;
+            return elements == 0 ? 0d : Math.Round(Cout.Total / elements, 2);
+        }
+
         [XmlIgnore] public DateTime DateMajFichier { get; set; }
         [XmlIgnore] public DateTime DateDemandeVirement { get; set; }
         [XmlIgnore] public DateTime DateReceptionAOP { get; set; }

@@ -207,11 +207,9 @@ namespace Ralbenex.WinNotaires.Business.Pieces
             // at most one piece.
             if (winnotDocaAct.CodeDocument == CodeDocument.PlusValues)
             {
-#if PLUSVALUESIMMO // 048's PlusValuesImmo is not built yet: until it is, a 2048 form gives no piece.
                 PlusValuesImmo plusValuesImmo = PlusValuesImmo.LoadFromDocNum(winnotDocaAct.Num);
                 if (plusValuesImmo != null && plusValuesImmo.Formulaire2048 != null)
                     return new List<Piece>() { plusValuesImmo.ToPiece(pieceType, EnumPieceSource.ActiviteDossier) };
-#endif
                 return null;
             }
 

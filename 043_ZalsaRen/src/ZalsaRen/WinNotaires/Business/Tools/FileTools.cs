@@ -277,9 +277,32 @@ namespace ZalsaRen.Common.Xml
             return root.ToString();
         }
 
-        public static string ToXmlString(object value)
+        public static string ToXmlString(this object value)
         {
             return ToXmlString(value, Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// The same XML with its root element renamed from the XML root name of one type to that of another, so that
+        /// it deserialises as the other type (e.g. a DepotActeVente read back as an ActeVente). Another root is left as is.
+        /// </summary>
+        public static string ChangeType(this string xml, Type from, Type to)
+        {
+            if (string.IsNullOrEmpty(xml))
+                return xml;
+            System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Parse(xml);
+            if (root.Name.LocalName == XmlRootName(from))
+                root.Name = root.Name.Namespace + XmlRootName(to);
+            return root.ToString();
+        }
+
+        private static string XmlRootName(Type type)
+        {
+            var rootAttribute = (XmlRootAttribute)Attribute.GetCustomAttribute(type, typeof(XmlRootAttribute));
+            if (rootAttribute != null && !string.IsNullOrEmpty(rootAttribute.ElementName))
+                return rootAttribute.ElementName;
+            var typeAttribute = (XmlTypeAttribute)Attribute.GetCustomAttribute(type, typeof(XmlTypeAttribute));
+            return typeAttribute != null && !string.IsNullOrEmpty(typeAttribute.TypeName) ? typeAttribute.TypeName : type.Name;
         }
 
         public static string ToXmlString(object value, Encoding encoding)

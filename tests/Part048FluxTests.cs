@@ -1,0 +1,58 @@
+using System;
+using System.Text;
+using System.Xml;
+using System.Xml.Linq;
+using Ralbenex.WinNotaires.Teleactes.Business.Requisition;
+using Ralbenex.WinNotaires.Teleactes.Business.Serialisation;
+using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
+using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Label;
+using Ralbenex.WinNotaires.Teleactes.Common.Requisition;
+using Xunit;
+
+// Part 048's formalities written as Télé@ctes XML for each schema version (the `flux` example job).
+[Collection("WinnotDatabase")]
+public class Part048FluxTests : IClassFixture<Part048Database>
+{
+    public Part048FluxTests(Part048Database db) { }
+
+    private static XDocument Ecrire(Action<XmlWriter> ecrire)
+    {
+        var xml = new StringBuilder();
+        using (var writer = XmlWriter.Create(xml))
+            ecrire(writer);
+        return XDocument.Parse(xml.ToString());
+    }
+
+    [Fact]
+    public void RequisitionFluxIsWrittenInTheNamespaceOfEachSchemaVersion()
+    {
+        var requisition = new RequisitionHF(48, 0) { CodeSages = "7504P01", Titre = "REQUIS MARTIN" };
+        requisition.Cout.Total = 12;
+        var personne = new PersonnePhysiqueType();
+        personne.Etat_civil.Nom = "MARTIN";
+        requisition.PersonneCollection.Add(new PersonneType { Personne_physique = personne });
+        FluxRequisition flux = FluxRequisition.CreateFlux(new LabelType { Code_sages = "7504P01" }, requisition);
+
+        Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr/v2007", Ecrire(w => Serialisation2007.XmlWriteFluxRequisition2007(flux, w)).Root.Name.NamespaceName);
+        Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr/v2008l", Ecrire(w => Serialisation2008.XmlWriteFluxRequisition2008(flux, w)).Root.Name.NamespaceName);
+        XDocument v2009 = Ecrire(w => Serialisation2009.XmlWriteFluxRequisition2009(flux, w));
+        Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr/v2009", v2009.Root.Name.NamespaceName);
+        Assert.Contains(v2009.Descendants(), e => e.Name.LocalName == "code-sages" && e.Value == "7504P01");
+    }
+
+    [Fact]
+    public void SaleDeedFilingWithoutExtractsOrTaxesFailsItsRulesAndIsWrittenAsItsUnsignedFlux()
+    {
+        var depot = new Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente
+        {
+            CodeSages = "7504P01", Titre = "VENTE MARTIN", VersionCH = ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009
+        };
+        string erreurs = string.Empty;
+        Assert.False(ZalsaRen.Common.Validation.ValidItem.IsValidObject(depot, depot.Ruleset, ref erreurs));
+        Assert.Contains("ExtraitM1Collection", erreurs);
+
+        XDocument flux = XDocument.Parse(Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotSend.GetUnsignedFlux(depot, true));
+        Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr/v2009", flux.Root.Name.NamespaceName);
+        Assert.Contains(flux.Descendants(), e => e.Name.LocalName == "intitule-dossier" && e.Value == "VENTE MARTIN");
+    }
+}
