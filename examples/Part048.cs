@@ -267,6 +267,10 @@ namespace Examples
             var etude = ParametresEtude.Current;
             if (string.IsNullOrEmpty(etude.TypeScpNotaire))
             {
+                // PARAM has no key: its row is written anew.
+                WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+                ParametresEtude.ResetCache();
+                etude = ParametresEtude.Current;
                 etude.NomEtude = "OFFICE NOTARIAL";
                 etude.TypeScpNotaire = "NOT";
                 etude.VilleEtude = "PARIS";
