@@ -104,7 +104,7 @@ namespace Examples
                     Console.WriteLine((note ? "Note" : "Mention") + " : " + (ps.OSFModel == null ? "déposée, dossier fermé" : "non déposée, dossier ouvert"));
                     return 0;
                 }
-                case "copie": // copie <simple|authentique|executoire|integrale> <minute.xml> <chronoMicen>: produces a copy of the deed deposited (deposer)
+                case "copie": // copie <simple|authentique|executoire|integrale> <minute.xml> <chronoMicen>: produces a copy of the deed deposited (deposer); executoire deposits mention-v4.xml beside the minute
                 {
                     var type = args[1] == "authentique" ? TypeProjetSignature.CopiesAuthentiquesPapier : args[1] == "executoire" ? TypeProjetSignature.CopiesExecutoiresPapier : TypeProjetSignature.CopiesSimplesPapier;
                     var ps = Ouvrir(args[2], type, args[3]);
@@ -171,13 +171,18 @@ namespace Examples
                 dossier.CopieAuthentiquePapierArgs = new ArgumentsCopieAuthentiquePapier
                 {
                     SchemaEcaase = SchemaEcaase.EcaaseV4, MentionConformiteTexte = "Copie certifiée conforme à la minute, comprenant [NB_PAGES] pages.",
-                    MentionConformiteDocument = Pdf("Copie certifiee conforme a la minute."),
+                    MentionConformiteDocument = PdfA("Copie certifiee conforme a la minute."),
                 };
                 dossier.CopieExecutoirePapierArgs = new ArgumentsCopieExecutoirePapier
                 {
                     SchemaEcaase = SchemaEcaase.EcaaseV4, Destinataire = "Maître Durand", MentionDelivranceTexte = "Copie exécutoire délivrée en [NB_PAGES] pages.",
-                    MentionDelivranceDocument = Pdf("En consequence, la Republique francaise mande et ordonne."), EnteteTexte = "République française", EnteteDocument = Pdf("Republique francaise"),
+                    MentionDelivranceDocument = PdfA("En consequence, la Republique francaise mande et ordonne."), EnteteTexte = "République française", EnteteDocument = PdfA("Republique francaise"),
                 };
+                // The enforceable copy deposits its delivery mention: the mention flux beside the minute (003 exemples), its body the office's.
+                string mention = Path.Combine(Path.GetDirectoryName(minute), "mention-v4.xml");
+                if (type == TypeProjetSignature.CopiesExecutoiresPapier && File.Exists(mention))
+                    dossier.MentionDepotArgs = new ArgumentsMentionDepot { SchemaEcaase = SchemaEcaase.EcaaseV4, MentionDepotBase64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(AvecPdf(mention)
+                        .Replace("<ImageCorps />", "<TexteCorps>Copie exécutoire délivrée en XX PAGES à XXXXX.</TexteCorps><ImageCorps>" + Convert.ToBase64String(PdfA("Mention de delivrance de copie executoire")) + "</ImageCorps>"))) };
             }
             ps.OnDossierCompleted += (s, e) => Console.WriteLine("Ouverture refusée : " + (e as Ralbenex.GALRONEX.Modele.Evenements.OSFErreurArgs)?.FriendlyMessage);
             ps.OuvrirDossierOSFAsync(key, dossier, Utilisateur, false, null, Progression()).GetAwaiter().GetResult();
@@ -200,7 +205,7 @@ namespace Examples
             return xml.OuterXml;
         }
 
-        // A one-page PDF showing the text; blank (no font to embed) without a text, as the mentions the copies fill in.
+        // A one-page PDF showing the text in a standard font (not embedded, so it can't become a PDF/A: see PdfA).
         public static byte[] Pdf(string texte)
         {
             string contenu = texte == null ? "" : "BT /F1 18 Tf 72 760 Td (" + texte.Replace("(", "").Replace(")", "") + ") Tj ET";
@@ -224,6 +229,32 @@ namespace Examples
             foreach (int position in positions) pdf.Append(position.ToString("D10")).Append(" 00000 n \n");
             pdf.Append("trailer\n<< /Size ").Append(objets.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
             return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        // The office's mentions are PDF/A (the copies fill them in and save them as PDF/A): a page whose text, in an embedded
+        // TrueType font, gives the text area, converted as the program converts (PDFHelper.SaveAsPdfA).
+        public static byte[] PdfA(string texte)
+        {
+            string dossier = Dossier(), chemin = Path.Combine(dossier, Path.GetRandomFileName() + ".pdf");
+            using (var doc = new pdftron.PDF.PDFDoc())
+            {
+                var page = Ralbenex.GALRONEX.PDF.PDFNet.PDFHelper.CreatePageA4(doc);
+                using (var builder = new pdftron.PDF.ElementBuilder())
+                using (var writer = new pdftron.PDF.ElementWriter())
+                {
+                    writer.Begin(page);
+                    var font = pdftron.PDF.Font.CreateTrueTypeFont(doc.GetSDFDoc(), new System.Drawing.Font("Times New Roman", 1f), true, true);
+                    writer.WriteElement(builder.CreateTextBegin(font, 12));
+                    var ligne = builder.CreateTextRun(texte);
+                    ligne.SetTextMatrix(1, 0, 0, 1, 72, 780);
+                    writer.WriteElement(ligne);
+                    writer.WriteElement(builder.CreateTextEnd());
+                    writer.End();
+                }
+                doc.PagePushBack(page);
+                doc.Save(chemin, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
+            }
+            return File.ReadAllBytes(Ralbenex.GALRONEX.PDF.PDFNet.PDFHelper.SaveAsPdfA(dossier, chemin));
         }
 
         private static DossierMicenParametres DossierOuvert(ProjetSignature ps) => DossierMicenParametres.GetEnveloppe(ps.OSFModel.UserPathes);

@@ -24,6 +24,8 @@ namespace Examples
     //   formulaire 2672|ial a PDF form filled from the file's parties or property (FormulaireFactory), fields read back
     //   pieces              the pieces of a file (Pieces.FromDossier)
     //   flux [dossier]      the returned flows of a folder listed (ConsultationFluxRetourBusiness) and one shown as HTML
+    //   suivi               the e-filing follow-up's reply list (Edition.FromSuiviFormalites, GetAllSI) and its XSLT
+    //                       report (Edition.TransformXsltEdition), from a requisition saved with its reply in TAHIST
     //   licence [secondes] [auto]  the licence marker check at start-up (under xvfb-run -a); the wizard it opens
     //                       without a marker is left after the given seconds (default 3), as a user who cancels; with
     //                       auto, Winnot.ini's AJOUT_MARQUEUR=OUI first asks the licence service (stubs/LicenceService)
@@ -42,9 +44,10 @@ namespace Examples
                 case "formulaire": Setup(); return Formulaire(args.Length > 1 ? args[1] : "2672");
                 case "pieces": Setup(); return ListePieces();
                 case "flux": Setup(); return Flux(args.Length > 1 ? args[1] : null);
+                case "suivi": Setup(); return Suivi();
                 case "licence": Setup(); return Licence(args.Length > 1 ? int.Parse(args[1]) : 3, args.Length > 2 && args[2] == "auto");
             }
-            Console.WriteLine("usage: 042 document | copie | formulaire 2672|ial | pieces | flux [dossier] | licence [secondes] [auto]");
+            Console.WriteLine("usage: 042 document | copie | formulaire 2672|ial | pieces | flux [dossier] | suivi | licence [secondes] [auto]");
             return 2;
         }
 
@@ -234,6 +237,32 @@ namespace Examples
             foreach (var piece in Ralbenex.WinNotaires.Business.Pieces.Pieces.FromDossier(exemple.Dossier))
                 Console.WriteLine("  {0,-12} {1,-16} {2,-14} {3}", piece.PieceType, piece.PieceSource, piece.DocumentType, piece.DocumentDisplayName);
             return 0;
+        }
+
+        /// <summary>The follow-up's list of replies (SI, requisitions) for today and its HTML report.</summary>
+        private static int Suivi()
+        {
+            var exemple = new Exemple();
+            var requisition = new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF((int)exemple.Dossier.Num, (int)exemple.Acte.Num)
+            {
+                CodeSages = "4504P01", Titre = "Réquisition DURAND", ReferenceRequisition = "R042"
+            };
+            var controleur = new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(requisition);
+            if (!controleur.Save()) throw new InvalidOperationException("réquisition non enregistrée");
+            // The requisition's acceptance recorded as the reply processing records it (flux 10; message numbered by its document).
+            if (!Tahist.UpdateTaHIST(requisition.NumeroDocument, requisition.NumeroDocument, "DGI-042-" + requisition.Numero,
+                    ((int)ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.AcceptationRequisInitiale).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
+                    (int)exemple.Acte.Num, (int)exemple.Dossier.Num, 0, "", "ADM", "", ""))
+                throw new InvalidOperationException("réponse non enregistrée");
+            var liste = Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+                ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, DateTime.Today, DateTime.Today);
+            foreach (var ligne in liste)
+                Console.WriteLine("{0} | {1} | {2} | {3} | {4} | {5}", ligne.TypeFormalite, ligne.NomDossier, ligne.Nom, ligne.IdentifiantPlanete, ligne.DateReception, ligne.Parties);
+            Console.WriteLine("{0} réponse(s), toutes les SI du jour : {1}", liste.Count, Ralbenex.WinNotaires.Suivi.Edition.GetAllSI(DateTime.Today, DateTime.Today).Count);
+            string html = Path.Combine(ParametresIni.RepertoireTemporaire, "suivi042.html");
+            File.WriteAllText(html, Ralbenex.WinNotaires.Suivi.Edition.TransformXsltEdition(liste));
+            Console.WriteLine("rapport : " + html);
+            return liste.Count > 0 ? 0 : 1;
         }
 
         private static int Flux(string dossier)

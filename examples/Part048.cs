@@ -265,7 +265,7 @@ namespace Examples
             ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
             // The office's own settings (its PARAM row), entered once in the software's set-up screen.
             var etude = ParametresEtude.Current;
-            if (string.IsNullOrEmpty(etude.TypeScpNotaire))
+            if (string.IsNullOrEmpty(etude.TypeScpNotaire) || string.IsNullOrEmpty(etude.NomEtude))
             {
                 // PARAM has no key: its row is written anew.
                 WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");

@@ -21,6 +21,11 @@ namespace Examples
         private static bool RunFormalites(string[] args, out int code)
         {
             code = 0;
+            if (args.Length >= 2 && args[0] == "formalites")
+            {
+                code = Formalites(args);
+                return true;
+            }
             if (args.Length < 3 || args[0] != "retour-inscription")
                 return false;
             Bureau(args, 3);
@@ -65,6 +70,60 @@ namespace Examples
                 + (string.IsNullOrEmpty(relue.Error) ? "" : ", motifs : " + relue.Error.Trim()));
             code = ok ? 0 : 1;
             return true;
+        }
+    
+        /// <summary>
+        /// A mortgage registration and a release (full and simplified) of dossier 48, made new (2009 version, as the
+        /// creation screens set it), saved (INSCRIPT/RADIAT and DOCAACT rows, XML in the file's archive), read back,
+        /// checked against their ruleset (the version follows the SPF code) and written as their unsigned flux:
+        ///   formalites &lt;code SPF&gt; [odbc]
+        /// </summary>
+        private static int Formalites(string[] args)
+        {
+            Bureau(args, 2);
+            int code = 0;
+            var inscription = new Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire
+                { VersionCH = VersionProjet.Version2009, NumeroDossier = 48, Titre = "INSCRIPTION 48", CodeSages = args[1] };
+            var radiation = new Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaire
+                { VersionCH = VersionProjet.Version2009, NumeroDossier = 48, Titre = "RADIATION 48", CodeSages = args[1] };
+            var simple = new Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaireSimple
+                { VersionCH = VersionProjet.Version2009, NumeroDossier = 48, Titre = "RADIATION SIMPLIFIEE 48", CodeSages = args[1] };
+            code |= Formalite("Inscription", inscription.Save(), inscription.Numero,
+                n => Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire.Load(n),
+                o => o.Titre, o => o.Ruleset,
+                o => Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire.GetUnsignedFlux(o, true));
+            code |= Formalite("Radiation", radiation.Save(), radiation.Numero,
+                n => Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaire.Load(n),
+                o => o.Titre, o => o.Ruleset,
+                o => Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaire.GetUnsignedFlux(o, false));
+            code |= Formalite("Radiation simplifiée", simple.Save(), simple.Numero,
+                n => Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaireSimple.Load(n),
+                o => o.Titre, o => o.Ruleset,
+                o => Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaireSimple.GetUnsignedFlux(o, true));
+            return code;
+        }
+
+        private static int Formalite<T>(string nom, bool saved, decimal numero, Func<decimal, T> load, Func<T, string> titre,
+            Func<T, string> ruleset, Func<T, string> flux) where T : class
+        {
+            Console.WriteLine(nom + " enregistrée : " + saved + " (n° " + numero + ")");
+            if (!saved)
+                return 1;
+            T relue = load(numero);
+            Console.WriteLine("  relue : " + titre(relue));
+            string erreurs = string.Empty;
+            bool valide = ZalsaRen.Common.Validation.ValidItem.IsValidObject(relue, ruleset(relue), ref erreurs);
+            Console.WriteLine("  valide (" + ruleset(relue) + ") : " + valide + (valide ? "" : " — " + erreurs.Replace("\n", " ").Trim()));
+            string xml = null;
+            try { xml = flux(relue); }
+            catch (Exception ex) { Console.WriteLine("  flux : " + ex.Message); }
+            if (!string.IsNullOrEmpty(xml))
+            {
+                var doc = new XmlDocument { XmlResolver = null };
+                doc.LoadXml(xml);
+                Console.WriteLine("  flux : <" + doc.DocumentElement.Name + ">, " + doc.GetElementsByTagName("*").Count + " éléments");
+            }
+            return 0;
         }
     }
 }

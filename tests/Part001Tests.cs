@@ -323,7 +323,7 @@ public class Part001DossierTests
     }
 
     // The dossier the drafting software hands over (its annexes kept apart), opened by the OSF.
-    private Ralbenex.GALRONEX.Business.ProjetSignature Ouvrir(TypeProjetSignature type, string chronoMicen = null)
+    private Ralbenex.GALRONEX.Business.ProjetSignature Ouvrir(TypeProjetSignature type, string chronoMicen = null, Action<Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicenParametres> copie = null)
     {
         var ps = m.Ps;
         var xml = new System.Xml.XmlDocument();
@@ -353,6 +353,7 @@ public class Part001DossierTests
             dossier.ActeASignerArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsActeASigner { ActeImparfait = flux, SchemaEcaase = SchemaEcaase.EcaaseV4 };
         else
             dossier.CopieSimplePapierArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsCopieSimplePapier { SchemaEcaase = SchemaEcaase.EcaaseV4 };
+        copie?.Invoke(dossier);
         ps.OuvrirDossierOSFAsync(key, dossier, Utilisateur, false, null, P).GetAwaiter().GetResult();
         Assert.NotNull(ps.OSFModel);
         return ps;
@@ -468,5 +469,80 @@ public class Part001DossierTests
             Assert.True(File.Exists(integrale), string.Join(" | ", messages));
         }
         finally { Fermer(ps); }
+    }
+    // The office's mentions are PDF/A: a page whose text, in an embedded font, gives the text area the copies fill in.
+    private static string PdfA(string texte)
+    {
+        string chemin = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+        using (var doc = new pdftron.PDF.PDFDoc())
+        {
+            var page = Ralbenex.GALRONEX.PDF.PDFNet.PDFHelper.CreatePageA4(doc);
+            using (var builder = new pdftron.PDF.ElementBuilder())
+            using (var writer = new pdftron.PDF.ElementWriter())
+            {
+                writer.Begin(page);
+                writer.WriteElement(builder.CreateTextBegin(pdftron.PDF.Font.CreateTrueTypeFont(doc.GetSDFDoc(), new System.Drawing.Font("Times New Roman", 1f), true, true), 12));
+                var ligne = builder.CreateTextRun(texte);
+                ligne.SetTextMatrix(1, 0, 0, 1, 72, 780);
+                writer.WriteElement(ligne);
+                writer.WriteElement(builder.CreateTextEnd());
+                writer.End();
+            }
+            doc.PagePushBack(page);
+            doc.Save(chemin, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
+        }
+        return Convert.ToBase64String(File.ReadAllBytes(Ralbenex.GALRONEX.PDF.PDFNet.PDFHelper.SaveAsPdfA(Path.GetTempPath(), chemin)));
+    }
+
+    // The certified paper copy ends with the office's filled mention of conformity; the enforceable copy carries the
+    // header, the delivery mention and the mention to deposit, filled with its page count and recipient.
+    [Fact]
+    public void CopiesAuthentiqueEtExecutoire_MentionsRemplies()
+    {
+        var ps = Ouvrir(TypeProjetSignature.DR);
+        string chrono;
+        try
+        {
+            var depot = new DeposerActeRequestViewModel(0, Enveloppe(ps).ActeASignerArgs.ActeImparfait, ps.OSFModel.ChronoOffice, null, LieuStockage.Archive, Logiciel, Environnement.Test,
+                                                        DateTime.Now, ps.OSFModel.UserPathes.AnnexesExternesLocalPath, true, SchemaEcaase.EcaaseV4);
+            try { ps.DepotActeSigneAsync(P, depot).GetAwaiter().GetResult(); } catch (NullReferenceException) { }
+            chrono = depot.ChronoMicen;
+        }
+        finally { Fermer(ps); }
+        string mention = "<MentionDepot xmlns=\"http://ecaase.real.not/2016/04\"><DonneesTechniquesMention /><MentionPosterieure id=\"MEN2\"><DonneesSignees><MentionMetadonnees>"
+            + "<DateEtablissement>0001-01-01T00:00:00</DateEtablissement><Nature>Publicité foncière</Nature><Libelle>Publicité foncière</Libelle></MentionMetadonnees><CorpsMention>"
+            + "<TexteCorps>Copie exécutoire en XX PAGES délivrée à XXXXX.</TexteCorps><ImageCorps>" + PdfA("Mention de delivrance") + "</ImageCorps></CorpsMention></DonneesSignees></MentionPosterieure></MentionDepot>";
+        var pages = new List<int>();
+        foreach (var type in new[] { TypeProjetSignature.CopiesAuthentiquesPapier, TypeProjetSignature.CopiesExecutoiresPapier })
+        {
+            ps = Ouvrir(type, chrono, d =>
+            {
+                d.CopieAuthentiquePapierArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsCopieAuthentiquePapier
+                    { SchemaEcaase = SchemaEcaase.EcaaseV4, MentionConformiteTexte = "Copie conforme.", MentionConformiteDocument = Convert.FromBase64String(PdfA("Copie certifiee conforme")) };
+                d.CopieExecutoirePapierArgs = new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsCopieExecutoirePapier
+                    { SchemaEcaase = SchemaEcaase.EcaaseV4, Destinataire = "Maître Durand", MentionDelivranceTexte = "Délivrée en XX PAGES.", MentionDelivranceDocument = Convert.FromBase64String(PdfA("Mention de delivrance")),
+                      EnteteTexte = "République française", EnteteDocument = Convert.FromBase64String(PdfA("Republique francaise")) };
+                d.MentionDepotArgs = type == TypeProjetSignature.CopiesExecutoiresPapier
+                    ? new Ralbenex.GALRONEX.Services.DataContracts.Internal.ArgumentsMentionDepot { SchemaEcaase = SchemaEcaase.EcaaseV4, MentionDepotBase64 = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(mention)) } : null;
+            });
+            try
+            {
+                var fenetre = ps.OSFModel.GenerateCopieWindowViewModel;
+                EventHandler<Ralbenex.GALRONEX.Modele.Evenements.OSFEventArgs> choix = (s, e) =>
+                {
+                    var w = (GenerateCopieWindowViewModel)s;
+                    w.ExecuteGeneration = true;
+                    w.Logiciel = Logiciel;
+                    w.AnnexesSelectionnees = ps.OSFModel.AnnexesAll;
+                    w.MentionsSelectionnees = ps.OSFModel.MentionsPosterieuresDeposees;
+                };
+                ps.OnShowGenerateCopieWindow += choix;
+                try { ps.GenerateCopieAuthentiquePapier(P).GetAwaiter().GetResult(); }
+                finally { ps.OnShowGenerateCopieWindow -= choix; }
+                pages.Add(new Document("c", Path.GetTempPath(), DocumentType.Acte, fenetre.CopiePrepareeCompletePath ?? fenetre.CopiePrepareeAvantCartouchePath, null).NombreDePages);
+            }
+            finally { Fermer(ps); }
+        }
+        Assert.Equal(new[] { 4, 5 }, pages);
     }
 }

@@ -244,6 +244,32 @@ public class Part042Tests
     }
 
     [Fact]
+    public void FollowUpList_RequisitionReplyListedUnderSiWithinItsDates_ReportedAsHtml()
+    {
+        var requisition = new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF((int)db.Dossier.Num, (int)db.Acte.Num) { CodeSages = "4504P01", Titre = "Réquisition suivi 042" };
+        Assert.True(new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(requisition).Save());
+        string dgi = "DGI-SUIVI-" + requisition.Numero;
+        // Received on a day of its own: replies of other days are left unread (their filings are not looked up).
+        var jour = new DateTime(2042, 4, 2);
+        Assert.True(Tahist.UpdateTaHIST(requisition.NumeroDocument, requisition.NumeroDocument, dgi, "10", jour.AddHours(10).ToString("yyyyMMddHHmmss"), (int)db.Acte.Num, (int)db.Dossier.Num, 0, "", "ADM", "", ""));
+
+        var si = Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+            ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, jour, jour);
+        var ligne = Assert.Single(si, e => e.IdentifiantPlanete == dgi);
+        Assert.Equal("REQUISITION (SI AR)", ligne.TypeFormalite);
+        Assert.Equal(db.Dossier.Nom, ligne.NomDossier);
+        Assert.Equal("Réquisition suivi 042", ligne.Nom);
+        // Out of the dates, or asked among the internal registers (RI), the reply is not listed.
+        Assert.DoesNotContain(Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+            ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, jour.AddDays(-10), jour.AddDays(-1)), e => e.IdentifiantPlanete == dgi);
+        Assert.DoesNotContain(Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+            ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.RI, jour, jour), e => e.IdentifiantPlanete == dgi);
+        string html = Ralbenex.WinNotaires.Suivi.Edition.TransformXsltEdition(si);
+        Assert.Contains("<td>" + dgi + "</td>", html);
+        Assert.Contains("<td>Réquisition suivi 042</td>", html);
+    }
+
+    [Fact]
     public void LicenceMarkerCheck_RefusesWithoutMarker()
     {
         Assert.False(File.Exists(MarquageHelper.CheminMarqueur));

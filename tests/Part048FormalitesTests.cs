@@ -118,4 +118,46 @@ public class Part048FormalitesTests : IClassFixture<Part048Database>
         Assert.Equal((int)EtatInscription.Integree, (int)Inscript.GetInscript(publiee.Numero).Etat);
         Assert.Equal((int)EtatInscription.EnvoyeeEnCoursDeTraitement, (int)Inscript.GetInscript(autre.Numero).Etat);
     }
+
+    // A registration and a release (full and simplified), as the creation screens make them (version from the SPF code):
+    // saved (INSCRIPT/RADIAT, DOCAACT, XML in the archive), read back, checked against the 2009 rules, written as flux.
+    [Fact]
+    public void RegistrationAndReleasesAreSavedReadBackCheckedAndWritten()
+    {
+        var etude = ParametresEtude.Current;
+        if (string.IsNullOrEmpty(etude.NomEtude)) // the transfer label ends with the office name
+        {
+            WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+            ParametresEtude.ResetCache();
+            etude = ParametresEtude.Current;
+            etude.NomEtude = "OFFICE NOTARIAL"; etude.TypeScpNotaire = "NOT"; etude.VilleEtude = "PARIS"; etude.Crpcen = "75001";
+            etude.Save();
+        }
+        var inscription = new Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire
+            { VersionCH = VersionProjet.Version2009, NumeroDossier = 48, Titre = "INSCRIPTION 48", CodeSages = "7504P01" };
+        var radiation = new Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaire { VersionCH = VersionProjet.Version2009, NumeroDossier = 48, CodeSages = "7504P01" };
+        var simple = new Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaireSimple { VersionCH = VersionProjet.Version2009, NumeroDossier = 48, CodeSages = "7504P01" };
+        Assert.True(inscription.Save());
+        Assert.True(radiation.Save());
+        Assert.True(simple.Save());
+
+        var i = Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire.Load(inscription.Numero);
+        var r = Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaire.Load(radiation.Numero);
+        var s = Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaireSimple.Load(simple.Numero);
+        Assert.Equal(("INSCRIPTION 48", "Ruleset2009"), (i.Titre, i.Ruleset));
+        Assert.Equal(VersionProjet.Version2009, r.VersionCH);
+        Assert.True(Inscript.GetInscript(inscription.Numero) != null && Radiat.GetRadiat(simple.Numero) != null);
+        string erreurs = string.Empty;
+        Assert.False(ZalsaRen.Common.Validation.ValidItem.IsValidObject(i, i.Ruleset, ref erreurs)); // no creditor, no debtor
+        Assert.Contains("créancier", erreurs);
+        Assert.True(ZalsaRen.Common.Validation.ValidItem.IsValidObject(s, s.Ruleset));
+        foreach (string flux in new[] { Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaire.GetUnsignedFlux(i, true),
+            Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaire.GetUnsignedFlux(r, false),
+            Ralbenex.WinNotaires.Teleactes.Business.Radiations.RadiationHypothequaireSimple.GetUnsignedFlux(s, true) })
+        {
+            var xml = new XmlDocument { XmlResolver = null };
+            xml.LoadXml(flux);
+            Assert.Equal("flux", xml.DocumentElement.LocalName);
+        }
+    }
 }

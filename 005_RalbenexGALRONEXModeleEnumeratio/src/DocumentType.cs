@@ -42,7 +42,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         CorpsActe = MentionPosterieure, // the body of a later mention (001 OSFModelExtensionSchemaV4.AddDocuments reads it as a mention)
         CorpsNote = NoteASigner, // the body of the note to sign (003 extracts it as NoteASigner; 001 AddDocuments builds it as a Note, which Documents.NoteASigner reads)
         AnnexeMention = AnnexeMentionPosterieure,
-        [EnumMember] CorpsDocumentDAdministration = 24,
+        CorpsDocumentDAdministration = MentionPosterieureASigner, // the body of the mention to deposit (003 extracts it as MentionPosterieureASigner; 001 AddDocuments builds it as a MentionPosterieure, which Documents.MentionPosterieureASigner reads)
         [EnumMember] Minute = 25,
         RECUEIL_NATIONAL = CorpsRecueil
     }

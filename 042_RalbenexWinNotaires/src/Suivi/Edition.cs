@@ -146,7 +146,7 @@ namespace Ralbenex.WinNotaires.Suivi
                     FillChampsWithValueDepot(numeroDocument);
                     break;
 
-                case SuiviTypeFormalite.Inscription:
+                case SuiviTypeFormalite.Insciption:
                     FillChampsWithValueInscription(numeroDocument);
                     break;
 
@@ -255,29 +255,29 @@ namespace Ralbenex.WinNotaires.Suivi
                 // to a return detail of None. Reply flux ids carry the specific outcome.
                 switch (((TypeFlux) num))
                 {
-                    case TypeFlux.DepotPeticiPieces:
+                    case TypeFlux.IntegrationDepot:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
 
-                    case TypeFlux.RejetSuspDepotInscrip:
-                        typeFormalite = SuiviTypeFormalite.Inscription;
+                    case TypeFlux.IntegrationInscription:
+                        typeFormalite = SuiviTypeFormalite.Insciption;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
 
-                    case TypeFlux.RetourDepotMainlevée:
+                    case TypeFlux.IntegrationRadiation:
                         typeFormalite = SuiviTypeFormalite.Radiation;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
 
-                    case TypeFlux.DemandeEdition:
+                    case TypeFlux.IntegrationRequisition:
                         typeFormalite = SuiviTypeFormalite.Requisition;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
 
-                    case TypeFlux.Accuse:
+                    case TypeFlux.AcceptationRequisInitiale:
                         typeFormalite = SuiviTypeFormalite.Requisition;
-                        typeRetourDet = SuiviTypeRetourDetaille.Accuse;
+                        typeRetourDet = SuiviTypeRetourDetaille.SIAR;
                         return;
 
                     case TypeFlux.Incomplet:
@@ -285,17 +285,17 @@ namespace Ralbenex.WinNotaires.Suivi
                         typeRetourDet = SuiviTypeRetourDetaille.Incomplet;
                         return;
 
-                    case TypeFlux.Inexploitable:
+                    case TypeFlux.RefusIntegrationRequis:
                         typeFormalite = SuiviTypeFormalite.Requisition;
                         typeRetourDet = SuiviTypeRetourDetaille.Inexploitable;
                         return;
 
-                    case TypeFlux.ErreurDepotPieces:
+                    case TypeFlux.RefusRequis:
                         typeFormalite = SuiviTypeFormalite.Requisition;
                         typeRetourDet = SuiviTypeRetourDetaille.Fonctionnelle;
                         return;
 
-                    case TypeFlux.RejetAvantControlAutomatiqueDepot:
+                    case TypeFlux.RefusIntegrationDepot:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.Technique;
                         return;
@@ -305,32 +305,32 @@ namespace Ralbenex.WinNotaires.Suivi
                         typeRetourDet = SuiviTypeRetourDetaille.Preenregistrement;
                         return;
 
-                    case TypeFlux.RejetSurControlAutomatiqueDepot:
+                    case TypeFlux.RefusDepot:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.Automatique;
                         return;
 
-                    case TypeFlux.ResultatDepot:
+                    case TypeFlux.AcceptationDepotInitial:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.ResultatDepot;
                         return;
 
-                    case TypeFlux.RegistreInterne:
-                        typeFormalite = SuiviTypeFormalite.Inscription;
+                    case TypeFlux.RefusIntegrationInscription:
+                        typeFormalite = SuiviTypeFormalite.Insciption;
                         typeRetourDet = SuiviTypeRetourDetaille.Technique;
                         return;
 
-                    case TypeFlux.DemandeErreurIndexation:
-                        typeFormalite = SuiviTypeFormalite.Inscription;
+                    case TypeFlux.AcceptationInscriptionInitiale:
+                        typeFormalite = SuiviTypeFormalite.Insciption;
                         typeRetourDet = SuiviTypeRetourDetaille.ResultatDepot;
                         return;
 
-                    case TypeFlux.RejetAvantControlAutomatiqueMainlevee:
+                    case TypeFlux.RefusIntegrationRadiation:
                         typeFormalite = SuiviTypeFormalite.Radiation;
                         typeRetourDet = SuiviTypeRetourDetaille.Technique;
                         return;
 
-                    case TypeFlux.RejetSurControlAutomatiqueMainLevee:
+                    case TypeFlux.RefusRadiation:
                         typeFormalite = SuiviTypeFormalite.Radiation;
                         typeRetourDet = SuiviTypeRetourDetaille.ResultatDepot;
                         return;
@@ -380,69 +380,69 @@ namespace Ralbenex.WinNotaires.Suivi
         public static ViewableCollection<Edition> FromSuiviFormalites(SuiviTypeFormalite suiviFormalit, SuiviTypeRetour suiviRetour, DateTime du, DateTime au)
         {
             List<TypeFlux> typesFlux = new List<TypeFlux>();
-            if (suiviRetour == SuiviTypeRetour.RegistresInternes)
+            if (suiviRetour == SuiviTypeRetour.RI)
             {
                 switch (suiviFormalit)
                 {
-                    case SuiviTypeFormalite.Tout:
+                    case SuiviTypeFormalite.Indetermine:
                         return GetAllRI(du, au);
 
                     case SuiviTypeFormalite.Requisition:
-                        typesFlux.Add(TypeFlux.DemandeEdition);
+                        typesFlux.Add(TypeFlux.IntegrationRequisition);
                         break;
 
                     case SuiviTypeFormalite.Depot:
-                        typesFlux.Add(TypeFlux.DepotPeticiPieces);
+                        typesFlux.Add(TypeFlux.IntegrationDepot);
                         break;
 
-                    case SuiviTypeFormalite.Inscription:
-                        typesFlux.Add(TypeFlux.RejetSuspDepotInscrip);
+                    case SuiviTypeFormalite.Insciption:
+                        typesFlux.Add(TypeFlux.IntegrationInscription);
                         break;
 
                     case SuiviTypeFormalite.Cadastre:
                         return new ViewableCollection<Edition>();
 
                     case SuiviTypeFormalite.Radiation:
-                        typesFlux.Add(TypeFlux.RetourDepotMainlevée);
+                        typesFlux.Add(TypeFlux.IntegrationRadiation);
                         break;
                 }
             }
-            else if (suiviRetour == SuiviTypeRetour.RapportsSignaletiques)
+            else if (suiviRetour == SuiviTypeRetour.SI)
             {
                 switch (suiviFormalit)
                 {
-                    case SuiviTypeFormalite.Tout:
+                    case SuiviTypeFormalite.Indetermine:
                         return GetAllSI(du, au);
 
                     case SuiviTypeFormalite.Requisition:
-                        typesFlux.Add(TypeFlux.Accuse);
+                        typesFlux.Add(TypeFlux.AcceptationRequisInitiale);
                         typesFlux.Add(TypeFlux.Incomplet);
-                        typesFlux.Add(TypeFlux.Inexploitable);
-                        typesFlux.Add(TypeFlux.ErreurDepotPieces);
+                        typesFlux.Add(TypeFlux.RefusIntegrationRequis);
+                        typesFlux.Add(TypeFlux.RefusRequis);
                         break;
 
                     case SuiviTypeFormalite.Depot:
-                        typesFlux.Add(TypeFlux.RejetAvantControlAutomatiqueDepot);
+                        typesFlux.Add(TypeFlux.RefusIntegrationDepot);
                         typesFlux.Add(TypeFlux.PreenregistrementTerminé);
                         // RejetDepot is requested here, but GetTypeFormaliteFromFluxId has no case
                         // for it. Such rows keep the default formality and may get no fields
                         // filled.
-                        typesFlux.Add(TypeFlux.RejetDepot);
-                        typesFlux.Add(TypeFlux.RejetSurControlAutomatiqueDepot);
-                        typesFlux.Add(TypeFlux.ResultatDepot);
+                        typesFlux.Add(TypeFlux.RefusDefinitifDepot);
+                        typesFlux.Add(TypeFlux.RefusDepot);
+                        typesFlux.Add(TypeFlux.AcceptationDepotInitial);
                         break;
 
-                    case SuiviTypeFormalite.Inscription:
-                        typesFlux.Add(TypeFlux.RegistreInterne);
-                        typesFlux.Add(TypeFlux.DemandeErreurIndexation);
+                    case SuiviTypeFormalite.Insciption:
+                        typesFlux.Add(TypeFlux.RefusIntegrationInscription);
+                        typesFlux.Add(TypeFlux.AcceptationInscriptionInitiale);
                         break;
 
                     case SuiviTypeFormalite.Cadastre:
                         return new ViewableCollection<Edition>();
 
                     case SuiviTypeFormalite.Radiation:
-                        typesFlux.Add(TypeFlux.RejetAvantControlAutomatiqueMainlevee);
-                        typesFlux.Add(TypeFlux.RejetSurControlAutomatiqueMainLevee);
+                        typesFlux.Add(TypeFlux.RefusIntegrationRadiation);
+                        typesFlux.Add(TypeFlux.RefusRadiation);
                         break;
                 }
             }
@@ -450,7 +450,7 @@ namespace Ralbenex.WinNotaires.Suivi
             // requests instead of querying with no flux ids.
             if (typesFlux.Count == 0)
             {
-                typesFlux.Add(TypeFlux.DemandeEdition);
+                typesFlux.Add(TypeFlux.IntegrationRequisition);
             }
             return FromFluxId(typesFlux, du, au);
         }

@@ -25,6 +25,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         PVI,
 
         [Description("RADIATION")]
-        Radiation
+        Radiation,
+
+        /// <summary>Added for 042's reply list (Edition): its cadastre choice lists no reply.</summary>
+        [Description("CADASTRE")]
+        Cadastre
     }
 }

@@ -36,6 +36,23 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("SI RG")]
         SIRG,
         [Description("SI RF")]
-        SIRF
+        SIRF,
+        // Added for 042's reply list (Edition): the outcome of a reply flux, no SI code matching it.
+        [Description("")]
+        None,
+        [Description("INCOMPLET")]
+        Incomplet,
+        [Description("INEXPLOITABLE")]
+        Inexploitable,
+        [Description("FONCTIONNELLE")]
+        Fonctionnelle,
+        [Description("TECHNIQUE")]
+        Technique,
+        [Description("PREENREGISTREMENT")]
+        Preenregistrement,
+        [Description("AUTOMATIQUE")]
+        Automatique,
+        [Description("RESULTAT DEPOT")]
+        ResultatDepot
     }
 }

@@ -619,6 +619,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("AO SION NON déta")] AO_SION_NONDéTa = 290,
         [Description("AO SIP situati pub dépot")] AO_SIP_SituatiPubDépot = 291,
         [Description("CP SIR AA si réalis dem copie")] CP_SIR_AAsiRéalisdemCopie = 292,
-        [Description("CP SIRPBCNR évé non réali dem copi")] CP_SIRPBCNR_ÉvéNonRéaliDemCopi = 293
+        [Description("CP SIRPBCNR évé non réali dem copi")] CP_SIRPBCNR_ÉvéNonRéaliDemCopi = 293,
+        // Added for 042's reply list (Edition): requisition reply "incomplete", deposit pre-registration done.
+        [Description("Réception d'un AR dossier incomplet")] Incomplet = 294,
+        [Description("Pré-enregistrement du dépôt terminé")] PreenregistrementTerminé = 295
     }
 }

@@ -68,7 +68,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 TypeFluxRetourCasier TyperetourCasier = GetTypeFlux(fluxTyperetour);
 
                 // Files with an unknown flux type are left untouched in the reception folder.
-                if (TyperetourCasier == TypeFluxRetourCasier.None)
+                if (TyperetourCasier == TypeFluxRetourCasier.Indetermine)
                 {
                     continue;
                 }
@@ -213,7 +213,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                 // traitement paquet du flux retour CJN en fonction du type de flux retour
 
-                if (TyperetourCasier != TypeFluxRetourCasier.None)
+                if (TyperetourCasier != TypeFluxRetourCasier.Indetermine)
                 {
                     XDocument xdoc = null;
                     try
@@ -280,7 +280,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         Log.GlobalLogger.Info("Traitement Retour Casier load demande Casier succes :" + demande.NumeroDocument.ToString());
 
-                        ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.None;
+                        ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.Indetermine;
 
 
                         // Copies the reply's conversation id onto the request only when the
@@ -305,7 +305,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire maj_etat;
                         switch (TyperetourCasier)
                         {
-                            case TypeFluxRetourCasier.AucuneCondamnation:
+                            case TypeFluxRetourCasier.CJN_REPONSE_B2_AUCUNE_CONDAMNATION:
 
                                 try
                                 {
@@ -342,12 +342,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 }
 
                                 demande.TraitementAutomatiqueSendNotificationEtatDemandeAF = true;
-                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.CasierJudiciaire_RetourSansCondamnation;
-                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseAucuneCondamnation;
+                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeCasierJudiciaireAucuneCondamnation;
+                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRecueAbsenceCondamnation;
                                 demande.Save();
 
                                 break;
-                            case TypeFluxRetourCasier.AvecCondamnation:
+                            case TypeFluxRetourCasier.CJN_REPONSE_B2_COURRIER_CONDAMNATION:
                                 dateretour = string.Empty;
                                 try
                                 {
@@ -375,11 +375,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 {
 
                                 }
-                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.CasierJudiciaire_RetourAvecCondamnation;
-                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseCourriérSTelCondamnation;
+                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeCasierJudiciaireCondamnation;
+                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRecueCondamnation;
                                 demande.Save();
                                 break;
-                            case TypeFluxRetourCasier.RejeFonc:
+                            case TypeFluxRetourCasier.CJN_REJET_B2_FONCTIONNEL:
 
                                 dateretour = string.Empty;
                                 try
@@ -427,12 +427,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 {
 
                                 }
-                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.CasierJudiciaire_RetourRejet;
+                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeCasierJudiciaireRejetFonctionnel;
                                 demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRejetée;
                                 demande.Save();
                                 Log.GlobalLogger.Info("Traitement Retour Casier  n° demande :" + demande.NumeroDocument.ToString() + " Etat :ReponseRejetée");
                                 break;
-                            case TypeFluxRetourCasier.RejetTechnique:
+                            case TypeFluxRetourCasier.CJN_REJET_B2_TECHNIQUE:
 
 
                                 // A technical rejection carries no response date, so the
@@ -476,12 +476,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 demande.MotifRejet = motifrejet;
                                 demande.ReferenceReponse = refdemandece;
                                 demande.TraitementAutomatiqueSendNotificationEtatDemandeAF = true;
-                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.CasierJudiciaire_RetourRejetTechnique;
-                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseEnErreurTechnique;
+                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeCasierJudiciaireRejetTechnique;
+                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRejetéeTechnique;
                                 demande.Save();
 
                                 break;
-                            case TypeFluxRetourCasier.RetourEtat:
+                            case TypeFluxRetourCasier.CJN_TECH_SAT_MAJ_ETAT_DEMANDE:
                                 // on test l'état si traité donc on traite sinon on attent receptio  retour sur web service 
                                 maj_etat = GetEtatRetourReal(xdoc, demande);
 
@@ -492,25 +492,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 if (ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement == maj_etat)
                                     break;
 
-                                if (demande.Etat == ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.Purgée)
+                                if (demande.Etat == ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeSupprimee)
                                     break;
 
 
-                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.CasierJudiciaire_MAJ_Etat;
+                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeCasierJudiciaireMajEtat;
                                 demande.Etat = maj_etat;
                                 demande.Save();
 
                                 break;
 
-                            case TypeFluxRetourCasier.DemandeCloture:
-                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.CasierJudiciaire_DemandeCloture;
-                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.Purgée;
+                            case TypeFluxRetourCasier.CJN_TECH_DEMANDE_B2_SUPPRESSION:
+                                typeFluxTele = ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.DemandeCasierJudiciaireSuppression;
+                                demande.Etat = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeSupprimee;
                                 // A closure request purges the request regardless of its current
                                 // state.
                                 demande.DatePurge = DateTime.Now;
                                 demande.Save();
                                 break;
-                            case TypeFluxRetourCasier.None:
+                            case TypeFluxRetourCasier.Indetermine:
                                 break;
 
 
@@ -580,7 +580,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             // Reserves a new history id for each recorded exchange. The source
                             // file path is what SauvegardeFlux stores.
-                            int idhistorique = WinnotTools.GetID(WinnotTools.NomObjet.TxsFLUX);
+                            int idhistorique = WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes);
                             Historique.Historique.SauvegardeFlux(
                                 strFilePath
                                 , (int)demande.NumeroDossier
@@ -643,25 +643,25 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             switch (typeflux)
             {
                 case "CJN_REJET_B2_FONCTIONNEL":
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.RejeFonc;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.CJN_REJET_B2_FONCTIONNEL;
                     break;
                 case "CJN_REJET_B2_TECHNIQUE":
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.RejetTechnique;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.CJN_REJET_B2_TECHNIQUE;
                     break;
                 case "CJN_REPONSE_B2_AUCUNE_CONDAMNATION":
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.AucuneCondamnation;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.CJN_REPONSE_B2_AUCUNE_CONDAMNATION;
                     break;
                 case "CJN_REPONSE_B2_COURRIER_CONDAMNATION":
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.AvecCondamnation;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.CJN_REPONSE_B2_COURRIER_CONDAMNATION;
                     break;
                 case "CJN_TECH_DEMANDE_B2_SUPPRESSION":
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.DemandeCloture;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.CJN_TECH_DEMANDE_B2_SUPPRESSION;
                     break;
                 case "CJN_TECH_SAT_MAJ_ETAT_DEMANDE":
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.RetourEtat;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.CJN_TECH_SAT_MAJ_ETAT_DEMANDE;
                     break;
                 default:
-                    _typeFluxRetourCasier = TypeFluxRetourCasier.None;
+                    _typeFluxRetourCasier = TypeFluxRetourCasier.Indetermine;
                     break;
             }
 
@@ -745,8 +745,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     break;
                 case "EXPIREE":
                     // An expiry never overrides a purged request.
-                    if (demande.Etat != ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.Purgée)
-                        etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseToujoursNonDisponible;
+                    if (demande.Etat != ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeSupprimee)
+                        etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeExpiree;
 
                     break;
                 case "CLOTUREE":
@@ -758,24 +758,24 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeExpiree;
                             Log.GlobalLogger.Info("Traitement Retour casier demande cloture sur EnvoyeeEnCoursDeTraitement>DemandeClotureeExpiree " + demande.NumeroDocument.ToString());
                             break;
-                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.EnCoursValidé:
+                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.EnCoursValide:
                             etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeExpiree;
                             Log.GlobalLogger.Info("Traitement Retour casier demande cloture sur EnCoursValide>DemandeClotureeExpiree " + demande.NumeroDocument.ToString());
                             break;
-                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseToujoursNonDisponible:
+                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeExpiree:
                             etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeExpiree;
                             break;
-                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseAucuneCondamnation:
-                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeApresConsultationAF;
+                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRecueAbsenceCondamnation:
+                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeRecueAbsenceCondamnation;
                             break;
-                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseCourriérSTelCondamnation:
-                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeApresConsultationOT;
+                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRecueCondamnation:
+                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeRecueCondamnation;
                             break;
                         case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRejetée:
-                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeApresRejetFonctionnel;
+                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeRejetée;
                             break;
-                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseEnErreurTechnique:
-                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeApresRejetTechnique;
+                        case ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.ReponseRejetéeTechnique:
+                            etat_reponse_casier_judiciaire = ZalsaRen.WinNotaires.Common.CasierJudiciaire.EtatCasierJudiciaire.DemandeClotureeRejetéeTechnique;
                             break;
                     }
                     break;
