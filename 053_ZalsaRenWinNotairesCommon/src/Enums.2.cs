@@ -76,7 +76,9 @@ namespace ZalsaRen.WinNotaires.Common
 		DivisionReunion = 7,
 		/// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
 		[Description("Sans type")] SansType = 8,
-		[Description("Inconnu valeure constante")] InconnuValeureConstante = 9
+		[Description("Inconnu valeure constante")] InconnuValeureConstante = 9,
+		/// <summary>Used by 048 (Modele1Controleur): the founding statement created from a model 1 import.</summary>
+		[Description("Constitution")] Constitution = 10
 	}
 
 	/// <summary>

@@ -311,6 +311,33 @@ namespace ZalsaRen.WinNotaires.Business
         }
 
         /// <summary>
+        /// As ImportAdresse; the department code picks the commune when the postcode and town match
+        /// several.
+        /// </summary>
+        public Adresse ImportAdresse(string ligne1, string ligne2, string codePostal, string ville, string pays, string codeDepartement)
+        {
+            Adresse adresse = ImportAdresse(ligne1, ligne2, codePostal, ville, pays);
+            adresse.UpdateCodeSages(codeDepartement);
+            return adresse;
+        }
+
+        /// <summary>
+        /// The address ImportAdresse would make, tied to no property and added to no collection
+        /// (to compare it with existing ones).
+        /// </summary>
+        public static Adresse GetAdresseVirtuelleWithoutAddCollectionWithoutBien(string ligne1, string ligne2, string codePostal, string ville, string pays, string codeDepartement)
+        {
+            Adresse adresse = Adresse.CreateWithoutBien();
+            adresse.Ligne1 = ligne1;
+            adresse.Ligne2 = ligne2;
+            adresse.CodePostal = codePostal;
+            adresse.LibelleCommune = ville;
+            adresse.Pays = string.IsNullOrEmpty(pays) ? "FRANCE" : pays;
+            adresse.UpdateCodeSages(codeDepartement);
+            return adresse;
+        }
+
+        /// <summary>
         /// True when the addresses are not all in the same commune and postcode.
         /// </summary>
         public bool AreCodeCommuneAndCodePostalDifferent()

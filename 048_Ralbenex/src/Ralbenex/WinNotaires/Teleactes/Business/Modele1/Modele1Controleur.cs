@@ -34,7 +34,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Modele1
             Query<Bien> query = new Query<Bien>();
             // NoResult appears to stop the query from running until GetBiensWithCriteres executes
             // it with every filter added.
-            query.WithFetchOptions(CriteriaFetchOptions.NoResult);
+            query.WithFetchOptions(CriteriaFetchOptions.NoFetch);
             // A model with at least one non-blank NULOT is matched only against co-ownership
             // properties, and any other model only against the rest.
             if (hasLot)
@@ -172,7 +172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Modele1
 
             // The property type is fixed from the lot test. A co-ownership property receives its
             // lots and parcels through its first EDD.
-            bien = new Bien((hasLot) ? TypeBien.Copropriete : TypeBien.Immeuble);
+            bien = new Bien((hasLot) ? TypeBien.Copropriete : TypeBien.BienClassique);
 
             // The addresses must be filled before the parcels, because
             // FillCadastreFromModele1Ligne copies the commune and postal code from the main
@@ -232,7 +232,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Modele1
 
             // A property typed as a building cannot take lots, so a model with lots makes the
             // update invalid.
-            if (bien.TypeBien == TypeBien.Immeuble && hasLot)
+            if (bien.TypeBien == TypeBien.BienClassique && hasLot)
             {
                 isInvalidBien = true;
             }
@@ -541,7 +541,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Modele1
 
                         if (hasLot)
                         {
-                            Lot lot = new Lot(bien, TypeLot.Copropriete, false);
+                            Lot lot = new Lot(bien, TypeLot.Rcp, false);
 
                             lot.Numero = ligne.NULOT;
 
@@ -568,7 +568,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Modele1
 
                             if (bien.Copropriete.EddConstitutifs.Count == 0)
                             {
-                                bien.Copropriete.EddConstitutifs.Add(new Edd(bien, TypeEdd.Initial));
+                                bien.Copropriete.EddConstitutifs.Add(new Edd(bien, TypeEdd.EddRcp));
                                 newEdd = true;
                             }
 
