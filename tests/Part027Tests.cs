@@ -30,6 +30,8 @@ public class Part027Database
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
             key.SetValue("WinnotClient", dir);
         ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
+        // A connection made earlier under another test's Winnot.ini (WinnotDB keeps the first one) is dropped.
+        typeof(Ralbenex.WinNotaires.Data.WinnotDB).GetField("_connection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
 
         // Absent, or older than its DESAACT.DOS_NUM column: (re)created.
         // A file's mails (045's tables) are listed with its documents.

@@ -27,6 +27,8 @@ public class Part041Database
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
             key.SetValue("WinnotClient", dir);
         ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
+        // A connection made earlier under another test's Winnot.ini (WinnotDB keeps the first one) is dropped.
+        typeof(Ralbenex.WinNotaires.Data.WinnotDB).GetField("_connection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         string sql;
         using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
         using (StreamReader r = new StreamReader(s))

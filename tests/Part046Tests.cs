@@ -33,6 +33,8 @@ public class Part046Database
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
             key.SetValue("WinnotClient", Dir);
         ParametresIni.WinIni = Path.Combine(Dir, "Winnot.ini");
+        // A connection made earlier under another test's Winnot.ini (WinnotDB keeps the first one) is dropped.
+        typeof(Ralbenex.WinNotaires.Data.WinnotDB).GetField("_connection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         string sql;
         using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
         using (StreamReader r = new StreamReader(s))

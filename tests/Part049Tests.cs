@@ -106,6 +106,13 @@ public class Part049Tests
     [Fact]
     public void Formulaire2048_TaxOnBuildableLand_DefaultsAndReset()
     {
+        // The office's parameters come from the office database: 043's schema on MariaDB, as .ci/run loads it.
+        string dir = Path.Combine(Path.GetTempPath(), "winnot049-tests");
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "Winnot.ini"), "[QUAVODEX]\r\nBaseMySql=Driver={MariaDB Unicode};Server=127.0.0.1;" +
+            "Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;\r\n");
+        Ralbenex.WinNotaires.Data.ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
+        typeof(Ralbenex.WinNotaires.Data.WinnotDB).GetField("_connection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         // With an office town, the drafting office's address is checked against 051's postcode list, absent here.
         Ralbenex.WinNotaires.Data.ParametresEtude.Current.VilleEtude = null;
         var formulaire = RoundTrip(new Formulaire2048());
