@@ -48,6 +48,8 @@ public sealed class StubServerProcess : IDisposable
     {
         if (!_process.HasExited)
             _process.Kill();
+        // Until it has exited, the next test's server can't take the port and its clients reach this one.
+        _process.WaitForExit();
         _process.Dispose();
     }
 }
