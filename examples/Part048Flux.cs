@@ -17,6 +17,11 @@ namespace Examples
         private static bool RunFlux(string[] args, out int code)
         {
             code = 0;
+            if (args.Length >= 2 && args[0] == "depot-signer")
+            {
+                code = DepotSigner(args); // Part048Signature.cs
+                return true;
+            }
             if (args.Length >= 3 && args[0] == "depot")
             {
                 code = Depot(args);

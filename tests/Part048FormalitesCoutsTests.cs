@@ -65,3 +65,55 @@ public class Part048DroitsTests : IClassFixture<Part048Database>
         Assert.Equal(0, Ralbenex.WinNotaires.Teleactes.Business.TeleactesBusiness.CalculDesDroits(autre + 1));
     }
 }
+
+// Part 048's cost of a sale-deed filing (the `cout-depot` example job): the deed's duties found from its saved calculation
+// (GetDroitsFromActNum), then duties at the department's rates and the CSI on the designations' prices (TeleactesBusiness).
+[Collection("WinnotDatabase")]
+public class Part048CoutDepotTests : IClassFixture<Part048Database>
+{
+    public Part048CoutDepotTests(Part048Database db) { }
+
+    internal static Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente Depot(params decimal[] prix)
+    {
+        Ralbenex.WinNotaires.Data.WinnotDB.Connection.ExecuteSQL("INSERT INTO ARTCGI (ART_NUM, ART_BIBLE, ART_MODCALC, ART_MODELE, ART_ARTICLE, ART_PARAG, ART_ALINEA, ART_LIBELLE) "
+            + "SELECT 48001, 'VTE', 'DRTVTE', '1594D', '1594', 'D', '*1', 'Article 1594 D du CGI' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ARTCGI WHERE ART_NUM = 48001)");
+        Ralbenex.WinNotaires.Data.WinnotDB.Connection.ExecuteSQL("DELETE FROM TX WHERE TX_NDEP = '75'");
+        Ralbenex.WinNotaires.Data.WinnotDB.Connection.ExecuteSQL("INSERT INTO TX (TX_NDEP, TX_TD1594FQ, TX_TC, TX_FR1647A, TX_FR1647B) VALUES ('75', 0.715, 1.2, 2.37, 2.14)");
+        var acte = new ZalsaRen.WinNotaires.Business.Acte { Dosnum = 48, Sufb = "VTE", Nom1 = "Vente", Dats = System.DateTime.Today, Desc = "<acte><clause id=\"1594D\"/></acte>" };
+        Assert.True(acte.Save());
+        foreach (decimal p in prix)
+            Assert.True(new ZalsaRen.WinNotaires.Business.DesignationActe { ActNum = acte.Num, Code = "DESGN", PrixVente = p }.Save());
+        Assert.True(new ZalsaRen.WinNotaires.Business.CalculDroits
+        {
+            Num = Ralbenex.WinNotaires.Data.WinnotTools.GetID(Ralbenex.WinNotaires.Data.WinnotTools.NomObjet.DroitsPourActe),
+            ActNum = acte.Num, Clause = "DRTVTE", Assiette = System.Linq.Enumerable.Sum(prix), CodeDepartement = "75", CodeCommune = "056", Commune = "PARIS", N1594D = 4.5m
+        }.Save());
+        var depot = new Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente
+        {
+            CodeSages = "7504P01", Titre = "VENTE", VersionCH = VersionProjet.Version2009, TypeDeDepot = TypeDepot.DepotActe, NumeroActe = acte.Num
+        };
+        Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente.GetDroitsFromActNum(depot, acte.Num);
+        return depot;
+    }
+
+    [Fact]
+    public void SaleFilingCostsTheDutiesAtTheDepartmentsRatesAndTheCsiOnItsPrices()
+    {
+        var depot = Depot(200000m, 50000m);
+        Assert.Equal("1594 D *1", depot.Droits2008[0].Articlecgi.ToString());
+        depot.DepotCalculCoutTotalAuto();
+        Assert.Equal(11250 + 3000 + 267, depot.CoutDuDepot.CoutDroits); // 4.5 % + 1.2 % + 2.37 % of the departmental tax
+        Assert.Equal(250, depot.CoutDuDepot.CoutSalaireConservateur);   // 0.1 % of the prices
+        Assert.Equal(14767, Ralbenex.WinNotaires.Teleactes.Business.TeleactesBusiness.CalculCoutTotalAuto(depot));
+    }
+
+    [Theory]
+    [InlineData(8000, false, 15)]   // the CSI floor
+    [InlineData(250000, true, 0)]   // CSI exemption
+    public void CsiIsATenthOfAPercentOfThePricesWithItsFloorUnlessExempt(double prix, bool exoneration, double csi)
+    {
+        var depot = Depot((decimal)prix);
+        depot.IsExoCsi = exoneration;
+        Assert.Equal(csi, Ralbenex.WinNotaires.Teleactes.Business.TeleactesBusiness.CalculCSI(depot));
+    }
+}

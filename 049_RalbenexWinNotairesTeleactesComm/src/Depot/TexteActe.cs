@@ -365,9 +365,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
                     // The 2008 test comes first, so VersionPerval.Version2008 selects the 2008
                     // overrides even when Version is Perval2009Lot2 or later. Any other version
                     // below Perval2009Lot2 falls through to the 2007 overrides.
-                    if (Version == VersionProjet.Perval2008Lot2 || VersionPerval == VersionPerval.Version2008)
+                    // The filing versions (Version2008/2009, which the filing copies into its deed text) count as
+                    // the deed-text versions of their year: 053 numbers them below the Perval ones.
+                    if (Version == VersionProjet.Perval2008Lot2 || Version == VersionProjet.Version2008 || VersionPerval == VersionPerval.Version2008)
                         BuildOverrides2008(overrides);
-                    else if (Version >= VersionProjet.Perval2009Lot2)
+                    else if (Version >= VersionProjet.Perval2009Lot2 || Version == VersionProjet.Version2009)
                         BuildOverrides2009(overrides);
                     else BuildOverrides2007(overrides);
                     var ser = new XmlSerializer(typeof(TexteActe), overrides);
@@ -399,7 +401,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             // This rename has to run before the image-sceau removal below, which matches only the
             // new name. For the 2007 layout, the element keeps the name ImageduSceau and is never
             // stripped.
-            if (Version >= VersionProjet.Perval2008Lot2 || VersionPerval == VersionPerval.Version2008) strResult = strResult.Replace("ImageduSceau", "image-sceau");
+            if (Version >= VersionProjet.Perval2008Lot2 || Version == VersionProjet.Version2008 || Version == VersionProjet.Version2009 || VersionPerval == VersionPerval.Version2008) strResult = strResult.Replace("ImageduSceau", "image-sceau");
             // This has to run before the two image removals, so elements written with this mime
             // value match them too.
             strResult = strResult.Replace("imag/gif", "image/gif");
