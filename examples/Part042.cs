@@ -26,6 +26,10 @@ namespace Examples
     //   flux [dossier]      the returned flows of a folder listed (ConsultationFluxRetourBusiness) and one shown as HTML
     //   suivi               the e-filing follow-up's reply list (Edition.FromSuiviFormalites, GetAllSI) and its XSLT
     //                       report (Edition.TransformXsltEdition), from a requisition saved with its reply in TAHIST
+    //   suivi-envoyer       the signature book (SuiviTeleactes): a requisition whose transfer proof came in is listed among
+    //                       the files to sign, signed (SignFlux, as notary: the TrustySign stand-in on a test card, by
+    //                       Remoting on 127.0.0.1:9090), listed among the files to send and sent (SendFlux) to the Planète
+    //                       stand-in (stubs/PlaneteServices on 127.0.0.1:8098, started with the office's CRPCEN)
     //   licence [secondes] [auto]  the licence marker check at start-up (under xvfb-run -a); the wizard it opens
     //                       without a marker is left after the given seconds (default 3), as a user who cancels; with
     //                       auto, Winnot.ini's AJOUT_MARQUEUR=OUI first asks the licence service (stubs/LicenceService)
@@ -45,9 +49,10 @@ namespace Examples
                 case "pieces": Setup(); return ListePieces();
                 case "flux": Setup(); return Flux(args.Length > 1 ? args[1] : null);
                 case "suivi": Setup(); return Suivi();
+                case "suivi-envoyer": Setup(); return SuiviEnvoyer();
                 case "licence": Setup(); return Licence(args.Length > 1 ? int.Parse(args[1]) : 3, args.Length > 2 && args[2] == "auto");
             }
-            Console.WriteLine("usage: 042 document | copie | formulaire 2672|ial | pieces | flux [dossier] | suivi | licence [secondes] [auto]");
+            Console.WriteLine("usage: 042 document | copie | formulaire 2672|ial | pieces | flux [dossier] | suivi | suivi-envoyer | licence [secondes] [auto]");
             return 2;
         }
 
@@ -263,6 +268,79 @@ namespace Examples
             File.WriteAllText(html, Ralbenex.WinNotaires.Suivi.Edition.TransformXsltEdition(liste));
             Console.WriteLine("rapport : " + html);
             return liste.Count > 0 ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The host's part for the signature book: the card middleware's stand-in with a notary's card, the signature factory
+        /// published by Remoting (CITRIX=OUI), RealSsl and OpenTrust off, Planète at its stand-in, the office's CRPCEN.
+        /// </summary>
+        public static string PreparerParapheur()
+        {
+            File.AppendAllText(ParametresIni.WinIni, "OTACTIF=NON\r\nREALSSLACTIF=NON\r\nCITRIX=OUI\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\TrustyCom\TrustyPack\lastinstall"))
+                key.SetValue("Version", "2.3.5");
+            string carte = Path.Combine(Path.GetTempPath(), "carte042");
+            Directory.CreateDirectory(carte);
+            File.WriteAllBytes(Path.Combine(carte, "sceau.gif"), new byte[] { 0x47, 0x49, 0x46, 0x38, 0x39, 0x61 });
+            File.WriteAllText(Path.Combine(carte, "carte.txt"), "DN=CN=Maitre Jean Exemple (12345670123), O=Notaires de France\n"
+                + "POLICIES=1.2.250.1.78.1.1.3.1.3.1.2.2.3.1;1.2.250.1.78.1.1.3.1.3.1.1.8\nEXTENSIONS=2.5.29.15;1.3.6.1.5.5.7.1.3\nCERTINFO=16\nSCEAU=sceau.gif\n");
+            Environment.SetEnvironmentVariable("TSHL_CARD", Path.Combine(carte, "carte.txt"));
+            if (System.Runtime.Remoting.Channels.ChannelServices.GetChannel("tcp") == null)
+            {
+                Type tcp = Type.GetType("System.Runtime.Remoting.Channels.Tcp.TcpChannel, System.Runtime.Remoting, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
+                System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel((System.Runtime.Remoting.Channels.IChannel)Activator.CreateInstance(tcp,
+                    new System.Collections.Hashtable { ["port"] = 9090, ["bindTo"] = "127.0.0.1" }, null, null), false);
+                System.Runtime.Remoting.RemotingConfiguration.RegisterWellKnownServiceType(typeof(ZalsaRen.WinNotaires.Signature.SignatureServiceFactory),
+                    "SignatureService.rem", System.Runtime.Remoting.WellKnownObjectMode.Singleton);
+            }
+            var etude = ParametresEtude.Current;
+            if (string.IsNullOrEmpty(etude.Crpcen))
+            {
+                // PARAM has no key: its row is written anew, with the office's town and CRPCEN.
+                string ville = etude.VilleEtude;
+                WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+                ParametresEtude.ResetCache();
+                etude = ParametresEtude.Current;
+                etude.VilleEtude = ville;
+                etude.Crpcen = "75001";
+                etude.Save();
+            }
+            return etude.Crpcen;
+        }
+
+        /// <summary>
+        /// A requisition of the example's file, its transfer proof received: found in the signature book among the files to
+        /// sign, signed there, then found among the files to send and sent; its state read back after each step.
+        /// </summary>
+        private static int SuiviEnvoyer()
+        {
+            Console.WriteLine("CRPCEN de l'office : " + PreparerParapheur());
+            var exemple = new Exemple();
+            var requisition = new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF((int)exemple.Dossier.Num, (int)exemple.Acte.Num)
+            {
+                CodeSages = "4504P01", Titre = "Réquisition DURAND", ReferenceRequisition = "R042",
+                Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.PreuveDeViremenRecue
+            };
+            requisition.Demandeur.Nom = "OFFICE NOTARIAL";
+            requisition.Demandeur.Crpcen = ParametresEtude.Current.Crpcen;
+            requisition.Cout.Total = 12;
+            if (!new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(requisition).Save())
+                throw new InvalidOperationException("réquisition non enregistrée");
+            Func<Ralbenex.WinNotaires.Suivi.EtatParapheur, Ralbenex.WinNotaires.Suivi.SuiviTeleactes> ligne = etat =>
+                Ralbenex.WinNotaires.Suivi.SuiviTeleactes.FormaliteParapheurColToSuivis(etat, new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { DateDebut = DateTime.Today })
+                    .FirstOrDefault(l => l.DocNum == requisition.NumeroDocument);
+            Func<string> etatLu = () => Requis.GetRequisFromDocNum(requisition.NumeroDocument).EtatRequis.ToString();
+
+            var aSigner = ligne(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxASigner);
+            if (aSigner == null) { Console.WriteLine("réquisition absente des dossiers à signer"); return 1; }
+            Console.WriteLine("à signer : {0} | {1} | {2} ({3})", aSigner.GroupeTypeFormalite, aSigner.TitreDossier, aSigner.Titre, etatLu());
+            Console.WriteLine("signée : {0} ({1})", aSigner.SignFlux(), etatLu());
+
+            var aEnvoyer = ligne(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer);
+            if (aEnvoyer == null) { Console.WriteLine("réquisition absente des dossiers à envoyer"); return 1; }
+            bool envoyee = aEnvoyer.SendFlux();
+            Console.WriteLine("envoyée : {0} ({1}, le {2})", envoyee, etatLu(), Requis.GetRequisFromDocNum(requisition.NumeroDocument).DateEnvoiFlux);
+            return envoyee ? 0 : 1;
         }
 
         private static int Flux(string dossier)

@@ -271,6 +271,73 @@ public class Part042Tests
         Assert.Contains("<td>Réquisition suivi 042</td>", html);
     }
 
+    /// <summary>
+    /// As `E 042 suivi-envoyer`: the card middleware's stand-in with a notary's card and the signature factory published by
+    /// Remoting on 127.0.0.1:9090 (CITRIX=OUI), Planète at its stand-in on 127.0.0.1:8098 for the office's CRPCEN.
+    /// </summary>
+    [Fact]
+    public void SignatureBook_RequisitionToSignIsSignedThenSentToPlanete()
+    {
+        string ini = File.ReadAllText(ParametresIni.WinIni);
+        File.AppendAllText(ParametresIni.WinIni, "OTACTIF=NON\r\nREALSSLACTIF=NON\r\nCITRIX=OUI\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
+        Tests.Support.NativeStandIns.Load();
+        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\TrustyCom\TrustyPack\lastinstall"))
+            key.SetValue("Version", "2.3.5");
+        string carte = Path.Combine(ParametresIni.RepertoireTemporaire, "carte042");
+        Directory.CreateDirectory(carte);
+        File.WriteAllBytes(Path.Combine(carte, "sceau.gif"), new byte[] { 0x47, 0x49, 0x46, 0x38, 0x39, 0x61 });
+        File.WriteAllText(Path.Combine(carte, "carte.txt"), "DN=CN=Maitre Jean Test (12345670123), O=Notaires\nPOLICIES=1.2.250.1.78.1.1.3.1.3.1.2.2.3.1;1.2.250.1.78.1.1.3.1.3.1.1.8\n"
+            + "EXTENSIONS=2.5.29.15;1.3.6.1.5.5.7.1.3\nCERTINFO=16\nSCEAU=sceau.gif\n");
+        Environment.SetEnvironmentVariable("TSHL_CARD", Path.Combine(carte, "carte.txt"));
+        if (System.Runtime.Remoting.Channels.ChannelServices.GetChannel("tcp") == null)
+        {
+            Type tcp = Type.GetType("System.Runtime.Remoting.Channels.Tcp.TcpChannel, System.Runtime.Remoting, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
+            System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel((System.Runtime.Remoting.Channels.IChannel)Activator.CreateInstance(tcp,
+                new System.Collections.Hashtable { ["port"] = 9090, ["bindTo"] = "127.0.0.1" }, null, null), false);
+        }
+        if (!System.Runtime.Remoting.RemotingConfiguration.GetRegisteredWellKnownServiceTypes().Any(t => t.ObjectUri == "SignatureService.rem"))
+            System.Runtime.Remoting.RemotingConfiguration.RegisterWellKnownServiceType(typeof(ZalsaRen.WinNotaires.Signature.SignatureServiceFactory),
+                "SignatureService.rem", System.Runtime.Remoting.WellKnownObjectMode.Singleton);
+        // PARAM has no key: its row is written anew with the office's town and CRPCEN.
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+        ParametresEtude.ResetCache();
+        ParametresEtude.Current.VilleEtude = "ORLEANS";
+        ParametresEtude.Current.Crpcen = "75001";
+        Assert.True(ParametresEtude.Current.Save());
+        try
+        {
+            using (new Tests.Support.StubServerProcess("PlaneteServices", 8098, "--crpcen", "75001"))
+            {
+                var requisition = new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF((int)db.Dossier.Num, (int)db.Acte.Num)
+                    { CodeSages = "4504P01", Titre = "Réquisition parapheur", Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.PreuveDeViremenRecue };
+                requisition.Demandeur.Crpcen = "75001";
+                Assert.True(new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(requisition).Save());
+                Func<Ralbenex.WinNotaires.Suivi.EtatParapheur, List<Ralbenex.WinNotaires.Suivi.SuiviTeleactes>> liste = etat =>
+                    Ralbenex.WinNotaires.Suivi.SuiviTeleactes.FormaliteParapheurColToSuivis(etat, new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { DateDebut = DateTime.Today })
+                        .Where(l => l.DocNum == requisition.NumeroDocument).ToList();
+                Func<ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis> etatLu = () => Requis.GetRequisFromDocNum(requisition.NumeroDocument).EtatRequis;
+
+                var aSigner = Assert.Single(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxASigner));
+                Assert.Equal(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormaliteAll.Requisition, aSigner.TypeFormalite);
+                Assert.Empty(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer));
+                // Nothing is sent before it is signed.
+                Assert.False(aSigner.SendFlux());
+                Assert.True(aSigner.SignFlux());
+                Assert.Equal(ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.RequisitionSignee, etatLu());
+                Assert.Contains("sigFlux", new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur((int)requisition.Numero).Requisition.FluxSigne);
+
+                Assert.Empty(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxASigner));
+                Assert.True(Assert.Single(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer)).SendFlux());
+                Assert.Equal(ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.EnvoyeeEnCoursDeTraitement, etatLu());
+                Assert.Equal(DateTime.Today, Requis.GetRequisFromDocNum(requisition.NumeroDocument).DateEnvoiFlux.Date);
+            }
+        }
+        finally
+        {
+            File.WriteAllText(ParametresIni.WinIni, ini);
+        }
+    }
+
     [Fact]
     public void LicenceMarkerCheck_RefusesWithoutMarker()
     {

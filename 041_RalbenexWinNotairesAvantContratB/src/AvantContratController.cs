@@ -116,5 +116,33 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
         public DateTime DateCreation { get { return _date_crea; } }
         public DateTime DateIntegration { get { return _date_integ; } set { _date_integ = value; } }
         public string Erreurs { get { return _erreurs; } set { _erreurs = value; } }
+
+        /// <summary>
+        /// Sends the pre-contract (its V2010 flux, SerialisationAvantContrat) to Perval-Bien through the Planète message
+        /// service (054); once sent it is being processed (EnvoyeEnCoursDeTraitement) and saved. Only a user the Planète
+        /// service authorises may send; a refused message leaves it as it was.
+        /// </summary>
+        public bool Envoyer()
+        {
+            if (!ZalsaRen.WinNotaires.Planete.Services.Helper.IsAuthorisedUser())
+                throw new System.Security.SecurityException("Cette opération n'est pas autorisée pour le moment.");
+            string flux = SerialisationAvantContrat.SerializeToString(this);
+            string messageId = WinnotTools.GetID(WinnotTools.NomObjet.Message).ToString().Trim() + ZalsaRen.WinNotaires.Common.Constantes.AvantContrat.V2010.MessageID;
+            try
+            {
+                DateTime horodatage;
+                if (string.IsNullOrEmpty(new ZalsaRen.WinNotaires.Planete.Services.Helper().send(flux, messageId, ZalsaRen.WinNotaires.Common.Constantes.Perval.V2008.ToPerval,
+                    ZalsaRen.WinNotaires.Common.Constantes.AvantContrat.V2010.FluxIDEnvoi, ZalsaRen.WinNotaires.Common.Constantes.AvantContrat.V2010.PartIDActe, out horodatage,
+                    ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.AvantContrat2010)))
+                    return false;
+            }
+            catch (ZalsaRen.WinNotaires.Planete.Services.Helper.PlaneteException planeteEx)
+            {
+                Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("AvantContratController.Envoyer : " + planeteEx.PlaneteErrorCode + " " + planeteEx.PlaneteErrorMessage);
+                return false;
+            }
+            Etat = AvantContratEtat.EnvoyeEnCoursDeTraitement;
+            return Save();
+        }
     }
 }

@@ -39,6 +39,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             public Descriptif Descriptif = new Descriptif();
             public ActeVente ActeVente = new ActeVente();
             public DepotActeDeVente Depot = new DepotActeDeVente();
+            /// <summary>The deed's text signed by the notary (SignerBaliseActeVente), sent with the declaration.</summary>
+            public string ActeVenteSigne;
         }
 
         protected override void DBExchange(FieldExchange fex)
@@ -153,5 +155,66 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public string CodePostal { get { return _code_post; } set { _code_post = value; } }
         public DateTime DateIntegration { get { return _date_integ; } set { _date_integ = value; } }
         public string Erreurs { get { return _erreurs; } set { _erreurs = value; } }
+
+        /// <summary>
+        /// Signs the deed's text (the Acte-vente element) with the notary's signature (055, or 056 when OpenTrust is on)
+        /// and keeps it with the filing. When the card holds no seal image, evt asks whether to sign without it. Only a
+        /// user the Planète service authorises may sign.
+        /// </summary>
+        public bool SignerBaliseActeVente(Ralbenex.WinNotaires.Teleactes.Business.SignCommon.SceauAbsentDelegate evt)
+        {
+            if (!ZalsaRen.WinNotaires.Planete.Services.Helper.IsAuthorisedUser())
+                throw new InvalidOperationException("Cette opération n'est pas autorisée.");
+            byte[] sceau = null, signature = null;
+            bool images = ParametresIni.OTActif ? ZalsaRen.WinNotaires.SignatureOT.Signature.GetGifImage(ref sceau, ref signature)
+                : ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref sceau, ref signature);
+            if ((!images || sceau == null || sceau.Length == 0) && (evt == null || !evt()))
+                return false;
+            string texte;
+            using (StringWriter writer = new StringWriter())
+            {
+                new XmlSerializer(typeof(ActeVente)).Serialize(writer, ActeVente);
+                texte = writer.ToString();
+            }
+            Donnees.ActeVenteSigne = ParametresIni.OTActif
+                ? ZalsaRen.WinNotaires.SignatureOT.Signature.AddBaliseSignatureNotaire(texte, "Acte-vente", "sigActe", 0, ZalsaRen.WinNotaires.Business.Parametres.VilleEtude, ZalsaRen.WinNotaires.Business.Parametres.CodePostalEtude)
+                : ZalsaRen.WinNotaires.Signature.Signature.AddBaliseSignatureNotaire(texte, "Acte-vente", "sigActe", 0);
+            return !string.IsNullOrEmpty(Donnees.ActeVenteSigne) && Save();
+        }
+
+        /// <summary>
+        /// Sends the filing to Perval through the Planète message service (054): the signed deed and the declaration,
+        /// as the parts of its version's flux (2008, else V4); once sent it is being processed (EnvoyeEnCoursDeTraitement)
+        /// and saved. Only a user the Planète service authorises may send; a refused message leaves it as it was.
+        /// </summary>
+        public bool Envoyer()
+        {
+            if (!ZalsaRen.WinNotaires.Planete.Services.Helper.IsAuthorisedUser())
+                throw new System.Security.SecurityException("Cette opération n'est pas autorisée pour le moment.");
+            if (string.IsNullOrEmpty(Donnees.ActeVenteSigne))
+                throw new ApplicationException("Il faut d'abord signer l'acte de vente avant d'envoyer le dépôt Perval.");
+            bool v2008 = Version == VersionPerval.Version2008;
+            string messageId = WinnotTools.GetID(WinnotTools.NomObjet.Message).ToString().Trim()
+                + (v2008 ? ZalsaRen.WinNotaires.Common.Constantes.Perval.V2008.MessageID : ZalsaRen.WinNotaires.Common.Constantes.Perval.V4_1.MessageID);
+            try
+            {
+                DateTime horodatage;
+                if (string.IsNullOrEmpty(new ZalsaRen.WinNotaires.Planete.Services.Helper().send(messageId, ZalsaRen.WinNotaires.Common.Constantes.Perval.V2008.ToPerval,
+                    v2008 ? ZalsaRen.WinNotaires.Common.Constantes.Perval.V2008.FluxIDEnvoi : ZalsaRen.WinNotaires.Common.Constantes.Perval.V4_1.FluxIDEnvoi,
+                    v2008 ? ZalsaRen.WinNotaires.Common.Constantes.Perval.V2008.PartIDActe : ZalsaRen.WinNotaires.Common.Constantes.Perval.V4_1.PartIDActeLitteral,
+                    Donnees.ActeVenteSigne, ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
+                    v2008 ? ZalsaRen.WinNotaires.Common.Constantes.Perval.V2008.PartIDDescriptif : ZalsaRen.WinNotaires.Common.Constantes.Perval.V4_1.PartIDActeStructure,
+                    SerialisationDescriptifPerval2008.SerializeToString(Descriptif, true), ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
+                    out horodatage, ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009)))
+                    return false;
+            }
+            catch (ZalsaRen.WinNotaires.Planete.Services.Helper.PlaneteException planeteEx)
+            {
+                Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("DepotPerval.Envoyer : " + planeteEx.PlaneteErrorCode + " " + planeteEx.PlaneteErrorMessage);
+                return false;
+            }
+            Etat = EtatDepotPerval.EnvoyeEnCoursDeTraitement;
+            return Save();
+        }
     }
 }

@@ -278,57 +278,57 @@ namespace Ralbenex.WinNotaires.Suivi
                 // these three states. ValiderPop adds only the two main deposit types; see
                 // AddParapheurDepot.
                 case EtatParapheur.CopieASigner:
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.DossierValide1prtEnvoye, filtre);
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.Aeu_acceptee, filtre);
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.ValiderPop, filtre);
-                    AddParapheurInscript(formalitesSuivis, EtatInscription.Dossier_valide1prt, filtre);
-                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.DossierValide1prtEnvoye, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.SigneEnAttenteCA, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.ReSignerGesApres, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.SigneEnAttentesFormalitePosterieures, filtre);
+                    AddParapheurInscript(formalitesSuivis, EtatInscription.NonEnvoye, filtre);
+                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.PreuveDeViremenRecue, filtre);
                     break;
                 case EtatParapheur.FluxASigner:
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.ValiderPourEnvoyerPop, filtre);
-                    AddParapheurInscript(formalitesSuivis, EtatInscription.ValiderPourEnvoyerRequete, filtre);
-                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.ValiderPourEnvoyerFb, filtre);
-                    AddParapheurRequis(formalitesSuivis, EtatRequis.RequisValiderPourEnvoyerABC, filtre);
-                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.DemCopie_Validee, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.Signe, filtre);
+                    AddParapheurInscript(formalitesSuivis, EtatInscription.EnregistreMfu, filtre);
+                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.BaliseRadiationSignee, filtre);
+                    AddParapheurRequis(formalitesSuivis, EtatRequis.PreuveDeViremenRecue, filtre);
+                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.PreuveDeViremenRecue, filtre);
                     break;
                 case EtatParapheur.FluxAEnvoyer:
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.PaquetEnvoyerPop900, filtre);
-                    AddParapheurInscript(formalitesSuivis, EtatInscription.EnvoyerRequete, filtre);
-                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.EnvoyerFb, filtre);
-                    AddParapheurRequis(formalitesSuivis, EtatRequis.RequisPretAEnvoyerABC, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.SigneEnAttenteEnvoi, filtre);
+                    AddParapheurInscript(formalitesSuivis, EtatInscription.AttenteSpf, filtre);
+                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.FluxCompletSigne, filtre);
+                    AddParapheurRequis(formalitesSuivis, EtatRequis.RequisitionSignee, filtre);
                     // Perval and avant-contrat entries appear only in the flux-to-send tab.
                     // SignFlux has no case for them, but SendFlux does.
-                    AddParapheurPerval(formalitesSuivis, EtatDepotPerval.DossierASigner, filtre);
-                    AddParapheurTac(formalitesSuivis, AvantContratEtat.DossierASigner, filtre);
-                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.DemCopie_PretAEnvoyer, filtre);
+                    AddParapheurPerval(formalitesSuivis, EtatDepotPerval.Valide, filtre);
+                    AddParapheurTac(formalitesSuivis, AvantContratEtat.Valide, filtre);
+                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.DemandeSignee, filtre);
                     break;
                 case EtatParapheur.AaeActeMentionASigner:
-                    AddParapheurAase(formalitesSuivis, EtatAase.TransmissionASigner, filtre);
+                    AddParapheurAase(formalitesSuivis, EtatAase.MICENValidePourSignature, filtre);
                     // Same EtatSspAase state as the copie authentique tab below, but with the
                     // MentionAEN type, so the two tabs do not share rows.
-                    AddParapheurAaseMention(formalitesSuivis, EtatSspAase.TransmissionASigner, filtre);
+                    AddParapheurAaseMention(formalitesSuivis, EtatSspAase.MICENValidePourSignature, filtre);
                     break;
                 case EtatParapheur.AaeCopieAuthExecASigner:
                     // Called once per state, so the tab lists records in either
                     // TransmissionASigner or ProjetASigner. Each call adds copies first, then
                     // powers.
-                    AddParapheurSspAaseCopie(formalitesSuivis, EtatSspAase.TransmissionASigner, filtre);
-                    AddParapheurSspAaseCopie(formalitesSuivis, EtatSspAase.ProjetASigner, filtre);
+                    AddParapheurSspAaseCopie(formalitesSuivis, EtatSspAase.MICENValidePourSignature, filtre);
+                    AddParapheurSspAaseCopie(formalitesSuivis, EtatSspAase.OSFValidePourSignature, filtre);
                     break;
                 case EtatParapheur.SeancesSignatureADistance:
-                    AddParapheurSeancesSignatureADistance(formalitesSuivis, EtatAaseDistance.AttenteExecutantPouvoirParapheur, filtre);
+                    AddParapheurSeancesSignatureADistance(formalitesSuivis, EtatAaseDistance.Preparee, filtre);
                     break;
                 case EtatParapheur.EtatCivilAEnvoyer:
-                    AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.DemandeEtatCivilPretAEnvoyer, filtre);
+                    AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.DemandeSigne, filtre);
                     break;
                 case EtatParapheur.EtatCivilASigner:
-                    AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.DemandeEtatCivilValideePourFluxTeleactes, filtre);
+                    AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.EnCoursValide, filtre);
                     break;
                 case EtatParapheur.CasierJudiciaireAEnvoyer:
-                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.DemandeeNecessiteSignature, filtre);
+                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.EnCoursPretAEnvoyer, filtre);
                     break;
                 case EtatParapheur.CasierJudiciaireASigner:
-                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.DemandeAvecSignature, filtre);
+                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.EnCoursValide, filtre);
                     break;
             }
 
@@ -338,7 +338,7 @@ namespace Ralbenex.WinNotaires.Suivi
         private static void AddParapheurAase(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatAase etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = AaseBaseCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileCollAAS));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.AaseActe));
         }
 
         /// <summary>
@@ -348,20 +348,20 @@ namespace Ralbenex.WinNotaires.Suivi
         private static void AddParapheurSspAaseCopie(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatSspAase etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = AaseSspCollection.SuiviFromEtat(etat, SspAaseType.CopieAuthentique, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileCopieAAE));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.AaseCopieAuthentique));
             ViewableCollection<ISuivi> viewableCollection1 = AaseSspCollection.SuiviFromEtat(etat,  SspAaseType.PouvoirEspece, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.FilePouvoirAAE));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.AasePouvoir));
         }
         private static void AddParapheurAaseMention(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatSspAase etat, FiltreSuivi filtre)
         {
-            ViewableCollection<ISuivi> viewableCollection = AaseSspCollection.SuiviFromEtat(etat, SspAaseType.MentionAEN, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileMentionAAE));
+            ViewableCollection<ISuivi> viewableCollection = AaseSspCollection.SuiviFromEtat(etat, SspAaseType.Mention, filtre);
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.AaseMention));
         }
 
         private static void AddParapheurSeancesSignatureADistance(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatAaseDistance etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = SeanceAdCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileSeanceSigAD));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.AaseSeancesADistance));
         }
 
 
@@ -372,9 +372,9 @@ namespace Ralbenex.WinNotaires.Suivi
         private static void AddParapheurDepot(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatDepot etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = DepotsCollection.SuiviFromEtat(etat, TypeDepot.PremierCopieExecutoire, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileDepotCopieExecFusion));
-            ViewableCollection<ISuivi> viewableCollection1 = DepotsCollection.SuiviFromEtat(etat, TypeDepot.ActeVente, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.FileDepotCopieAuthentique));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.DepotCopieExecutoire));
+            ViewableCollection<ISuivi> viewableCollection1 = DepotsCollection.SuiviFromEtat(etat, TypeDepot.DepotActe, filtre);
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.DepotActe));
 
             // Only the three extra deposit types (attachments, special powers, mentions) depend on
             // this branch. A call with ValiderPop skips them, so in the copy-to-sign list
@@ -382,70 +382,70 @@ namespace Ralbenex.WinNotaires.Suivi
             // ValiderPourEnvoyerPop, these types are queried with ValiderPop instead. So a
             // ValiderPop attachment, power or mention shows up in the flux-to-sign list, not the
             // copy-to-sign list.
-            if (etat != EtatDepot.ValiderPop)
+            if (etat != EtatDepot.SigneEnAttentesFormalitePosterieures)
             {
                 // For every other state (DossierValide1prtEnvoye, Aeu_acceptee,
                 // PaquetEnvoyerPop900) the extra types are queried with the state as passed.
                 EtatDepot etat1 = etat;
-                if (etat == EtatDepot.ValiderPourEnvoyerPop)
-                    etat1 = EtatDepot.ValiderPop;
+                if (etat == EtatDepot.Signe)
+                    etat1 = EtatDepot.SigneEnAttentesFormalitePosterieures;
                 ViewableCollection<ISuivi> viewableCollection2 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.PieceJointeAE, filtre);
-                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection2, SuiviTypeFormaliteAll.FileDepotPieceJointeAE));
+                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection2, SuiviTypeFormaliteAll.DepotPieceJointeAE));
                 ViewableCollection<ISuivi> viewableCollection3 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.PouvoirEspeces, filtre);
-                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection3, SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux));
+                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection3, SuiviTypeFormaliteAll.DepotPouvoirSpeciaux));
                 ViewableCollection<ISuivi> viewableCollection4 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.MentionAEN, filtre);
-                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection4, SuiviTypeFormaliteAll.FileDepotMentionAENotaire));
+                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection4, SuiviTypeFormaliteAll.DepotMentionAENotaire));
             }
         }
 
         private static void AddParapheurInscript(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatInscription etat, FiltreSuivi filtre)
         {
-            ViewableCollection<ISuivi> viewableCollection = InscriptCollection.SuiviFromEtat(etat, TypeInscript.PremierCopieExecutoire, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileInscriptionCopieExec));
+            ViewableCollection<ISuivi> viewableCollection = InscriptCollection.SuiviFromEtat(etat, TypeInscript.Inscription, filtre);
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.InsciptBordereaux));
             ViewableCollection<ISuivi> viewableCollection1 = InscriptCollection.SuiviFromEtat(etat, TypeInscript.ActeVente, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.InscriptionCopieAuthentique));
         }
 
         private static void AddParapheurRadiat(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatRadiation etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = RadiationCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileRadiationCopieAuthentique));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.Radiation));
         }
 
         private static void AddParapheurRequis(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatRequis etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = RequisCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileIdentificationParcelle));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.Requisition));
         }
 
         private static void AddParapheurPerval(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatDepotPerval etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = PervalInfoCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FilePerval));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.Perval));
         }
 
         private static void AddParapheurTac(ViewableCollection<SuiviTeleactes> formalitesSuivis, AvantContratEtat etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = AvantContratDataCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileAvantContrat));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.Tac));
         }
 
         private static void AddParapheurEtatCivil(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatEtatCivil etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = EtatCivilsCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileDemandeEtatCivil));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.EtatCivil));
         }
 
         private static void AddParapheurDdeCopie(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatDemCopie etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = DemCopieCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileRDC));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.DemandeCopie));
         }
 
         private static void AddParapheurCasierJudiciaire(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatCasierJudiciaire etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = CasierjudiciairesCollection.SuiviFromEtat(etat, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileCasierJudiciaire));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.CasierJudiciaire));
         }
 
         #endregion
@@ -461,18 +461,18 @@ namespace Ralbenex.WinNotaires.Suivi
         {
             switch (TypeFormalite)
             {
-                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
-                case SuiviTypeFormaliteAll.FileDepotCopieAuthentique:
-                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.DepotActe:
+                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
                     return SignCopieDepot();
-                case SuiviTypeFormaliteAll.FileInscriptionCopieExec:
-                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.InsciptBordereaux:
+                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
                     return SignCopieInscription();
-                case SuiviTypeFormaliteAll.FileRadiationCopieAuthentique:
+                case SuiviTypeFormaliteAll.Radiation:
                     return SignCopieRadiation();
-                case SuiviTypeFormaliteAll.FilePerval:
+                case SuiviTypeFormaliteAll.Perval:
                     return SignCopiePerval();
             }
             return false;
@@ -545,24 +545,24 @@ namespace Ralbenex.WinNotaires.Suivi
         {
             switch (TypeFormalite)
             {
-                case SuiviTypeFormaliteAll.FileIdentificationParcelle:
+                case SuiviTypeFormaliteAll.Requisition:
                     return SignFluxRequis();
-                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
-                case SuiviTypeFormaliteAll.FileDepotCopieAuthentique:
-                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.DepotActe:
+                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
                     return SignFluxDepot();
-                case SuiviTypeFormaliteAll.FileInscriptionCopieExec:
-                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.InsciptBordereaux:
+                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
                     return SignFluxInscription();
-                case SuiviTypeFormaliteAll.FileRadiationCopieAuthentique:
+                case SuiviTypeFormaliteAll.Radiation:
                     return SignFluxRadiation();
-                case SuiviTypeFormaliteAll.FileDemandeEtatCivil:
+                case SuiviTypeFormaliteAll.EtatCivil:
                     return SignFluxCopieEtatCivil();
-                case SuiviTypeFormaliteAll.FileRDC:
+                case SuiviTypeFormaliteAll.DemandeCopie:
                     return SignFluxDdeCopie();
-                case SuiviTypeFormaliteAll.FileCasierJudiciaire:
+                case SuiviTypeFormaliteAll.CasierJudiciaire:
                     return SignFluxCasierJudiciaire();
             }
             return false;
@@ -576,7 +576,7 @@ namespace Ralbenex.WinNotaires.Suivi
                 // The controller is built from the requisition's own number, not from DocNum. The
                 // int cast applies to that number.
                 RequisitionControleur controleur = new RequisitionControleur((int)requis.Numero);
-                return controleur.Signer(TypeRoles.Notaire);
+                return controleur.Signer(ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.notaire);
             }
             return false;
         }
@@ -664,28 +664,28 @@ namespace Ralbenex.WinNotaires.Suivi
         {
             switch (TypeFormalite)
             {
-                case SuiviTypeFormaliteAll.FileIdentificationParcelle:
+                case SuiviTypeFormaliteAll.Requisition:
                     return SendFluxRequis();
-                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
-                case SuiviTypeFormaliteAll.FileDepotCopieAuthentique:
-                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.DepotActe:
+                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
                     return SendFluxDepot();
-                case SuiviTypeFormaliteAll.FileInscriptionCopieExec:
-                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.InsciptBordereaux:
+                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
                     return SendFluxInscription();
-                case SuiviTypeFormaliteAll.FileRadiationCopieAuthentique:
+                case SuiviTypeFormaliteAll.Radiation:
                     return SendFluxRadiation();
-                case SuiviTypeFormaliteAll.FilePerval:
+                case SuiviTypeFormaliteAll.Perval:
                     return SendFluxPerval();
-                case SuiviTypeFormaliteAll.FileAvantContrat:
+                case SuiviTypeFormaliteAll.Tac:
                     return SendFluxTac();
-                case SuiviTypeFormaliteAll.FileDemandeEtatCivil:
+                case SuiviTypeFormaliteAll.EtatCivil:
                     return SendFluxEtatCivil();
-                case SuiviTypeFormaliteAll.FileRDC:
+                case SuiviTypeFormaliteAll.DemandeCopie:
                     return SendFluxDdeCopie();
-                case SuiviTypeFormaliteAll.FileCasierJudiciaire:
+                case SuiviTypeFormaliteAll.CasierJudiciaire:
                     return SendFluxCasierJudiciaire();
             }
             return false;
@@ -818,17 +818,17 @@ namespace Ralbenex.WinNotaires.Suivi
         {
             switch (TypeFormalite)
             {
-                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
-                case SuiviTypeFormaliteAll.FileDepotCopieAuthentique:
-                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.DepotActe:
+                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
                     // All five deposit types return the acte de vente MHT of the loaded deposit.
                     return GetCopieDepot();
-                case SuiviTypeFormaliteAll.FileInscriptionCopieExec:
-                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.InsciptBordereaux:
+                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
                     return GetCopieInscript();
-                case SuiviTypeFormaliteAll.FileRadiationCopieAuthentique:
+                case SuiviTypeFormaliteAll.Radiation:
                     return GetCopieRadiat();
             }
             return string.Empty;

@@ -252,6 +252,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             return Date >= DateTime.Today.AddMonths(-6).AddDays(1);
         }
 
+        /// <summary>The extract is dated today (a filing is not sent with a model 1 of the day).</summary>
+        public bool RGModele1EgaleDateDuJour()
+        {
+            return Date.Date == DateTime.Today;
+        }
+
         /// <summary>The extract is still valid but expires within the next 15 days.</summary>
         public bool EtraitM1ExpireDans15Jours()
         {

@@ -108,6 +108,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.DdeCopie
         [XmlIgnore] public DateTime DateRéceptionAON { get; set; }
         [XmlIgnore] public DateTime DateEnvoi { get; set; }
         [XmlIgnore] public DateTime DateSignature { get; set; }
+        /// <summary>The signed flux (kept, as Base64 of its UTF-8 bytes, in the stored XML until it is sent).</summary>
+        [XmlElement("flux-signe")] public string Base64FluxSigne { get; set; }
+        [XmlIgnore] public string FluxSigne
+        {
+            get { return string.IsNullOrEmpty(Base64FluxSigne) ? string.Empty : System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(Base64FluxSigne)); }
+            set { Base64FluxSigne = string.IsNullOrEmpty(value) ? null : Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(value)); }
+        }
         [XmlIgnore] public DateTime DateIntegrationFIDJI { get; set; }
         [XmlIgnore] public DateTime DateAcceptation { get; set; }
         [XmlIgnore] public DateTime DateRenouvellementRéquisition { get; set; }

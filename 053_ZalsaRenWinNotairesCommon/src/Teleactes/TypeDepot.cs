@@ -40,6 +40,11 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("VEND HYPO")] VEND_HYPO,
         [Description("VEND NON HYPO")] VEND_NON_HYPO,
         [Description("Vente ou assimilee")] VenteOuAssimilee,
-        [Description("Vente sans pvi")] VenteSansPvi
+        [Description("Vente sans pvi")] VenteSansPvi,
+        /// <summary>Filing kinds of the signature book (042 Suivi/SuiviTeleactes), appended.</summary>
+        [Description("Première copie exécutoire")] PremierCopieExecutoire,
+        [Description("Pièce jointe AAE")] PieceJointeAE,
+        [Description("Pouvoirs spéciaux")] PouvoirEspeces,
+        [Description("Mention AEN")] MentionAEN
     }
 }

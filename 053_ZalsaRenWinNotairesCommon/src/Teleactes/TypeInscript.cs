@@ -10,6 +10,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("Boredereau rectificatif")]
         BordereauRectificatif,
         /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
-        [Description("Constat")] Constat
+        [Description("Constat")] Constat,
+        /// <summary>A registration filed with the sale deed (042 Suivi/SuiviTeleactes), appended.</summary>
+        [Description("Acte de vente")] ActeVente
     }
 }

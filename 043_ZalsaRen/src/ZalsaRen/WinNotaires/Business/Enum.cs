@@ -449,7 +449,9 @@ namespace ZalsaRen.WinNotaires.Business
     {
         [Description("Mention postérieure")][XmlEnum(Name = "Mention postérieure")]Mention = 1,
         [Description("Copie authentique")][XmlEnum(Name = "Copie authentique")]CopieAuthentique = 2,
-        [Description("Copie exécutoire")][XmlEnum(Name = "Copie exécutoire")]CopieExecutoire = 3
+        [Description("Copie exécutoire")][XmlEnum(Name = "Copie exécutoire")]CopieExecutoire = 3,
+        /// <summary>The signature book's powers (042 Suivi/SuiviTeleactes).</summary>
+        [Description("Pouvoir")][XmlEnum(Name = "Pouvoir")]PouvoirEspece = 4
 
     }
 

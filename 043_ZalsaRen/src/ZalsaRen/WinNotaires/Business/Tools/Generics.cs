@@ -122,6 +122,13 @@ namespace ZalsaRen.WinNotaires.Business
         public ViewableCollection(IList<T> items) : base(items)
         {
         }
+
+        /// <summary>Adds the items in their order (the signature book's lists, 042 Suivi/SuiviTeleactes).</summary>
+        public void AddRange(IEnumerable<T> items)
+        {
+            foreach (T item in items)
+                Add(item);
+        }
     }
 
     /// <summary>

@@ -40,5 +40,34 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
         {
             return DdeCopieStorage.SaveDemCopie(Demande, DemandeCopieBDD, DocaactBDD);
         }
+
+        /// <summary>
+        /// Signs the request's flux (the collaborator's signature of the whole flux, as a requisition's); the signed flux is
+        /// kept with the request, which is then signed (DemandeSignee) and saved.
+        /// </summary>
+        public bool Signer()
+        {
+            Demande.FluxSigne = string.Empty;
+            var flux = Requisition.FluxRequisition.CreateFlux(Requisition.FluxRequisitionSend.CreateLabel(Demande.CodeSages, Demande.NumeroDocument, Demande.Titre), Demande);
+            string fluxSigne = Requisition.FluxRequisitionSend.Signer(Requisition.FluxRequisitionSend.GetUnsignedFlux(flux, Demande.VersionCH),
+                ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.collaborateur);
+            if (string.IsNullOrEmpty(fluxSigne))
+                return false;
+            Demande.FluxSigne = fluxSigne;
+            Demande.DateSignature = System.DateTime.Now;
+            Demande.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatDemCopie.DemandeSignee;
+            return Save();
+        }
+
+        /// <summary>Sends the signed flux to the land-registry office; once sent the request is being processed and saved.</summary>
+        public bool EnvoyerDemandeCopie()
+        {
+            if (string.IsNullOrEmpty(Requisition.FluxRequisitionSend.Envoyer(Demande.FluxSigne, Demande.CodeSages,
+                ZalsaRen.WinNotaires.Common.Constantes.Teleactes.V2009.fluxIdRequis, Demande.VersionCH)))
+                return false;
+            Demande.DateEnvoi = System.DateTime.Now;
+            Demande.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatDemCopie.EnvoyeeEnCoursDeTraitement;
+            return Save();
+        }
     }
 }

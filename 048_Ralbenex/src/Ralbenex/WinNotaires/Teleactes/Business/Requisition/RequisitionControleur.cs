@@ -49,6 +49,39 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
         }
 
         /// <summary>
+        /// Signs the requisition's flux in the given role (see FluxRequisitionSend.Signer); the signed flux is kept with
+        /// the requisition, which is then signed (RequisitionSignee) and saved.
+        /// </summary>
+        public bool Signer(ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum role)
+        {
+            Requisition.FluxSigne = string.Empty;
+            var flux = FluxRequisition.CreateFlux(FluxRequisitionSend.CreateLabel(CodeSages, Requisition.NumeroDocument, Titre), Requisition);
+            string fluxSigne = FluxRequisitionSend.Signer(FluxRequisitionSend.GetUnsignedFlux(flux, Requisition.VersionCH), role);
+            if (string.IsNullOrEmpty(fluxSigne))
+                return false;
+            Requisition.FluxSigne = fluxSigne;
+            Requisition.DateSignature = DateTime.Now;
+            Requisition.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.RequisitionSignee;
+            return Save();
+        }
+
+        /// <summary>
+        /// Sends the signed flux to the land-registry office (a complement or a requisition on a filing under its own
+        /// flux id); once sent the requisition is being processed (EnvoyeeEnCoursDeTraitement) and saved.
+        /// </summary>
+        public bool EnvoyerRequisition()
+        {
+            string fluxId = Requisition.IsReqHFComplementaireSeule ? ZalsaRen.WinNotaires.Common.Constantes.Teleactes.V2009.fluxIdRequisComplementaire
+                : Requisition.IsSurFormalite ? ZalsaRen.WinNotaires.Common.Constantes.Teleactes.V2009.fluxIdRequisSurFormalite
+                : ZalsaRen.WinNotaires.Common.Constantes.Teleactes.V2009.fluxIdRequis;
+            if (string.IsNullOrEmpty(FluxRequisitionSend.Envoyer(Requisition.FluxSigne, CodeSages, fluxId, Requisition.VersionCH)))
+                return false;
+            DateEnvoi = DateTime.Now;
+            Requisition.Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.EnvoyeeEnCoursDeTraitement;
+            return Save();
+        }
+
+        /// <summary>
         /// A copy of the requisition, saved as a new one, attached to the filing or the registration given (a negative
         /// number keeps the original's); returns the new requisition's number.
         /// </summary>
