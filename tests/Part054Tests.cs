@@ -77,6 +77,10 @@ public class Part054Tests : IClassFixture<Part054Tests.Services>, IDisposable
     {
         // RealSsl on: the call goes to the RealSsl host service (IRealSslService), which is not part of the program.
         File.WriteAllText(ParametresIni.WinIni, "[QUAVODEX]\r\nREALSSLACTIF=OUI\r\nOTACTIF=NON\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
+        // Helper takes its RealSsl manager once, at its first use: another test may have used it with RealSsl off.
+        var manager = typeof(Helper).GetField("_realSslManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        if (manager.GetValue(null) == null)
+            manager.SetValue(null, Ralbenex.Notaires.RealSsl.RealSslManager.GetManager());
         Exception ex = Assert.ThrowsAny<Exception>(() => Helper.getUserID());
         Assert.Equal("System.ServiceModel", ex.GetType().Namespace);
     }

@@ -36,7 +36,9 @@ namespace Tests
                 Type tcp = Type.GetType("System.Runtime.Remoting.Channels.Tcp.TcpChannel, System.Runtime.Remoting, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
                 ChannelServices.RegisterChannel((IChannel)Activator.CreateInstance(tcp, new Hashtable { ["port"] = 9090, ["bindTo"] = "127.0.0.1" }, null, null), false);
             }
-            RemotingConfiguration.RegisterWellKnownServiceType(typeof(SignatureServiceFactory), "SignatureService.rem", WellKnownObjectMode.Singleton);
+            // 042's signature-book test may have published it already.
+            if (!RemotingConfiguration.GetRegisteredWellKnownServiceTypes().Any(t => t.ObjectUri == "SignatureService.rem"))
+                RemotingConfiguration.RegisterWellKnownServiceType(typeof(SignatureServiceFactory), "SignatureService.rem", WellKnownObjectMode.Singleton);
         }
 
         static void UseCard(string dn, string trustyPack = "2.3.5", string policies = "1.2.250.1.78.1.1.3.1.3.1.2.2.3.1;1.2.250.1.78.1.1.3.1.3.1.1.8")
