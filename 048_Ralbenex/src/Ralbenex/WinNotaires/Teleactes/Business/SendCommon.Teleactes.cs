@@ -24,14 +24,21 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 return string.Empty;
 
             var sages = formalite as ICodeSagesContainer;
-            string destinataire = sages == null ? string.Empty : sages.CodeSages;
+            return SendTeleactes(formalite.FluxSigne, sages == null ? string.Empty : sages.CodeSages, FluxId(formalite), formalite.GetVersion());
+        }
+
+        /// <summary>
+        /// Sends a signed flux to the land-registry office under its Planète flux id; returns the message id, empty when
+        /// the service refused the message.
+        /// </summary>
+        public static string SendTeleactes(string fluxSigne, string destinataire, string fluxId, VersionProjet version)
+        {
             string messageId = WinnotTools.GetID(WinnotTools.NomObjet.Message).ToString().Trim();
             try
             {
                 DateTime horodatage;
-                string messagePlaneteId = new Helper().send(formalite.FluxSigne, messageId, destinataire, FluxId(formalite), "flux",
-                    out horodatage, formalite.GetVersion());
-                DebugOut(System.Text.Encoding.UTF8.GetBytes(formalite.FluxSigne), "Flux envoyé " + messagePlaneteId);
+                string messagePlaneteId = new Helper().send(fluxSigne, messageId, destinataire ?? string.Empty, fluxId, "flux", out horodatage, version);
+                DebugOut(System.Text.Encoding.UTF8.GetBytes(fluxSigne), "Flux envoyé " + messagePlaneteId);
                 return messagePlaneteId ?? string.Empty;
             }
             catch (Helper.PlaneteException planeteEx)

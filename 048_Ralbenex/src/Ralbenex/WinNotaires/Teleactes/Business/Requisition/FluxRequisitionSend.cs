@@ -62,19 +62,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
                 throw new System.Security.SecurityException("Cette opération n'est pas autorisée pour le moment.");
             if (string.IsNullOrEmpty(fluxSigne))
                 return string.Empty;
-            string messageId = WinnotTools.GetID(WinnotTools.NomObjet.Message).ToString().Trim();
-            try
-            {
-                DateTime horodatage;
-                string messagePlaneteId = new Helper().send(fluxSigne, messageId, codeSages ?? string.Empty, fluxId, "flux", out horodatage, version);
-                SendCommon.DebugOut(Encoding.UTF8.GetBytes(fluxSigne), "Flux envoyé " + messagePlaneteId);
-                return messagePlaneteId ?? string.Empty;
-            }
-            catch (Helper.PlaneteException planeteEx)
-            {
-                Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info("FluxRequisitionSend.Envoyer : " + planeteEx.PlaneteErrorCode + " " + planeteEx.PlaneteErrorMessage);
-                return string.Empty;
-            }
+            return SendCommon.SendTeleactes(fluxSigne, codeSages, fluxId, version);
         }
 
         /// <summary>The label of a requisition's or copy request's flux (dossier type H, requisition).</summary>
