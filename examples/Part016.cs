@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Ralbenex.Common.Authentification.WinUI;
@@ -6,7 +7,7 @@ using Ralbenex.Common.Authentification.WinUI;
 namespace Examples
 {
     // Part 016 (licence marker of the workstation). Jobs, as the office program calls them:
-    //   verifier                                   is a marker present on this workstation
+    //   verifier                                   is a valid marker (a SecuNav licence) present on this workstation
     //   ajouter <produit> <codeClient> <clé>       ask the licence service for the marker (stubs/LicenceService refuses)
     //   assistant [codeClient] [secondes]          the marker wizard (under xvfb-run); it is left after the given
     //                                              seconds (default 5), as a user who cancels, and tells the step shown
@@ -19,11 +20,11 @@ namespace Examples
             {
                 case "verifier":
                     bool present = helper.VerifierMarqueurLocal();
-                    Console.WriteLine((present ? "Marqueur présent : " : "Aucun marqueur : ") + MarquageHelper.CheminMarqueur);
+                    Console.WriteLine((present ? "Marqueur valide : " : File.Exists(MarquageHelper.CheminMarqueur) ? "Marqueur refusé (pas une licence valide) : " : "Aucun marqueur : ") + MarquageHelper.CheminMarqueur);
                     return present ? 0 : 1;
                 case "ajouter":
                     bool ajoute = helper.AjouterMarqueurParLogiciel(args[1], args[2], args[3], "", null, null);
-                    Console.WriteLine(ajoute ? "Marqueur enregistré" : "Marqueur refusé par le service des licences");
+                    Console.WriteLine(ajoute ? "Marqueur enregistré" : "Marqueur refusé (par le service des licences, ou pas une licence valide)");
                     return ajoute ? 0 : 1;
                 case "assistant":
                     int secondes = args.Length > 2 ? int.Parse(args[2]) : 5;

@@ -1,11 +1,15 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Ralbenex.Common.Authentification.WinUI;
 using Xunit;
 
-// Part 016: the licence marker of the workstation and its wizard (run under xvfb-run). No marker is made here:
-// only the licence service delivers one, and its stand-in refuses.
+// Part 016: the licence marker of the workstation and its wizard (run under xvfb-run). No valid marker is made here:
+// only the licence service delivers one, its stand-in refuses, and a marker is taken only as a licence SecuNav finds valid.
 public class Part016Tests
 {
     private static string EtapeAffichee(Form form)
@@ -22,6 +26,68 @@ public class Part016Tests
 
         Assert.False(helper.AjouterMarqueurParLogiciel("WNOT", "00012345", "CLE", "", null, null));
         Assert.False(File.Exists(MarquageHelper.CheminMarqueur));
+    }
+
+    // The marker is a SecuNav licence: a hand-made file where the marker is kept is refused, and a licence the
+    // service returns altered (its signature does not match it) is not saved.
+    [Fact]
+    public void Marker_HandMadeOrAltered_IsRefused()
+    {
+        MarquageHelper helper = new MarquageHelper();
+        string dossier = Path.GetDirectoryName(MarquageHelper.CheminMarqueur);
+        bool dossierExistait = Directory.Exists(dossier);
+        Directory.CreateDirectory(dossier);
+        try
+        {
+            File.WriteAllText(MarquageHelper.CheminMarqueur, "WNOT-00012345");
+            Assert.False(helper.VerifierMarqueurLocal());
+        }
+        finally
+        {
+            File.Delete(MarquageHelper.CheminMarqueur);
+            if (!dossierExistait)
+                Directory.Delete(dossier);
+        }
+
+        // <1§id§client§module§version§fonction§expiration§0§0§personnel§sous-modules§postes§credits§debut§resiliation§signature>
+        string alteree = "<1§" + Guid.NewGuid() + "§§WNOT§3§§31/12/2099§0§0§§§5§§§§" + Convert.ToBase64String(new byte[128]) + ">";
+        bool demandee = false;
+        // The licence service's address (SecuNav's setting): it answers ObtenirLicence with the altered licence.
+        HttpListener service = new HttpListener();
+        service.Prefixes.Add("http://127.0.0.1:8121/");
+        service.Start();
+        Task reponses = Task.Run(() =>
+        {
+            while (service.IsListening)
+            {
+                HttpListenerContext contexte;
+                try { contexte = service.GetContext(); }
+                catch (HttpListenerException) { return; }
+                catch (ObjectDisposedException) { return; }
+                bool obtenir = (contexte.Request.Headers["SOAPAction"] ?? "").Trim('"').EndsWith("/ObtenirLicence");
+                demandee |= obtenir;
+                string corps = obtenir
+                    ? "<ObtenirLicenceResponse xmlns=\"http://licences.ralbenex-informatique.fr\"><ObtenirLicenceResult>" + alteree + "</ObtenirLicenceResult></ObtenirLicenceResponse>"
+                    : "<soap:Fault><faultcode>soap:Server</faultcode><faultstring>refusé</faultstring></soap:Fault>";
+                byte[] octets = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                    + corps + "</soap:Body></soap:Envelope>");
+                contexte.Response.StatusCode = obtenir ? 200 : 500;
+                contexte.Response.ContentType = "text/xml; charset=utf-8";
+                contexte.Response.OutputStream.Write(octets, 0, octets.Length);
+                contexte.Response.Close();
+            }
+        });
+        try
+        {
+            Assert.False(helper.AjouterMarqueurParLogiciel("WNOT", "00012345", "CLE", "", null, null));
+            Assert.True(demandee);
+            Assert.False(File.Exists(MarquageHelper.CheminMarqueur));
+        }
+        finally
+        {
+            service.Close();
+            reponses.Wait(5000);
+        }
     }
 
     [Fact]

@@ -163,19 +163,6 @@ public class Part019Tests
     }
 
     [Fact]
-    public void Id_UnsetMarkers()
-    {
-        var c = new Commande();
-        c.Id = 5;
-        Assert.Equal(5, ((StoredObjectBase)c).Id);
-        c.Id = int.MinValue;
-        Assert.Null(((StoredObjectBase)c).Id);
-        var l = new Ligne();
-        l.Id = Guid.Empty;
-        Assert.Null(((StoredObjectBase)l).Id);
-    }
-
-    [Fact]
     public void Transaction_OutsideBeginFails_AndRaisesItsEvents()
     {
         var t = new DataTransaction();

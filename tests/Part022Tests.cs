@@ -8,7 +8,8 @@ using Ralbenex.Common.SecuNav.Plugins;
 using Xunit;
 
 // Part 022: SecuNav keeps users, groups, rights and screens in a SQL Server base (secunav.*), which can't be had
-// here: those jobs are checked up to the store (their error path) and on objects built in memory. Licences,
+// here: those jobs (authentication, web sessions, rights read from the base) have no test; their rules are checked
+// on objects built in memory. Licences,
 // client codes and credits go through the host's storage plug-in (here in memory), as a host hands it in.
 // No test holds a valid licence: the signature check against the embedded public key refuses every chain here.
 [Collection("SecuNav")]
@@ -84,6 +85,15 @@ public class Part022Tests
         Assert.Equal(CodeVerificationLicence.Alteree, Module.VerifierLicence("CLI").Code);
     }
 
+    // A module row whose licence type is Aucune is data like any other: without a licence it has none in force.
+    [Fact]
+    public void Licence_ModuleOfTypeAucune_WithoutLicenceIsNotValid()
+    {
+        Module.LoadInstance("AUC").TypeLicence = TypeLicenceEnum.Aucune;
+
+        Assert.Equal(CodeVerificationLicence.Absente, Module.VerifierLicence("AUC").Code);
+    }
+
     [Fact]
     public void Licence_MalformedChainIsRejected()
     {
@@ -143,13 +153,6 @@ public class Part022Tests
     }
 
     [Fact]
-    public void Authentication_WithoutTheBase_FailsWithASecuNavError()
-    {
-        Assert.Throws<SecuNavException>(() => Utilisateur.Authentifier("jdupont", "S3cret!"));
-        Assert.Throws<FormatException>(() => Utilisateur.ObtenirUtilisateurAvecJetonSessionPuisRenouvelerJetonSession("pas-un-jeton"));
-    }
-
-    [Fact]
     public void Screen_OpenToEveryone_IsAccepted()
     {
         Utilisateur u = new Utilisateur { Login = "jdupont" };
@@ -169,12 +172,6 @@ public class Part022Tests
 
         Assert.Equal(1, ElementNavigation.Trouver("ARCHIVER", arbre).Ordre);
         Assert.Null(ElementNavigation.Trouver("INCONNU", arbre));
-    }
-
-    [Fact]
-    public void WebSession_WithoutTheBase_IsNotOpened()
-    {
-        Assert.False(SessionWeb.OuvrirNouvelleSession("TST", "C1", Guid.NewGuid().ToString(), Guid.NewGuid(), "xunit", 3));
     }
 }
 

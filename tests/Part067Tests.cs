@@ -46,15 +46,17 @@ public class Part067Tests
         Directory.Delete(root, true);
     }
 
-    // The GED documents of an owner are those of its libraries indexed with its id, which must be a number.
+    // The GED documents of an owner are those of its libraries indexed with its id, which must be a number;
+    // the libraries, the index field and the id are bound as parameters of the query.
     [Fact]
     public void GedQuery_ByOwnerKind()
     {
-        var query = GedOnlineDocument.QueryFrom(GedOnlineIndexesHelper.BiblioTypes.Personne, "123");
-        Assert.Contains("b.CODE in ('Divers', 'Bristols')", query);
-        Assert.Contains("c.CODE = 'IDClient'", query);
-        Assert.Contains("i.VALEUR_TEXTE = '123'", query);
-        Assert.Contains("c.CODE = 'IDImmeuble'", GedOnlineDocument.QueryFrom(GedOnlineIndexesHelper.BiblioTypes.Bien, "9"));
-        Assert.Throws<FormatException>(() => GedOnlineDocument.QueryFrom(GedOnlineIndexesHelper.BiblioTypes.Dossier, "1' or '1'='1"));
+        Assert.Contains("where b.CODE in @bibliotheques and c.CODE = @champ and i.VALEUR_TEXTE = @id", GedOnlineDocument.QueryOfOwner);
+        var param = GedOnlineDocument.ParamsFrom(GedOnlineIndexesHelper.BiblioTypes.Personne, "0123");
+        Assert.Equal(new[] { "Divers", "Bristols" }, param.Get<string[]>("bibliotheques"));
+        Assert.Equal("IDClient", param.Get<string>("champ"));
+        Assert.Equal("123", param.Get<string>("id"));
+        Assert.Equal("IDImmeuble", GedOnlineDocument.ParamsFrom(GedOnlineIndexesHelper.BiblioTypes.Bien, "9").Get<string>("champ"));
+        Assert.Throws<FormatException>(() => GedOnlineDocument.ParamsFrom(GedOnlineIndexesHelper.BiblioTypes.Dossier, "1' or '1'='1"));
     }
 }

@@ -23,7 +23,26 @@ namespace Ralbenex.Common.Authentification.WinUI
 
         public bool VerifierMarqueurLocal()
         {
-            return File.Exists(CheminMarqueur) && new FileInfo(CheminMarqueur).Length > 0;
+            return File.Exists(CheminMarqueur) && EstLicenceValide(File.ReadAllText(CheminMarqueur));
+        }
+
+        /// <summary>
+        /// Le marqueur est une licence SecuNav : il ne vaut que si la vérification de la licence (signature comprise) la trouve valide.
+        /// </summary>
+        internal static bool EstLicenceValide(string marqueur)
+        {
+            try
+            {
+                Licence licence = new Licence(marqueur, true);
+                // Le marqueur ne garde que la chaîne : le module stocké est celui de la chaîne (comme pour le plug-in SecuNav).
+                licence.IdModuleStocke = licence.CodeModuleLicence;
+                return licence.Verifier(false, false).Code == CodeVerificationLicence.Valide;
+            }
+            catch (Exception ex)
+            {
+                Log.WriteSync("RALBENEX Authentification", ex);
+                return false;
+            }
         }
 
         public bool AjouterMarqueurParLogiciel(string codeModule, string codeClient, string cle, string proxyAddress, string proxyLogin, string proxyPassword)
@@ -43,7 +62,7 @@ namespace Ralbenex.Common.Authentification.WinUI
         }
 
         /// <summary>
-        /// Demande le marqueur au service des licences et l'enregistre ; faux (erreur journalisée) si le service le refuse.
+        /// Demande le marqueur au service des licences et l'enregistre s'il est une licence valide ; faux (erreur journalisée) sinon.
         /// </summary>
         internal static bool DemanderMarqueur(string codeClient, string codePersonnel, string codeModule, string proxyAddress, string proxyLogin, string proxyPassword)
         {
@@ -52,7 +71,7 @@ namespace Ralbenex.Common.Authentification.WinUI
                 Service service = new Service();
                 ServiceLicence.ParametrerConnexionProxy(service, proxyAddress, proxyLogin, proxyPassword);
                 string marqueur = service.ObtenirLicence(codeClient, codePersonnel, codeModule, new Guid[0]);
-                if (String.IsNullOrEmpty(marqueur))
+                if (String.IsNullOrEmpty(marqueur) || !EstLicenceValide(marqueur))
                     return false;
                 Directory.CreateDirectory(Path.GetDirectoryName(CheminMarqueur));
                 File.WriteAllText(CheminMarqueur, marqueur);

@@ -437,6 +437,16 @@ namespace Ralbenex.Common.Data
         }
 
         /// <summary>
+        /// L'instance du filtre donné, ses valeurs passées en paramètres (null devient NULL), ou null.
+        /// </summary>
+        public static T LoadInstanceFromCustomFilter(string whereClause, string[] paramNames, object[] paramValues)
+        {
+            T instance = new T();
+            StoredObject<T> stored = instance as StoredObject<T>;
+            return stored != null && stored.LoadFromCustomFilter(whereClause, paramNames, Array.ConvertAll(paramValues, v => v ?? DBNull.Value), null) ? instance : null;
+        }
+
+        /// <summary>
         /// L'objet lié d'identifiant id, ou null.
         /// </summary>
         protected V LoadLinkedInstanceFromId<V, W>(W id)
@@ -470,6 +480,14 @@ namespace Ralbenex.Common.Data
         public static StoredObjectList<T> LoadCollection(string where, string orderBy, DataTransaction transaction)
         {
             return DataManager.LoadAll<T>(where, orderBy, transaction);
+        }
+
+        /// <summary>
+        /// Les objets du filtre donné, ses valeurs passées en paramètres (null devient NULL).
+        /// </summary>
+        public static StoredObjectList<T> LoadCollection(string where, string orderBy, string[] paramNames, object[] paramValues)
+        {
+            return DataManager.LoadCollection<T>(GetSelectQuery(where, orderBy, false), false, paramNames, Array.ConvertAll(paramValues, v => v ?? DBNull.Value), (IList<string>)null, null);
         }
 
         public static StoredObjectList<T> LoadCollection(string query, bool storedProcedure, string[] paramNames, object[] paramValues, string infosComplementairesColName)

@@ -88,7 +88,7 @@ namespace Ralbenex.Common.SecuNav
         {
             if (Plugins.SecuNavPluginHelper.SecuNavPlugin != null)
                 return Trouver(c => c.Code == code);
-            return LoadInstanceFromCustomFilter("CODE = " + SQLUtil.ToSql(code));
+            return LoadInstanceFromCustomFilter("CODE = @code", new string[] { "@code" }, new object[] { code });
         }
 
         private static CodeClient Trouver(Predicate<CodeClient> critere)

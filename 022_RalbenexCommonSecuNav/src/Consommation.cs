@@ -198,7 +198,7 @@ namespace Ralbenex.Common.SecuNav
         {
             if (Plugins.SecuNavPluginHelper.SecuNavPlugin != null)
                 return Plugins.SecuNavPluginHelper.SecuNavPlugin.ObtenirConsommationsAvantDate(dateLimite);
-            return LoadCollection("DATE_CONSOMMATION < " + SQLUtil.ObjectValueToSqlString(dateLimite), "DATE_CONSOMMATION DESC");
+            return LoadCollection("DATE_CONSOMMATION < @dateLimite", "DATE_CONSOMMATION DESC", new string[] { "@dateLimite" }, new object[] { dateLimite });
         }
     }
 }

@@ -162,12 +162,12 @@ namespace Ralbenex.Common.SecuNav
 
         public static StoredObjectList<Donnee> LoadDonneesUtilisateurFromCles(string[] cles, Guid idUtilisateur, string codeModule)
         {
-            return LoadCollection(FiltreCles(cles, codeModule) + " AND ID_UTILISATEUR = " + SQLUtil.ObjectValueToSqlString(idUtilisateur), "CLE");
+            return LoadDonneesFromCles(cles, codeModule, " AND ID_UTILISATEUR = @idUtilisateur", "@idUtilisateur", idUtilisateur);
         }
 
         public static StoredObjectList<Donnee> LoadDonneesGroupeFromCle(string cle, Guid idGroupe, string codeModule)
         {
-            return LoadCollection(FiltreCles(new string[] { cle }, codeModule) + " AND ID_GROUPE = " + SQLUtil.ObjectValueToSqlString(idGroupe), "CLE");
+            return LoadDonneesFromCles(new string[] { cle }, codeModule, " AND ID_GROUPE = @idGroupe", "@idGroupe", idGroupe);
         }
 
         /// <summary>
@@ -175,15 +175,28 @@ namespace Ralbenex.Common.SecuNav
         /// </summary>
         public static StoredObjectList<Donnee> LoadDonneesModuleFromCle(string cle, string codeModule)
         {
-            return LoadCollection(FiltreCles(new string[] { cle }, codeModule) + " AND ID_UTILISATEUR IS NULL AND ID_GROUPE IS NULL", "CLE");
+            return LoadDonneesFromCles(new string[] { cle }, codeModule, " AND ID_UTILISATEUR IS NULL AND ID_GROUPE IS NULL", null, null);
         }
 
-        private static string FiltreCles(string[] cles, string codeModule)
+        /// <summary>
+        /// Données des clés données du module, au filtre complémentaire donné (avec son paramètre s'il en a un) ;
+        /// les clés et le module passent en paramètres.
+        /// </summary>
+        private static StoredObjectList<Donnee> LoadDonneesFromCles(string[] cles, string codeModule, string filtre, string nomParametre, object valeur)
         {
-            List<string> valeurs = new List<string>();
-            foreach (string cle in cles)
-                valeurs.Add(SQLUtil.ToSql(cle));
-            return "CLE IN (" + String.Join(", ", valeurs.ToArray()) + ") AND ID_MODULE = " + SQLUtil.ToSql(codeModule);
+            List<string> noms = new List<string>();
+            List<object> valeurs = new List<object>(cles);
+            for (int i = 0; i < cles.Length; i++)
+                noms.Add("@cle" + i);
+            string where = "CLE IN (" + String.Join(", ", noms.ToArray()) + ") AND ID_MODULE = @idModule" + filtre;
+            noms.Add("@idModule");
+            valeurs.Add(codeModule);
+            if (nomParametre != null)
+            {
+                noms.Add(nomParametre);
+                valeurs.Add(valeur);
+            }
+            return LoadCollection(where, "CLE", noms.ToArray(), valeurs.ToArray());
         }
 
         /// <summary>

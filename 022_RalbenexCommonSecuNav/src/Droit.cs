@@ -179,7 +179,7 @@ namespace Ralbenex.Common.SecuNav
         /// </summary>
         public static Droit LoadFromCode(string codeModule, string codeDroit)
         {
-            return LoadInstanceFromCustomFilter("ID_MODULE = " + SQLUtil.ToSql(codeModule) + " AND CODE = " + SQLUtil.ToSql(codeDroit));
+            return LoadInstanceFromCustomFilter("ID_MODULE = @idModule AND CODE = @code", new string[] { "@idModule", "@code" }, new object[] { codeModule, codeDroit });
         }
 
         public override string ToString()

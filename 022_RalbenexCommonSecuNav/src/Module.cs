@@ -196,7 +196,7 @@ namespace Ralbenex.Common.SecuNav
         /// <summary>
         /// Vérifie les licences du module (celles du code client donné s'il l'est) : la vérification d'une licence
         /// valide si l'une l'est, ses postes augmentés de ceux des autres licences valides ; sinon celle de la
-        /// première licence refusée ; Absente sans licence. Un module de type Aucune n'en demande pas.
+        /// première licence refusée ; Absente sans licence, quel que soit le type de licence du module.
         /// </summary>
         public static VerificationLicence VerifierLicence(string idModule, string codeClient)
         {
@@ -208,29 +208,24 @@ namespace Ralbenex.Common.SecuNav
             Module module = LoadInstance(idModule);
             if (module == null)
                 return new VerificationLicence(CodeVerificationLicence.VerifEchouee);
-            if (module.TypeLicence == TypeLicenceEnum.Aucune)
-                verif = new VerificationLicence(CodeVerificationLicence.Valide, module);
-            else
+            verif = null;
+            foreach (Licence licence in ObtenirLicences(idModule))
             {
-                verif = null;
-                foreach (Licence licence in ObtenirLicences(idModule))
+                if (codeClient != null && licence.CodeClient != codeClient)
+                    continue;
+                VerificationLicence verifLicence = licence.Verifier(false, true, codeClient);
+                if (verifLicence.Code == CodeVerificationLicence.Valide)
                 {
-                    if (codeClient != null && licence.CodeClient != codeClient)
-                        continue;
-                    VerificationLicence verifLicence = licence.Verifier(false, true, codeClient);
-                    if (verifLicence.Code == CodeVerificationLicence.Valide)
-                    {
-                        if (verif == null || verif.Code != CodeVerificationLicence.Valide)
-                            verif = new VerificationLicence(CodeVerificationLicence.Valide, verifLicence.DateExpiration, module, verifLicence.Niveau, verifLicence.NbrePostes);
-                        else
-                            verif.NbrePostes = (short)Math.Min(short.MaxValue, verif.NbrePostes + verifLicence.NbrePostes);
-                    }
-                    else if (verif == null)
-                        verif = verifLicence;
+                    if (verif == null || verif.Code != CodeVerificationLicence.Valide)
+                        verif = new VerificationLicence(CodeVerificationLicence.Valide, verifLicence.DateExpiration, module, verifLicence.Niveau, verifLicence.NbrePostes);
+                    else
+                        verif.NbrePostes = (short)Math.Min(short.MaxValue, verif.NbrePostes + verifLicence.NbrePostes);
                 }
-                if (verif == null)
-                    verif = new VerificationLicence(CodeVerificationLicence.Absente, module);
+                else if (verif == null)
+                    verif = verifLicence;
             }
+            if (verif == null)
+                verif = new VerificationLicence(CodeVerificationLicence.Absente, module);
             _cacheVerificationsLicences[cle] = verif;
             return verif;
         }
@@ -252,7 +247,7 @@ namespace Ralbenex.Common.SecuNav
                     }
             }
             else
-                licences.AddRange(Licence.LoadCollection("ID_MODULE = " + SQLUtil.ToSql(idModule), null));
+                licences.AddRange(Licence.LoadCollection("ID_MODULE = @idModule", null, new string[] { "@idModule" }, new object[] { idModule }));
             return licences;
         }
     }

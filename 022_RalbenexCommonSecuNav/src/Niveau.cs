@@ -83,7 +83,7 @@ namespace Ralbenex.Common.SecuNav
         {
             if (String.IsNullOrEmpty(codeNiveau) || String.IsNullOrEmpty(codeModule))
                 return null;
-            return LoadInstanceFromCustomFilter("ID_MODULE = " + SQLUtil.ToSql(codeModule) + " AND CODE = " + SQLUtil.ToSql(codeNiveau));
+            return LoadInstanceFromCustomFilter("ID_MODULE = @idModule AND CODE = @code", new string[] { "@idModule", "@code" }, new object[] { codeModule, codeNiveau });
         }
 
         public override string ToString()

@@ -169,7 +169,7 @@ namespace Ralbenex.Common.SecuNav
         /// </summary>
         public static Perimetre LoadFromCode(string code)
         {
-            return LoadInstanceFromCustomFilter("CODE = " + SQLUtil.ToSql(code));
+            return LoadInstanceFromCustomFilter("CODE = @code", new string[] { "@code" }, new object[] { code });
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Dapper;
 using Dapper.Contrib.Extensions;
 
 namespace VelveRel.Obnodex.GedModels
@@ -23,17 +24,26 @@ namespace VelveRel.Obnodex.GedModels
 
         /// <summary>
         /// The query of the documents filed for an owner: those of the owner's libraries whose
-        /// index field of the owner's id holds it. The id is a number of the office database,
-        /// checked as such before it goes in the query.
+        /// index field of the owner's id holds it. Its values are bound from ParamsFrom.
         /// </summary>
-        public static string QueryFrom(GedOnlineIndexesHelper.BiblioTypes type, string id)
-        {
-            var numero = long.Parse(id, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture);
-            return "select d.ID_DOCUMENT, d.ID_BIBLIOTHEQUE, d.NOM, d.TITRE, d.TYPE, d.DATE_CREATION, d.DATE_DERNIERE_MODIF, d.IdPerimetre"
+        public const string QueryOfOwner = "select d.ID_DOCUMENT, d.ID_BIBLIOTHEQUE, d.NOM, d.TITRE, d.TYPE, d.DATE_CREATION, d.DATE_DERNIERE_MODIF, d.IdPerimetre"
                 + " from DOCUMENT d inner join BIBLIOTHEQUE b on b.ID_BIBLIOTHEQUE = d.ID_BIBLIOTHEQUE"
                 + " inner join INDEX_DOCUMENT i on i.ID_DOCUMENT = d.ID_DOCUMENT inner join CHAMP c on c.ID_CHAMP = i.ID_CHAMP and c.ID_BIBLIOTHEQUE = b.ID_BIBLIOTHEQUE"
-                + " where b.CODE in (" + string.Join(", ", GedOnlineIndexesHelper.Bibliotheques(type)) + ") and c.CODE = '" + GedOnlineIndexesHelper.ChampIdentifiant(type) + "'"
-                + " and i.VALEUR_TEXTE = '" + numero + "' order by d.DATE_CREATION desc";
+                + " where b.CODE in @bibliotheques and c.CODE = @champ"
+                + " and i.VALEUR_TEXTE = @id order by d.DATE_CREATION desc";
+
+        /// <summary>
+        /// The values of QueryOfOwner for an owner: its libraries, its id's index field and its id,
+        /// a number of the office database, checked as such.
+        /// </summary>
+        public static DynamicParameters ParamsFrom(GedOnlineIndexesHelper.BiblioTypes type, string id)
+        {
+            var numero = long.Parse(id, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture);
+            var param = new DynamicParameters();
+            param.Add("bibliotheques", GedOnlineIndexesHelper.Bibliotheques(type));
+            param.Add("champ", GedOnlineIndexesHelper.ChampIdentifiant(type));
+            param.Add("id", numero.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return param;
         }
     }
 
@@ -85,16 +95,16 @@ namespace VelveRel.Obnodex.GedModels
             Bien = Immeuble,
         }
 
-        /// <summary>The codes of the libraries where an owner's documents are filed, as SQL literals.</summary>
+        /// <summary>The codes of the libraries where an owner's documents are filed.</summary>
         public static string[] Bibliotheques(BiblioTypes type)
         {
             switch (type)
             {
-                case BiblioTypes.AAE: return new[] { "'Complements_dossier'" };
-                case BiblioTypes.Acte: return new[] { "'Complements_dossier'", "'Minute'" };
-                case BiblioTypes.Client: return new[] { "'Divers'", "'Bristols'" };
-                case BiblioTypes.Immeuble: return new[] { "'Immeuble'" };
-                default: return new[] { "'Divers'" };
+                case BiblioTypes.AAE: return new[] { "Complements_dossier" };
+                case BiblioTypes.Acte: return new[] { "Complements_dossier", "Minute" };
+                case BiblioTypes.Client: return new[] { "Divers", "Bristols" };
+                case BiblioTypes.Immeuble: return new[] { "Immeuble" };
+                default: return new[] { "Divers" };
             }
         }
 

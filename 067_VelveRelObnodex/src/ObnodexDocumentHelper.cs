@@ -355,7 +355,7 @@ and PITYPE in(
             {
                 // A GED connection failure is logged and returns an empty list, so callers cannot
                 // tell it apart from having no documents.
-                return SqlHelper.ExecuteGedReader<GedOnlineDocument>(Configuration, GedOnlineDocument.QueryFrom(type, id), null);
+                return SqlHelper.ExecuteGedReader<GedOnlineDocument>(Configuration, GedOnlineDocument.QueryOfOwner, GedOnlineDocument.ParamsFrom(type, id));
             }
             catch (Exception ex)
             {
