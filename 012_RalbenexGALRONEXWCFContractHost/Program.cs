@@ -42,13 +42,24 @@ namespace Ralbenex.GALRONEX.WCFContract.Host
         {
             Brancher();
             var rest = new Uri(ServicesAddresses.WCFBaseAddressOSF(null, port));
-            var host = new ServiceHost(new SignatureContractService());
+            var host = new ServiceHost(new FenetreOSF());
             host.AddServiceEndpoint(typeof(ISignatureContract), new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max }, rest)
                 .Behaviors.Add(new WebHttpBehavior());
             host.AddServiceEndpoint(typeof(ISignatureContract), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max }, new Uri(rest, "SOAP"));
             host.UseTaskOperations();
             host.Open();
             return host;
+        }
+
+        /// <summary>The OSF program's window: once the dossier has been closed, it closes the project (ProjetSignature.Close resets it).</summary>
+        private class FenetreOSF : SignatureContractService, ISignatureContract
+        {
+            async System.Threading.Tasks.Task<Services.DataContracts.OSF.FermerDossierContractReponse> ISignatureContract.FermerDossierAsync(Services.DataContracts.OSF.FermerDossierContractParameter parameter)
+            {
+                var reponse = await FermerDossierAsync(parameter);
+                if (reponse.Success) await ProjetSignature.Instance.Close(null, false);
+                return reponse;
+            }
         }
 
         private static void Brancher()

@@ -113,9 +113,13 @@ namespace Examples
                     if (args[1] == "integrale")
                     {
                         var pathes = ps.OSFModel.UserPathes;
+                        string integrale = pathes.CopieSimpleLocalPath(NatureDocument.CopieSimpleIntegraleAvecAnnexe);
+                        if (File.Exists(integrale)) File.Delete(integrale);
+                        // The full copy is asked for the dossier opened: its parameters, as the OSF keeps them in its folder.
+                        ps.OSFModel.Save();
                         ps.GetCopieSimpleIntegrale(Progression(), new GetCopieSimpleIntegraleViewModel(DossierOuvert(ps), Utilisateur, null)).GetAwaiter().GetResult();
                         // The copy is kept in the dossier's outputs before it is sent to the drafting software.
-                        return Copie("Copie simple intégrale", pathes.CopieSimpleLocalPath(NatureDocument.CopieSimpleIntegraleAvecAnnexe));
+                        return Copie("Copie simple intégrale", integrale);
                     }
                     // The host's copy window: every annex, mention and note chosen, the enforceable copy's recipient given.
                     EventHandler<Ralbenex.GALRONEX.Modele.Evenements.OSFEventArgs> choix = (s, e) =>
@@ -131,6 +135,9 @@ namespace Examples
                     ps.OnShowGenerateCopieWindow += choix;
                     ps.GenerateCopieAuthentiquePapier(Progression()).GetAwaiter().GetResult();
                     ps.OnShowGenerateCopieWindow -= choix;
+                    // The enforceable copy goes to the drafting software with its mention to deposit (both are stamped on deposit, the copy on this page).
+                    if (type == TypeProjetSignature.CopiesExecutoiresPapier && ps.OSFModel.FluxMentionDepot != null)
+                        Console.WriteLine("Mention à déposer : " + ps.OSFModel.FluxMentionDepot.SaveMentionDepotToFile(ps.OSFModel.UserPathes) + ", cartouche de la copie en page " + fenetre.NumPageCartoucheCopieExecutoire);
                     return Copie("Copie " + args[1], fenetre.CopiePrepareeCompletePath ?? fenetre.CopiePrepareeAvantCartouchePath);
                 }
                 default: // the back-office queries, remote sessions and housekeeping (Part001Seances.cs)
@@ -146,7 +153,9 @@ namespace Examples
             if (ps.OSFModel != null) ps.FermerDossier(null, false).GetAwaiter().GetResult();
             var key = new DossierMicenKeyParametres { ChronoOffice = chronoOffice, TypeProjet = type, DateDerniereModificationActeASigner = new WCFDateTime(DateTime.Now) };
             string flux = Convert.ToBase64String(Encoding.UTF8.GetBytes(AvecPdf(minute, type.IsActeASigner())));
-            // The drafting software keeps the deed's annexes apart, in the dossier's annexes folder.
+            // The drafting software keeps the annexes of the deed to sign apart, in the dossier's annexes folder (those of a
+            // deposited deed are taken out by the OSF when it downloads the deed).
+            if (type.IsActeASigner())
             using (var facade = new Ralbenex.GALRONEX.Flux.Modele.FluxMinuteFacade(SchemaEcaase.EcaaseV4))
             {
                 facade.FillFromBase64Value(flux);
@@ -190,7 +199,7 @@ namespace Examples
         }
 
         // The flux of `Examples.exe 003 exemples` carries short placeholders for its PDFs ("%PDF-1.4 <texte>"): each
-        // becomes a one-page PDF showing that text.
+        // becomes a one-page PDF/A showing that text (a deed's documents are PDF/A, so its copies can be saved as PDF/A).
         // A deed still to sign carries no signature of its parties yet: those of the example's recueils are taken off.
         public static string AvecPdf(string minute, bool aSigner = false)
         {
@@ -201,34 +210,8 @@ namespace Examples
                     n.ParentNode.RemoveChild(n);
             foreach (System.Xml.XmlElement e in xml.SelectNodes("//*[not(*)]"))
                 if (e.InnerText.StartsWith("JVBERi0xLjQg"))
-                    e.InnerText = Convert.ToBase64String(Pdf(Encoding.ASCII.GetString(Convert.FromBase64String(e.InnerText)).Substring(9)));
+                    e.InnerText = Convert.ToBase64String(PdfA(Encoding.ASCII.GetString(Convert.FromBase64String(e.InnerText)).Substring(9)));
             return xml.OuterXml;
-        }
-
-        // A one-page PDF showing the text in a standard font (not embedded, so it can't become a PDF/A: see PdfA).
-        public static byte[] Pdf(string texte)
-        {
-            string contenu = texte == null ? "" : "BT /F1 18 Tf 72 760 Td (" + texte.Replace("(", "").Replace(")", "") + ") Tj ET";
-            var objets = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
-                "<< /Length " + contenu.Length + " >>\nstream\n" + contenu + "\nendstream",
-            };
-            var pdf = new StringBuilder("%PDF-1.4\n");
-            var positions = new List<int>();
-            for (int i = 0; i < objets.Length; i++)
-            {
-                positions.Add(pdf.Length);
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objets[i]).Append("\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objets.Length + 1).Append("\n0000000000 65535 f \n");
-            foreach (int position in positions) pdf.Append(position.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objets.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         // The office's mentions are PDF/A (the copies fill them in and save them as PDF/A): a page whose text, in an embedded

@@ -65,7 +65,8 @@ namespace Examples
                 case "notes": // notes <chronoMicen> <libelle> : note et mention signées, liste, état, copie, preuve
                 {
                     string chrono = args[1];
-                    string flux = BZip2Helper.CompressAndEncodeBase64String("<note>" + args[2] + "</note>", null);
+                    // The note's flux is sent as 001 deposits it (OSFModel.UpdateFluxNoteDepot): base 64, not compressed.
+                    string flux = Base64Helper.EncodeString("<note>" + args[2] + "</note>");
                     Afficher("Note signee", new SignerNoteResponse(Refs.SignerNote.ReponseService.Envoyer(Contexte,
                         new SignerNoteRequest(new Local.PostNoteClientDTO { ChronoMicen = chrono, Libelle = args[2], Flux = flux }))), r => "chrono " + r.ReponseDTO?.ChronoMicen);
                     Afficher("Mention signee", new SignerMentionResponse(Refs.SignerMention.ReponseService.Envoyer(Contexte,

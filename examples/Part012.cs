@@ -70,6 +70,12 @@ namespace Examples
                     var mention = Dossier(a1, a2, TypeProjetSignature.MentionPosterieureASigner);
                     mention.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = Flux(a3, Arg(args, 4)), SchemaEcaase = SchemaEcaase.EcaaseV4 };
                     return Code(Show(Connecteur().ValiderMentionASignerAsync(mention).Result));
+                case "valider-copie-executoire": // valider-copie-executoire <chronoOffice> <chronoMicen> <copie.pdf> <page> <mention.xml>: an enforceable copy, the page of its stamp and its mention to deposit (as `E 001 copie executoire` prints them)
+                    var executoire = Dossier(a1, a2, TypeProjetSignature.CopiesExecutoiresPapier);
+                    executoire.DossierMicenParametres.CopieExecutoirePapierArgs = new ArgumentsCopieExecutoirePapier { CopieExecutoire = System.IO.File.ReadAllBytes(a3), Destinataire = "Maître Durand",
+                        NumPageCartoucheMention = int.Parse(Arg(args, 4)), SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    executoire.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = Flux(Arg(args, 5), null), MentionPreteAEtreDeposee = true, SchemaEcaase = SchemaEcaase.EcaaseV4 };
+                    return Code(Show(Connecteur().ValiderCopieExecutoireAsync(executoire).Result));
                 case "etat-acte": // etat-acte <chronoOffice> <chronoMicen>
                     return Code(Show(Connecteur().GetEtatActeAsync(new GetEtatActeContractParameter(User(), a2, Env, a1)).Result));
                 case "etat-note": // etat-note <chronoOffice> <chronoMicen> <index>
@@ -110,7 +116,7 @@ namespace Examples
                     return Code(Show(Connecteur().ListeSeancesSignatureADistanceAsync(new ListeSeancesSignatureADistanceContractParameter(User(), Env, null)).Result));
                 default:
                     Console.WriteLine("jobs: rappels [s] | ping | ouvrir|copie-simple <office> <micen> | fermer <office> | valider-acte <office> <minute.xml> | "
-                        + "valider-note|valider-mention <office> <micen> <flux.xml> [corps.pdf] | etat-|preuve-|attestation-(acte|note|mention) <office> <micen> [index] | "
+                        + "valider-note|valider-mention <office> <micen> <flux.xml> [corps.pdf] | valider-copie-executoire <office> <micen> <copie.pdf> <page> <mention.xml> | etat-|preuve-|attestation-(acte|note|mention) <office> <micen> [index] | "
                         + "copie-note <office> <micen> <index> | seance-initialiser <office> <crpcen> <objet> [crpcenParticipant ...] | "
                         + "seance-(demarrer|suspendre|reactiver|supprimer) <office> <crpcen> <seance> | seance-etat <office> <seance> | seances");
                     return 2;

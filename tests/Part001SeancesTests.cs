@@ -34,6 +34,8 @@ public sealed class Part001Minutier : IDisposable
 {
     private readonly StubServerProcess _serveur;
     private readonly string _adresse = ParametresServeur.AdresseBase;
+    private readonly System.Globalization.CultureInfo _cultureParDefaut = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+    private readonly System.Globalization.CultureInfo _culture = System.Threading.Thread.CurrentThread.CurrentCulture;
     public readonly Logiciel Logiciel = new Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", "http://127.0.0.1:9003/ServicesLRA/", null, true);
     public readonly UserParametres Utilisateur;
     public readonly ProjetSignature Ps = ProjetSignature.Instance;
@@ -48,6 +50,7 @@ public sealed class Part001Minutier : IDisposable
         // ProjetSignature is one per process, wired by its one host: start from the unwired singleton, as a new process does
         // (another collection's host may have wired it).
         Debrancher();
+        // The host runs under the French culture: set for the collection, given back in Dispose.
         System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
         Ps.OnServiceRequestView += (s, e) => (s as ServiceRequestViewModelBase)?.ExecuteServiceAction().GetAwaiter().GetResult();
         Ps.OnRelireCleRealAttendue += (s, e) =>
@@ -94,6 +97,8 @@ public sealed class Part001Minutier : IDisposable
     {
         Debrancher();
         ParametresServeur.AdresseBase = _adresse;
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = _cultureParDefaut;
+        System.Threading.Thread.CurrentThread.CurrentCulture = _culture;
         _serveur.Dispose();
     }
 }
@@ -127,12 +132,15 @@ public class Part001SeancesTests
     public void RechercheEtChrono_DepuisLeChronoOffice()
     {
         string office = "R" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        DateTime avant = DateTime.Today;
         string chrono = m.Deposer(office);
+        DateTime apres = DateTime.Today;
         var recherche = new SearchActeViewModel(office, m.Utilisateur, Environnement.Test);
         using (var c = new SearchActeController(m.Ps, recherche, null, false)) c.SearchActe().Wait();
         Assert.True(recherche.Success, recherche.ErreurMessage);
         Assert.Equal(chrono, recherche.ChronoMicen);
-        Assert.Equal(DateTime.Today, recherche.DateSignature);
+        // Signed on the day of its deposit, which may be either side of midnight.
+        Assert.InRange(recherche.DateSignature ?? DateTime.MinValue, avant, apres);
 
         var vm = new GetChronoMicenViewModel(office, m.Utilisateur, Environnement.Test);
         using (var c = new GetChronoMicenController(m.Ps, vm, null, false)) c.GetChronoMicen().Wait();

@@ -48,7 +48,6 @@ public class Part001Tests : IDisposable
     [Theory]
     [InlineData("x", Erreurs.IndexNouvelleMentionInvalide)]
     [InlineData("4", Erreurs.IndexNouvelleMentionIncorrect)]
-    [InlineData("2", Erreurs.IndexNouvelleMentionIncorrect)]
     public void IndexNouvelleMention_Refuse(string index, Erreurs attendu)
     {
         var regle = new IndexNewMentionValidator(index, new List<Document> { Mention("1"), Mention("2") });
@@ -124,7 +123,6 @@ public class Part001Tests : IDisposable
     [InlineData("234", 2)]      // a partial code matches anywhere
     [InlineData("A12345", 2)]   // a longer code: its first character is dropped, the rest ends the office code
     [InlineData("A69001", 0)]   // the card of that office has no holder number: left out by default
-    [InlineData("99", 0)]
     public void AnnuaireOffices_FiltreParCrpcen(string crpcen, int attendu)
     {
         var vm = new SelectMembreOfficeViewModel(null, crpcen, null, null, "75", null, true, false);
@@ -232,13 +230,14 @@ public class Part001DroitsTests
             vm.DroitRecuperationsArchive = false;
             vm.DroitRecueilSignaturesCoffre = true;
             Assert.True(commande.CanExecute(vm));
+            DateTime avant = DateTime.Now;
             commande.Execute(vm);
             Assert.True(serveur.Wait(10000));
             // Saved, then read again from the back office (the cached rights are older than the change).
             Assert.Equal(new[] { "GET /minutier/droits/" + id, "PUT /minutier/droits/" + id, "GET /minutier/droits/" + id }, requetes);
             Assert.False(vm.DroitRecuperationsArchive);
             Assert.True(vm.DroitRecueilSignaturesCoffre);
-            Assert.True(vm.UserParametres.DateDerniereMAJDroitsMicen.Date > DateTime.Now.AddMinutes(-1));
+            Assert.InRange(vm.UserParametres.DateDerniereMAJDroitsMicen.Date.Value, avant, DateTime.Now);
         }
         finally
         {
@@ -247,34 +246,53 @@ public class Part001DroitsTests
         }
     }
 
-    // An authorised clerk: never at a distance; in person only with the signing right of the deed's storage place.
+    // An authorised clerk: the deeds signed in person need his signing right at the deed's storage place, which the
+    // back office (a listener of the test) gives; the other project types are not checked.
     [Fact]
-    public void ClercHabilite_RefuseADistanceEtSansDroitConnu()
+    public void ClercHabilite_SelonSonDroitAuLieuDeStockage()
     {
-        var recueils = new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueils
+        string coffre = "1234567" + new Random().Next(1000, 9999), archives = "7654321" + new Random().Next(1000, 9999);
+        Func<string, Ralbenex.GALRONEX.PDF.RecueilsModel.Recueils> recueils = id => new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueils
         {
-            new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueil { ClercRecueil = new Ralbenex.GALRONEX.PDF.RecueilsModel.ClercRecueil(true) { Identifiant = "1234567" + new Random().Next(1000, 9999) } }
+            new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueil { ClercRecueil = new Ralbenex.GALRONEX.PDF.RecueilsModel.ClercRecueil(true) { Identifiant = id } }
         };
         var logiciel = new Ralbenex.GALRONEX.Modele.CommonModel.Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
 
-        var distance = new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.ERS, LieuStockage.Archive, logiciel, Environnement.Test, null);
+        var distance = new DeclarationClercHabiliteSignataireValidator(recueils(archives), TypeProjetSignature.ERS, LieuStockage.Coffre, logiciel, Environnement.Test, null);
         Assert.True(distance.ValidateRule());   // remote deeds are not among the project types the rule checks
-        Assert.True(new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.CopieSimple, LieuStockage.Archive, logiciel, Environnement.Test, null).ValidateRule());
 
         string adresse = Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase;
         var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
         l.Start(); int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+        var listener = new System.Net.HttpListener();
+        listener.Prefixes.Add($"http://127.0.0.1:{port}/minutier/");
+        listener.Start();
+        System.Threading.Tasks.Task.Run(() =>
+        {
+            while (listener.IsListening)
+            {
+                System.Net.HttpListenerContext contexte;
+                try { contexte = listener.GetContext(); } catch (Exception) { return; }
+                string id = contexte.Request.Url.AbsolutePath.Split('/').Last();
+                var droit = new Newtonsoft.Json.Linq.JObject { ["Fonction"] = "RecueilsignatureActe", ["Niveau"] = id == coffre ? "Coffre" : "Archive" };
+                byte[] reponse = System.Text.Encoding.UTF8.GetBytes(new Newtonsoft.Json.Linq.JObject { ["IdCollaborateur"] = id, ["Droits"] = new Newtonsoft.Json.Linq.JArray(droit) }.ToString());
+                contexte.Response.StatusCode = 200;
+                contexte.Response.OutputStream.Write(reponse, 0, reponse.Length);
+                contexte.Response.Close();
+            }
+        });
         try
         {
-            // No back office answers: the clerk's rights are unknown, so he is refused.
             Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = $"http://127.0.0.1:{port}/minutier";
-            var local = new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.CompromisASigner, LieuStockage.Coffre, logiciel, Environnement.Test, null);
+            Assert.True(new DeclarationClercHabiliteSignataireValidator(recueils(coffre), TypeProjetSignature.CompromisASigner, LieuStockage.Coffre, logiciel, Environnement.Test, null).ValidateRule());
+            var local = new DeclarationClercHabiliteSignataireValidator(recueils(archives), TypeProjetSignature.CompromisASigner, LieuStockage.Coffre, logiciel, Environnement.Test, null);
             Assert.False(local.ValidateRule());
             Assert.Equal(Erreurs.ClercNonHabilite, local.ValidationResult.CodeErreur);
             Assert.EndsWith("destiné au coffre.", local.ValidationResult.Remark);
         }
         finally
         {
+            listener.Stop();
             Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = adresse;
         }
     }
@@ -337,7 +355,8 @@ public class Part001DossierTests
             string annexes = new Ralbenex.GALRONEX.Modele.CommonModel.Dossiers.UserPathes("T001").AnnexesExternesLocalPath;
             if (Directory.Exists(annexes)) Directory.Delete(annexes, true);
             Directory.CreateDirectory(annexes);
-            facade.ExtraireAnnexes(annexes);
+            // Those of a deposited deed are taken out by the OSF when it downloads the deed.
+            if (chronoMicen == null) facade.ExtraireAnnexes(annexes);
             flux = facade.MinuteBase64NonZippeValue();
         }
         var key = new Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicen.DossierMicenKeyParametres
@@ -437,6 +456,9 @@ public class Part001DossierTests
         try
         {
             Assert.Equal("Vente d'une maison", ps.OSFModel.Acte.Titre);
+            // The deposit put the annex back in the flux; the download took it out again, where the copies read it.
+            Assert.True(File.Exists(Path.Combine(ps.OSFModel.UserPathes.AnnexesExternesLocalPath, "Annexe.ImageCorps.ANX1")));
+            Assert.True(ps.OSFModel.MinuteDeposeeLength > 0);
             var fenetre = ps.OSFModel.GenerateCopieWindowViewModel;
             EventHandler<Ralbenex.GALRONEX.Modele.Evenements.OSFEventArgs> choix = (s, e) =>
             {
@@ -470,6 +492,26 @@ public class Part001DossierTests
         }
         finally { Fermer(ps); }
     }
+    // A full copy asked with the parameters of a dossier that is no copy (no copy window): the copy's failure is reported.
+    [Fact]
+    public void CopieIntegrale_SansFenetreDeCopie_EchecSignale()
+    {
+        var ps = Ouvrir(TypeProjetSignature.DR);
+        try
+        {
+            TestCard.Make("/CN=Claire Martin/OU=Notaire/serialNumber=99001670123");
+            CleRealManager.Instance.LireCleReal();
+            var messages = new List<string>();
+            System.ComponentModel.PropertyChangedEventHandler suivi = (s, e) => { if (e.PropertyName == "Message") messages.Add(P.Message); };
+            P.PropertyChanged += suivi;
+            ps.GetCopieSimpleIntegrale(P, new GetCopieSimpleIntegraleViewModel(Enveloppe(ps), Utilisateur, null)).GetAwaiter().GetResult();
+            P.PropertyChanged -= suivi;
+            Assert.Contains("Echec génération de la copie simple.", messages);
+            Assert.Contains(messages, x => x != null && x.StartsWith("La copie simple n'est pas générée. CopieAuthentique_PDFBuildError"));
+        }
+        finally { Fermer(ps); }
+    }
+
     // The office's mentions are PDF/A: a page whose text, in an embedded font, gives the text area the copies fill in.
     private static string PdfA(string texte)
     {

@@ -24,6 +24,7 @@ using V4 = Ralbenex.GALRONEX.Services.DOM.Model.EcaaseV4;
 public class Part003Tests : IDisposable
 {
     private readonly string dossier = Path.Combine(Path.GetTempPath(), "Part003Tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string repertoire = Ralbenex.GALRONEX.Preferences.Preferences.Instance.RepertoireDeTravailLocal;
 
     public Part003Tests()
     {
@@ -31,7 +32,11 @@ public class Part003Tests : IDisposable
         Ralbenex.GALRONEX.Preferences.Preferences.Instance.RepertoireDeTravailLocal = dossier;
     }
 
-    public void Dispose() => Directory.Delete(dossier, true);
+    public void Dispose()
+    {
+        Ralbenex.GALRONEX.Preferences.Preferences.Instance.RepertoireDeTravailLocal = repertoire;
+        Directory.Delete(dossier, true);
+    }
 
     #region flux built with the schema classes
 
@@ -287,7 +292,7 @@ public class Part003Tests : IDisposable
         }
         var vide = new FluxRecueilSignatureNotaireParticipantFacade(SchemaEcaase.EcaaseV500);
         Assert.Null(vide.GetRecueilSignature());
-        Assert.Throws<ArgumentOutOfRangeException>(() => new FluxRecueilSignatureNotaireParticipantFacade(SchemaEcaase.FluxEnvoi).GetRecueilSignature());
+        Assert.Throws<ArgumentOutOfRangeException>(() => new FluxRecueilSignatureNotaireParticipantFacade(SchemaEcaase.EcaaseV1).GetRecueilSignature());
     }
 
     // The program's copy of a recueil goes back to the schema unchanged, signature included.

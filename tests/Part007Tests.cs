@@ -86,6 +86,12 @@ public class Part007Tests
         Assert.Equal(EtatSeanceSignatureADistance.Inexistante, inconnue.EtatSeance);
         Assert.Equal("La séance n'existe pas.", inconnue.ErreurMetier);
 
+        // A refused start has no session id: the back office's message is the error.
+        var refus = new InitialiserSeanceSignatureResponse(Reponse<Refs.InitialiserSeanceSignatureActeADistance.ReponseService>(HttpStatusCode.BadRequest,
+            "{\"Code\":\"PARTICIPANTS\",\"Message\":\"La séance n'a aucun notaire participant.\"}"));
+        Assert.Equal("La séance n'a aucun notaire participant.", refus.ErreurMetier);
+        Assert.Null(refus.ErreurTechnique);
+
         var recueil = new GetEtatRecueilActeADistanceResponse(Reponse<Refs.GetEtatRecueilActeADistance.ReponseService>(HttpStatusCode.InternalServerError, ""));
         Assert.Equal(EtatRecueil.Erreur, recueil.EtatRecueil);
 

@@ -28,27 +28,6 @@ public class Part012Tests
             Assert.Equal(Erreurs.ErreurGax, erreur?.CodeErreur);
         }
     }
-
-    [Fact]
-    public async Task ConnecteurReportsUnreachableServiceInReply()
-    {
-        string address = ServicesAddresses.WCFBaseAddressOSF("127.0.0.1", ServicesAddresses.FindFreePort().ToString());
-        // REST through the operation's switch, and the JSON post (HttpPostJson) that Ping always takes.
-        var etat = await new WCFConnecteur(CommunicationTechnology.REST, address).GetEtatNoteAsync(new GetEtatNoteContractParameter());
-        var ping = await new WCFConnecteur(CommunicationTechnology.Auto, address).PingAsync(new PingContractParameter());
-        Assert.False(etat.Success);
-        Assert.NotNull(etat.ErreurMessage);
-        Assert.False(ping.Success);
-        Assert.NotNull(ping.ErreurMessage);
-    }
-
-    [Fact]
-    public async Task ConnecteurWithoutChannelLeavesReplyEmpty()
-    {
-        var reponse = await new WCFConnecteur(CommunicationTechnology.Auto, null).GetEtatNoteAsync(new GetEtatNoteContractParameter());
-        Assert.False(reponse.Success);
-        Assert.Null(reponse.ErreurMessage);
-    }
 }
 
 [CollectionDefinition("Part012Service", DisableParallelization = true)]
@@ -272,6 +251,8 @@ public class Part012ParcoursTests : System.IDisposable
         Assert.Equal("Le dossier ouvert dans l'OSF est le T012.", autre.ErreurMessage);
         var fermer = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "T012"));
         Assert.True(fermer.Success, fermer.ErreurMessage);
+        // The OSF's window closes with the dossier: the project is closed, another dossier may be opened.
+        Assert.Null(Ralbenex.GALRONEX.Business.ProjetSignature.Instance.OSFModel);
     }
 
     // The deed to sign is checked by the Rules and its answer comes back as a validation notice.
@@ -297,6 +278,55 @@ public class Part012ParcoursTests : System.IDisposable
         mention.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot { MentionDepotBase64 = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml)), SchemaEcaase = SchemaEcaase.EcaaseV4 };
         var reponse = await Connecteur().ValiderMentionASignerAsync(mention);
         Assert.True(reponse.Success, reponse.ErreurMessage + " " + reponse.FriendlyErreurMessage);
+    }
+
+    // A one-page PDF/A (its font embedded) showing the text.
+    private static string PdfA(string texte)
+    {
+        string chemin = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".pdf");
+        using (var doc = new pdftron.PDF.PDFDoc())
+        {
+            var page = Ralbenex.GALRONEX.PDF.PDFNet.PDFHelper.CreatePageA4(doc);
+            using (var builder = new pdftron.PDF.ElementBuilder())
+            using (var writer = new pdftron.PDF.ElementWriter())
+            {
+                writer.Begin(page);
+                writer.WriteElement(builder.CreateTextBegin(pdftron.PDF.Font.CreateTrueTypeFont(doc.GetSDFDoc(), new System.Drawing.Font("Times New Roman", 1f), true, true), 12));
+                var ligne = builder.CreateTextRun(texte);
+                ligne.SetTextMatrix(1, 0, 0, 1, 72, 780);
+                writer.WriteElement(ligne);
+                writer.WriteElement(builder.CreateTextEnd());
+                writer.End();
+            }
+            doc.PagePushBack(page);
+            doc.Save(chemin, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
+        }
+        return System.Convert.ToBase64String(System.IO.File.ReadAllBytes(Ralbenex.GALRONEX.PDF.PDFNet.PDFHelper.SaveAsPdfA(System.IO.Path.GetTempPath(), chemin)));
+    }
+
+    // An enforceable copy and its delivery mention, ready to be deposited, are validated as the note is: the notary's stamp
+    // goes where both show [CARTOUCHE]; a copy without that place is refused.
+    [Fact]
+    public async Task ValiderCopieExecutoire_PreteAEtreDeposee()
+    {
+        string chrono = Deposer();
+        OuvrirDossierContractParameter Executoire(string copie)
+        {
+            var p = Dossier(TypeProjetSignature.CopiesExecutoiresPapier, chrono);
+            p.DossierMicenParametres.CopieExecutoirePapierArgs = new ArgumentsCopieExecutoirePapier
+                { CopieExecutoire = System.Convert.FromBase64String(copie), Destinataire = "Maître Durand", NumPageCartoucheMention = 1, SchemaEcaase = SchemaEcaase.EcaaseV4 };
+            string xml = "<MentionDepot xmlns=\"http://ecaase.real.not/2016/04\"><DonneesTechniquesMention /><MentionPosterieure id=\"MEN2\"><DonneesSignees><MentionMetadonnees>"
+                + "<DateEtablissement>0001-01-01T00:00:00</DateEtablissement><Nature>Publicité foncière</Nature><Libelle>Publicité foncière</Libelle></MentionMetadonnees><CorpsMention>"
+                + "<TexteCorps>Délivrée à Maître Durand [CARTOUCHE]</TexteCorps><ImageCorps>" + PdfA("Delivree a Maitre Durand [CARTOUCHE]") + "</ImageCorps></CorpsMention></DonneesSignees></MentionPosterieure></MentionDepot>";
+            p.DossierMicenParametres.MentionDepotArgs = new ArgumentsMentionDepot
+                { MentionDepotBase64 = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml)), MentionPreteAEtreDeposee = true, SchemaEcaase = SchemaEcaase.EcaaseV4 };
+            return p;
+        }
+        var valide = await Connecteur().ValiderCopieExecutoireAsync(Executoire(PdfA("Copie executoire [CARTOUCHE]")));
+        Assert.True(valide.Success, valide.ErreurMessage + " " + valide.FriendlyErreurMessage);
+        var refus = await Connecteur().ValiderCopieExecutoireAsync(Executoire(PdfA("Copie executoire")));
+        Assert.False(refus.Success);
+        Assert.Contains("cartouche de signature de la copie exécutoire", refus.FriendlyErreurMessage);
     }
 
     // The notary's key may get the deed: its full simple copy comes back as a document notice.

@@ -183,8 +183,9 @@ namespace Ralbenex.GALRONEX.Business
             }
             catch (Exception ex)
             {
-                // Cleared so later steps cannot pick up a path from an earlier build.
-                this.OSFModel.GenerateCopieWindowViewModel.CopiePrepareeCompletePath = null;
+                // Cleared so later steps cannot pick up a path from an earlier build (a dossier that is not a copy has no copy window).
+                if (this.OSFModel.GenerateCopieWindowViewModel != null)
+                    this.OSFModel.GenerateCopieWindowViewModel.CopiePrepareeCompletePath = null;
 
                 OSFErreurArgs erreur = OSFErreurArgs.OSFError(this.ChronoOffice, this.ChronoMicen, Evenements.CopieAuthentiqueGeneration, Erreurs.CopieAuthentique_PDFBuildError, string.Empty, true, ex);
                 this.NotifierErreur(erreur);

@@ -136,7 +136,6 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // left out of the build: it calls ProjetSignature.ValideCopieExecutoireFromLRAAsync, which 001 leaves out; the copy in SignatureContractService.cs is kept
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
             ValiderCopieExecutoireContractReponse response = new ValiderCopieExecutoireContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
@@ -168,7 +167,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 // the using block disposes it whether validation succeeds, fails or throws.
                 using (ValiderCopieExecutoireViewModel viewModel = new ValiderCopieExecutoireViewModel(parameter.DossierMicenParametres, parameter.UserParametres))
                 {
-                    await ProjetSignature.Instance.ValideCopieExecutoireFromLRAAsync(viewModel);
+                    await ProjetSignature.Instance.ValiderCopieExecutoireAsync(viewModel, null);
                     // Validation outcome comes from the view model rather than an exception, so
                     // warnings reach the caller through IsWarning together with the message and
                     // details.
@@ -185,7 +184,6 @@ namespace Ralbenex.GALRONEX.WCFContract
 
             return response;
         }
-#endif
 
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {

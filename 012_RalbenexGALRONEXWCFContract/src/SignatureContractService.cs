@@ -178,6 +178,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
             return reponse;
         }
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         /// <summary>
         /// This operation and the ones that follow always reply with an error whatever the input,
         /// even a null parameter. Callers must read the error flag rather than expect a fault.
@@ -188,6 +189,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             response.SetError("La méthode ValiderCopieExecutoire n'est pas implementée.");
             return response;
         }
+#endif
 #if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {

@@ -13,12 +13,18 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Acte
         public string ChronoMicen { get; set; }
 
         /// <summary>
-        /// Only chronoMicen is stored. The annexes flag and path take no part in the request built
-        /// here.
+        /// The deed's annexes are taken out of the flux received into this folder (when hasAnnexesActe), with the
+        /// tags of the minute's schema.
         /// </summary>
+        public bool HasAnnexesActe { get; set; }
+        public string AnnexesActeDocumentsPath { get; set; }
+        public SchemaEcaase SchemaEcaase { get; set; }
+
         public GetCopieActeOuMentionCouranteRequest(string chronoMicen, bool hasAnnexesActe, string annexesActeDocumentsPath)
         {
             this.ChronoMicen = chronoMicen;
+            this.HasAnnexesActe = hasAnnexesActe;
+            this.AnnexesActeDocumentsPath = annexesActeDocumentsPath;
         }
     }
 }

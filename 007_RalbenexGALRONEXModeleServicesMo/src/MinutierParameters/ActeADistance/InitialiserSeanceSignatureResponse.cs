@@ -21,7 +21,7 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.ActeADistanc
         {
             base.AnalyseData();
             //cas particulier : même si la réponse métier est KO, le flux peut revenir un IdSeance valide mais avec des réquirements KO
-            if (string.IsNullOrWhiteSpace(this.ReponseDTO.IdSeance) && !string.IsNullOrWhiteSpace(this.ErreurMetier))
+            if (string.IsNullOrWhiteSpace(this.ReponseDTO?.IdSeance) && !string.IsNullOrWhiteSpace(this.ErreurMetier))
                 base.AnalyseMessageStructure();
 
         }

@@ -52,6 +52,16 @@ namespace Ralbenex.GALRONEX.Services.APIRest.References.GetCopieActeOuMentionCou
         {
             var reponse = Executer(new ReponseService { ChronoMicen = requete.ChronoMicen, FluxOriginalLength = null, }, contexte, "GET", $"actes/{E(requete.ChronoMicen)}/copie");
             reponse.FluxOriginalLength = reponse.StatusCode == System.Net.HttpStatusCode.OK ? reponse.ReponseStructuree<Services.DTO.APIRestDTO.AutresDTO.FluxDTO>()?.Flux?.Length : null;
+            // The deed's annexes are taken out of the flux received into the folder given, a marker left in their place
+            // (the deposit puts them back from there); the flux's length is then that of the whole minute.
+            if (reponse.StatusCode == System.Net.HttpStatusCode.OK && requete.HasAnnexesActe && Common.IO.FileUtil.TryToCreateDirectory(requete.AnnexesActeDocumentsPath))
+            {
+                var contenu = new Common.TaskResults.ReadResponseAsyncTaskResult(Common.IO.FileUtil.NewRandomFileName(Common.IO.RalbenexPath.LocalTempWebRequestSerializerPath, "from.Json"));
+                System.IO.File.WriteAllText(contenu.ContentPath, reponse.HttpMessage);
+                new Common.FluxOptimizer.AnnexesActeController(requete.SchemaEcaase).ExtraireDocuments(contenu, requete.AnnexesActeDocumentsPath, false, out long? fluxOriginalLength);
+                reponse.HttpMessage = System.IO.File.ReadAllText(contenu.ContentPath);
+                reponse.FluxOriginalLength = fluxOriginalLength ?? reponse.FluxOriginalLength;
+            }
             return reponse;
         }
     }

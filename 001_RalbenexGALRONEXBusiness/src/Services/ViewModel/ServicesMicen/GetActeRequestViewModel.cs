@@ -22,7 +22,7 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
             : base(monitor, logiciel, environnement)
         {
             SchemaEcaase = schema;
-            _requete = new GetCopieActeOuMentionCouranteRequest(chronoMicen, hasAnnexesActe, annexesActeDocumentsPath);
+            _requete = new GetCopieActeOuMentionCouranteRequest(chronoMicen, hasAnnexesActe, annexesActeDocumentsPath) { SchemaEcaase = schema };
         }
 
         public SchemaEcaase SchemaEcaase { get; }
