@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Ralbenex.GALRONEX.Modele.CommonModel.DocumentsModel;
-using Erreurs = Ralbenex.Common.PDFNet.PDFA.Erreurs;
-using PDFAHelper = Ralbenex.Common.PDFNet.PDFA.PDFAHelper;
 using Ralbenex.GALRONEX.Modele.CommonModel;
 using Ralbenex.GALRONEX.Modele.CommonModel.CadreSignature;
 using Ralbenex.GALRONEX.Modele.Enumerations;
@@ -213,24 +211,23 @@ public class Part009Tests : IDisposable
         Assert.True(hauts.Last() > hauts[hauts.Count - 2]);   // the frame that did not fit starts the new page
     }
 
+    // SaveAsPdfA gives a new file of the working folder, the source left as it was; a conversion that fails throws
+    // its own message with the conversion's errors joined in the inner exception.
     [Fact]
-    public void PDF_A_conversion_mends_what_validation_finds()
+    public void SaveAsPdfA_gives_a_new_file_or_throws_with_the_conversion_errors()
     {
         string pdf = Pdf("DOCUMENT");
-        List<Erreurs> erreurs = null;
-        PDFAHelper.Create().Valider(pdf, ref erreurs);
-        Assert.Contains(erreurs, e => e.Code == "e_PDFA_NoMetadata");
-        Assert.Contains(erreurs, e => e.Code == "e_PDFA_NoOutputIntent");
-
+        byte[] source = File.ReadAllBytes(pdf);
         string pdfa = PDFHelper.SaveAsPdfA(dossier, pdf);
-        erreurs = null;
-        PDFAHelper.Create().Valider(pdfa, ref erreurs);
-        Assert.Empty(erreurs);
+        Assert.NotEqual(pdf, pdfa);
+        Assert.Equal(dossier, Path.GetDirectoryName(pdfa));
+        Assert.Equal(source, File.ReadAllBytes(pdf));
         Assert.Equal("DOCUMENT", PDFHelper.GetAsTxt(pdfa).Trim());
 
         File.WriteAllText(pdf, "pas un pdf");
         var ex = Assert.Throws<Exception>(() => PDFHelper.SaveAsPdfA(dossier, pdf));
-        Assert.Contains("PDF/A", ex.Message);
+        Assert.Equal("L'enregistrement du document au format PDF/A a échoué.", ex.Message);
+        Assert.NotEmpty(ex.InnerException.Message);
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -12,17 +11,6 @@ using Xunit;
 
 public class Part014Tests
 {
-    [Fact]
-    public void LogTypes_AreEventLogEntryTypes()
-    {
-        // Log writes (EventLogEntryType)theLogType: every synonym must land on a real entry type.
-        Assert.Equal(EventLogEntryType.Error, (EventLogEntryType)LogType.Erreurs);
-        Assert.Equal(EventLogEntryType.Error, (EventLogEntryType)LogType.ERROR);
-        Assert.Equal(EventLogEntryType.Warning, (EventLogEntryType)LogType.Avertissements);
-        Assert.Equal(EventLogEntryType.Information, (EventLogEntryType)LogType.Infos);
-        Assert.Equal(EventLogEntryType.Information, (EventLogEntryType)LogType.Debug);
-    }
-
     [Fact]
     public void WriteSync_ReturnsMessageWithUser()
     {

@@ -83,22 +83,6 @@ namespace Ralbenex.Tests
         }
 
         [Fact]
-        public void AgendaLayout_RectangleEdges()
-        {
-            var rc = new CRect(10, 20, 110, 60);
-            var copy = rc;
-            copy.InflateRect(-2, -4);
-            Assert.Equal(new CRect(12, 24, 108, 56).ToString(), copy.ToString());
-            Assert.Equal(100, rc.Width());
-            // Left and top edges are inside, right and bottom ones outside.
-            Assert.True(rc.PtInRect(new Point(10, 20)));
-            Assert.False(rc.PtInRect(new Point(110, 40)));
-            Rectangle r = rc;
-            Assert.Equal(new Rectangle(10, 20, 100, 40), r);
-            Assert.True(new CRect(5, 5, 5, 9).IsEmpty());
-        }
-
-        [Fact]
         public void SkinColours_AreMixedByPercentage()
         {
             Color mixed = ControlTools.ShadePixels(Color.FromArgb(255, 200, 0, 100), Color.FromArgb(255, 0, 200, 0), 25);

@@ -9,7 +9,8 @@ using Ralbenex.Common.SecuNav.WinUI;
 using Xunit;
 
 // Part 023: the SecuNav screens. Run under xvfb-run (WinForms needs a display). Screens given by the program are
-// built in memory (no secunav base): two test screens open to everyone, one secured.
+// built in memory (no secunav base): two test screens open to everyone, one secured. The login checks the user in the
+// secunav base (SQL Server, not here): it has no test.
 public class Part023Tests
 {
     public class EcranTest : UCSecuNavEcranBase
@@ -95,16 +96,6 @@ public class Part023Tests
             Assert.Throws<SecuNavException>(() => nav.Naviguer(Ecran("Admin", false), null, false, 0, null));
             Assert.Equal("A", nav.EcranCourant.Code);
             Assert.Single(nav.Historique);
-        }
-    }
-
-    [Fact]
-    public void Login_WithoutTheSecuNavBase_IsRefusedWithItsMessage()
-    {
-        using (var login = new SecuNavLogin { Username = "notaire", Password = "faux" })
-        {
-            Assert.False(login.Login());
-            Assert.Contains("notaire", login.GetLastErrorMessage());
         }
     }
 }

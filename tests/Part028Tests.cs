@@ -1,11 +1,10 @@
 using System.Configuration;
 using Ralbenex.Common.Data;
-using Ralbenex.Common.SecuNav;
 using Ralbenex.GED.Common;
 using Xunit;
 
 // Part 028: GED settings, scopes to manage and rights. The scopes come from the GED business plug-in and the
-// secunav base (SQL Server, not here); rights go through SecuNav's rights check.
+// secunav base (SQL Server, not here). The rights check (UserRights) reads the user's rights from that base: it has no test.
 public class Part028Tests
 {
     static Part028Tests()
@@ -19,13 +18,5 @@ public class Part028Tests
         GEDConstants.ForcerRechargementPerimetresAGerer();
         Assert.Empty(GEDConstants.PerimetresAGerer);
         Assert.False(GEDConstants.GererLesPerimetres);
-    }
-
-    [Fact]
-    public void Admin_NoUserIsNotAdmin_RightsNeedTheBase()
-    {
-        Assert.False(UserRights.IsGEDAdmin(null));
-        Assert.False(UserRights.IsGEDPowerUser(new Utilisateur()));
-        Assert.Throws<SecuNavException>(() => UserRights.IsGEDAdmin(new Utilisateur { Login = "jdupont" }));
     }
 }

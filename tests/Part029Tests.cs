@@ -8,8 +8,8 @@ using Ralbenex.GED.Metier;
 using Xunit;
 
 // Part 029: the GED model. Its store is SQL Server (dbo.DOCUMENT, DOC_INDEX, BIBLIOTHEQUE...), which can't be had
-// here: what goes through the base is checked up to it (its error path); the typing of index values, the copies
-// and the export checks run on objects built in memory.
+// here: what goes through the base (index values stored, minutes by signature date, libraries loaded) has no test;
+// the typing of index values, the copies and the export checks run on objects built in memory.
 public class Part029Tests
 {
     static Part029Tests()
@@ -52,17 +52,6 @@ public class Part029Tests
     }
 
     [Fact]
-    public void Field_StorageColumnFollowsItsType()
-    {
-        Champ champ = new Champ { IdTypeChamp = (short)TYPE_CHAMP.CHOIX };
-        Assert.Equal("ID_CHOIX", champ.NomColStockageDb);
-        champ.NomColStockageDb = "VALEUR_TEXTE_LONG";
-        Assert.Equal((short)TYPE_CHAMP.LONG, champ.IdTypeChamp);
-        champ.NomColStockageDb = "INCONNUE";
-        Assert.Equal((short)TYPE_CHAMP.TEXTE, champ.IdTypeChamp);
-    }
-
-    [Fact]
     public void Document_SavedAsCopy_AndNamedForWebDav()
     {
         Document doc = new Document { Nom = "acte.pdf", Contenu = new byte[] { 1, 2, 3 } };
@@ -74,15 +63,6 @@ public class Part029Tests
         doc.EnregistrerCopieSous(copie);
         Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(copie));
         Directory.Delete(Path.GetDirectoryName(copie), true);
-    }
-
-    [Fact]
-    public void Document_IndexAndMinutes_NeedTheBase()
-    {
-        Document doc = new Document { Nom = "acte.pdf" };
-        Exception ex = Assert.Throws<Exception>(() => doc.AjouterIndex(new Champ { Code = "Nom", IdTypeChamp = (short)TYPE_CHAMP.TEXTE }, "Dupont"));
-        Assert.Equal("Erreur lors de la tentative d'enregistrement de l'index du document.", ex.Message);
-        Assert.ThrowsAny<Exception>(() => Document.ChargerMinutesAvecFiltreSurDateSignature(2010, 2012));
     }
 
     [Fact]

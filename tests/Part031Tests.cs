@@ -9,9 +9,20 @@ using Xunit;
 
 namespace Tests
 {
+    // Each test puts its own card in the reader (OPENTRUST_CARD, OPENTRUST_PIN): the reader is given back as it was found.
     [Collection("CarteDeSignature")]
-    public class Part031Tests
+    public class Part031Tests : IDisposable
     {
+        readonly string _carte = Environment.GetEnvironmentVariable("OPENTRUST_CARD");
+        readonly string _pin = Environment.GetEnvironmentVariable("OPENTRUST_PIN");
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("OPENTRUST_CARD", _carte);
+            Environment.SetEnvironmentVariable("OPENTRUST_PIN", _pin);
+            SessionHelper.ReleaseSession();
+        }
+
         const string Flux = "<?xml version=\"1.0\" encoding=\"utf-8\"?><teleacte><acte Id=\"acte1\"><parties>Dupont</parties></acte><annexe Id=\"annexe1\">plan</annexe></teleacte>";
 
         static void UseCard(string subject, string policies = TestCard.PolicesProduction, bool qualifie = true, params string[] images)
@@ -107,14 +118,6 @@ namespace Tests
             Dictionary<string, byte[]> images = ImageHelper.RecupererImages(exceptions);
             Assert.Equal(new[] { "GRAPHSIG", "SCEAU" }, images.Keys);
             Assert.IsType<OpenTrustException>(Assert.Single(exceptions));
-        }
-
-        [Fact]
-        public void NoCardInTheReaderFailsTheSelection()
-        {
-            Environment.SetEnvironmentVariable("OPENTRUST_CARD", "/nonexistent/card.pfx");
-            SessionHelper.ReleaseSession();
-            Assert.ThrowsAny<Exception>(() => CertificateHelper.GetDNFromCertificate());
         }
 
         [Fact]

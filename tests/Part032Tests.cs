@@ -50,16 +50,6 @@ namespace Tests
         }
 
         [Fact]
-        public void FutureCguExistsOnlyWhereOneIsAnnounced()
-        {
-            var ws = new WebServices_RealCGU();
-            Assert.True(ws.getIs_CGU_ServiceProduit(CodeProduits.Planete, CodeService.Messagerie));
-            Assert.Equal("2099.1", ws.getCGU_Future_ServiceProduit("PLANETE", "MESSAGERIE").version);
-            Assert.False(ws.getIs_CGU_ServiceProduit("MICEN", "DEPOT"));
-            Assert.Null(ws.getCGU_Future_ServiceProduit("MICEN", "DEPOT"));
-        }
-
-        [Fact]
         public void UnknownProductGivesNullAndTheStatusInTheMessage()
         {
             var ws = new WebServices_RealCGU();

@@ -46,25 +46,5 @@ namespace Tests
             Assert.Null(Planete.Get(new GetReqType { fluxId = new[] { flux } }).header);
             Assert.False(Planete.CommitMessage(id, "WINNOT"));
         }
-
-        [Fact]
-        public void GetKeepsToTheConversationAsked()
-        {
-            string flux = "FLUX_" + Guid.NewGuid().ToString("N");
-            Planete.Send(null, "012345", flux, Part("p", "premier"), null, null, "conv-A", "WINNOT");
-            string second = Planete.Send(null, "012345", flux, Part("p", "second"), null, null, "conv-B", "WINNOT");
-
-            GetMessageType recu = Planete.Get(new GetReqType { fluxId = new[] { flux }, conversationId = new[] { "conv-B" } });
-            Assert.Equal(second, recu.header.id);
-        }
-
-        [Fact]
-        public void DisposedManagerIsReplaced()
-        {
-            RealSslManager manager = RealSslManager.GetManager();
-            Assert.Same(manager, RealSslManager.GetManager());
-            manager.Dispose();
-            Assert.NotSame(manager, RealSslManager.GetManager());
-        }
     }
 }

@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
+using Ralbenex.GALRONEX.WCFContract;
+using Ralbenex.GALRONEX.Modele.Enumerations;
+using Ralbenex.GALRONEX.Services.DataContracts.LRA;
 using Ralbenex.WinNotaires.AAE.Services;
 using Xunit;
 
@@ -37,27 +41,41 @@ public class Part039Tests
             PreuvesHelper.TransformXSL(Path.Combine(dir, "temp"), xml, (PreuvesHelper.VersionXSL)9, PreuvesHelper.PreuveType.PreuveDepotActe));
     }
 
+    // The folders of the OSF (040's paths) are made through it: one that can't be made is reported with its name.
     [Fact]
-    public void GetRandomFileName_CreatesTheFolderAndKeepsTheExtension()
+    public void CreateDirectoryIfNotExist_NamesTheFolderItCouldNotMake()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "winnot039-tests", Guid.NewGuid().ToString("N"));
-        string nom = Util.GetRandomPdfFileName(dir);
-        Assert.True(Directory.Exists(dir));
-        Assert.Equal(".pdf", Path.GetExtension(nom));
+        string fichier = Path.GetTempFileName();
+        string dir = Path.Combine(fichier, "sous-dossier");
+        try
+        {
+            var ex = Assert.Throws<ApplicationException>(() => Util.CreateDirectoryIfNotExist(dir));
+            Assert.Equal("Une erreur s'est produite pendant la création du répertoire " + dir, ex.Message);
+            Assert.NotNull(ex.InnerException);
+        }
+        finally { File.Delete(fichier); }
     }
 
+    // A notice the OSF posts to the callback server reaches the server's own subscribers, who stay subscribed when
+    // the server is restarted by force.
     [Fact]
-    public void CallbackServer_StartsOnce_AndDisposeGivesANewInstance()
+    public async Task CallbackServer_RelaysTheNoticesItReceives_AlsoAfterAForcedRestart()
     {
         var serveur = CallbackOSFServeur.Instance;
-        serveur.Start();
-        Assert.True(serveur.IsStarted);
-        Assert.Contains("/MICEN/LRAService", serveur.OSFCallbackBaseAddress);
-        string adresse = serveur.OSFCallbackBaseAddress;
-        serveur.Start();
-        Assert.Equal(adresse, serveur.OSFCallbackBaseAddress);
-        serveur.Dispose();
-        Assert.NotSame(serveur, CallbackOSFServeur.Instance);
-        Assert.False(CallbackOSFServeur.Instance.IsStarted);
+        PostErreurContractParameter recu = null;
+        serveur.OnErreur += (p, r) => { recu = p; r.SetSuccess(); };
+        try
+        {
+            serveur.Start();
+            var erreur = new PostErreurContractParameter("OFF-39", null, Evenements.GETACTE, Erreurs.ErreurGax, "refus");
+            Assert.True((await WebRequestHelper.SendAsync(serveur.OSFCallbackBaseAddress, "/PostErreurAsync", erreur)).Success);
+            Assert.Equal(Erreurs.ErreurGax, recu?.CodeErreur);
+
+            recu = null;
+            serveur.Start(true);
+            Assert.True((await WebRequestHelper.SendAsync(serveur.OSFCallbackBaseAddress, "/PostErreurAsync", erreur)).Success);
+            Assert.Equal("OFF-39", recu?.ChronoOffice);
+        }
+        finally { serveur.Dispose(); }
     }
 }

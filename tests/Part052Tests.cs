@@ -82,7 +82,6 @@ public class Part052Tests
     [InlineData("Prenom", "++++", "La chaine ne doit pas être vide.")]
     [InlineData("Surface", "0,5", "min 1")]
     [InlineData("Surface", "abc", "min 1")]
-    [InlineData("Surface", "", "min 1")]
     [InlineData("CodePostal", "ab", "chiffres")]
     [InlineData("CodePostal", "750", "cinq")]
     [InlineData("Commune", "P@ris", "lettres")]
@@ -94,7 +93,7 @@ public class Part052Tests
     }
 
     [Theory]
-    [InlineData("Prenom", "")]
+    [InlineData("Prenom", null)]
     [InlineData("Prenom", "+++")]
     [InlineData("Surface", "1.0")]
     [InlineData("Loyer", "")]

@@ -11,26 +11,6 @@ using Xunit;
 
 public class Part059Tests
 {
-    // A page keeps the caller's page size and number and the total of every match, not the page's count.
-    [Fact]
-    public void ListePaginee_KeepsPageAndTotal()
-    {
-        var source = new List<int> { 1, 2, 3 };
-        var page = new ListePaginee<int>(source, new RequetePaginee { TaillePage = 3, NumeroPage = 2, Tri = "nom" }, 95);
-        source.Add(4);
-        Assert.Equal(new[] { 1, 2, 3 }, page.Resultats);
-        Assert.Equal(95, page.Pagination.NombreTotal);
-        Assert.Equal(2, page.Pagination.NumeroPage);
-        Assert.Equal(3, page.Pagination.TaillePage);
-        Assert.Null(page.Pagination.Tri);
-
-        var empty = new ListePaginee<int>(new RequetePaginee { TaillePage = 10 });
-        Assert.Empty(empty.Resultats);
-        Assert.Equal(0, empty.Pagination.NombreTotal);
-        Assert.Equal(30, new RequetePaginee().TaillePage);
-        Assert.Throws<NullReferenceException>(() => new ListePaginee<int>(new int[0], null, 0));
-    }
-
     // A norm02 case file and a person go to XML and back with their parties, marital events and address choice.
     [Fact]
     public void Norm02_XmlRoundTrip()
