@@ -267,10 +267,6 @@ namespace Examples
             var etude = ParametresEtude.Current;
             if (string.IsNullOrEmpty(etude.TypeScpNotaire) || string.IsNullOrEmpty(etude.NomEtude))
             {
-                // PARAM has no key: its row is written anew.
-                WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
-                ParametresEtude.ResetCache();
-                etude = ParametresEtude.Current;
                 etude.NomEtude = "OFFICE NOTARIAL";
                 etude.TypeScpNotaire = "NOT";
                 etude.VilleEtude = "PARIS";

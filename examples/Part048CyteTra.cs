@@ -1,17 +1,21 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
-using CyteTra.Entities;
+using Ralbenex.WinNotaires.Teleactes.Business.Depots;
+using Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange;
+using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
+using ZalsaRen.WinNotaires.Common.Teleactes;
 
 namespace Examples
 {
     /// <summary>
-    /// Part 048, the CyteTra side (helper file of Part048.cs): a deed flux exported by the drafting software (Q@Ultima),
-    /// read into the first commit's CyteTra.Entities classes the way CyteTrateDepotImporter.LoadFluxRoot reads it
-    /// (XmlSerializer on fluxRoot), its filing header, parties and properties shown, then written back and read again.
-    ///   cytetra &lt;flux.xml&gt; [sortie.xml]
-    /// The mapping into a DepotActeVente (CyteTrateDepotImporter) is not in the build yet (see README).
+    /// Part 048, the CyteTra side (helper file of Part048.cs): a deed file exported by the drafting software (Q@Ultima)
+    /// imported into a filing by the first commit's importer, as the filing screen's "create from Q@Ultima" does
+    /// (CyteTrateDepotImporter: Initialiser reads the file with LoadFluxRoot, then builds the DepotActeVente), and the
+    /// filing shown: its header, drafter, parties, properties with their rights, dispositions and price. The import looks
+    /// each property's registry office (SAGES code) up in the town reference table (TOPAD) of the office database
+    /// (043's MariaDB copy, `E 043 schema`); a town it lacks gives none.
+    ///   cytetra &lt;flux.xml&gt; [odbc]
     /// </summary>
     public static partial class Part048
     {
@@ -20,50 +24,61 @@ namespace Examples
             code = 0;
             if (args.Length < 2 || args[0] != "cytetra")
                 return false;
-            code = CyteTra(args[1], args.Length > 2 ? args[2] : Path.Combine(Path.GetTempPath(), "cytetra048.xml"));
+            code = CyteTra(args);
             return true;
         }
 
-        private static fluxRoot ReadFlux(string path)
+        private static int CyteTra(string[] args)
         {
-            using (var stream = File.OpenRead(path))
-                return (fluxRoot)new XmlSerializer(typeof(fluxRoot)).Deserialize(stream);
-        }
-
-        private static int CyteTra(string path, string output)
-        {
-            fluxRoot flux = ReadFlux(path);
-            if (flux.ActeVente == null)
+            string path = args[1];
+            if (!File.Exists(path))
             {
-                Console.WriteLine("Flux sans acte de vente : " + (flux.AttestationApresDeces != null ? "attestation après décès"
-                    : flux.Servitude != null ? "servitude" : flux.Inscription != null ? "inscription" : "aucune formalité"));
+                Console.WriteLine("Fichier introuvable : " + path);
                 return 1;
             }
-            Depot_Acte_Vente_Type depot = flux.ActeVente.depot;
-            Console.WriteLine("Acte de vente : action {0}, nature {1}, acte du {2:d}, multidisposition {3}",
-                depot.actionCH.typeaction, depot.natureformalite, depot.dateacte, depot.multidisposition);
-            Formalite_Acte_Vente_Type formalite = flux.ActeVente.formalite;
-            Console.WriteLine("Rédacteur : {0} ({1})", formalite.redacteur?.nom, formalite.redacteur?.lieuresidence);
-            foreach (PartiesActe partie in formalite.parties ?? new PartiesActe[0])
+            Bureau(args, 2);
+            var importer = new CyteTrateDepotImporter(1, path, TypeDepot.DepotActe);
+            importer.Initialiser();
+            DepotActeVente depot = importer.DepotActeVente;
+            if (importer.FluxRoot.ActeVente == null)
             {
-                var pp = partie.Item as Personne_Physique_Type1;
-                var pm = partie.Item as Personne_Morale_Type1;
-                Console.WriteLine("Partie {0} ({1}) : {2}", partie.identifiant, partie.qualite,
-                    pp != null ? pp.etatcivil.civilite + " " + pp.etatcivil.nom + " " + string.Join(" ", (pp.etatcivil.prenom ?? new Prenom_Etat_Civil_Type[0]).Select(p => p.prenom))
-                    : pm?.raisonsociale);
+                Console.WriteLine("Flux sans acte de vente : " + depot.TypeDeDepot);
+                return 1;
             }
-            foreach (Immeuble_Acte_Type immeuble in formalite.immeubleacte ?? new Immeuble_Acte_Type[0])
-                Console.WriteLine("Immeuble {0} ({1}) : {2}", immeuble.immeuble.identifiant, immeuble.immeuble.natureimmeuble,
-                    string.Join(", ", (immeuble.immeuble.volume ?? new Volume_Type[0]).SelectMany(v => v.cadastre ?? new Reference_Cadastrale_Teleactes_Type[0])
-                        .Select(c => c.codedepartement + c.codecommune + " " + c.section + " " + c.numero)));
+            var formalite = depot.DepotActeDeVente.Formalite;
+            Console.WriteLine("Dépôt {0} : action {1} {2}, nature {3}, acte du {4:d}, multidisposition {5}", depot.TypeDeDepot,
+                formalite.ActionCH.Type_action, formalite.ActionCH.Numero_action, formalite.NatureFormalite, formalite.DateActe, formalite.Multidisposition);
+            Console.WriteLine("Rédacteur : {0} ({1})", depot.Redacteur.Nom, depot.Redacteur.LieuResidence);
+            foreach (var partie in depot.Vendeurs.Concat(depot.Acquereurs))
+                Console.WriteLine("{0} {1} : {2}", partie.Qualite == ZalsaRen.WinNotaires.Common.Teleactes.Enum_Qualite_intervention.B ? "Acquéreur" : "Vendeur",
+                    partie.Identifiant, Partie(partie));
+            foreach (var immeuble in depot.ImmeubleActeCollection)
+            {
+                ImmeubleType i = immeuble.Immeuble;
+                Console.WriteLine("Immeuble {0} ({1}) : {2}, {3} ; cadastre {4}", i.Identifiant, i.NatureImmeubleAvecSansEdd, i.Description, Adresse(i.Adresse),
+                    string.Join(", ", i.VolumeCollection.SelectMany(v => v.CadastreCollection).Select(c => c.Code_departement + c.Code_commune + " " + c.Section + " " + c.Numero + (string.IsNullOrEmpty(c.CodeSages) ? "" : " (SAGES " + c.CodeSages + ")"))));
+                Console.WriteLine("  vendeurs {0} ; droits {1}", string.Join(", ", immeuble.VendeurCollection),
+                    string.Join(", ", immeuble.DroitAcquereurCollection.Select(d => d.TypeDroit + " " + d.Acquereur.Identifiant + " " + d.Acquereur.NomPrenom.Trim())));
+            }
+            foreach (var disposition in depot.Dispositions)
+                Console.WriteLine("Disposition {0} ({1}) : immeubles {2}", disposition.Identifiant, disposition.TypeDisposition,
+                    string.Join(", ", disposition.Immeubles.Select(i => i.Immeuble.Identifiant)));
+            Console.WriteLine("Prix : {0:N2} EUR, modalités {1}", depot.PrixVente.PrixTransaction, string.Join(", ", depot.PrixVente.ModalitePaiementCollection));
+            return 0;
+        }
 
-            var serializer = new XmlSerializer(typeof(fluxRoot));
-            using (var stream = File.Create(output))
-                serializer.Serialize(stream, flux);
-            fluxRoot relu = ReadFlux(output);
-            bool same = relu.ActeVente.depot.dateacte == depot.dateacte && relu.ActeVente.formalite.parties.Length == formalite.parties.Length;
-            Console.WriteLine("Flux réécrit : " + output + (same ? " (relu à l'identique)" : " (différent à la relecture)"));
-            return same ? 0 : 1;
+        private static string Partie(Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe partie)
+        {
+            if (partie.ClientPersonneMorale != null)
+                return partie.ClientPersonneMorale.Raison_sociale + ", " + Adresse(partie.ClientPersonneMorale.Adresse);
+            var pp = partie.ClientPersonnePhysique;
+            return pp.Etat_civil.Civilite + " " + pp.Etat_civil.Nom + " " + string.Join(" ", pp.Etat_civil.PrenomCollection.Select(p => p.Prenom))
+                + ", né(e) le " + pp.Etat_civil.Date_naissance + " à " + pp.Etat_civil.Commune_naissance + ", " + string.Join(" / ", pp.AdresseCollection.Select(Adresse));
+        }
+
+        private static string Adresse(AdresseType a)
+        {
+            return a == null ? "sans adresse" : (a.Voie_numero + " " + a.Voie_type + " " + a.Voie + ", " + a.Code_postal + " " + a.Localite).Trim();
         }
     }
 }

@@ -1,21 +1,27 @@
 using System;
-using System.IO;
+using System.Data;
+using System.Linq;
 using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Teleactes.Business.EtatCivil;
 using Ralbenex.WinNotaires.Teleactes.Business.Serialisation.EtatCivil;
-using Ralbenex.WinNotaires.Teleactes.Common.EtatCivil;
 using Ralbenex.WinNotaires.Teleactes.Common.EtatCivil.Enum;
+using ZalsaRen.WinNotaires.Business;
 
 namespace Examples
 {
     /// <summary>
-    /// Part 048, civil status (helper file of Part048.cs): a COMEDEC request for one person built the way
-    /// DemandeEtatCivil.Create fills it (V5 format D.0.5an, the birth as the event of a VAN request), checked against
-    /// its schemas and rules (IsDemandeValide), then written as its unsigned message_demande flux and its routing envelope:
-    ///   etatcivil &lt;VAN|VAM|VAD&gt; &lt;nom&gt; &lt;prénom&gt; &lt;jj/mm/aaaa&gt; &lt;M|F&gt; [commune] [code insee] [pays] [odbc]
-    /// The office database is 043's MariaDB copy (`E 043 schema`): its PARAM row gives the CRPCEN of the request's
-    /// identifier, its ETATCIVP row the civil-status motive the rules expect (both set here when empty).
-    /// The event (birth, marriage or death) is on that date and in that place. Exit code 0 when the request is valid.
+    /// Part 048, civil status (helper file of Part048.cs): a COMEDEC request for a client of a file, made by the first
+    /// commit's DemandeEtatCivil.Create as the request screen makes it (the requester from the office settings and the
+    /// notary, the holder and the event from the client, the birth place's INSEE code from the town reference table,
+    /// format, recipient, motive, identifier and envelope; its document row saved, then checked), checked again with
+    /// IsDemandeValide for the list of failed rules, and written as its unsigned message_demande flux and envelope:
+    ///   etatcivil &lt;VAN|VAD&gt; &lt;nom&gt; &lt;prénom&gt; &lt;jj/mm/aaaa&gt; &lt;M|F&gt; [commune] [code insee] [pays] [odbc]
+    /// The office database is 043's MariaDB copy (`E 043 schema`). What the office enters once is set here when absent:
+    /// its PARAM row (CRPCEN of the request's identifier), its ETATCIVP row (the civil-status motive), its user (a
+    /// notary, the requester's name), and the town reference row (TOPAD) of the birth place, which the office's
+    /// reference tables hold. The client and its file are new at each run: born on that date in that place (VAN), or
+    /// dead then there (VAD). A marriage check (VAM) takes the client's spouse and marriage record, which this client lacks.
+    /// Exit code 0 when the request is valid.
     /// </summary>
     public static partial class Part048
     {
@@ -24,66 +30,89 @@ namespace Examples
             code = 0;
             if (args.Length < 6 || args[0] != "etatcivil")
                 return false;
+            TypeActeEC type;
+            DateTime naissance;
+            if (!Enum.TryParse(args[1], out type) || !DateTime.TryParseExact(args[4], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture,
+                System.Globalization.DateTimeStyles.None, out naissance) || (args[5] != "M" && args[5] != "F"))
+            {
+                Console.WriteLine("usage: 048 etatcivil <VAN|VAD> <nom> <prénom> <jj/mm/aaaa> <M|F> [commune] [code insee] [pays] [odbc]");
+                code = 2;
+                return true;
+            }
+            string commune = args.Length > 6 ? args[6] : "PARIS", insee = args.Length > 7 ? args[7] : "75056", pays = args.Length > 8 ? args[8] : "FRANCE";
             Bureau(args, 9);
             EtatCivilBureau();
-            DemandeEtatCivil demande = DemandeEtatCivilExemple((TypeActeEC)Enum.Parse(typeof(TypeActeEC), args[1]), args[2], args[3],
-                DateTime.ParseExact(args[4], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), (Sexe)Enum.Parse(typeof(Sexe), args[5]),
-                args.Length > 6 ? args[6] : "PARIS", args.Length > 7 ? args[7] : "75056", args.Length > 8 ? args[8] : "FRANCE");
+            Commune(commune, insee);
+
+            var dossier = new Dossier { Nom = "ETAT CIVIL " + args[2] };
+            var client = new Client { Nom = args[2], Prenom = args[3], Qualite = args[5] == "M" ? "Monsieur" : "Madame", Type = ZalsaRen.WinNotaires.Common.TypeClientWinnot.PersonnePhysique,
+                DateNaissance = naissance, LieuNaissance = commune, PaysNaissance = pays };
+            if (type == TypeActeEC.VAD) // the event of a death check is the client's death
+            {
+                client.DateNaissance = DateTime.MinValue;
+                client.DateDeces = naissance;
+                client.LieuDeces = commune;
+                client.PaysDeces = pays;
+            }
+            if (!dossier.Save() || !client.Save())
+            {
+                Console.WriteLine("Dossier ou client non enregistré");
+                code = 1;
+                return true;
+            }
+            DemandeEtatCivil demande = DemandeEtatCivil.Create(dossier.Num, 0, client.Num, type, null, false);
             string erreurs;
             bool valide = DemandeEtatCivil.IsDemandeValide(demande, out erreurs); // the schemas (request, envelope), then the rules
             Console.WriteLine(DemandeEtatCivilSend.GetUnsignedFlux(demande));
             Console.WriteLine(demande.Message_Enveloppe_Demande.ToXmlString());
-            Console.WriteLine(demande.Titre);
+            Console.WriteLine(demande.Titre + " (document " + demande.NumeroDocument + ", état " + demande.Etat + ")");
             Console.WriteLine(valide ? "Demande valide" : "Demande non valide :" + Environment.NewLine + erreurs);
             code = valide ? 0 : 1;
             return true;
         }
 
-        /// <summary>The office's civil-status settings, entered once in the set-up screen: the motive of its requests.</summary>
+        /// <summary>
+        /// The office's civil-status settings and user, entered once in the set-up screens: the motive of its requests,
+        /// and the connected user, a notary, whose name the requester carries.
+        /// </summary>
         public static void EtatCivilBureau()
         {
-            WinnotDB.Connection.ExecuteSQL("INSERT INTO ETATCIVP (MOTIFSCEC, STATUTCGU) SELECT 'VENTE', 2 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ETATCIVP)");
+            Reference("ETATCIVP", new[] { "MOTIFSCEC", "STATUTCGU" }, new object[] { "VENTE", 2 }, 0);
             Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.ResetCache();
+            if (Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte) == null)
+                new Utilisateur { Initiales = ParametresIni.DernierConnecte, Nom = "LEROY", Categorie = TypeUtilisateur.Notaire }.Save();
+        }
+
+        /// <summary>The town reference row (TOPAD) of a commune and its INSEE code (department, then commune).</summary>
+        public static void Commune(string commune, string insee)
+        {
+            int dep = insee.StartsWith("97") ? 3 : 2;
+            Reference("TOPAD", new[] { "CODE_DEP", "CODE_COM", "LIB_COM" }, new object[] { insee.Substring(0, dep), insee.Substring(dep), commune.ToUpper() }, 3);
+            ToPadCollection.ResetCache();
         }
 
         /// <summary>
-        /// A request of dossier 125, deed 3, document 1 (Create's simulation number) filled in Create's order: header,
-        /// requester (the office), act type, holder, event, version, context, motive, identifier and envelope.
+        /// Inserts a reference row unless the table holds one with the same first <paramref name="keys"/> values (with
+        /// no key, unless the table holds any row); the values are parameters.
         /// </summary>
-        public static DemandeEtatCivil DemandeEtatCivilExemple(TypeActeEC type, string nom, string prenom, DateTime date, Sexe sexe,
-            string commune, string insee, string pays)
+        public static void Reference(string table, string[] columns, object[] values, int keys)
         {
-            var demande = new DemandeEtatCivil(125, 3);
-            demande.NumeroDocument = 1;
-            demande.Entete = new EnteteDemande { Horodatage = DateTime.Now };
-            demande.Demandeur = new DemandeurType
+            using (IDbConnection cn = WinnotDB.Connection.GetDBConnection())
             {
-                Qualite = "Maître", Nom = "DURAND-", Mail = "office@example.org", Telephone = "0102030405",
-                Adresse = new DemandeurAdresse { Voie = "1 RUE DE LA PAIX", Code_postal = "75002", Commune = "PARIS", Pays = "France" }
-            };
-            demande.QualificationDemande.TypeActe = type;
-            var titulaire = new TitulaireTypeV5 { Nom = nom, Sexe = sexe, Ordre = 1, JourNaissance = date.Day.ToString("00"),
-                MoisNaissance = date.Month.ToString("00"), AnneeNaissance = date.Year.ToString(), Libelle_paysNaissance = pays,
-                Code_communeNaissance = insee, Libelle_communeNaissance = commune, DepartementNaissance = insee.Length >= 2 ? insee.Substring(0, 2) : "" };
-            titulaire.Prenoms_Collection.Add(new prenomType { Numero = 1, Prenom = prenom });
-            demande.TitulaireCollection.Add(titulaire);
-            demande.Evenement = new EvenementType
-            {
-                DateEvenement = new dateJourMoisHeureNonObligatoiresType { Jour = titulaire.JourNaissance, Mois = titulaire.MoisNaissance, Annee = titulaire.AnneeNaissance },
-                Lieu = new LieuObligatoireType { Libelle_pays = pays, Code_commune = insee, Libelle_commune = commune, Departement = titulaire.DepartementNaissance }
-            };
-            demande.Titre = type + " - " + (sexe == Sexe.M ? "MONSIEUR " : "Madame ") + nom + " " + prenom;
-            demande.Version = EnumVersionFormat.A5Demande.ToString();
-            demande.Entete.VersionFormat = EnumVersionFormat.A5Demande;
-            demande.Ruleset = "V5";
-            demande.Entete.ContexteDemande = "125-3-1-0";
-            demande.QualificationDemande.RefDemande = demande.Entete.ContexteDemande;
-            demande.QualificationDemande.Complement = DemandeEtatCivil.GetMotifDemandeEtatCivilFromType(125, 3,
-                ZalsaRen.WinNotaires.Common.Constantes.EnumDestinataireEtatCivil.ANTS);
-            demande.Message_Enveloppe_Demande.QualificationDemande.Complement = demande.QualificationDemande.Complement;
-            demande.Entete.IdDemande = DemandeEtatCivilSend.SetIdentifiantSysteme(demande);
-            demande.Message_Enveloppe_Demande = DemandeEtatCivilSend.SetMessage_Enveloppe_Demande(demande);
-            return demande;
+                cn.Open();
+                using (IDbCommand command = cn.CreateCommand())
+                {
+                    command.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") SELECT " + string.Join(", ", columns.Select(c => "?"))
+                        + " FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM " + table + (keys > 0 ? " WHERE " + string.Join(" AND ", columns.Take(keys).Select(c => c + " = ?")) : "") + ")";
+                    foreach (object value in values.Concat(values.Take(keys)))
+                    {
+                        IDbDataParameter p = command.CreateParameter();
+                        p.Value = value;
+                        command.Parameters.Add(p);
+                    }
+                    command.ExecuteNonQuery();
+                }
+            }
         }
     }
 }

@@ -33,6 +33,11 @@ namespace Examples
             string job = args.Length > 0 ? args[0] : "";
             string file = args.Length > 1 && args[1] != "-" ? args[1] : null;
             string ruleset = args.Length > 2 ? args[2] : "Ruleset2009";
+            if (file != null && !File.Exists(file) && new[] { "acte", "inscription", "radiation", "requisition", "pvi", "virement", "etatcivil", "schema", "html" }.Contains(job))
+            {
+                Console.WriteLine("fichier introuvable : " + file);
+                return 1;
+            }
             switch (job)
             {
                 case "acte":
@@ -66,8 +71,18 @@ namespace Examples
                 case "pvi":
                 {
                     // args: [FICHIER.xml [RULESET]] - a capital-gains form 2048 (Formulaire2048).
-                    var formulaire = Read<Formulaire2048>(file != null ? File.ReadAllText(file) : ExempleFormulaire2048);
-                    return Report(formulaire, ruleset, Write(formulaire));
+                    try
+                    {
+                        var formulaire = Read<Formulaire2048>(file != null ? File.ReadAllText(file) : ExempleFormulaire2048);
+                        return Report(formulaire, ruleset, Write(formulaire));
+                    }
+                    catch (InvalidOperationException ex) when (ex.InnerException is NullReferenceException)
+                    {
+                        // Its drafter section takes the office's address from the office settings and checks their
+                        // town and postcode against 051's postcode list, absent from the sources (as the adresse job).
+                        Console.WriteLine("liste des codes postaux absente : ville et code postal de l'office non vérifiés (les laisser vides dans les paramètres de l'office)");
+                        return 3;
+                    }
                 }
                 case "virement":
                 {

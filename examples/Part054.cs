@@ -89,6 +89,11 @@ namespace Examples
                 Console.WriteLine(ex.Message + (string.IsNullOrEmpty(ex.PlaneteErrorMessage) ? "" : Environment.NewLine + ex.PlaneteErrorMessage));
                 return 1;
             }
+            catch (System.Data.Common.DbException ex)
+            {
+                Console.WriteLine("Base de l'office inaccessible : " + ex.Message);
+                return 1;
+            }
         }
 
         /// <summary>

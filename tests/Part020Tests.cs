@@ -151,6 +151,33 @@ public class Part020Tests
     }
 
     [Fact]
+    public void Criteria_ValuesAreBoundAsParameters()
+    {
+        MariaDb();
+        Assert.True(new Person { Id = 4, Name = @"L'A\B" }.Save());
+        // In a MySQL literal the backslash escapes the quote after it: bound, the value is compared as it is.
+        Assert.Equal(4m, new Query<Person>().Where(p => p.Name, @"L'A\B").First().Id);
+        Assert.Equal(new[] { 4m }, new Query<Person>().Where(p => p.Name, "L'A", CompareMode.StartsWith).ToList().Select(p => p.Id));
+    }
+
+    [Fact]
+    public void Parameters_DecimalsKeepTheirFractionUnderTheFrenchCulture()
+    {
+        MariaDb();
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try
+        {
+            Assert.True(new Order { Id = 12, PersonId = 3, Amount = 12.5m }.Save());
+            Assert.Equal(12m, new Query<Order>().Where(o => o.Amount, 12.5m).First().Id);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
     public void Transaction_CommitsAndRollsBack()
     {
         DatabaseConnection db = MariaDb();
@@ -225,11 +252,12 @@ public class Part020Tests
     [Fact]
     public void SqlAnalyser_ReadsStatements()
     {
-        var update = new SQLQueryAnalyzer("update clients set nom='Durand',actif=1 where id=3");
+        // The table is the word after UPDATE; the pairs after SET may be spaced.
+        var update = new SQLQueryAnalyzer("update client set cl_nom='x', cl_ville='Lyon' where cl_id=7");
         Assert.Equal(SQLQueryAnalyzer.SQLQueryType.Update, update.Type);
-        Assert.Equal("CLIENTS", update.Table);
-        Assert.Equal("ID=3", update.Where);
-        Assert.Equal(new[] { "NOM=DURAND", "ACTIF=1" }, update.Fields.Select(f => f.Key + "=" + f.Value));
+        Assert.Equal("CLIENT", update.Table);
+        Assert.Equal("CL_ID=7", update.Where);
+        Assert.Equal(new[] { "CL_NOM=X", "CL_VILLE=LYON" }, update.Fields.Select(f => f.Key + "=" + f.Value));
 
         var insert = new SQLQueryAnalyzer("INSERT INTO T (A,B) VALUES (1,'x')");
         Assert.Equal(SQLQueryAnalyzer.SQLQueryType.Insert, insert.Type);

@@ -1,15 +1,22 @@
 using System;
 using System.IO;
-using System.Xml.Serialization;
-using CyteTra.Entities;
+using System.Linq;
+using System.Xml.Linq;
+using Ralbenex.WinNotaires.Teleactes.Business.Depots;
+using Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange;
+using ZalsaRen.WinNotaires.Common.Teleactes;
 using Xunit;
 
 /// <summary>
-/// Part 048, CyteTra job: a deed flux of the drafting software read into the CyteTra.Entities classes as
-/// CyteTrateDepotImporter.LoadFluxRoot reads it, then written back and read again (Support/Part048CyteTra.xml).
+/// Part 048, CyteTra job: a sale deed exported by the drafting software (Support/Part048CyteTra.xml) imported into a
+/// filing by CyteTrateDepotImporter (Initialiser: LoadFluxRoot, then the DepotActeVente built from it). The import looks the
+/// properties' registry office up in the office database's town reference table (TOPAD).
 /// </summary>
-public class Part048CyteTraTests
+[Collection("WinnotDatabase")]
+public class Part048CyteTraTests : IClassFixture<Part048Database>
 {
+    public Part048CyteTraTests(Part048Database db) { }
+
     private static string Sample()
     {
         for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
@@ -17,24 +24,52 @@ public class Part048CyteTraTests
         throw new FileNotFoundException("Support/Part048CyteTra.xml");
     }
 
-    [Fact]
-    public void SaleFluxIsReadAndWrittenBack()
+    private static DepotActeVente Import(string path)
     {
-        var serializer = new XmlSerializer(typeof(fluxRoot));
-        fluxRoot flux;
-        using (var stream = File.OpenRead(Sample()))
-            flux = (fluxRoot)serializer.Deserialize(stream);
-        Assert.Equal(Enum_NatureFormaliteDepotActe.VENT, flux.ActeVente.depot.natureformalite);
-        Assert.Equal(new DateTime(2026, 3, 12), flux.ActeVente.depot.dateacte);
-        var vendeur = Assert.IsType<Personne_Physique_Type1>(flux.ActeVente.formalite.parties[0].Item);
-        Assert.Equal("Paul", vendeur.etatcivil.prenom[0].prenom);
-        Assert.Equal("SCI MARTIN", Assert.IsType<Personne_Morale_Type1>(flux.ActeVente.formalite.parties[1].Item).raisonsociale);
-        Assert.Equal("AB", flux.ActeVente.formalite.immeubleacte[0].immeuble.volume[0].cadastre[0].section);
+        var importer = new CyteTrateDepotImporter(1, path, TypeDepot.DepotActe);
+        importer.Initialiser();
+        return importer.DepotActeVente;
+    }
 
-        var written = new StringWriter();
-        serializer.Serialize(written, flux);
-        var relu = (fluxRoot)serializer.Deserialize(new StringReader(written.ToString()));
-        Assert.Equal(ZalsaRen.WinNotaires.Common.Teleactes.NatureImmeubleAvecSansEdd.parcellesansEDD, relu.ActeVente.formalite.immeubleacte[0].immeuble.natureimmeuble);
-        Assert.Equal("DURAND", relu.ActeVente.depot.personnes.disposant);
+    [Fact]
+    public void SaleExportIsImportedIntoAFiling()
+    {
+        DepotActeVente depot = Import(Sample());
+        Assert.Equal(TypeDepot.DepotActe, depot.TypeDeDepot);
+        Assert.Equal(NatureFormaliteDepotActe.VENT, depot.DepotActeDeVente.Formalite.NatureFormalite);
+        Assert.Equal(new DateTime(2026, 3, 12), depot.DepotActeDeVente.Formalite.DateActe);
+        Assert.Equal("Maître LEROY", depot.Redacteur.Nom);
+        var vendeur = Assert.Single(depot.Vendeurs).ClientPersonnePhysique;
+        Assert.Equal("DURAND", vendeur.Etat_civil.Nom);
+        Assert.Equal("69001", vendeur.AdresseCollection.Single().Code_postal);
+        Assert.Equal("SCI MARTIN", Assert.Single(depot.Acquereurs).ClientPersonneMorale.Raison_sociale);
+        var immeuble = Assert.Single(depot.ImmeubleActeCollection);
+        Assert.Equal("DES LILAS", immeuble.Immeuble.Adresse.Voie);
+        Assert.Equal(new[] { "P1" }, immeuble.VendeurCollection.Cast<string>());
+        // The sale disposition gives the buyer its right on the property; the seller's line adds none.
+        var droit = Assert.Single(immeuble.DroitAcquereurCollection);
+        Assert.Equal(Enum_Type_Droit.TP, droit.TypeDroit);
+        Assert.Equal("P2", droit.Acquereur.Identifiant);
+        Assert.Equal(250000m, depot.PrixVente.PrixTransaction);
+    }
+
+    [Fact]
+    public void APropertyNoSaleDispositionNamesIsLeftOutOfTheFiling()
+    {
+        XNamespace t = "http://teleactes.real.not/v2009";
+        XDocument flux = XDocument.Load(Sample());
+        XElement second = new XElement(flux.Descendants(t + "immeuble-acte").Single());
+        second.Descendants(t + "identifiant").Single().Value = "I2";
+        flux.Descendants(t + "immeuble-acte").Single().AddAfterSelf(second);
+        string path = Path.Combine(Path.GetTempPath(), "Part048CyteTra-" + Guid.NewGuid().ToString("N") + ".xml");
+        flux.Save(path);
+        try
+        {
+            Assert.Equal(new[] { "I1" }, Import(path).ImmeubleActeCollection.Select(i => i.Immeuble.Identifiant));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
     }
 }

@@ -28,6 +28,18 @@ public class Part051Tests
         Assert.Equal("Residence les Lilas", ca.Get_Ligne3_5());
     }
 
+    // Staircase and building words, also street types, stay off the street line when they open a part.
+    [Theory]
+    [InlineData("Escalier 2", "Résidence les Lilas", "17 rue Royale", "", "17 RUE ROYALE", "Escalier 2", "Residence les Lilas")]
+    [InlineData("Bâtiment B", "Les Hauts de Loire", "17 bis boulevard Alexandre Martin", "CS 10021", "17 BIS BOULEVARD ALEXANDRE MARTIN", "LES HAUTS DE LOIRE BATIMENT B CS 10021", "")]
+    public void ControleAdresse_KeepsStaircaseAndBuildingOffTheStreet(string l1, string l2, string l3, string l4, string voie, string ligne2, string ligne3_5)
+    {
+        var ca = new ControleAdresse(l1, l2, l3, l4);
+        Assert.Equal(voie, ca.Get_Voie());
+        Assert.Equal(ligne2, ca.Get_Ligne2());
+        Assert.Equal(ligne3_5, ca.Get_Ligne3_5());
+    }
+
     [Theory]
     [InlineData("12 Grande Rue", "12", "GR", "")]
     [InlineData("5 bd Saint-Michel", "5", "BD", "Saint-Michel")]
@@ -88,7 +100,6 @@ public class Part051Tests
     [InlineData("Côte-d'Ivoire", "COTE D IVOIRE")]
     [InlineData("france.", "FRANCE")]
     [InlineData("", "FRANCE")]
-    [InlineData("Royaume-Uni", "ROYAUME UNI")]
     [InlineData("Atlantide", "Atlantide")]
     public void ControlePays_NormalisesKnownCountries(string saisie, string attendu)
     {

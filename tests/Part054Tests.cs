@@ -72,16 +72,39 @@ public class Part054Tests : IClassFixture<Part054Tests.Services>, IDisposable
         Assert.Equal(Helper.userRoleEnum.collaborateur, new Helper().getUserRole());
     }
 
+    // Receiving downloads each message waiting for the office (its CRPCEN is the card holder's) into its
+    // reception folder, one file a message named after it and its flux, and acknowledges it.
     [Fact]
-    public void WithRealSslTheUserIsAskedOfTheRealSslHostService()
+    public void OfficeMessagesAreReceivedIntoItsFolderAndAcknowledged()
     {
-        // RealSsl on: the call goes to the RealSsl host service (IRealSslService), which is not part of the program.
-        File.WriteAllText(ParametresIni.WinIni, "[QUAVODEX]\r\nREALSSLACTIF=OUI\r\nOTACTIF=NON\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
-        // Helper takes its RealSsl manager once, at its first use: another test may have used it with RealSsl off.
-        var manager = typeof(Helper).GetField("_realSslManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        if (manager.GetValue(null) == null)
-            manager.SetValue(null, Ralbenex.Notaires.RealSsl.RealSslManager.GetManager());
-        Exception ex = Assert.ThrowsAny<Exception>(() => Helper.getUserID());
-        Assert.Equal("System.ServiceModel", ex.GetType().Namespace);
+        var helper = new Helper();
+        DateTime horodatage;
+        string id = helper.send("<flux>retour</flux>", "", "54321", "teleactes_2009_AR", "flux", out horodatage, VersionProjet.Version2009);
+        string reception = Path.Combine(Path.GetTempPath(), "reception054-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(reception);
+        // The office settings (PARAM) of the office database, as the program has them loaded.
+        File.AppendAllText(ParametresIni.WinIni, "BaseMySql=" + (Environment.GetEnvironmentVariable("RALBENEX_MARIADB_ODBC")
+            ?? "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;") + "\r\n");
+        var connexion = typeof(WinnotDB).GetField("_connection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        object avant = connexion.GetValue(null);
+        connexion.SetValue(null, null);
+        ParametresEtude.ResetCache();
+        try
+        {
+            ParametresEtude.Current.Crpcen = "54321";
+            ParametresEtude.Current.RepertoireReceptionTAV2005 = reception;
+            helper.DownloadAllMessages(VersionProjet.Version2009, new string[0], TypeProjet.Teleactes);
+
+            // The message is kept as it came, its part in base 64.
+            string recu = File.ReadAllText(Path.Combine(reception, id + "_teleactes_2009_AR.xml"));
+            Assert.Contains("<id>" + id + "</id>", recu);
+            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<flux>retour</flux>")), recu);
+            Assert.Equal(0, helper.GetNumber("54321", new string[0], VersionProjet.Version2009, TypeProjet.Teleactes));
+        }
+        finally
+        {
+            ParametresEtude.ResetCache();
+            connexion.SetValue(null, avant);
+        }
     }
 }

@@ -59,6 +59,10 @@ public class Part057Tests : IClassFixture<Part057Server>
     {
         var config = new LocalConfiguration { LraUrl = "ancien" };
         var connector = new AuthenticConnector(new ApplicationConfiguration(), config, NullLoggerFactory.Instance, new Insee());
+        // The machine's own settings, if any, are put back afterwards.
+        Dictionary<string, object> machine = null;
+        using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(VelveRel.Authentic.WSAuthentic.RegistryKey))
+            machine = key?.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
         Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(VelveRel.Authentic.WSAuthentic.RegistryKey, false);
         Assert.False(connector.ForceInitialize());
         Assert.Equal("ancien", config.LraUrl);
@@ -76,6 +80,9 @@ public class Part057Tests : IClassFixture<Part057Server>
         finally
         {
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(VelveRel.Authentic.WSAuthentic.RegistryKey, false);
+            if (machine != null)
+                using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(VelveRel.Authentic.WSAuthentic.RegistryKey))
+                    foreach (var valeur in machine) key.SetValue(valeur.Key, valeur.Value);
         }
     }
 
@@ -131,6 +138,20 @@ public class Part057Tests : IClassFixture<Part057Server>
         Assert.IsType<PersonneMoraleType>(await connector.LirePersonne("50"));
         Assert.Null(await connector.LirePersonne("999"));
         Assert.Equal("Maison rue de la République", (await connector.LireBien("10")).intitule);
+    }
+
+    // A married, divorced or widowed person without a marriage record reads with the state alone.
+    [Theory]
+    [InlineData("4", EnumSituationMatrimoniale.Marie)]
+    [InlineData("5", EnumSituationMatrimoniale.Divorce)]
+    [InlineData("6", EnumSituationMatrimoniale.Veuvage)]
+    public async Task LirePersonne_WithoutMarriageRecord(string id, EnumSituationMatrimoniale etat)
+    {
+        var connector = Connector("secret", out _);
+        var personne = Assert.IsType<PersonnePhysiqueType>(await connector.LirePersonne(id));
+        var situation = personne.situationsMatrimoniales.Items.Single();
+        Assert.Equal(etat, situation.type);
+        Assert.Null(situation.debut);
     }
 
     // A file uploaded to a sub-file downloads back as sent; a created person can be found.

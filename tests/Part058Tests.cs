@@ -71,9 +71,29 @@ public class Part058Tests
 
         Assert.Equal("N1", await demo.CreerPersonne(new PersonnePhysiqueType { id = "N1", intitule = "NOUVEAU Luc" }));
         Assert.Equal("N1", (await demo.ChercherPersonnes("NOUVEAU", Page)).Resultats.Single().id);
-        using (var acte = await demo.TelechargerDossierActe("D1", "A1"))
-            Assert.Equal("%PDF", new StreamReader(acte).ReadToEnd().Substring(0, 4));
-        Assert.Equal("OK", await demo.ChargerDossierDocument("D1", new FichierType(), new MemoryStream()));
         Directory.Delete(dir, true);
+    }
+
+    // Downloads give the bundled samples (the deed, and the registration statement for any document);
+    // an upload is accepted and stored nowhere.
+    [Fact]
+    public async Task Documents_DownloadTheBundledSamplesAndAcceptUploads()
+    {
+        var demo = Demo(Path.GetTempPath());
+        Assert.True(await demo.OpenSession());
+        string resources = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(resources, "058_BRINETROInteropDemoConnector")))
+            resources = Path.GetDirectoryName(resources.TrimEnd(Path.DirectorySeparatorChar));
+        resources = Path.Combine(resources, "058_BRINETROInteropDemoConnector", "Resources");
+        using (var acte = new MemoryStream())
+        using (var document = new MemoryStream())
+        {
+            (await demo.TelechargerDossierActe("D1", "A1")).CopyTo(acte);
+            (await demo.TelechargerDossierDocument("D1", "DOC1")).CopyTo(document);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(resources, "demo_acte.pdf")), acte.ToArray());
+            Assert.Equal(File.ReadAllBytes(Path.Combine(resources, "inscription_prise_ET_radiée.pdf")), document.ToArray());
+        }
+        using (var lettre = new MemoryStream(new byte[] { 1, 2, 3 }))
+            Assert.Equal("OK", await demo.ChargerDossierDocument("D1", new FichierType { nomFichier = "lettre.txt" }, lettre));
     }
 }

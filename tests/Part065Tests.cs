@@ -17,9 +17,11 @@ using ZalsaRen.WinNotaires.Business;
 /// Winnot.ini named in the registry), with an office user, a file and a client. The WinNotaires layer
 /// keeps its connection in static state, so these tests run alone, after the parallel ones.
 /// </summary>
-public class Part065Database
+public class Part065Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
     public readonly Dossier Dossier;
     public readonly Client Client;
 
@@ -52,6 +54,14 @@ public class Part065Database
         Assert.True(Dossier.Save());
         Client = new Client { Nom = "LEBRUN", Prenom = "Alice", Qualite = "Madame" };
         Assert.True(Client.Save());
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 
@@ -114,6 +124,27 @@ public class Part065Tests
 
         var dossier = await connector.LireDossier(_db.Dossier.Num.ToString());
         Assert.Equal("VENTE LEBRUN / MOREAU", dossier.intitule);
+    }
+
+    // A file reads with its deeds and its documents; deeds and documents are numbered apart, so a
+    // letter may carry its deed's number and is still listed.
+    [Fact]
+    public async Task LireDossier_ListsTheDeedsAndDocumentsOfTheFile()
+    {
+        var dossier = new Dossier { Nom = "SUCCESSION PETIT" };
+        Assert.True(dossier.Save());
+        var acte = new Acte { Dosnum = dossier.Num, Nom1 = "Notoriété PETIT", Desc = "Notoriété" };
+        Assert.True(acte.Save());
+        var lettre = new DocaAct { Num = acte.Num, DosNum = dossier.Num, ActNum = acte.Num, Titre = "Lettre aux héritiers", DocumentExtension = "DOC" };
+        lettre.Code = WinnotTools.GetCode(WinnotTools.CodeDocument.CourriersClient);
+        Assert.True(lettre.Save());
+        var connector = Connector("JD", "secret");
+        Assert.True(await connector.OpenSession());
+
+        var lu = await connector.LireDossier(dossier.Num.ToString(), true, true, false);
+        Assert.Equal("Notoriété PETIT", lu.documentActe.Single().intitule);
+        Assert.Equal(new[] { "Acte." + acte.Num, "DocaAct." + acte.Num }, lu.document.Select(d => d.id));
+        Assert.Contains(lu.document, d => d.intitule.StartsWith("Lettre aux héritiers"));
     }
 
     [Fact]

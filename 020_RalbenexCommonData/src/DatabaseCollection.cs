@@ -56,7 +56,7 @@ namespace Ralbenex.Common.Data
             List<T> loaded = new List<T>();
             bool done = prototype.Execute(command =>
             {
-                command.CommandText = prototype.BuildSelect(_criteria, join, linked, false);
+                command.CommandText = prototype.BuildSelect(_criteria, join, linked, false, command);
                 SQLQueryLogger.WriteLine(command.CommandText);
                 using (IDataReader rd = command.ExecuteReader())
                 {
@@ -107,7 +107,7 @@ namespace Ralbenex.Common.Data
             int count = 0;
             prototype.Execute(command =>
             {
-                command.CommandText = prototype.BuildSelect(criteria, join, null, true);
+                command.CommandText = prototype.BuildSelect(criteria, join, null, true, command);
                 SQLQueryLogger.WriteLine(command.CommandText);
                 count = Convert.ToInt32(command.ExecuteScalar());
             });

@@ -222,6 +222,10 @@ namespace Ralbenex.Common.Data
                 name = name + command.Parameters.Count;
                 p.ParameterName = name;
             }
+            // The ODBC provider sends a decimal or a double as text in the current culture ("4,5" under French), which
+            // MariaDB does not read as 4.5: it is given the invariant text.
+            if (command is System.Data.Odbc.OdbcCommand && (value is decimal || value is double || value is float))
+                value = Convert.ToString(value, CultureInfo.InvariantCulture);
             p.Value = value ?? DBNull.Value;
             command.Parameters.Add(p);
             return name;
@@ -455,7 +459,7 @@ namespace Ralbenex.Common.Data
             bool found = false;
             return Execute(command =>
             {
-                command.CommandText = BuildSelect(_criteria, null, null, false);
+                command.CommandText = BuildSelect(_criteria, null, null, false, command);
                 SQLQueryLogger.WriteLine(command.CommandText);
                 using (IDataReader rd = command.ExecuteReader())
                 {
@@ -572,7 +576,8 @@ namespace Ralbenex.Common.Data
                     StringBuilder set = new StringBuilder();
                     for (int i = 0; i < names.Length; i++)
                         set.Append(i > 0 ? "," : "").Append(names[i]).Append("=").Append(values[i]);
-                    command.CommandText = "UPDATE " + table + " SET " + set + " WHERE " + KeyCondition(command);
+                    // An item without a key (the office's one-row settings) writes the row that its criteria loaded.
+                    command.CommandText = "UPDATE " + table + " SET " + set + (PrimaryKeys.Count == 0 ? Filter(_criteria ?? DatabaseCriteria.Default, command) : " WHERE " + KeyCondition(command));
                 }
                 SQLQueryLogger.WriteLine(command.CommandText);
                 command.ExecuteNonQuery();
@@ -639,7 +644,7 @@ namespace Ralbenex.Common.Data
         /// SELECT of the mapped columns (or the criteria's fetchable fields) from the item's table,
         /// its custom FROM or the given join, with the criteria's filter, grouping, order and row limit.
         /// </summary>
-        internal string BuildSelect(DatabaseCriteria criteria, string join, DatabaseItem linked, bool count)
+        internal string BuildSelect(DatabaseCriteria criteria, string join, DatabaseItem linked, bool count, IDbCommand command)
         {
             DatabaseLanguage lang = Language;
             string table = DBTable(criteria);
@@ -668,10 +673,7 @@ namespace Ralbenex.Common.Data
                 }
                 sql.Append(string.Join(",", names.ToArray()));
             }
-            sql.Append(" FROM ").Append(from);
-            string where = ((ISqlConvertible)criteria).ToSqlString(lang, null);
-            if (!string.IsNullOrEmpty(where))
-                sql.Append(" WHERE ").Append(where);
+            sql.Append(" FROM ").Append(from).Append(Filter(criteria, command));
             if (!count)
             {
                 if (criteria._groupBy != null)
@@ -682,6 +684,51 @@ namespace Ralbenex.Common.Data
                     sql.Append(" LIMIT " + criteria.MaximumFetchRows);
             }
             return sql.ToString();
+        }
+
+        /// <summary>
+        /// " WHERE " and the criteria's filter, its compared values bound as parameters of the command; empty without a filter.
+        /// </summary>
+        private string Filter(DatabaseCriteria criteria, IDbCommand command)
+        {
+            return criteria._where == null ? "" : " WHERE " + Bind(criteria._where, command).ToSqlString(Language, null);
+        }
+
+        /// <summary>
+        /// The criteria with each field-value comparison written with parameters in place of its literal value(s)
+        /// (In lists one per item, LIKE patterns with their %); a null or empty value stays the ISNULL test
+        /// the criteria writes, and Between, free SQL and a command without parameters keep their text.
+        /// </summary>
+        private ICriteria Bind(ICriteria c, IDbCommand command)
+        {
+            if (c is LogicalCriteria l)
+                return new LogicalCriteria(Bind(l.Left, command), Bind(l.Right, command), l.Operation);
+            if (c is NotCriteria n)
+                return new NotCriteria(Bind(n.Criteria, command));
+            FieldValueCriteria f = c as FieldValueCriteria;
+            if (f == null || f is BetweenCriteria || command.Parameters == null)
+                return c;
+            DatabaseLanguage lang = Language;
+            object value = f.Value is Enum ? (int)f.Value : f.Value;
+            string text = f.ToSqlString(lang, null), literal = SQLGeneration.SqlFromObject(lang, value, f.Operation);
+            if (f.Operation == CompareMode.FreeSQL || literal == "" || literal == "''" || literal == "NULL" || !text.EndsWith(" " + literal))
+                return c;
+            Func<object, CompareMode, string> bind = (v, mode) =>
+            {
+                if (v is Enum) v = (int)v;
+                else if (v is Guid) v = v.ToString();
+                else if (v is DateTime && lang != DatabaseLanguage.FoxPro && lang != DatabaseLanguage.Access) v = ((DateTime)v).Date; // the literal holds the day only
+                string s = v as string;
+                if (s != null && lang == DatabaseLanguage.FoxPro) s = s.Trim().ToUpper();
+                if (s != null) v = (mode == CompareMode.Contains || mode == CompareMode.EndsWith ? "%" : "") + s + (mode == CompareMode.Contains || mode == CompareMode.StartsWith ? "%" : "");
+                return AddParameter(command, "W", v);
+            };
+            List<string> names = new List<string>();
+            if ((f.Operation == CompareMode.In || f.Operation == CompareMode.NotIn) && value is IEnumerable)
+                foreach (object item in (IEnumerable)value)
+                    names.Add(bind(item, CompareMode.Equals));
+            string sql = names.Count > 0 ? "(" + string.Join(",", names.ToArray()) + ")" : bind(value, f.Operation);
+            return Ralbenex.Common.Data.Criteria.SqlQuery(text.Substring(0, text.Length - literal.Length) + sql);
         }
 
         /// <summary>

@@ -137,15 +137,10 @@ namespace Ralbenex.Common.Data
 
             if (sql.IndexOf("SET ") >= 0)
             {
-                // Traite le champ de table
+                // The table was read after UPDATE: only the pairs follow SET.
                 sql = sql.Substring(sql.IndexOf("SET ") + "SET ".Length);
                 // Pairs are split on ',' then '='. A value starting with a quote loses its first
                 // and last character. A pair without exactly one '=' is stored with a null value.
-                int pos = sql.IndexOf(" ");
-                if (pos >= 0)
-                {
-                    _table = sql.Substring(0, pos);
-                }
                 _type = SQLQueryType.Update;
 
                 // enumère les couples clé=valeurs
@@ -158,10 +153,10 @@ namespace Ralbenex.Common.Data
                     {
                         string v = value[1];
                         if (v[0] == '\'') v = v.Substring(1, v.Length-2);
-                        dbfields.Add(new KeyValuePair<string, Object>(value[0], v));
+                        dbfields.Add(new KeyValuePair<string, Object>(value[0].Trim(), v));
                     }
                     else
-                        dbfields.Add(new KeyValuePair<string, object>(value[0], null));
+                        dbfields.Add(new KeyValuePair<string, object>(value[0].Trim(), null));
                 }
 
 

@@ -201,6 +201,14 @@ namespace ZalsaRen.Common.Adresse
                     }
                     else
                     {
+                        // A street type that opens a part and that the keyword table puts on the dwelling
+                        // or building line ("ESCALIER 2", "BATIMENT B") goes there; Mot reads the street
+                        // types first, except on line 3. Place words (HAMEAU, CLOS...) stay streets.
+                        Mot motCle = categorie == 4 ? new Mot(chaines[i], 3) : null;
+                        if (motCle != null && motCle.getType() != Mot.TypeMot.MotCle && i < chaines.Length - 1)
+                            motCle = new Mot("_" + chaines[i], 3);
+                        if (motCle != null && motCle.getType() == Mot.TypeMot.MotCle && motCle.getLigne() < 4)
+                            categorie = (mot = motCle).getLigne();
                         int cible = categorie == 0 ? num : categorie;
                         courante = new Rubrique(cible, categorie == 9 ? Rubrique.TypeLieu : Rubrique.TypeMotCle);
                         courante.ajouteMot(mot);

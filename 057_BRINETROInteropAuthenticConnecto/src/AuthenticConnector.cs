@@ -649,10 +649,9 @@ namespace BRINETRO.Interop.AuthenticConnector
         }
 
         /// <summary>
-        /// The shape of the result depends on EtatCivil. Divorced and widowed read relation without
-        /// a null check, so these states need a relation. Married guards most fields with ?. but
-        /// still reads RegimeActuel and the end dates directly. PACS and single do not use
-        /// relation.
+        /// The shape of the result depends on EtatCivil. Without a marriage record (relation null)
+        /// the divorced, married and widowed states keep their dates and places empty and the regime
+        /// AUTRE. PACS and single do not use relation.
         /// </summary>
         private SituationMatrimonialeType MapEtatCivil(JsonPersonnePhysique mobile, JsonRelationMat relation, JsonPersonnePhysique conjoint)
         {
@@ -664,18 +663,18 @@ namespace BRINETRO.Interop.AuthenticConnector
                 {
                     type = EnumSituationMatrimoniale.Divorce,
                     conjoint = MapLienConjoint(mobile, conjoint),
-                    dateDivorce = FromAuthentic(relation.DivorceDate),
-                    debut = FromAuthentic(relation.DivorceDate),
+                    dateDivorce = FromAuthentic(relation?.DivorceDate),
+                    debut = FromAuthentic(relation?.DivorceDate),
                     lieuDivorce = new PersonnePhysiqueTypeSituationsMatrimonialesSituationMatrimonialeDivorceLieuDivorce()
                     {
-                        notaire = !String.IsNullOrEmpty(relation.DivorceNotaire) ? new NotaireType()
+                        notaire = !String.IsNullOrEmpty(relation?.DivorceNotaire) ? new NotaireType()
                         {
-                            ville = relation.DivorceNotaireVille,
-                            nom = relation.DivorceNotaire
+                            ville = relation?.DivorceNotaireVille,
+                            nom = relation?.DivorceNotaire
                         } : null,
-                        detailLieuDivorce = relation.DivorceNotaireVille,
-                        type = relation.DivorceType == JsonDivorceType.Amiable ? EnumLieuDivorce.RegimeAmiable : 
-                            relation.DivorceType == JsonDivorceType.Conso ? EnumLieuDivorce.Consentement : EnumLieuDivorce.PrononceDivorce
+                        detailLieuDivorce = relation?.DivorceNotaireVille,
+                        type = relation?.DivorceType == JsonDivorceType.Amiable ? EnumLieuDivorce.RegimeAmiable : 
+                            relation?.DivorceType == JsonDivorceType.Conso ? EnumLieuDivorce.Consentement : EnumLieuDivorce.PrononceDivorce
                     }
                 };
             }
@@ -690,17 +689,17 @@ namespace BRINETRO.Interop.AuthenticConnector
                     contratMariage= ((relation != null && relation.IsContratMariage.HasValue) ? (relation.IsContratMariage.Value ? EnumOuiNon.Oui:EnumOuiNon.Non) : EnumOuiNon.Inconnu),
                     divorceEnCours= ((relation!=null && relation.IsDivorceEnCours.HasValue)?(relation.IsDivorceEnCours.Value?EnumOuiNon.Oui:EnumOuiNon.Non):EnumOuiNon.Inconnu),
                     localiteMariage = _cog.CommuneNomOfficiel(relation?.MariageVille, relation?.MariageCodePostal),
-                    regimeMatrimonial = relation.RegimeActuel == JsonRegimeType.CommunauteL ? EnumRegimeMatrimonial.LEGAL :
-                        relation.RegimeActuel == JsonRegimeType.Separation ? EnumRegimeMatrimonial.SEPARATIONBIENS :
-                        relation.RegimeActuel == JsonRegimeType.Universel2 ? EnumRegimeMatrimonial.COMMUNAUTEUNIVERSELLE :
-                        relation.RegimeActuel == JsonRegimeType.Participation ? EnumRegimeMatrimonial.PARTICIPATIONAUXACQUETS :
-                        relation.RegimeActuel == JsonRegimeType.Participation1 ? EnumRegimeMatrimonial.PARTICIPATIONAUXACQUETS :
-                        relation.RegimeActuel == JsonRegimeType.Universel ? EnumRegimeMatrimonial.CONVENTIONELUNIVERSELLE :
-                        relation.RegimeActuel == JsonRegimeType.Separation1 ? EnumRegimeMatrimonial.SEPARATIONBIENS :
-                        relation.RegimeActuel == JsonRegimeType.CommunauteM ? EnumRegimeMatrimonial.COMMUNAUTEMEUBLES :
-                        relation.RegimeActuel == JsonRegimeType.Exclusion ? EnumRegimeMatrimonial.EXCLUSIONDOTALE :
+                    regimeMatrimonial = relation?.RegimeActuel == JsonRegimeType.CommunauteL ? EnumRegimeMatrimonial.LEGAL :
+                        relation?.RegimeActuel == JsonRegimeType.Separation ? EnumRegimeMatrimonial.SEPARATIONBIENS :
+                        relation?.RegimeActuel == JsonRegimeType.Universel2 ? EnumRegimeMatrimonial.COMMUNAUTEUNIVERSELLE :
+                        relation?.RegimeActuel == JsonRegimeType.Participation ? EnumRegimeMatrimonial.PARTICIPATIONAUXACQUETS :
+                        relation?.RegimeActuel == JsonRegimeType.Participation1 ? EnumRegimeMatrimonial.PARTICIPATIONAUXACQUETS :
+                        relation?.RegimeActuel == JsonRegimeType.Universel ? EnumRegimeMatrimonial.CONVENTIONELUNIVERSELLE :
+                        relation?.RegimeActuel == JsonRegimeType.Separation1 ? EnumRegimeMatrimonial.SEPARATIONBIENS :
+                        relation?.RegimeActuel == JsonRegimeType.CommunauteM ? EnumRegimeMatrimonial.COMMUNAUTEMEUBLES :
+                        relation?.RegimeActuel == JsonRegimeType.Exclusion ? EnumRegimeMatrimonial.EXCLUSIONDOTALE :
                         EnumRegimeMatrimonial.AUTRE,
-                    fin = FromAuthentic(relation.DecesDate != null ? relation.DecesDate : relation.DivorceDate)
+                    fin = FromAuthentic(relation?.DecesDate != null ? relation.DecesDate : relation?.DivorceDate)
                 };
 
             }
@@ -718,7 +717,7 @@ namespace BRINETRO.Interop.AuthenticConnector
                 {
                     type=EnumSituationMatrimoniale.Veuvage,
                     conjoint=MapLienConjoint(mobile, conjoint),
-                    debut=FromAuthentic(relation.DecesDate),
+                    debut=FromAuthentic(relation?.DecesDate),
                 };
             }
             else

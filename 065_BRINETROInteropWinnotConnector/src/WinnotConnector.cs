@@ -615,7 +615,7 @@ namespace BRINETRO.Interop.WinnotConnector
                     if(itemPieceWinnotDocument is null)
                         continue;
 
-                    if(retPieces.Exists(p => p.WinnotDocNum != null && p.WinnotDocNum == itemPieceWinnotDocument.WinnotDocNum))
+                    if(retPieces.Exists(p => p.WinnotDocNum != null && p.GetUniqueId() == itemPieceWinnotDocument.GetUniqueId()))
                         continue;
 
                     retPieces.Add(itemPieceWinnotDocument);
