@@ -89,9 +89,7 @@ namespace Examples
                     var m = ps.OSFModel;
                     var depot = new DeposerActeRequestViewModel(0, DossierOuvert(ps).ActeASignerArgs.ActeImparfait, m.ChronoOffice, null, m.DossierMicen.LieuStockage, LogicielOSF, Env, DateTime.Now,
                                                                 m.UserPathes.AnnexesExternesLocalPath, m.Documents.HasAnnexes(), SchemaEcaase.EcaaseV4);
-                    try { ps.DepotActeSigneAsync(Progression(), depot).GetAwaiter().GetResult(); }
-                    // After the deposit, the simple copy made before it needs the dossier's mention of conformity.
-                    catch (NullReferenceException) { Console.WriteLine("Copie simple avant le dépôt : non faite, le dossier n'a pas de mention de conformité"); }
+                    ps.DepotActeSigneAsync(Progression(), depot).GetAwaiter().GetResult();
                     return Resultat("Dépôt de l'acte " + m.ChronoOffice, depot.Success, "chrono MICEN " + depot.ChronoMicen, depot.ServiceMessageErreurTrace);
                 }
                 case "deposer-note": // deposer-note|deposer-mention <minute.xml> <chronoMicen>: prepares and deposits the dossier's note or mention

@@ -287,38 +287,29 @@ public class Part001SeancesTests
         finally { Environment.SetEnvironmentVariable("OPENTRUST_CARD", null); }
     }
 
-    // What a dossier opened from a remote session tells and reads through the communication manager: the office's
-    // opening recorded in the session's metadata, the session's state, its end (open, then closed by the complete
-    // collection), and no deposit resumed while the notaries have not all validated.
+    // A remote deed opened by the OSF: loading it reads the session's metadata (its client office) and records the
+    // office's opening; ending the reading deposits the deed in the session, starts it and reads its state. Once the
+    // session is deleted, the opening is refused.
     [Fact]
     public void SeanceADistance_OuvertureEtatEtFin()
     {
         TestCard.Make(NotaireInstrumentaire);
         try
         {
-            CleRealManager.Instance.LireCleReal();
             string id = Initialiser("Partage Durand", "12345", "67890").IdSeance;
-            m.Ps.DemarrerSeanceADistanceAsync(new DemarrerSeanceADistanceViewModel(m.Utilisateur, Environnement.Test, id, null, "12345")).Wait();
-            Assert.True(SignActeMicenCommunicationManager.TerminerOuvrirDossierActeADistance(id, Evenements.OuvretureDossier, null).Success);
-            var infos = SignActeMicenCommunicationManager.GetInfosSeanceADistance(id, Evenements.OuvretureDossier);
-            Assert.Equal("Partage Durand", infos.MetaDatasSeance["objet"]);
-            Assert.True(infos.MetaDatasSeance.ContainsKey("ouverture:12345"));
-            Assert.Equal(EtatSeanceSignatureADistance.EnSignature, SignActeMicenCommunicationManager.GetEtatSeanceADistance(id, Evenements.OuvretureDossier));
-            Assert.Null(SignActeMicenCommunicationManager.GetInfosSeanceADistance("INCONNUE", Evenements.OuvretureDossier));
+            var ps = Part001DossierTests.Ouvrir(TypeProjetSignature.ERS, copie: d => d.ActeASignerArgs.SeanceADistanceID = id);
+            ps.LoadAndSignDossierAsync(null).GetAwaiter().GetResult();
+            Assert.Equal("12345", ps.OSFModel.DossierMicen.IdentifiantClientForSeanceASignerADistance);
 
-            var dossier = new DossierMicenParametres { SeanceSignatureADistanceId = id, Environnement = Environnement.Test };
-            var fin = SignActeMicenCommunicationManager.GetFinSeanceADistance(dossier, Evenements.OuvretureDossier, null);
-            Assert.Equal(EnumSeanceADistance.StatutSeance.EnCours, fin.Status);
-            Assert.Equal("12345670123", fin.NotaireInstrumentaire.CleRealG5);
-            var reprise = (Ralbenex.GALRONEX.Business.ResultTasks.TaskResultBase)m.Ps.ReprendreDepotActeDepuisSeanceSignatureADistance(null, fin);
-            Assert.False(reprise.Success);
+            ps.TerminerSeanceLecture(true, null).GetAwaiter().GetResult();
+            Assert.Equal(EtatSeanceSignatureADistance.EnSignature, ps.OSFModel.DossierMicen.EtatSeanceADistance);
 
-            Refs.SignerDeposerRecueilSignatureCompletActeADistance.ReponseService.Envoyer(new MinutierContext(m.Logiciel, Environnement.Test),
-                new Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.ActeADistance.SignerDeposerRecueilSignatureCompletRequest { IdSeance = id, FluxBaseNonZippe = Convert.ToBase64String(Encoding.UTF8.GetBytes("<acte/>")) });
-            Assert.Equal(EnumSeanceADistance.StatutSeance.Close, SignActeMicenCommunicationManager.GetFinSeanceADistance(dossier, Evenements.OuvretureDossier, null).Status);
-            Assert.False(SignActeMicenCommunicationManager.TerminerOuvrirDossierActeADistance(id, Evenements.OuvretureDossier, null).Success);
+            m.Ps.SupprimerSeanceADistanceAsync(new SupprimerSeanceADistanceViewModel(m.Utilisateur, Environnement.Test, id, null, "12345")).Wait();
+            var refus = ps.TerminerOuvrirDossierActeADistance(null).GetAwaiter().GetResult();
+            Assert.False(refus.Success);
+            Assert.StartsWith($"La séance de signature à distance n° {id} n'a pas enregistré l'ouverture du dossier.", refus.ErreurMessage);
         }
-        finally { Environment.SetEnvironmentVariable("OPENTRUST_CARD", null); }
+        finally { Part001DossierTests.Fermer(m.Ps); }
     }
 
     // The local database: a deed untouched for 30 days is dropped once the back office has it; one it does not know

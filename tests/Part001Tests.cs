@@ -341,9 +341,9 @@ public class Part001DossierTests
     }
 
     // The dossier the drafting software hands over (its annexes kept apart), opened by the OSF.
-    private Ralbenex.GALRONEX.Business.ProjetSignature Ouvrir(TypeProjetSignature type, string chronoMicen = null, Action<Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicenParametres> copie = null)
+    internal static Ralbenex.GALRONEX.Business.ProjetSignature Ouvrir(TypeProjetSignature type, string chronoMicen = null, Action<Ralbenex.GALRONEX.Services.DataContracts.Internal.DossierMicenParametres> copie = null)
     {
-        var ps = m.Ps;
+        var ps = Ralbenex.GALRONEX.Business.ProjetSignature.Instance;
         var xml = new System.Xml.XmlDocument();
         xml.Load(Minute());
         foreach (System.Xml.XmlElement e in xml.SelectNodes("//*[not(*)]"))
@@ -378,7 +378,7 @@ public class Part001DossierTests
         return ps;
     }
 
-    private static void Fermer(Ralbenex.GALRONEX.Business.ProjetSignature ps)
+    internal static void Fermer(Ralbenex.GALRONEX.Business.ProjetSignature ps)
     {
         if (ps.OSFModel != null) ps.FermerDossier(P, false).GetAwaiter().GetResult();
         ps.Reset();
@@ -433,7 +433,9 @@ public class Part001DossierTests
         finally { Fermer(ps); }
     }
 
-    // Depositing the deed gives its MICEN chrono; the simple and the full copies are then made from the deposited deed.
+    // Depositing the deed gives its MICEN chrono, kept in the dossier's envelope with the signing session ended (a deed
+    // to sign has no copy mentions: no copy is made before the deposit); the simple and the full copies are then made
+    // from the deposited deed.
     [Fact]
     public void Deposer_PuisCopiesSimpleEtIntegrale()
     {
@@ -444,11 +446,13 @@ public class Part001DossierTests
             var model = ps.OSFModel;
             var depot = new DeposerActeRequestViewModel(0, Enveloppe(ps).ActeASignerArgs.ActeImparfait, model.ChronoOffice, null, LieuStockage.Archive, Logiciel, Environnement.Test,
                                                         DateTime.Now, model.UserPathes.AnnexesExternesLocalPath, true, SchemaEcaase.EcaaseV4);
-            // The simple copy made before the deposit needs a mention of conformity the dossier doesn't have.
-            Assert.Throws<NullReferenceException>(() => ps.DepotActeSigneAsync(P, depot).GetAwaiter().GetResult());
+            ps.DepotActeSigneAsync(P, depot).GetAwaiter().GetResult();
             Assert.True(depot.Success, depot.ServiceMessageErreurTrace);
             chrono = depot.ChronoMicen;
             Assert.False(string.IsNullOrEmpty(chrono));
+            var enveloppe = Enveloppe(ps).ActeASignerArgs;
+            Assert.Equal(chrono, enveloppe.NewChronoMicen);
+            Assert.True(enveloppe.SeanceSignatureTerminee);
         }
         finally { Fermer(ps); }
 
@@ -547,7 +551,8 @@ public class Part001DossierTests
         {
             var depot = new DeposerActeRequestViewModel(0, Enveloppe(ps).ActeASignerArgs.ActeImparfait, ps.OSFModel.ChronoOffice, null, LieuStockage.Archive, Logiciel, Environnement.Test,
                                                         DateTime.Now, ps.OSFModel.UserPathes.AnnexesExternesLocalPath, true, SchemaEcaase.EcaaseV4);
-            try { ps.DepotActeSigneAsync(P, depot).GetAwaiter().GetResult(); } catch (NullReferenceException) { }
+            ps.DepotActeSigneAsync(P, depot).GetAwaiter().GetResult();
+            Assert.True(depot.Success, depot.ServiceMessageErreurTrace);
             chrono = depot.ChronoMicen;
         }
         finally { Fermer(ps); }

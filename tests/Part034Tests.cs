@@ -120,7 +120,7 @@ public class Part034Tests
             Assert.Equal(id.ToString(), lu.Id);
             Assert.True(lu.Actif);
             Assert.Equal("Deploiement", new RalbenexUpdateJob(ancien).Categorie);
-            Assert.ThrowsAny<Exception>(() => new RalbenexUpdateJob(mauvais));
+            Assert.Contains("format incorrect", Assert.Throws<Exception>(() => new RalbenexUpdateJob(mauvais)).Message);
         }
         finally
         {

@@ -363,7 +363,10 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
             string[] jobs = planificateur.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("FU_SuspensionArret")).GetAwaiter().GetResult().Select(k => k.Name).OrderBy(n => n).ToArray();
             Assert.Equal(new[] { "RepriseBitsJob_12_0", "SuspensionBitsJob_8_30" }, jobs);
             ISimpleTrigger suspension = (ISimpleTrigger)planificateur.GetTrigger(new TriggerKey("SuspensionBitsJobTrigger_8_30")).GetAwaiter().GetResult();
-            Assert.Equal(jour.AddHours(8).AddMinutes(30).ToUniversalTime(), suspension.StartTimeUtc.UtcDateTime);
+            // The job plans from the day it runs: the day the test began, or the next one across midnight.
+            DateTime debut = suspension.StartTimeUtc.LocalDateTime;
+            Assert.Equal(new TimeSpan(8, 30, 0), debut.TimeOfDay);
+            Assert.InRange(debut.Date, jour, DateTime.Today);
             Assert.Equal(TimeSpan.FromDays(1), suspension.RepeatInterval);
             Assert.Equal(-1, suspension.RepeatCount);
         }

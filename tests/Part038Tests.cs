@@ -4,8 +4,12 @@ using Ralbenex.WinNotaires.AAE.PiecesModel;
 using Ralbenex.WinNotaires.Data;
 using Xunit;
 
-public class Part038Tests
+public class Part038Tests : IDisposable
 {
+    private readonly string _ini = ParametresIni.WinIni;
+
+    public void Dispose() => ParametresIni.WinIni = _ini;
+
     private static string Temp()
     {
         string dir = Path.Combine(Path.GetTempPath(), "winnot038-tests");

@@ -5,8 +5,12 @@ using Ralbenex.WinNotaires.AASE.Common;
 using Ralbenex.WinNotaires.Data;
 using Xunit;
 
-public class Part040Tests
+public class Part040Tests : IDisposable
 {
+    private readonly string _ini = ParametresIni.WinIni;
+
+    public void Dispose() => ParametresIni.WinIni = _ini;
+
     public Part040Tests()
     {
         string dir = Path.Combine(Path.GetTempPath(), "winnot040-tests");

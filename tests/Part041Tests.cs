@@ -14,9 +14,11 @@ using ZalsaRen.WinNotaires.Common.Teleactes;
 /// <summary>
 /// The office database of part 043 on MariaDB (ralbenex_test, as part 043's tests: one connection a process).
 /// </summary>
-public class Part041Database
+public class Part041Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
 
     public Part041Database()
     {
@@ -38,6 +40,14 @@ public class Part041Database
             WinnotDB.Connection.ExecuteSQL(statement.Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ")
                 .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
         Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT 1 FROM TAC"), "MariaDB not reachable");
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 

@@ -15,9 +15,11 @@ using WinnotDB = Ralbenex.WinNotaires.Data.WinnotDB;
 /// The office database of part 043 on MariaDB (ralbenex_test) with the mail tables of part 045;
 /// only missing tables are created.
 /// </summary>
-public class Part045Database
+public class Part045Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
 
     public Part045Database()
     {
@@ -39,6 +41,14 @@ public class Part045Database
             WinnotDB.Connection.ExecuteSQL(statement.Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ")
                 .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
         Assert.True(MailTables.CreateMissing(), "MariaDB not reachable");
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 

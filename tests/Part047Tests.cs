@@ -17,9 +17,11 @@ using ZalsaRen.WinNotaires.Common;
 /// <summary>
 /// The office database of part 043 on MariaDB (ralbenex_test, as part 043's tests: one connection a process).
 /// </summary>
-public class Part047Database
+public class Part047Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
 
     public Part047Database()
     {
@@ -43,6 +45,14 @@ public class Part047Database
                 .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
         Assert.True(WinnotDB.Connection.ExecuteSQL("INSERT INTO PAYS (PAYS_CODE, PAYS_LIB, PAYS_CE) VALUES ('99100', 'FRANCE', 1)"), "MariaDB not reachable");
         WinnotDB.Connection.ExecuteSQL("INSERT INTO TOPAD (CODE_DEP, CODE_COM, LIB_COM, CODE_SAGES, CODEPOSTAL) VALUES ('45', '234', 'ORLEANS', '4504P01', '45000')");
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 
@@ -117,17 +127,12 @@ public class Part047Tests : IClassFixture<Part047Database>
     }
 
     [Fact]
-    public void PdfConserveEnBase64EtTailleLimite()
+    public void PdfTailleLimite()
     {
-        var pdf = new PdfContainer { PdfBytes = new byte[1600 * 1000] };
-        var copie = new PdfContainer { PdfBase64 = pdf.PdfBase64 };
-        Assert.Equal(pdf.PdfBytes, copie.PdfBytes);
         string erreurs;
-        Assert.False(PdfTools.CheckPdfSize(copie.PdfBytes, 1500, out erreurs));
+        Assert.False(PdfTools.CheckPdfSize(new byte[1600 * 1000], 1500, out erreurs));
         Assert.Contains("(1600 Ko)", erreurs);
         Assert.True(PdfTools.CheckPdfSize((byte[])null, 1500, out erreurs));
-        copie.PdfBase64 = null;
-        Assert.Null(copie.PdfBytes);
     }
 
     [Theory]

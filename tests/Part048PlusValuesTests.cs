@@ -121,8 +121,12 @@ public class Part048PlusValuesDeedBookmarksTests
 /// <summary>
 /// The CJN reference lists (towns and countries of birth) read from the referential's JSON and searched.
 /// </summary>
-public class Part048PlusValuesReferentielCasierTests
+public class Part048PlusValuesReferentielCasierTests : IDisposable
 {
+    private readonly string _ini = Ralbenex.WinNotaires.Data.ParametresIni.WinIni;
+
+    public void Dispose() => Ralbenex.WinNotaires.Data.ParametresIni.WinIni = _ini;
+
     [Fact]
     public void TownsAndCountriesAreKeptAsXmlListsAndFoundWithoutAccentsOrCase()
     {
@@ -152,8 +156,19 @@ public class Part048PlusValuesReferentielCasierTests
 /// The WinNot exchange (WinnotExchange.WinnotDataImporter/Exporter) on the office database of part 043 (MariaDB, schema
 /// loaded by CI): a client and a property turned into the filing's person and building, changed, and written back.
 /// </summary>
-public class Part048PlusValuesWinnotExchangeTests
+public class Part048PlusValuesWinnotExchangeTests : IDisposable
 {
+    private readonly string _ini = Ralbenex.WinNotaires.Data.ParametresIni.WinIni;
+    private readonly object _client = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        Ralbenex.WinNotaires.Data.ParametresIni.WinIni = _ini;
+        using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
+    }
+
     private static void OfficeDatabase()
     {
         string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "winnot048b-tests");

@@ -15,9 +15,16 @@ using Xunit;
 // XmlActeParser, signed by the notary's card (TrustySign through the TShl_CSN stand-in, or
 // OpenTrust through its SDK stand-in), then the whole flux, checked against the 2009 schemas.
 [Collection("WinnotDatabase")]
-public class Part048SignatureTests : IClassFixture<Part048Database>
+public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
 {
     public Part048SignatureTests(Part048Database db) { }
+
+    // The card chosen by a case goes with it.
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("TSHL_CARD", null);
+        Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+    }
 
     [Theory]
     [InlineData(false, "R0lGODlh")] // TrustySign card (055)

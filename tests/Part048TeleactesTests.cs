@@ -59,10 +59,12 @@ public class Part048TeleactesTests
         File.WriteAllText(flux, "<flux/>");
         string relative = null;
 
+        DateTime avant = DateTime.Today;
         Assert.True(Historique.SauvegardeFlux(flux, 0, 0, null, 0, TypeFlux.Envoi, ref relative, 55));
+        DateTime apres = DateTime.Today;
 
-        string month = DateTime.Today.Month + "_" + DateTime.Today.Year;
-        Assert.True(File.Exists(Path.Combine(ParametresIni.RepertoireHistoriqueTeleactes, month, "Envoi_55.xml")));
+        // Filed under the month of the day it ran, which may be either side of a month's end.
+        Assert.Contains(new[] { avant, apres }, d => File.Exists(Path.Combine(ParametresIni.RepertoireHistoriqueTeleactes, d.Month + "_" + d.Year, "Envoi_55.xml")));
         Assert.True(File.Exists(flux));
     }
 
@@ -76,9 +78,11 @@ public class Part048TeleactesTests
 }
 
 /// <summary>The office database of part 043 on MariaDB (missing tables created, as part 041's tests do).</summary>
-public class Part048Database
+public class Part048Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
 
     public Part048Database()
     {
@@ -99,6 +103,14 @@ public class Part048Database
             WinnotDB.Connection.ExecuteSQL(statement.Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ")
                 .Replace("CREATE VIEW ", "CREATE OR REPLACE VIEW ").Replace("CREATE FUNCTION ", "CREATE FUNCTION IF NOT EXISTS "));
         Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT 1 FROM DDECOPIE"), "MariaDB not reachable");
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 

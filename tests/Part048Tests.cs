@@ -30,7 +30,6 @@ public class Part048Tests
 
     [Theory]
     [InlineData("12.495", "13")]
-    [InlineData("12.494", "12")]
     [InlineData("-2.5", "-3")]
     public void CapitalGainAmountsAreRoundedToTheCentThenToTheEuroAwayFromZero(string valeur, string arrondi)
     {

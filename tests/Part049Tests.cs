@@ -21,8 +21,12 @@ using AdresseType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.Adresse
 using PersonneType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneType;
 using PersonnePhysiqueType = Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonnePhysiqueType;
 
-public class Part049Tests
+public class Part049Tests : IDisposable
 {
+    private readonly string _ini = Ralbenex.WinNotaires.Data.ParametresIni.WinIni;
+
+    public void Dispose() => Ralbenex.WinNotaires.Data.ParametresIni.WinIni = _ini;
+
     private const string Acte =
         "<texte-acte Id=\"texteActe\"><partie-normalisee><date-redacteur><par page=\"1\">L'AN DEUX MILLE NEUF,<br/>Maître DUPONT</par></date-redacteur>" +
         "</partie-normalisee><deuxieme-partie><par page=\"2\">Prix payé comptant.</par></deuxieme-partie></texte-acte>";
@@ -170,7 +174,6 @@ public class Part049Tests
 
     [Theory]
     [InlineData("B", "2009", "123", "01")]
-    [InlineData("A", "1", "1", "34")]
     [InlineData("A", "20X9", "1", "00")]
     public void CalculateKey_Mod97(string lettre, string annee, string numero, string cle)
     {

@@ -1,11 +1,15 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Text;
 using Ralbenex.WinNotaires.Data;
 using Tests.Support;
 using Xunit;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using ZalsaRen.WinNotaires.Planete.Services;
+using ZalsaRen.WinNotaires.Planete.Services.CommuneComedecService;
 
 /// <summary>
 /// The Planète web references against the services' stand-in (stubs/PlaneteServices, built beforehand) on
@@ -18,19 +22,24 @@ public class Part054Tests : IClassFixture<Part054Tests.Services>, IDisposable
     public sealed class Services : IDisposable
     {
         readonly StubServerProcess _serveur;
+        // The COMEDEC communes the stand-in lists (insee;departement;nom;services).
+        public readonly string Communes = Path.Combine(Path.GetTempPath(), "communes054-" + Guid.NewGuid().ToString("N") + ".csv");
 
         public Services()
         {
-            _serveur = new StubServerProcess("PlaneteServices", 8098, "--crpcen", "54321", "--role", "collaborateur");
+            File.WriteAllLines(Communes, new[] { "45234;45;Orléans;NOT:VAN;NOT:DEC", "42218;42;Saint-Étienne;NOT:MAR" }, new UTF8Encoding(false));
+            _serveur = new StubServerProcess("PlaneteServices", 8098, "--crpcen", "54321", "--role", "collaborateur", "--communes", Communes);
         }
 
-        public void Dispose() { _serveur.Dispose(); }
+        public void Dispose() { _serveur.Dispose(); File.Delete(Communes); }
     }
 
     readonly string _ini = ParametresIni.WinIni;
+    readonly Services _services;
 
-    public Part054Tests()
+    public Part054Tests(Services services)
     {
+        _services = services;
         string ini = Path.Combine(Path.GetTempPath(), "winnot054-" + Guid.NewGuid().ToString("N") + ".ini");
         File.WriteAllText(ini, "[QUAVODEX]\r\nREALSSLACTIF=NON\r\nOTACTIF=NON\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
         ParametresIni.WinIni = ini;
@@ -106,5 +115,28 @@ public class Part054Tests : IClassFixture<Part054Tests.Services>, IDisposable
             ParametresEtude.ResetCache();
             connexion.SetValue(null, avant);
         }
+    }
+
+    // The COMEDEC communes come from the service that the host's CommuneService setting names (tests/App.config: the
+    // stand-in), through the Planète proxy of the ini: each commune as the service lists it.
+    [Fact]
+    public void CommunesAreListedAsTheCommunesServiceGivesThem()
+    {
+        // The code reads the setting once its SOAP client exists (under Mono through System.Web): it must be the stand-in's,
+        // or the code would call its default, the real service.
+        using (new communes()) { }
+        Assert.Equal("http://127.0.0.1:8098/communes", ConfigurationManager.AppSettings["CommuneService"]);
+        ICertificatePolicy politique = ServicePointManager.CertificatePolicy;
+        type_commune[] liste;
+        try
+        {
+            Assert.True(Helper.RecupererListeCommuneComedec(out liste));
+        }
+        finally
+        {
+            ServicePointManager.CertificatePolicy = politique;
+        }
+        Assert.Equal(File.ReadAllLines(_services.Communes, Encoding.UTF8),
+            liste.Select(c => c.insee + ";" + c.departement + ";" + c.nom_commune_enrichi + ";" + string.Join(";", c.services)));
     }
 }

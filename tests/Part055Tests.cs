@@ -19,18 +19,28 @@ namespace Tests
     /// TShl_CSN stand-in (TSHL_CARD); the TrustyPack version is read from the registry.
     /// </summary>
     [Collection("CarteDeSignature")]
-    public class Part055Tests
+    public class Part055Tests : IDisposable
     {
         const string Notaire = "CN=Maitre Jean Test (12345670123), O=Notaires";
         const string Collaborateur = "CN=Paul Clerc (12345671456), O=Notaires";
         const string Flux = "<?xml version=\"1.0\" encoding=\"utf-8\"?><teleacte><acte>vente</acte><acte>pret</acte><annexe>plan</annexe></teleacte>";
 
+        static readonly string Ini = Path.Combine(Path.GetTempPath(), "winnot-" + Guid.NewGuid().ToString("N") + ".ini");
+        readonly string _ini = ParametresIni.WinIni;
+
+        // The ini and the card of a test go with it.
+        public Part055Tests() { ParametresIni.WinIni = Ini; }
+
+        public void Dispose()
+        {
+            ParametresIni.WinIni = _ini;
+            Environment.SetEnvironmentVariable("TSHL_CARD", null);
+        }
+
         static Part055Tests()
         {
             NativeStandIns.Load();
-            string ini = Path.Combine(Path.GetTempPath(), "winnot-" + Guid.NewGuid().ToString("N") + ".ini");
-            File.WriteAllText(ini, "[QUAVODEX]\r\nCITRIX=OUI\r\n");
-            ParametresIni.WinIni = ini;
+            File.WriteAllText(Ini, "[QUAVODEX]\r\nCITRIX=OUI\r\n");
             if (ChannelServices.GetChannel("tcp") == null)
             {
                 Type tcp = Type.GetType("System.Runtime.Remoting.Channels.Tcp.TcpChannel, System.Runtime.Remoting, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);

@@ -15,17 +15,26 @@ namespace Tests
     /// 127.0.0.1:9090 (the host's part) with CITRIX=OUI in the WinNotaires ini.
     /// </summary>
     [Collection("CarteDeSignature")]
-    public class Part056Tests
+    public class Part056Tests : IDisposable
     {
         const string Flux = "<teleacte><acte Id=\"acte1\"><prix>150000</prix></acte></teleacte>";
+        static readonly string Ini = Path.Combine(Path.GetTempPath(), "winnot-" + Guid.NewGuid().ToString("N") + ".ini");
+        readonly string _ini = ParametresIni.WinIni;
+
+        // The ini and the card of a test go with it.
+        public Part056Tests() { ParametresIni.WinIni = Ini; }
+
+        public void Dispose()
+        {
+            ParametresIni.WinIni = _ini;
+            Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+        }
 
         static Part056Tests()
         {
             NativeStandIns.Load();
             TestCard.Make(TestCard.NotaireDN);
-            string ini = Path.Combine(Path.GetTempPath(), "winnot-" + Guid.NewGuid().ToString("N") + ".ini");
-            File.WriteAllText(ini, "[QUAVODEX]\r\nCITRIX=OUI\r\n");
-            ParametresIni.WinIni = ini;
+            File.WriteAllText(Ini, "[QUAVODEX]\r\nCITRIX=OUI\r\n");
             if (ChannelServices.GetChannel("tcp") == null)
             {
                 Type tcp = Type.GetType("System.Runtime.Remoting.Channels.Tcp.TcpChannel, System.Runtime.Remoting, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);

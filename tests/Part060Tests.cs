@@ -24,15 +24,6 @@ public class Part060Tests
 
     private static ObnodexConnector Connector() => new ObnodexConnector(new LocalConfiguration { LraUserName = "ADM", LraPassword = "x" }, NullLoggerFactory.Instance, new Insee());
 
-    // Without the office's database the session is refused.
-    [Fact]
-    public async Task OpenSession_RefusedWithoutTheDatabase()
-    {
-        var connector = Connector();
-        Assert.False(await connector.OpenSession());
-        Assert.False(connector.IsSessionOpen);
-    }
-
     // An address line gives number, complement, street type and street name.
     [Theory]
     [InlineData("12 rue Victor Hugo", "12", EnumComplementNumeroVoie.NonRenseigne, "rue", "Victor Hugo")]

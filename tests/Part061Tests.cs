@@ -18,8 +18,9 @@ public class Part061Server : IDisposable
 {
     public const string Url = "http://127.0.0.1:18199";
     private readonly StubServerProcess _server = new StubServerProcess("BelrirenServer", 18199, Url + "/");
+    private readonly string _path = Environment.GetEnvironmentVariable("PATH");
 
-    // the user's browser for the sign-in page: stubs/BelrirenServer/browser/xdg-open
+    // the user's browser for the sign-in page: stubs/BelrirenServer/browser/xdg-open (on the PATH while the tests run)
     public Part061Server()
     {
         var dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -30,7 +31,11 @@ public class Part061Server : IDisposable
             Environment.SetEnvironmentVariable("PATH", browser + ":" + Environment.GetEnvironmentVariable("PATH"));
     }
 
-    public void Dispose() => _server.Dispose();
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("PATH", _path);
+        _server.Dispose();
+    }
 }
 
 [Collection("dbINOTHelper demo mode")]
@@ -113,10 +118,11 @@ public class Part061Tests : IClassFixture<Part061Server>, IDisposable
         Assert.Null(_config.OauthRefreshToken);
         Assert.Equal(0, _saver.Saves);
 
+        DateTime avant = DateTime.Now;
         connector.SaveOauth(Token("PB"), "r1", 3600);
         Assert.Equal("PB", _config.LraUserName);
         Assert.Equal("r1", _config.OauthRefreshToken);
-        Assert.True(_config.OauthExpire > DateTime.Now.AddMinutes(59));
+        Assert.InRange(_config.OauthExpire.Value, avant.AddSeconds(3600), DateTime.Now.AddSeconds(3600));
         Assert.Equal(1, _saver.Saves);
     }
 

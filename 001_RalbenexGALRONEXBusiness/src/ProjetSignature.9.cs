@@ -263,7 +263,7 @@ namespace Ralbenex.GALRONEX.Business
             progression?.Notify("Génération de la copie simple avant le dépôt MICEN...");
 
             //la copie simple peut être générée immédiatement après la signature de l'acte et l'archivage des documents
-            await GenererCopieSimpleAvantDepotMicen();
+            if (OSFModel.MentionCopieAuthentique != null) await GenererCopieSimpleAvantDepotMicen();
 
             // The notification runs whether the deposit succeeded or not, so its outcome is
             // reported either way.

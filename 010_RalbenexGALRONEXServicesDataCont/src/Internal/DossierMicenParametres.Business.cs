@@ -20,7 +20,8 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.Internal
         [DataMember] public string CAALibre1 { get; set; }
         [DataMember] public bool IsActeASceller { get; set; }
         [DataMember] public bool VenteFutureDepotPrealable { get; set; }
-        [DataMember] public string SeanceSignatureADistanceId { get; set; }
+        /// <summary>The remote session of the deed to sign, as the drafting software gives it (ActeASignerArgs).</summary>
+        public string SeanceSignatureADistanceId => ActeASignerArgs?.SeanceADistanceID;
         [DataMember] public string IdentifiantClientForSeanceASignerADistance { get; set; }
         [DataMember] public EtatSeanceSignatureADistance EtatSeanceADistance { get; set; }
         [DataMember] public DroitsPorteur DroitsPorteur { get; set; } = new DroitsPorteur();
