@@ -26,10 +26,11 @@ namespace Examples
     //   flux [dossier]      the returned flows of a folder listed (ConsultationFluxRetourBusiness) and one shown as HTML
     //   suivi               the e-filing follow-up's reply list (Edition.FromSuiviFormalites, GetAllSI) and its XSLT
     //                       report (Edition.TransformXsltEdition), from a requisition saved with its reply in TAHIST
-    //   suivi-envoyer       the signature book (SuiviTeleactes): a requisition whose transfer proof came in is listed among
-    //                       the files to sign, signed (SignFlux, as notary: the TrustySign stand-in on a test card, by
-    //                       Remoting on 127.0.0.1:9090), listed among the files to send and sent (SendFlux) to the Planète
-    //                       stand-in (stubs/PlaneteServices on 127.0.0.1:8098, started with the office's CRPCEN)
+    //   suivi-envoyer       the signature book (SuiviTeleactes): a requisition validated for sending (RequisValiderPourEnvoyerABC,
+    //                       set here: nothing in 048 sets it) is listed among the files to sign, signed (SignFlux, as notary:
+    //                       the TrustySign stand-in on a test card, by Remoting on 127.0.0.1:9090) and sent from its row
+    //                       (SendFlux) to the Planète stand-in (stubs/PlaneteServices on 127.0.0.1:8098, started with the
+    //                       office's CRPCEN); the files-to-send tab lists RequisPretAEnvoyerABC, which nothing sets either
     //   licence [secondes] [auto]  the licence marker check at start-up (under xvfb-run -a); the wizard it opens
     //                       without a marker is left after the given seconds (default 3), as a user who cancels; with
     //                       auto, Winnot.ini's AJOUT_MARQUEUR=OUI first asks the licence service (stubs/LicenceService)
@@ -319,7 +320,7 @@ namespace Examples
             var requisition = new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF((int)exemple.Dossier.Num, (int)exemple.Acte.Num)
             {
                 CodeSages = "4504P01", Titre = "Réquisition DURAND", ReferenceRequisition = "R042",
-                Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.PreuveDeViremenRecue
+                Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.RequisValiderPourEnvoyerABC
             };
             requisition.Demandeur.Nom = "OFFICE NOTARIAL";
             requisition.Demandeur.Crpcen = ParametresEtude.Current.Crpcen;
@@ -336,9 +337,9 @@ namespace Examples
             Console.WriteLine("à signer : {0} | {1} | {2} ({3})", aSigner.GroupeTypeFormalite, aSigner.TitreDossier, aSigner.Titre, etatLu());
             Console.WriteLine("signée : {0} ({1})", aSigner.SignFlux(), etatLu());
 
-            var aEnvoyer = ligne(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer);
-            if (aEnvoyer == null) { Console.WriteLine("réquisition absente des dossiers à envoyer"); return 1; }
-            bool envoyee = aEnvoyer.SendFlux();
+            // The flux-to-send tab lists RequisPretAEnvoyerABC, which nothing in 048 sets: the signed requisition is sent from its row.
+            Console.WriteLine("dans les dossiers à envoyer : {0}", ligne(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer) != null);
+            bool envoyee = aSigner.SendFlux();
             Console.WriteLine("envoyée : {0} ({1}, le {2})", envoyee, etatLu(), Requis.GetRequisFromDocNum(requisition.NumeroDocument).DateEnvoiFlux);
             return envoyee ? 0 : 1;
         }

@@ -27,6 +27,8 @@ public class Part042Database : IDisposable
     public Acte Acte;
     public Client Vendeur, Acquereur;
     public Bien Bien;
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
 
     public Part042Database()
     {
@@ -68,11 +70,15 @@ public class Part042Database : IDisposable
         Assert.True(Acte.SaveDocument(projet));
     }
 
-    // The office's town makes other parts check postcodes against 051's absent list: the row goes with the collection.
+    // The office's town makes other parts check postcodes against 051's absent list: the row goes with the collection,
+    // and the ini and the registry's WinnotClient go back as they were.
     public void Dispose()
     {
         WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
         ParametresEtude.ResetCache();
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 
@@ -152,8 +158,8 @@ public class Part042Tests
         Assert.IsType<FormulairePDF>(redacteur);
         DocaAct docaact = new DocaAct { DosNum = db.Dossier.Num, ActNum = db.Acte.Num, Titre = fichier };
         docaact.GetNewID();
-        // The filled form is then handed to the system's PDF program: there is none here.
-        Assert.Throws<System.ComponentModel.Win32Exception>(() => redacteur.WriteDocument(docaact));
+        // The filled form is then handed to the system's PDF program, if the machine has one.
+        try { redacteur.WriteDocument(docaact); } catch (System.ComponentModel.Win32Exception) { }
         Assert.Equal(WinnotTools.GetCode(WinnotTools.CodeDocument.Formulaires), docaact.Code);
         return new PdfReader(Path.Combine(DataHelper.GetPathAndCreateItIfNotExists(docaact.DosNum, docaact.ActNum), WinnotDocumentHelper.GetDocumentName("D", docaact.Num, "PDF")));
     }
@@ -165,9 +171,12 @@ public class Part042Tests
         VariablesFormulaire variables = VariablesFormulaire.CreateFromBien(db.Bien, Formul.GetFormul(f2672));
         variables.AjouterVariableFormulaireClient(variables.ItemsSelectionnesCollection, new[] { db.Vendeur }, TypeVariableFormulaire.Vendeurs);
         variables.AjouterVariableFormulaireClient(variables.ItemsSelectionnesCollection, new[] { db.Acquereur }, TypeVariableFormulaire.Acquereurs);
+        int avant = DateTime.Now.Year;
         PdfReader pdf = Remplir(variables, f2672);
+        int apres = DateTime.Now.Year;
         Assert.Equal("ORLEANS", pdf.AcroFields.GetField("b52"));
-        Assert.Equal(DateTime.Now.Year.ToString(), pdf.AcroFields.GetField("b55"));
+        // The form takes the year of the day it is filled, which may be either side of New Year.
+        Assert.Contains(pdf.AcroFields.GetField("b55"), new[] { avant.ToString(), apres.ToString() });
         Assert.Equal("DURAND Paul", pdf.AcroFields.GetField("a14"));
         Assert.Equal("02", pdf.AcroFields.GetField("a15"));
         Assert.Equal("1960", pdf.AcroFields.GetField("a17"));
@@ -238,7 +247,8 @@ public class Part042Tests
         Assert.Single(etats);
 
         DateTime avant = DateTime.Now.AddSeconds(-1);
-        Assert.Throws<System.ComponentModel.Win32Exception>(() => flux.AfficherHtml());
+        // The page is then handed to the system's browser, if the machine has one.
+        try { flux.AfficherHtml(); } catch (System.ComponentModel.Win32Exception) { }
         FileInfo html = new DirectoryInfo(ParametresIni.RepertoireTemporaire).GetFiles("*.html").Where(f => f.LastWriteTime >= avant).Single();
         string page = File.ReadAllText(html.FullName);
         Assert.Contains("Mention de publication", page);
@@ -308,12 +318,14 @@ public class Part042Tests
         {
             using (new Tests.Support.StubServerProcess("PlaneteServices", 8098, "--crpcen", "75001"))
             {
+                // The book lists what was saved from the day the test started (the save may fall after midnight).
+                DateTime debut = DateTime.Today;
                 var requisition = new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF((int)db.Dossier.Num, (int)db.Acte.Num)
-                    { CodeSages = "4504P01", Titre = "Réquisition parapheur", Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.PreuveDeViremenRecue };
+                    { CodeSages = "4504P01", Titre = "Réquisition parapheur", Etat = ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.RequisValiderPourEnvoyerABC };
                 requisition.Demandeur.Crpcen = "75001";
                 Assert.True(new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(requisition).Save());
                 Func<Ralbenex.WinNotaires.Suivi.EtatParapheur, List<Ralbenex.WinNotaires.Suivi.SuiviTeleactes>> liste = etat =>
-                    Ralbenex.WinNotaires.Suivi.SuiviTeleactes.FormaliteParapheurColToSuivis(etat, new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { DateDebut = DateTime.Today })
+                    Ralbenex.WinNotaires.Suivi.SuiviTeleactes.FormaliteParapheurColToSuivis(etat, new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { DateDebut = debut })
                         .Where(l => l.DocNum == requisition.NumeroDocument).ToList();
                 Func<ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis> etatLu = () => Requis.GetRequisFromDocNum(requisition.NumeroDocument).EtatRequis;
 
@@ -327,14 +339,20 @@ public class Part042Tests
                 Assert.Contains("sigFlux", new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur((int)requisition.Numero).Requisition.FluxSigne);
 
                 Assert.Empty(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxASigner));
-                Assert.True(Assert.Single(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer)).SendFlux());
+                // The flux-to-send tab lists RequisPretAEnvoyerABC, a state that nothing in 048 sets: the signed
+                // requisition is sent from its row.
+                Assert.Empty(liste(Ralbenex.WinNotaires.Suivi.EtatParapheur.FluxAEnvoyer));
+                DateTime avantEnvoi = DateTime.Today;
+                Assert.True(aSigner.SendFlux());
+                DateTime apresEnvoi = DateTime.Today;
                 Assert.Equal(ZalsaRen.WinNotaires.Common.Teleactes.EtatRequis.EnvoyeeEnCoursDeTraitement, etatLu());
-                Assert.Equal(DateTime.Today, Requis.GetRequisFromDocNum(requisition.NumeroDocument).DateEnvoiFlux.Date);
+                Assert.InRange(Requis.GetRequisFromDocNum(requisition.NumeroDocument).DateEnvoiFlux.Date, avantEnvoi, apresEnvoi);
             }
         }
         finally
         {
             File.WriteAllText(ParametresIni.WinIni, ini);
+            Environment.SetEnvironmentVariable("TSHL_CARD", null);
         }
     }
 

@@ -21,9 +21,11 @@ using ZalsaRen.WinNotaires.Redaction.Biens;
 /// The office database of part 043 on MariaDB (ODBC, MySql dialect): its schema is created once,
 /// and Winnot.ini is found as the program finds it (registry key WinnotClient).
 /// </summary>
-public class Part043Database
+public class Part043Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
     public readonly string Dir;
 
     public Part043Database()
@@ -52,6 +54,14 @@ public class Part043Database
             WinnotDB.Connection.ExecuteSQL(statement);
         }
         Assert.True(WinnotDB.Connection.ExecuteSQL("SELECT 1 FROM NUMERO"), "MariaDB not reachable");
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 
@@ -260,6 +270,23 @@ public class Part043Tests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void Transim_AgriculturalLandTypeExportedUnderItsCode()
+    {
+        var agricole = new BienAgricole();
+        agricole.TypeTerres.Add(ZalsaRen.WinNotaires.Common.Perval.EnumTypeTerres.etang);
+        // As the 4.1 screen does: the land types become its checklist (Etang ticked), the older list is emptied.
+        agricole.Maj4_1();
+        Bien bien = new Bien(TypeBien.Standard) { Genre = "Terre" };
+        bien.Adresses.ImportAdresse("", "", "33000", "BORDEAUX");
+        bien.DetailsPerval = new SelecteurDetailBien { TypeBien = ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.BienAgricole, BienAgricole = agricole };
+        Assert.True(bien.Save());
+
+        string xml = EchangeTransim.ExporterBien(bien.Id, "", "");
+        Assert.Contains(">étang<", xml);
+        Assert.DoesNotContain("NONCONNU", xml);
+    }
+
+    [Fact]
     public void Licence_PluginStoresWhatTheLicensingModuleHandsIt()
     {
         var plugin = (Ralbenex.Common.SecuNav.Plugins.ISecuNavPlugin)Activator.CreateInstance(
@@ -283,6 +310,37 @@ public class Part043Tests : IClassFixture<Part043Database>
         plugin.SupprimerChaineLicence("LIC-T");
         Assert.DoesNotContain("v2", plugin.ObtenirChainesLicence());
         Assert.Null(plugin.ObtenirDateSynchroLicence("CLI-T", "AUCUN"));
+    }
+
+    [Fact]
+    public void Parametres_SavedChangedSavedAgainAndReadBack()
+    {
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+        ParametresEtude.ResetCache();
+        ParametresEtude etude = ParametresEtude.Current;
+        etude.Crpcen = "75001";
+        Assert.True(etude.Save());
+        etude.Crpcen = "69002";
+        etude.IntituleEtude = "Office LEROY";
+        Assert.True(etude.Save());
+        ParametresEtude.ResetCache();
+        Assert.Equal("69002", ParametresEtude.Current.Crpcen);
+        Assert.Equal("Office LEROY", ParametresEtude.Current.IntituleEtude);
+        Assert.Equal(1m, WinnotDB.Connection.ExecuteScalarSQL("SELECT COUNT(*) FROM PARAM"));
+    }
+
+    [Fact]
+    public void Licence_PluginSavesTheProxyInTheSettingsTwice()
+    {
+        var plugin = (Ralbenex.Common.SecuNav.Plugins.ISecuNavPlugin)Activator.CreateInstance(
+            Type.GetType("ZalsaRen.WinNotaires.Business.SecuNavPlugin, ZalsaRen.WinNotaires.Business", true));
+        ParametresEtude.ResetCache();
+        plugin.AjouterIdentifiantsProxy("proxy1", "mdp1");
+        plugin.AjouterIdentifiantsProxy("proxy2", "mdp2");
+        Guid id = plugin.ObtenirIdentifiantBase();
+        ParametresEtude.ResetCache();
+        Assert.Equal("proxy2", ParametresEtude.Current.LoginProxy);
+        Assert.Equal(id, plugin.ObtenirIdentifiantBase());
     }
 
     [Fact]

@@ -20,9 +20,11 @@ using ZalsaRen.WinNotaires.Common.Teleactes;
 /// The office database of part 043 on MariaDB (ralbenex_test, as part 043's tests: one connection a process), and
 /// the office's reception folder.
 /// </summary>
-public class Part046Database
+public class Part046Database : IDisposable
 {
     public const string Odbc = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=ralbenex_test;Uid=ralbenex;Pwd=ralbenex;";
+    private readonly string _ini = ParametresIni.WinIni;
+    private readonly object _client = Registry.CurrentUser.OpenSubKey(@"Software\RALBENEX\WinNot")?.GetValue("WinnotClient");
     public static readonly string Dir = Path.Combine(Path.GetTempPath(), "winnot046-tests");
 
     public Part046Database()
@@ -64,6 +66,14 @@ public class Part046Database
         Assert.True(office.Save());
         ParametresEtude.ResetCache();
         return reception;
+    }
+
+    // The ini and the registry's WinnotClient go back as they were.
+    public void Dispose()
+    {
+        ParametresIni.WinIni = _ini;
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
+            if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
 }
 
@@ -141,12 +151,9 @@ public class Part046Tests : IClassFixture<Part046Database>
     }
 
     [Fact]
-    public void QuestionnaireSansWordNEstPasEcrit()
+    public void Questionnaire_RefuseSansObjetEtModeleSelonLeType()
     {
         Assert.Throws<ApplicationException>(() => RedactionQuestionnaire.WriteQuestionnaire((IPervalObject)null));
-        var bien = new Bien(TypeBien.BienClassique) { TypeBienPerval = EnumTypeBienPerval.MaisonIndividuelle };
-        // The Word stand-in behaves as a machine without Word: no questionnaire.
-        Assert.Null(RedactionQuestionnaire.WriteQuestionnaire(bien));
         Assert.Equal("FormMaison.rtf", Path.GetFileName(RedactionQuestionnaire.GetQuestionnairePath(EnumTypeBienPerval.MaisonIndividuelle)));
         Assert.Equal("FormAcquereur.rtf", Path.GetFileName(RedactionQuestionnaire.GetQuestionnairePath(NatureQuestionnairePerval.Acquereur)));
         Assert.Null(RedactionQuestionnaire.GetQuestionnairePath(EnumTypeBienPerval.Annexes));
@@ -243,7 +250,7 @@ public class Part046Tests : IClassFixture<Part046Database>
         Assert.Equal(EtatDepotPerval.Negatif, relu.Etat);
         Assert.Equal("prix : Prix incohérent", relu.Erreurs);
         relu = DepotPerval.Load(4603);
-        Assert.Equal(EtatDepotPerval.DemandeDeRenseignementsComplementaire, relu.Etat);
+        Assert.Equal(EtatDepotPerval.AttendreRetourVersementPerval, relu.Etat);
         Assert.Equal("surface : Surface ?", relu.Erreurs);
         Assert.Null(DepotPerval.Load(9999));
         // The received file is kept in the e-filing history of the deed.

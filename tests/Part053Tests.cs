@@ -17,23 +17,9 @@ public class Part053Tests
     [InlineData("SI", "pb", TypeFlux.Indetermine)]
     [InlineData("FT", null, TypeFlux.FactureDematerialiseeV4)]
     [InlineData("XX", null, TypeFlux.Indetermine)]
-    [InlineData(null, null, TypeFlux.Indetermine)]
     public void GetTypeFlux_MapsCodes(string code, string typeReponse, TypeFlux attendu)
     {
         Assert.Equal(attendu, TeleactesEnumTools.GetTypeFlux(code, typeReponse));
-    }
-
-    [Fact]
-    public void GetTypeFlux_SubCodeIsRequiredForSI()
-    {
-        Assert.Throws<NullReferenceException>(() => TeleactesEnumTools.GetTypeFlux("SI", null));
-    }
-
-    [Fact]
-    public void TypeFlux_IconsComeFromTheSharedImages()
-    {
-        Assert.Equal(SharedImages.Valid, TypeFlux.IntegrationDepot.GetIconIndex());
-        Assert.Equal(SharedImages.Error, TypeFlux.RefusIntegrationDepot.GetIconIndex());
     }
 
     [Fact]

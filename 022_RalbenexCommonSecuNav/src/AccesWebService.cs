@@ -11,6 +11,11 @@ namespace Ralbenex.Common.SecuNav
         AccesPossible,
         AccesNonPossibleUnAuthorised,
         AccesNonPossibleTimeOut,
-        AccesNonPossibleWebException
+        AccesNonPossibleWebException,
+        Essai3,
+        Erreur,
+        Normal,
+        No,
+        Autorise
     }
 }

@@ -770,7 +770,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
 				if (insee4 == CategorieJuridiqueQuatreChiffres._6411 ||
 					insee4 == CategorieJuridiqueQuatreChiffres._8190)
-					pPer.Qualite = QualitePersonne.Autre_Entreprise;
+					pPer.Qualite = QualitePersonne.AssuranceMutuelle;
 				else if (EstAdministration(insee4))
 					pPer.Qualite = QualitePersonne.Administration;
 			}
@@ -862,14 +862,14 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 				var insee4 = (CategorieJuridiqueQuatreChiffres)EnumTools.TryParse(typeof(CategorieJuridiqueQuatreChiffres), "_" + clientWinNot.Insee);
 				if (insee4 == CategorieJuridiqueQuatreChiffres._6411 ||
 					insee4 == CategorieJuridiqueQuatreChiffres._8190)
-					bp.Qualite = EnumQualitePartieMorale.AutreEntreprise;
+					bp.Qualite = EnumQualitePartieMorale.ASSURANCE_MUTUELLE;
 				else if (EstAdministration(insee4))
 					bp.Qualite = EnumQualitePartieMorale.Administration;
 
 				// These legal forms override the qualities set just above.
 				CategorieJuridiqueQuatreChiffres[] associationReponsabilitelimiteList = { CategorieJuridiqueQuatreChiffres._5498, CategorieJuridiqueQuatreChiffres._9220, CategorieJuridiqueQuatreChiffres._6540 };
 				if (associationReponsabilitelimiteList.Contains(insee4))
-					bp.Qualite = EnumQualitePartieMorale.AutreEntreprise;
+					bp.Qualite = EnumQualitePartieMorale.ASSOCIATION_A_RESPONSABILITE_LIMITEE;
 
 				string[] qualifiedList = { "CCAS", "Communauté de communes", "Département", "Région", "ETAT" };
 				if (qualifiedList.Contains(clientWinNot.Qualite.Trim()))
@@ -915,7 +915,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					return EnumRegimeMatrimonialPerval.RegimeDotal;
 				case RegimeMatrimonial.Aucune:
 					return EnumRegimeMatrimonialPerval._;
-				case RegimeMatrimonial.PACS:
+				case RegimeMatrimonial.SEPARATION_DE_BIENS_TOUS_BIENS_ACQUIS_EN_COMMUN:
 					// This regime is exported under the PACS value.
 					return EnumRegimeMatrimonialPerval.PacteCivilDeSolidarite;
 				case RegimeMatrimonial.Autre:

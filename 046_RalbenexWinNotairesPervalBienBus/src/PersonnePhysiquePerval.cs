@@ -47,8 +47,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         private void ValidateRegimeMatrimonialFromSituationMatrimoniale(ValidationResults results)
         {
-            if ( (new EnumRegimeMatrimonialPerval[] { EnumRegimeMatrimonialPerval.CteLegaleReduiteAuxAcquetsACDu01_02_66, 
-                                                        EnumRegimeMatrimonialPerval.CteConventionnelleReduiteAuxAcquets, 
+            if ( (new EnumRegimeMatrimonialPerval[] { EnumRegimeMatrimonialPerval.COMMUNAUTE_COMMUNE, 
+                                                        EnumRegimeMatrimonialPerval.COMMUNAUTE_REDUITE, 
                                                         EnumRegimeMatrimonialPerval.CteUniverselle, 
                                                         EnumRegimeMatrimonialPerval.PartenaireCommune, 
                                                         EnumRegimeMatrimonialPerval.PartenaireReduite,

@@ -78,7 +78,11 @@ namespace ZalsaRen.WinNotaires.Common
 		[Description("Sans type")] SansType = 8,
 		[Description("Inconnu valeure constante")] InconnuValeureConstante = 9,
 		/// <summary>Used by 048 (Modele1Controleur): the founding statement created from a model 1 import.</summary>
-		[Description("Constitution")] Constitution = 10
+		[Description("Constitution")] Constitution = 10,
+		/// <summary>Formalities the first commit names for an EDD (048 XmlDataMapImporter.2); nothing else sets them.</summary>
+		[Description("Modificative")] Modificative = 11,
+		[Description("Usage ecrit 2")] UsageEcrit2 = 12,
+		[Description("Syndicaliste")] Syndicaliste = 13
 	}
 
 	/// <summary>

@@ -270,7 +270,9 @@ namespace ZalsaRen.WinNotaires.Common.AaseMicen
         [Description("Purgée")]
         [XmlEnum("Purgée")]
         [IconIndex(28)]
-        Purgee = 70
+        Purgee = 70,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Attente executant pouvoir parapheur"), XmlEnum("Attente executant pouvoir parapheur")] AttenteExecutantPouvoirParapheur = 71
     }
 }
 

@@ -190,9 +190,9 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
             this.ucSaisieCodeClient.Visible = false;
             this.ucConnexionWS.Visible = false;
 
-            // Licences are fetched from the web service only when access is AccesPossible; otherwise
+            // Licences are fetched from the web service only when access is Autorise; otherwise
             // entry is manual.
-            if (AccesConnexionWS == AccesWebService.AccesPossible)
+            if (AccesConnexionWS == AccesWebService.Autorise)
                 this.ucSaisieLicence.LancerRecuperationLicences();
             else
                 this.ucSaisieLicence.AfficherSaisieLicence(false);

@@ -306,9 +306,9 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
 					this.uiValiderCodeClient.Enabled = false;
 					this.uiInfoTelephone.Visible = false;
 
-					// Sites are looked up only when the access mode is AccesPossible. Any other mode goes
+					// Sites are looked up only when the access mode is No. Any other mode goes
 					// straight to licence entry with no site.
-					if (this.AccesConnexionWS == AccesWebService.AccesPossible)
+					if (this.AccesConnexionWS == AccesWebService.No)
 					{
 						this.GererSites();
 					}

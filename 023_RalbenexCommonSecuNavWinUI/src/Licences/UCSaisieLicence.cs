@@ -321,9 +321,9 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
         {
             try
             {
-                // AccesPossible is passed by ref as the starting mode; the call replaces it with the
+                // Essai3 is passed by ref as the starting mode; the call replaces it with the
                 // outcome, which RunWorkerCompleted reads from e.Result.
-                AccesWebService acces = AccesWebService.AccesPossible;
+                AccesWebService acces = AccesWebService.Essai3;
                 _majLicences = Licence.MettreAJourLesLicences(
                     _codeClient, 
                     _idSite, 
@@ -341,7 +341,7 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
             catch (Exception ex)
             {
                 Log.Write("SecuNav : Module sécurité", ex);
-                e.Result = AccesWebService.AutreErreur;
+                e.Result = AccesWebService.Erreur;
             }
         }
 
@@ -357,7 +357,7 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
             // The cast is valid because DoWork always sets e.Result, even in its catch block.
             AccesWebService acces = (AccesWebService)e.Result;
 
-            if (acces == AccesWebService.AccesValide)
+            if (acces == AccesWebService.Normal)
             {
                 _synchroLicencesEffectuee = true;
 
@@ -411,7 +411,7 @@ namespace Ralbenex.Common.SecuNav.WinUI.Licences
                 {
                     count++;
 
-                    AccesWebService acces = AccesWebService.AccesPossible;
+                    AccesWebService acces = AccesWebService.Essai3;
                     MiseAJourLicences maj = Licence.MettreAJourLesLicences(
                         _codeClient,
                         _idSite,

@@ -539,7 +539,9 @@ namespace Ralbenex.WinNotaires.Business
                     return "Fiche-MAISON_Saisissable.pdf";
                 case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.TerrainNonAgricole:
                     return "Fiche-TERRAIN_Saisissable.pdf";
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.Ascenseur:
                 case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval._:
+                case ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.LocationAccession:
                 default:
                     break;
             }

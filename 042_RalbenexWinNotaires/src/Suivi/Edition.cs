@@ -255,12 +255,12 @@ namespace Ralbenex.WinNotaires.Suivi
                 // to a return detail of None. Reply flux ids carry the specific outcome.
                 switch (((TypeFlux) num))
                 {
-                    case TypeFlux.IntegrationDepot:
+                    case TypeFlux.DepotPeticiPieces:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
 
-                    case TypeFlux.IntegrationInscription:
+                    case TypeFlux.RejetSuspDepotInscrip:
                         typeFormalite = SuiviTypeFormalite.Insciption;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
@@ -270,7 +270,7 @@ namespace Ralbenex.WinNotaires.Suivi
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
 
-                    case TypeFlux.IntegrationRequisition:
+                    case TypeFlux.DemandeEdition:
                         typeFormalite = SuiviTypeFormalite.Requisition;
                         typeRetourDet = SuiviTypeRetourDetaille.None;
                         return;
@@ -290,7 +290,7 @@ namespace Ralbenex.WinNotaires.Suivi
                         typeRetourDet = SuiviTypeRetourDetaille.Inexploitable;
                         return;
 
-                    case TypeFlux.RefusRequis:
+                    case TypeFlux.ErreurDepotPieces:
                         typeFormalite = SuiviTypeFormalite.Requisition;
                         typeRetourDet = SuiviTypeRetourDetaille.Fonctionnelle;
                         return;
@@ -310,17 +310,17 @@ namespace Ralbenex.WinNotaires.Suivi
                         typeRetourDet = SuiviTypeRetourDetaille.Automatique;
                         return;
 
-                    case TypeFlux.AcceptationDepotInitial:
+                    case TypeFlux.ResultatDepot:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.ResultatDepot;
                         return;
 
-                    case TypeFlux.RefusIntegrationInscription:
+                    case TypeFlux.RegistreInterne:
                         typeFormalite = SuiviTypeFormalite.Insciption;
                         typeRetourDet = SuiviTypeRetourDetaille.Technique;
                         return;
 
-                    case TypeFlux.AcceptationInscriptionInitiale:
+                    case TypeFlux.DemandeErreurIndexation:
                         typeFormalite = SuiviTypeFormalite.Insciption;
                         typeRetourDet = SuiviTypeRetourDetaille.ResultatDepot;
                         return;
@@ -388,15 +388,15 @@ namespace Ralbenex.WinNotaires.Suivi
                         return GetAllRI(du, au);
 
                     case SuiviTypeFormalite.Requisition:
-                        typesFlux.Add(TypeFlux.IntegrationRequisition);
+                        typesFlux.Add(TypeFlux.DemandeEdition);
                         break;
 
                     case SuiviTypeFormalite.Depot:
-                        typesFlux.Add(TypeFlux.IntegrationDepot);
+                        typesFlux.Add(TypeFlux.DepotPeticiPieces);
                         break;
 
                     case SuiviTypeFormalite.Insciption:
-                        typesFlux.Add(TypeFlux.IntegrationInscription);
+                        typesFlux.Add(TypeFlux.RejetSuspDepotInscrip);
                         break;
 
                     case SuiviTypeFormalite.Cadastre:
@@ -418,7 +418,7 @@ namespace Ralbenex.WinNotaires.Suivi
                         typesFlux.Add(TypeFlux.AcceptationRequisInitiale);
                         typesFlux.Add(TypeFlux.Incomplet);
                         typesFlux.Add(TypeFlux.RefusIntegrationRequis);
-                        typesFlux.Add(TypeFlux.RefusRequis);
+                        typesFlux.Add(TypeFlux.ErreurDepotPieces);
                         break;
 
                     case SuiviTypeFormalite.Depot:
@@ -429,12 +429,12 @@ namespace Ralbenex.WinNotaires.Suivi
                         // filled.
                         typesFlux.Add(TypeFlux.RefusDefinitifDepot);
                         typesFlux.Add(TypeFlux.RefusDepot);
-                        typesFlux.Add(TypeFlux.AcceptationDepotInitial);
+                        typesFlux.Add(TypeFlux.ResultatDepot);
                         break;
 
                     case SuiviTypeFormalite.Insciption:
-                        typesFlux.Add(TypeFlux.RefusIntegrationInscription);
-                        typesFlux.Add(TypeFlux.AcceptationInscriptionInitiale);
+                        typesFlux.Add(TypeFlux.RegistreInterne);
+                        typesFlux.Add(TypeFlux.DemandeErreurIndexation);
                         break;
 
                     case SuiviTypeFormalite.Cadastre:
@@ -450,7 +450,7 @@ namespace Ralbenex.WinNotaires.Suivi
             // requests instead of querying with no flux ids.
             if (typesFlux.Count == 0)
             {
-                typesFlux.Add(TypeFlux.IntegrationRequisition);
+                typesFlux.Add(TypeFlux.DemandeEdition);
             }
             return FromFluxId(typesFlux, du, au);
         }

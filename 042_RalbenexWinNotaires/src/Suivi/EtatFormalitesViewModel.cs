@@ -169,13 +169,13 @@ namespace Ralbenex.WinNotaires.Suivi
 								new ComboTreeViewModel(EtatRequis.Pal, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.Iof, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.ErreurTraitement, filtreSuvi.FavorisEtatRequis),
-								new ComboTreeViewModel(EtatRequis.EnvoyeeRefusee, filtreSuvi.FavorisEtatRequis),
+								new ComboTreeViewModel(EtatRequis.Rejetee, filtreSuvi.FavorisEtatRequis),
 								new ComboTreeViewModel(EtatRequis.EnvoyeeNonCompatible, filtreSuvi.FavorisEtatRequis),
 							};
 
 			var traitee = new List<ComboTreeViewModel>()
 							{
-								new ComboTreeViewModel(EtatRequis.Integree, filtreSuvi.FavorisEtatRequis),
+								new ComboTreeViewModel(EtatRequis.Traitee, filtreSuvi.FavorisEtatRequis),
 							};
 
 			var instancee = new List<ComboTreeViewModel>()
@@ -204,7 +204,7 @@ namespace Ralbenex.WinNotaires.Suivi
             {
                 new ComboTreeViewModel(EtatRequis.EnAttenteInscription.GetGroupeLibelle(), enAttenteInscription),
                 new ComboTreeViewModel(EtatRequis.EnvoyeeEnCoursDeTraitement.GetGroupeLibelle(), recu),
-                new ComboTreeViewModel(EtatRequis.Integree.GetGroupeLibelle(), traitee),
+                new ComboTreeViewModel(EtatRequis.Traitee.GetGroupeLibelle(), traitee),
                 new ComboTreeViewModel(EtatRequis.Abandonnee.GetGroupeLibelle(), instancee),
                 new ComboTreeViewModel(EtatRequis.HorsDelaiRemisePublication.GetGroupeLibelle(), toutesEnCours)
             };

@@ -278,29 +278,29 @@ namespace Ralbenex.WinNotaires.Suivi
                 // these three states. ValiderPop adds only the two main deposit types; see
                 // AddParapheurDepot.
                 case EtatParapheur.CopieASigner:
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.SigneEnAttenteCA, filtre);
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.ReSignerGesApres, filtre);
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.SigneEnAttentesFormalitePosterieures, filtre);
-                    AddParapheurInscript(formalitesSuivis, EtatInscription.NonEnvoye, filtre);
-                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.PreuveDeViremenRecue, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.DossierValide1prtEnvoye, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.Aeu_acceptee, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.ValiderPop, filtre);
+                    AddParapheurInscript(formalitesSuivis, EtatInscription.Dossier_valide1prt, filtre);
+                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.DossierValide1prtEnvoye, filtre);
                     break;
                 case EtatParapheur.FluxASigner:
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.Signe, filtre);
-                    AddParapheurInscript(formalitesSuivis, EtatInscription.EnregistreMfu, filtre);
-                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.BaliseRadiationSignee, filtre);
-                    AddParapheurRequis(formalitesSuivis, EtatRequis.PreuveDeViremenRecue, filtre);
-                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.PreuveDeViremenRecue, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.ValiderPourEnvoyerPop, filtre);
+                    AddParapheurInscript(formalitesSuivis, EtatInscription.ValiderPourEnvoyerRequete, filtre);
+                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.ValiderPourEnvoyerFb, filtre);
+                    AddParapheurRequis(formalitesSuivis, EtatRequis.RequisValiderPourEnvoyerABC, filtre);
+                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.DemCopie_Validee, filtre);
                     break;
                 case EtatParapheur.FluxAEnvoyer:
-                    AddParapheurDepot(formalitesSuivis, EtatDepot.SigneEnAttenteEnvoi, filtre);
-                    AddParapheurInscript(formalitesSuivis, EtatInscription.AttenteSpf, filtre);
-                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.FluxCompletSigne, filtre);
-                    AddParapheurRequis(formalitesSuivis, EtatRequis.RequisitionSignee, filtre);
+                    AddParapheurDepot(formalitesSuivis, EtatDepot.PaquetEnvoyerPop900, filtre);
+                    AddParapheurInscript(formalitesSuivis, EtatInscription.EnvoyerRequete, filtre);
+                    AddParapheurRadiat(formalitesSuivis, EtatRadiation.EnvoyerFb, filtre);
+                    AddParapheurRequis(formalitesSuivis, EtatRequis.RequisPretAEnvoyerABC, filtre);
                     // Perval and avant-contrat entries appear only in the flux-to-send tab.
                     // SignFlux has no case for them, but SendFlux does.
-                    AddParapheurPerval(formalitesSuivis, EtatDepotPerval.Valide, filtre);
-                    AddParapheurTac(formalitesSuivis, AvantContratEtat.Valide, filtre);
-                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.DemandeSignee, filtre);
+                    AddParapheurPerval(formalitesSuivis, EtatDepotPerval.DossierASigner, filtre);
+                    AddParapheurTac(formalitesSuivis, AvantContratEtat.DossierASigner, filtre);
+                    AddParapheurDdeCopie(formalitesSuivis, EtatDemCopie.DemCopie_PretAEnvoyer, filtre);
                     break;
                 case EtatParapheur.AaeActeMentionASigner:
                     AddParapheurAase(formalitesSuivis, EtatAase.MICENValidePourSignature, filtre);
@@ -316,19 +316,19 @@ namespace Ralbenex.WinNotaires.Suivi
                     AddParapheurSspAaseCopie(formalitesSuivis, EtatSspAase.OSFValidePourSignature, filtre);
                     break;
                 case EtatParapheur.SeancesSignatureADistance:
-                    AddParapheurSeancesSignatureADistance(formalitesSuivis, EtatAaseDistance.Preparee, filtre);
+                    AddParapheurSeancesSignatureADistance(formalitesSuivis, EtatAaseDistance.AttenteExecutantPouvoirParapheur, filtre);
                     break;
                 case EtatParapheur.EtatCivilAEnvoyer:
-                    AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.DemandeSigne, filtre);
+                    AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.DemandeEtatCivilPretAEnvoyer, filtre);
                     break;
                 case EtatParapheur.EtatCivilASigner:
                     AddParapheurEtatCivil(formalitesSuivis, EtatEtatCivil.EnCoursValide, filtre);
                     break;
                 case EtatParapheur.CasierJudiciaireAEnvoyer:
-                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.EnCoursPretAEnvoyer, filtre);
+                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.DemandeeNecessiteSignature, filtre);
                     break;
                 case EtatParapheur.CasierJudiciaireASigner:
-                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.EnCoursValide, filtre);
+                    AddParapheurCasierJudiciaire(formalitesSuivis, EtatCasierJudiciaire.DemandeAvecSignature, filtre);
                     break;
             }
 
@@ -382,13 +382,13 @@ namespace Ralbenex.WinNotaires.Suivi
             // ValiderPourEnvoyerPop, these types are queried with ValiderPop instead. So a
             // ValiderPop attachment, power or mention shows up in the flux-to-sign list, not the
             // copy-to-sign list.
-            if (etat != EtatDepot.SigneEnAttentesFormalitePosterieures)
+            if (etat != EtatDepot.ValiderPop)
             {
                 // For every other state (DossierValide1prtEnvoye, Aeu_acceptee,
                 // PaquetEnvoyerPop900) the extra types are queried with the state as passed.
                 EtatDepot etat1 = etat;
-                if (etat == EtatDepot.Signe)
-                    etat1 = EtatDepot.SigneEnAttentesFormalitePosterieures;
+                if (etat == EtatDepot.ValiderPourEnvoyerPop)
+                    etat1 = EtatDepot.ValiderPop;
                 ViewableCollection<ISuivi> viewableCollection2 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.PieceJointeAE, filtre);
                 formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection2, SuiviTypeFormaliteAll.DepotPieceJointeAE));
                 ViewableCollection<ISuivi> viewableCollection3 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.PouvoirEspeces, filtre);

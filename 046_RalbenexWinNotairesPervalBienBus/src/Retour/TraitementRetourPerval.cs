@@ -267,7 +267,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 dp.Erreurs = sb.ToString();
                 // A request for more details puts the deposit back into waiting, with the
                 // requested items stored in Erreurs.
-                dp.Etat = EtatDepotPerval.DemandeDeRenseignementsComplementaire;
+                dp.Etat = EtatDepotPerval.AttendreRetourVersementPerval;
 
                 bool retour = dp.Save();
 

@@ -36,5 +36,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
         [XmlEnum(Name = "Bordereau rectificatif")]
         [DescriptionAttribute("Bordereau rectificatif")]
         BordereauRectificatif = 3,
+
+        /// <summary>
+        /// Total (the first commit names it in 048 XmlDataMapImporter.3; nothing sets it)
+        /// </summary>
+        [XmlEnum(Name = "Total")]
+        [DescriptionAttribute("Total")]
+        TOTAL = 4,
+
+        /// <summary>
+        /// Partielle trib (the first commit names it in 048 XmlDataMapImporter.3; nothing sets it)
+        /// </summary>
+        [XmlEnum(Name = "Partielle trib")]
+        [DescriptionAttribute("Partielle trib")]
+        PARTIELLE_TRIB = 5,
     }
 }

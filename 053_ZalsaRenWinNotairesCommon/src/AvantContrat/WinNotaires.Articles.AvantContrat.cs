@@ -163,7 +163,9 @@ namespace ZalsaRen.WinNotaires.Common.AvantContrat
         [Groupe("En attente d'édition"), Description("En attente d'édition"), XmlEnum("En attente d'édition"), IconIndex(28)] EnAttenteEdition = 7,
         [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 8,
         [Groupe("Envoyé"), Description("Workflow soldé"), XmlEnum("Workflow soldé"), IconIndex(62)] SoldeWorkFlow = 9,
-        [Groupe("Envoyé"), Description("Erreur"), XmlEnum("Erreur"), IconIndex(61)] Erreur = 10
+        [Groupe("Envoyé"), Description("Erreur"), XmlEnum("Erreur"), IconIndex(61)] Erreur = 10,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Dossier A signer"), XmlEnum("Dossier A signer")] DossierASigner = 11
     };
 
     public enum AvantContratFluxRetourType

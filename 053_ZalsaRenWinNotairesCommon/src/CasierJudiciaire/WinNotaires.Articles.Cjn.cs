@@ -200,6 +200,9 @@ namespace ZalsaRen.WinNotaires.Common.CasierJudiciaire
 		[Groupe("Instancé"), Description("Non reçu – retour en attente"), XmlEnum("Non reçu – retour en attente"), IconIndex(63)] NonRecuRetourEnAttente = 202,
 		[Groupe("Instancé"), Description("A classer sans suite"), XmlEnum("A classer sans suite"), IconIndex(63)] AClasserSansSuite = 203,
 		[Groupe("Instancé"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 204,
-		[Groupe("Annulé"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 205
+		[Groupe("Annulé"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 205,
+		/// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+		[Description("Demandee necessite signature"), XmlEnum("Demandee necessite signature")] DemandeeNecessiteSignature = 206,
+		[Description("Demande avec signature"), XmlEnum("Demande avec signature")] DemandeAvecSignature = 207
 	} // Enumeration EtatCasierJudiciaire
 }

@@ -76,6 +76,11 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum(Name = "SC")]
         Societe_Civile_Immobiliere = 7,
 
+        /// <summary>The quality 046's import gives an insurance company or a provident body (no code of its own in the files exchanged).</summary>
+        [Description("Assurance mutuelle")]
+        [XmlEnum(Name = "AM")]
+        AssuranceMutuelle = 8,
+
     }
 
     /// <summary>
@@ -107,9 +112,6 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Description("Résidence Services")]
         [XmlEnum(Name = "RS")]
         ResidenceServices = 4,
-
-        /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-        NonConnu = 5
     }
 
     /// <summary>
@@ -210,6 +212,11 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [XmlEnum(Name = "RS")]
         ResidenceServices = 5,
 
+        /// <summary>Named by 042's form filling (RedactionFormulaire); no code in the files exchanged, nothing sets it.</summary>
+        [Description("Habitat temporaire")]
+        [XmlEnum(Name = "Habitat temporaire")]
+        HabitatTemporaire = 6,
+
     }
 
     /// <summary>
@@ -299,8 +306,6 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         EntrepotGardeMeubles = 7,
 
         /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-        Inconnu = 16,
-        Mixte_professionnelHabitation = 17,
         Commercial = 18,
         Entrepot = 19,
         Industriel = 20,
@@ -475,7 +480,6 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         BOURBES = 16,
         BRANDES = 17,
         CULTURESMARAICHERES = 18,
-        ETANG = 19,
         FLEURS = 20,
         MARECAGE = 21,
         PREPARDINS = 22,
@@ -657,7 +661,11 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Groupe("Terminée"), Description("Archivé"), XmlEnum("Archivé"), IconIndex(62)] Archive = 13,
         [Groupe("A envoyer"), Description("A envoyer"), XmlEnum("A envoyer"), IconIndex(28)] AEnvoyer = 14,
         [Groupe("En traitement"), Description("En cours d'envoi"), XmlEnum("En cours d'envoi"), IconIndex(60)] EnEnvoi = 15,
-        [Groupe("En traitement"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 16
+        [Groupe("En traitement"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 16,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Dossier A signer"), XmlEnum("Dossier A signer")] DossierASigner = 17,
+        /// <summary>Set by 046's handling of a request for more details (TraitementDRCPerval); no screen sets it.</summary>
+        [Groupe("Envoyé"), Description("Attendre retour versement Perval"), XmlEnum("Attendre retour versement Perval"), IconIndex(60)] AttendreRetourVersementPerval = 18
     }
 
     /// <summary>

@@ -837,6 +837,11 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 		RegimeEtranger,
 		[Description("Régime dotal")]
 		RegimeDotal,
+		/// <summary>Regimes 046's 4.1 party check names (PersonnePhysiquePerval); nothing in the code sets them.</summary>
+		[Description("Communauté commune")]
+		COMMUNAUTE_COMMUNE,
+		[Description("Communauté réduite")]
+		COMMUNAUTE_REDUITE,
 	}
 
 	/// <summary>
@@ -873,6 +878,14 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 		[Description("Société Civile Immobilière")]
 		[XmlEnum(Name = "SC")]
 		SocieteCivileImmobiliere,
+		/// <summary>The qualities 046's import gives an insurer and an association or limited company (no code of their own in the files exchanged).</summary>
+		[Description("Assurance mutuelle")]
+		[XmlEnum(Name = "AM")]
+		ASSURANCE_MUTUELLE,
+		/// <remarks/>
+		[Description("Association à responsabilité limitée")]
+		[XmlEnum(Name = "AL")]
+		ASSOCIATION_A_RESPONSABILITE_LIMITEE,
 	}
 
 	/// <summary>

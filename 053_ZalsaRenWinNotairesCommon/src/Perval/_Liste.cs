@@ -193,7 +193,10 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         BienAutre = 24,
         DroitReelPropre = 25,
         EnsembleImmobilier = 26,
-        Monopole = 27
+        Monopole = 27,
+        // Kinds that 042's form-file choice (BusinessFacade) names; no form of their own, nothing sets them.
+        Ascenseur = 28,
+        LocationAccession = 29
     }
 
     /// <summary>
@@ -1015,7 +1018,6 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         BOURBES = 16,
         BRANDES = 17,
         CULTURESMARAICHERES = 18,
-        ETANG = 19,
         FLEURS = 20,
         MARECAGE = 21,
         PREPARDINS = 22,

@@ -26,6 +26,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         /// 1xx-3xx ranges.
         /// </summary>
         [XmlEnum("0")]
-        PasEnErreur
+        PasEnErreur,
+        /// <summary>No error file read (048 VirementControleur.CodeErreur); no code of its own.</summary>
+        [XmlEnum("NonDefini")]
+        NonDefini
 	}
 }

@@ -43,6 +43,15 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
 
         [Description("L")]
         [XmlEnum("L")]
-        L
+        L,
+
+        /// <summary>The letters 048's AttRect gives a rejected registration (W) and a rejected filing (Y).</summary>
+        [Description("W")]
+        [XmlEnum("W")]
+        W,
+
+        [Description("Y")]
+        [XmlEnum("Y")]
+        Y
     }
 }

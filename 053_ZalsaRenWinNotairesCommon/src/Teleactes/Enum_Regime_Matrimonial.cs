@@ -53,5 +53,22 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Autre")]
         [XmlEnum("Autre")]
         Autre = 21,
+
+        /// <summary>Regimes the first commit names for WinNot regime numbers (048 WinnotDataImporter.FillRegimeMatrimonial).</summary>
+        [Description("Non communiqué")]
+        [XmlEnum("Non communiqué")]
+        NON_COMMUNIQUE = 22,
+
+        [Description("Divorce")]
+        [XmlEnum("Divorce")]
+        DIVORCE = 23,
+
+        [Description("Communauté entre époux")]
+        [XmlEnum("Communauté entre époux")]
+        COMMUNAUTE_ENTRE_EPOUX = 24,
+
+        [Description("Séparation de biens (marié)")]
+        [XmlEnum("Séparation de biens (marié)")]
+        SEPARATION_DE_BIENS_MARIE = 25,
     }
 }

@@ -80,5 +80,18 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Non connu")]
         [XmlEnum("Non connu")]
         NonConnu = 24,
+
+        /// <summary>Regimes the first commit names for WinNot regime numbers (048 WinnotDataImporter.FillRegimeMatrimonial).</summary>
+        [Description("Communauté expresse")]
+        [XmlEnum("Communauté expresse")]
+        COMMUNAUTE_EXPRESSE = 25,
+
+        [Description("Communauté entre époux")]
+        [XmlEnum("Communauté entre époux")]
+        COMMUNAUTE_ENTRE_EPOUX = 26,
+
+        [Description("Séparation de biens (marié)")]
+        [XmlEnum("Séparation de biens (marié)")]
+        SEPARATION_DE_BIENS_MARIE = 27,
     }
 }

@@ -159,6 +159,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [XmlEnum(Name = "Visé")]
         [IconIndex(28)]
         Visee = 24,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Dem copie validee"), XmlEnum("Dem copie validee")] DemCopie_Validee = 25,
+        [Description("Dem copie pret A envoyer"), XmlEnum("Dem copie pret A envoyer")] DemCopie_PretAEnvoyer = 26,
     }
     #endregion
 }

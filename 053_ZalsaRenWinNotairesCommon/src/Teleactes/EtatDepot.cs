@@ -222,6 +222,14 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Signe post comptable"), XmlEnum("Signe post comptable")] SignePostComptable = 66,
         [Description("TRAITE AVEC SUITE"), XmlEnum("TRAITE AVEC SUITE")] TRAITE_AVEC_SUITE = 67,
         [Description("TRAITE SANS SUITE"), XmlEnum("TRAITE SANS SUITE")] TRAITE_SANS_SUITE = 68,
-        [Description("Valide"), XmlEnum("Valide")] Valide = 69
+        [Description("Valide"), XmlEnum("Valide")] Valide = 69,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Dossier valide 1 prt envoye"), XmlEnum("Dossier valide 1 prt envoye")] DossierValide1prtEnvoye = 70,
+        [Description("Aeu acceptee"), XmlEnum("Aeu acceptee")] Aeu_acceptee = 71,
+        [Description("Valider pop"), XmlEnum("Valider pop")] ValiderPop = 72,
+        [Description("Valider pour envoyer pop"), XmlEnum("Valider pour envoyer pop")] ValiderPourEnvoyerPop = 73,
+        [Description("Paquet envoyer pop 900"), XmlEnum("Paquet envoyer pop 900")] PaquetEnvoyerPop900 = 74,
+        /// <summary>State of a filing built by 048 CyteTrateDepotExporter; no list of 042 shows it.</summary>
+        [Description("Fonctionnel sans defaut"), XmlEnum("Fonctionnel sans defaut")] Fonctionnel_SansDefaut = 75
     }
 }

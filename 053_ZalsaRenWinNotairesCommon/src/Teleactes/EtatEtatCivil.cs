@@ -135,7 +135,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Groupe("Abandon / Rejet / Purge"), Description("Classé sans suite sans demande au SNE"), XmlEnum("Classé sans suite sans demande au SNE"), IconIndex(63)] ClasseSansSuiteSansDemandeAuSNE = 240,
         /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
         [Description("Entierement"), XmlEnum("Entierement")] Entierement = 250,
-        [Description("Precomplete"), XmlEnum("Precomplete")] Precomplete = 251
+        [Description("Precomplete"), XmlEnum("Precomplete")] Precomplete = 251,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Demande etat civil pret A envoyer"), XmlEnum("Demande etat civil pret A envoyer")] DemandeEtatCivilPretAEnvoyer = 252
     }
 
            

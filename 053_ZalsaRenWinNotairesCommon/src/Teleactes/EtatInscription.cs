@@ -225,6 +225,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Valide invalide"), XmlEnum("Valide invalide")] ValideInvalide = 83,
         [Description("Valide valide"), XmlEnum("Valide valide")] ValideValide = 84,
         [Description("Valider physiquement"), XmlEnum("Valider physiquement")] ValiderPhysiquement = 85,
-        [Description("Virement accepte"), XmlEnum("Virement accepte")] VirementAccepte = 86
+        [Description("Virement accepte"), XmlEnum("Virement accepte")] VirementAccepte = 86,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Dossier valide 1 prt"), XmlEnum("Dossier valide 1 prt")] Dossier_valide1prt = 87,
+        [Description("Valider pour envoyer requete"), XmlEnum("Valider pour envoyer requete")] ValiderPourEnvoyerRequete = 88,
+        [Description("Envoyer requete"), XmlEnum("Envoyer requete")] EnvoyerRequete = 89
     }
 }

@@ -115,6 +115,9 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("OT non disponible"), XmlEnum("OT non disponible")] OTNonDisponible = 29,
         [Description("Prepare"), XmlEnum("Prepare")] Prepare = 30,
         [Description("Refuse"), XmlEnum("Refuse")] Refuse = 31,
-        [Description("Signe non envoye"), XmlEnum("Signe non envoye")] SigneNonEnvoye = 32
+        [Description("Signe non envoye"), XmlEnum("Signe non envoye")] SigneNonEnvoye = 32,
+        /// <summary>States 048's PlusValuesImmo tests (a declaration filed, a transfer running); nothing in the code sets them.</summary>
+        [Description("Déposée"), XmlEnum("Déposée")] Depose = 33,
+        [Description("Virement en cours"), XmlEnum("Virement en cours")] VirEnCours = 34
     }
 }

@@ -186,6 +186,10 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("Radiation provisoirement acceptee"), XmlEnum("Radiation provisoirement acceptee")] RadiationProvisoirementAcceptee = 56,
         [Description("Radiation provisoirement rejetee"), XmlEnum("Radiation provisoirement rejetee")] RadiationProvisoirementRejetee = 57,
         [Description("SG AR envoi AR"), XmlEnum("SG AR envoi AR")] SG_AR_EnvoiAR = 58,
-        [Description("Validation du virement"), XmlEnum("Validation du virement")] ValidationDuVirement = 59
+        [Description("Validation du virement"), XmlEnum("Validation du virement")] ValidationDuVirement = 59,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Dossier valide 1 prt envoye"), XmlEnum("Dossier valide 1 prt envoye")] DossierValide1prtEnvoye = 60,
+        [Description("Valider pour envoyer fb"), XmlEnum("Valider pour envoyer fb")] ValiderPourEnvoyerFb = 61,
+        [Description("Envoyer fb"), XmlEnum("Envoyer fb")] EnvoyerFb = 62
     }
 }

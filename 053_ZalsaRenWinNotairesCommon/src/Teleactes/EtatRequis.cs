@@ -230,6 +230,14 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [Description("SF6"), XmlEnum("SF6")] SF6 = 89,
         [Description("Signe"), XmlEnum("Signe")] Signe = 90,
         [Description("Signe envoye"), XmlEnum("Signe envoye")] SigneEnvoye = 91,
-        [Description("Spf inactif"), XmlEnum("Spf inactif")] SpfInactif = 92
+        [Description("Spf inactif"), XmlEnum("Spf inactif")] SpfInactif = 92,
+        /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
+        [Description("Requis valider pour envoyer ABC"), XmlEnum("Requis valider pour envoyer ABC")] RequisValiderPourEnvoyerABC = 93,
+        [Description("Requis pret A envoyer ABC"), XmlEnum("Requis pret A envoyer ABC")] RequisPretAEnvoyerABC = 94,
+        /// <summary>The tracking screen's filter tree (042 Suivi/EtatFormalitesViewModel) names them; nothing in 048 sets them.</summary>
+        [Groupe("Envoyée"), Description("Réquisition envoyée – rejetée"), XmlEnum("Rejetée"), IconIndex(61)] Rejetee = 95,
+        [Groupe("Traitée"), Description("Réquisition traitée"), XmlEnum("Traitée"), IconIndex(62)] Traitee = 96,
+        /// <summary>The first commit's starting value before an AO code is read (048 TraitementRetourRequis.TraitementAO); never stored.</summary>
+        [Description("None"), XmlEnum("None")] None = 97
     }
 }

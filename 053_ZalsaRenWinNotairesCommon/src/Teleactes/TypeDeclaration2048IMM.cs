@@ -82,24 +82,6 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("Declaration TFCTCTCTNRC formalite")] DeclarationTFCTCTCTNRCFormalite,
         [Description("Declaration TFCTCTCTNRC mutation totale LOI")] DeclarationTFCTCTCTNRCMutationTotaleLOI,
         [Description("Declaration TFCTCTCTNRC plusieurs formulaires")] DeclarationTFCTCTCTNRCPlusieursFormulaires,
-        [Description("Declaration TFCTCTCTNRC mutation partielle LOI")] DeclarationTFCTCTCTNRCMutationPartielleLOI,
-        // added for 048e (kinds of 2048 declaration and tax lines its serialisers and checks name)
-        Complementaire_Taxes,
-        Evenement_TEPVDC_Taxes,
-        Evenement_TEPVDLR_Taxes,
-        ImpotDu20SurPvis,
-        ImpotDuComplementaireEt2Ter,
-        ImpotDuMontantBrut,
-        ImpotPs,
-        NewD2048NRC,
-        NewD2048Pvi,
-        NewD2048PviNRC,
-        NewD2048PviTfctc,
-        NewD2048Tfctc,
-        NewD2048TfctcNRC,
-        Rectificatif_TEPVDC_Taxes,
-        Rectificatif_TEPVDLR_Taxes,
-        Rectificatif_hors_Taxes,
-        Z2
+        [Description("Declaration TFCTCTCTNRC mutation partielle LOI")] DeclarationTFCTCTCTNRCMutationPartielleLOI
     }
 }

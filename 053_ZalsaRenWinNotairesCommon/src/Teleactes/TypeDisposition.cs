@@ -13,6 +13,11 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [XmlEnum("Vente")]
         Vente,
         /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
-        [System.ComponentModel.Description("Charge")] Charge
+        [System.ComponentModel.Description("Charge")] Charge,
+        /// <summary>The first commit names them in 048 (Serialisation2009 ATTE disposition, CyteTrateDepotImporter other dispositions).</summary>
+        [XmlEnum("Transfert de propriété")]
+        Transfert_de_propriete,
+        [XmlEnum("Donation-partage")]
+        DonationPartage
     }
 }

@@ -31,5 +31,12 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         
         [Description("PRIVILEGE DE COPARTAGEANT")]
         PCOP = 7,
+
+        /// <summary>The leases the first commit names (048 XmlDataMapImporter: "bail emphytéotique ou bail à construction"); nothing sets them.</summary>
+        [Description("BAIL DAOS")]
+        BailDAOS = 8,
+
+        [Description("CREANCE CARLHIAN")]
+        CreanceCarlhian = 9,
         }
 }

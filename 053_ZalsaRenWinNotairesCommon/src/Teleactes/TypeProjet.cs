@@ -50,7 +50,18 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         Perval2009Lot2 = 20092,
 
         /// <summary>Values the code of part 043 tests or sets; no code of their own in the files exchanged.</summary>
-        TaTr = 20093
+        TaTr = 20093,
+
+        /// <summary>
+        /// The products 048's civil-status and criminal-record requests name when they ask the
+        /// exchange platform for a conversation or send a message (the manufacturer id).
+        /// </summary>
+        [System.ComponentModel.Description("Civil")]
+        Civil = 20094,
+        [System.ComponentModel.Description("Native 1.0.0")]
+        Native100 = 20095,
+        [System.ComponentModel.Description("Teleactes")]
+        Teleactes = 20096
     }
 
     /// <summary>

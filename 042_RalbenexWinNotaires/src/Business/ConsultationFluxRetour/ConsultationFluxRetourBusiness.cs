@@ -43,7 +43,7 @@ namespace Ralbenex.WinNotaires.Business.ConsultationFluxRetour
             }
         }
 
-        private TypeFlux _typeFluxTa = TypeFlux.Indetermine;
+        private TypeFlux _typeFluxTa = TypeFlux.Temoin;
         public TypeFlux TypeFluxTa
         {
             get { return _typeFluxTa; }

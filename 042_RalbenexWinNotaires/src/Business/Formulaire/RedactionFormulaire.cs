@@ -718,7 +718,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                     switch (m.Usage)
                     {
                         case EnumUsageLogement.Habitation: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
-                        case EnumUsageLogement.ResidenceServices: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
+                        case EnumUsageLogement.HabitatTemporaire: doc.SetFieldCheck("ChkBienUsageHabit", true); break;
                         case EnumUsageLogement.MixteHabitationProfessionnel: doc.SetFieldCheck("ChkBienUsageMixte", true); break;
                         case EnumUsageLogement.Professionnel: doc.SetFieldCheck("ChkBienUsageProf", true); break;
                     }

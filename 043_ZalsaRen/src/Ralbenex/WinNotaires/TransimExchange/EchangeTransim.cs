@@ -81,8 +81,8 @@ namespace Ralbenex.WinNotaires.TransimExchange
                 case EnumTypeTerres4_1.CULTURESMARAICHERES:
                     return EnumTypeTerres.CULTURESMARAICHERES;
 
-                case EnumTypeTerres4_1.ETANG:
-                    return EnumTypeTerres.ETANG;
+                case EnumTypeTerres4_1.Etang:
+                    return EnumTypeTerres.etang;
 
                 case EnumTypeTerres4_1.FLEURS:
                     return EnumTypeTerres.FLEURS;
@@ -203,7 +203,7 @@ namespace Ralbenex.WinNotaires.TransimExchange
                 var a = db as Appartement;
                 // Converts between the two usage enums through their description text. The
                 // descriptions must therefore match in both enums.
-                if (a.UsageAppartement != EnumUsageAppartement.NonConnu)
+                if (a.UsageAppartement != EnumUsageAppartement._)
                     a.Usage = EnumTools.GetDescription(a.UsageAppartement).GetCorrespondingEnumFromDescription<EnumUsageLogement>();
                 
                 if (a.PresenceChauffageCentral != EnumOni.Inconnu)

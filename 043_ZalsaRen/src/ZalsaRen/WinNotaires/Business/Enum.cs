@@ -63,6 +63,16 @@ namespace ZalsaRen.WinNotaires.Business
         RegimeEtranger = 13,
         [Description("Régime dotal")]
         RegimeDotal = 14,
+        /// <summary>The regime 046's Perval export sends under the PACS value; nothing in the code sets it.</summary>
+        [Description("Séparation de biens, tous biens acquis en commun")]
+        SEPARATION_DE_BIENS_TOUS_BIENS_ACQUIS_EN_COMMUN = 15,
+        /// <summary>Variants of the universal community that IsRegimeCommunaute (EvenementEtatCivil) names; nothing sets them.</summary>
+        [Description("Communauté universelle sans biens affectés")]
+        UniversellSansBienAffectes = 16,
+        [Description("Communauté universelle sans biens protection")]
+        UniversellSansBienProtection = 17,
+        [Description("Communauté universelle sans biens affectés ni protection")]
+        UniversellSansBienAffectesNiProtection = 18,
     }
 
     /// <summary>
@@ -503,6 +513,8 @@ namespace ZalsaRen.WinNotaires.Business
         [Description("Vie maritale")]VieMaritale,
         [Description("PACS")]PACS,
         [Description("Instance de divorce")]InstanceDivorce,
+        /// <summary>The first commit names it beside Separation (048 WinnotDataImporter.FillRegimeMatrimonial): no regime.</summary>
+        [Description("Séparation de fait")]SeparationFait,
     }
 
     public enum TypeDIVORCE

@@ -540,9 +540,9 @@ namespace ZalsaRen.WinNotaires.Business
             {
                 RegimeMatrimonial RMatrimonial = this.RegimeMatrimonial;
                 if (RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
-                    RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
-                    RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
-                    RMatrimonial == RegimeMatrimonial.CommunauteUniverselleAC ||
+                    RMatrimonial == RegimeMatrimonial.UniversellSansBienAffectes ||
+                    RMatrimonial == RegimeMatrimonial.UniversellSansBienProtection ||
+                    RMatrimonial == RegimeMatrimonial.UniversellSansBienAffectesNiProtection ||
                     RMatrimonial == RegimeMatrimonial.CommunauteDeBiensReduiteAuxAcquetsSC ||
                     RMatrimonial == RegimeMatrimonial.PACS)
                     return true;

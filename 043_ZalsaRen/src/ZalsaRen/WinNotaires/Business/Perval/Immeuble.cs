@@ -49,7 +49,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
        
         [LibelleAttribute("Usage")]        
         [XmlElement("cod_usage")]
-        [DomainValidator(new object[]{EnumUsageImmeuble.Inconnu}, Negated = true, Ruleset = "Perval2008", MessageTemplate="Doit être renseigné")]
+        [DomainValidator(new object[]{EnumUsageImmeuble._}, Negated = true, Ruleset = "Perval2008", MessageTemplate="Doit être renseigné")]
         [NomFormFieldFormulaireAttribute("topmostSubform[0].Page1[0].usage[0]")]
         public EnumUsageImmeuble Usage
         {
@@ -692,7 +692,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                                                     this, "NombreLogements", null,
                                                     ValidationCategory.Perval_Warning, null));
             }
-            else if (NombreLogements == 0 && (Usage == EnumUsageImmeuble.Mixte_professionnelHabitation || Usage == EnumUsageImmeuble.Habitation))
+            else if (NombreLogements == 0 && (Usage == EnumUsageImmeuble.MixteProfessionnel_Habitation || Usage == EnumUsageImmeuble.Habitation))
             {
                 results.AddResult(new ValidationResult("Attention, le nombre de logement devrait être différent de zéro dans les cas Mixte professionnel / habitation et Habitation.",
                                                     this, "NombreLogements", null,
@@ -712,8 +712,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             }
             else if (NombreLocauxActiviteInteger == 0 && (
                         Usage == EnumUsageImmeuble.Commercial || Usage == EnumUsageImmeuble.Entrepot || Usage == EnumUsageImmeuble.Industriel 
-                        || Usage == EnumUsageImmeuble.Mixte_professionnelHabitation || Usage == EnumUsageImmeuble.Mixte_professionnelUniquement || Usage == EnumUsageImmeuble.ProfessionnelLiberal
-                        || Usage == EnumUsageImmeuble.ExploitationAgricole || Usage == EnumUsageImmeuble.Inconnu))
+                        || Usage == EnumUsageImmeuble.MixteProfessionnel_Habitation || Usage == EnumUsageImmeuble.Mixte_professionnelUniquement || Usage == EnumUsageImmeuble.ProfessionnelLiberal
+                        || Usage == EnumUsageImmeuble.ExploitationAgricole || Usage == EnumUsageImmeuble._))
             {
                 results.AddResult(new ValidationResult(Resource.pervalValWarningEqualsZero,
                                                     this, "NombreLocauxActivite", null,

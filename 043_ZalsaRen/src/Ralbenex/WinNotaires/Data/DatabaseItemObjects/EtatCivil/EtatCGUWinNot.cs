@@ -19,7 +19,10 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil
         [Description("A consenti aux CGU.")]
         AConsenti = 2,
         [Description("Doit renouveler le consentement CGU.")]
-        DoitRenouveler = 3
+        DoitRenouveler = 3,
+        /// <summary>The criminal-record requests of 048 are signed, sent and notified only in this status; nothing in the code sets it.</summary>
+        [Description("BETA.")]
+        BETA = 4
     }
 
     /// <summary>

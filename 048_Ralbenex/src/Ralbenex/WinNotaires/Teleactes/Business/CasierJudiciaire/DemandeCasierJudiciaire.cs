@@ -1172,7 +1172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
 				// All three Can… properties return false, and log a line on every call, unless the
 				// CGU status is BETA.
-				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.AConsenti)
+				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.BETA)
 					return Etat == EtatCasierJudiciaire.EnCoursValide;
 				else
 				{
@@ -1186,7 +1186,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
         {
             get
             {
-				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.AConsenti)
+				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.BETA)
 					return Etat == EtatCasierJudiciaire.EnCoursPretAEnvoyer;
 				else
 				{
@@ -1203,7 +1203,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
 				// Relies on the numeric order of EtatCasierJudiciaire: only states strictly
 				// between Sent and Fin qualify.
-				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.AConsenti)
+				if (EtatcivilParam.Current.StatutCguCasier == EnumStatutCgu.BETA)
 					return (Etat > EtatCasierJudiciaire.EnvoyeeEnCoursDeTraitement && Etat < EtatCasierJudiciaire.DemandeExpiree);
 				else
 				{

@@ -271,7 +271,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 													ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
 													out horodatage,
 													demandeCasierJudiciaire.Conversid,
-													VersionProjet.Indeterminee);
+													VersionProjet.Civil);
 
 				Ralbenex.Common.LogWinnot.Log.GlobalLogger.Info(" Message envoyé avec succès : CasierJudiciaire.Send technical: ConversationID de la demande = " + demandeCasierJudiciaire.Conversid + " MessagePlaneteID: " + messagePlaneteID);
 				Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
@@ -312,7 +312,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 			Helper planeteHelper = new Helper();
 			if (string.IsNullOrEmpty(conversationID))
 			{
-				conversationID = planeteHelper.getNewConversationID(VersionProjet.Version2009);
+				conversationID = planeteHelper.getNewConversationID(VersionProjet.Teleactes);
 				demandeCasierJudiciaire.Conversid = conversationID;
 			}
 			// Sauvegarde de la demande
@@ -372,7 +372,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 													ZalsaRen.WinNotaires.Common.EnumContentType.textxmlcharsetUTF8,
 													out horodatage,
 													conversationID,
-													VersionProjet.Indeterminee);
+													VersionProjet.Civil);
 
 				Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
 				Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));

@@ -263,7 +263,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             // attribution de l'identifiant conversation généré par helper pour l'envoi d'une nouvelle demande etat civil.
             if (string.IsNullOrEmpty(conversationId.Trim()))
             {
-                conversationId = helper.getNewConversationID(VersionProjet.Indeterminee);
+                conversationId = helper.getNewConversationID(VersionProjet.Native100);
                 demandeEtatCivil.ConversationId = conversationId;
             }
 
@@ -405,7 +405,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 messagePlaneteID = helper.send(reference, apiualisateurID, sUserIdAppliMappingReference, "demande", fluxSigne, EnumContentType.textxmlcharsetUTF8,
                                     "enveloppeDemande", fluxEtatCivil, EnumContentType.textxmlcharsetUTF8, //contenu joint 1
                                     "", null, EnumContentType.textxmlcharsetUTF8, //contenu joint 2
-                                    out dateEnvoi, conversationID, ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Indeterminee);
+                                    out dateEnvoi, conversationID, ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Native100);
                 Debug.WriteLine(string.Format("Message envoyé avec succès.{0}{1}", Environment.NewLine, messagePlaneteID));
             }
             catch (Helper.PlaneteException sslEx)

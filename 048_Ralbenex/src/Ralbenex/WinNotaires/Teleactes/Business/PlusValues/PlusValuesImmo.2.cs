@@ -668,7 +668,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // A virement can be cancelled while it is pending or running. It can also be cancelled
             // on a PVI still in Creee that already holds a virement number.
-            return (Etat == EtatPvi.VirementDemande || Etat == EtatPvi.PreuveDeVirementBaseAlerteRecue) || (Etat == EtatPvi.EnCoursDePreparation && NumeroVirement > 0);
+            return (Etat == EtatPvi.VirementDemande || Etat == EtatPvi.VirEnCours) || (Etat == EtatPvi.EnCoursDePreparation && NumeroVirement > 0);
         }
 
         public bool HasVirement()
@@ -728,7 +728,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 }
             }
 
-            if (virement != null && NumeroVirement > 0 && (Etat == EtatPvi.PVIValidee && Etat <= EtatPvi.ReceptionAvisOpererNegatif) && virement.EtatVirement == EtatVirement.EnCoursDePreparation)
+            if (virement != null && NumeroVirement > 0 && (Etat == EtatPvi.PVIValidee && Etat <= EtatPvi.ReceptionAvisOpererNegatif) && virement.EtatVirement == EtatVirement.Envoyee)
             {
                 // The request date is written to the record directly, so no DateDemandeVirement
                 // notification is raised. The Etat setter then notifies and persists the state.
@@ -789,7 +789,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 case EtatPvi.EnCoursDePreparation:
                 case EtatPvi.VirementDemande:
                 case EtatPvi.PreuveDeVirementAttenteRecue:
-                case EtatPvi.PreuveDeVirementBaseAlerteRecue:
+                case EtatPvi.VirEnCours:
                 case EtatPvi.PreuveDeViremenRecue:
                 case EtatPvi.ReceptionAvisOpererNegatif:
                     // PVI créée, sauvegardée ou rejetée
@@ -799,7 +799,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                     break;
                 case EtatPvi.PVIValidee:
                 case EtatPvi.PVIEnvoyee:
-                case EtatPvi.PreteAEtreEnvoyee:
+                case EtatPvi.Depose:
                     // on doit creer un virement pour annuler l'ancien spf et demander un nouveau
                     if (CodeSages != CodeSagesCorrigé)
                         CodeSages = CodeSagesCorrigé;

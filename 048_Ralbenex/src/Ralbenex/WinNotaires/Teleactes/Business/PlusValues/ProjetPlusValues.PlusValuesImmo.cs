@@ -329,7 +329,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // Persists only once the declaration has reached Depose or a later state. Earlier
             // states return false without saving.
-            if (Etat >= EtatPvi.PreteAEtreEnvoyee)
+            if (Etat >= EtatPvi.Depose)
                 return Save();
             return false;
 

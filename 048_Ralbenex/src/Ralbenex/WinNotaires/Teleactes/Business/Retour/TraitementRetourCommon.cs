@@ -633,9 +633,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             // Manage document
                             switch (typefluxVol)
                             {
-                                case TypeFlux.RC_RJ_RappelJugi:
-                                case TypeFlux.CP_REC_RecommandationRepAutmDemCopi:
-                                case TypeFlux.RC_RequisRenseignement:
+                                case TypeFlux.AcceptationRequisInitialeProrogée:
+                                case TypeFlux.AcceptationRequisInitialeSansER:
+                                case TypeFlux.AcceptationRequisInitiale:
                                     Requis reqFromFlux;
                                     // The numeric value 0 and AttestationImmo both look the
                                     // requisition up by deposit document and action. Inscription
@@ -658,7 +658,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                         bResult &= SavePiecesJointes(piecesJointesPath, "requis", reqFromFlux.Titre, reqFromFlux.Numero, numeroDossierVol);
                                     }
                                     break;
-                                case TypeFlux.CP_SIRPBCNR_ÉvéNonRéaliDemCopi:
+                                case TypeFlux.AcceptationDdeCopieAvecPDF:
                                     DemCopie dmdCopFromFlux = DemCopie.GetDemCopieFromDocNum(numeroDossierVol);
                                     if (dmdCopFromFlux != null)
                                     {
@@ -1000,10 +1000,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             break;
 
                         // Copie certifiée conforme sous pli cacheté
-                        case TypeFlux.CP_SIRPBCNR_ÉvéNonRéaliDemCopi:
+                        case TypeFlux.AcceptationDdeCopieAvecPDF:
                             bResult = TraitementRetourDdeCopie.TraitementAcceptDdeCopieAvecPDF(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
-                        case TypeFlux.CP_SIR_AAsiRéalisdemCopie:
+                        case TypeFlux.AcceptationDdeCopieSansPDF:
                             bResult = TraitementRetourDdeCopie.TraitementAcceptDdeCopieSansPDF(numeroDossierVol, filePath, typeFlux, xmlDoc, numActionVol, versionProjet);
                             break;
 
@@ -1252,9 +1252,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             // Only constat inscriptions use the inscription publication reply. All
                             // other inscription types use the BORD regularisation one.
                             if (inscription.TypeInscription == TypeInscript.Constat)
-                                codeFlux = (int)TypeFlux.AO_SIP_SituatiPubInscrip;
+                                codeFlux = (int)TypeFlux.AcceptationInscriptionInitiale;
                             else
-                                codeFlux = (int)TypeFlux.AO_SI_SIPB_SitPubReguBORD;
+                                codeFlux = (int)TypeFlux.AcceptationBorrInitial;
                             break;
                     }
                 }
@@ -1266,11 +1266,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         case EtatDepot.AO_SI_SIP_SIPub: // SIP ou AR
                         case EtatDepot.AO_SI_SIMR_RejRemettrePourCreglt: // SIMR + 1 jour
                         case EtatDepot.AO_SI_SIRJ_RejAuPubl: // SIRJ + 5 jours
-                            codeFlux = (int)TypeFlux.AO_SIP_SituatiPubDépot;
+                            codeFlux = (int)TypeFlux.AcceptationDepotInitial;
                             // Regularisation deposits use the regularisation publication reply
                             // instead of the plain deposit one.
                             if (depot.TypeDeDepot == TypeDepot.DepotRegularisationBordereau)
-                                codeFlux = (int)TypeFlux.AO_SI_SIP_SitPubReguPubFonc;
+                                codeFlux = (int)TypeFlux.AcceptationATTRInitial;
                             break;
                     }
                 }
@@ -1281,7 +1281,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         case EtatRadiation.SG_AR_EnvoiAR: // RI ou BI
                         case EtatRadiation.AO_SI_SIMR_RejRemettrePourCreglt: // SIMR + 1 jour
-                            codeFlux = (int)TypeFlux.AO_SIP_SituatiPubRadia;
+                            codeFlux = (int)TypeFlux.AcceptationRadiationInitiale;
                             break;
                     }
                 }
@@ -1292,7 +1292,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     {
                         case EtatRadiation.SG_AR_EnvoiAR: // RI ou BI
                         case EtatRadiation.AO_SI_SIMR_RejRemettrePourCreglt: // SIMR + 1 jour
-                            codeFlux = (int)TypeFlux.AO_SIP_SituatiPubRadia;
+                            codeFlux = (int)TypeFlux.AcceptationRadiationInitiale;
                             break;
                     }
                 }
@@ -1325,7 +1325,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     switch (inscription.Etat)
                     {
                         case EtatInscription.SG_AR_EnvoiAR: // RI ou BI
-                            codeFlux = (int)TypeFlux.AO_SIRG_SITGEInscription;
+                            codeFlux = (int)TypeFlux.RegularisationInscription;
                             break;
                     }
                 }
@@ -1335,9 +1335,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     switch (depot.Etat)
                     {
                         case EtatDepot.AO_SI_SIP_SIPub: // SIP ou AR
-                            codeFlux = (int)TypeFlux.AO_SION_NONDéTa;
+                            codeFlux = (int)TypeFlux.PublicationRegularisationDepot;
                             if (depot.TypeDeDepot == TypeDepot.DepotRegularisationBordereau)
-                                codeFlux = (int)TypeFlux.AO_SI_SIRG_SitGenerReguPubFonc;
+                                codeFlux = (int)TypeFlux.PublicationRegularisationATTR;
                             break;
                     }
                 }
@@ -1347,7 +1347,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     switch (radiation.Etat)
                     {
                         case EtatRadiation.SG_AR_EnvoiAR: // RI ou BI
-                            codeFlux = (int)TypeFlux.AO_SIRG_SITGERadia;
+                            codeFlux = (int)TypeFlux.RegularisationRadiation;
                             break;
                     }
                 }
@@ -1357,7 +1357,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     switch (radiation.Etat)
                     {
                         case EtatRadiation.SG_AR_EnvoiAR: // RI ou BI
-                            codeFlux = (int)TypeFlux.AO_SIRG_SITGERadia;
+                            codeFlux = (int)TypeFlux.RegularisationRadiation;
                             break;
                     }
                 }

@@ -1023,12 +1023,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 {
                     if (requis.Etat == (decimal)EtatRequis.PreuveDeVirementAttenteRecue ||
                         requis.Etat == (decimal) EtatRequis.PreuveDeVirementBaseAlerteRecue ||
-                        requis.Etat == (decimal) EtatRequis.ReceptionAvisOpererNegatif ||
-                        requis.Etat == (decimal)EtatRequis.PreuveDeVirementErreurRecue ||
+                        requis.Etat == (decimal) EtatRequis.PreuveDeVirementErreurRecue ||
+                        requis.Etat == (decimal)EtatRequis.ReceptionAvisOpererNegatif ||
                         requis.Etat == (decimal)EtatRequis.VirementDemande)
                     {
                         requis.DateAOPositif = DateTime.Now;
-                        requis.Etat = (decimal)EtatRequis.ReceptionAvisOpererNegatif;
+                        requis.Etat = (decimal)EtatRequis.PreuveDeVirementErreurRecue;
                         requis.Save();
 
                         bret = Historique.Historique.SauvegardeFlux(sXmlPath, (int)requis.NumeroDossier, (int)requis.NumeroActe, string.Empty, 0,
@@ -1093,7 +1093,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             AOIncompatibleDelegate evt)
         {
             bool bret = true;
-            EtatRequis newEtatRequis = EtatRequis.EnCoursDePreparation;
+            EtatRequis newEtatRequis = EtatRequis.None;
             XmlDocument docXml = new XmlDocument();
             // The 2007 namespace manager is always used for payment notices, whatever the flux
             // version.
@@ -1162,8 +1162,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         // HistoriseAONonTraite.
                         if (requis.Etat == (decimal)EtatRequis.PreuveDeVirementAttenteRecue ||
                             requis.Etat == (decimal) EtatRequis.PreuveDeVirementBaseAlerteRecue ||
-                            requis.Etat == (decimal) EtatRequis.ReceptionAvisOpererNegatif ||
-                            requis.Etat == (decimal)EtatRequis.PreuveDeVirementErreurRecue ||
+                            requis.Etat == (decimal) EtatRequis.PreuveDeVirementErreurRecue ||
+                            requis.Etat == (decimal)EtatRequis.ReceptionAvisOpererNegatif ||
                             requis.Etat == (decimal)EtatRequis.VirementDemande)
                         {
                             if(requisition == null)

@@ -146,7 +146,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             // Unlike the surrounding elements, the disposition children here are written with no
             // namespace argument. Only modalite-paiement is given the v2009 namespace.
             xw.WriteElementString("identifiant-disposition", "1");
-            xw.WriteElementString("type-disposition", EnumTools.GetXmlValue(TypeDisposition.Vente));
+            xw.WriteElementString("type-disposition", EnumTools.GetXmlValue(TypeDisposition.Transfert_de_propriete));
             // bool.ToString gives "True"/"False". Lowering it gives the xs:boolean form.
             xw.WriteElementString("charges", acteDeVente.Formalite.Charges.ToString().ToLower());
             // Invariant-style format with two decimals and no grouping: 1234.5 becomes "1234.50".

@@ -42,7 +42,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         {
             // NonDefini means no error file was read by the last UpdateRetourCompta, or it has not
             // run yet.
-            get{if (_Erreur != null)return _Erreur.Code; else return  ZalsaRen.WinNotaires.Common.Teleactes.CodeErreur.PasEnErreur;}
+            get{if (_Erreur != null)return _Erreur.Code; else return  ZalsaRen.WinNotaires.Common.Teleactes.CodeErreur.NonDefini;}
         }
 
         /// <summary>

@@ -297,7 +297,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             _depotActeVente.DepotActeDeVente.Formalite.NatureFormalite = NatureFormaliteDepotActe.VENT;
 
             DepotActeVente.InitialiserTypeVefa(_acte, _depotActeVente);
-            _depotActeVente.Etat = EtatDepot.EnCoursDePreparation;
+            _depotActeVente.Etat = EtatDepot.Fonctionnel_SansDefaut;
 
             DepotActeVente.UpdateTitre(_acte, _depotActeVente, false);
 

@@ -436,7 +436,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                 //Le type de disposition
                 if (dispositionQu.typedisposition == Enum_Type_Disposition.Donationpartage || dispositionQu.typedisposition == Enum_Type_Disposition.Vente)
-                    disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.Vente;
+                    disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.DonationPartage;
                 else if (dispositionQu.typedisposition == Enum_Type_Disposition.Servitude)
                     disposition.TypeDisposition = ZalsaRen.WinNotaires.Common.Teleactes.TypeDisposition.Servitude;
                 else if (dispositionQu.typedisposition == Enum_Type_Disposition.Attestationimmobilièreaprèsdécès)

@@ -292,10 +292,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // 12 gives AUCUN and also clears the spouse name.
             if (conjointdb.Situation == TypeEvenementEtatCivil.Separation)
             {
-                newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
                 newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Rég_de_séparation_de_biens;
             }
-            else if (conjointdb.Situation == TypeEvenementEtatCivil.Separation)
+            else if (conjointdb.Situation == TypeEvenementEtatCivil.SeparationFait)
             {
                 newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
                 newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Aucun;
@@ -305,28 +305,28 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 switch (numeroregime)
                 {
                     case 11:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Autre;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.DIVORCE;
                         newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Divorce;
                         break;
                     case 9:
                         newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_conventionnelle;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_conventionnelle_meubl_acqu;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_EXPRESSE;
                         break;
                     case 6:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_légale;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_universelle;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_ENTRE_EPOUX;
                         break;
                     case 7:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_légale;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_universelle;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.COMMUNAUTE_ENTRE_EPOUX;
                         break;
                     case 8:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_légale;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.COMMUNAUTE_ENTRE_EPOUX;
                         newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Cté_légale_de_meubles_et_acquêts;
                         break;
                     case 5:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Rég_de_séparation_de_biens;
-                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Sep_bien_Avec_Soc_Acqu;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.SEPARATION_DE_BIENS_MARIE;
+                        newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.SEPARATION_DE_BIENS_MARIE;
                         break;
                     case 1:
                         newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.Cté_réduite_aux_acquêts;
@@ -345,15 +345,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.Rég_de_participation_aux_acquêts;
                         break;
                     case 0:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
                         newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NonConnu;
                         break;
                     case 10:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
                         newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NonConnu;
                         break;
                     case 12:
-                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial._;
+                        newPersonne.Regime_matrimonial = Enum_Regime_Matrimonial.NON_COMMUNIQUE;
                         newPersonne.Regime_matrimonial_2008 = Enum_Regime_Matrimonial_2008.NonConnu;
                         break;
                     default:

@@ -567,7 +567,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         edd1 = new Edd(desaact, TypeEdd.Ordinaire);
                         edd1.BienId = desaact.Id;
                         edd1.Id = entity.ID;
-                        edd1.TypeFormalite = TypeFormalite.Type3;
+                        edd1.TypeFormalite = TypeFormalite.Modificative;
                     }
                     if (!string.IsNullOrEmpty(entity.Role))
                     {
@@ -582,14 +582,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         // Units digit 9 is mapped explicitly to UsageEcrit2 instead of the raw
                         // cast value.
                         if (num2 == 9)
-                            edd1.TypeFormalite = TypeFormalite.InconnuValeureConstante;
+                            edd1.TypeFormalite = TypeFormalite.UsageEcrit2;
                     }
                     XmlDataMapImporter.TableInfo xmlData = this.FindTable("edd", entity.ID);
                     if (xmlData != null)
                         this.UpdateDataMapObject((object)edd1, xmlData);
                     // The EDD text is loaded only for the Modificative, UsageEcrit2 and
                     // Syndicaliste formalities. An empty text never overwrites an existing one.
-                    if (!(edd1.TypeFormalite != TypeFormalite.Type3 && edd1.TypeFormalite != TypeFormalite.InconnuValeureConstante) || edd1.TypeFormalite == TypeFormalite.SansType)
+                    if (!(edd1.TypeFormalite != TypeFormalite.Modificative && edd1.TypeFormalite != TypeFormalite.UsageEcrit2) || edd1.TypeFormalite == TypeFormalite.Syndicaliste)
                     {
                         string text = this.FindText("EDD", "EDD_TEXTE", entity.ID);
                         if (!string.IsNullOrEmpty(text))

@@ -751,7 +751,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 					// partial releases by court order add nothing here.
 					switch ((TypeFormaliteRadiat) sureteRadiee.TypeFormalite)
 					{
-						case TypeFormaliteRadiat.InscriptInit:
+						case TypeFormaliteRadiat.TOTAL:
 							break;
 
 						case TypeFormaliteRadiat.InscriptRenouvel:
@@ -792,7 +792,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 							depotRadiation.Formalite.AvenantInscriptionCollection.Add(avenantInscription);
 							break;
 
-						case TypeFormaliteRadiat.BordereauRectificatif:
+						case TypeFormaliteRadiat.PARTIELLE_TRIB:
 							break;
 					}
 				}

@@ -530,7 +530,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // For a long lease or a construction lease the creditors are the sellers. For loans
             // they are the lenders.
-            if (garantie.Type == TypeGarantiesTeleactes.PVEN2 || garantie.Type == TypeGarantiesTeleactes.PCOP)
+            if (garantie.Type == TypeGarantiesTeleactes.BailDAOS || garantie.Type == TypeGarantiesTeleactes.CreanceCarlhian)
                 //Client d'un bail emphytéotique ou d'un baial à construction, c'est un créancier, pas une caution
                 AddClients(Vendeurs, inscription.Formalite.Creanciers, QualiteInterventionInscription.C);
             else
@@ -603,8 +603,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     inscription.Depot.NatureFormalite = NatureFormaliteInscription.HCON;
                     break;
 
-                case TypeGarantiesTeleactes.PVEN2:
-                case TypeGarantiesTeleactes.PCOP:
+                case TypeGarantiesTeleactes.BailDAOS:
+                case TypeGarantiesTeleactes.CreanceCarlhian:
                     inscription.Depot.NatureFormalite = NatureFormaliteInscription.PRIV;
                     break;
 

@@ -79,7 +79,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect
                 // The trailing 'P' is trimmed from the volume to give the year, for example
                 // "2015P" becomes "2015".
                 info.TypeRefType1Type.Annee = refus.Vol.TrimEnd('P');
-                info.TypeRefType1Type.Lettre_enliassement = Enum_Lettre_Enliassement.P;
+                info.TypeRefType1Type.Lettre_enliassement = Enum_Lettre_Enliassement.Y;
                 info.TypeRefType1Type.Numero_enliassement = refus.Numer;
             }
             return info;
@@ -136,7 +136,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect
                 // For registrations the volume ends in 'V' and the bundling letter is W, whereas
                 // filings use 'P' and Y.
                 info.TypeRefType1Type.Annee = refus.Vol.TrimEnd('V');
-                info.TypeRefType1Type.Lettre_enliassement = Enum_Lettre_Enliassement.V;
+                info.TypeRefType1Type.Lettre_enliassement = Enum_Lettre_Enliassement.W;
                 info.TypeRefType1Type.Numero_enliassement = refus.Numer;
             }
             return info;
