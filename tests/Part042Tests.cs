@@ -33,6 +33,9 @@ public class Part042Database : IDisposable
     public Part042Database()
     {
         string dir = Path.Combine(Path.GetTempPath(), "winnot042-tests");
+        // The files' documents of an earlier run go: a new database numbers its documents from the start again.
+        if (Directory.Exists(Path.Combine(dir, "donnees")))
+            Directory.Delete(Path.Combine(dir, "donnees"), true);
         Directory.CreateDirectory(Path.Combine(dir, "donnees"));
         Directory.CreateDirectory(Path.Combine(dir, "temp"));
         File.WriteAllText(Path.Combine(dir, "Winnot.ini"), "[QUAVODEX]\r\nBaseMySql=" + (Environment.GetEnvironmentVariable("RALBENEX_MARIADB_ODBC") ?? Odbc) +

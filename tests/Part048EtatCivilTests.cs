@@ -23,8 +23,11 @@ public class Part048EtatCivilTests : IClassFixture<Part048Database>
         }
         WinnotDB.Connection.ExecuteSQL("INSERT INTO ETATCIVP (MOTIFSCEC, STATUTCGU) SELECT 'VENTE', 2 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ETATCIVP)");
         Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.ResetCache();
-        if (Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte) == null)
-            new Utilisateur { Initiales = ParametresIni.DernierConnecte, Nom = "LEROY", Categorie = TypeUtilisateur.Notaire }.Save();
+        // The user may have been made by another test without a name: it is made the notary LEROY here.
+        Utilisateur notaire = Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte) ?? new Utilisateur { Initiales = ParametresIni.DernierConnecte };
+        notaire.Nom = "LEROY";
+        notaire.Categorie = TypeUtilisateur.Notaire;
+        Assert.True(notaire.Save());
         WinnotDB.Connection.ExecuteSQL("INSERT INTO TOPAD (CODE_DEP, CODE_COM, LIB_COM) SELECT '75', '056', 'PARIS' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TOPAD WHERE LIB_COM = 'PARIS')");
         ToPadCollection.ResetCache();
     }

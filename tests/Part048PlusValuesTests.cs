@@ -225,10 +225,14 @@ public class Part048PlusValuesWinnotExchangeTests : IDisposable
 }
 
 /// <summary>
-/// Part 048: the capital-gains form 2048-IMM computed through PlusValuesImmo and its PlusValueNette engine.
+/// Part 048: the capital-gains form 2048-IMM computed through PlusValuesImmo and its PlusValueNette engine (which reads the
+/// office settings: the office database of the tests).
 /// </summary>
-public class Part048PlusValuesCalculTests
+[Collection("WinnotDatabase")]
+public class Part048PlusValuesCalculTests : IClassFixture<Part048Database>
 {
+    public Part048PlusValuesCalculTests(Part048Database db) { }
+
     private static Ralbenex.WinNotaires.Teleactes.Common.Pvi.PlusValueFraction Calculer(decimal prixVente, decimal prixAcquisition, string annees)
     {
         var pvi = new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo();
