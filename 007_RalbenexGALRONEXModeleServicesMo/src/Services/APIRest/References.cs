@@ -51,17 +51,19 @@ namespace Ralbenex.GALRONEX.Services.APIRest.References.GetCopieActeOuMentionCou
         public static ReponseService Envoyer(MinutierContext contexte, GetCopieActeOuMentionCouranteRequest requete)
         {
             var reponse = Executer(new ReponseService { ChronoMicen = requete.ChronoMicen, FluxOriginalLength = null, }, contexte, "GET", $"actes/{E(requete.ChronoMicen)}/copie");
-            reponse.FluxOriginalLength = reponse.StatusCode == System.Net.HttpStatusCode.OK ? reponse.ReponseStructuree<Services.DTO.APIRestDTO.AutresDTO.FluxDTO>()?.Flux?.Length : null;
             // The deed's annexes are taken out of the flux received into the folder given, a marker left in their place
-            // (the deposit puts them back from there); the flux's length is then that of the whole minute.
+            // (the deposit puts them back from there); the flux's length is then that of the whole minute. Without
+            // anything taken out, it is the length of the flux received.
+            long? fluxOriginalLength = null;
             if (reponse.StatusCode == System.Net.HttpStatusCode.OK && requete.HasAnnexesActe && Common.IO.FileUtil.TryToCreateDirectory(requete.AnnexesActeDocumentsPath))
             {
                 var contenu = new Common.TaskResults.ReadResponseAsyncTaskResult(Common.IO.FileUtil.NewRandomFileName(Common.IO.RalbenexPath.LocalTempWebRequestSerializerPath, "from.Json"));
                 System.IO.File.WriteAllText(contenu.ContentPath, reponse.HttpMessage);
-                new Common.FluxOptimizer.AnnexesActeController(requete.SchemaEcaase).ExtraireDocuments(contenu, requete.AnnexesActeDocumentsPath, false, out long? fluxOriginalLength);
+                new Common.FluxOptimizer.AnnexesActeController(requete.SchemaEcaase).ExtraireDocuments(contenu, requete.AnnexesActeDocumentsPath, false, out fluxOriginalLength);
                 reponse.HttpMessage = System.IO.File.ReadAllText(contenu.ContentPath);
-                reponse.FluxOriginalLength = fluxOriginalLength ?? reponse.FluxOriginalLength;
             }
+            reponse.FluxOriginalLength = reponse.StatusCode == System.Net.HttpStatusCode.OK
+                ? fluxOriginalLength ?? reponse.ReponseStructuree<Services.DTO.APIRestDTO.AutresDTO.FluxDTO>()?.Flux?.Length : null;
             return reponse;
         }
     }
