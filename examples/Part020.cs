@@ -254,13 +254,14 @@ namespace Examples
 
             public MemoryDatabase(DatabaseLanguage lang) : base(DatabaseProvider.OleDb, lang, "memory")
             {
-                DataTable contact = new DataTable("CONTACT");
+                // The SQL text's values are written invariant: the tables read them so.
+                DataTable contact = new DataTable("CONTACT") { Locale = System.Globalization.CultureInfo.InvariantCulture };
                 contact.Columns.Add("CT_ID", typeof(decimal));
                 contact.Columns.Add("CT_NOM", typeof(string));
                 contact.Columns.Add("CT_ACTIF", typeof(bool));
                 contact.Columns.Add("CT_CREATION", typeof(DateTime));
                 Tables["CONTACT"] = contact;
-                DataTable commande = new DataTable("COMMANDE");
+                DataTable commande = new DataTable("COMMANDE") { Locale = System.Globalization.CultureInfo.InvariantCulture };
                 commande.Columns.Add("CM_ID", typeof(decimal));
                 commande.Columns.Add("CT_ID", typeof(decimal));
                 commande.Columns.Add("CM_MONTANT", typeof(decimal));

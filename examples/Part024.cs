@@ -21,10 +21,10 @@ namespace Examples
             switch (job)
             {
                 case "lettres":
-                    Console.WriteLine(NombreToLettres.Convert(decimal.Parse(args[1], System.Globalization.CultureInfo.InvariantCulture)));
+                    Console.WriteLine(NombreToLettres.Convert(decimal.Parse(args[1])));
                     return 0;
                 case "monetaire":
-                    Console.WriteLine(NombreToLettres.ConvertMonetaire(decimal.Parse(args[1], System.Globalization.CultureInfo.InvariantCulture)));
+                    Console.WriteLine(NombreToLettres.ConvertMonetaire(decimal.Parse(args[1])));
                     return 0;
                 case "tantieme":
                     Console.WriteLine(NombreToLettres.Tantieme(decimal.Parse(args[1]), decimal.Parse(args[2])));

@@ -54,6 +54,8 @@ namespace Examples
                 "\r\nRepertoireTempo=" + Path.Combine(dir, "temp") + "\r\nDernierConnecte=ADM\r\nGedOnline=OUI\r\nServeurGedOnline=127.0.0.1\r\n");
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
                 key.SetValue("WinnotClient", dir);
+            // A file's mails (045's tables) are listed with its documents.
+            Ralbenex.WinNotaires.Mail.Data.MailTables.CreateMissing();
         }
 
         /// <summary>

@@ -32,7 +32,11 @@ namespace Examples
                     List<string> dns;
                     Console.WriteLine("Vérification : " + SignatureHelper.VerifySignatures(signe, out dns));
                     foreach (string dn in dns) Console.WriteLine("  signataire : " + dn);
-                    string falsifie = signe.Replace("150000", "15000");
+                    // The signed node (or, when absent, the flux's root) altered after signing.
+                    var copie = new System.Xml.XmlDocument { PreserveWhitespace = true };
+                    copie.LoadXml(signe);
+                    ((System.Xml.XmlElement)copie.SelectSingleNode("//*[@Id='" + node + "']") ?? copie.DocumentElement).SetAttribute("falsifie", "oui");
+                    string falsifie = copie.OuterXml;
                     Console.WriteLine("Vérification du flux modifié : " + SignatureHelper.VerifySignatures(falsifie));
                     return 0;
                 case "check":

@@ -35,7 +35,7 @@ namespace Examples
             string odbc = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("RALBENEX_MARIADB_ODBC") ?? DefaultOdbc;
             switch (job)
             {
-                case "schema": Setup(odbc); CreateSchema(); Console.WriteLine("schema created"); return 0;
+                case "schema": Setup(odbc); bool cree = CreateSchema(); Console.WriteLine(cree ? "schema created" : "schema not created: database not reachable or a statement refused"); return cree ? 0 : 1;
                 case "entites": Setup(odbc); return Entites();
                 case "perval": return Perval();
                 case "recherche": Setup(odbc); return Recherche();
@@ -70,8 +70,9 @@ namespace Examples
         /// <summary>
         /// Runs the schema shipped with part 043 on the office database.
         /// </summary>
-        public static void CreateSchema()
+        public static bool CreateSchema()
         {
+            bool ok = true;
             string sql;
             using (Stream s = typeof(WinnotDB).Assembly.GetManifestResourceStream("winnot.mysql.sql"))
             using (StreamReader r = new StreamReader(s))
@@ -82,8 +83,9 @@ namespace Examples
                 string[] words = statement.Split(new[] { ' ', '\n', '\r', '(' }, StringSplitOptions.RemoveEmptyEntries);
                 // A view that the server's case rules make useless fails and is skipped.
                 WinnotDB.Connection.ExecuteSQL("DROP " + words[1] + " IF EXISTS " + words[2]);
-                WinnotDB.Connection.ExecuteSQL(statement);
+                ok &= WinnotDB.Connection.ExecuteSQL(statement) || words[1] == "VIEW";
             }
+            return ok;
         }
 
         private static int Entites()

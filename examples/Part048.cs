@@ -108,7 +108,7 @@ namespace Examples
    
         private static int Pvi(string[] args)
         {
-            var fr = System.Globalization.CultureInfo.InvariantCulture;
+            var fr = System.Globalization.CultureInfo.CurrentCulture;
             var constantes = new Constantes2012_Fevrier(0m);
             var calculs = new Calculs2048();
             calculs.Arguments.Cedant = new Arguments.Cedant(CedantPPConstituant.CedantSeul, CedantNature.PersonnePhysique,

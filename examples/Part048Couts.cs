@@ -24,7 +24,7 @@ namespace Examples
         private static bool RunCouts(string[] args, out int code)
         {
             code = 0;
-            var fr = CultureInfo.InvariantCulture;
+            var fr = CultureInfo.CurrentCulture;
             if (args.Length >= 3 && args[0] == "inscription")
             {
                 var inscription = new InscriptionHypothecaire();
@@ -93,10 +93,9 @@ namespace Examples
         /// </summary>
         internal static decimal ActeVente(decimal[] prix)
         {
-            WinnotDB.Connection.ExecuteSQL("INSERT INTO ARTCGI (ART_NUM, ART_BIBLE, ART_MODCALC, ART_MODELE, ART_ARTICLE, ART_PARAG, ART_ALINEA, ART_LIBELLE) "
-                + "SELECT 48001, 'VTE', 'DRTVTE', '1594D', '1594', 'D', '*1', 'Article 1594 D du CGI' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ARTCGI WHERE ART_NUM = 48001)");
-            WinnotDB.Connection.ExecuteSQL("INSERT INTO TX (TX_NDEP, TX_TD1594FQ, TX_TC, TX_FR1647A, TX_FR1647B) "
-                + "SELECT '75', 0.715, 1.2, 2.37, 2.14 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TX WHERE TX_NDEP = '75')");
+            Reference("ARTCGI", new[] { "ART_NUM", "ART_BIBLE", "ART_MODCALC", "ART_MODELE", "ART_ARTICLE", "ART_PARAG", "ART_ALINEA", "ART_LIBELLE" },
+                new object[] { 48001m, "VTE", "DRTVTE", "1594D", "1594", "D", "*1", "Article 1594 D du CGI" }, 1);
+            Reference("TX", new[] { "TX_NDEP", "TX_TD1594FQ", "TX_TC", "TX_FR1647A", "TX_FR1647B" }, new object[] { "75", 0.715m, 1.2m, 2.37m, 2.14m }, 1);
             var dossier = new ZalsaRen.WinNotaires.Business.Dossier { Nom = "VENTE MARTIN / DURAND" };
             dossier.Save();
             var acte = new ZalsaRen.WinNotaires.Business.Acte { Dosnum = dossier.Num, Sufb = "VTE", Nom1 = "Vente", Dats = DateTime.Today, Desc = "<acte><clause id=\"1594D\"/></acte>" };
@@ -117,7 +116,7 @@ namespace Examples
 
         private static int CoutDepot(string[] args)
         {
-            var fr = CultureInfo.InvariantCulture;
+            var fr = CultureInfo.CurrentCulture;
             Bureau(args, 3);
             decimal acte = ActeVente(args[2].Split(':').Select(p => decimal.Parse(p, fr)).ToArray());
             var depot = new Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente

@@ -77,7 +77,7 @@ namespace Examples
         /// </summary>
         public static void EtatCivilBureau()
         {
-            Reference("ETATCIVP", new[] { "MOTIFSCEC", "STATUTCGU" }, new object[] { "VENTE", 2 }, 0);
+            Reference("ETATCIVP", new[] { "MOTIFSCEC" }, new object[] { "VENTE" }, 0);
             Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.ResetCache();
             if (Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte) == null)
                 new Utilisateur { Initiales = ParametresIni.DernierConnecte, Nom = "LEROY", Categorie = TypeUtilisateur.Notaire }.Save();
@@ -107,7 +107,8 @@ namespace Examples
                     foreach (object value in values.Concat(values.Take(keys)))
                     {
                         IDbDataParameter p = command.CreateParameter();
-                        p.Value = value;
+                        // The ODBC provider sends a decimal as text in the current culture ("0,715" under French): it gets the invariant text.
+                        p.Value = value is decimal ? ((decimal)value).ToString(System.Globalization.CultureInfo.InvariantCulture) : value;
                         command.Parameters.Add(p);
                     }
                     command.ExecuteNonQuery();

@@ -28,6 +28,12 @@ namespace Examples
     /// </summary>
     public static class Part049
     {
+        /// <summary>A null reference thrown by the reader of 051's postcode list (DataCP): that list, absent, is the cause.</summary>
+        private static bool ListeCodesPostauxAbsente(Exception ex)
+        {
+            return ex is NullReferenceException && ex.TargetSite?.DeclaringType?.FullName == "ZalsaRen.Common.Adresse.DataCP";
+        }
+
         public static int Run(string[] args)
         {
             string job = args.Length > 0 ? args[0] : "";
@@ -76,7 +82,7 @@ namespace Examples
                         var formulaire = Read<Formulaire2048>(file != null ? File.ReadAllText(file) : ExempleFormulaire2048);
                         return Report(formulaire, ruleset, Write(formulaire));
                     }
-                    catch (InvalidOperationException ex) when (ex.InnerException is NullReferenceException)
+                    catch (InvalidOperationException ex) when (ListeCodesPostauxAbsente(ex.InnerException))
                     {
                         // Its drafter section takes the office's address from the office settings and checks their
                         // town and postcode against 051's postcode list, absent from the sources (as the adresse job).
@@ -123,7 +129,7 @@ namespace Examples
                     {
                         CommonsObjects.AdresseType.NormalizeAdresse(adresse, args[1], args[2], args[3], args[4], args.Length > 5 ? args[5] : "FRANCE");
                     }
-                    catch (NullReferenceException)
+                    catch (NullReferenceException ex) when (ListeCodesPostauxAbsente(ex))
                     {
                         // The town and postcode check reads 051's postcode list, absent from the sources.
                         Console.WriteLine("liste des codes postaux absente : ville et code postal non vérifiés (laisser VILLE et CODE_POSTAL vides)");

@@ -30,7 +30,7 @@ namespace Examples
                     }
                     string valeur = args.Length > 2 ? args[2] : null;
                     if (property.PropertyType == typeof(DateTime))
-                        property.SetValue(form, valeur == null ? DateTime.MinValue : DateTime.Parse(valeur, System.Globalization.CultureInfo.InvariantCulture), null);
+                        property.SetValue(form, valeur == null ? DateTime.MinValue : DateTime.Parse(valeur), null);
                     else if (property.PropertyType == typeof(List<string>))
                         property.SetValue(form, Enumerable.Range(1, int.Parse(valeur ?? "0")).Select(i => "parcelle " + i).ToList(), null);
                     else

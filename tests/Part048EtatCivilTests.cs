@@ -21,7 +21,7 @@ public class Part048EtatCivilTests : IClassFixture<Part048Database>
             ParametresEtude.Current.Crpcen = "75001";
             ParametresEtude.Current.Save();
         }
-        WinnotDB.Connection.ExecuteSQL("INSERT INTO ETATCIVP (MOTIFSCEC, STATUTCGU) SELECT 'VENTE', 2 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ETATCIVP)");
+        WinnotDB.Connection.ExecuteSQL("INSERT INTO ETATCIVP (MOTIFSCEC) SELECT 'VENTE' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ETATCIVP)");
         Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.ResetCache();
         // The user may have been made by another test without a name: it is made the notary LEROY here.
         Utilisateur notaire = Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte) ?? new Utilisateur { Initiales = ParametresIni.DernierConnecte };
