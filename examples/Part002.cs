@@ -63,7 +63,7 @@ namespace Examples
                     Console.WriteLine(BZip2Helper.DecompressBase64String(compresse));
                     return 0;
                 }
-                case "annexes-extraire": // annexes-extraire <reponse.json> <dossierAnnexes> [FluxFacturation|FluxEnvoi] [zip]
+                case "annexes-extraire": // annexes-extraire <reponse.json> <dossierAnnexes> [EcaaseV1|EcaaseV4] [zip]
                 {
                     var reponse = new ReadResponseAsyncTaskResult(args[1]);
                     long? tailleOrigine;
@@ -73,7 +73,7 @@ namespace Examples
                     foreach (var f in Directory.GetFiles(args[2])) Console.WriteLine("annexe : {0} ({1} octets)", f, new FileInfo(f).Length);
                     return 0;
                 }
-                case "annexes-inserer": // annexes-inserer <requete.json> <dossierAnnexes> [FluxFacturation|FluxEnvoi]
+                case "annexes-inserer": // annexes-inserer <requete.json> <dossierAnnexes> [EcaaseV1|EcaaseV4]
                 {
                     string nouveau;
                     new AnnexesActeController(Schema(args, 3), null).InsererDocuments(args[1], args[2], out nouveau);
@@ -91,7 +91,7 @@ namespace Examples
 
         private static SchemaEcaase Schema(string[] args, int index)
         {
-            return args.Length > index ? (SchemaEcaase)Enum.Parse(typeof(SchemaEcaase), args[index]) : SchemaEcaase.FluxFacturation;
+            return args.Length > index ? (SchemaEcaase)Enum.Parse(typeof(SchemaEcaase), args[index]) : SchemaEcaase.EcaaseV1;
         }
     }
 

@@ -136,7 +136,7 @@ public class Part002Tests
 
         var reponse = new ReadResponseAsyncTaskResult(reponsePath);
         long? tailleOrigine;
-        new AnnexesActeController(SchemaEcaase.FluxFacturation, null).ExtraireDocuments(reponse, annexes, false, out tailleOrigine);
+        new AnnexesActeController(SchemaEcaase.EcaaseV1, null).ExtraireDocuments(reponse, annexes, false, out tailleOrigine);
 
         Assert.Equal(Encoding.UTF8.GetByteCount(xml), tailleOrigine);
         Assert.NotEqual(reponsePath, reponse.ContentPath);
@@ -144,7 +144,7 @@ public class Part002Tests
         Assert.Equal(pdf, File.ReadAllBytes(Path.Combine(annexes, "Annexe.ImageCorps.A1")));
 
         string requete;
-        new AnnexesActeController(SchemaEcaase.FluxFacturation, null).InsererDocuments(reponse.ContentPath, annexes, out requete);
+        new AnnexesActeController(SchemaEcaase.EcaaseV1, null).InsererDocuments(reponse.ContentPath, annexes, out requete);
         Assert.Equal(xml, Flux(requete));
     }
 
@@ -160,7 +160,7 @@ public class Part002Tests
 
         var reponse = new ReadResponseAsyncTaskResult(reponsePath);
         long? tailleOrigine;
-        new AnnexesActeController(SchemaEcaase.FluxEnvoi, null).ExtraireDocuments(reponse, annexes, false, out tailleOrigine);
+        new AnnexesActeController(SchemaEcaase.EcaaseV4, null).ExtraireDocuments(reponse, annexes, false, out tailleOrigine);
 
         Assert.Empty(Directory.GetFiles(dir, "*evasion*", SearchOption.AllDirectories));
         Assert.Contains("RXh0ZXJuZQ==", Flux(reponse.ContentPath));
@@ -174,7 +174,7 @@ public class Part002Tests
         File.WriteAllText(reponsePath, "{\"statut\":\"KO\"}");
         var reponse = new ReadResponseAsyncTaskResult(reponsePath);
         long? tailleOrigine;
-        new AnnexesActeController(SchemaEcaase.FluxFacturation, null).ExtraireDocuments(reponse, dir, false, out tailleOrigine);
+        new AnnexesActeController(SchemaEcaase.EcaaseV1, null).ExtraireDocuments(reponse, dir, false, out tailleOrigine);
         Assert.Null(tailleOrigine);
         Assert.Equal(reponsePath, reponse.ContentPath);
     }

@@ -13,10 +13,6 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         EcaaseV4,
         [EnumMember()]
         EcaaseV1,
-        // The names Common.FluxOptimizer.AnnexesActeController gives the two minute formats, whose annexes it takes
-        // out and puts back: V1's <Annexes><Annexe id>, V4's <AnnexesActe><Annexe id>.
-        FluxFacturation = EcaaseV1,
-        FluxEnvoi = EcaaseV4,
         // The recueil of a participant notary in the format after V4, which the flux facades (003)
         // accept and leave unread.
         [EnumMember()]

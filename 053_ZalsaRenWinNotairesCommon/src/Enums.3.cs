@@ -272,7 +272,7 @@ namespace ZalsaRen.WinNotaires.Common.AaseMicen
         [IconIndex(28)]
         Purgee = 70,
         /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
-        [Description("Attente executant pouvoir parapheur"), XmlEnum("Attente executant pouvoir parapheur")] AttenteExecutantPouvoirParapheur = 71
+        [Groupe("En cours"), Description("Attente executant pouvoir parapheur"), XmlEnum("Attente executant pouvoir parapheur"), IconIndex(28)] AttenteExecutantPouvoirParapheur = 71
     }
 }
 

@@ -640,7 +640,7 @@ namespace BRINETRO.Interop.WinnotConnector
                             return true;
                         }
                         break;
-                    case CodeDocument.AaseMicenSsp:
+                    case CodeDocument.MicenAaseSsp:
                         if (AaseSsp.GetAaseSspFromDocNum(docaAct.Num) != null)
                         {
                             return true;
@@ -653,7 +653,7 @@ namespace BRINETRO.Interop.WinnotConnector
 
         private bool IsMicenNonTeleacte(DocaAct docaAct)
         {
-            if (docaAct.CodeDocument == CodeDocument.AaseMicenActe || docaAct.CodeDocument == CodeDocument.AaseMicenSsp)
+            if (docaAct.CodeDocument == CodeDocument.AaseMicenActe || docaAct.CodeDocument == CodeDocument.MicenAaseSsp)
                 return !IsMicenTeleActe(docaAct);
             return false;
         }

@@ -45,13 +45,13 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
         {
             switch (schema)
             {
-                case SchemaEcaase.FluxFacturation:
+                case SchemaEcaase.EcaaseV1:
                     TagName_AnnexesActe = Encoding.UTF8.GetBytes("annexes");
                     TagName_Annexe = Encoding.UTF8.GetBytes("annexe");
                     AttrName_Id = Encoding.UTF8.GetBytes("id");
                     break;
 
-                case SchemaEcaase.FluxEnvoi:
+                case SchemaEcaase.EcaaseV4:
                     TagName_AnnexesActe = Encoding.UTF8.GetBytes("annexesacte");
                     TagName_Annexe = Encoding.UTF8.GetBytes("annexe");
                     AttrName_Id = Encoding.UTF8.GetBytes("id");

@@ -350,7 +350,7 @@ namespace Ralbenex.WinNotaires.Suivi
             ViewableCollection<ISuivi> viewableCollection = AaseSspCollection.SuiviFromEtat(etat, SspAaseType.CopieAuthentique, filtre);
             formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.AaseCopieAuthentique));
             ViewableCollection<ISuivi> viewableCollection1 = AaseSspCollection.SuiviFromEtat(etat,  SspAaseType.PouvoirEspece, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.AasePouvoir));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.FilePouvoirAAE));
         }
         private static void AddParapheurAaseMention(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatSspAase etat, FiltreSuivi filtre)
         {
@@ -372,8 +372,8 @@ namespace Ralbenex.WinNotaires.Suivi
         private static void AddParapheurDepot(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatDepot etat, FiltreSuivi filtre)
         {
             ViewableCollection<ISuivi> viewableCollection = DepotsCollection.SuiviFromEtat(etat, TypeDepot.PremierCopieExecutoire, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.DepotCopieExecutoire));
-            ViewableCollection<ISuivi> viewableCollection1 = DepotsCollection.SuiviFromEtat(etat, TypeDepot.DepotActe, filtre);
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.FileDepotCopieExecFusion));
+            ViewableCollection<ISuivi> viewableCollection1 = DepotsCollection.SuiviFromEtat(etat, TypeDepot.ActeVente, filtre);
             formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.DepotActe));
 
             // Only the three extra deposit types (attachments, special powers, mentions) depend on
@@ -390,20 +390,20 @@ namespace Ralbenex.WinNotaires.Suivi
                 if (etat == EtatDepot.ValiderPourEnvoyerPop)
                     etat1 = EtatDepot.ValiderPop;
                 ViewableCollection<ISuivi> viewableCollection2 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.PieceJointeAE, filtre);
-                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection2, SuiviTypeFormaliteAll.DepotPieceJointeAE));
+                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection2, SuiviTypeFormaliteAll.FileDepotPieceJointeAE));
                 ViewableCollection<ISuivi> viewableCollection3 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.PouvoirEspeces, filtre);
-                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection3, SuiviTypeFormaliteAll.DepotPouvoirSpeciaux));
+                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection3, SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux));
                 ViewableCollection<ISuivi> viewableCollection4 = DepotsCollection.SuiviFromEtat(etat1, TypeDepot.MentionAEN, filtre);
-                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection4, SuiviTypeFormaliteAll.DepotMentionAENotaire));
+                formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection4, SuiviTypeFormaliteAll.FileDepotMentionAENotaire));
             }
         }
 
         private static void AddParapheurInscript(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatInscription etat, FiltreSuivi filtre)
         {
-            ViewableCollection<ISuivi> viewableCollection = InscriptCollection.SuiviFromEtat(etat, TypeInscript.Inscription, filtre);
+            ViewableCollection<ISuivi> viewableCollection = InscriptCollection.SuiviFromEtat(etat, TypeInscript.PremierCopieExecutoire, filtre);
             formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection, SuiviTypeFormaliteAll.InsciptBordereaux));
             ViewableCollection<ISuivi> viewableCollection1 = InscriptCollection.SuiviFromEtat(etat, TypeInscript.ActeVente, filtre);
-            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.InscriptionCopieAuthentique));
+            formalitesSuivis.AddRange(FormaliteColToSuivis(viewableCollection1, SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique));
         }
 
         private static void AddParapheurRadiat(ViewableCollection<SuiviTeleactes> formalitesSuivis, EtatRadiation etat, FiltreSuivi filtre)
@@ -461,14 +461,14 @@ namespace Ralbenex.WinNotaires.Suivi
         {
             switch (TypeFormalite)
             {
-                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
                 case SuiviTypeFormaliteAll.DepotActe:
-                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
                     return SignCopieDepot();
                 case SuiviTypeFormaliteAll.InsciptBordereaux:
-                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
                     return SignCopieInscription();
                 case SuiviTypeFormaliteAll.Radiation:
                     return SignCopieRadiation();
@@ -547,14 +547,14 @@ namespace Ralbenex.WinNotaires.Suivi
             {
                 case SuiviTypeFormaliteAll.Requisition:
                     return SignFluxRequis();
-                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
                 case SuiviTypeFormaliteAll.DepotActe:
-                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
                     return SignFluxDepot();
                 case SuiviTypeFormaliteAll.InsciptBordereaux:
-                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
                     return SignFluxInscription();
                 case SuiviTypeFormaliteAll.Radiation:
                     return SignFluxRadiation();
@@ -666,14 +666,14 @@ namespace Ralbenex.WinNotaires.Suivi
             {
                 case SuiviTypeFormaliteAll.Requisition:
                     return SendFluxRequis();
-                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
                 case SuiviTypeFormaliteAll.DepotActe:
-                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
                     return SendFluxDepot();
                 case SuiviTypeFormaliteAll.InsciptBordereaux:
-                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
                     return SendFluxInscription();
                 case SuiviTypeFormaliteAll.Radiation:
                     return SendFluxRadiation();
@@ -818,15 +818,15 @@ namespace Ralbenex.WinNotaires.Suivi
         {
             switch (TypeFormalite)
             {
-                case SuiviTypeFormaliteAll.DepotCopieExecutoire:
+                case SuiviTypeFormaliteAll.FileDepotCopieExecFusion:
                 case SuiviTypeFormaliteAll.DepotActe:
-                case SuiviTypeFormaliteAll.DepotPieceJointeAE:
-                case SuiviTypeFormaliteAll.DepotPouvoirSpeciaux:
-                case SuiviTypeFormaliteAll.DepotMentionAENotaire:
+                case SuiviTypeFormaliteAll.FileDepotPieceJointeAE:
+                case SuiviTypeFormaliteAll.FileDepotPouvoirSpeciaux:
+                case SuiviTypeFormaliteAll.FileDepotMentionAENotaire:
                     // All five deposit types return the acte de vente MHT of the loaded deposit.
                     return GetCopieDepot();
                 case SuiviTypeFormaliteAll.InsciptBordereaux:
-                case SuiviTypeFormaliteAll.InscriptionCopieAuthentique:
+                case SuiviTypeFormaliteAll.FileInscriptionCopieAuthentique:
                     return GetCopieInscript();
                 case SuiviTypeFormaliteAll.Radiation:
                     return GetCopieRadiat();

@@ -165,7 +165,7 @@ namespace ZalsaRen.WinNotaires.Common.AvantContrat
         [Groupe("Envoyé"), Description("Workflow soldé"), XmlEnum("Workflow soldé"), IconIndex(62)] SoldeWorkFlow = 9,
         [Groupe("Envoyé"), Description("Erreur"), XmlEnum("Erreur"), IconIndex(61)] Erreur = 10,
         /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
-        [Description("Dossier A signer"), XmlEnum("Dossier A signer")] DossierASigner = 11
+        [Groupe("A envoyer"), Description("Dossier A signer"), XmlEnum("Dossier A signer"), IconIndex(28)] DossierASigner = 11
     };
 
     public enum AvantContratFluxRetourType

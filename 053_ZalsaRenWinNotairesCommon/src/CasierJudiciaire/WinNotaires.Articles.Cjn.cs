@@ -202,7 +202,7 @@ namespace ZalsaRen.WinNotaires.Common.CasierJudiciaire
 		[Groupe("Instancé"), Description("Classé sans suite"), XmlEnum("Classé sans suite"), IconIndex(63)] ClasseSansSuite = 204,
 		[Groupe("Annulé"), Description("Annulée"), XmlEnum("Annulée"), IconIndex(63)] Annulee = 205,
 		/// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
-		[Description("Demandee necessite signature"), XmlEnum("Demandee necessite signature")] DemandeeNecessiteSignature = 206,
-		[Description("Demande avec signature"), XmlEnum("Demande avec signature")] DemandeAvecSignature = 207
+		[Groupe("A envoyer"), Description("Demandee necessite signature"), XmlEnum("Demandee necessite signature"), IconIndex(28)] DemandeeNecessiteSignature = 206,
+		[Groupe("A envoyer"), Description("Demande avec signature"), XmlEnum("Demande avec signature"), IconIndex(28)] DemandeAvecSignature = 207
 	} // Enumeration EtatCasierJudiciaire
 }

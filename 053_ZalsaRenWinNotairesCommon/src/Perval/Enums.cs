@@ -78,7 +78,6 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 
         /// <summary>The quality 046's import gives an insurance company or a provident body (no code of its own in the files exchanged).</summary>
         [Description("Assurance mutuelle")]
-        [XmlEnum(Name = "AM")]
         AssuranceMutuelle = 8,
 
     }
@@ -214,7 +213,6 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 
         /// <summary>Named by 042's form filling (RedactionFormulaire); no code in the files exchanged, nothing sets it.</summary>
         [Description("Habitat temporaire")]
-        [XmlEnum(Name = "Habitat temporaire")]
         HabitatTemporaire = 6,
 
     }
@@ -663,7 +661,7 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Groupe("En traitement"), Description("En cours d'envoi"), XmlEnum("En cours d'envoi"), IconIndex(60)] EnEnvoi = 15,
         [Groupe("En traitement"), Description("En erreur d'envoi"), XmlEnum("En erreur d'envoi"), IconIndex(61)] EnErreurEnvoi = 16,
         /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
-        [Description("Dossier A signer"), XmlEnum("Dossier A signer")] DossierASigner = 17,
+        [Groupe("Signature"), Description("Dossier A signer"), XmlEnum("Dossier A signer"), IconIndex(28)] DossierASigner = 17,
         /// <summary>Set by 046's handling of a request for more details (TraitementDRCPerval); no screen sets it.</summary>
         [Groupe("Envoyé"), Description("Attendre retour versement Perval"), XmlEnum("Attendre retour versement Perval"), IconIndex(60)] AttendreRetourVersementPerval = 18
     }

@@ -880,11 +880,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
 		SocieteCivileImmobiliere,
 		/// <summary>The qualities 046's import gives an insurer and an association or limited company (no code of their own in the files exchanged).</summary>
 		[Description("Assurance mutuelle")]
-		[XmlEnum(Name = "AM")]
 		ASSURANCE_MUTUELLE,
 		/// <remarks/>
 		[Description("Association à responsabilité limitée")]
-		[XmlEnum(Name = "AL")]
 		ASSOCIATION_A_RESPONSABILITE_LIMITEE,
 	}
 

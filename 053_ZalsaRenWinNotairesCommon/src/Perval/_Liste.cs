@@ -941,11 +941,9 @@ namespace ZalsaRen.WinNotaires.Common.Perval
         [Description("Prêt à taux 0")]
         PTZ = 3,
         /// <summary>Prêt gratuit (sans intérêts)</summary>
-        [XmlEnum("pretGratuit")]
         [Description("Prêt gratuit")]
         PRET_GRATUIT = 4,
         /// <summary>Prêt mixte (garanti par une hypothèque ou une caution)</summary>
-        [XmlEnum("pretMixte")]
         [Description("Prêt mixte")]
         PRET_MIXTE = 5,
     }

@@ -28,7 +28,6 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         [XmlEnum("0")]
         PasEnErreur,
         /// <summary>No error file read (048 VirementControleur.CodeErreur); no code of its own.</summary>
-        [XmlEnum("NonDefini")]
         NonDefini
 	}
 }

@@ -160,8 +160,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [IconIndex(28)]
         Visee = 24,
         /// <summary>States of the signature book (042 Suivi/SuiviTeleactes); nothing in 048 sets them.</summary>
-        [Description("Dem copie validee"), XmlEnum("Dem copie validee")] DemCopie_Validee = 25,
-        [Description("Dem copie pret A envoyer"), XmlEnum("Dem copie pret A envoyer")] DemCopie_PretAEnvoyer = 26,
+        [Groupe("Signature"), Description("Dem copie validee"), XmlEnum("Dem copie validee"), IconIndex(28)] DemCopie_Validee = 25,
+        [Groupe("Signature"), Description("Dem copie pret A envoyer"), XmlEnum("Dem copie pret A envoyer"), IconIndex(62)] DemCopie_PretAEnvoyer = 26,
     }
     #endregion
 }

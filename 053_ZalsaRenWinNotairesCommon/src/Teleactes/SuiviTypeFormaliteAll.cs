@@ -139,11 +139,11 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         #endregion
 
         /// <summary>Kinds of the signature book's rows (042 Suivi/SuiviTeleactes) that no member above names.</summary>
-        [Groupe("Télé@ctes"), Description("Copie exécutoire"), XmlEnum("Copie exécutoire (dépôt)")] DepotCopieExecutoire = 23,
-        [Groupe("Télé@ctes"), Description("Pièce jointe AAE"), XmlEnum("Pièce jointe AAE")] DepotPieceJointeAE = 24,
-        [Groupe("Télé@ctes"), Description("Pouvoirs spéciaux"), XmlEnum("Pouvoirs spéciaux")] DepotPouvoirSpeciaux = 25,
-        [Groupe("Télé@ctes"), Description("Mention AEN du notaire"), XmlEnum("Mention AEN du notaire")] DepotMentionAENotaire = 26,
-        [Groupe("Télé@ctes"), Description("Bordereau (copie authentique)"), XmlEnum("Bordereau (copie authentique)")] InscriptionCopieAuthentique = 27,
-        [Groupe("AAE-CA"), Description("Pouvoir"), XmlEnum("Pouvoir")] AasePouvoir = 28,
+        [Groupe("Télé@ctes"), Description("Copie exécutoire"), XmlEnum("Copie exécutoire (dépôt)")] FileDepotCopieExecFusion = 23,
+        [Groupe("Télé@ctes"), Description("Pièce jointe AAE"), XmlEnum("Pièce jointe AAE")] FileDepotPieceJointeAE = 24,
+        [Groupe("Télé@ctes"), Description("Pouvoirs spéciaux"), XmlEnum("Pouvoirs spéciaux")] FileDepotPouvoirSpeciaux = 25,
+        [Groupe("Télé@ctes"), Description("Mention AEN du notaire"), XmlEnum("Mention AEN du notaire")] FileDepotMentionAENotaire = 26,
+        [Groupe("Télé@ctes"), Description("Bordereau (copie authentique)"), XmlEnum("Bordereau (copie authentique)")] FileInscriptionCopieAuthentique = 27,
+        [Groupe("AAE-CA"), Description("Pouvoir"), XmlEnum("Pouvoir")] FilePouvoirAAE = 28,
     }
 }

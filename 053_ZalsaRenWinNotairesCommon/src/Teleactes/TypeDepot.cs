@@ -45,6 +45,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         [Description("Première copie exécutoire")] PremierCopieExecutoire,
         [Description("Pièce jointe AAE")] PieceJointeAE,
         [Description("Pouvoirs spéciaux")] PouvoirEspeces,
-        [Description("Mention AEN")] MentionAEN
+        [Description("Mention AEN")] MentionAEN,
+        [Description("Acte de vente")] ActeVente
     }
 }

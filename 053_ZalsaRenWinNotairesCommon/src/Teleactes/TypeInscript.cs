@@ -11,7 +11,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes {
         BordereauRectificatif,
         /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
         [Description("Constat")] Constat,
-        /// <summary>A registration filed with the sale deed (042 Suivi/SuiviTeleactes), appended.</summary>
-        [Description("Acte de vente")] ActeVente
+        /// <summary>Filing kinds of the signature book (042 Suivi/SuiviTeleactes), appended.</summary>
+        [Description("Acte de vente")] ActeVente,
+        [Description("Première copie exécutoire")] PremierCopieExecutoire
     }
 }

@@ -104,7 +104,7 @@ namespace Ralbenex.WinNotaires.Business.Pieces
                         if (aaseBase != null)
                             return true;
                         break;
-                    case CodeDocument.AaseMicenSsp:
+                    case CodeDocument.MicenAaseSsp:
                         AaseSsp aaseSsp = AaseSsp.GetAaseSspFromDocNum(docaAct.Num);
                         if (aaseSsp != null)
                             return true;
@@ -119,7 +119,7 @@ namespace Ralbenex.WinNotaires.Business.Pieces
         /// </summary>
         private static bool IsMicenNonTeleacte(this DocaAct docaAct)
         {
-            if (docaAct.CodeDocument == CodeDocument.AaseMicenActe || docaAct.CodeDocument == CodeDocument.AaseMicenSsp)
+            if (docaAct.CodeDocument == CodeDocument.AaseMicenActe || docaAct.CodeDocument == CodeDocument.MicenAaseSsp)
                 return !docaAct.IsMicenTeleActe();
             return false;
         }

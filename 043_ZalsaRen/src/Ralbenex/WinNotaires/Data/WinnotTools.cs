@@ -141,7 +141,7 @@ namespace Ralbenex.WinNotaires.Data
             PanierAlfi = 33,
             // Kinds that the pieces of a file tell apart but that have no letter code of their own.
             BrouillonActe = 34,
-            AaseMicenSsp = 35
+            MicenAaseSsp = 35
         };
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace ZalsaRen.WinNotaires.Business
                     case WinnotTools.CodeDocument.AaseMicenActe:
                     case WinnotTools.CodeDocument.AaseMicenMention:
                     case WinnotTools.CodeDocument.AaseMicenCopie:
-                    case WinnotTools.CodeDocument.AaseMicenSsp:
+                    case WinnotTools.CodeDocument.MicenAaseSsp:
                     case WinnotTools.CodeDocument.AvantContrat:
                     case WinnotTools.CodeDocument.Erin:
                     case WinnotTools.CodeDocument.DemandeEtatCivil:
