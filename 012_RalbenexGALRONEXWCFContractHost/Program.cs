@@ -42,24 +42,13 @@ namespace Ralbenex.GALRONEX.WCFContract.Host
         {
             Brancher();
             var rest = new Uri(ServicesAddresses.WCFBaseAddressOSF(null, port));
-            var host = new ServiceHost(new FenetreOSF());
+            var host = new ServiceHost(new SignatureContractService());
             host.AddServiceEndpoint(typeof(ISignatureContract), new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max }, rest)
                 .Behaviors.Add(new WebHttpBehavior());
             host.AddServiceEndpoint(typeof(ISignatureContract), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max }, new Uri(rest, "SOAP"));
             host.UseTaskOperations();
             host.Open();
             return host;
-        }
-
-        /// <summary>The OSF program's window: once the dossier has been closed, it closes the project (ProjetSignature.Close resets it).</summary>
-        private class FenetreOSF : SignatureContractService, ISignatureContract
-        {
-            async System.Threading.Tasks.Task<Services.DataContracts.OSF.FermerDossierContractReponse> ISignatureContract.FermerDossierAsync(Services.DataContracts.OSF.FermerDossierContractParameter parameter)
-            {
-                var reponse = await FermerDossierAsync(parameter);
-                if (reponse.Success) await ProjetSignature.Instance.Close(null, false);
-                return reponse;
-            }
         }
 
         private static void Brancher()
@@ -83,6 +72,9 @@ namespace Ralbenex.GALRONEX.WCFContract.Host
             // The key connected at the start (a notary's key may get the deeds for their copies).
             ps.LireCleReal();
             ps.OnMessageView += (s, e) => Console.WriteLine("Message : " + (s as MessageViewModel)?.Message);
+            // The OSF program's window closes with the dossier, whatever closed it (a fermer request, a refused opening, a
+            // copy made): the project is closed (ProjetSignature.Close resets it), so that another dossier may follow.
+            ps.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(ps.ProjectOpened)) ps.Close(null, false).GetAwaiter().GetResult(); };
             ps.OnDossierCompleted += (s, e) => Console.WriteLine("Dossier : " + ((e as OSFErreurArgs)?.FriendlyMessage ?? (e as OSFEventArgs)?.ToString()));
         }
     }

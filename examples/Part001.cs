@@ -66,7 +66,7 @@ namespace Examples
                     var ps = Ouvrir(args[1], args.Length > 2 ? TypeProjetSignature.CopieSimple : TypeProjetSignature.DR, args.Length > 2 ? args[2] : null);
                     if (ps.OSFModel == null) return 1;
                     Etat(ps);
-                    return 0;
+                    return ps.ProjectOpened ? 0 : 1;
                 }
                 case "signer": // signer <minute.xml>: validates the deed to sign (back office's prevalidation), then asks to sign its notary's recueil
                 {
@@ -182,7 +182,7 @@ namespace Examples
                 };
                 dossier.CopieExecutoirePapierArgs = new ArgumentsCopieExecutoirePapier
                 {
-                    SchemaEcaase = SchemaEcaase.EcaaseV4, Destinataire = "Maître Durand", MentionDelivranceTexte = "Copie exécutoire délivrée en [NB_PAGES] pages.",
+                    SchemaEcaase = SchemaEcaase.EcaaseV4, Destinataire = "Maître Durand", MentionDelivranceTexte = "Copie exécutoire délivrée en XX PAGES à XXXXX.",
                     MentionDelivranceDocument = PdfA("En consequence, la Republique francaise mande et ordonne."), EnteteTexte = "République française", EnteteDocument = PdfA("Republique francaise"),
                 };
                 // The enforceable copy deposits its delivery mention: the mention flux beside the minute (003 exemples), its body the office's.

@@ -17,8 +17,17 @@ namespace Examples
                 Console.WriteLine("usage: Examples.exe NNN [job] [args...]; parts: " + string.Join(" ", parts.Select(t => t.Name.Substring(4))));
                 return 2;
             }
-            var result = type.GetMethod("Run").Invoke(null, new object[] { args.Skip(1).ToArray() });
-            return result is int code ? code : 0;
+            try
+            {
+                var result = type.GetMethod("Run").Invoke(null, new object[] { args.Skip(1).ToArray() });
+                return result is int code ? code : 0;
+            }
+            catch (TargetInvocationException e)
+            {
+                // A job refused by an exception: its message, as the code gives it.
+                Console.WriteLine(e.InnerException.Message);
+                return 1;
+            }
         }
     }
 }

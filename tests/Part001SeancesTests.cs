@@ -89,7 +89,7 @@ public sealed class Part001Minutier : IDisposable
 
     private void Debrancher()
     {
-        foreach (string evenement in new[] { "OnServiceRequestView", "OnServiceAsyncRequestView", "OnRelireCleRealAttendue", "OnChoisirSeanceADistance" })
+        foreach (string evenement in new[] { "OnServiceRequestView", "OnServiceAsyncRequestView", "OnRelireCleRealAttendue", "OnChoisirSeanceADistance", "PropertyChanged" })
             typeof(ProjetSignature).GetField(evenement, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Ps, null);
     }
 

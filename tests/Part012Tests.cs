@@ -255,6 +255,18 @@ public class Part012ParcoursTests : System.IDisposable
         Assert.Null(Ralbenex.GALRONEX.Business.ProjetSignature.Instance.OSFModel);
     }
 
+    // A refused opening closes the dossier, and the OSF's window the project: another dossier may follow at once;
+    // fermer then finds nothing open.
+    [Fact]
+    public async Task Dossier_OuvertureRefuseePuisFermerSansDossier()
+    {
+        Assert.True((await Connecteur().OuvrirDossierAsync(Dossier(TypeProjetSignature.CopieSimple, "NOPE"))).Success);
+        while (Avis<PostEvenementSimpleContractParameter>()?.Evenement is Evenements e && e != Evenements.SignatureCancelled) { }
+        Assert.True(System.Threading.SpinWait.SpinUntil(() => Ralbenex.GALRONEX.Business.ProjetSignature.Instance.OSFModel == null, 10000));
+        var fermer = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "T012"));
+        Assert.Equal("Il n'y a aucun dossier ouvert dans l'OSF", fermer.ErreurMessage);
+    }
+
     // The deed to sign is checked by the Rules and its answer comes back as a validation notice.
     [Fact]
     public async Task ValiderActe_AvisDeValidationAvecLesReglesEchouees()

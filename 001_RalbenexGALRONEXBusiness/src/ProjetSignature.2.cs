@@ -111,6 +111,10 @@ namespace Ralbenex.GALRONEX.Business
 
             progression?.HideBarred();
 
+            // The dossier closed, the project is no longer open: told to the OSF's window, which closes it.
+            ProjectOpened = false;
+            NotifyPropertyChanged(nameof(ProjectOpened));
+
             #endregion Envoi Evenement + Preferences -> Sauvegardes et Champs EcaaseFormat
 
             sw.Stop();

@@ -673,9 +673,8 @@ namespace Ralbenex.GALRONEX.Business
 			}
 
 			//**** VALIDATION DU FLUX
-			// IsValide's short circuits (a reading session over, a remote participant) pass without setting
-			// RulesValidated. On failure the rule trace is stored Base64-encoded in the dossier and saved
-			// before the error is returned.
+			// On failure the rule trace is stored Base64-encoded in the dossier and saved before the error
+			// is returned.
 			if (!osfModel.IsValide())
 			{
 				dossierParametresFull.Traces = Base64Helper.EncodeString(osfModel.ToTrace().ToString() ?? "");

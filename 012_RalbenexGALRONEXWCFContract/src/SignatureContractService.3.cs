@@ -105,7 +105,10 @@ namespace Ralbenex.GALRONEX.WCFContract
             try
             {
                 if (ProjetSignature.Instance.ChronoOffice == null)
+                {
                     response.SetError("Il n'y a aucun dossier ouvert dans l'OSF");
+                    return response;
+                }
                 // A blank ChronoOffice skips the match check and closes whatever case file is
                 // open; a non-blank one must equal the open file's number or nothing is closed.
                 if (!string.IsNullOrWhiteSpace(parameter.ChronoOffice) && ProjetSignature.Instance.ChronoOffice != parameter.ChronoOffice)

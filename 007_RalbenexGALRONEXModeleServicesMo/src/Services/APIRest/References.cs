@@ -57,10 +57,14 @@ namespace Ralbenex.GALRONEX.Services.APIRest.References.GetCopieActeOuMentionCou
             long? fluxOriginalLength = null;
             if (reponse.StatusCode == System.Net.HttpStatusCode.OK && requete.HasAnnexesActe && Common.IO.FileUtil.TryToCreateDirectory(requete.AnnexesActeDocumentsPath))
             {
-                var contenu = new Common.TaskResults.ReadResponseAsyncTaskResult(Common.IO.FileUtil.NewRandomFileName(Common.IO.RalbenexPath.LocalTempWebRequestSerializerPath, "from.Json"));
-                System.IO.File.WriteAllText(contenu.ContentPath, reponse.HttpMessage);
+                string json = Common.IO.FileUtil.NewRandomFileName(Common.IO.RalbenexPath.LocalTempWebRequestSerializerPath, "from.Json");
+                var contenu = new Common.TaskResults.ReadResponseAsyncTaskResult(json);
+                System.IO.File.WriteAllText(json, reponse.HttpMessage);
                 new Common.FluxOptimizer.AnnexesActeController(requete.SchemaEcaase).ExtraireDocuments(contenu, requete.AnnexesActeDocumentsPath, false, out fluxOriginalLength);
                 reponse.HttpMessage = System.IO.File.ReadAllText(contenu.ContentPath);
+                // The JSON written, and the one the extraction rewrote it to, are dropped once read.
+                System.IO.File.Delete(json);
+                System.IO.File.Delete(contenu.ContentPath);
             }
             reponse.FluxOriginalLength = reponse.StatusCode == System.Net.HttpStatusCode.OK
                 ? fluxOriginalLength ?? reponse.ReponseStructuree<Services.DTO.APIRestDTO.AutresDTO.FluxDTO>()?.Flux?.Length : null;
