@@ -211,8 +211,9 @@ public class Part009Tests : IDisposable
         Assert.True(hauts.Last() > hauts[hauts.Count - 2]);   // the frame that did not fit starts the new page
     }
 
-    // SaveAsPdfA gives a new file of the working folder, the source left as it was; a conversion that fails throws
-    // its own message with the conversion's errors joined in the inner exception.
+    // SaveAsPdfA gives a new file of the working folder, that 001's own PDF/A check (the annexes' rule) takes as PDF/A and
+    // not its source, left as it was; a conversion that fails throws its own message with the conversion's errors joined in
+    // the inner exception.
     [Fact]
     public void SaveAsPdfA_gives_a_new_file_or_throws_with_the_conversion_errors()
     {
@@ -223,6 +224,10 @@ public class Part009Tests : IDisposable
         Assert.Equal(dossier, Path.GetDirectoryName(pdfa));
         Assert.Equal(source, File.ReadAllBytes(pdf));
         Assert.Equal("DOCUMENT", PDFHelper.GetAsTxt(pdfa).Trim());
+        Document avant = new Document("source", dossier, DocumentType.Annexe, pdf, null), apres = new Document("pdfa", dossier, DocumentType.Annexe, pdfa, null);
+        Assert.False(new Ralbenex.GALRONEX.Business.Rules.AnnexesPdfAValidator(new List<Document> { avant, apres }).ValidateRule());
+        Assert.False(avant.ConformitePdfa);
+        Assert.True(apres.ConformitePdfa);
 
         File.WriteAllText(pdf, "pas un pdf");
         var ex = Assert.Throws<Exception>(() => PDFHelper.SaveAsPdfA(dossier, pdf));

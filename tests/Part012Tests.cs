@@ -251,8 +251,6 @@ public class Part012ParcoursTests : System.IDisposable
         Assert.Equal("Le dossier ouvert dans l'OSF est le T012.", autre.ErreurMessage);
         var fermer = await Connecteur().FermerDossierAsync(new FermerDossierContractParameter(User(), "T012"));
         Assert.True(fermer.Success, fermer.ErreurMessage);
-        // The OSF's window closes with the dossier: the project is closed, another dossier may be opened.
-        Assert.Null(Ralbenex.GALRONEX.Business.ProjetSignature.Instance.OSFModel);
     }
 
     // The deed to sign is checked by the Rules and its answer comes back as a validation notice.

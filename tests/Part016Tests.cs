@@ -29,13 +29,14 @@ public class Part016Tests
     }
 
     // The marker is a SecuNav licence: a hand-made file where the marker is kept is refused, and a licence the
-    // service returns altered (its signature does not match it) is not saved.
+    // service returns altered (its signature does not match it) is not saved. A marker already there is put back.
     [Fact]
     public void Marker_HandMadeOrAltered_IsRefused()
     {
         MarquageHelper helper = new MarquageHelper();
         string dossier = Path.GetDirectoryName(MarquageHelper.CheminMarqueur);
         bool dossierExistait = Directory.Exists(dossier);
+        byte[] marqueur = File.Exists(MarquageHelper.CheminMarqueur) ? File.ReadAllBytes(MarquageHelper.CheminMarqueur) : null;
         Directory.CreateDirectory(dossier);
         try
         {
@@ -44,7 +45,10 @@ public class Part016Tests
         }
         finally
         {
-            File.Delete(MarquageHelper.CheminMarqueur);
+            if (marqueur != null)
+                File.WriteAllBytes(MarquageHelper.CheminMarqueur, marqueur);
+            else
+                File.Delete(MarquageHelper.CheminMarqueur);
             if (!dossierExistait)
                 Directory.Delete(dossier);
         }
@@ -77,14 +81,19 @@ public class Part016Tests
                 contexte.Response.Close();
             }
         });
+        // SecuNav checks a licence with the storage that its host hands in (without one, against the secunav base, which
+        // can't be had here, and the licence is refused before its signature is checked): the host's, kept in memory.
+        var plugin = Ralbenex.Common.SecuNav.Plugins.SecuNavPluginHelper.SecuNavPlugin;
+        Ralbenex.Common.SecuNav.Plugins.SecuNavPluginHelper.SecuNavPlugin = new Part022MemoryPlugin();
         try
         {
             Assert.False(helper.AjouterMarqueurParLogiciel("WNOT", "00012345", "CLE", "", null, null));
             Assert.True(demandee);
-            Assert.False(File.Exists(MarquageHelper.CheminMarqueur));
+            Assert.Equal(marqueur, File.Exists(MarquageHelper.CheminMarqueur) ? File.ReadAllBytes(MarquageHelper.CheminMarqueur) : null);
         }
         finally
         {
+            Ralbenex.Common.SecuNav.Plugins.SecuNavPluginHelper.SecuNavPlugin = plugin;
             service.Close();
             reponses.Wait(5000);
         }

@@ -267,21 +267,28 @@ public class Part042Tests
         // Received on a day of its own: replies of other days are left unread (their filings are not looked up).
         var jour = new DateTime(2042, 4, 2);
         Assert.True(Tahist.UpdateTaHIST(requisition.NumeroDocument, requisition.NumeroDocument, dgi, "10", jour.AddHours(10).ToString("yyyyMMddHHmmss"), (int)db.Acte.Num, (int)db.Dossier.Num, 0, "", "ADM", "", ""));
-
-        var si = Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
-            ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, jour, jour);
-        var ligne = Assert.Single(si, e => e.IdentifiantPlanete == dgi);
-        Assert.Equal("REQUISITION (SI AR)", ligne.TypeFormalite);
-        Assert.Equal(db.Dossier.Nom, ligne.NomDossier);
-        Assert.Equal("Réquisition suivi 042", ligne.Nom);
-        // Out of the dates, or asked among the internal registers (RI), the reply is not listed.
-        Assert.DoesNotContain(Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
-            ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, jour.AddDays(-10), jour.AddDays(-1)), e => e.IdentifiantPlanete == dgi);
-        Assert.DoesNotContain(Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
-            ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.RI, jour, jour), e => e.IdentifiantPlanete == dgi);
-        string html = Ralbenex.WinNotaires.Suivi.Edition.TransformXsltEdition(si);
-        Assert.Contains("<td>" + dgi + "</td>", html);
-        Assert.Contains("<td>Réquisition suivi 042</td>", html);
+        try
+        {
+            var si = Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+                ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, jour, jour);
+            var ligne = Assert.Single(si, e => e.IdentifiantPlanete == dgi);
+            Assert.Equal("REQUISITION (SI AR)", ligne.TypeFormalite);
+            Assert.Equal(db.Dossier.Nom, ligne.NomDossier);
+            Assert.Equal("Réquisition suivi 042", ligne.Nom);
+            // Out of the dates, or asked among the internal registers (RI), the reply is not listed.
+            Assert.DoesNotContain(Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+                ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.SI, jour.AddDays(-10), jour.AddDays(-1)), e => e.IdentifiantPlanete == dgi);
+            Assert.DoesNotContain(Ralbenex.WinNotaires.Suivi.Edition.FromSuiviFormalites(ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeFormalite.Requisition,
+                ZalsaRen.WinNotaires.Common.Teleactes.SuiviTypeRetour.RI, jour, jour), e => e.IdentifiantPlanete == dgi);
+            string html = Ralbenex.WinNotaires.Suivi.Edition.TransformXsltEdition(si);
+            Assert.Contains("<td>" + dgi + "</td>", html);
+            Assert.Contains("<td>Réquisition suivi 042</td>", html);
+        }
+        finally
+        {
+            // The reply goes: the next run's fixture empties the files folder, where its requisition is read from.
+            Assert.True(Tahist.GetTahist(requisition.NumeroDocument).Delete());
+        }
     }
 
     /// <summary>
@@ -294,8 +301,12 @@ public class Part042Tests
         string ini = File.ReadAllText(ParametresIni.WinIni);
         File.AppendAllText(ParametresIni.WinIni, "OTACTIF=NON\r\nREALSSLACTIF=NON\r\nCITRIX=OUI\r\nPROXY_PLANETE=127.0.0.1:8098\r\n");
         Tests.Support.NativeStandIns.Load();
+        object version;
         using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\TrustyCom\TrustyPack\lastinstall"))
+        {
+            version = key.GetValue("Version");
             key.SetValue("Version", "2.3.5");
+        }
         string carte = Path.Combine(ParametresIni.RepertoireTemporaire, "carte042");
         Directory.CreateDirectory(carte);
         File.WriteAllBytes(Path.Combine(carte, "sceau.gif"), new byte[] { 0x47, 0x49, 0x46, 0x38, 0x39, 0x61 });
@@ -356,6 +367,8 @@ public class Part042Tests
         {
             File.WriteAllText(ParametresIni.WinIni, ini);
             Environment.SetEnvironmentVariable("TSHL_CARD", null);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\TrustyCom\TrustyPack\lastinstall"))
+                if (version == null) key.DeleteValue("Version", false); else key.SetValue("Version", version);
         }
     }
 

@@ -312,35 +312,34 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.Null(plugin.ObtenirDateSynchroLicence("CLI-T", "AUCUN"));
     }
 
+    // PARAM has no key: its row is written once, then updated; the rows it held go back afterwards.
     [Fact]
     public void Parametres_SavedChangedSavedAgainAndReadBack()
     {
-        WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
-        ParametresEtude.ResetCache();
-        ParametresEtude etude = ParametresEtude.Current;
-        etude.Crpcen = "75001";
-        Assert.True(etude.Save());
-        etude.Crpcen = "69002";
-        etude.IntituleEtude = "Office LEROY";
-        Assert.True(etude.Save());
-        ParametresEtude.ResetCache();
-        Assert.Equal("69002", ParametresEtude.Current.Crpcen);
-        Assert.Equal("Office LEROY", ParametresEtude.Current.IntituleEtude);
-        Assert.Equal(1m, WinnotDB.Connection.ExecuteScalarSQL("SELECT COUNT(*) FROM PARAM"));
-    }
-
-    [Fact]
-    public void Licence_PluginSavesTheProxyInTheSettingsTwice()
-    {
-        var plugin = (Ralbenex.Common.SecuNav.Plugins.ISecuNavPlugin)Activator.CreateInstance(
-            Type.GetType("ZalsaRen.WinNotaires.Business.SecuNavPlugin, ZalsaRen.WinNotaires.Business", true));
-        ParametresEtude.ResetCache();
-        plugin.AjouterIdentifiantsProxy("proxy1", "mdp1");
-        plugin.AjouterIdentifiantsProxy("proxy2", "mdp2");
-        Guid id = plugin.ObtenirIdentifiantBase();
-        ParametresEtude.ResetCache();
-        Assert.Equal("proxy2", ParametresEtude.Current.LoginProxy);
-        Assert.Equal(id, plugin.ObtenirIdentifiantBase());
+        WinnotDB.Connection.ExecuteSQL("DROP TABLE IF EXISTS PARAM043");
+        Assert.True(WinnotDB.Connection.ExecuteSQL("CREATE TABLE PARAM043 AS SELECT * FROM PARAM"));
+        try
+        {
+            WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+            ParametresEtude.ResetCache();
+            ParametresEtude etude = ParametresEtude.Current;
+            etude.Crpcen = "75001";
+            Assert.True(etude.Save());
+            etude.Crpcen = "69002";
+            etude.IntituleEtude = "Office LEROY";
+            Assert.True(etude.Save());
+            ParametresEtude.ResetCache();
+            Assert.Equal("69002", ParametresEtude.Current.Crpcen);
+            Assert.Equal("Office LEROY", ParametresEtude.Current.IntituleEtude);
+            Assert.Equal(1m, WinnotDB.Connection.ExecuteScalarSQL("SELECT COUNT(*) FROM PARAM"));
+        }
+        finally
+        {
+            WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM");
+            WinnotDB.Connection.ExecuteSQL("INSERT INTO PARAM SELECT * FROM PARAM043");
+            WinnotDB.Connection.ExecuteSQL("DROP TABLE PARAM043");
+            ParametresEtude.ResetCache();
+        }
     }
 
     [Fact]

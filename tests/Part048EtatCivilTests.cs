@@ -9,27 +9,50 @@ using ZalsaRen.WinNotaires.Business;
 // Part 048's civil-status (COMEDEC) requests: made by DemandeEtatCivil.Create for a client of a file of the office database,
 // checked against their schemas and V5 rules, written as the unsigned request flux and its routing envelope.
 [Collection("WinnotDatabase")]
-public class Part048EtatCivilTests : IClassFixture<Part048Database>
+public class Part048EtatCivilTests : IClassFixture<Part048Database>, IDisposable
 {
+    private readonly bool _parametres;
+    private readonly string _crpcen;
+    private readonly Utilisateur _utilisateur;
+
     public Part048EtatCivilTests(Part048Database db)
     {
         // What the office enters once: its CRPCEN (request identifier), its civil-status motive (rule RGD512), its user (a
         // notary, the requester's name), and Paris in the town reference table (the birth place's INSEE code, rule RGD509).
         ParametresEtude.ResetCache();
-        if (string.IsNullOrEmpty(ParametresEtude.Current.Crpcen))
-        {
-            ParametresEtude.Current.Crpcen = "75001";
-            ParametresEtude.Current.Save();
-        }
+        _parametres = WinnotDB.Connection.ExecuteScalarSQL("SELECT COUNT(*) FROM PARAM") > 0;
+        _crpcen = ParametresEtude.Current.Crpcen;
+        ParametresEtude.Current.Crpcen = "75001";
+        Assert.True(ParametresEtude.Current.Save());
         WinnotDB.Connection.ExecuteSQL("INSERT INTO ETATCIVP (MOTIFSCEC, STATUTCGU) SELECT 'VENTE', 2 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ETATCIVP)");
         Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil.EtatcivilParam.ResetCache();
-        // The user may have been made by another test without a name: it is made the notary LEROY here.
+        // The user, as another test may have made it, is made the notary LEROY for the test.
+        _utilisateur = Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte);
         Utilisateur notaire = Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte) ?? new Utilisateur { Initiales = ParametresIni.DernierConnecte };
         notaire.Nom = "LEROY";
         notaire.Categorie = TypeUtilisateur.Notaire;
         Assert.True(notaire.Save());
-        WinnotDB.Connection.ExecuteSQL("INSERT INTO TOPAD (CODE_DEP, CODE_COM, LIB_COM) SELECT '75', '056', 'PARIS' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TOPAD WHERE LIB_COM = 'PARIS')");
+        Part048Database.Executer("INSERT INTO TOPAD (CODE_DEP, CODE_COM, LIB_COM) SELECT ?, ?, ? FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TOPAD WHERE LIB_COM = ?)",
+            "75", "056", "PARIS", "PARIS");
         ToPadCollection.ResetCache();
+    }
+
+    // The office's CRPCEN and its user go back as they were (a settings row or a user made here is deleted).
+    public void Dispose()
+    {
+        ParametresEtude.ResetCache();
+        ParametresEtude.Current.Crpcen = _crpcen;
+        Assert.True(_parametres ? ParametresEtude.Current.Save() : WinnotDB.Connection.ExecuteSQL("DELETE FROM PARAM"));
+        ParametresEtude.ResetCache();
+        Utilisateur notaire = Utilisateur.GetUtilisateur(ParametresIni.DernierConnecte);
+        if (_utilisateur == null)
+            Assert.True(notaire.Delete());
+        else
+        {
+            notaire.Nom = _utilisateur.Nom;
+            notaire.Categorie = _utilisateur.Categorie;
+            Assert.True(notaire.Save());
+        }
     }
 
     /// <summary>A birth check (VAN) for a new client of a new file, born on that day in that town of France.</summary>

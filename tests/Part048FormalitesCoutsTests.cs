@@ -75,10 +75,15 @@ public class Part048CoutDepotTests : IClassFixture<Part048Database>
 
     internal static Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente Depot(params decimal[] prix)
     {
-        Ralbenex.WinNotaires.Data.WinnotDB.Connection.ExecuteSQL("INSERT INTO ARTCGI (ART_NUM, ART_BIBLE, ART_MODCALC, ART_MODELE, ART_ARTICLE, ART_PARAG, ART_ALINEA, ART_LIBELLE) "
-            + "SELECT 48001, 'VTE', 'DRTVTE', '1594D', '1594', 'D', '*1', 'Article 1594 D du CGI' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ARTCGI WHERE ART_NUM = 48001)");
-        Ralbenex.WinNotaires.Data.WinnotDB.Connection.ExecuteSQL("DELETE FROM TX WHERE TX_NDEP = '75'");
-        Ralbenex.WinNotaires.Data.WinnotDB.Connection.ExecuteSQL("INSERT INTO TX (TX_NDEP, TX_TD1594FQ, TX_TC, TX_FR1647A, TX_FR1647B) VALUES ('75', 0.715, 1.2, 2.37, 2.14)");
+        if (!new ZalsaRen.WinNotaires.Business.Artcgi().Open(48001m))
+            Part048Database.Executer("INSERT INTO ARTCGI (ART_NUM, ART_BIBLE, ART_MODCALC, ART_MODELE, ART_ARTICLE, ART_PARAG, ART_ALINEA, ART_LIBELLE) "
+                + "VALUES (?, ?, ?, ?, ?, ?, ?, ?)", 48001, "VTE", "DRTVTE", "1594D", "1594", "D", "*1", "Article 1594 D du CGI");
+        var tx = ZalsaRen.WinNotaires.Business.Tx.GetTx("75") ?? new ZalsaRen.WinNotaires.Business.Tx { NumDepartement = "75" };
+        tx.Td1594fq = 0.715m;
+        tx.Tc = 1.2m;
+        tx.Fr1647a = 2.37m;
+        tx.Fr1647b = 2.14m;
+        Assert.True(tx.Save());
         var acte = new ZalsaRen.WinNotaires.Business.Acte { Dosnum = 48, Sufb = "VTE", Nom1 = "Vente", Dats = System.DateTime.Today, Desc = "<acte><clause id=\"1594D\"/></acte>" };
         Assert.True(acte.Save());
         foreach (decimal p in prix)

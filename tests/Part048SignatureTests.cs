@@ -17,13 +17,18 @@ using Xunit;
 [Collection("WinnotDatabase")]
 public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
 {
+    private const string TrustyPack = @"Software\TrustyCom\TrustyPack\lastinstall";
+    private readonly object _version = Registry.LocalMachine.OpenSubKey(TrustyPack)?.GetValue("Version");
+
     public Part048SignatureTests(Part048Database db) { }
 
-    // The card chosen by a case goes with it.
+    // The card chosen by a case goes with it; the TrustyPack version goes back as it was.
     public void Dispose()
     {
         Environment.SetEnvironmentVariable("TSHL_CARD", null);
         Environment.SetEnvironmentVariable("OPENTRUST_CARD", null);
+        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(TrustyPack))
+            if (_version == null) key.DeleteValue("Version", false); else key.SetValue("Version", _version);
     }
 
     [Theory]
@@ -41,7 +46,7 @@ public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
         }
         else
         {
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\TrustyCom\TrustyPack\lastinstall"))
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(TrustyPack))
                 key.SetValue("Version", "2.3.5");
             File.WriteAllBytes(Path.Combine(dir, "sceau.gif"), new byte[] { 0x47, 0x49, 0x46, 0x38, 0x39, 0x61 });
             File.WriteAllBytes(Path.Combine(dir, "signature.gif"), new byte[] { 0x47, 0x49, 0x46, 0x38, 0x37, 0x61 });
@@ -66,6 +71,7 @@ public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
         depot.Usager.Adresse_usager.Commune = "PARIS";
         depot.DepotActeDeVente.ExtraitM1Collection.Add(new ExtraitM1 { Numero = "2026-1", Date = DateTime.Today.AddMonths(-1) });
         depot.DepotCalculCoutTotalAuto();
+        bool otActif = ParametresIni.OTActif;
         ParametresIni.OTActif = openTrust;
         try
         {
@@ -75,7 +81,7 @@ public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
         }
         finally
         {
-            ParametresIni.OTActif = true;
+            ParametresIni.OTActif = otActif;
         }
         if (openTrust)
             ZalsaRen.WinNotaires.SignatureOT.Signature.CheckSignature(depot.FluxSigne);

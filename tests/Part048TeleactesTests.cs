@@ -112,6 +112,26 @@ public class Part048Database : IDisposable
         using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
             if (_client == null) key.DeleteValue("WinnotClient", false); else key.SetValue("WinnotClient", _client);
     }
+
+    /// <summary>Runs a statement of a test on the office database, its values bound in order to its ? marks; the rows it changed.</summary>
+    public static int Executer(string sql, params object[] valeurs)
+    {
+        using (System.Data.IDbConnection connexion = WinnotDB.Connection.GetDBConnection())
+        {
+            connexion.Open();
+            using (System.Data.IDbCommand commande = connexion.CreateCommand())
+            {
+                commande.CommandText = sql;
+                foreach (object valeur in valeurs)
+                {
+                    System.Data.IDbDataParameter parametre = commande.CreateParameter();
+                    parametre.Value = valeur;
+                    commande.Parameters.Add(parametre);
+                }
+                return commande.ExecuteNonQuery();
+            }
+        }
+    }
 }
 
 // Part 048's requisitions and copy requests: saved to the office database and the file's archive, read back, written as flux.

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Microsoft.Extensions.Logging.Abstractions;
 using VelveRel.Obnodex;
 using VelveRel.Obnodex.GedModels;
 using VelveRel.Obnodex.Models;
@@ -46,17 +47,12 @@ public class Part067Tests
         Directory.Delete(root, true);
     }
 
-    // The GED documents of an owner are those of its libraries indexed with its id, which must be a number;
-    // the libraries, the index field and the id are bound as parameters of the query.
+    // The GED documents of an owner are read from the GED's SQL Server: one that can't be reached is logged and gives
+    // no document, the call does not fail.
     [Fact]
-    public void GedQuery_ByOwnerKind()
+    public void GedDocumentsOf_NoneWhenTheGedCantBeReached()
     {
-        Assert.Contains("where b.CODE in @bibliotheques and c.CODE = @champ and i.VALEUR_TEXTE = @id", GedOnlineDocument.QueryOfOwner);
-        var param = GedOnlineDocument.ParamsFrom(GedOnlineIndexesHelper.BiblioTypes.Personne, "0123");
-        Assert.Equal(new[] { "Divers", "Bristols" }, param.Get<string[]>("bibliotheques"));
-        Assert.Equal("IDClient", param.Get<string>("champ"));
-        Assert.Equal("123", param.Get<string>("id"));
-        Assert.Equal("IDImmeuble", GedOnlineDocument.ParamsFrom(GedOnlineIndexesHelper.BiblioTypes.Bien, "9").Get<string>("champ"));
-        Assert.Throws<FormatException>(() => GedOnlineDocument.ParamsFrom(GedOnlineIndexesHelper.BiblioTypes.Dossier, "1' or '1'='1"));
+        var documents = new ObnodexDocumentHelper(new ObnodexConfig { GedServerName = "127.0.0.1,1", IsGedOnline = true }, NullLoggerFactory.Instance);
+        Assert.Empty(documents.GetGedDocumentsOf(GedOnlineIndexesHelper.BiblioTypes.Personne, "123"));
     }
 }
