@@ -53,6 +53,35 @@ public class Part048CyteTraTests : IClassFixture<Part048Database>
         Assert.Equal(250000m, depot.PrixVente.PrixTransaction);
     }
 
+    // One buyer takes the usufruct and another the bare ownership of the same property: both rights are kept, and a line
+    // repeating a right adds none (the importer's rule through DroitAcquereurType.Equals: the same buyer and right type).
+    [Fact]
+    public void UsufructAndBareOwnershipOfTwoBuyersAreBothKept()
+    {
+        XNamespace t = "http://teleactes.real.not/v2009";
+        XDocument flux = XDocument.Load(Sample());
+        XElement acquereur = flux.Descendants(t + "parties").Single(p => (string)p.Attribute("identifiant") == "P2");
+        XElement second = new XElement(acquereur);
+        second.SetAttributeValue("identifiant", "P3");
+        acquereur.AddAfterSelf(second);
+        XElement ligne = flux.Descendants(t + "immeuble-disposition").First();
+        ligne.Element(t + "type-droit").Value = "US";
+        XElement nuePropriete = new XElement(ligne);
+        nuePropriete.Element(t + "identifiant-personne").Value = "P3";
+        nuePropriete.Element(t + "type-droit").Value = "NP";
+        ligne.AddAfterSelf(new XElement(ligne), nuePropriete);
+        string path = Path.Combine(Path.GetTempPath(), "Part048CyteTra-" + Guid.NewGuid().ToString("N") + ".xml");
+        flux.Save(path);
+        try
+        {
+            Assert.Equal(new[] { "P2 US", "P3 NP" }, Import(path).ImmeubleActeCollection.Single().DroitAcquereurCollection.Select(d => d.Acquereur.Identifiant + " " + d.TypeDroit));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
     [Fact]
     public void APropertyNoSaleDispositionNamesIsLeftOutOfTheFiling()
     {

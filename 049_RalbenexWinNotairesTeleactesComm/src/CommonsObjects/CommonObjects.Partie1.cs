@@ -549,8 +549,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         public override bool Equals(object obj)
         {
             var other = obj as DroitAcquereurType;
-            return other != null && other.Identifiant == Identifiant && other.NatureDroit == NatureDroit
-                && other.Numerateur == Numerateur && other.Denominateur == Denominateur;
+            // The same buyer (the party, or its identifier as the flux reads it) and the same right type.
+            return other != null && other.Identifiant == Identifiant && Equals(other.Acquereur, Acquereur) && other.TypeDroit == TypeDroit;
         }
 
         public override int GetHashCode()
