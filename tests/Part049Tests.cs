@@ -128,6 +128,23 @@ public class Part049Tests : IDisposable
         Assert.True(formulaire.TFCTC.HasDefaultValues);
     }
 
+    // The exceptional allowance rate is also written as text in the current culture ("25 ٪" under Mono's fr-FR), which
+    // sets it again when read: it stays 25 over two round trips.
+    [Fact]
+    public void LiquidationDroits_ExceptionalAllowanceRateKeptUnderTheFrenchCulture()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try
+        {
+            Assert.Equal(25m, RoundTrip(RoundTrip(new LiquidationDroitsType { TauxAbattementExceptionnel = 25 })).TauxAbattementExceptionnel);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
     [Fact]
     public void DemandeDeVirement_ZeroAmountAndNoRecipient_FailRuleset2007()
     {

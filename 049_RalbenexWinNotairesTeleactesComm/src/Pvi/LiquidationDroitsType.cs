@@ -453,9 +453,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
 					TauxAbattementExceptionnel = decimal.Zero;
 				else
 				{
-					// "%" and surrounding whitespace are removed before parsing, so "25 %" and
-					// "25" both store 25, not 0.25.
-					var stringValue = value.Replace("%", String.Empty).Trim();
+					// "%", the culture's own percent sign (Mono's fr-FR writes U+066A) and surrounding
+					// whitespace are removed before parsing, so "25 %" and "25" both store 25, not 0.25.
+					var stringValue = value.Replace("%", String.Empty).Replace(System.Globalization.NumberFormatInfo.CurrentInfo.PercentSymbol, String.Empty).Trim();
 					decimal decValue;
 					// When parsing fails, decValue stays zero, so unreadable text silently sets
 					// the rate to 0 instead of keeping the old value. Parsing uses the current
