@@ -87,4 +87,27 @@ public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
         Assert.Equal(sceau, texte.Elements().Single(e => e.Name.LocalName == "image-sceau").Value); // the card's seal
         Assert.Equal(new[] { "sigActe", "sigFlux" }, flux.Descendants().Where(e => e.Name.LocalName == "Signature").Select(e => (string)e.Attribute("Id")));
     }
+
+    // A requisition signed as notary (FluxRequisitionSend) and a Perval deed (046) go through 048's rule as the filing
+    // above: a card of the office whose certificate is not qualified is refused.
+    [Fact]
+    public void RequisitionAndPervalSignaturesRefuseACertificateThatIsNotQualified()
+    {
+        NativeStandIns.Load();
+        TestCard.Make("/CN=Maitre Jean Test/OU=Notaire/serialNumber=75001670123", TestCard.PolicesProduction, false, "SCEAU", "GRAPHSIG");
+        ZalsaRen.WinNotaires.SignatureOT.Signature.ReleaseSession();
+        string crpcen = ParametresEtude.Current.Crpcen;
+        ParametresEtude.Current.Crpcen = "75001";
+        try
+        {
+            var requisition = new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(
+                new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF(1, 1) { CodeSages = "4504P01", Titre = "Réquisition" });
+            Assert.Contains("pas qualifié", Assert.Throws<ApplicationException>(() => requisition.Signer(ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.notaire)).Message);
+            Assert.Contains("pas qualifié", Assert.Throws<ApplicationException>(() => new Ralbenex.WinNotaires.PervalBien.Business.DepotPerval().SignerBaliseActeVente(() => true)).Message);
+        }
+        finally
+        {
+            ParametresEtude.Current.Crpcen = crpcen;
+        }
+    }
 }

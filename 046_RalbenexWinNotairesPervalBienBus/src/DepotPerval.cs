@@ -158,17 +158,16 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         /// <summary>
         /// Signs the deed's text (the Acte-vente element) with the notary's signature (055, or 056 when OpenTrust is on)
-        /// and keeps it with the filing. When the card holds no seal image, evt asks whether to sign without it. Only a
-        /// user the Planète service authorises may sign.
+        /// and keeps it with the filing, when the card allows it by 048's rule (SignCommon.CanSign, in the 2009 version
+        /// that Envoyer sends: a certificate that is not qualified, or a missing seal, is refused). Only a user the
+        /// Planète service authorises may sign.
         /// </summary>
         public bool SignerBaliseActeVente(Ralbenex.WinNotaires.Teleactes.Business.SignCommon.SceauAbsentDelegate evt)
         {
             if (!ZalsaRen.WinNotaires.Planete.Services.Helper.IsAuthorisedUser())
                 throw new InvalidOperationException("Cette opération n'est pas autorisée.");
-            byte[] sceau = null, signature = null;
-            bool images = ParametresIni.OTActif ? ZalsaRen.WinNotaires.SignatureOT.Signature.GetGifImage(ref sceau, ref signature)
-                : ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref sceau, ref signature);
-            if ((!images || sceau == null || sceau.Length == 0) && (evt == null || !evt()))
+            var version = ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009;
+            if (!Ralbenex.WinNotaires.Teleactes.Business.SignCommon.CanSign(evt, Ralbenex.WinNotaires.Teleactes.Business.SignCommon.GetTypeSignature(version), version))
                 return false;
             string texte;
             using (StringWriter writer = new StringWriter())

@@ -70,6 +70,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 return EtatSignature.CertificatNonQualifie;
         }
 
+        /// <summary>
+        /// The card's state for a signature that writes no image (a requisition's flux, a Perval deed), read as the filings'
+        /// AddImageSceauAndSignature read it: the OpenTrust card, else TrustySign pack 2 from version 2008; else Trusty1.
+        /// </summary>
+        public static EtatSignature GetTypeSignature(VersionProjet version)
+        {
+            byte[] sceau = null, signature = null;
+            if (Ralbenex.WinNotaires.Data.ParametresIni.OTActif)
+                return GetTypeSignature(null, ZalsaRen.WinNotaires.SignatureOT.Signature.GetGifImage(ref sceau, ref signature) && sceau != null && sceau.Length > 0,
+                    ZalsaRen.WinNotaires.SignatureOT.Signature.IsCertificatQualifieNotaire());
+            if (!ZalsaRen.WinNotaires.Signature.Signature.IsTrusty2() || version < VersionProjet.Version2008)
+                return EtatSignature.Trusty1;
+            return GetTypeSignature(null, ZalsaRen.WinNotaires.Signature.Signature.GetGifImage(ref sceau, ref signature) && sceau != null && sceau.Length > 0,
+                ZalsaRen.WinNotaires.Signature.Signature.IsCertificatQualifieNotaire(GetCertificatOID()));
+        }
+
         public delegate bool SceauAbsentDelegate();
         public static bool CanSign(SceauAbsentDelegate evt, EtatSignature etatSign, VersionProjet version)
         {

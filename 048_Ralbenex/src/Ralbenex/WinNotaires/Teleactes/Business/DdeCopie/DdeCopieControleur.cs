@@ -50,7 +50,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
             Demande.FluxSigne = string.Empty;
             var flux = Requisition.FluxRequisition.CreateFlux(Requisition.FluxRequisitionSend.CreateLabel(Demande.CodeSages, Demande.NumeroDocument, Demande.Titre), Demande);
             string fluxSigne = Requisition.FluxRequisitionSend.Signer(Requisition.FluxRequisitionSend.GetUnsignedFlux(flux, Demande.VersionCH),
-                ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.collaborateur);
+                ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.collaborateur, Demande.VersionCH);
             if (string.IsNullOrEmpty(fluxSigne))
                 return false;
             Demande.FluxSigne = fluxSigne;

@@ -36,13 +36,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
         }
 
         /// <summary>
-        /// Signs the flux: as notary, the notary's signature on the flux element; otherwise the collaborator's signature
-        /// of the whole flux. Only a user the Planète service authorises may sign.
+        /// Signs the flux: as notary, the notary's signature on the flux element, when the card allows it as for the other
+        /// filings (SignCommon.CanSign: no question on a missing seal); otherwise the collaborator's signature of the whole
+        /// flux. Only a user the Planète service authorises may sign.
         /// </summary>
-        internal static string Signer(string fluxNonSigne, Helper.userRoleEnum role)
+        internal static string Signer(string fluxNonSigne, Helper.userRoleEnum role, VersionProjet version)
         {
             if (!Helper.IsAuthorisedUser())
                 throw new InvalidOperationException("Cette opération n'est pas autorisée.");
+            if (role == Helper.userRoleEnum.notaire && !SignCommon.CanSign(null, SignCommon.GetTypeSignature(version), version))
+                return string.Empty;
             if (role == Helper.userRoleEnum.notaire)
                 return ParametresIni.OTActif
                     ? ZalsaRen.WinNotaires.SignatureOT.Signature.AddBaliseSignatureNotaire(fluxNonSigne, "flux", "sigFlux", 0, Parametres.VilleEtude, Parametres.CodePostalEtude)

@@ -56,7 +56,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
         {
             Requisition.FluxSigne = string.Empty;
             var flux = FluxRequisition.CreateFlux(FluxRequisitionSend.CreateLabel(CodeSages, Requisition.NumeroDocument, Titre), Requisition);
-            string fluxSigne = FluxRequisitionSend.Signer(FluxRequisitionSend.GetUnsignedFlux(flux, Requisition.VersionCH), role);
+            string fluxSigne = FluxRequisitionSend.Signer(FluxRequisitionSend.GetUnsignedFlux(flux, Requisition.VersionCH), role, Requisition.VersionCH);
             if (string.IsNullOrEmpty(fluxSigne))
                 return false;
             Requisition.FluxSigne = fluxSigne;
