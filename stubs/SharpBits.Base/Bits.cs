@@ -1,10 +1,12 @@
 // Stand-in for SharpBits.Base (the managed wrapper of the Windows Background Intelligent Transfer Service),
 // which no registry serves and whose COM service does not exist outside Windows. Only the members that
-// RalbenexUpdateBitsManager and RalbenexUpdateJob call. Jobs live in one queue per process and really transfer
-// their files over HTTP on a background thread: GET for downloads (into a temporary file that Complete renames),
-// PUT of the file content for uploads. As with BITS, a job is created suspended, runs after Resume, retries after
-// a transient error (connection failure or 5xx answer), stops in Error on a 4xx answer, and its downloaded files
-// appear under their local names only when Complete is called.
+// RalbenexUpdateBitsManager and RalbenexUpdateJob call. Jobs really transfer their files over HTTP on a background
+// thread: GET for downloads (into a temporary file that Complete renames), PUT of the file content for uploads. As
+// with BITS, a job is created suspended, runs after Resume, retries after a transient error (connection failure or
+// 5xx answer), stops in Error on a 4xx answer, and its downloaded files appear under their local names only when
+// Complete is called. As BITS's queue, the jobs outlive the process: each is kept, with its files, progress and
+// credentials, as a small text file in the BitsJobs folder beside the program, read back when the next process
+// starts; the jobs that were transferring start again (a file not finished from its beginning).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -120,6 +122,17 @@ namespace SharpBits.Base
 
         /// <summary>Delay before a job in transient error tries again.</summary>
         public static TimeSpan RetryDelay = TimeSpan.FromSeconds(10);
+
+        /// <summary>The jobs kept by an earlier process come back; those that were running start again.</summary>
+        static BitsManager()
+        {
+            foreach (BitsJob job in BitsJob.Load())
+            {
+                Queue.Add(job);
+                if (job.State != JobState.Suspended && job.State != JobState.Error && job.State != JobState.Transferred)
+                    job.Restart();
+            }
+        }
 
         public BitsManager()
         {
@@ -239,6 +252,7 @@ namespace SharpBits.Base
                     return;
                 StopTransfer();
                 State = JobState.Suspended;
+                Save();
             }
             BitsManager.Notify(this, JobState.Suspended);
         }
@@ -252,6 +266,7 @@ namespace SharpBits.Base
                 if (_files.Count == 0)
                     throw new InvalidOperationException("The job holds no file.");
                 State = JobState.Queued;
+                Save();
                 int run = ++_run;
                 Thread thread = new Thread(() => Transfer(run)) { IsBackground = true, Name = "BITS " + DisplayName };
                 thread.Start();
@@ -267,6 +282,7 @@ namespace SharpBits.Base
                 StopTransfer();
                 State = JobState.Cancelled;
                 BitsManager.Queue.Remove(this);
+                TryDelete(FilePath);
                 if (JobType == JobType.Download)
                     foreach (BitsFile file in _files)
                         TryDelete(file.TemporaryName);
@@ -294,10 +310,71 @@ namespace SharpBits.Base
                 }
                 State = JobState.Acknowledged;
                 BitsManager.Queue.Remove(this);
+                TryDelete(FilePath);
             }
         }
 
         public void Dispose() { }
+
+        /// <summary>A job that was running when its process ended: queued again.</summary>
+        internal void Restart()
+        {
+            State = JobState.Suspended;
+            Resume();
+        }
+
+        private static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BitsJobs");
+
+        private string FilePath { get { return Path.Combine(Folder, JobId + ".job"); } }
+
+        private static string Escape(object value) { return Uri.EscapeDataString(Convert.ToString(value) ?? string.Empty); }
+
+        /// <summary>Writes the job's file (one "name=value" a line), under the queue's lock.</summary>
+        private void Save()
+        {
+            List<string> lines = new List<string> { "JobId=" + JobId, "DisplayName=" + Escape(DisplayName), "Description=" + Escape(Description),
+                "JobType=" + JobType, "Priority=" + Priority, "State=" + State, "ProxyUsage=" + ProxySettings.ProxyUsage,
+                "ProxyList=" + Escape(ProxySettings.ProxyList), "ErrorCount=" + ErrorCount, "BytesTotal=" + Progress.BytesTotal,
+                "BytesTransferred=" + Progress.BytesTransferred, "FilesTransferred=" + Progress.FilesTransferred };
+            if (Error != null)
+                lines.Add("Error=" + string.Join("|", Error.ErrorCode, Escape(Error.Description), Error.ErrorContext, Escape(Error.ContextDescription)));
+            lines.AddRange(_files.Select(f => "File=" + string.Join("|", f.Done, f.Bytes, Escape(f.RemoteName), Escape(f.LocalName))));
+            lines.AddRange(_credentials.Select(c => "Credentials=" + string.Join("|", c.AuthenticationTarget, c.AuthenticationScheme, Escape(c.UserName), Escape(c.Password))));
+            Directory.CreateDirectory(Folder);
+            File.WriteAllLines(FilePath + ".tmp", lines);
+            if (File.Exists(FilePath))
+                File.Replace(FilePath + ".tmp", FilePath, null);
+            else
+                File.Move(FilePath + ".tmp", FilePath);
+        }
+
+        /// <summary>The jobs of the queue's folder, as their files hold them.</summary>
+        internal static IEnumerable<BitsJob> Load()
+        {
+            foreach (string path in Directory.Exists(Folder) ? Directory.GetFiles(Folder, "*.job") : new string[0])
+            {
+                ILookup<string, string[]> values = File.ReadAllLines(path).Select(l => l.Split(new[] { '=' }, 2))
+                    .ToLookup(p => p[0], p => p[1].Split('|').Select(Uri.UnescapeDataString).ToArray());
+                Func<string, string> value = name => values[name].First()[0];
+                BitsJob job = new BitsJob(value("DisplayName"), (JobType)Enum.Parse(typeof(JobType), value("JobType")))
+                {
+                    JobId = new Guid(value("JobId")), Description = value("Description"), Priority = (JobPriority)Enum.Parse(typeof(JobPriority), value("Priority")),
+                    State = (JobState)Enum.Parse(typeof(JobState), value("State")), ErrorCount = uint.Parse(value("ErrorCount"))
+                };
+                job.ProxySettings.ProxyUsage = (ProxyUsage)Enum.Parse(typeof(ProxyUsage), value("ProxyUsage"));
+                job.ProxySettings.ProxyList = value("ProxyList");
+                foreach (string[] f in values["File"])
+                    job._files.Add(new BitsFile(f[2], f[3]) { Done = bool.Parse(f[0]), Bytes = long.Parse(f[1]) });
+                foreach (string[] c in values["Credentials"])
+                    job._credentials.Add(new BitsCredentials { AuthenticationTarget = (AuthenticationTarget)Enum.Parse(typeof(AuthenticationTarget), c[0]),
+                        AuthenticationScheme = (AuthenticationScheme)Enum.Parse(typeof(AuthenticationScheme), c[1]), UserName = c[2], Password = c[3] });
+                foreach (string[] e in values["Error"])
+                    job.Error = new BitsError { ErrorCode = int.Parse(e[0]), Description = e[1], ErrorContext = (ErrorContext)Enum.Parse(typeof(ErrorContext), e[2]), ContextDescription = e[3] };
+                job.Progress = new JobProgress { BytesTotal = ulong.Parse(value("BytesTotal")), BytesTransferred = ulong.Parse(value("BytesTransferred")),
+                    FilesTotal = (uint)job._files.Count, FilesTransferred = uint.Parse(value("FilesTransferred")) };
+                yield return job;
+            }
+        }
 
         private void StopTransfer()
         {
@@ -325,6 +402,7 @@ namespace SharpBits.Base
             {
                 if (!Current(run)) return;
                 State = state;
+                Save();
             }
             BitsManager.Notify(this, state);
         }
@@ -347,11 +425,12 @@ namespace SharpBits.Base
                             Download(run, file);
                         else
                             Upload(run, file);
-                        if (!Current(run)) return;
                         lock (BitsManager.Sync)
                         {
+                            if (!Current(run)) return;
                             file.Done = true;
                             Progress.FilesTransferred++;
+                            Save();
                         }
                     }
                     SetState(run, JobState.Transferred);
