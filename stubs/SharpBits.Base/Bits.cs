@@ -5,8 +5,9 @@
 // with BITS, a job is created suspended, runs after Resume, retries after a transient error (connection failure or
 // 5xx answer), stops in Error on a 4xx answer, and its downloaded files appear under their local names only when
 // Complete is called. As BITS's queue, the jobs outlive the process: each is kept, with its files, progress and
-// credentials, as a small text file in the BitsJobs folder beside the program, read back when the next process
-// starts; the jobs that were transferring start again (a file not finished from its beginning).
+// credentials (the password protected for the current user), as a small text file in the BitsJobs folder beside the
+// program, read back when the next process starts; the jobs that were transferring start again (a file not finished
+// from its beginning).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -329,6 +330,17 @@ namespace SharpBits.Base
 
         private static string Escape(object value) { return Uri.EscapeDataString(Convert.ToString(value) ?? string.Empty); }
 
+        /// <summary>A password as the job's file keeps it: protected for the current user, as BITS keeps its credentials.</summary>
+        private static string Protect(string password)
+        {
+            return Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(Encoding.UTF8.GetBytes(password ?? string.Empty), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
+        }
+
+        private static string Unprotect(string text)
+        {
+            return Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(Convert.FromBase64String(text), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
+        }
+
         /// <summary>Writes the job's file (one "name=value" a line), under the queue's lock.</summary>
         private void Save()
         {
@@ -339,7 +351,7 @@ namespace SharpBits.Base
             if (Error != null)
                 lines.Add("Error=" + string.Join("|", Error.ErrorCode, Escape(Error.Description), Error.ErrorContext, Escape(Error.ContextDescription)));
             lines.AddRange(_files.Select(f => "File=" + string.Join("|", f.Done, f.Bytes, Escape(f.RemoteName), Escape(f.LocalName))));
-            lines.AddRange(_credentials.Select(c => "Credentials=" + string.Join("|", c.AuthenticationTarget, c.AuthenticationScheme, Escape(c.UserName), Escape(c.Password))));
+            lines.AddRange(_credentials.Select(c => "Credentials=" + string.Join("|", c.AuthenticationTarget, c.AuthenticationScheme, Escape(c.UserName), Escape(Protect(c.Password)))));
             Directory.CreateDirectory(Folder);
             File.WriteAllLines(FilePath + ".tmp", lines);
             if (File.Exists(FilePath))
@@ -367,7 +379,7 @@ namespace SharpBits.Base
                     job._files.Add(new BitsFile(f[2], f[3]) { Done = bool.Parse(f[0]), Bytes = long.Parse(f[1]) });
                 foreach (string[] c in values["Credentials"])
                     job._credentials.Add(new BitsCredentials { AuthenticationTarget = (AuthenticationTarget)Enum.Parse(typeof(AuthenticationTarget), c[0]),
-                        AuthenticationScheme = (AuthenticationScheme)Enum.Parse(typeof(AuthenticationScheme), c[1]), UserName = c[2], Password = c[3] });
+                        AuthenticationScheme = (AuthenticationScheme)Enum.Parse(typeof(AuthenticationScheme), c[1]), UserName = c[2], Password = Unprotect(c[3]) });
                 foreach (string[] e in values["Error"])
                     job.Error = new BitsError { ErrorCode = int.Parse(e[0]), Description = e[1], ErrorContext = (ErrorContext)Enum.Parse(typeof(ErrorContext), e[2]), ContextDescription = e[3] };
                 job.Progress = new JobProgress { BytesTotal = ulong.Parse(value("BytesTotal")), BytesTransferred = ulong.Parse(value("BytesTransferred")),
