@@ -48,7 +48,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
                 return string.Empty;
             if (role == Helper.userRoleEnum.notaire)
                 return ParametresIni.OTActif
-                    ? ZalsaRen.WinNotaires.SignatureOT.Signature.AddBaliseSignatureNotaire(fluxNonSigne, "flux", "sigFlux", 0, Parametres.VilleEtude, Parametres.CodePostalEtude)
+                    ? ZalsaRen.WinNotaires.SignatureOT.Signature.AddBaliseSignatureNotaire(fluxNonSigne, Serialisation2009.IdFluxOT, "sigFlux", 0, Parametres.VilleEtude, Parametres.CodePostalEtude)
                     : ZalsaRen.WinNotaires.Signature.Signature.AddBaliseSignatureNotaire(fluxNonSigne, "flux", "sigFlux", 0);
             return ParametresIni.OTActif
                 ? ZalsaRen.WinNotaires.SignatureOT.Signature.AddSignatureCollaborateur(fluxNonSigne, "idFlux", "sigFlux", Parametres.VilleEtude, Parametres.CodePostalEtude)
