@@ -95,7 +95,7 @@ public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
     }
 
     // A requisition signed as notary (FluxRequisitionSend) and a Perval deed (046) go through 048's rule as the filing
-    // above: a card of the office whose certificate is not qualified is refused.
+    // above: a card of the office whose certificate is not qualified is refused; a qualified one signs the requisition's flux.
     [Fact]
     public void RequisitionAndPervalSignaturesRefuseACertificateThatIsNotQualified()
     {
@@ -103,17 +103,24 @@ public class Part048SignatureTests : IClassFixture<Part048Database>, IDisposable
         TestCard.Make("/CN=Maitre Jean Test/OU=Notaire/serialNumber=75001670123", TestCard.PolicesProduction, false, "SCEAU", "GRAPHSIG");
         ZalsaRen.WinNotaires.SignatureOT.Signature.ReleaseSession();
         string crpcen = ParametresEtude.Current.Crpcen;
+        bool openTrust = ParametresIni.OTActif;
         ParametresEtude.Current.Crpcen = "75001";
+        ParametresIni.OTActif = true;
         try
         {
             var requisition = new Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionControleur(
                 new Ralbenex.WinNotaires.Teleactes.Common.Requisition.RequisitionHF(1, 1) { CodeSages = "4504P01", Titre = "Réquisition" });
             Assert.Contains("pas qualifié", Assert.Throws<ApplicationException>(() => requisition.Signer(ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.notaire)).Message);
             Assert.Contains("pas qualifié", Assert.Throws<ApplicationException>(() => new Ralbenex.WinNotaires.PervalBien.Business.DepotPerval().SignerBaliseActeVente(() => true)).Message);
+            TestCard.Make("/O=Notaires de France/CN=Maitre Jean Test (75001670123)/serialNumber=75001670123", TestCard.PolicesProduction, true, "SCEAU", "GRAPHSIG");
+            ZalsaRen.WinNotaires.SignatureOT.Signature.ReleaseSession();
+            Assert.True(requisition.Signer(ZalsaRen.WinNotaires.Planete.Services.Helper.userRoleEnum.notaire));
+            Assert.Contains("#idFlux", XDocument.Parse(requisition.Requisition.FluxSigne).Descendants().Where(e => e.Name.LocalName == "Reference").Select(e => (string)e.Attribute("URI")));
         }
         finally
         {
             ParametresEtude.Current.Crpcen = crpcen;
+            ParametresIni.OTActif = openTrust;
         }
     }
 }
