@@ -95,7 +95,8 @@ namespace Examples
         {
             Reference("ARTCGI", new[] { "ART_NUM", "ART_BIBLE", "ART_MODCALC", "ART_MODELE", "ART_ARTICLE", "ART_PARAG", "ART_ALINEA", "ART_LIBELLE" },
                 new object[] { 48001m, "VTE", "DRTVTE", "1594D", "1594", "D", "*1", "Article 1594 D du CGI" }, 1);
-            Reference("TX", new[] { "TX_NDEP", "TX_TD1594FQ", "TX_TC", "TX_FR1647A", "TX_FR1647B" }, new object[] { "75", 0.715m, 1.2m, 2.37m, 2.14m }, 1);
+            if (ZalsaRen.WinNotaires.Business.Tx.GetTx("75") == null)
+                new ZalsaRen.WinNotaires.Business.Tx { NumDepartement = "75", Td1594fq = 0.715m, Tc = 1.2m, Fr1647a = 2.37m, Fr1647b = 2.14m }.Save();
             var dossier = new ZalsaRen.WinNotaires.Business.Dossier { Nom = "VENTE MARTIN / DURAND" };
             dossier.Save();
             var acte = new ZalsaRen.WinNotaires.Business.Acte { Dosnum = dossier.Num, Sufb = "VTE", Nom1 = "Vente", Dats = DateTime.Today, Desc = "<acte><clause id=\"1594D\"/></acte>" };

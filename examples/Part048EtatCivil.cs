@@ -107,8 +107,7 @@ namespace Examples
                     foreach (object value in values.Concat(values.Take(keys)))
                     {
                         IDbDataParameter p = command.CreateParameter();
-                        // The ODBC provider sends a decimal as text in the current culture ("0,715" under French): it gets the invariant text.
-                        p.Value = value is decimal ? ((decimal)value).ToString(System.Globalization.CultureInfo.InvariantCulture) : value;
+                        p.Value = value;
                         command.Parameters.Add(p);
                     }
                     command.ExecuteNonQuery();
