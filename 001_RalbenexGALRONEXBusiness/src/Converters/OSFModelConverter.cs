@@ -191,7 +191,7 @@ namespace Ralbenex.GALRONEX.Business.Converters
                 // The link is an exact, case-sensitive match on identifier. If no representative
                 // matches, Representant stays null.
                 if (!string.IsNullOrWhiteSpace(pm.IdentifiantRepresentant))
-                    pm.Representant = representants.FirstOrDefault(r => r.Identifiant.Equals(pm.IdentifiantRepresentant));
+                    pm.Representant = representants?.FirstOrDefault(r => r.Identifiant.Equals(pm.IdentifiantRepresentant));
                 partiesTemoins.Add(pm);
             }
             return partiesTemoins;
@@ -244,7 +244,7 @@ namespace Ralbenex.GALRONEX.Business.Converters
                 // Same exact identifier match as for legal persons. An unmatched reference leaves
                 // Representant null.
                 if (!string.IsNullOrWhiteSpace(pp.IdentifiantRepresentant))
-                    pp.Representant = representants.FirstOrDefault(r => r.Identifiant.Equals(pp.IdentifiantRepresentant));
+                    pp.Representant = representants?.FirstOrDefault(r => r.Identifiant.Equals(pp.IdentifiantRepresentant));
                 partiesTemoins.Add(pp);
             }
             return partiesTemoins;
