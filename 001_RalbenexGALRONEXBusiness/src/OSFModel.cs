@@ -413,7 +413,7 @@ namespace Ralbenex.GALRONEX.Business
             #endregion
 
             #region acte A distance
-            else if (this.DossierMicen.IsActeASignerADistance)
+            if (this.DossierMicen.IsActeASignerADistance)
             {
                 // Une séance à distance doit être en cours
                 this.Validators.Add(new NotNullOrEmptyStringValidator(new Dictionary<string, string>()
