@@ -592,14 +592,18 @@ namespace Ralbenex.GALRONEX.Business
 
                     // The possible count comes from the remote dossier. The current count comes
                     // from the generation options.
-                    OSFModel.DossierMicen.DroitsPorteur.CopiesSimpleParPorteurPossibles = dto.CopiesSimples;
-                    OSFModel.DossierMicen.DroitsPorteur.CopiesSimpleParPorteur = OSFModel.DossierMicen.GenerationCopieArgs.OptionsGenerationCopie.NbCopiesSimple;
+                    if(OSFModel.DossierMicen.DroitsPorteur != null)
+                    {
+                        OSFModel.DossierMicen.DroitsPorteur.CopiesSimpleParPorteurPossibles = dto.CopiesSimples;
+                        OSFModel.DossierMicen.DroitsPorteur.CopiesSimpleParPorteur = OSFModel.DossierMicen.GenerationCopieArgs.OptionsGenerationCopie.NbCopiesSimple;
+                    }
                 }
                 catch(Exception exception)
                 {
                     // When the remote read fails, the possible count falls back to the default
                     // value and generation continues.
-                    OSFModel.DossierMicen.DroitsPorteur.CopiesSimpleParPorteurPossibles = OSFModel.SaveListParameters.GetValeurDefautNbCopiesSimples();
+                    if(OSFModel.DossierMicen.DroitsPorteur != null)
+                        OSFModel.DossierMicen.DroitsPorteur.CopiesSimpleParPorteurPossibles = OSFModel.SaveListParameters.GetValeurDefautNbCopiesSimples();
                 }
             }
 
@@ -770,7 +774,7 @@ namespace Ralbenex.GALRONEX.Business
                 progression?.Notify("Modification de l'acte à signer en attente...");
                 var signatureSeanceRealDto = new SignatureSeanceRealDTO(Constantes.SignerMethodCopie, SignatureModes.LecteurElectornique, null, SignatureAction.ActeModifie);
                 var criteria = new SignatureSeanceRealCriteria(dossierMicenKey, signatureSeanceRealDto);
-                var dto = new SignatureSeanceRealDTO()
+                var dto = new SignatureSeanceRealDTO(Constantes.SignerMethodCopie, SignatureModes.LecteurElectornique, null, SignatureAction.ActeModifie)
                 {
                     ReferenceActe          = OSFModel.Acte.Chrono + ".pdf",
                     ReferenceCopie         = options.NatureDocument + ".pdf",
