@@ -312,7 +312,9 @@ namespace Ralbenex.GALRONEX.Business {
 				if (!string.IsNullOrWhiteSpace(this.OSFModel.DossierMicen.SeanceSignatureADistanceId))
 				{
 					EnumSeanceADistance.FinSeance seanceADistance = SignActeMicenCommunicationManager.GetFinSeanceADistance(this.OSFModel.DossierMicen, this.DemarrageEvent, this.Progression);
-					if (seanceADistance == null)
+					if (seanceADistance?.NotaireInstrumentaire == null
+						|| string.IsNullOrEmpty(seanceADistance.NotaireInstrumentaire.CleRealG5)
+						|| seanceADistance.Status != EnumSeanceADistance.StatutSeance.NotairesValide)
 					{
 						List<string> errors = new List<string>();
 
@@ -339,10 +341,10 @@ namespace Ralbenex.GALRONEX.Business {
 					ResponseBase responseBase = this.ReprendreDepotActeDepuisSeanceSignatureADistance(progressionViewModel, seanceADistance);
 					if (!(responseBase is TaskResultBase))
 					{
-						return responseBase as TaskResultBase;
+						return new TaskResultBase(false);
 					}
 
-					return new TaskResultBase(progressionViewModel);
+					return responseBase as TaskResultBase;
 				}
 
 				return new TaskResultBase(false);
@@ -614,7 +616,7 @@ namespace Ralbenex.GALRONEX.Business {
 			ProgressionViewModel penedingProgression = this.Progression;
 			this.Progression = null;
 
-			DeposerMentionEtNotifierLra(progression, true, null, null, -1, null);
+			await DeposerMentionEtNotifierLra(progression, true, null, null, -1, null);
 
 			this.Progression = penedingProgression;
 		}
