@@ -263,7 +263,8 @@ namespace Ralbenex.GALRONEX.Business
 				//LOADING SPLASH
 				progression?.Notify(10);
 
-				requestViewModel.LoadingChannel = new Progress<double>(progression.Notify);
+				if (progression != null)
+					requestViewModel.LoadingChannel = new Progress<double>(progression.Notify);
 
 				//LOADING SPLASH
 				progression?.Notify(20);
@@ -366,7 +367,8 @@ namespace Ralbenex.GALRONEX.Business
 				//LOADING SPLASH
 				progression?.Notify(10);
 
-				save.LoadingChannel = new Progress<double>(progression.Notify);
+				if (progression != null)
+					save.LoadingChannel = new Progress<double>(progression.Notify);
 
 				//LOADING SPLASH
 				progression?.Notify(20);
@@ -450,7 +452,8 @@ namespace Ralbenex.GALRONEX.Business
 				//LOADING SPLASH
 				progression?.Notify(10);
 
-				requestViewModel.LoadingChannel = new Progress<double>(progression.Notify);
+				if (progression != null)
+					requestViewModel.LoadingChannel = new Progress<double>(progression.Notify);
 
 				//LOADING SPLASH
 				progression?.Notify(20);
@@ -525,11 +528,11 @@ namespace Ralbenex.GALRONEX.Business
 		{
 			// Runs on a separate task, so the caller returns before the download completes.
 			// Failures are reported through progression and the trace, never thrown to the caller.
-			Task.Factory.StartNew(() =>
+			Task.Factory.StartNew(async () =>
 			{
 				try
 				{
-					ValideActeASignerFromLRAAsync(progression, model);
+					await ValideActeASignerFromLRAAsync(progression, model);
 				}
 				catch (Exception ex)
 				{
