@@ -103,7 +103,7 @@ namespace Ralbenex.GALRONEX.Business
       }
 
       // Reloader le dossier signer avec les version LRA si il exite une nouvelle version.
-      if (OSFModel != null && retour.Success)
+      if (OSFModel != null && retour.Success && dossierMicenLast != null)
       {
         Trace.TraceInformation("RecupererDossierMicen() -> DateLRA = " + dossierMicenLast.DateDerniereModificationActeASigner.datestring + ", DateOSF " + OSFModel.DossierMicen.Key.DateDerniereModificationActeASigner.datestring);
         if (askConfirmation)
