@@ -128,6 +128,7 @@ namespace Ralbenex.GALRONEX.Business
 
             OSFErreurArgs erreur = null;
             OSFErreurArgs erreurSend = null;
+            var copieEnvoyee = false;
 
             switch (OSFModel.DossierMicen.TypeProjet)
             {
@@ -147,6 +148,7 @@ namespace Ralbenex.GALRONEX.Business
                         break;
 
                     erreurSend = await SendCopieSimple(progression, NatureDocument.CopieSimple, CustomDataLRA);
+                    copieEnvoyee = true;
                     break;
 
                 case TypeProjetSignature.CSEMinute:
@@ -155,7 +157,7 @@ namespace Ralbenex.GALRONEX.Business
                         generateCopieWindowViewModel.Logiciel,
                         generateCopieWindowViewModel.AnnexesSelectionnees,
                         generateCopieWindowViewModel.MentionsSelectionnees,
-                        generateCopieWindowViewModel.MentionsSelectionnees,
+                        generateCopieWindowViewModel.NotesSelectionnees,
                         generateCopieWindowViewModel.OptionsGenerationCopie);
 
                     if (erreur != null || string.IsNullOrWhiteSpace(generateCopieWindowViewModel.CopiePrepareeCompletePath) ||
@@ -163,6 +165,7 @@ namespace Ralbenex.GALRONEX.Business
                         break;
 
                     erreurSend = await SendCopieAuthentiquePapier(progression, CustomDataLRA);
+                    copieEnvoyee = true;
                     break;
 
                 case TypeProjetSignature.AUCopieExecutoire:
@@ -183,6 +186,7 @@ namespace Ralbenex.GALRONEX.Business
                         break;
 
                     erreurSend = await SendCopieExecutoirePapierEtDeposerMention(progression, canSignMentionRecueilEquivalence, CustomDataLRA);
+                    copieEnvoyee = true;
                     break;
 
                 default:
@@ -190,8 +194,8 @@ namespace Ralbenex.GALRONEX.Business
                     throw new ArgumentOutOfRangeException();
             }
 
-            // Closes the file with true whenever no send error was recorded.
-            if (erreurSend == null)
+            // Closes the file with true only when the send step ran and recorded no error.
+            if (copieEnvoyee && erreurSend == null)
                 await FermerDossier(progression, true);
         }
 
