@@ -365,7 +365,8 @@ namespace Ralbenex.GALRONEX.Business
 
                         //Generation de la CSI avec annexe
                         progression?.Notify("Générer la copie intégrale avec les annexes...");
-                        erreur = await GenererCopieSimpleIntegrale(progression, NatureDocument.AvecAnnexeScannee, viewModel.CustomDataLRA);
+                        OSFErreurArgs erreurAvecAnnexe = await GenererCopieSimpleIntegrale(progression, NatureDocument.AvecAnnexeScannee, viewModel.CustomDataLRA);
+                        erreur = erreur ?? erreurAvecAnnexe;
                     }
                     else
                     {
