@@ -960,7 +960,7 @@ namespace Ralbenex.GALRONEX.Business
 
             TaskResultBase<PostAaseSentToMicenContractReponse> result = null;
 
-            await Task.Factory.StartNew(async () =>
+            await Task.Run(async () =>
             {
                 // For LogicielOSF the request goes through EnvoyerActeMicenRequestViewModel and
                 // result is left null. A TaskResultBase is returned only for other logiciels.
