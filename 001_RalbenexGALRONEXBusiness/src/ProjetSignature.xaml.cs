@@ -207,7 +207,7 @@ namespace Ralbenex.GALRONEX.Business
             {
                 var result = new TaskResultBase<PostAaseSentToMicenContractReponse>();
                 result.SetError("En mode hors connexion, on ne notifie pas les événements au LRA", false);
-                result = null;
+                return result;
             }
 
             string sentDateTime = null;
