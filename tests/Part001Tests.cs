@@ -296,6 +296,44 @@ public class Part001DroitsTests
             Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = adresse;
         }
     }
+
+    // The authorised clerk signs in the second collection, the first has no clerk: his right is read all the same.
+    [Fact]
+    public void ClercHabilite_DansUnRecueilSuivant()
+    {
+        string id = "1234567" + new Random().Next(1000, 9999);
+        var recueils = new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueils
+        {
+            new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueil(),
+            new Ralbenex.GALRONEX.PDF.RecueilsModel.Recueil { ClercRecueil = new Ralbenex.GALRONEX.PDF.RecueilsModel.ClercRecueil(true) { Identifiant = id } }
+        };
+        var logiciel = new Ralbenex.GALRONEX.Modele.CommonModel.Logiciel(LRA.WinNot, "SSII01", "WN", "8.2", null, null, true);
+        string adresse = Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase;
+        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start(); int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+        var listener = new System.Net.HttpListener();
+        listener.Prefixes.Add($"http://127.0.0.1:{port}/minutier/");
+        listener.Start();
+        System.Threading.Tasks.Task.Run(() =>
+        {
+            var contexte = listener.GetContext();
+            var droit = new Newtonsoft.Json.Linq.JObject { ["Fonction"] = "RecueilsignatureActe", ["Niveau"] = "Coffre" };
+            byte[] reponse = System.Text.Encoding.UTF8.GetBytes(new Newtonsoft.Json.Linq.JObject { ["IdCollaborateur"] = id, ["Droits"] = new Newtonsoft.Json.Linq.JArray(droit) }.ToString());
+            contexte.Response.StatusCode = 200;
+            contexte.Response.OutputStream.Write(reponse, 0, reponse.Length);
+            contexte.Response.Close();
+        });
+        try
+        {
+            Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = $"http://127.0.0.1:{port}/minutier";
+            Assert.True(new DeclarationClercHabiliteSignataireValidator(recueils, TypeProjetSignature.CompromisASigner, LieuStockage.Coffre, logiciel, Environnement.Test, null).ValidateRule());
+        }
+        finally
+        {
+            listener.Stop();
+            Ralbenex.GALRONEX.Services.APIRest.Service.ParametresServeur.AdresseBase = adresse;
+        }
+    }
 }
 
 /// <summary>

@@ -54,8 +54,8 @@ namespace Ralbenex.GALRONEX.Business.Rules
                 if (Preferences.Preferences.Instance.ModeDemoActif())
                     return ValidationResult.IsValid;
 
-                // Rights are looked up for the clerk of the first collection.
-                var clerc = _recueils?.FirstOrDefault()?.ClercRecueil;
+                // Rights are looked up for the clerk of the first collection that has a clerk.
+                var clerc = _recueils?.FirstOrDefault(x => x.ClercRecueilExist)?.ClercRecueil;
                 var r = Autorisation.DroitsMicen.Instance.GetAutorisations(clerc.Identifiant, _logiciel, _environnement, _dateDerniereMAJDroitsMicen, Preferences.Preferences.Instance.CurrentMonitor);
                 if (r != null)
                 {
