@@ -134,9 +134,9 @@ namespace Ralbenex.GALRONEX.Business.ViewModel
                 if (_typeProjet.IsActeASignerADistance() && roleUtilisateur == RoleNotaire.Notaire)
                 {
                     // Le notaire ne voit que son propre recueil.
-                    Recueils.Clear();
-                    // The existing collection is emptied and refilled rather than replaced, so it
-                    // ends up holding only recueilASigner.
+                    Recueils = new Recueils();
+                    // A new collection replaces the current one, so the caller's list is left
+                    // untouched and this one holds only recueilASigner.
                     Recueils.Add(recueilASigner);
                 }
                 else
@@ -199,7 +199,7 @@ namespace Ralbenex.GALRONEX.Business.ViewModel
 
         private void Reset()
         {
-            Recueils.Clear();
+            Recueils = new Recueils();
         }
 
         #region IDisposable
