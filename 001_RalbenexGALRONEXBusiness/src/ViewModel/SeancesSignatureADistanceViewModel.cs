@@ -219,6 +219,8 @@ namespace Ralbenex.GALRONEX.Business.ViewModel
 				NotifyPropertyChanged(nameof(IsFiltreNotaireParticipant));
 				NotifyPropertyChanged(nameof(CanSign));
 				NotifyPropertyChanged(nameof(SeancesSignatureADistanceFiltrees));
+				NotifyPropertyChanged(nameof(NbSeancesFiltreesDescription));
+				NotifyPropertyChanged(nameof(IsFiltreVisible));
 			}
 		}
 		
