@@ -190,9 +190,9 @@ namespace Ralbenex.GALRONEX.Common.Convert
         /// </summary>
         public long Base64Length(string inPath, ProgressionViewModel progression)
         {
-            // Path.Combine with an absolute second part returns that part, so this is simply
+            // The temporary file sits next to the source, so this is simply
             // inPath + ".tmp".
-            var outPath = Path.Combine(Path.GetDirectoryName(inPath), inPath + ".tmp");
+            var outPath = inPath + ".tmp";
 
             this.EncodeToFile(inPath, outPath, progression);
 
@@ -320,7 +320,7 @@ public static class Base64Helper
                 var encoder = new Base64Encoder();
                 
                 
-                var outputPath = Path.Combine(Path.GetDirectoryName(inPath), inPath + ".tmp");
+                var outputPath = inPath + ".tmp";
                 encoder.EncodeToFile(inPath, outputPath, progression);
 
                 using (FileStream fs = File.Open(outputPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
