@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
@@ -119,10 +120,10 @@ namespace Ralbenex.GED.Common
 
         public static long MinFreeDiskSpaceForAlertInBytes
         {
-            // The setting is given in gigabytes; '.' is turned into ',' so that a decimal comma
-            // parses, which depends on the current culture. Example: "1.5" gives 1.5*1024^3 =
+            // The setting is given in gigabytes; '.' is turned into the current culture's decimal
+            // separator before parsing. Example: "1.5" gives 1.5*1024^3 =
             // 1610612736 bytes. The product is computed in float precision.
-            get { return Convert.ToInt64(Convert.ToSingle(GlobalConf.GetValue("MinFreeDiskSpaceForAlertInGo").Replace('.', ','))*1024*1024*1024); }
+            get { return Convert.ToInt64(Convert.ToSingle(GlobalConf.GetValue("MinFreeDiskSpaceForAlertInGo").Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))*1024*1024*1024); }
         }
 
         public static int TaillePaquetSqlIndexationFichier

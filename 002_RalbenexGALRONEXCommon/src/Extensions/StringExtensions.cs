@@ -11,8 +11,8 @@ namespace Ralbenex.GALRONEX.Common.Extensions
     public static class StringExtensions
     {
         /// <summary>
-        /// '.' is turned into ',' before parsing with the UI culture, so "1.5" reads as 1.5 only
-        /// under a culture whose decimal separator is ','. Under en-US it would read as 15.
+        /// '.' is turned into the UI culture's decimal separator before parsing with the UI
+        /// culture, so "1.5" reads as 1.5 whatever that separator is.
         /// </summary>
         public static double? AsDoubleNullable(this string chaine)
         {
@@ -21,7 +21,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             double valDbl;
             try
             {
-                var tampon = chaine.Replace(".", ",");
+                var tampon = chaine.Replace(".", CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
                 if (!double.TryParse(tampon, NumberStyles.Float,
                     CultureInfo.CurrentUICulture, out valDbl))
                     return null;
@@ -40,7 +40,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             double valDbl;
             try
             {
-                var tampon = chaine.Replace(".", ",");
+                var tampon = chaine.Replace(".", CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
                 if (!double.TryParse(tampon, NumberStyles.Float,
                     CultureInfo.CurrentUICulture, out valDbl))
                     return defaultValue;

@@ -1,5 +1,6 @@
 #region Using Directives
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using ZalsaRen.WinNotaires.Common;
 using ZalsaRen.WinNotaires.Common.Perval;
@@ -801,9 +802,9 @@ namespace ZalsaRen.WinNotaires.Business
             get
             {
                 decimal resultat;
-                // Dots are replaced by commas and parsed with the current culture, so "12.5" gives
-                // 12.5 under a comma-decimal culture; text that does not parse gives 0.
-                decimal.TryParse(((Superficie ?? string.Empty).Replace('.', ',')), out resultat);
+                // Dots become the current culture's decimal separator before parsing, so "12.5"
+                // gives 12.5; text that does not parse gives 0.
+                decimal.TryParse(((Superficie ?? string.Empty).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)), out resultat);
                 return resultat;
                 
             }

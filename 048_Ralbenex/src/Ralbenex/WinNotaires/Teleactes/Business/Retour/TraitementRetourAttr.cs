@@ -3,6 +3,7 @@
 namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 {
     using System;
+    using System.Globalization;
     using System.Data.SqlClient;
     using System.IO;
     using System.Text;
@@ -59,11 +60,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             xmlDoc.Load(path);
 
             DataAO dataAo = DataAO.GetDataAo(xmlDoc, nsmgr);
-            // The amount is parsed with the current culture after turning '.' into ','; for
-            // example "125.40" becomes "125,40", which reads as 125.40 only where ',' is the
-            // decimal separator. Returning false when the delegate declines leaves the virement
+            // The amount is parsed with the current culture after turning '.' into its decimal
+            // separator, so "125.40" reads as 125.40. Returning false when the delegate declines leaves the virement
             // and the dépôt untouched.
-            if (evt != null && evt(decimal.Parse(dataAo.Montant.Replace(".", ","))) == false)
+            if (evt != null && evt(decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))) == false)
             {
                 return false;
             }
@@ -196,10 +196,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             regul.Usager.Rib_usager.Domiciliation = dataAo.Domiciliation;
             regul.VirementCDC.Date = dataAo.DateVirement;
             regul.VirementCDC.Libelle = dataAo.Libelle;
-            // Same culture-dependent parse as for the delegate: a '.' decimal separator is
-            // replaced by ',' before parsing, and a malformed amount throws here after the state
+            // Same parse as for the delegate: a '.' decimal separator becomes the current
+            // culture's before parsing, and a malformed amount throws here after the state
             // was set in memory but before Save.
-            regul.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
+            regul.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)).ToString();
             regul.VirementCDC.Numero = dataAo.NumeroAO;
             regul.VirementCDC.Reference_externe = dataAo.RefExterne;
 
@@ -674,12 +674,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         //on recupère les autres valeurs
                         decimal tPF;
                         // Amounts are parsed with the current culture after replacing '.' with
-                        // ','; a missing or invalid value gives 0.
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDroits_MontantTotalTaxe, nsmgr).Replace('.', ','), out tPF);
+                        // its decimal separator; a missing or invalid value gives 0.
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDroits_MontantTotalTaxe, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out tPF);
                         formaliteDepot.TPF = tPF;
 
                         decimal salaire;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDroits_MontantSalaires, nsmgr).Replace('.', ','), out salaire);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDroits_MontantSalaires, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaire);
                         formaliteDepot.Salaire = salaire;
 
                         StringBuilder commentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathConser_Libelle, nsmgr));
@@ -874,11 +874,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             formaliteRejet.Definitif = true;
 
                             decimal tPF;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_TaxeTaux, nsmgr).Replace('.', ','), out tPF);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_TaxeTaux, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out tPF);
                             formaliteRejet.TPF = tPF;
 
                             decimal salaire;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_SalSecTaux, nsmgr).Replace('.', ','), out salaire);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_SalSecTaux, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaire);
                             formaliteRejet.Salaire = salaire;
 
                             // on recupère le commentaire.
@@ -1054,11 +1054,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         //on recupère les autres valeurs
                         decimal tPF;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_TaxeTaux, nsmgr).Replace('.', ','), out tPF);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_TaxeTaux, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out tPF);
                         formaliteDepot.TPF = tPF;
 
                         decimal salaire;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_SalSecTaux, nsmgr).Replace('.', ','), out salaire);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathMentionPublication_Droits_SalSecTaux, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaire);
                         formaliteDepot.Salaire = salaire;
 
                         StringBuilder commentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathetiquecode_lib, nsmgr));

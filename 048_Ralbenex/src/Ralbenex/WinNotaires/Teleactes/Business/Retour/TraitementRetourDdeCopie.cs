@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using ZalsaRen.WinNotaires.Common.Teleactes;
 using Ralbenex.WinNotaires.Data;
@@ -460,9 +461,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             xmlDoc.Load(Path);
             DataAO dataAo = DataAO.GetDataAo(xmlDoc, ns);
 
-            // Dots become commas before parsing with the current culture, so "12.50" is read as
-            // "12,50". A veto returns false before any state is changed.
-            if (evt != null && !evt(Decimal.Parse(dataAo.Montant.Replace(".", ",")))) return false;
+            // Dots become the current culture's decimal separator before parsing, so "12.50" is
+            // read as 12.50. A veto returns false before any state is changed.
+            if (evt != null && !evt(Decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)))) return false;
 
             // Maps the advice code to request state, virement state and flow type. Any other code
             // returns false with nothing saved.
@@ -532,7 +533,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             ddeOrigine.Demande.VirementCDC.Date = dataAo.DateVirement;
                             ddeOrigine.Demande.VirementCDC.Libelle = dataAo.Libelle;
-                            ddeOrigine.Demande.VirementCDC.Montant = Decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
+                            ddeOrigine.Demande.VirementCDC.Montant = Decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)).ToString();
                             ddeOrigine.Demande.VirementCDC.Numero = dataAo.NumeroAO;
                             ddeOrigine.Demande.VirementCDC.Reference_externe = dataAo.RefExterne;
 

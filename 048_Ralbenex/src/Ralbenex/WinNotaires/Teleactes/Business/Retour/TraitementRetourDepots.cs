@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 using System.IO;
@@ -96,7 +97,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             DataAO dataAo = DataAO.GetDataAo(retourXmlDoc, xmlNsMgr);
 
             //On Traite pas les AO d'un montant <> du montant saisi 
-            if (evt != null && !evt(decimal.Parse(dataAo.Montant.Replace(".", ","))))
+            if (evt != null && !evt(decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))))
                 return false;
 
             // Each known code sets four values together: the filing state, the requests state, the
@@ -259,7 +260,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             depot.VirementCDC.Libelle = dataAo.Libelle;
 
             // Pour la decimale erreur de conversion dans la bdd on employé replace
-            depot.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
+            depot.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)).ToString();
             depot.VirementCDC.Numero = dataAo.NumeroAO;
             depot.VirementCDC.Reference_externe = dataAo.RefExterne;
             depot.Save();
@@ -754,11 +755,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         decimal montant;
 
                         // TryParse leaves 0 when the element is missing or invalid. The replace
-                        // makes it parse under a culture that uses a comma, as in UpdateDepotBdd.
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace('.', ','), out montant);
+                        // turns '.' into the current culture's decimal separator, as in UpdateDepotBdd.
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out montant);
                         formalite.TPF = montant;
                         decimal salaires;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpatholdsalaires, xmlNsMgr).Replace('.', ','), out salaires);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpatholdsalaires, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaires);
                         formalite.Salaire = salaires;
 
                         StringBuilder sbCommentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathconservateur, xmlNsMgr));
@@ -1004,10 +1005,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             fmlt.Definitif = true;
 
                             decimal montant;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace('.', ','), out montant);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out montant);
                             fmlt.TPF = montant;
                             decimal salaires;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpatholdsalaires, xmlNsMgr).Replace('.', ','), out salaires);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpatholdsalaires, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaires);
                             fmlt.Salaire = salaires;
 
                             StringBuilder sbCommentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathLibRej, xmlNsMgr)).Append(" ");
@@ -1238,10 +1239,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             fmlt.DateDepot = formalite.DateDepot;
                             fmlt.Definitif = true;
                             decimal montant;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace('.', ','), out montant);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out montant);
                             fmlt.TPF = montant;
                             decimal salaires;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpatholdsalaires, xmlNsMgr).Replace('.', ','), out salaires);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpatholdsalaires, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaires);
                             fmlt.Salaire = salaires;
 
                             StringBuilder sbCommentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathLibRej, xmlNsMgr)).Append(" ");
@@ -1650,10 +1651,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         formalite.Numero = XMLHelper.GetXMLElementValue(xmlDoc, xpathseq, xmlNsMgr);
 
                         decimal montant;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace('.', ','), out montant);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathmontant, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out montant);
                         formalite.TPF = montant;
                         decimal salaires;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathsalaires, xmlNsMgr).Replace('.', ','), out salaires);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathsalaires, xmlNsMgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaires);
                         formalite.Salaire = salaires;
 
                         StringBuilder sbCommentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathconservateur, xmlNsMgr));

@@ -172,7 +172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             radiation.VirementCDC.Date = dataAo.DateVirement;
                             radiation.VirementCDC.Libelle = dataAo.Libelle;
-                            radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString();
+                            radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)).ToString();
                             radiation.VirementCDC.Numero = dataAo.NumeroAO;
                             radiation.VirementCDC.Reference_externe = dataAo.RefExterne;
                             radiation.Save();
@@ -215,7 +215,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             {
                 // Same as the standard discharge. If the delegate refuses the amount, the method
                 // returns false and nothing is saved or archived.
-                if (!evt.Invoke(decimal.Parse(dataAo.Montant.Replace(".", ","))))
+                if (!evt.Invoke(decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))))
                 {
                     return false;
                 }
@@ -257,7 +257,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                         radiation.VirementCDC.Date = dataAo.DateVirement;
                         radiation.VirementCDC.Libelle = dataAo.Libelle;
-                        radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", ",")).ToString(); 
+                        radiation.VirementCDC.Montant = decimal.Parse(dataAo.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)).ToString(); 
                         radiation.VirementCDC.Numero = dataAo.NumeroAO;
                         radiation.VirementCDC.Reference_externe = dataAo.RefExterne;
                         radiation.Save();
@@ -1197,13 +1197,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             formalite.Numero = XMLHelper.GetXMLElementValue(xmlDoc, xpathReferenceDepotSequence, nsmgr);
 
                             decimal tpf;
-                            // Replacing '.' with ',' makes the current culture parse the amount.
+                            // Replacing '.' with its decimal separator makes the current culture parse the amount.
                             // If parsing fails, the TPF stays 0.
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotTPF, nsmgr).Replace('.', ','), out tpf);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotTPF, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out tpf);
                             formalite.TPF = tpf;
 
                             decimal salaire;
-                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotSalaire, nsmgr).Replace('.', ','), out salaire);
+                            decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotSalaire, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaire);
                             formalite.Salaire = salaire;
 
                             StringBuilder commentaire = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathConservateurLibelle, nsmgr));
@@ -1503,11 +1503,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         formalite.Definitif = true;
 
                         decimal tpf;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotTPF, nsmgr).Replace('.', ','), out tpf);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotTPF, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out tpf);
                         formalite.TPF = tpf;
 
                         decimal salaire;
-                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotSalaire, nsmgr).Replace('.', ','), out salaire);
+                        decimal.TryParse(XMLHelper.GetXMLElementValue(xmlDoc, xpathDepotSalaire, nsmgr).Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out salaire);
                         formalite.Salaire = salaire;
 
                         StringBuilder loggingMessage = new StringBuilder(XMLHelper.GetXMLElementValue(xmlDoc, xpathCausesRejet, nsmgr)).Append(" ");

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.IO;
@@ -1101,10 +1102,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             docXml.Load(Path);
             DataAO dataAO = DataAO.GetDataAo(docXml, myManager);
 
-            // The amount is parsed with the current culture after "." is turned into ",". For
-            // example, "152.40" becomes 152,40 under a comma-decimal culture. If the delegate
+            // The amount is parsed with the current culture after "." is turned into its decimal
+            // separator, so "152.40" reads as 152.40. If the delegate
             // returns false, the method leaves with no state or history change.
-            if (evt != null && evt(decimal.Parse(dataAO.Montant.Replace(".", ","))) == false)
+            if (evt != null && evt(decimal.Parse(dataAO.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))) == false)
                 return false;
 
             // OK means accepted, KO means refused for the amount, AT means waiting and BA means
@@ -1196,7 +1197,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                             requisition.Requisition.VirementCDC.Date = dataAO.DateVirement;
                             requisition.Requisition.VirementCDC.Libelle = dataAO.Libelle;
-                            requisition.Requisition.VirementCDC.Montant = decimal.Parse(dataAO.Montant.Replace(".", ",")).ToString();
+                            requisition.Requisition.VirementCDC.Montant = decimal.Parse(dataAO.Montant.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)).ToString();
                             requisition.Requisition.VirementCDC.Numero = dataAO.NumeroAO;
                             requisition.Requisition.VirementCDC.Reference_externe = dataAO.RefExterne;
                             Ralbenex.WinNotaires.Teleactes.Business.Requisition.RequisitionStorage.SaveRequis(

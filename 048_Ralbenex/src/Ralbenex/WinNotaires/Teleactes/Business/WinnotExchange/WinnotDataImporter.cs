@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -824,7 +825,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         decimal superficie;
                         if (decimal.TryParse(lo.Superficie, out superficie))
                             l.Surface = superficie;
-                        else if (decimal.TryParse(lo.Superficie.Replace('.', ','), out superficie))
+                        else if (decimal.TryParse(lo.Superficie.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out superficie))
                             l.Surface = superficie;
                     }
                     lots.Add(l);

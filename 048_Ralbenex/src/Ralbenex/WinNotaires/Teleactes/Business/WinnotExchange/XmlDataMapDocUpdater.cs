@@ -155,9 +155,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 															        decimal dResult;
 															        // A value is shown with two decimals in French
 															        // format only when it holds a dot and parses once
-															        // dots become commas: "12.5" gives "12,50". Anything
+															        // dots become the decimal separator: "12.5" gives "12,50". Anything
 															        // else is copied as it is.
-															        if( Decimal.TryParse( myvalue.Replace(".", ","), out dResult ) && myvalue.Contains( "." ) )
+															        if( Decimal.TryParse( myvalue.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out dResult ) && myvalue.Contains( "." ) )
 															            xmlfield.Result = dResult.ToString( "#########0.00", new CultureInfo("fr-FR") );
 															        else
 															            xmlfield.Result = myvalue;
@@ -172,7 +172,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 															    try
 															    {
 															        decimal d;
-															        if( Decimal.TryParse( myvalue.Replace(".", ","), out d ) && myvalue.Contains( "." ) )
+															        if( Decimal.TryParse( myvalue.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out d ) && myvalue.Contains( "." ) )
 															            xmlfield.TextInput.Default = d.ToString( "#########0.00", new CultureInfo("fr-FR") );
 															        else
 															            xmlfield.TextInput.Default = myvalue;
