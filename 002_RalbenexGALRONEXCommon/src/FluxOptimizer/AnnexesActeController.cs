@@ -19,12 +19,12 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
     public class AnnexesActeController
     {
         /// <summary>
-        /// These fields are static, so every instance uses the names set by the most recently
-        /// constructed controller, whatever schema it was built with.
+        /// These fields belong to each instance, so every controller uses the names set for the
+        /// schema it was built with.
         /// </summary>
-        static byte[] TagName_AnnexesActe;
-        static byte[] TagName_Annexe;
-        static byte[] AttrName_Id;
+        byte[] TagName_AnnexesActe;
+        byte[] TagName_Annexe;
+        byte[] AttrName_Id;
 
         /// <summary>
         /// Block size for every read. Tags, the flux marker and attachment values may straddle two
@@ -38,8 +38,7 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
             SetExpectedTagNames(schema);
         }
         /// <summary>
-        /// A schema not listed here leaves the names as they were, which is null if no controller
-        /// has set them yet.
+        /// A schema not listed here leaves the names null.
         /// </summary>
         void SetExpectedTagNames(SchemaEcaase schema)
         {
