@@ -167,6 +167,21 @@ public class Part002Tests
     }
 
     [Fact]
+    public void Tag_ReadsEveryAttributeAndAPrefixedName()
+    {
+        var tag = new Tag { TagValue = Encoding.UTF8.GetBytes("<annexe id=\"A1\" titre=\"\" format=\"PDF\">") };
+        string id, titre, format;
+        Assert.True(tag.GetAttributeValue(Encoding.UTF8.GetBytes("id"), out id));
+        Assert.True(tag.GetAttributeValue(Encoding.UTF8.GetBytes("titre"), out titre));
+        Assert.True(tag.GetAttributeValue(Encoding.UTF8.GetBytes("format"), out format));
+        Assert.Equal(("A1", "", "PDF"), (id, titre, format));
+
+        var prefixe = new Tag { TagValue = Encoding.UTF8.GetBytes("<ns:annexe id=\"A1\">") };
+        Assert.Equal("annexe", Encoding.UTF8.GetString(prefixe.TagName));
+        Assert.True(prefixe.MatchTagName(Encoding.UTF8.GetBytes("annexe")));
+    }
+
+    [Fact]
     public void AnnexesActe_NoFluxLeavesResponseAlone()
     {
         string dir = NewTempDir();

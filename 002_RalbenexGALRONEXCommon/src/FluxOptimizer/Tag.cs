@@ -178,9 +178,8 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
                         {
                             var startIndex = j + 1;
                             // pDoubleQuote marks the last value byte. For an empty value such as
-                            // "" it stays -1, which gives a negative length and makes the copy
-                            // throw.
-                            var length = pDoubleQuote - startIndex + 1;
+                            // "" it stays -1, and the value is left empty.
+                            var length = pDoubleQuote == -1 ? 0 : pDoubleQuote - startIndex + 1;
                             attributeValue = new byte[length];
                             Array.Copy(TagValue, startIndex, attributeValue, 0, length);
 
@@ -210,11 +209,14 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
                                             // here, so duplicate names are kept as separate
                                             // entries.
                                             result.Add(ToLower(attributeName), attributeValue);
+                                            break;
                                         }
 
                                     }
+                                    break;
                                 }
                             }
+                            break;
                         }
                     }
                 }
@@ -297,14 +299,25 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
         }
 
         /// <summary>
-        /// The done flag is set first because HasNamespace reads TagValide, which reads TagName.
-        /// Without it the getters would recurse back into this method.
+        /// The done flag is set first so the name is searched for only once. The prefix is
+        /// detected here directly, without going through HasNamespace or TagValide.
         /// </summary>
         private void SetTagName()
         {
             _setTagNameDone = true;
 
-            var hasNamespace = HasNamespace;
+            var hasNamespace = false;
+            foreach (var byteValue in TagValue)
+            {
+                if (byteValue == 0x3a) // ':'
+                {
+                    hasNamespace = true;
+                    break;
+                }
+
+                if (byteValue == 0x3D)
+                    break;
+            }
             var pFirst = -1;
             var pLast = -1;
 
