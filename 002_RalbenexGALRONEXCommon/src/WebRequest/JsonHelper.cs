@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Ralbenex.GALRONEX.Common.IO;
 using Newtonsoft.Json;
@@ -7,14 +8,21 @@ namespace Ralbenex.GALRONEX.Common.WebRequest
     public static class JsonHelper
     {
         /// <summary>
-        /// Passes through a fixed temp file, so concurrent calls can read each other's content.
+        /// Passes through a temp file unique to each call, removed once it has been read.
         /// </summary>
         public static T DeserializeString<T>(string json)
         {
-            string file = Path.Combine(RalbenexPath.LocalTempMicenServicesPath, "jsonreponse");
+            string file = Path.Combine(RalbenexPath.LocalTempMicenServicesPath, "jsonreponse" + Guid.NewGuid().ToString("N"));
             FileUtil.WriteFile(file, json);
             FileUtil.WaitForFile(file);
-            return DeserializeFile<T>(file);
+            try
+            {
+                return DeserializeFile<T>(file);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         /// <summary>
