@@ -107,6 +107,17 @@ public class Part002Tests
     }
 
     [Fact]
+    public void BZip2_DecompressedFileReplacesALongerOne()
+    {
+        string dir = NewTempDir();
+        string entree = Path.Combine(dir, "flux.b64"), sortie = Path.Combine(dir, "flux.xml");
+        File.WriteAllText(entree, BZip2Helper.CompressAndEncodeBase64String("<acte/>", null));
+        File.WriteAllText(sortie, new string('x', 100));
+        BZip2Helper.DecodeBase64AndDecompressFile(entree, sortie, null);
+        Assert.Equal("<acte/>", File.ReadAllText(sortie));
+    }
+
+    [Fact]
     public void MD5_OfFileAndString()
     {
         string path = Path.Combine(NewTempDir(), "abc.txt");

@@ -91,9 +91,9 @@ namespace Ralbenex.GALRONEX.Common.Zip
                 return;
 
 
-            // OpenWrite does not truncate, so an existing longer fileOutPath keeps its trailing
+            // FileMode.Create truncates, so an existing longer fileOutPath keeps no trailing
             // bytes.
-            using (FileStream outFile = System.IO.File.OpenWrite(fileOutPath))
+            using (FileStream outFile = System.IO.File.Open(fileOutPath, FileMode.Create, FileAccess.Write, FileShare.None))
             {
                 using (FileStream inFile = System.IO.File.Open(tmpCompressFilePathDecodeb64, FileMode.Open, FileAccess.Read))
                 {
