@@ -186,6 +186,19 @@ public class Part003Tests : IDisposable
         }
     }
 
+    [Fact]
+    public void Minute_WithoutAnnexes_ExtractsNothing()
+    {
+        V4.MinuteType minuteV4 = Minute();
+        minuteV4.Acte.DonneesSigneesCommunes.AnnexesActe = null;
+        new FluxMinuteV4(minuteV4).ExtraireAnnexes(dossier);
+
+        var minuteV1 = new V1.MinuteType { Acte = new V1.ActeType { DonneesSigneesCommunes = new V1.DonneesSigneesCommuneType() } };
+        new FluxMinuteV1(minuteV1).ExtraireAnnexes(dossier);
+
+        Assert.Empty(Directory.GetFiles(dossier));
+    }
+
     // Job: validation of a flux, one that the schema refuses and the count of the instrumentary recueils.
     [Fact]
     public void Validation_SchemaAndRecueilsOfTheInstrumentaryNotary()

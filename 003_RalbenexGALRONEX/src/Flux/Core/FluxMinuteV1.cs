@@ -286,9 +286,8 @@ namespace Ralbenex.GALRONEX.Flux.Core
             if (string.IsNullOrWhiteSpace(annexeFolderPath))
                 return;
 
-            // Throws if the acte or annex list is null; check ContainsAnnexesActe first when
-            // annexes may be absent.
-            foreach (var annexe in ((DonneesSigneesCommuneType)Minute.Acte.DonneesSigneesCommunes).Annexes)
+            // Throws if the acte is null; a minute without annexes extracts nothing.
+            foreach (var annexe in ((DonneesSigneesCommuneType)Minute.Acte.DonneesSigneesCommunes).Annexes ?? new AnnexesAnnexe[0])
             {
                 string annexeName = Constantes.KeyImageCorpsAnnexeActe(annexe.id, false);
                 string destinationFile = Path.Combine(annexeFolderPath, annexeName);

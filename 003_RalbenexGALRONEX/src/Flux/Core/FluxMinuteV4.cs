@@ -315,7 +315,7 @@ namespace Ralbenex.GALRONEX.Flux.Core
                 return;
 
             // pour chaque annexes
-            foreach (var annexeCorpsType in Minute.Acte.DonneesSigneesCommunes.AnnexesActe)
+            foreach (var annexeCorpsType in Minute.Acte.DonneesSigneesCommunes.AnnexesActe ?? new ECV4.AnnexesTypeAnnexe[0])
             {
                 // The file name is derived from the annexe id, so annexes that share an id map to
                 // the same file.
