@@ -337,6 +337,18 @@ public class Part003Tests : IDisposable
         Assert.All(certificats, c => Assert.Equal(new DateTime(2024, 3, 15, 10, 35, 0), c.SignatureDateTime));
     }
 
+    // A signature whose key info carries its chain gives the signer's certificate, the first one.
+    [Fact]
+    public void X509CertificatHelper_TakesTheSignerOfAChain()
+    {
+        V4.RecueilType recueil = Recueil("REC1", V4.NotaireType.AU, "PP1");
+        var x509 = (V4.X509DataType)recueil.Signature.KeyInfo.Items[0];
+        x509.Items = new object[] { Convert.FromBase64String(Certificat), Convert.FromBase64String(Certificat) };
+        x509.ItemsElementName = new[] { V4.ItemsChoiceType.X509Certificate, V4.ItemsChoiceType.X509Certificate };
+        var certificats = X509CertificatHelper.GetCertificats(XDocument.Parse(Xml(Minute("ANX1", recueil))));
+        Assert.Contains("CN=Me Jeanne Martin", certificats.Single().SignatureDN);
+    }
+
     // A witness signature added to the recueil of a participant notary; the place keeps 32 characters.
     [Fact]
     public void ModifierFluxADeposer_AddsTheWitnessSignature()

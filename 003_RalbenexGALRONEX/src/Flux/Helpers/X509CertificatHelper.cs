@@ -28,9 +28,9 @@ namespace Ralbenex.GALRONEX.Flux.Helpers
 			{
 				foreach (var s in signatures)
 				{
-					// SingleOrDefault throws InvalidOperationException if one signature holds more
-					// than one X509Certificate, such as a chain.
-					var buffer = s?.Descendants(x509Certificate).SingleOrDefault()?.Value;
+					// FirstOrDefault takes the first X509Certificate, the signer one, when one signature
+					// holds more than one, such as a chain.
+					var buffer = s?.Descendants(x509Certificate).FirstOrDefault()?.Value;
 
 					X509Certificate certificatSignature = buffer?.ToX509Certificate();
 
