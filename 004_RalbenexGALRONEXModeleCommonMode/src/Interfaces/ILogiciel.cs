@@ -26,10 +26,9 @@ namespace Ralbenex.GALRONEX.Modele.CommonModel.Interfaces
         [DispId(7)]
         bool CallbackAsync { get; set; }
         /// <summary>
-        /// DispId 6 is already used by BaseAddressLRA, so late-bound COM calls by id cannot reach
-        /// both members separately.
+        /// Base address of the OSF service, with its own DispId distinct from BaseAddressLRA.
         /// </summary>
-        [DispId(6)]
+        [DispId(8)]
         string BaseAddressOSF { get; set; }
     }
 }
