@@ -10,19 +10,19 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
     [DataContract]
     public enum TypeErreur
     {
-        [Description("Pas d'erreur")]
+        [Description("Pas d'erreur"), EnumMember]
         PasDErreur = 0,
-        [Description("Requête mal formulée")]
+        [Description("Requête mal formulée"), EnumMember]
         RequeteMalFormulee = 1,
-        [Description("Utilisateur pas authentifié")]
+        [Description("Utilisateur pas authentifié"), EnumMember]
         PasAuthentifie = 2,
-        [Description("Utilisateur n'a pas les droits")]
+        [Description("Utilisateur n'a pas les droits"), EnumMember]
         PasLesDroits = 3,
-        [Description("Mention non présente sur la plateforme Micen")]
+        [Description("Mention non présente sur la plateforme Micen"), EnumMember]
         MentionNonPresentePlateforme = 4,
-        [Description("Erreur de la plateforme Micen")]
+        [Description("Erreur de la plateforme Micen"), EnumMember]
         ErreurPlateforme = 5,
-        [Description("Note non présente sur la plateforme Micen")]
+        [Description("Note non présente sur la plateforme Micen"), EnumMember]
         NoteNonPresentePlateforme = 6,
     }
 }
