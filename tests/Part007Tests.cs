@@ -75,6 +75,12 @@ public class Part007Tests
             "{\"Statut\":false,\"Flux\":\"" + flux + "\",\"Regles\":[{\"Code\":\"A\",\"Statut\":\"KO\"}]}"));
         Assert.Contains("règles de prévalidations ne sont pas respectées", ko.ErreurMetier);
         Assert.Single(ko.ReglesKO);
+
+        // The report's Statut is not used for MICEN: without a KO rule the deed passes.
+        var sansStatut = new PrevaliderActeResponse(Reponse<Refs.PrevaliderActe.ReponseService>(HttpStatusCode.OK,
+            "{\"Statut\":false,\"Flux\":\"" + flux + "\",\"Regles\":[{\"Code\":\"A\",\"Statut\":\"OK\"}]}"));
+        Assert.False(sansStatut.HasErreur);
+        Assert.Equal("<acte/>", sansStatut.FluxDecode);
     }
 
     [Fact]

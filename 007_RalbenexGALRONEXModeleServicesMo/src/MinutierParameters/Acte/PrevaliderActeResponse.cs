@@ -79,9 +79,9 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.Acte
                 }
 
                 // NB: le champ Statut sur le rapport est spécifique à DIANE mais n'est pas utilisé pour MICEN, il faut utiliser les règles KO
-                if ((!this.ReponseDTO.Statut) || (ReglesKO != null && ReglesKO.Count > 0))
+                if (ReglesKO != null && ReglesKO.Count > 0)
                 {
-                    // This line is also added when Statut is false with no KO rule.
+                    // This line is added only when at least one rule is KO.
                     this.ErreurMetier += System.Environment.NewLine + "Des règles de prévalidations ne sont pas respectées";
                 }
             }
