@@ -149,6 +149,12 @@ public class Part007Tests
         Assert.Null(GetAnnuaireOfficesResponse.LoadFromCache(Unique()));
         Assert.Empty(GetAnnuaireOfficesResponse.LoadFromCache("99").Annuaire.Liste);
 
+        // An error answer is not cached, so the next call asks the server again.
+        var indisponible = Reponse<Refs.GetAnnuaireOfficeInfos.ReponseService>(HttpStatusCode.InternalServerError, "{\"Message\":\"Indisponible\"}");
+        indisponible.CodePostalOuDepartement = Unique();
+        Assert.True(new GetAnnuaireOfficeInfosResponse(indisponible).HasErreur);
+        Assert.Null(GetAnnuaireOfficeInfosResponse.LoadFromCache(indisponible.CodePostalOuDepartement));
+
         var abonne = Reponse<Refs.GetOfficeInformation.ReponseService>(HttpStatusCode.OK, "{\"Crpcen\":\"75002\",\"EtatAbonnement\":\"NON_ABONNES\"}");
         abonne.Crpcen = Unique();
         abonne.Environnement = Environnement.Test;

@@ -70,8 +70,11 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.AnnuaireOffi
         protected override void AnalyseData()
         {
             base.AnalyseData();
-            // Saved whatever the error state, so an error answer is cached too.
-            this.SaveCache();
+            // Only error-free answers are cached, so a failed call is retried next time.
+            if (!this.HasErreur)
+            {
+                this.SaveCache();
+            }
         }
 
         private void SaveCache()

@@ -79,8 +79,9 @@ namespace Ralbenex.GALRONEX.Modele.ServicesModel.MinutierParameters.AnnuaireOffi
         protected override void AnalyseData()
         {
             base.AnalyseData();
-            // Cached even when the base analysis found an error.
-            this.SaveCache();
+            // Only error-free answers are cached, so a failed call is retried next time.
+            if (!this.HasErreur)
+                this.SaveCache();
         }
 
         private void SaveCache()
