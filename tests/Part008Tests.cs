@@ -60,10 +60,10 @@ public class Part008Tests
     [Fact]
     public void ValidableObject_CombinesRulesAndChildren()
     {
-        // Without rules an object is invalid even when its children pass.
+        // Without rules of its own an object is valid when its children pass.
         var sansRegle = new Objet { ValidableObjects = new ValidableObjects { new Objet(new NotNullObjectsValidator(new Dictionary<string, object>())) } };
         sansRegle.Validate();
-        Assert.False(sansRegle.RulesValidated);
+        Assert.True(sansRegle.RulesValidated);
 
         var enfantKO = new Objet(new NullOrEmptyStringValidator(new Dictionary<string, string> { { "k", "rempli" } }));
         var parent = new Objet(new NotNullObjectsValidator(new Dictionary<string, object> { { "a", 1 } }))

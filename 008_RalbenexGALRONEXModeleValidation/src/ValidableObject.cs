@@ -46,9 +46,9 @@ namespace Ralbenex.GALRONEX.Modele.Validation
 
         public virtual void Validate()
         {
-            // With no Validators the object counts as invalid, even when every child object
-            // passes.
-            bool validatorsValidated = Validators!=null && Validators.ValidateRules();
+            // With no Validators the object's own rules count as passed, so the child objects
+            // decide the result.
+            bool validatorsValidated = Validators==null || Validators.ValidateRules();
             // Starts true so that a missing child list does not fail the object.
             bool objectsValidated = true;            
             if (ValidableObjects != null)
