@@ -322,6 +322,7 @@ namespace Ralbenex.GALRONEX.PDF.PDFNet
                 Rect rect_BBoxParagraphManuscritFirst = null;
                 Rect rect_BBoxParagraphManuscritLast = null;
                 EcrireParagraphes(eb, writer, texteManuscrit, mentionManuscrite, width, leftMarginEcriture, posTop, out rect_BBoxParagraphManuscritFirst, out rect_BBoxParagraphManuscritLast);
+                writer.WriteElement(eb.CreateTextEnd());
                 double cadre_startBBox_Y1Manuscrit = Math.Max(rect_BBoxParagraphManuscritFirst.y2, rect_BBoxParagraphManuscritFirst.y1);
                 // The mention frame bottom sits 2 pt under the last mention line. The signature
                 // frame then starts exactly there, so the two boxes share an edge.
@@ -627,7 +628,7 @@ namespace Ralbenex.GALRONEX.PDF.PDFNet
                 double newImageWidth = imageToInsert.Largeur * 77 / imageToInsert.HResolution;
                 double newImageHeight = imageToInsert.Hauteur * 77 / imageToInsert.VResolution;
 
-                double ypdf = height;
+                double ypdf = height - currentHeight + page.GetPageHeight();
                 double xpdf = x;
                 Matrix2D matrix2D = new Matrix2D(newImageWidth, 0, 0, newImageHeight, xpdf, ypdf);
                 // next, write the image to the page as an image
