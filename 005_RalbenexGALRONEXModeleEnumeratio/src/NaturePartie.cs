@@ -30,6 +30,8 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         // Used by the business core (001).
         NonRenseignee = Aucun,
         PersonneMoraleRepresentant = 8,
-        PersonneMoraleMandataire = 9
+        PersonneMoraleMandataire = 9,
+        [Description("Personne morale")]
+        PersonneMorale = 10
     }
 }

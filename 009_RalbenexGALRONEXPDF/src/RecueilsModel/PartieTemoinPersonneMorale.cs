@@ -37,9 +37,9 @@ namespace Ralbenex.GALRONEX.PDF.RecueilsModel {
 
         public override NaturePartie NaturePartie {
             get {
-                // Reports PersonnePhysique just like the natural-person type, so NaturePartie does
-                // not tell the two apart.
-                return NaturePartie.PersonnePhysique;
+                // Reports PersonneMorale, so NaturePartie tells it apart from the natural-person
+                // type.
+                return NaturePartie.PersonneMorale;
             }
         }
 
