@@ -113,8 +113,8 @@ namespace Ralbenex.GALRONEX.PDF.RecueilsModel {
                 var res = "0";
                 if (IsSignatureApposee)
                     res = "1";
-                // Throws if EtatCivil is null, unlike the other members of this class.
-                return res + EtatCivil.NomPrenoms;
+                // Without a civil status, only the signature flag sets the order.
+                return res + EtatCivil?.NomPrenoms;
             }
         }
 
