@@ -106,14 +106,14 @@ namespace Ralbenex.GALRONEX.PDF.RecueilsModel {
                 if (partie is PartieTemoinPersonnePhysique) {
                     var itemPersonnePhysique = partie as PartieTemoinPersonnePhysique;
                     // A representant identifier without a Representant object goes to the else
-                    // branch and dereferences a null Representant.
+                    // branch, which then adds no signatory.
                     if (itemPersonnePhysique.Representant == null && string.IsNullOrWhiteSpace(itemPersonnePhysique.IdentifiantRepresentant)) {
                         //Physique sans représentant
                         if (idSignataires.Contains(itemPersonnePhysique.Identifiant))
                             Signataires.AjouterSiNouveau(itemPersonnePhysique);
                     } else {
                         //Physique avec représentant
-                        if (idSignataires.Contains(itemPersonnePhysique.Representant.Identifiant)) {
+                        if (itemPersonnePhysique.Representant != null && idSignataires.Contains(itemPersonnePhysique.Representant.Identifiant)) {
                             Signataires.AjouterSiNouveau(itemPersonnePhysique.Representant);
                             if(itemPersonnePhysique.Representant.PartiesTemoinsRepresentees==null)
                                 itemPersonnePhysique.Representant.PartiesTemoinsRepresentees = new PartiesTemoins();
