@@ -446,32 +446,32 @@ namespace Ralbenex.GALRONEX.WCFContract
         
         [OperationContractAttribute(Name = "SupprimerSeanceADistanceAsync", Action = "http://tempuri.org/ISignatureContract/SupprimerSeanceADistanceAsync", ReplyAction = "http://tempuri.org/ISignatureContract/SupprimerSeanceADistanceResponse")]
         [System.ServiceModel.Web.WebInvokeAttribute(Method = "POST", UriTemplate = "/ActeASigner/SupprimerSeanceADistanceAsync", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json, ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json)]
-        [System.Runtime.InteropServices.DispIdAttribute(880)]
+        [System.Runtime.InteropServices.DispIdAttribute(928)]
         System.Threading.Tasks.Task<Ralbenex.GALRONEX.Services.DataContracts.OSF.SupprimerSeanceADistanceContractReponse> SupprimerSeanceADistanceAsync(Ralbenex.GALRONEX.Services.DataContracts.OSF.SupprimerSeanceADistanceContractParameter parameter);
         
         [OperationContractAttribute(Name = "SupprimerSeanceADistance", Action = "http://tempuri.org/ISignatureContract/SupprimerSeanceADistance", ReplyAction = "http://tempuri.org/ISignatureContract/SupprimerSeanceADistanceResponse")]
         [System.ServiceModel.Web.WebInvokeAttribute(Method = "POST", UriTemplate = "/ActeASigner/SupprimerSeanceADistance", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json, ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json)]
-        [System.Runtime.InteropServices.DispIdAttribute(881)]
+        [System.Runtime.InteropServices.DispIdAttribute(929)]
         Ralbenex.GALRONEX.Services.DataContracts.OSF.SupprimerSeanceADistanceContractReponse SupprimerSeanceADistance(Ralbenex.GALRONEX.Services.DataContracts.OSF.SupprimerSeanceADistanceContractParameter parameter);
         
         [OperationContractAttribute(Name = "SuspendreSeanceADistanceAsync", Action = "http://tempuri.org/ISignatureContract/SuspendreSeanceADistanceAsync", ReplyAction = "http://tempuri.org/ISignatureContract/SuspendreSeanceADistanceResponse")]
         [System.ServiceModel.Web.WebInvokeAttribute(Method = "POST", UriTemplate = "/ActeASigner/SuspendreSeanceADistanceAsync", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json, ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json)]
-        [System.Runtime.InteropServices.DispIdAttribute(896)]
+        [System.Runtime.InteropServices.DispIdAttribute(944)]
         System.Threading.Tasks.Task<Ralbenex.GALRONEX.Services.DataContracts.OSF.SuspendreSeanceADistanceContractReponse> SuspendreSeanceADistanceAsync(Ralbenex.GALRONEX.Services.DataContracts.OSF.SuspendreSeanceADistanceContractParameter parameter);
         
         [OperationContractAttribute(Name = "SuspendreSeanceADistance", Action = "http://tempuri.org/ISignatureContract/SuspendreSeanceADistance", ReplyAction = "http://tempuri.org/ISignatureContract/SuspendreSeanceADistanceResponse")]
         [System.ServiceModel.Web.WebInvokeAttribute(Method = "POST", UriTemplate = "/ActeASigner/SuspendreSeanceADistance", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json, ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json)]
-        [System.Runtime.InteropServices.DispIdAttribute(897)]
+        [System.Runtime.InteropServices.DispIdAttribute(945)]
         Ralbenex.GALRONEX.Services.DataContracts.OSF.SuspendreSeanceADistanceContractReponse SuspendreSeanceADistance(Ralbenex.GALRONEX.Services.DataContracts.OSF.SuspendreSeanceADistanceContractParameter parameter);
         
         [OperationContractAttribute(Name = "ReactiverSeanceADistanceAsync", Action = "http://tempuri.org/ISignatureContract/ReactiverSeanceADistanceAsync", ReplyAction = "http://tempuri.org/ISignatureContract/ReactiverSeanceADistanceResponse")]
         [System.ServiceModel.Web.WebInvokeAttribute(Method = "POST", UriTemplate = "/ActeASigner/ReactiverSeanceADistanceAsync", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json, ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json)]
-        [System.Runtime.InteropServices.DispIdAttribute(912)]
+        [System.Runtime.InteropServices.DispIdAttribute(960)]
         System.Threading.Tasks.Task<Ralbenex.GALRONEX.Services.DataContracts.OSF.ReactiverSeanceADistanceContractReponse> ReactiverSeanceADistanceAsync(Ralbenex.GALRONEX.Services.DataContracts.OSF.ReactiverSeanceADistanceContractParameter parameter);
         
         [OperationContractAttribute(Name = "ReactiverSeanceADistance", Action = "http://tempuri.org/ISignatureContract/ReactiverSeanceADistance", ReplyAction = "http://tempuri.org/ISignatureContract/ReactiverSeanceADistanceResponse")]
         [System.ServiceModel.Web.WebInvokeAttribute(Method = "POST", UriTemplate = "/ActeASigner/ReactiverSeanceADistance", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json, ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json)]
-        [System.Runtime.InteropServices.DispIdAttribute(913)]
+        [System.Runtime.InteropServices.DispIdAttribute(961)]
         Ralbenex.GALRONEX.Services.DataContracts.OSF.ReactiverSeanceADistanceContractReponse ReactiverSeanceADistance(Ralbenex.GALRONEX.Services.DataContracts.OSF.ReactiverSeanceADistanceContractParameter parameter);
         
         /// <summary>
