@@ -335,7 +335,10 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
 
             if (ProjetSignature.Instance.ChronoOffice == null)
+            {
                 response.SetError("Il n'y a aucun dossier ouvert dans l'OSF");
+                return response;
+            }
             // A blank ChronoOffice skips the match and acts on whichever file is open.
             if (!string.IsNullOrWhiteSpace(parameter.ChronoOffice) && ProjetSignature.Instance.ChronoOffice != parameter.ChronoOffice)
             {
