@@ -28,6 +28,15 @@ public class Part012Tests
             Assert.Equal(Erreurs.ErreurGax, erreur?.CodeErreur);
         }
     }
+
+    // A call that comes without its parameters is answered with an error.
+    [Fact]
+    public async Task Service_SansParametres_RepondUneErreur()
+    {
+        var reponse = await new SignatureContractService().GetListeNotesAsync(null);
+        Assert.False(reponse.Success);
+        Assert.Equal("Les paramètres du service ne sont pas définis.", reponse.ErreurMessage);
+    }
 }
 
 [CollectionDefinition("Part012Service", DisableParallelization = true)]
@@ -121,6 +130,7 @@ public class Part012ServiceTests : System.IDisposable
         Assert.Contains("/minutier/actes/2026-M-1/notes/1/etat", _chemins);
         Assert.Contains("/minutier/actes/2026-M-1/mentions/2/etat", _chemins);
     }
+
 }
 
 // The jobs end to end: the service opened by its start, called through WCFConnecteur over REST/JSON, with the back

@@ -141,7 +141,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
-            ValiderCopieExecutoireContractReponse response = new ValiderCopieExecutoireContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
+            ValiderCopieExecutoireContractReponse response = new ValiderCopieExecutoireContractReponse(parameter?.ChronoOffice, parameter?.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter?.CustomDataLRA);
 
             if (parameter == null)
             {
@@ -190,7 +190,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
-            ValiderMentionASignerContractReponse response = new ValiderMentionASignerContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
+            ValiderMentionASignerContractReponse response = new ValiderMentionASignerContractReponse(parameter?.ChronoOffice, parameter?.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter?.CustomDataLRA);
 
             if (parameter == null)
             {
@@ -236,7 +236,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public async Task<ValiderNoteASignerContractReponse> ValiderNoteASignerAsync(OuvrirDossierContractParameter parameter)
         {
-            ValiderNoteASignerContractReponse response = new ValiderNoteASignerContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
+            ValiderNoteASignerContractReponse response = new ValiderNoteASignerContractReponse(parameter?.ChronoOffice, parameter?.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter?.CustomDataLRA);
 
             if (parameter == null)
             {

@@ -20,7 +20,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             // The response echoes ChronoOffice back to the caller, so a client issuing several
             // calls at once can match each answer to its office.
-            InitialiserSeanceADistanceContractReponse reponse = new InitialiserSeanceADistanceContractReponse(parameter.ChronoOffice);
+            InitialiserSeanceADistanceContractReponse reponse = new InitialiserSeanceADistanceContractReponse(parameter?.ChronoOffice);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -56,7 +56,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             // Note the argument order: ChronoMicen comes before ChronoOffice here, unlike the view
             // model constructor below, which takes ChronoOffice first.
-            GetListeNotesContractReponse reponse = new GetListeNotesContractReponse(parameter.ChronoMicen, parameter.ChronoOffice);
+            GetListeNotesContractReponse reponse = new GetListeNotesContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -86,7 +86,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             // The response keeps ChronoMicen and Index, so the caller can tell which copy of which
             // note the result refers to.
-            GetCopieNoteContractReponse reponse = new GetCopieNoteContractReponse(parameter.ChronoMicen, parameter.Index, parameter.ChronoOffice);
+            GetCopieNoteContractReponse reponse = new GetCopieNoteContractReponse(parameter?.ChronoMicen, parameter?.Index, parameter?.ChronoOffice);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -115,7 +115,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         public async Task<GetAttestationSignatureNoteContractReponse> GetAttestationSignatureNoteAsync(
             GetAttestationSignatureNoteContractParameter parameter)
         {
-            GetAttestationSignatureNoteContractReponse reponse = new GetAttestationSignatureNoteContractReponse(parameter.ChronoMicen, parameter.Index, parameter.ChronoOffice);
+            GetAttestationSignatureNoteContractReponse reponse = new GetAttestationSignatureNoteContractReponse(parameter?.ChronoMicen, parameter?.Index, parameter?.ChronoOffice);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -146,7 +146,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMentionAsync(
             GetAttestationSignatureMentionContractParameter parameter)
         {
-            GetAttestationSignatureMentionContractReponse reponse = new GetAttestationSignatureMentionContractReponse(parameter.ChronoMicen, parameter.Index, parameter.ChronoOffice);
+            GetAttestationSignatureMentionContractReponse reponse = new GetAttestationSignatureMentionContractReponse(parameter?.ChronoMicen, parameter?.Index, parameter?.ChronoOffice);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -175,7 +175,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             // Unlike the attestation responses, the proof-of-deposit responses take ChronoOffice
             // before Index. Keep this order in step with the response constructor.
-            GetPreuveDepotNoteContractReponse reponse = new GetPreuveDepotNoteContractReponse(parameter.ChronoMicen, parameter.ChronoOffice, parameter.Index);
+            GetPreuveDepotNoteContractReponse reponse = new GetPreuveDepotNoteContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice, parameter?.Index);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -206,7 +206,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         public async Task<GetPreuveDepotMentionContractReponse> GetPreuveDepotMentionAsync(
             GetPreuveDepotMentionContractParameter parameter)
         {
-            GetPreuveDepotMentionContractReponse reponse = new GetPreuveDepotMentionContractReponse(parameter.ChronoMicen, parameter.ChronoOffice, parameter.Index);
+            GetPreuveDepotMentionContractReponse reponse = new GetPreuveDepotMentionContractReponse(parameter?.ChronoMicen, parameter?.ChronoOffice, parameter?.Index);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -235,7 +235,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             // State queries are keyed by SeanceId, the session identifier that
             // InitialiserSeanceADistance returns on success.
-            GetEtatSeanceADistanceContractReponse reponse = new GetEtatSeanceADistanceContractReponse(parameter.ChronoOffice, parameter.SeanceId);
+            GetEtatSeanceADistanceContractReponse reponse = new GetEtatSeanceADistanceContractReponse(parameter?.ChronoOffice, parameter?.SeanceId);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -267,7 +267,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         {
             // Starting a session needs the SeanceId obtained from InitialiserSeanceADistance. Its
             // state can then be followed with GetEtatSeanceADistance.
-            DemarrerSeanceADistanceContractReponse reponse = new DemarrerSeanceADistanceContractReponse(parameter.ChronoOffice, parameter.SeanceId);
+            DemarrerSeanceADistanceContractReponse reponse = new DemarrerSeanceADistanceContractReponse(parameter?.ChronoOffice, parameter?.SeanceId);
             if (parameter == null)
             {
                 reponse.SetError("Les paramètres du service ne sont pas définis.");

@@ -119,7 +119,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 		public async Task<DemarrerSeanceADistanceContractReponse> DemarrerSeanceADistanceAsync(DemarrerSeanceADistanceContractParameter parameter)
 		{
-			DemarrerSeanceADistanceContractReponse reponse = new DemarrerSeanceADistanceContractReponse(parameter.ChronoOffice, parameter.SeanceId);
+			DemarrerSeanceADistanceContractReponse reponse = new DemarrerSeanceADistanceContractReponse(parameter?.ChronoOffice, parameter?.SeanceId);
 			if (parameter == null)
 			{
 				reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -152,7 +152,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 		public async Task<SupprimerSeanceADistanceContractReponse> SupprimerSeanceADistanceAsync(SupprimerSeanceADistanceContractParameter parameter)
 		{
-			SupprimerSeanceADistanceContractReponse reponse = new SupprimerSeanceADistanceContractReponse(parameter.ChronoOffice, parameter.SeanceId);
+			SupprimerSeanceADistanceContractReponse reponse = new SupprimerSeanceADistanceContractReponse(parameter?.ChronoOffice, parameter?.SeanceId);
 			if (parameter == null)
 			{
 				reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -185,7 +185,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 		public async Task<SuspendreSeanceADistanceContractReponse> SuspendreSeanceADistanceAsync(SuspendreSeanceADistanceContractParameter parameter)
 		{
-			SuspendreSeanceADistanceContractReponse reponse = new SuspendreSeanceADistanceContractReponse(parameter.ChronoOffice, parameter.SeanceId);
+			SuspendreSeanceADistanceContractReponse reponse = new SuspendreSeanceADistanceContractReponse(parameter?.ChronoOffice, parameter?.SeanceId);
 			if (parameter == null)
 			{
 				reponse.SetError("Les paramètres du service ne sont pas définis.");
@@ -218,7 +218,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 		public async Task<ReactiverSeanceADistanceContractReponse> ReactiverSeanceADistanceAsync(ReactiverSeanceADistanceContractParameter parameter)
 		{
-			ReactiverSeanceADistanceContractReponse reponse = new ReactiverSeanceADistanceContractReponse(parameter.ChronoOffice, parameter.SeanceId);
+			ReactiverSeanceADistanceContractReponse reponse = new ReactiverSeanceADistanceContractReponse(parameter?.ChronoOffice, parameter?.SeanceId);
 			if (parameter == null)
 			{
 				reponse.SetError("Les paramètres du service ne sont pas définis.");
