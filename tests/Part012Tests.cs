@@ -131,6 +131,27 @@ public class Part012ServiceTests : System.IDisposable
         Assert.Contains("/minutier/actes/2026-M-1/mentions/2/etat", _chemins);
     }
 
+    // The drafting software calls a synchronous operation from its window's thread, which runs what is posted to it
+    // only once it is free again: the answer comes back.
+    [Fact]
+    public void OperationSynchrone_DepuisLeFilDUneFenetre_Repond()
+    {
+        GetPreuveDepotNoteContractReponse preuve = null;
+        var fil = new System.Threading.Thread(() =>
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new FilDeFenetre());
+            preuve = Connecteur().GetPreuveDepotNote(new GetPreuveDepotNoteContractParameter(User(), "2026-M-1", Environnement.Test, "0123456", "1"));
+        }) { IsBackground = true };
+        fil.Start();
+        Assert.True(fil.Join(30000));
+        Assert.Equal(Preuve, preuve?.PreuveDepot);
+    }
+
+    private sealed class FilDeFenetre : System.Threading.SynchronizationContext
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<System.Action> _file = new System.Collections.Concurrent.ConcurrentQueue<System.Action>();
+        public override void Post(System.Threading.SendOrPostCallback d, object state) => _file.Enqueue(() => d(state));
+    }
 }
 
 // The jobs end to end: the service opened by its start, called through WCFConnecteur over REST/JSON, with the back

@@ -52,7 +52,16 @@ namespace Ralbenex.GALRONEX.WCFContract
 						var serviceClient = new SignatureContractClient();
 						// The service's own response object replaces the local one. Errors the
 						// service reports inside it pass through unchanged.
-						reponse = await serviceClient.GetPreuveDepotNoteAsync(parameter);
+						try
+						{
+							reponse = await serviceClient.GetPreuveDepotNoteAsync(parameter);
+							serviceClient.Close();
+						}
+						catch
+						{
+							serviceClient.Abort();
+							throw;
+						}
 						break;
 				}
 			}
@@ -72,7 +81,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetPreuveDepotNoteContractReponse GetPreuveDepotNote(Services.DataContracts.OSF.GetPreuveDepotNoteContractParameter parameter)
 		{
-			return GetPreuveDepotNoteAsync(parameter).Result;
+			return Task.Run(() => GetPreuveDepotNoteAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
@@ -112,7 +121,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetPreuveDepotMentionContractReponse GetPreuveDepotMention(Services.DataContracts.OSF.GetPreuveDepotMentionContractParameter parameter)
 		{
-			return GetPreuveDepotMentionAsync(parameter).Result;
+			return Task.Run(() => GetPreuveDepotMentionAsync(parameter)).Result;
 		}
 
 
@@ -155,7 +164,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetEtatSeanceADistanceContractReponse GetEtatSeanceADistance(Services.DataContracts.OSF.GetEtatSeanceADistanceContractParameter parameter)
 		{
-			return GetEtatSeanceADistanceAsync(parameter).Result;
+			return Task.Run(() => GetEtatSeanceADistanceAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
@@ -199,7 +208,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.ChoisirSeanceEtSignerADistanceContractReponse ChoisirSeanceEtSignerADistance(Services.DataContracts.OSF.ChoisirSeanceEtSignerADistanceContractParameter parameter)
 		{
-			return ChoisirSeanceEtSignerADistanceAsync(parameter).Result;
+			return Task.Run(() => ChoisirSeanceEtSignerADistanceAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
@@ -240,7 +249,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.AdministrerDroitsMicenContractReponse AdministrerDroitsMicen(Services.DataContracts.OSF.AdministrerDroitsMicenContractParameter parameter)
 		{
-			return AdministrerDroitsMicenAsync(parameter).Result;
+			return Task.Run(() => AdministrerDroitsMicenAsync(parameter)).Result;
 		}
 
 
@@ -282,7 +291,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetCleRealConnecteeContractReponse GetCleRealConnectee(Services.DataContracts.OSF.GetCleRealConnecteeContractParameter parameter)
 		{
-			return GetCleRealConnecteeAsync(parameter).Result;
+			return Task.Run(() => GetCleRealConnecteeAsync(parameter)).Result;
 		}
 
 
@@ -325,7 +334,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetEtatActeContractReponse GetEtatActe(Services.DataContracts.OSF.GetEtatActeContractParameter parameter)
 		{
-			return GetEtatActeAsync(parameter).Result;
+			return Task.Run(() => GetEtatActeAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
@@ -366,7 +375,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetEtatNoteContractReponse GetEtatNote(Services.DataContracts.OSF.GetEtatNoteContractParameter parameter)
 		{
-			return GetEtatNoteAsync(parameter).Result;
+			return Task.Run(() => GetEtatNoteAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
@@ -406,7 +415,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.GetEtatMentionContractReponse GetEtatMention(Services.DataContracts.OSF.GetEtatMentionContractParameter parameter)
 		{
-			return GetEtatMentionAsync(parameter).Result;
+			return Task.Run(() => GetEtatMentionAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.partial.cs is kept
@@ -450,7 +459,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.Common.ContractReponseBase AnticiperTelechargementMinute(Services.DataContracts.OSF.AnticiperTelechargementMinuteContractParameter parameter)
 		{
-			return AnticiperTelechargementMinuteAsync(parameter).Result;
+			return Task.Run(() => AnticiperTelechargementMinuteAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
@@ -491,7 +500,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.DemarrerSeanceADistanceContractReponse DemarrerSeanceADistance(Services.DataContracts.OSF.DemarrerSeanceADistanceContractParameter parameter)
 		{
-			return DemarrerSeanceADistanceAsync(parameter).Result;
+			return Task.Run(() => DemarrerSeanceADistanceAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
@@ -532,7 +541,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.SupprimerSeanceADistanceContractReponse SupprimerSeanceADistance(Services.DataContracts.OSF.SupprimerSeanceADistanceContractParameter parameter)
 		{
-			return SupprimerSeanceADistanceAsync(parameter).Result;
+			return Task.Run(() => SupprimerSeanceADistanceAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
@@ -573,7 +582,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.SuspendreSeanceADistanceContractReponse SuspendreSeanceADistance(Services.DataContracts.OSF.SuspendreSeanceADistanceContractParameter parameter)
 		{
-			return SuspendreSeanceADistanceAsync(parameter).Result;
+			return Task.Run(() => SuspendreSeanceADistanceAsync(parameter)).Result;
 		}
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
@@ -614,7 +623,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.ReactiverSeanceADistanceContractReponse ReactiverSeanceADistance(Services.DataContracts.OSF.ReactiverSeanceADistanceContractParameter parameter)
 		{
-			return ReactiverSeanceADistanceAsync(parameter).Result;
+			return Task.Run(() => ReactiverSeanceADistanceAsync(parameter)).Result;
 		}
 
 		/// <summary>
@@ -653,7 +662,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.NotifierModificationActeASignerContractReponse NotifierModificationActeASigner(Services.DataContracts.OSF.NotifierModificationActeASignerContractParameter parameter)
 		{
-			return NotifierModificationActeASignerAsync(parameter).Result;
+			return Task.Run(() => NotifierModificationActeASignerAsync(parameter)).Result;
 		}
 
 		/// <summary>
@@ -692,7 +701,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.SignerADistanceNotaireParticipantContractReponse SignerADistanceNotaireParticipant(Services.DataContracts.OSF.SignerADistanceNotaireParticipantContractParameter parameter)
 		{
-			return SignerADistanceNotaireParticipantAsync(parameter).Result;
+			return Task.Run(() => SignerADistanceNotaireParticipantAsync(parameter)).Result;
 		}
 
 		/// <summary>
@@ -731,7 +740,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 		/// </summary>
 		public Services.DataContracts.OSF.AnnulerSignatureNotaireContractReponse AnnulerSignatureNotaire(Services.DataContracts.OSF.AnnulerSignatureNotaireContractParameter parameter)
 		{
-			return AnnulerSignatureNotaireAsync(parameter).Result;
+			return Task.Run(() => AnnulerSignatureNotaireAsync(parameter)).Result;
 		}
 	}
 }

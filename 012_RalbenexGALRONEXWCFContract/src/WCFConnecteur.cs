@@ -83,11 +83,11 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         }
         /// <summary>
-        /// .Result blocks the calling thread until the POST completes. If the await inside
-        /// PingAsync needs to resume on a context held by this blocked thread, the call never
-        /// returns.
+        /// .Result blocks the calling thread until the POST completes. PingAsync runs on the
+        /// thread pool, so its awaits do not need to resume on a context held by this blocked
+        /// thread.
         /// </summary>
-        public PingContractReponse Ping(PingContractParameter parameter) => PingAsync(parameter).Result;
+        public PingContractReponse Ping(PingContractParameter parameter) => Task.Run(() => PingAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<OuvrirConfigurationOSFContractReponse> OuvrirConfigurationOSFAsync(OuvrirConfigurationOSFContractParameter parameter)
@@ -96,13 +96,13 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public OuvrirConfigurationOSFContractReponse OuvrirConfigurationOSF(OuvrirConfigurationOSFContractParameter parameter) => OuvrirConfigurationOSFAsync(parameter).Result;
+        public OuvrirConfigurationOSFContractReponse OuvrirConfigurationOSF(OuvrirConfigurationOSFContractParameter parameter) => Task.Run(() => OuvrirConfigurationOSFAsync(parameter)).Result;
 
         /// <summary>
         /// The blocking FermerDossier is declared apart from FermerDossierAsync further below, but
         /// it behaves like every other pair.
         /// </summary>
-        public FermerDossierContractReponse FermerDossier(FermerDossierContractParameter parameter) => FermerDossierAsync(parameter).Result;
+        public FermerDossierContractReponse FermerDossier(FermerDossierContractParameter parameter) => Task.Run(() => FermerDossierAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
@@ -111,7 +111,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public GetAnnuaireOfficesContractReponse GetAnnuaireOffices(GetAnnuaireOfficesContractParameter parameter) => GetAnnuaireOfficesAsync(parameter).Result;
+        public GetAnnuaireOfficesContractReponse GetAnnuaireOffices(GetAnnuaireOfficesContractParameter parameter) => Task.Run(() => GetAnnuaireOfficesAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
@@ -120,7 +120,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public GetAttestationSignatureActeContractReponse GetAttestationSignatureActe(GetAttestationSignatureActeContractParameter parameter) => GetAttestationSignatureActeAsync(parameter).Result;
+        public GetAttestationSignatureActeContractReponse GetAttestationSignatureActe(GetAttestationSignatureActeContractParameter parameter) => Task.Run(() => GetAttestationSignatureActeAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<GetChronoMicenContractReponse> GetChronoMicenAsync(GetChronoMicenContractParameter parameter)
@@ -129,7 +129,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public GetChronoMicenContractReponse GetChronoMicen(GetChronoMicenContractParameter parameter) => GetChronoMicenAsync(parameter).Result;
+        public GetChronoMicenContractReponse GetChronoMicen(GetChronoMicenContractParameter parameter) => Task.Run(() => GetChronoMicenAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
         public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
@@ -138,7 +138,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public SearchActeContractReponse SearchActe(SearchActeContractParameter parameter) => SearchActeAsync(parameter).Result;
+        public SearchActeContractReponse SearchActe(SearchActeContractParameter parameter) => Task.Run(() => SearchActeAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         /// <summary>
@@ -154,7 +154,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public ContractReponseBase GetCopieSimpleIntegrale(OuvrirDossierContractParameter parameter) => GetCopieSimpleIntegraleAsync(parameter).Result;
+        public ContractReponseBase GetCopieSimpleIntegrale(OuvrirDossierContractParameter parameter) => Task.Run(() => GetCopieSimpleIntegraleAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
@@ -163,7 +163,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public GetPreuveDepotActeContractReponse GetPreuveDepotActe(GetPreuveDepotActeContractParameter parameter) => GetPreuveDepotActeAsync(parameter).Result;
+        public GetPreuveDepotActeContractReponse GetPreuveDepotActe(GetPreuveDepotActeContractParameter parameter) => Task.Run(() => GetPreuveDepotActeAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)
@@ -172,7 +172,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public InitialiserSeanceADistanceContractReponse InitialiserSeanceADistance(InitialiserSeanceADistanceContractParameter parameter) => InitialiserSeanceADistanceAsync(parameter).Result;
+        public InitialiserSeanceADistanceContractReponse InitialiserSeanceADistance(InitialiserSeanceADistanceContractParameter parameter) => Task.Run(() => InitialiserSeanceADistanceAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
         public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
@@ -181,7 +181,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public ListeSeancesSignatureADistanceContractReponse ListeSeancesSignatureADistance(ListeSeancesSignatureADistanceContractParameter parameter) => ListeSeancesSignatureADistanceAsync(parameter).Result;
+        public ListeSeancesSignatureADistanceContractReponse ListeSeancesSignatureADistance(ListeSeancesSignatureADistanceContractParameter parameter) => Task.Run(() => ListeSeancesSignatureADistanceAsync(parameter)).Result;
 
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
@@ -191,7 +191,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public MoveActeContractReponse MoveActe(MoveActeContractParameter parameter) => MoveActeAsync(parameter).Result;
+        public MoveActeContractReponse MoveActe(MoveActeContractParameter parameter) => Task.Run(() => MoveActeAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
@@ -200,7 +200,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public ContractReponseBase OuvrirDossier(OuvrirDossierContractParameter parameter) => OuvrirDossierAsync(parameter).Result;
+        public ContractReponseBase OuvrirDossier(OuvrirDossierContractParameter parameter) => Task.Run(() => OuvrirDossierAsync(parameter)).Result;
 
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
@@ -210,7 +210,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public SelectMembreOfficeContractReponse SelectMembreOffice(SelectMembreOfficeContractParameter parameter) => SelectMembreOfficeAsync(parameter).Result;
+        public SelectMembreOfficeContractReponse SelectMembreOffice(SelectMembreOfficeContractParameter parameter) => Task.Run(() => SelectMembreOfficeAsync(parameter)).Result;
 
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
@@ -225,7 +225,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public ValiderActeASignerContractReponse ValiderActeASigner(OuvrirDossierContractParameter parameter) => ValiderActeASignerAsync(parameter).Result;
+        public ValiderActeASignerContractReponse ValiderActeASigner(OuvrirDossierContractParameter parameter) => Task.Run(() => ValiderActeASignerAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
@@ -234,7 +234,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public ValiderMentionASignerContractReponse ValiderMentionASigner(OuvrirDossierContractParameter parameter) => ValiderMentionASignerAsync(parameter).Result;
+        public ValiderMentionASignerContractReponse ValiderMentionASigner(OuvrirDossierContractParameter parameter) => Task.Run(() => ValiderMentionASignerAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
@@ -243,14 +243,14 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public ValiderCopieExecutoireContractReponse ValiderCopieExecutoire(OuvrirDossierContractParameter parameter) => ValiderCopieExecutoireAsync(parameter).Result;
+        public ValiderCopieExecutoireContractReponse ValiderCopieExecutoire(OuvrirDossierContractParameter parameter) => Task.Run(() => ValiderCopieExecutoireAsync(parameter)).Result;
 
         public async Task<ValiderNoteASignerContractReponse> ValiderNoteASignerAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderNoteASignerContractReponse>(this, parameter);
         }
 
-        public ValiderNoteASignerContractReponse ValiderNoteASigner(OuvrirDossierContractParameter parameter) => ValiderNoteASignerAsync(parameter).Result;
+        public ValiderNoteASignerContractReponse ValiderNoteASigner(OuvrirDossierContractParameter parameter) => Task.Run(() => ValiderNoteASignerAsync(parameter)).Result;
 
         public async Task<FermerDossierContractReponse> FermerDossierAsync(FermerDossierContractParameter parameter)
         {
@@ -262,21 +262,21 @@ namespace Ralbenex.GALRONEX.WCFContract
             return await HttpPostJson.CallMethod<GetListeNotesContractParameter, GetListeNotesContractReponse>(this, parameter);
         }
 
-        public GetListeNotesContractReponse GetListeNotes(GetListeNotesContractParameter parameter) => GetListeNotesAsync(parameter).Result;
+        public GetListeNotesContractReponse GetListeNotes(GetListeNotesContractParameter parameter) => Task.Run(() => GetListeNotesAsync(parameter)).Result;
 
         public async Task<GetCopieNoteContractReponse> GetCopieNoteAsync(GetCopieNoteContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetCopieNoteContractParameter, GetCopieNoteContractReponse>(this, parameter);
         }
 
-        public GetCopieNoteContractReponse GetCopieNote(GetCopieNoteContractParameter parameter) => GetCopieNoteAsync(parameter).Result;
+        public GetCopieNoteContractReponse GetCopieNote(GetCopieNoteContractParameter parameter) => Task.Run(() => GetCopieNoteAsync(parameter)).Result;
 
         public async Task<GetAttestationSignatureNoteContractReponse> GetAttestationSignatureNoteAsync(GetAttestationSignatureNoteContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAttestationSignatureNoteContractParameter, GetAttestationSignatureNoteContractReponse>(this, parameter);
         }
 
-        public GetAttestationSignatureNoteContractReponse GetAttestationSignatureNote(GetAttestationSignatureNoteContractParameter parameter) => GetAttestationSignatureNoteAsync(parameter).Result;
+        public GetAttestationSignatureNoteContractReponse GetAttestationSignatureNote(GetAttestationSignatureNoteContractParameter parameter) => Task.Run(() => GetAttestationSignatureNoteAsync(parameter)).Result;
 
 #if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
         public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMentionAsync(GetAttestationSignatureMentionContractParameter parameter)
@@ -285,7 +285,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-        public GetAttestationSignatureMentionContractReponse GetAttestationSignatureMention(GetAttestationSignatureMentionContractParameter parameter) => GetAttestationSignatureMentionAsync(parameter).Result;
+        public GetAttestationSignatureMentionContractReponse GetAttestationSignatureMention(GetAttestationSignatureMentionContractParameter parameter) => Task.Run(() => GetAttestationSignatureMentionAsync(parameter)).Result;
 
     }
 }
