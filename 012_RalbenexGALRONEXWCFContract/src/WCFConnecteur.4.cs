@@ -17,8 +17,8 @@ namespace Ralbenex.GALRONEX.WCFContract
     {
         /// <summary>
         /// Returns a default ContractReponseBase when the call fails or the configured technology
-        /// matches no case. Unlike the other methods, the exception is only traced and not put in
-        /// the response, so a caller cannot tell a failure from an empty answer.
+        /// matches no case. As in the other methods, the exception is traced and put in the
+        /// response, so a caller can tell a failure from an empty answer.
         /// </summary>
         public async Task<ContractReponseBase> GetCopieSimpleIntegraleAsync(OuvrirDossierContractParameter parameter)
         {
@@ -52,6 +52,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             catch (Exception ex)
             {
                 Trace.TraceException(ex);
+                reponse.SetConnecteurException(ex);
             }
 
             // This is also reached when CommunicationTechnology is neither REST nor WCF, since the
