@@ -37,6 +37,16 @@ public class Part012Tests
         Assert.False(reponse.Success);
         Assert.Equal("Les paramètres du service ne sont pas définis.", reponse.ErreurMessage);
     }
+
+    // The OSF is not started: the refused opening says why.
+    [Fact]
+    public async Task OuvrirDossier_SansOsf_DonneLErreur()
+    {
+        var connecteur = new WCFConnecteur(CommunicationTechnology.REST, ServicesAddresses.WCFBaseAddressOSF(null, ServicesAddresses.FindFreePort().ToString()));
+        var reponse = await connecteur.OuvrirDossierAsync(new OuvrirDossierContractParameter());
+        Assert.False(reponse.Success);
+        Assert.False(string.IsNullOrEmpty(reponse.ErreurMessage));
+    }
 }
 
 [CollectionDefinition("Part012Service", DisableParallelization = true)]

@@ -15,8 +15,8 @@ namespace Ralbenex.GALRONEX.WCFContract
     public partial class WCFConnecteur : ISignatureContract
     {
         /// <summary>
-        /// Any failure here is only traced, so the caller gets an empty ContractReponseBase with no
-        /// error recorded, unlike the other methods, which record it in their response.
+        /// Any failure here is traced and recorded in the returned ContractReponseBase, as the other
+        /// methods record it in their response.
         /// </summary>
         public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
         {
@@ -53,6 +53,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             catch (Exception ex)
             {
                 Trace.TraceException(ex);
+                reponse.SetConnecteurException(ex);
             }
 
             // This is also reached when CommunicationTechnology matches neither case.
