@@ -646,7 +646,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 						break;
 					case CommunicationTechnology.WCF:
 						var serviceClient = new SignatureContractClient();
-						reponse = await serviceClient.NotifierModificationActeASignerAsync(parameter);
+						try
+						{
+							reponse = await serviceClient.NotifierModificationActeASignerAsync(parameter);
+						}
+						finally
+						{
+							FermerSignatureClient(serviceClient);
+						}
 						break;
 				}
 			}
@@ -685,7 +692,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 						break;
 					case CommunicationTechnology.WCF:
 						var serviceClient = new SignatureContractClient();
-						reponse = await serviceClient.SignerADistanceNotaireParticipantAsync(parameter);
+						try
+						{
+							reponse = await serviceClient.SignerADistanceNotaireParticipantAsync(parameter);
+						}
+						finally
+						{
+							FermerSignatureClient(serviceClient);
+						}
 						break;
 				}
 			}
@@ -724,7 +738,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 						break;
 					case CommunicationTechnology.WCF:
 						var serviceClient = new SignatureContractClient();
-						reponse = await serviceClient.AnnulerSignatureNotaireAsync(parameter);
+						try
+						{
+							reponse = await serviceClient.AnnulerSignatureNotaireAsync(parameter);
+						}
+						finally
+						{
+							FermerSignatureClient(serviceClient);
+						}
 						break;
 				}
 			}

@@ -46,9 +46,16 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<OuvrirConfigurationOSFContractReponse>(resultat.StringValue);
 
                     case CommunicationTechnology.Wcf:
-                        // A new client is created per call and is not closed or disposed here.
+                        // A new client is created per call and is closed, or aborted if faulted, once the call ends.
                         var client = new SignatureContractClient();
-                        return await client.OuvrirConfigurationOSFAsync(parameter);
+                        try
+                        {
+                            return await client.OuvrirConfigurationOSFAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch(Exception e)
@@ -74,7 +81,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<GetAnnuaireOfficesContractReponse>(resultat.StringValue);
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        return await client.GetAnnuaireOfficesAsync(parameter);
+                        try
+                        {
+                            return await client.GetAnnuaireOfficesAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch(Exception e)
@@ -104,7 +118,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        return await client.GetChronoMicenAsync(parameter);
+                        try
+                        {
+                            return await client.GetChronoMicenAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch(Exception e)
@@ -134,7 +155,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        return await client.GetAttestationSignatureActeAsync(parameter);
+                        try
+                        {
+                            return await client.GetAttestationSignatureActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch(Exception e)
@@ -163,7 +191,14 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        return await client.SearchActeAsync(parameter);
+                        try
+                        {
+                            return await client.SearchActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch(Exception e)

@@ -44,9 +44,16 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<ContractReponseBase>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        // A new client is created for each call and is never closed or disposed
-                        // here.
-                        return await wcf.GetCopieSimpleIntegraleAsync(parameter);
+                        // A new client is created for each call and is closed, or aborted if
+                        // faulted, once the call ends.
+                        try
+                        {
+                            return await wcf.GetCopieSimpleIntegraleAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -79,7 +86,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<GetPreuveDepotActeContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.GetPreuveDepotActeAsync(parameter);
+                        try
+                        {
+                            return await wcf.GetPreuveDepotActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -110,7 +124,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<InitialiserSeanceADistanceContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.InitialiserSeanceADistanceAsync(parameter);
+                        try
+                        {
+                            return await wcf.InitialiserSeanceADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -139,7 +160,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<ListeSeancesSignatureADistanceContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.ListeSeancesSignatureADistanceAsync(parameter);
+                        try
+                        {
+                            return await wcf.ListeSeancesSignatureADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -168,7 +196,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<MoveActeContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.MoveActeAsync(parameter);
+                        try
+                        {
+                            return await wcf.MoveActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)

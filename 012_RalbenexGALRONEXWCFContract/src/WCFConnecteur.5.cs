@@ -47,7 +47,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         // Each call creates a new SOAP client with its default configuration.
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.OuvrirDossierAsync(parameter);
+                        try
+                        {
+                            return await client.OuvrirDossierAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -86,7 +93,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.SelectMembreOfficeAsync(parameter);
+                        try
+                        {
+                            return await client.SelectMembreOfficeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -126,7 +140,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.ValiderActeASignerAsync(parameter);
+                        try
+                        {
+                            return await client.ValiderActeASignerAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -164,7 +185,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.ValiderMentionASignerAsync(parameter);
+                        try
+                        {
+                            return await client.ValiderMentionASignerAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -202,7 +230,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.ValiderCopieExecutoireAsync(parameter);
+                        try
+                        {
+                            return await client.ValiderCopieExecutoireAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)

@@ -54,13 +54,20 @@ namespace Ralbenex.GALRONEX.WCFContract
 					case CommunicationTechnology.LANWCFCustomData:
 						{
 							// A new service client is created on each call from its default
-							// configuration and is not closed or disposed here.
+							// configuration and is closed, or aborted if faulted, once the call ends.
 							SignatureContractClient client = new SignatureContractClient();
 
 							// The service result replaces the pre-built response; a null result is
 							// returned unchanged.
-							reponse = await client.ValiderNoteASignerAsync(parameter);
-							return reponse;
+							try
+							{
+								reponse = await client.ValiderNoteASignerAsync(parameter);
+								return reponse;
+							}
+							finally
+							{
+								FermerSignatureClient(client);
+							}
 						}
 
 					// An unknown communication mode falls through and returns the pre-built
@@ -109,8 +116,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							reponse = await client.FermerDossierAsync(parameter);
-							return reponse;
+							try
+							{
+								reponse = await client.FermerDossierAsync(parameter);
+								return reponse;
+							}
+							finally
+							{
+								FermerSignatureClient(client);
+							}
 						}
 
 					default:
@@ -154,8 +168,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							reponse = await client.GetListeNotesAsync(parameter);
-							return reponse;
+							try
+							{
+								reponse = await client.GetListeNotesAsync(parameter);
+								return reponse;
+							}
+							finally
+							{
+								FermerSignatureClient(client);
+							}
 						}
 
 					default:
@@ -199,8 +220,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							reponse = await client.GetCopieNoteAsync(parameter);
-							return reponse;
+							try
+							{
+								reponse = await client.GetCopieNoteAsync(parameter);
+								return reponse;
+							}
+							finally
+							{
+								FermerSignatureClient(client);
+							}
 						}
 
 					default:
@@ -244,8 +272,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							reponse = await client.GetAttestationSignatureNoteAsync(parameter);
-							return reponse;
+							try
+							{
+								reponse = await client.GetAttestationSignatureNoteAsync(parameter);
+								return reponse;
+							}
+							finally
+							{
+								FermerSignatureClient(client);
+							}
 						}
 
 					default:
@@ -289,8 +324,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							reponse = await client.GetAttestationSignatureMentionAsync(parameter);
-							return reponse;
+							try
+							{
+								reponse = await client.GetAttestationSignatureMentionAsync(parameter);
+								return reponse;
+							}
+							finally
+							{
+								FermerSignatureClient(client);
+							}
 						}
 
 					// Unlike the other methods, an unknown communication mode is raised here and
@@ -306,6 +348,21 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 
 			return reponse;
+		}
+
+		private static void FermerSignatureClient(ICommunicationObject client)
+		{
+			try
+			{
+				if (client.State == CommunicationState.Faulted)
+					client.Abort();
+				else
+					client.Close();
+			}
+			catch (Exception)
+			{
+				client.Abort();
+			}
 		}
 	}
 }

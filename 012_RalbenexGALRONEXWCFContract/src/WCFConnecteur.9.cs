@@ -63,9 +63,16 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Microsoft:
                         {
-                            // A new SOAP client per call; it is not closed or disposed here.
+                            // A new SOAP client per call, closed, or aborted if faulted, once the call ends.
                             SignatureContractClient _client = new SignatureContractClient();
-                            _reponse = await _client.NotifierModificationActeASignerAsync(parameter);
+                            try
+                            {
+                                _reponse = await _client.NotifierModificationActeASignerAsync(parameter);
+                            }
+                            finally
+                            {
+                                FermerSignatureClient(_client);
+                            }
                             break;
                         }
                 }
@@ -104,7 +111,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.Microsoft:
                         {
                             SignatureContractClient _client = new SignatureContractClient();
-                            _reponse = await _client.SignerADistanceNotaireParticipantAsync(parameter);
+                            try
+                            {
+                                _reponse = await _client.SignerADistanceNotaireParticipantAsync(parameter);
+                            }
+                            finally
+                            {
+                                FermerSignatureClient(_client);
+                            }
                             break;
                         }
                 }
@@ -147,7 +161,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.Microsoft:
                         {
                             SignatureContractClient _client = new SignatureContractClient();
-                            _reponse = await _client.AnnulerSignatureNotaireAsync(parameter);
+                            try
+                            {
+                                _reponse = await _client.AnnulerSignatureNotaireAsync(parameter);
+                            }
+                            finally
+                            {
+                                FermerSignatureClient(_client);
+                            }
                             break;
                         }
                 }
