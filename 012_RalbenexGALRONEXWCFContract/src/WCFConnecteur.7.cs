@@ -41,10 +41,17 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetAttestationSignatureMentionContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						// The client is created per call with its default configuration and is
-						// never closed or disposed here.
+						// closed, or aborted if faulted, once the call completes.
 						var client = new SignatureContractClient();
-						var wcfResult = await client.GetAttestationSignatureMentionAsync(parameter);
-						return wcfResult;
+						try
+						{
+							var wcfResult = await client.GetAttestationSignatureMentionAsync(parameter);
+							return wcfResult;
+						}
+						finally
+						{
+							FermerSignatureClient(client);
+						}
 				}
 			}
 			catch (Exception ex)
@@ -70,8 +77,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetPreuveDepotNoteContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await client.GetPreuveDepotNoteAsync(parameter);
-						return wcfResult;
+						try
+						{
+							var wcfResult = await client.GetPreuveDepotNoteAsync(parameter);
+							return wcfResult;
+						}
+						finally
+						{
+							FermerSignatureClient(client);
+						}
 				}
 			}
 			catch (Exception ex)
@@ -95,8 +109,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetPreuveDepotMentionContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await client.GetPreuveDepotMentionAsync(parameter);
-						return wcfResult;
+						try
+						{
+							var wcfResult = await client.GetPreuveDepotMentionAsync(parameter);
+							return wcfResult;
+						}
+						finally
+						{
+							FermerSignatureClient(client);
+						}
 				}
 			}
 			catch (Exception ex)
@@ -120,8 +141,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetEtatSeanceADistanceContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await client.GetEtatSeanceADistanceAsync(parameter);
-						return wcfResult;
+						try
+						{
+							var wcfResult = await client.GetEtatSeanceADistanceAsync(parameter);
+							return wcfResult;
+						}
+						finally
+						{
+							FermerSignatureClient(client);
+						}
 				}
 			}
 			catch(Exception ex)
@@ -149,8 +177,15 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<ChoisirSeanceEtSignerADistanceContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await client.ChoisirSeanceEtSignerADistanceAsync(parameter);
-						return wcfResult;
+						try
+						{
+							var wcfResult = await client.ChoisirSeanceEtSignerADistanceAsync(parameter);
+							return wcfResult;
+						}
+						finally
+						{
+							FermerSignatureClient(client);
+						}
 				}
 			}
 			catch (Exception ex)
