@@ -32,7 +32,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        result = await client.AnticiperTelechargementMinuteAsync(parameter);
+                        try
+                        {
+                            result = await client.AnticiperTelechargementMinuteAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -76,10 +83,17 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        // The awaited service response replaces the prebuilt one; if the await
-                        // throws, the prebuilt response keeps its identifiers and receives the
-                        // exception.
-                        result = await client.DemarrerSeanceADistanceAsync(parameter);
+                        try
+                        {
+                            // The awaited service response replaces the prebuilt one; if the await
+                            // throws, the prebuilt response keeps its identifiers and receives the
+                            // exception.
+                            result = await client.DemarrerSeanceADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -112,7 +126,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        result = await client.SupprimerSeanceADistanceAsync(parameter);
+                        try
+                        {
+                            result = await client.SupprimerSeanceADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -142,7 +163,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        result = await client.SuspendreSeanceADistanceAsync(parameter);
+                        try
+                        {
+                            result = await client.SuspendreSeanceADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -172,7 +200,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        result = await client.ReactiverSeanceADistanceAsync(parameter);
+                        try
+                        {
+                            result = await client.ReactiverSeanceADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -206,9 +241,8 @@ namespace Ralbenex.GALRONEX.WCFContract
                         // of 30 gives a 30000 ms timeout; a non-numeric setting throws a
                         // FormatException, which the catch records on the response.
                         int serviceTimeout = int.Parse(Settings.Default.AAE4WCFServiceTimeout) * 1000;
-                        // This operation alone uses the configured net.tcp endpoint and timeout
-                        // and disposes the client after the call; the other operations use the
-                        // parameterless client.
+                        // This operation alone uses the configured net.tcp endpoint and timeout;
+                        // the other operations use the parameterless client.
                         using (SignatureContractClient client = new SignatureContractClient(Settings.Default.AAE4WCFServiceNetTcpLink, TimeSpan.FromMilliseconds(serviceTimeout))) {
                             result = await client.NotifierModificationActeASignerAsync(parameter);
                         }
