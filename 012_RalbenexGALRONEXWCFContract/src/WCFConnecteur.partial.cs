@@ -46,7 +46,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     // endpoint configuration as it stands at that moment.
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        return await client.AdministrerDroitsMicenAsync(parameter);
+                        try
+                        {
+                            return await client.AdministrerDroitsMicenAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                     
                     // An unrecognised technology falls through and returns the freshly built
                     // response with no error set.
@@ -89,7 +96,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        return await client.GetCleRealConnecteeAsync(parameter);
+                        try
+                        {
+                            return await client.GetCleRealConnecteeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                     
                     default:
                         break;
@@ -130,7 +144,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        return await client.GetEtatActeAsync(parameter);
+                        try
+                        {
+                            return await client.GetEtatActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                     
                     default:
                         break;
@@ -169,7 +190,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        return await client.GetEtatNoteAsync(parameter);
+                        try
+                        {
+                            return await client.GetEtatNoteAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                     
                     default:
                         break;
@@ -208,7 +236,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        return await client.GetEtatMentionAsync(parameter);
+                        try
+                        {
+                            return await client.GetEtatMentionAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                     
                     default:
                         break;
@@ -249,7 +284,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        return await client.AnticiperTelechargementMinuteAsync(parameter);
+                        try
+                        {
+                            return await client.AnticiperTelechargementMinuteAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                     
                     default:
                         break;
