@@ -33,7 +33,13 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                 // ConfigureAwait(false) lets the rest of the method resume off the caller's
                 // context, so a caller blocking on the task does not deadlock.
-                WebResponse resp = await wr.GetResponseAsync().ConfigureAwait(continueOnCapturedContext: false);
+                Task<WebResponse> respTask = wr.GetResponseAsync();
+                if (await Task.WhenAny(respTask, Task.Delay(timeout)).ConfigureAwait(continueOnCapturedContext: false) != respTask)
+                {
+                    wr.Abort();
+                    throw new WebException("The operation has timed out.", WebExceptionStatus.Timeout);
+                }
+                WebResponse resp = await respTask.ConfigureAwait(continueOnCapturedContext: false);
                 HttpWebResponse result = (HttpWebResponse)resp;
                 StringTaskResult reponse = await DecodeReponseAsync(result);
                 LogResult(uriString, reponse);
@@ -48,6 +54,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 // Appends the responding URI when the exception carries a response, so the message
                 // shows which service failed.
                 if (ex.Response?.ResponseUri != null) msg += string.Format(" Uri:{0}", ex.Response.ResponseUri);
+                ex.Response?.Close();
                 return new StringTaskResult { Success = false, Erreur = msg };
             }
             catch (Exception ex)

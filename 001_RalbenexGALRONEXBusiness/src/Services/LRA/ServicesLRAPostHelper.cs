@@ -113,6 +113,7 @@ namespace Ralbenex.GALRONEX.Services.LRA
             }
             catch (Exception ex)
             {
+                (ex as WebException)?.Response?.Close();
                 reponse.SetConnecteurException(ex);
                 return reponse;
             }
