@@ -72,6 +72,38 @@ public class Part014Tests
         Assert.Same(copie.Suivant, copie.Enfants[0]);
     }
 
+    public class Fiche
+    {
+        public int Id { get; set; }
+        public string Nom { get; set; }
+    }
+
+    [Fact]
+    public void Clone_KeepsTheIdOnlyWhenAsked()
+    {
+        Fiche fiche = new Fiche { Id = 5, Nom = "f" };
+        Assert.Equal(0, ((Fiche)CloneUtil.Clone(fiche, false)).Id);
+        Assert.Equal(5, ((Fiche)CloneUtil.Clone(fiche, true)).Id);
+    }
+
+    public class Piles
+    {
+        public Stack<string> Pile { get; set; }
+        public Queue<string> Attente { get; set; }
+        public System.Collections.Stack PileSimple { get; set; }
+    }
+
+    [Fact]
+    public void Clone_KeepsStacksAndQueuesInTheirOrder()
+    {
+        string[] abc = { "a", "b", "c" };
+        Piles piles = new Piles { Pile = new Stack<string>(abc), Attente = new Queue<string>(abc), PileSimple = new System.Collections.Stack(abc) };
+        Piles copie = (Piles)CloneUtil.Clone(piles);
+        Assert.Equal(new[] { "c", "b", "a" }, copie.Pile.ToArray());
+        Assert.Equal(abc, copie.Attente.ToArray());
+        Assert.Equal(new object[] { "c", "b", "a" }, copie.PileSimple.ToArray());
+    }
+
     public class Element
     {
         public string Nom { get; set; }

@@ -15,13 +15,17 @@ namespace Ralbenex.Common
     public class CloneUtil
     {
         /// <summary>
-        /// Per-type caches filled together by GetClonageInfo under syncObj; reads happen outside
-        /// the lock.
+        /// Per-type caches filled together by GetClonageInfo under syncObj; reads also take
+        /// the lock. The SansId caches hold the results without identifier preservation.
         /// </summary>
         private static readonly Dictionary<Type, List<PropertyInfo>> AllPropertiesToClone = new Dictionary<Type, List<PropertyInfo>>();
         private static readonly Dictionary<Type, HashSet<string>> AllPropertiesToCloneSansObjetsLies = new Dictionary<Type, HashSet<string>>();
         private static readonly Dictionary<Type, HashSet<string>> AllPropertiesToCloneObjetsLies = new Dictionary<Type, HashSet<string>>();
         private static readonly Dictionary<Type, Dictionary<string, string>> AllLinkedProperties = new Dictionary<Type, Dictionary<string, string>>();
+        private static readonly Dictionary<Type, List<PropertyInfo>> AllPropertiesToCloneSansId = new Dictionary<Type, List<PropertyInfo>>();
+        private static readonly Dictionary<Type, HashSet<string>> AllPropertiesToCloneSansObjetsLiesSansId = new Dictionary<Type, HashSet<string>>();
+        private static readonly Dictionary<Type, HashSet<string>> AllPropertiesToCloneObjetsLiesSansId = new Dictionary<Type, HashSet<string>>();
+        private static readonly Dictionary<Type, Dictionary<string, string>> AllLinkedPropertiesSansId = new Dictionary<Type, Dictionary<string, string>>();
         private static readonly object syncObj = new object();
 
         /// <summary>
@@ -125,12 +129,16 @@ namespace Ralbenex.Common
         public static List<PropertyInfo> GetPropertiesToClone(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            if (!AllPropertiesToClone.ContainsKey(type))
+            lock (syncObj)
             {
-                // S'il n'y est pas : lancer l'indexation 
-                GetClonageInfo(type, conserveIdentifiant);
+                Dictionary<Type, List<PropertyInfo>> cache = conserveIdentifiant ? AllPropertiesToClone : AllPropertiesToCloneSansId;
+                if (!cache.ContainsKey(type))
+                {
+                    // S'il n'y est pas : lancer l'indexation 
+                    GetClonageInfo(type, conserveIdentifiant);
+                }
+                return cache[type];
             }
-            return AllPropertiesToClone[type];
         }
 
         /// <summary>
@@ -140,33 +148,45 @@ namespace Ralbenex.Common
         protected static HashSet<string> GetPropertiesToCloneSansObjetsLies(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            if (!AllPropertiesToCloneSansObjetsLies.ContainsKey(type))
+            lock (syncObj)
             {
-                // S'il n'y est pas : lancer l'indexation 
-                GetClonageInfo(type, conserveIdentifiant);
+                Dictionary<Type, HashSet<string>> cache = conserveIdentifiant ? AllPropertiesToCloneSansObjetsLies : AllPropertiesToCloneSansObjetsLiesSansId;
+                if (!cache.ContainsKey(type))
+                {
+                    // S'il n'y est pas : lancer l'indexation 
+                    GetClonageInfo(type, conserveIdentifiant);
+                }
+                return cache[type];
             }
-            return AllPropertiesToCloneSansObjetsLies[type];
         }
         private static HashSet<string> GetPropertiesToCloneObjetsLies(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            if (!AllPropertiesToCloneObjetsLies.ContainsKey(type))
+            lock (syncObj)
             {
-                // S'il n'y est pas : lancer l'indexation 
-                GetClonageInfo(type, conserveIdentifiant);
+                Dictionary<Type, HashSet<string>> cache = conserveIdentifiant ? AllPropertiesToCloneObjetsLies : AllPropertiesToCloneObjetsLiesSansId;
+                if (!cache.ContainsKey(type))
+                {
+                    // S'il n'y est pas : lancer l'indexation 
+                    GetClonageInfo(type, conserveIdentifiant);
+                }
+                return cache[type];
             }
-            return AllPropertiesToCloneObjetsLies[type];
         }
 
         private static Dictionary<string, string> GetLinkedProperties(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            if (!AllLinkedProperties.ContainsKey(type))
+            lock (syncObj)
             {
-                // S'il n'y est pas : lancer l'indexation 
-                GetClonageInfo(type, conserveIdentifiant);
+                Dictionary<Type, Dictionary<string, string>> cache = conserveIdentifiant ? AllLinkedProperties : AllLinkedPropertiesSansId;
+                if (!cache.ContainsKey(type))
+                {
+                    // S'il n'y est pas : lancer l'indexation 
+                    GetClonageInfo(type, conserveIdentifiant);
+                }
+                return cache[type];
             }
-            return AllLinkedProperties[type];
         }
 
 
@@ -296,10 +316,10 @@ namespace Ralbenex.Common
                         }
                     }
 
-                    AllPropertiesToClone[typeToInspect] = listClone;
-                    AllPropertiesToCloneObjetsLies[typeToInspect] = objetsLies;
-                    AllPropertiesToCloneSansObjetsLies[typeToInspect] = setSansLiees;
-                    AllLinkedProperties[typeToInspect] = linkedProperties;
+                    (conserveIdentifiant ? AllPropertiesToClone : AllPropertiesToCloneSansId)[typeToInspect] = listClone;
+                    (conserveIdentifiant ? AllPropertiesToCloneObjetsLies : AllPropertiesToCloneObjetsLiesSansId)[typeToInspect] = objetsLies;
+                    (conserveIdentifiant ? AllPropertiesToCloneSansObjetsLies : AllPropertiesToCloneSansObjetsLiesSansId)[typeToInspect] = setSansLiees;
+                    (conserveIdentifiant ? AllLinkedProperties : AllLinkedPropertiesSansId)[typeToInspect] = linkedProperties;
                 }
             }
             catch (Exception e)
@@ -506,9 +526,22 @@ namespace Ralbenex.Common
                     }
                     else if (obj is System.Collections.Stack)
                     {
-                        foreach (object queueItem in (Stack)obj)
+                        object[] stackItems = ((Stack)obj).ToArray();
+                        for (int i = stackItems.Length - 1; i >= 0; i--)
                         {
-                            (retour as Stack).Push(Clone(retour, queueItem, objetsDejaClones, idGenerator, conserveIdentifiant));
+                            (retour as Stack).Push(Clone(retour, stackItems[i], objetsDejaClones, idGenerator, conserveIdentifiant));
+                        }
+                    }
+                    else if (T.IsGenericType && (T.GetGenericTypeDefinition() == typeof(Queue<>) || T.GetGenericTypeDefinition() == typeof(Stack<>)))
+                    {
+                        object[] items = new object[((ICollection)obj).Count];
+                        ((ICollection)obj).CopyTo(items, 0);
+                        bool estPile = T.GetGenericTypeDefinition() == typeof(Stack<>);
+                        MethodInfo ajout = T.GetMethod(estPile ? "Push" : "Enqueue");
+                        for (int i = 0; i < items.Length; i++)
+                        {
+                            object item = items[estPile ? items.Length - 1 - i : i];
+                            ajout.Invoke(retour, new object[] { Clone(retour, item, objetsDejaClones, idGenerator, conserveIdentifiant) });
                         }
                     }
                 }
