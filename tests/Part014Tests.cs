@@ -143,6 +143,17 @@ public class Part014Tests
         Assert.Contains("deuxi\\u232?me ligne\\par", rtf);
     }
 
+    [Fact]
+    public void SerializableHashtable_ReadsByIndexAfterAnAdd()
+    {
+        Ralbenex.Common.Collections.SerializableHashtable table = new Ralbenex.Common.Collections.SerializableHashtable();
+        table.Add("a", 1);
+        Assert.Equal("a", table[0].Key);
+        table.Add("b", 2);
+        string cles = (string)table[0].Key + (string)table[1].Key;
+        Assert.True(cles == "ab" || cles == "ba");
+    }
+
     private static string CreerPdf(string dossier, string nom, int pages)
     {
         string chemin = Path.Combine(dossier, nom);

@@ -98,6 +98,8 @@ namespace Ralbenex.Common.Collections
             set
             {
                 _hashTable[key] = value;
+                _enumerator = null;
+                _position = -1;
             }
         }
 
@@ -108,6 +110,8 @@ namespace Ralbenex.Common.Collections
         public void Add(System.Collections.DictionaryEntry de)
         {
             _hashTable[de.Key] = de.Value;
+            _enumerator = null;
+            _position = -1;
         }
 
         /// <summary>
@@ -118,6 +122,8 @@ namespace Ralbenex.Common.Collections
         public void Add(object key, object value)
         {
             _hashTable.Add(key, value);
+            _enumerator = null;
+            _position = -1;
         }
 
 
