@@ -635,9 +635,8 @@ namespace Ralbenex.Common
 		/// </summary>
 		public static EventLogEntry[] Read(string source, LogType logType, DateTime dtDebut, DateTime dtFin)
 		{
-			// The source name is opened here as a log name, so entries are only found when the log
-			// and the source share a name.
-			EventLogEntryCollection events = GetAllEvents(source);
+			// The entries are read from the log this source is registered to.
+			EventLogEntryCollection events = GetAllEventsForSource(source);
 			if (events == null) {
 				return new EventLogEntry[] { };
 			}
