@@ -185,12 +185,9 @@ namespace Ralbenex.Common.Plugin
                             throw new Exception(string.Format("La chaine de description du plugin \"{0}\" est invalide dans le fichier de configuration de l'application.\r\n Elle ne décrit pas l'assembly à charger.", nomPlugin));
                         }
 
-                        // These are read before the module test. An entry skipped for its module
-                        // still leaves its type names and path here.
+                        // Only the module is read before the module test. An entry skipped for its
+                        // module leaves the type names and path of the last accepted entry here.
                         moduleAssembly = pluginStringParser.Module;
-                        cheminAssembly = pluginStringParser.AssemblyPath;
-                        pluginUITypeName = pluginStringParser.IPluginUI;
-                        pluginTypeName = pluginStringParser.IPlugin;
 
                         if (!string.IsNullOrEmpty(module) && moduleAssembly != module)
                         {
@@ -199,6 +196,9 @@ namespace Ralbenex.Common.Plugin
                         }
                         else
                         {
+                            cheminAssembly = pluginStringParser.AssemblyPath;
+                            pluginUITypeName = pluginStringParser.IPluginUI;
+                            pluginTypeName = pluginStringParser.IPlugin;
                             // A missing file leaves ass unchanged. If nothing loads, the proxy has
                             // no types and IsPluginFound is false rather than an exception being
                             // thrown.
@@ -507,13 +507,13 @@ namespace Ralbenex.Common.Plugin
             PreloadUI(string.Empty);
         }
         /// <summary>
-        /// Creates the instance outside the lock only when the key is absent. An existing entry is
-        /// reused as it is, even if it is null or disposed.
+        /// Creates the instance outside the lock when the key is absent or its entry is null. An
+        /// existing entry is reused as it is, even if it is disposed.
         /// </summary>
         public void PreloadUI(string nameOfInstance)
         {
-            if (!lstIPluginUI.ContainsKey(nameOfInstance) && IsPluginUIFound)
-            { lstIPluginUI.Add(nameOfInstance, new PluginUIInvoker(Activator.CreateInstance(pluginUIType))); }
+            if ((!lstIPluginUI.ContainsKey(nameOfInstance) || lstIPluginUI[nameOfInstance] == null) && IsPluginUIFound)
+            { lstIPluginUI[nameOfInstance] = new PluginUIInvoker(Activator.CreateInstance(pluginUIType)); }
             else if (!IsPluginUIFound)
             { return; }
 
