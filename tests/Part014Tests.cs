@@ -45,6 +45,13 @@ public class Part014Tests
         Assert.Equal("Data Source=srv;Password=clair", RalbenexConfManager.ProcessConnectionString("Data Source=srv;Password=clair"));
     }
 
+    [Fact]
+    public void ProcessConnectionString_KeepsTheBracesOfOtherSegments()
+    {
+        Assert.Equal("Driver={MariaDB Unicode};Data Source=srv;Password=clair",
+            RalbenexConfManager.ProcessConnectionString("Driver={MariaDB Unicode};Data Source=srv;Password=clair"));
+    }
+
     public class Noeud
     {
         public string Nom { get; set; }

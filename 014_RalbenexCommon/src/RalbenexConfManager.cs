@@ -114,7 +114,7 @@ namespace Ralbenex.Common
                     if (_connectionStrings == null)
                     {
                         // Uses the default comparer, so lookups by name are case-sensitive.
-                        _connectionStrings = new Dictionary<string, string>();
+                        Dictionary<string, string> connectionStrings = new Dictionary<string, string>();
 
                         // The source is chosen only when the cache is first built. Forcing or
                         // resetting a config file afterwards does not clear it, and only
@@ -124,7 +124,7 @@ namespace Ralbenex.Common
                         {
                             foreach (ConnectionStringSettings css in _forcedConfigFile.ConnectionStrings.ConnectionStrings)
                             {
-                                _connectionStrings.Add(css.Name, css.ConnectionString);
+                                connectionStrings.Add(css.Name, css.ConnectionString);
                             }
                         }
                         else
@@ -135,7 +135,7 @@ namespace Ralbenex.Common
 
                                 foreach (ConnectionStringSettings css in ConfigurationManager.ConnectionStrings)
                                 {
-                                    _connectionStrings.Add(css.Name, css.ConnectionString);
+                                    connectionStrings.Add(css.Name, css.ConnectionString);
                                 }
                             }
                             else
@@ -146,11 +146,12 @@ namespace Ralbenex.Common
                                 {
                                     foreach (ConnectionStringSettings css in Win32Config.ConnectionStrings.ConnectionStrings)
                                     {
-                                        _connectionStrings.Add(css.Name, css.ConnectionString);
+                                        connectionStrings.Add(css.Name, css.ConnectionString);
                                     }
                                 }
                             }
                         }
+                        _connectionStrings = connectionStrings;
                     }
 
                     return _connectionStrings;
@@ -229,7 +230,7 @@ namespace Ralbenex.Common
             {
                 // cas d'une application Web
 
-                return WebConfigurationManager.OpenWebConfiguration(null);
+                return WebConfigurationManager.OpenWebConfiguration(HttpRuntime.AppDomainAppVirtualPath);
             }
             else
             {
@@ -587,6 +588,7 @@ namespace Ralbenex.Common
                 for (int i = 0; i < cssArray.Length; i++)
                 {
                     string p = cssArray[i];
+                    cssArray[i] = p.Replace("{", "{{").Replace("}", "}}");
                     string key = null;
                     string keyForCompare = null;
                     string valeur = null;
@@ -737,8 +739,8 @@ namespace Ralbenex.Common
                 // joining with ';' and formatting restores the original key spelling around the
                 // resolved values. Example: "Data Source=?plugin?srv1;Initial Catalog=db;User
                 // Id=u;Password=§x" becomes "Data Source={0};Initial Catalog={1};User
-                // Id={2};Password={3}". Segments left untouched keep their text as it was, so any
-                // '{' or '}' in them is read by string.Format as well.
+                // Id={2};Password={3}". Segments left untouched have their '{' and '}' doubled, so
+                // string.Format gives them back as they were.
                 return string.Format(string.Join(";", cssArray), serveurFinal, databaseFinal, userIdFinal, passwordFinal);
             }
             catch (Exception exc)
