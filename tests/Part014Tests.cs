@@ -134,6 +134,31 @@ public class Part014Tests
     }
 
     [Fact]
+    public void RalbenexList_FindsAnEqualStringBuiltAtRunTime()
+    {
+        RalbenexList<Element> liste = new RalbenexList<Element>();
+        liste.Add(new Element { Nom = "a" });
+        liste.Add(new Element { Nom = "b" });
+        Assert.Equal(1, ((IBindingList)liste).Find(TypeDescriptor.GetProperties(typeof(Element))["Nom"], new string('b', 1)));
+    }
+
+    [Fact]
+    public void RalbenexList_SerializesWhileSubscribed()
+    {
+        RalbenexList<string> liste = new RalbenexList<string> { "a" };
+        int changements = 0;
+        liste.ListChanged += (sender, e) => changements++;
+        liste.Add("b");
+        using (MemoryStream flux = new MemoryStream())
+        {
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(flux, liste);
+            flux.Position = 0;
+            RalbenexList<string> copie = (RalbenexList<string>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(flux);
+            Assert.Equal("ab", copie[0] + copie[1]);
+        }
+    }
+
+    [Fact]
     public void IncrementFileName_NumbersTheName()
     {
         string dossier = Path.GetTempPath();

@@ -25,6 +25,7 @@ namespace Ralbenex.Common
 		private PropertyDescriptor _sortProperty;
 
 		//Vars des événements
+		[NonSerialized]
 		private ItemListChangedEventHandler<T> ItemListChanged;
 
 		//Stocke l'objet répertorié en cours d'édition pour le tri 
@@ -79,9 +80,11 @@ namespace Ralbenex.Common
 		}
 
 		//Evénement de suppression de collection
+		[field: NonSerialized]
 		public event EventHandler RemovingCollection;
 
 		//Evénement de suppression terminé par la collection
+		[field: NonSerialized]
 		public event EventHandler CollectionRemoved;
 		#endregion
 
@@ -292,8 +295,8 @@ namespace Ralbenex.Common
 			{
 				T item = this[i];
 				// Value types are boxed by GetValue, so reference equality would never match;
-				// object.Equals compares their content. Reference types are compared by reference
-				// only.
+				// object.Equals compares their content. Reference types are compared with
+				// object.Equals too.
 				if (property.PropertyType.IsValueType)
 				{
 					if (object.Equals(property.GetValue(item), key))
@@ -301,7 +304,7 @@ namespace Ralbenex.Common
 						return i;
 					}
 				}
-				else if (property.GetValue(item) == key)
+				else if (object.Equals(property.GetValue(item), key))
 				{
 					return i;
 				}
