@@ -167,6 +167,12 @@ public class Part014Tests
     }
 
     [Fact]
+    public void Base32_DecodesTheEncodingOfNoBytes()
+    {
+        Assert.Empty(Base32.FromBase32String(Base32.ToBase32String(new byte[0])));
+    }
+
+    [Fact]
     public void ConvertPlainTextToRTF_KeepsLinesAndAccents()
     {
         string rtf = RtfUtil.ConvertPlainTextToRTF("Bonjour\r\ndeuxième ligne");

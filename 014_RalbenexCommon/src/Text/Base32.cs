@@ -68,7 +68,10 @@ namespace Ralbenex.Common.Text
 			str = str.ToUpper();
 
 			// Strings of fewer than 3 characters decode to at most one byte from the first two
-			// characters; one or no characters make the str[1] or str[0] read throw.
+			// characters; one or no characters decode to an empty array.
+			if (returnArray.Length == 0)
+				return returnArray;
+
 			if (str.Length < 3)
 			{
 				returnArray[0] = (byte)(ValidChars.IndexOf(str[0]) |
