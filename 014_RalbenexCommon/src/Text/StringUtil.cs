@@ -30,7 +30,7 @@ namespace Ralbenex.Common.Text
             // Accepts an optional sign, digits, at most one '.' or ',' as the decimal separator,
             // then digits. Thousands separators and exponents are not accepted. A null input
             // throws ArgumentNullException from IsMatch.
-            System.Text.RegularExpressions.Regex isNumber = new System.Text.RegularExpressions.Regex(@"^[-+]?\d*[.,]?\d*$");
+            System.Text.RegularExpressions.Regex isNumber = new System.Text.RegularExpressions.Regex(@"^[-+]?(?=[.,]?\d)\d*[.,]?\d*$");
             return isNumber.IsMatch(inputString);
         }
 
