@@ -53,7 +53,7 @@ namespace Ralbenex.Common.Web
                 if (!Directory.Exists(physicalPath))
                     Directory.CreateDirectory(physicalPath);
 
-                CreateSite(metabasePath, siteID, "GEDOnLine", physicalPath, helper);
+                CreateSite(metabasePath, siteID, siteName, physicalPath, helper);
             }
             node.Close();
             return siteID;
