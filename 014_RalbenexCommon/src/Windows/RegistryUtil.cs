@@ -253,9 +253,8 @@ namespace Ralbenex.Common.Windows
             RegistryKey basekey = GetRegKeyFromBaseKeyEnum(keyPath.BaseKey);
             try
             {
-                // The key is opened with write access even though it is only read, so a read-only
-                // key can throw here and be reported as a read failure.
-                regkey = basekey.OpenSubKey(keyPath.SubKey, true);
+                // The key is opened read-only since it is only read.
+                regkey = basekey.OpenSubKey(keyPath.SubKey, false);
                 if (regkey == null)
                 {
                     // La Key n'existe pas !
