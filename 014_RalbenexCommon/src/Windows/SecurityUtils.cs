@@ -210,7 +210,7 @@ namespace Ralbenex.Common.Windows
         public static DirectoryEntry ObtenirCompteAD(string domainName, string windowsSid)
         {
             string adddress = ObtenirNomControleurDomaine(domainName);
-            string requete = string.Format("(&(objectCategory=person)(objectClass=user)(objectsid={0})))", windowsSid);
+            string requete = string.Format("(&(objectCategory=person)(objectClass=user)(objectsid={0}))", windowsSid);
             string[] tabAttributMinimaux = new string[] { "fullname" };
 
             DirectoryEntry ldapConnection = new DirectoryEntry("LDAP://" + adddress);
@@ -222,7 +222,7 @@ namespace Ralbenex.Common.Windows
             searchAd.Filter = requete;
 
             SearchResult srcInfo = searchAd.FindOne();
-            return srcInfo.GetDirectoryEntry();
+            return srcInfo != null ? srcInfo.GetDirectoryEntry() : null;
         }
         
         #endregion
@@ -503,8 +503,8 @@ namespace Ralbenex.Common.Windows
                                 SecurityDescriptor SdFile = SecurityDescriptor.GetFileSecurity(childFile,
                                    SECURITY_INFORMATION.DACL_SECURITY_INFORMATION);
 
-                                Dacl dacl = Sd.Dacl;
-                                MyDacl.AddAce(new AceAccessAllowed(sid, at, af));
+                                Dacl dacl = SdFile.Dacl;
+                                dacl.AddAce(new AceAccessAllowed(sid, at, af));
                                 SdFile.SetDacl(dacl);
                                 SdFile.SetFileSecurity(childFile, SECURITY_INFORMATION.DACL_SECURITY_INFORMATION);
                             }
@@ -590,7 +590,7 @@ namespace Ralbenex.Common.Windows
                 try
                 {
                     DirectoryEntry entry = ParentEntry.Children.Find(Username, "User");
-                    entry.Properties["userFlags"].Add(UF_DONT_EXPIRE_PASSWD);
+                    entry.Properties["userFlags"].Value = (int)entry.Properties["userFlags"].Value | UF_DONT_EXPIRE_PASSWD;
                     entry.CommitChanges();
                     entry.Close();
 
@@ -645,6 +645,7 @@ namespace Ralbenex.Common.Windows
                 }
                 catch
                 {
+                    throw;
                 }
             }
             finally
@@ -687,6 +688,7 @@ namespace Ralbenex.Common.Windows
                 }
                 catch
                 {
+                    throw;
                 }
             }
             finally
