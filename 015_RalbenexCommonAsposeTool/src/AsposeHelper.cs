@@ -393,12 +393,25 @@ namespace Ralbenex.Common.AsposeTool
             section.Paragraphs.Add(image2);
 
             image2.ImageInfo.File = inFileName;
-            image2.ImageInfo.ImageFileType = Aspose.Pdf.Generator.ImageFileType.Jpeg;
+            image2.ImageInfo.ImageFileType = GetImageFileType(inFileName);
             
             InsertPdfWatermarkText(pdf, filigrane); 
 
             pdf.Save(outFileName);
             return outFileName;
+        }
+
+        private static Aspose.Pdf.Generator.ImageFileType GetImageFileType(string fileName)
+        {
+            switch ((Path.GetExtension(fileName) ?? string.Empty).ToUpper().Replace(".", string.Empty))
+            {
+                case "PNG": return Aspose.Pdf.Generator.ImageFileType.Png;
+                case "GIF": return Aspose.Pdf.Generator.ImageFileType.Gif;
+                case "BMP": return Aspose.Pdf.Generator.ImageFileType.Bmp;
+                case "TIF":
+                case "TIFF": return Aspose.Pdf.Generator.ImageFileType.Tiff;
+                default: return Aspose.Pdf.Generator.ImageFileType.Jpeg;
+            }
         }
 
         /// <summary>
