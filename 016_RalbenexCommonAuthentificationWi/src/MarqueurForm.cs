@@ -62,6 +62,8 @@ namespace Ralbenex.Common.Authentification.WinUI
         #region Public
         public void AfficherSaisieCodeClient()
         {
+            ucSaisieIdentifiants.Visible = false;
+            ucConnexionWS.Visible = false;
             ucSaisieCodeClient.Visible = true;
             ucSaisieCodeClient.Initialiser();
         }
