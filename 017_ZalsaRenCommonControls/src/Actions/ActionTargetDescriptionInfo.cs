@@ -10,8 +10,8 @@ namespace ZalsaRen.Common.Controls.Actions
     {
 
 		/// <summary>
-		/// Keyed by exact, case-sensitive property name and built from the public properties, so
-		/// Add throws ArgumentException if two share a name, such as overloaded indexers named
+		/// Keyed by exact, case-sensitive property name and built from the public properties,
+		/// keeping the first one found if two share a name, such as overloaded indexers named
 		/// Item.
 		/// </summary>
 		private Dictionary<string, PropertyInfo> properties;
@@ -28,7 +28,8 @@ namespace ZalsaRen.Common.Controls.Actions
             //
             // Get the description from properties metadata.
             foreach (PropertyInfo propInfo in targetType.GetProperties())
-                properties.Add(propInfo.Name, propInfo);
+                if (!properties.ContainsKey(propInfo.Name))
+                    properties.Add(propInfo.Name, propInfo);
         }
 
         /// <summary>
