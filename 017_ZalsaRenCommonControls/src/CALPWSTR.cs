@@ -8,7 +8,7 @@ namespace ZalsaRen.Common.Controls
 	/// An array of utf16 encoded strings.
 	/// BSTR's plus allocated Windows OLE memory
 	/// </summary>
-	[StructLayout(LayoutKind.Explicit)]
+	[StructLayout(LayoutKind.Sequential)]
 	internal struct CALPWSTR 
 	{
 		#region Vars/Enums
@@ -16,12 +16,12 @@ namespace ZalsaRen.Common.Controls
 		/// <summary>
 		/// Number of strings contained in this CALPWSTR list
 		/// </summary>
-		[FieldOffset(0)] internal uint cElems;
+		internal uint cElems;
 
 		/// <summary>
 		/// Unmanaged pointer to arrays of BSTRs
 		/// </summary>
-		[FieldOffset(4)] internal IntPtr pElems;
+		internal IntPtr pElems;
         #endregion
     }
 }
