@@ -335,7 +335,7 @@ namespace ZalsaRen.Common.Controls
                 // Text starts 20 px in, clearing the glyph drawn at a 2 px offset.
                 rectangle.X += 20;
                 rectangle.Width -= 20;
-                TextRenderer.DrawText (e.Graphics, this.GetDisplayValue(e.Index).ToString(),
+                TextRenderer.DrawText (e.Graphics, Convert.ToString(this.GetDisplayValue(e.Index)),
                     this.Font, rectangle, color,
                     TextFormatFlags.NoPrefix | 
                     TextFormatFlags.VerticalCenter | TextFormatFlags.WordEllipsis);
@@ -360,7 +360,7 @@ namespace ZalsaRen.Common.Controls
                     {
                         if (sb.Length > 0)
                             sb.Append(", ");
-                        sb.Append(this.GetDisplayValue(n).ToString());
+                        sb.Append(Convert.ToString(this.GetDisplayValue(n)));
                     }
                 }
                 TextRenderer.DrawText (e.Graphics, sb.ToString(),
