@@ -134,5 +134,19 @@ namespace Ralbenex.Tests
                 Assert.Equal(Color.Black.ToArgb(), page.GetPixel(100, 45).ToArgb());
             }
         }
+
+        // issue 44 (F)
+        [Fact]
+        public void ColorProgressBar_StepsStayWithinTheRange()
+        {
+            using (var bar = new ColorProgressBar { Value = 95 })
+            {
+                bar.PerformStep();
+                Assert.Equal(100, bar.Value);
+                bar.Value = 5;
+                bar.PerformStepBack();
+                Assert.Equal(0, bar.Value);
+            }
+        }
     }
 }

@@ -75,7 +75,7 @@ namespace ZalsaRen.Common.Controls
             set
             {
                 // Value is range-checked only through this setter; PerformStep, Increment and
-                // Decrement assign the field directly and can leave it outside Minimum..Maximum.
+                // Decrement assign the field directly and keep it inside Minimum..Maximum themselves.
                 if (value < _Minimum)
                 {
                     throw new ArgumentException("'" + value + "' is not a valid value for 'Value'.\n'Value' must be between 'Minimum' and 'Maximum'.");
@@ -172,13 +172,13 @@ namespace ZalsaRen.Common.Controls
         }
 
         /// <summary>
-        /// Adds Step only when Value is below Maximum, with no clamp afterwards: Value 95, Step 10,
-        /// Maximum 100 gives 105; the next call then sets it back to 100.
+        /// Adds Step only when Value is below Maximum, capped at Maximum: Value 95, Step 10,
+        /// Maximum 100 gives 100.
         /// </summary>
         public void PerformStep()
         {
             if (_Value < _Maximum)
-                _Value += _Step;
+                _Value = Math.Min(_Value + _Step, _Maximum);
             else
                 _Value = _Maximum;
 
@@ -186,13 +186,13 @@ namespace ZalsaRen.Common.Controls
         }
 
         /// <summary>
-        /// Mirror of PerformStep: subtracts Step while above Minimum without clamping, so Value can
-        /// drop below Minimum for one call.
+        /// Mirror of PerformStep: subtracts Step while above Minimum, capped at Minimum so Value
+        /// never drops below it.
         /// </summary>
         public void PerformStepBack()
         {
             if (_Value > _Minimum)
-                _Value -= _Step;
+                _Value = Math.Max(_Value - _Step, _Minimum);
             else
                 _Value = _Minimum;
 
@@ -200,12 +200,12 @@ namespace ZalsaRen.Common.Controls
         }
 
         /// <summary>
-        /// Same unclamped rule as PerformStep, using the given amount instead of Step.
+        /// Same capped rule as PerformStep, using the given amount instead of Step.
         /// </summary>
         public void Increment(int value)
         {
             if (_Value < _Maximum)
-                _Value += value;
+                _Value = Math.Min(_Value + value, _Maximum);
             else
                 _Value = _Maximum;
 
@@ -213,12 +213,12 @@ namespace ZalsaRen.Common.Controls
         }
 
         /// <summary>
-        /// Same unclamped rule as PerformStepBack, using the given amount instead of Step.
+        /// Same capped rule as PerformStepBack, using the given amount instead of Step.
         /// </summary>
         public void Decrement(int value)
         {
             if (_Value > _Minimum)
-                _Value -= value;
+                _Value = Math.Max(_Value - value, _Minimum);
             else
                 _Value = _Minimum;
 
@@ -230,23 +230,23 @@ namespace ZalsaRen.Common.Controls
             if (ControlTools.IsAeroThemeActive)
             {
                 ControlTools.DrawVisualStyleElement(e.Graphics, ClientRectangle, System.Windows.Forms.VisualStyles.VisualStyleElement.ProgressBar.Bar.Normal);
-                // Skips the chunk when the range is empty, which also keeps the division below
-                // from dividing by zero.
-                if (_Maximum == _Minimum || _Value == 0)
+                // Skips the chunk when the range is empty or Value is at Minimum, which also keeps
+                // the division below from dividing by zero.
+                if (_Maximum == _Minimum || _Value == _Minimum)
                     return;
-                // Length is Value over the range width, with Minimum not subtracted from Value:
+                // Length is Value minus Minimum over the range width:
                 // Width 150, Value 50, range 0..100 gives 75 pixels.
-                int paintLength = Width * _Value / (_Maximum - _Minimum);
+                int paintLength = Width * (_Value - _Minimum) / (_Maximum - _Minimum);
                 Rectangle r1 = new Rectangle(0, 0, paintLength, ClientRectangle.Height);
                 // Shrinks the chunk 2 pixels on each side so it sits inside the bar frame drawn
                 // just above.
                 r1.Inflate(-2, -2);
                 ControlTools.DrawVisualStyleElement(e.Graphics, r1, System.Windows.Forms.VisualStyles.VisualStyleElement.ProgressBar.Chunk.Normal);
-                if (_Maximum > 0)
+                if (_Maximum > _Minimum)
                 {
-                    // Percentage is Value over Maximum in integer arithmetic: 33 of 100 gives "33
-                    // %"; the Maximum > 0 check keeps this from dividing by zero.
-                    string text = (_Value * 100 / _Maximum).ToString() + " %";
+                    // Percentage is Value minus Minimum over the range width in integer arithmetic:
+                    // 33 of 0..100 gives "33 %"; the Maximum > Minimum check keeps this from dividing by zero.
+                    string text = ((_Value - _Minimum) * 100 / (_Maximum - _Minimum)).ToString() + " %";
                     using (Font f = new Font(this.Font, FontStyle.Bold))
                     {
                         using (StringFormat sf = new StringFormat())
@@ -286,11 +286,11 @@ namespace ZalsaRen.Common.Controls
                 using (SolidBrush back = new SolidBrush(lightcolor))
                     e.Graphics.FillRectangle(SystemBrushes.Window, ClientRectangle);
 
-                if (_Maximum == _Minimum || _Value == 0)
+                if (_Maximum == _Minimum || _Value == _Minimum)
                     drawBorder(e.Graphics);
                 else
                 {
-                    int paintLength = Width * _Value / (_Maximum - _Minimum);
+                    int paintLength = Width * (_Value - _Minimum) / (_Maximum - _Minimum);
                     // Integer division can round a small value to zero pixels; then only the
                     // border is drawn.
                     if (paintLength == 0) drawBorder(e.Graphics);
@@ -329,9 +329,9 @@ namespace ZalsaRen.Common.Controls
                             default:
                                 break;
                         }
-                        if (_Maximum > 0)
+                        if (_Maximum > _Minimum)
                         {
-                            string text = (_Value * 100 / _Maximum).ToString() + " %";
+                            string text = ((_Value - _Minimum) * 100 / (_Maximum - _Minimum)).ToString() + " %";
                             using (Font f = new Font(this.Font, FontStyle.Bold))
                             {
                                 using (StringFormat sf = new StringFormat())
