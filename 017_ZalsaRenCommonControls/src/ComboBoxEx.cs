@@ -552,10 +552,15 @@ namespace ZalsaRen.Common.Controls
                              System.Reflection.BindingFlags.InvokeMethod |
                              System.Reflection.BindingFlags.GetField |
                              System.Reflection.BindingFlags.GetProperty;
-                    // Reads the DisplayMember field or property by reflection, public or not; if
-                    // it returns null, the item's ToString text is kept.
-                    object v = Items[e.Index].GetType().InvokeMember(DisplayMember,
+                    // Reads the DisplayMember field or property by reflection, public or not, or
+                    // through the list's binding when the item has no such member; if it returns
+                    // null, the item's ToString text is kept.
+                    object v;
+                    if (Items[e.Index].GetType().GetMember(DisplayMember, bnd).Length > 0)
+                        v = Items[e.Index].GetType().InvokeMember(DisplayMember,
                                                               bnd, null, Items[e.Index], null);
+                    else
+                        v = GetItemText(Items[e.Index]);
                     if (v != null)
                         t = v.ToString();
                 }
