@@ -148,5 +148,13 @@ namespace Ralbenex.Tests
                 Assert.Equal(0, bar.Value);
             }
         }
+
+        [Fact]
+        public void StyleSheet_WithAStrayCommentEndIsRead()
+        {
+            var skin = CssRenderer.FromCssString(
+                "label { color: red; */ }\r\nbody, html { background: -moz-linear-gradient(top, #ffffff, #336699); } /* fin */");
+            Assert.Equal(Color.FromArgb(0x33, 0x66, 0x99).ToArgb(), skin.ControlColor.ToArgb());
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace ZalsaRen.Common.Controls
 
             while (start >= 0)
             {
-                int end = fileText.IndexOf("*/");
+                int end = fileText.IndexOf("*/", start + 2);
                 if (end < 0) { break; }
                 fileText = fileText.Remove(start, end - start + 2);
                 start = fileText.IndexOf("/*");
