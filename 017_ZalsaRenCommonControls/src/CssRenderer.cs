@@ -1720,9 +1720,9 @@ namespace ZalsaRen.Common.Controls
             CssClass currentClass = getClassHierarchy(sender, "input[type=\"submit\"]", e.State);
             IconButton ic = sender as IconButton;
             // Buttons inside combo boxes, numeric up-downs and text boxes are merged with the
-            // "selectsubmit" style for their state. An icon button inside a text box with no
-            // resolved class would get null here.
-            if ((currentClass != null && ((sender is ComboBoxEx) || (sender is NumericUpDownEx))) || (ic != null && ic.Parent is TextBoxEx))
+            // "selectsubmit" style for their state. Without a resolved class none of them is
+            // merged.
+            if (currentClass != null && ((sender is ComboBoxEx) || (sender is NumericUpDownEx) || (ic != null && ic.Parent is TextBoxEx)))
             {
                 string pseudoClass = null;
 
