@@ -59,7 +59,16 @@ namespace ZalsaRen.Common.Controls
                 // is created - which does not happen till later
                 // if the control is within a tabpage!
                 SetCueInternal(ctl, value);
+                ctl.HandleCreated -= OnCueHandleCreated;
+                ctl.HandleCreated += OnCueHandleCreated;
             }
+        }
+
+        private void OnCueHandleCreated(object sender, EventArgs e)
+        {
+            TextBoxBase textBox = sender as TextBoxBase;
+            if (textBox != null)
+                SetCueInternal(textBox, GetCueText(textBox));
         }
 
         private static void SetCueInternal(TextBoxBase textBox, string cue)
