@@ -24,7 +24,11 @@ namespace ZalsaRen.Common.Controls
                 comboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                 comboBox.AutoCompleteSource = AutoCompleteSource.ListItems;
                 if (initialFormattedValue != null) comboBox.Text = initialFormattedValue.ToString();
-                comboBox.Validating += new System.ComponentModel.CancelEventHandler(this.comboBox_Validating);
+                // The validation handler is static, so the one editing control that the grid
+                // shares between cells gets it once, whichever cells are edited.
+                comboBox.Validating -= new System.ComponentModel.CancelEventHandler(comboBox_Validating);
+                comboBox.Validating += new System.ComponentModel.CancelEventHandler(comboBox_Validating);
+                comboBox.HandleDestroyed -= new EventHandler(comboBox_HandleDestroyed);
                 comboBox.HandleDestroyed += new EventHandler(comboBox_HandleDestroyed);
                 // NativeCombo hooks the editor's handle. An existing one is pointed at the current
                 // editor instead of creating another.
@@ -69,7 +73,7 @@ namespace ZalsaRen.Common.Controls
             return value;
         }
         
-        void comboBox_Validating(object sender, CancelEventArgs e)
+        static void comboBox_Validating(object sender, CancelEventArgs e)
         {
             DataGridViewComboBoxEditingControl cbo = sender as DataGridViewComboBoxEditingControl;
             // Blank text leaves the cell value as it was. Otherwise a selected list value wins
