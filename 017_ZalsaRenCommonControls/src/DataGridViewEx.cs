@@ -501,7 +501,7 @@ namespace ZalsaRen.Common.Controls
                     {
                         int old = _trackedRow;
                         _trackedRow = item.RowIndex;
-                        if (old >= 0 && _trackedRow >= 0)
+                        if (old >= 0)
                             Invalidate(GetRowDisplayRectangle(old, true));
                         if (_trackedRow >= 0)
                             Invalidate(GetRowDisplayRectangle(_trackedRow, true));
