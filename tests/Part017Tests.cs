@@ -156,5 +156,26 @@ namespace Ralbenex.Tests
                 "label { color: red; */ }\r\nbody, html { background: -moz-linear-gradient(top, #ffffff, #336699); } /* fin */");
             Assert.Equal(Color.FromArgb(0x33, 0x66, 0x99).ToArgb(), skin.ControlColor.ToArgb());
         }
+
+        [Fact]
+        public void DateEdit_KeepsTheDayFirstDateUnderAMonthFirstCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                using (var dateEdit = new DateEdit())
+                {
+                    dateEdit.Text = "25/12/2024";
+                    Assert.Equal(new DateTime(2024, 12, 25), dateEdit.Value);
+                    dateEdit.Text = "07/03/2011";
+                    Assert.Equal(new DateTime(2011, 3, 7), dateEdit.Value);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.Security.Permissions;
+using System.Globalization;
 
 namespace ZalsaRen.Common.Controls
 {
@@ -227,8 +228,11 @@ namespace ZalsaRen.Common.Controls
         private DateTime DateTimeFromText(string text)
         {
             DateTime d = DateTime.MinValue;
-            // Parsing uses the current culture. Whether the day-first mask parses depends on the
-            // culture's date order. Any failure maps to MinValue, which is the empty date.
+            // The day-first mask is parsed exactly first. Other text falls back to the current
+            // culture. Any failure maps to MinValue, which is the empty date.
+            string format = "dd\\" + _splitchar + "MM\\" + _splitchar + "yyyy";
+            if (DateTime.TryParseExact(text, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+                return d;
             if (DateTime.TryParse(text, out d))
                 return d;
             else
@@ -300,8 +304,7 @@ namespace ZalsaRen.Common.Controls
         /// <param name="date">date</param>
         private bool IsDateValid(string date)
         {
-            DateTime dt = DateTime.MinValue;
-            return DateTime.TryParse(date, out dt);
+            return DateTimeFromText(date) != DateTime.MinValue;
         }
 
         #region Edit commands
@@ -360,7 +363,12 @@ namespace ZalsaRen.Common.Controls
         {
             if (CanPaste())
             {
-                SetText(Clipboard.GetText());
+                string text = TextFromDateTime(DateTimeFromText(Clipboard.GetText()));
+                if (base.Text != text)
+                {
+                    _undoBuffer = base.Text;
+                    SetText(text);
+                }
                 OnSelectAll(sender, e);
             }
             this.Focus();
