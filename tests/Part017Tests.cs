@@ -157,6 +157,29 @@ namespace Ralbenex.Tests
             Assert.Equal(Color.FromArgb(0x33, 0x66, 0x99).ToArgb(), skin.ControlColor.ToArgb());
         }
 
+        public class ClickableDayView : DayView
+        {
+            public void Press(Point pt)
+            {
+                OnMouseDown(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, pt.X, pt.Y, 0));
+            }
+        }
+
+        [Fact]
+        public void DayView_ClickInTheAllDayRowSelectsNoTime()
+        {
+            using (var view = new ClickableDayView { Size = new Size(400, 400) })
+            {
+                // The time grid starts under the two headers and the 28-pixel all-day row.
+                int gridTop = view.WeekHeaderHeight + view.DayHeaderHeight + 28;
+                view.Press(new Point(view.GutterWidth + 20, gridTop - 5));
+                Assert.Equal(DateTime.MinValue, view.SelectionStart);
+                view.Press(new Point(view.GutterWidth + 20, gridTop + 5));
+                Assert.Equal(0, view.SelectionStart.Hour);
+                Assert.Equal(30, view.SelectionEnd.Minute);
+            }
+        }
+
         [Fact]
         public void DateEdit_KeepsTheDayFirstDateUnderAMonthFirstCulture()
         {

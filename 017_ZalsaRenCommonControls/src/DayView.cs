@@ -2286,7 +2286,7 @@ namespace ZalsaRen.Common.Controls
 
                 int htime = 0,
                     scrlpos = GetVerticalScrollPos();
-                for (int a = 0; a < STACKEDITEMSHEIGHT * HOURSCUT; ++a)
+                for (int a = 1; a < STACKEDITEMSHEIGHT * HOURSCUT; ++a)
                 {
                     htime = rcClient.top + (a - 1) * MV_LINES_HEIGHT - scrlpos;
 
@@ -2347,7 +2347,7 @@ namespace ZalsaRen.Common.Controls
 				int htime = 0,
 						scrlpos = this.GetVerticalScrollPos();
 
-				for(int a = 0; a < STACKEDITEMSHEIGHT * HOURSCUT; ++a)
+				for(int a = 1; a < STACKEDITEMSHEIGHT * HOURSCUT; ++a)
 				{
 					htime = rcClient.top + (a - 1) * MV_LINES_HEIGHT - scrlpos;
 
