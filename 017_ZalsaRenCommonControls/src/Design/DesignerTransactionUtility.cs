@@ -25,8 +25,13 @@ namespace ZalsaRen.Common.Controls.Design
 			}
 			catch (System.ComponentModel.Design.CheckoutException _cke)
 			{
-				// Only the shared Canceled instance is swallowed. Any other checkout failure is
-				// rethrown without a rollback.
+				// Only the shared Canceled instance is swallowed. The transaction is rolled back
+				// in either case.
+				if (_transaction != null)
+				{
+					_transaction.Cancel();
+					_transaction = null;
+				}
 				if (_cke != System.ComponentModel.Design.CheckoutException.Canceled) throw _cke;
 			}
 			catch (System.Exception)
@@ -42,8 +47,8 @@ namespace ZalsaRen.Common.Controls.Design
 			}
 			finally
 			{
-				// This also runs after a cancelled checkout, so whatever the method changed before
-				// it was cancelled is committed, and the caller gets null.
+				// After a cancelled checkout the transaction has already been rolled back, so
+				// nothing is committed, and the caller gets null.
 				if (_transaction != null) _transaction.Commit();
 			}
 			return _returnValue;
