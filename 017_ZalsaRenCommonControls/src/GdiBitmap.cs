@@ -33,9 +33,15 @@ namespace ZalsaRen.Common.Controls
             IntPtr hdc = NativeMethods.CreateCompatibleDC(IntPtr.Zero);
             if (hdc != IntPtr.Zero)
             {
-                // The bitmap takes the format of the screen-compatible memory DC, so it can be
+                // The bitmap takes the format of the screen DC, so it can be
                 // blitted to the display.
-                IntPtr h = NativeMethods.CreateCompatibleBitmap(hdc, width, height);
+                IntPtr h;
+                using (Graphics screen = Graphics.FromHwnd(IntPtr.Zero))
+                {
+                    IntPtr hdcScreen = screen.GetHdc();
+                    h = NativeMethods.CreateCompatibleBitmap(hdcScreen, width, height);
+                    screen.ReleaseHdc(hdcScreen);
+                }
                 if (h != IntPtr.Zero)
                 {
                     // The temporary DC is deleted on both paths; only the bitmap handle outlives
