@@ -179,18 +179,18 @@ namespace ZalsaRen.Common.Controls
             if ((tf & TextFormatFlags.Right) != 0)
             {
                 NativeMethods.SetTextAlign(hdc, 2 /*TA_RIGHT*/);
-                NativeMethods.TextOut(hdc, gdiRect.right, yOffset + gdiRect.top, text, text.Length);
+                NativeMethods.ExtTextOut(hdc, gdiRect.right, yOffset + gdiRect.top, Flags, ref gdiRect, text, (UInt32)text.Length, IntPtr.Zero);
             }
             else if ((tf & TextFormatFlags.HorizontalCenter) != 0)
             {
                 NativeMethods.SetTextAlign(hdc, 6 /*TA_CENTER*/);
-                NativeMethods.TextOut(hdc, gdiRect.left + rect.Width / 2, 
-                    yOffset + gdiRect.top, text, text.Length);
+                NativeMethods.ExtTextOut(hdc, gdiRect.left + rect.Width / 2, 
+                    yOffset + gdiRect.top, Flags, ref gdiRect, text, (UInt32)text.Length, IntPtr.Zero);
             }
             else
             {
                 NativeMethods.SetTextAlign(hdc, 0 /*TA_LEFT*/);
-                NativeMethods.TextOut(hdc, gdiRect.left, yOffset + gdiRect.top, text, text.Length);
+                NativeMethods.ExtTextOut(hdc, gdiRect.left, yOffset + gdiRect.top, Flags, ref gdiRect, text, (UInt32)text.Length, IntPtr.Zero);
             }
 
             if (hFont != IntPtr.Zero)

@@ -682,6 +682,15 @@ namespace ZalsaRen.Common.Controls.Win32api
             catch (Exception e) when (IsMissing(e)) { return default(bool); }
         }
 
+        [DllImport("gdi32.dll", CharSet = CharSet.Unicode, EntryPoint = "ExtTextOutW")]
+        private static extern bool ExtTextOutNative(IntPtr hdc, int x, int y, uint options, ref RECT rect, string text, uint count, IntPtr dx);
+
+        public static bool ExtTextOut(IntPtr hdc, int x, int y, uint options, ref RECT rect, string text, uint count, IntPtr dx)
+        {
+            try { return ExtTextOutNative(hdc, x, y, options, ref rect, text, count, dx); }
+            catch (Exception e) when (IsMissing(e)) { return default(bool); }
+        }
+
         [DllImport("gdi32.dll", CharSet = CharSet.Auto, EntryPoint = "GetTextExtentPoint32")]
         private static extern bool GetTextExtentPoint32Native(IntPtr hdc, string text, int count, [Out] SIZE size);
 
