@@ -208,7 +208,7 @@ namespace ZalsaRen.Common.Controls {
 		/// Hands the same image list to both the normal slot (0) and the state slot (1).
 		/// </summary>
 		private void UpdateImageList() {
-			if(IsHandleCreated && _imageList!=null) 
+			if(IsHandleCreated) 
 			{
 				int IL_Normal = 0;
 				Win32.SendMessage(Handle, Win32.HDM_SETIMAGELIST, IL_Normal, _imageList!=null ? _imageList.Handle.ToInt32() : 0);
