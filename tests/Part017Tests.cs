@@ -200,5 +200,25 @@ namespace Ralbenex.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        public class MarkupLabel : LabelEx
+        {
+            public void PaintOn(Graphics g)
+            {
+                OnPaint(new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
+            }
+        }
+
+        [Fact]
+        public void MarkupLabel_EndingWithAnOpeningBracketIsPainted()
+        {
+            using (var page = new Bitmap(200, 40))
+            using (var g = Graphics.FromImage(page))
+            using (var label = new MarkupLabel { Size = new Size(200, 40), Text = "Prix <b>total</b> <" })
+            {
+                Exception error = Record.Exception(() => label.PaintOn(g));
+                Assert.Null(error);
+            }
+        }
     }
 }

@@ -264,7 +264,15 @@ namespace ZalsaRen.Common.Controls
             }
 
             if (value.StartsWith("'") || value.StartsWith("\""))
-                value = value.Substring(1);
+            {
+                value = value.Trim('\'', '"');
+                c = Color.FromName(value);
+                if (c.IsKnownColor)
+                {
+                    _clrCache[value] = c;
+                    return c;
+                }
+            }
 
             // The value is padded to eight digits and the first two are dropped: "#FF8000" becomes
             // "00FF8000", then "FF8000", giving red 255, green 128, blue 0.
@@ -413,7 +421,7 @@ namespace ZalsaRen.Common.Controls
                             len++;
                         }
                     }
-                    else if (String[p] != '>')
+                    else if (p >= String.Length || String[p] != '>')
                     {
                         // A tag without parameters only counts when '>' follows the name directly,
                         // so "<bold>" is not taken as "<b>"; it falls back to NONE and is drawn as
@@ -428,7 +436,7 @@ namespace ZalsaRen.Common.Controls
                 }
 
                 /* shift the pointers to the next token/tag */
-                if (String[p] == '>')
+                if (p < String.Length && String[p] == '>')
                 {
                     p++;
                     len++;
@@ -606,7 +614,7 @@ namespace ZalsaRen.Common.Controls
                         case TagInfo.P:
                             if ((token & ENDFLAG) == 0 && (fmt & TextFormatFlags.SingleLine) == 0)
                             {
-                                if (S != lpString)
+                                if (curPosInSrcString > 0)
                                     y_pos += H_font * 3 / 2;
 
                                 x = 0;
