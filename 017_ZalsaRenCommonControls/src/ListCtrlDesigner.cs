@@ -76,14 +76,14 @@ namespace ZalsaRen.Common.Controls {
         /// framework helper found by name. The string must name a collection property on ListCtrl.
         /// </summary>
         public void InvokeColumnsDialog() {
-            Type t = Type.GetType("System.Windows.Forms.Design.EditorServiceContext");
+            Type t = typeof(ControlDesigner).Assembly.GetType("System.Windows.Forms.Design.EditorServiceContext");
             MethodInfo mi = t.GetMethod("EditValue", 
                 new Type[] { _designer.GetType(), Component.GetType(), typeof(string) });
             mi.Invoke(null, new object[] { _designer, Component, "Columns" });
         }
 
         public void InvokeItemsDialog() {
-            Type t = Type.GetType("System.Windows.Forms.Design.EditorServiceContext");
+            Type t = typeof(ControlDesigner).Assembly.GetType("System.Windows.Forms.Design.EditorServiceContext");
             MethodInfo mi = t.GetMethod("EditValue", 
                 new Type[] { _designer.GetType(), Component.GetType(), typeof(string) });
             mi.Invoke(null, new object[] { _designer, Component, "Items" });
