@@ -502,7 +502,7 @@ namespace ZalsaRen.Common.Controls
 					bounds.Width = width;
 
 					// notify subitem painted event
-					DrawListViewSubItemEventArgs subItemArgs = new DrawListViewSubItemEventArgs(g, bounds, item, item.SubItems[index], e.ItemIndex, i, column, e.State);
+					DrawListViewSubItemEventArgs subItemArgs = new DrawListViewSubItemEventArgs(g, bounds, item, item.SubItems[index], e.ItemIndex, index, column, e.State);
 
 					OnDrawSubItem(subItemArgs);
 
@@ -541,7 +541,7 @@ namespace ZalsaRen.Common.Controls
 				base.OnDrawItem(e);
 
 				// Now that the background has been drawn, we can add the foreground, using any style.
-				ColumnHeader column0 = Columns[0];
+				ColumnHeader column0 = Columns.Count > 0 ? Columns[0] : null;
 
 				try
 				{
