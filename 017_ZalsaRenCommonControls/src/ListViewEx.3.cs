@@ -673,8 +673,8 @@ namespace ZalsaRen.Common.Controls
                     {
                         ar.X += 4;
                         // In Tile view the width is the tile width minus the image width minus 14.
-                        // This assumes SmallImageList is set.
-                        ar.Width = TileSize.Width - SmallImageList.ImageSize.Width - 14;
+                        // Without SmallImageList the 18-pixel slot stands in for the image width.
+                        ar.Width = TileSize.Width - (SmallImageList != null ? SmallImageList.ImageSize.Width : 18) - 14;
                     }
                     else
                     {
