@@ -12,6 +12,58 @@ namespace Ralbenex.Tests
     // tests cover the logic they rest on that runs without one.
     public class Part017Tests
     {
+        // issue 44 (G)
+        public class Dossier
+        {
+            public string Numero { get; set; }
+            public string Client { get; set; }
+        }
+
+        private static string[] Cells(System.Windows.Forms.ListViewItem item)
+        {
+            var cells = new string[item.SubItems.Count];
+            for (int i = 0; i < cells.Length; i++)
+                cells[i] = item.SubItems[i].Text;
+            return cells;
+        }
+
+        [Fact]
+        public void ListView_KeepsEachValueInItsColumn()
+        {
+            var rows = new BindingList<Dossier> { new Dossier { Numero = "2024-001", Client = "Dupont" } };
+            using (var list = new ListViewEx { BindingContext = new System.Windows.Forms.BindingContext() })
+            {
+                list.Columns.Add(new ListViewEx.ColumnHeaderEx { Text = "Numero", BindingMember = "Numero" });
+                // A plain column whose member the row lacks, then a formatted column holding text.
+                list.Columns.Add(new System.Windows.Forms.ColumnHeader { Text = "Notaire", Tag = "Notaire" });
+                list.Columns.Add(new ListViewEx.ColumnHeaderEx { Text = "Client", BindingMember = "Client", Format = "N2" });
+                list.CreateGroup += (item, column) => column.Text;
+                list.GroupByMember = "Client";
+                list.DataSource = rows;
+                Assert.Equal(new[] { "2024-001", "", "Dupont" }, Cells(list.Items[0]));
+                Assert.Equal("Client", list.Items[0].Group.Header);
+            }
+        }
+
+        [Fact]
+        public void ListView_FollowsTheBoundRows()
+        {
+            var rows = new BindingList<Dossier> { new Dossier { Numero = "2024-001" }, new Dossier { Numero = "2024-002" }, new Dossier { Numero = "2024-003" } };
+            using (var list = new ListViewEx { BindingContext = new System.Windows.Forms.BindingContext() })
+            {
+                list.Columns.Add(new ListViewEx.ColumnHeaderEx { Text = "Numero", BindingMember = "Numero" });
+                list.RowAdding += (object row, ref bool cancel) => cancel = ((Dossier)row).Numero == "2024-001";
+                list.CreateControl();
+                list.DataSource = rows;
+                ((System.Windows.Forms.CurrencyManager)list.BindingContext[rows]).Position = 1;
+                Assert.Same(rows[1], list.SelectedObject);
+
+                rows.RemoveAt(2);
+                Assert.Equal(1, list.Items.Count);
+                Assert.Equal("2024-002", list.Items[0].Text);
+            }
+        }
+
         public enum Etat
         {
             [Description("En cours")] EnCours,

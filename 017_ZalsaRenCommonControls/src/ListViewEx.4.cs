@@ -253,13 +253,25 @@ namespace ZalsaRen.Common.Controls
 
 		private void OnListManagerPositionChanged(object sender, EventArgs e)
 		{
-			// The list position is used directly as an item index, which holds only while the rows
-			// map one to one onto the list. A RowAdding cancel breaks that mapping.
-			if (!_lockListChanged && listManager.Position >= 0 && listManager.Position < Items.Count)
+			// Outside virtual mode the item is found by its bound row, since a RowAdding cancel
+			// breaks the one to one mapping of list positions onto items.
+			if (!_lockListChanged && listManager.Position >= 0)
 			{
-				SetSelectedItem(this.Items[listManager.Position]);
-				EnsureVisible(listManager.Position);
+				int index = VirtualMode ? listManager.Position : IndexOfRowItem(listManager.Current);
+				if (index >= 0 && index < Items.Count)
+				{
+					SetSelectedItem(this.Items[index]);
+					EnsureVisible(index);
+				}
 			}
+		}
+
+		private int IndexOfRowItem(object row)
+		{
+			for (int i = 0; i < Items.Count; i++)
+				if (Items[i].Tag == row)
+					return i;
+			return -1;
 		}
 
 		private void OnListManagerCurrentChanged(object sender, EventArgs e)
@@ -575,7 +587,9 @@ namespace ZalsaRen.Common.Controls
 
 
 
-			if (args.ListChangedType == ListChangedType.Reset)
+			if (args.ListChangedType == ListChangedType.Reset ||
+				 args.ListChangedType == ListChangedType.ItemDeleted ||
+				 args.ListChangedType == ListChangedType.ItemMoved)
 			{
 				InitializeDataSource();
 				if (_header != null)
@@ -705,10 +719,14 @@ namespace ZalsaRen.Common.Controls
 								else if (value is IConvertible)
 								{
 									// Any convertible value with a format is converted to decimal
-									// first, so non-numeric strings throw here. Only
-									// MissingMethodException is caught, so that exception reaches
-									// the caller.
-									value = ((IConvertible)value).ToDecimal(System.Globalization.CultureInfo.CurrentCulture.NumberFormat).ToString(frmt);
+									// first. Values that are not numeric keep their own text.
+									try
+									{
+										value = ((IConvertible)value).ToDecimal(System.Globalization.CultureInfo.CurrentCulture.NumberFormat).ToString(frmt);
+									}
+									catch (FormatException)
+									{
+									}
 								}
 							}
 							else
@@ -777,6 +795,8 @@ namespace ZalsaRen.Common.Controls
 						catch (MissingMethodException)
 						{
 							string message = String.Format("Cannot invoke '{0}' on a {1}", membername, row.GetType());
+							if (i > 0)
+								itemx.SubItems.Add(new ListViewItemEx.ListViewSubItemEx(""));
 						}
 					}
 				}
@@ -928,10 +948,10 @@ namespace ZalsaRen.Common.Controls
 										if (CreateGroup != null)
 										{
 											ColumnHeaderEx colG = null;
-											// foreach casts every column to ColumnHeaderEx, so a
-											// plain ColumnHeader throws here.
-											foreach (ColumnHeaderEx col in this.Columns)
+											// Plain ColumnHeader columns are skipped here.
+											foreach (ColumnHeader ch in this.Columns)
 											{
+												ColumnHeaderEx col = ch as ColumnHeaderEx;
 												if (col != null && col.BindingMember == bindingSourceGroupMember)
 												{
 													colG = col;
@@ -978,8 +998,9 @@ namespace ZalsaRen.Common.Controls
 
 
 											ColumnHeaderEx colG = null;
-											foreach (ColumnHeaderEx col in this.Columns)
+											foreach (ColumnHeader ch in this.Columns)
 											{
+												ColumnHeaderEx col = ch as ColumnHeaderEx;
 												if (col != null && col.BindingMember == bindingSourceGroupMember)
 												{
 													colG = col;
