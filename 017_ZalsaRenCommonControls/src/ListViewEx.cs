@@ -247,7 +247,7 @@ namespace ZalsaRen.Common.Controls
                         (uint)Marshal.SizeOf(typeof(LVGROUP));
                     lvGroup.mask |= 0x100; // LVGF_SUBTITLE
 
-                    lvGroup.pszSubtitle = Marshal.StringToHGlobalAnsi(" ");
+                    lvGroup.pszSubtitle = Marshal.StringToHGlobalUni(" ");
                 }
                 // The changed structure is written back into the caller's buffer before base
                 // forwards it.
@@ -481,7 +481,7 @@ namespace ZalsaRen.Common.Controls
                                 int liBound = Columns[lastSortColumnIndex].DisplayIndex;
                                 foreach (ColumnHeader ch in Columns)
                                 {
-                                    if (ch.DisplayIndex < liBound)
+                                    if (ch.DisplayIndex < liBound && ch.Index < lvItem.SubItems.Count)
                                         // 2008-05-12 Correction d'un bug du recolorage du fond de la
                                         // 2008-05-12 derniere cellule corrispondante a la derniere 
                                         // 2008-05-12 ligne
