@@ -287,7 +287,7 @@ namespace ZalsaRen.Common.Controls {
                     ControlTools.DrawVisualStyleElement(gr, rr, element);
                     gr.ResetClip();
                 }
-                Win32api.NativeMethods.ReleaseDC(IntPtr.Zero, hdc);
+                Win32api.NativeMethods.ReleaseDC(m.HWnd, hdc);
                 // A non-zero result marks the message as handled after the frame is painted.
                 m.Result = new IntPtr(1);
             }

@@ -713,7 +713,7 @@ namespace ZalsaRen.Common.Controls
                         g.DrawRectangle(Pens.Red, winRect);
                     }
                 }
-                NativeMethods.ReleaseDC(IntPtr.Zero, hDc);
+                NativeMethods.ReleaseDC(m.HWnd, hDc);
                 return true;
             }
             else if (this.BorderStyle == System.Windows.Forms.BorderStyle.Fixed3D && SkinRenderer.SupportsCustomBorders())

@@ -1194,7 +1194,7 @@ namespace ZalsaRen.Common.Controls
                 }
 
                 // Release the DC
-                Win32api.NativeMethods.ReleaseDC(IntPtr.Zero, hDC);
+                Win32api.NativeMethods.ReleaseDC(m.HWnd, hDC);
 
                 // Indicade that we already drew it
                 m.Result = (IntPtr)1;

@@ -998,7 +998,7 @@ namespace ZalsaRen.Common.Controls
                         }
                     }
                 }
-                NativeMethods.ReleaseDC(IntPtr.Zero, hdc);
+                NativeMethods.ReleaseDC(Handle, hdc);
 			}
 		}
 		private void ReleaseCapture()
