@@ -206,6 +206,12 @@ namespace ZalsaRen.Common.Controls
             if (ControlTools.IsCompositionEnabled && hBufferedPaint != IntPtr.Zero)
             {
                 RECT rect = this.PaintRECT;
+                if (graphics != null)
+                {
+                    graphics.Flush();
+                    graphics.Dispose();
+                    graphics = null;
+                }
                 // The cast keeps only the low byte, so values outside 0 to 255 wrap rather than
                 // clamp; 256 becomes 0.
                 NativeMethods.BufferedPaintSetAlpha(hBufferedPaint, ref rect, (byte)opacity);
