@@ -225,7 +225,7 @@ namespace ZalsaRen.Common.Controls.Navigation
 
             // The header is hidden whenever ShowPages is false, so the child area then starts at
             // the top inset.
-            if (header.Visible)
+            if (_showPages)
             {
                 location = new Point(insetOffset, header.Bottom + insetOffset);
                 size.Height -= header.Bottom + 1;

@@ -137,9 +137,9 @@ namespace ZalsaRen.Common.Controls.Navigation {
             uiButton.Top = (rect.Height / 2) - (uiSearch.Height / 2);
             uiButton.Height = uiSearch.Height + 1;
 
-            // The box sits 4 pixels from the right edge and leaves room for the button only while
-            // the button is visible. At 553 wide without the button, Left is 553 - 4 - 206 = 343.
-            if(uiButton.Visible)
+            // The box sits 4 pixels from the right edge and leaves room for the button only while an
+            // advanced search is attached. At 553 wide without the button, Left is 553 - 4 - 206 = 343.
+            if(_advancedSearch != null)
                 uiSearch.Left = this.Width - 4 - uiSearch.Width - uiButton.Width;
             else
                 uiSearch.Left = this.Width - 4 - uiSearch.Width;
