@@ -219,6 +219,10 @@ namespace ZalsaRen.Common.Controls.Navigation {
                     _advancedSearch = value;
                     // Button visibility follows whether a panel is attached.
                     uiButton.Visible = _advancedSearch != null;
+                    if(_advancedSearch != null)
+                        uiSearch.Left = this.Width - 4 - uiSearch.Width - uiButton.Width;
+                    else
+                        uiSearch.Left = this.Width - 4 - uiSearch.Width;
                 }
             }
         }
