@@ -99,10 +99,9 @@ namespace ZalsaRen.Common.Controls.Navigation {
             }
             set {
                 foreach(NavigationTab tab in _tabs) {
-                    // Tags are compared with object ==, which is reference equality. Separately
-                    // boxed equal values never match. The first match wins, and no match clears
-                    // the active tab.
-                    if(tab.Tag == value) {
+                    // Tags are compared with object.Equals, so separately boxed equal values
+                    // match. The first match wins, and no match clears the active tab.
+                    if(object.Equals(tab.Tag, value)) {
                         if(tab != _activeTab) ActiveTab = tab;
                         return;
                     }
