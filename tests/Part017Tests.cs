@@ -64,6 +64,12 @@ namespace Ralbenex.Tests
             }
         }
 
+        [Fact]
+        public void NumberEdit_KeepsALeadingDecimalComma()
+        {
+            Assert.Equal("0,50", NumEdit.FormateChaineMilliers(",5"));
+        }
+
         public enum Etat
         {
             [Description("En cours")] EnCours,

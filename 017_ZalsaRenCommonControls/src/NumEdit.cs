@@ -230,7 +230,7 @@ namespace ZalsaRen.Common.Controls
 
             sChaine = sChaine.Replace(" ", "");
 
-            while (sChaine.Length > 0 && !char.IsDigit(sChaine[0]))
+            while (sChaine.Length > 0 && !char.IsDigit(sChaine[0]) && sChaine[0] != ',')
             {
                 sChaine = sChaine.Substring(1);
             }
@@ -526,8 +526,8 @@ namespace ZalsaRen.Common.Controls
                 // key, so nothing is pasted.
                 IDataObject iData = Clipboard.GetDataObject();
 
-                string res = Text.Substring(0, SelectionStart) + (string)iData.GetData(DataFormats.Text) +
-                    Text.Substring(SelectionStart + SelectionLength);
+                string res = base.Text.Substring(0, SelectionStart) + (string)iData.GetData(DataFormats.Text) +
+                    base.Text.Substring(SelectionStart + SelectionLength);
                 if (!IsValid(res, true))
                     return true;
             }
