@@ -232,9 +232,12 @@ namespace ZalsaRen.Common.Controls
             Rectangle rect = e.Bounds;
             if (e.State != DrawItemState.Selected)
             {
-                // Unselected tabs are drawn as a fixed 20-pixel strip from Y = 1, lower than the
-                // selected tab, which keeps its full bounds.
-                rect.Y = 1;
+                // Unselected tabs are drawn as a fixed 20-pixel strip from Y = 1 (1 below their own
+                // top for bottom tabs), lower than the selected tab, which keeps its full bounds.
+                if (e.Alignment == TabAlignment.Bottom)
+                    rect.Y += 1;
+                else
+                    rect.Y = 1;
                 rect.Height = 20;
             }
 

@@ -1288,9 +1288,13 @@ namespace ZalsaRen.Common.Controls
 				Rectangle rcItem = e.Bounds;
 				if(e.State != DrawItemState.Selected)
 				{
-					// Unselected tabs are drawn 1 px from the top and 20 px high, so the selected
-					// tab, which keeps its full bounds, stands out.
-					rcItem.Y = 1;
+					// Unselected tabs are drawn 1 px from the top (of their own bounds for bottom
+					// tabs) and 20 px high, so the selected tab, which keeps its full bounds,
+					// stands out.
+					if(e.Alignment == TabAlignment.Bottom)
+						rcItem.Y += 1;
+					else
+						rcItem.Y = 1;
 					rcItem.Height = 20;	
 				}
 				Rectangle rect = rcItem;
