@@ -112,6 +112,9 @@ namespace ZalsaRen.Common.Controls
 		{
 			if (disposing)
 			{
+				mGlowAnimation.Stop();
+				mGlowAnimation.Dispose();
+
 				if (components != null)
 				{
 					components.Dispose();
@@ -463,9 +466,9 @@ namespace ZalsaRen.Common.Controls
 		void DrawBar(Graphics g)
 		{
 			Rectangle barRect = new Rectangle(1, 1, Width - 3, Height - 3);
-			// The fill width is Value / (Maximum - MinValue) of the full Width. For example, Value
+			// The fill width is (Value - MinValue) / (Maximum - MinValue) of the full Width. For example, Value
 			// 50 of 0..100 on a 264-pixel control gives 132 pixels.
-			barRect.Width = (int)((((Value * 1f) / (Maximum - MinValue)) * Width));
+			barRect.Width = (int)(((((Value - MinValue) * 1f) / (Maximum - MinValue)) * Width));
 			g.FillRectangle(new SolidBrush(GetIntermediateColor()), barRect);
 		}
 
@@ -483,7 +486,7 @@ namespace ZalsaRen.Common.Controls
 			Rectangle rightSide = new Rectangle(Width - 3, 2, 15, Height - 3);
 			// Places the 15-pixel right shadow so it ends at the edge of the fill. Value 50 of 100
 			// on a 264-pixel control gives 132 - 14 = 118.
-			rightSide.X = (int)((((Value * 1f) / (Maximum - MinValue)) * Width)) - 14;
+			rightSide.X = (int)(((((Value - MinValue) * 1f) / (Maximum - MinValue)) * Width)) - 14;
 			LinearGradientBrush rightBrush = new LinearGradientBrush(rightSide, Color.Black, Color.Black, LinearGradientMode.Horizontal);
 			blend = new ColorBlend(3);
 			blend.Colors = new Color[] { Color.Transparent, Color.FromArgb(40, 0, 0, 0), Color.Transparent };
@@ -530,7 +533,7 @@ namespace ZalsaRen.Common.Controls
 			brush.InterpolationColors = blend;
 
 			Rectangle barRect = new Rectangle(1, 2, Width - 3, Height - 3);
-			barRect.Width = (int)((((Value * 1f) / (Maximum - MinValue)) * Width));
+			barRect.Width = (int)(((((Value - MinValue) * 1f) / (Maximum - MinValue)) * Width));
 			g.SetClip(barRect);
 			g.FillRectangle(brush, rect);
 			g.ResetClip();
@@ -580,7 +583,7 @@ namespace ZalsaRen.Common.Controls
 		{
 			Color first = StartColor;
 			Color second = EndColor;
-			float normalizedValue = ((Value * 1f) / (Maximum - MinValue));
+			float normalizedValue = (((Value - MinValue) * 1f) / (Maximum - MinValue));
 
 			int firstA = first.A;
 			int firstR = first.R;
@@ -649,11 +652,11 @@ namespace ZalsaRen.Common.Controls
 			g.SmoothingMode = current;
 			g.InterpolationMode = curInt;
 
-            if (Maximum > 0 && Value > 0)
+            if (Maximum > MinValue && Value > MinValue)
             {
-                // Integer percentage of Maximum, truncated: 37 of 120 gives 3700 / 120 = 30, shown
-                // as "30 %". Nothing is drawn while Value is 0.
-                int pc = (Value * 100) / Maximum;
+                // Integer percentage of the range, truncated: 37 of 0..120 gives 3700 / 120 = 30,
+                // shown as "30 %". Nothing is drawn while Value is at MinValue.
+                int pc = ((Value - MinValue) * 100) / (Maximum - MinValue);
                 string text = pc.ToString() + " %";
                 TextRenderer.DrawText(g, text, Font, ClientRectangle, SkinRenderer.GetWindowTextColor(this), Color.Transparent, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
