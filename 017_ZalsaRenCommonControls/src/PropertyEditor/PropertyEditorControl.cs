@@ -123,6 +123,7 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
             _currentobject = obj;
             if (obj == null)
             {
+                DisposeChildControls();
                 this.Controls.Clear();
                 _currentType = null;
 
@@ -263,6 +264,23 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
                 // every binding, even when obj is the instance already bound.
                 bindingSource1.DataSource = _currentType;
                 bindingSource1.DataSource = obj;
+                foreach (CachedControl cc in _controls)
+                {
+                    if (!cc.Property.IsIList)
+                        continue;
+                    IList il = cc.Property.Property.GetValue(obj, null) as IList;
+                    CheckComboBox cb = cc.Control as CheckComboBox;
+                    if (cb != null)
+                    {
+                        cb.ItemCheckChanged -= cb_ItemCheckChanged;
+                        // Without a list, checks are not tracked, as in a newly built combo.
+                        cb.CheckedItems = il != null ? il : new ArrayList();
+                        if (il != null)
+                            cb.ItemCheckChanged += cb_ItemCheckChanged;
+                    }
+                    else if (cc.Control is TextBoxEx)
+                        cc.Control.Text = il != null ? ListSummary(il) : "";
+                }
                 this.Validate();
                 this.ValidateChildren();
 
@@ -334,6 +352,7 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
             bool v = this.Visible;
             _curcol = 0;
             _y = 4;
+            DisposeChildControls();
             this.Controls.Clear();
 
             ResetBindingSource();
@@ -866,6 +885,27 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
             }
 
             return tp;
+        }
+
+        private void DisposeChildControls()
+        {
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+                this.Controls[i].Dispose();
+        }
+
+        private static string ListSummary(IList il)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (object o in il)
+            {
+                if (sb.Length > 0)
+                    sb.Append(", ");
+                string oo = o.ToString();
+                if (o is Enum)
+                    oo = EnumTools.GetDescriptionOfEnum(o as Enum);
+                sb.Append(oo);
+            }
+            return sb.ToString();
         }
 
         protected override void Dispose(bool disposing)
