@@ -136,10 +136,12 @@ namespace ZalsaRen.Common.Controls
 	    }
 
 	    /// <summary>
-	    /// Setting a rectangle abandons any active drag and repaints only around the new bounds.
+	    /// Setting a rectangle abandons any active drag and repaints around the old and new bounds.
 	    /// </summary>
 	    public void SetRect(Control frm,Rectangle rcItem)
 	    {
+		    if (_hasSelection)
+			    frm.Invalidate(InvalidateRectangle(_trackerRect), true);
 		    _hasSelection = true;
             _activePin = HitTesting.hitNothing;
 		    _trackerRect = rcItem;
