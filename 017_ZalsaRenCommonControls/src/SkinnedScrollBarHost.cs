@@ -760,9 +760,9 @@ namespace ZalsaRen.Common.Controls
 				{
 					if(hWindowRgn != IntPtr.Zero)
 					{
-						// The window region is detached before the handle is deleted.
+						// Detaching the window region lets the system free the handle, which it owns.
 						Win32api.NativeMethods.SetWindowRgn(ctl.Handle, IntPtr.Zero, false);
-						Win32api.NativeMethods.DeleteObject(hWindowRgn);
+						hWindowRgn = IntPtr.Zero;
 					}
 				}
 				else if(restoreVisible)
