@@ -70,6 +70,19 @@ namespace Ralbenex.Tests
             Assert.Equal("0,50", NumEdit.FormateChaineMilliers(",5"));
         }
 
+        [Fact]
+        public void TabStrip_SelectedPageAfterItsPageIsRemoved()
+        {
+            using (var strip = new TabStripControl())
+            {
+                strip.Pages.Add(new TabStripPage { Text = "Acte" });
+                strip.Pages.Add(new TabStripPage { Text = "Pièces" });
+                strip.ActivePageIndex = 1;
+                strip.Pages.RemoveAt(1);
+                Assert.Null(strip.SelectedPage);
+            }
+        }
+
         public enum Etat
         {
             [Description("En cours")] EnCours,

@@ -941,7 +941,7 @@ public class TabStripControl:ContainerControl,ISkinable
     {
       // The active index can be past the end after pages are removed, since removing pages does
       // not reset it.
-      if (_pages.Count > 0)
+      if (_activePageIndex >= 0 && _activePageIndex < _pages.Count)
         return _pages[_activePageIndex];
       else
         return null; //This is to fix cases where SelectedPage is accessed but the control has no pages yet
