@@ -23,6 +23,7 @@ namespace ZalsaRen.Common.Controls
         private const int EM_CANUNDO = 0xC6;
         private const int EM_UNDO = 0xC7;
         private const int EM_EMPTYUNDOBUFFER = 0xCD;
+        private const int EM_GETLIMITTEXT = 0xD5;
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         private static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
@@ -246,6 +247,7 @@ namespace ZalsaRen.Common.Controls
 
             // The text limit is dropped to zero before the replacement so the inserted text is not
             // truncated by the current limit.
+            int previousLimit = SendMessage(Handle, EM_GETLIMITTEXT, 0, 0);
             SendMessage(Handle, EM_LIMITTEXT, 0, 0);
             if (clearUndo)
             {
@@ -261,9 +263,8 @@ namespace ZalsaRen.Common.Controls
                 SendMessage(Handle, EM_REPLACESEL, -1, text);
             }
 
-            // The limit is then set back to 0x7FFF characters, 32767, whatever limit the control
-            // had before.
-            int endSelect = 0x7FFF;
+            // The limit is then set back to the limit the control had before.
+            int endSelect = previousLimit;
             SendMessage(Handle, EM_LIMITTEXT, endSelect, 0);
         }
       
