@@ -522,8 +522,10 @@ namespace ZalsaRen.Common.Controls
                         rect.X += GetIndentLevel(parent) * 20 - CDRF_NOTIFYPOSTPAINT;
                         rect.Width = 14;
                         if (rect.X > 0) {
-                            DrawTreeLine(g, rect, AnchorStyles.Top, 100);
-                            DrawTreeLine(g, rect, AnchorStyles.Right, 100);
+                            if (parent == node || parent.NextNode != null)
+                                DrawTreeLine(g, rect, AnchorStyles.Top, 100);
+                            if (parent == node)
+                                DrawTreeLine(g, rect, AnchorStyles.Right, 100);
                             // The vertical line continues downward only while this ancestor has a
                             // sibling below it.
                             if (parent.NextNode != null)
