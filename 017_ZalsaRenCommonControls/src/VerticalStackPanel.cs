@@ -387,7 +387,7 @@ namespace ZalsaRen.Common.Controls
 						graphics.ResetClip();
 					}
 
-					NativeMethods.ReleaseDC(IntPtr.Zero, hdc);
+					NativeMethods.ReleaseDC(m.HWnd, hdc);
 					return;
 				}
 			}
