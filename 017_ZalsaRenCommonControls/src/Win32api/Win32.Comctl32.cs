@@ -69,6 +69,7 @@ namespace ZalsaRen.Common.Controls.Win32api
     //   UINT uNewState;   
     //   UINT uOldState;   
     //   UINT uChanged;   
+    //   POINT ptAction;   
     //   LPARAM lParam; 
     //} NMLISTVIEW, *LPNMLISTVIEW;
     struct NMLISTVIEW
@@ -82,6 +83,8 @@ namespace ZalsaRen.Common.Controls.Win32api
         public int uNewState;
         public int uOldState;
         public int uChanged;
+        public int ptActionX;
+        public int ptActionY;
         public IntPtr lParam;
     }
 }
