@@ -457,7 +457,7 @@ namespace ZalsaRen.Common.Controls {
                 if(ctl.Dock == DockStyle.Left)
                     margins.Left = ctl.Right;
                 if(ctl.Dock == DockStyle.Right)
-                    margins.Right = ctl.Left;
+                    margins.Right = ctl.Width;
 
                 if(_aeroGlassMargins != null) {
                     margins.Top += _aeroGlassMargins.Top;
