@@ -168,11 +168,10 @@ namespace ZalsaRen.WinNotaires.Signature
 
             private string GetIpAddress()
             {
-                if (Address != null)
+                if (Address != null && AddressFamily == 2 /*AF_INET*/)
                 {
                     byte[] buffer = new byte[4];
-                    // This assumes an IPv4 address: bytes 2 to 5 of Address hold the IPv4 octets.
-                    // AddressFamily is never checked, so an IPv6 client gives a wrong address.
+                    // For an IPv4 address, bytes 2 to 5 of Address hold the IPv4 octets.
                     Buffer.BlockCopy(Address, 2, buffer, 0, 4);
                     return new IPAddress(buffer).ToString();
                 }

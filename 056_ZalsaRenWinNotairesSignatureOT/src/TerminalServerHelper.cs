@@ -96,7 +96,7 @@ namespace ZalsaRen.WinNotaires.SignatureOT
 
             string GetIpAddress()
             {
-                if (Address != null)
+                if (Address != null && AddressFamily == 2 /*AF_INET*/)
                 {
                     byte[] temp = new byte[4];
                     Buffer.BlockCopy(Address, 2, temp, 0, 4);

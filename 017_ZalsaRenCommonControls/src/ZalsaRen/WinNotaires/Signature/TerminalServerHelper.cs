@@ -212,7 +212,7 @@ namespace ZalsaRen.WinNotaires.Signature
             public byte[] Address;
             private string GetIpAddress()
             {
-                if (Address != null)
+                if (Address != null && AddressFamily == 2 /*AF_INET*/)
                 {
                     byte[] tmp = new byte[4];
                     Buffer.BlockCopy(Address, 2, tmp, 0, 4);
