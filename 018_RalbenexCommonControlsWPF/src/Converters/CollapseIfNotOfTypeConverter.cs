@@ -9,9 +9,9 @@ namespace Ralbenex.Common.Controls.WPF.Converters
         public override object Convert(object value, Type typeTarget, object param, CultureInfo culture)
         {
             if (value == null || param == null) return Visibility.Visible;
-            // IsSubclassOf is strict: a value of exactly the parameter type collapses, and
-            // interfaces never match. The parameter must be a Type.
-            if (value.GetType().IsSubclassOf((Type)param)) return Visibility.Visible;
+            // IsAssignableFrom matches the exact parameter type, its subclasses and
+            // implemented interfaces. The parameter must be a Type.
+            if (((Type)param).IsAssignableFrom(value.GetType())) return Visibility.Visible;
             else return Visibility.Collapsed;
         }
 
