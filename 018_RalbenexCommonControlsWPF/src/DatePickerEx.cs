@@ -19,7 +19,7 @@ namespace Ralbenex.Common.Controls.WPF
             set { SetValue(EditableProperty, value); }
         }
 
-        public static readonly DependencyProperty CustomWatermarkProperty = DependencyProperty.Register("Watermark", typeof(string), typeof(DatePickerEx), new PropertyMetadata(""));
+        public static readonly DependencyProperty CustomWatermarkProperty = DependencyProperty.Register("CustomWatermark", typeof(string), typeof(DatePickerEx), new PropertyMetadata(""));
 
         public string CustomWatermark
         {

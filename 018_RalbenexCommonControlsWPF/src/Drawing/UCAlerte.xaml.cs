@@ -19,7 +19,7 @@ namespace Ralbenex.Common.Controls.WPF.Drawing
         /// colour, set a new brush.
         /// </summary>
         public static readonly DependencyProperty AlertBrushProperty =
-           DependencyProperty.Register("AlertBrushProperty", typeof(Brush), typeof(UCAlerte),
+           DependencyProperty.Register("AlertBrush", typeof(Brush), typeof(UCAlerte),
                new PropertyMetadata(new SolidColorBrush(Colors.Red)));
 
         public Brush AlertBrush
