@@ -54,10 +54,15 @@ namespace Ralbenex.Common.Controls.WPF
         {
             // Loading a blank page gives the browser a document to write into. A null html leaves
             // that blank page showing.
+            uiBrowser.DocumentCompleted += OnBlankDocumentCompleted;
             uiBrowser.Navigate("about:blank");
+        }
+
+        private void OnBlankDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            uiBrowser.DocumentCompleted -= OnBlankDocumentCompleted;
             if (uiBrowser.Document != null && _html != null)
                 uiBrowser.Document.Write(_html);
-            uiBrowser.Refresh();
         }
     }
 }
