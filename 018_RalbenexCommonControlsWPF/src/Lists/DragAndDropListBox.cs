@@ -90,6 +90,7 @@ namespace Ralbenex.Common.Controls.WPF.Lists
                 int sourceIndex = this.Items.IndexOf(source);
                 int targetIndex = this.Items.IndexOf(target);
 
+                if (sourceIndex < 0) return;
                 Move(source, sourceIndex, targetIndex);
             }
         }
