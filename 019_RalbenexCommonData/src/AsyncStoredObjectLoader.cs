@@ -242,6 +242,8 @@ namespace Ralbenex.Common.Data
             this.whereClause = null;
             this.orderByClause = null;
             this.groupByClause = null;
+            this.fromTableAlias = null;
+            this.joinClause = null;
 
             th = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(DoRequest));
             th.IsBackground = true;
@@ -261,6 +263,10 @@ namespace Ralbenex.Common.Data
             // StoredObjectLoadStopped with the value true.
             if (IsLoading)
             {
+                if ((th.ThreadState & System.Threading.ThreadState.Suspended) != 0)
+                {
+                    th.Resume();
+                }
                 th.Abort();
             }
         }
@@ -285,7 +291,7 @@ namespace Ralbenex.Common.Data
         {
             // Resume is only called from the Suspended state. In any other state this method does
             // nothing.
-            if (th != null && th.ThreadState == System.Threading.ThreadState.Suspended)
+            if (th != null && (th.ThreadState & System.Threading.ThreadState.Suspended) != 0)
             {
                 th.Resume();
             }
@@ -322,6 +328,12 @@ namespace Ralbenex.Common.Data
                     paramValues = ps[3] as string[];
                     // The fifth slot is only present when LoadCollectionAsync started the thread.
                     resultMaxCount = ((ps.Length > 4) ? (int)ps[4] : Int32.MinValue);
+                    strCount = String.Format("SELECT COUNT(*) FROM {0} {1} {2} " + (String.IsNullOrEmpty(this.whereClause) ? "" : "WHERE " + this.whereClause), new Object[] {
+                                                                DataManager.GetTableName(typeof(T)),
+                                                                (String.IsNullOrEmpty(this.fromTableAlias)
+                                                                ? "" : " AS " + this.fromTableAlias)
+                                                                ,(String.IsNullOrEmpty(this.joinClause)
+                                                                ? "" : this.joinClause)});
                 }
                 else
                 {
@@ -366,7 +378,7 @@ namespace Ralbenex.Common.Data
                     // Filled in for each page inside the loop.
                     paramValues = new string[] { "", "" };
 
-                    resultMaxCount = (int)ps[0];
+                    resultMaxCount = (ps[0] is int) ? (int)ps[0] : Int32.MinValue;
                 }
 
                 int index = 0;
@@ -445,9 +457,9 @@ namespace Ralbenex.Common.Data
                         if (args.StopRequest)
                         {
                             stop = true;
-                            if (th.IsAlive)
+                            if (System.Threading.Thread.CurrentThread.IsAlive)
                             {
-                                th.Abort();
+                                System.Threading.Thread.CurrentThread.Abort();
 
                                 if (this.StoredObjectLoadStopped != null)
                                 {
