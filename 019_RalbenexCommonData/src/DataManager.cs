@@ -632,6 +632,8 @@ namespace Ralbenex.Common.Data
                         {
                             for (int i = 0; i < outParams.Count; i++)
                             {
+                                if (cmd.Parameters.Contains(outParams[i]))
+                                    continue;
                                 param = new SqlParameter(outParams[i], null)
                                 {
                                     Direction = ParameterDirection.Output,
@@ -652,17 +654,6 @@ namespace Ralbenex.Common.Data
                                 commandBehavior = commandBehavior | CommandBehavior.SingleRow;
                             using (SqlDataReader dataReader = cmd.ExecuteReader(commandBehavior))
                             {
-                                if (outParamNames != null && outParamNames.Length > 0)
-                                {
-                                    outParamValues = new object[outParamNames.Length];
-                                    for (int i = 0; i < outParamNames.Length; i++)
-                                    {
-                                        if (!string.IsNullOrEmpty(outParamNames[i]) && cmd.Parameters[outParamNames[i]] != null)
-                                            outParamValues[i] = cmd.Parameters[outParamNames[i]].Value;
-                                        else
-                                            outParamValues[i] = null;
-                                    }
-                                }
                                 // si l'objet à charger est spécifié,on le charge
                                 if (objectToLoad != null)
                                 {
@@ -675,6 +666,17 @@ namespace Ralbenex.Common.Data
                                 else
                                 {
                                     collection = LoadCollectionFromDataReader<T>(dataReader, infosComplementairesColName, parent);
+                                }
+                            }
+                            if (outParamNames != null && outParamNames.Length > 0)
+                            {
+                                outParamValues = new object[outParamNames.Length];
+                                for (int i = 0; i < outParamNames.Length; i++)
+                                {
+                                    if (!string.IsNullOrEmpty(outParamNames[i]) && cmd.Parameters[outParamNames[i]] != null)
+                                        outParamValues[i] = cmd.Parameters[outParamNames[i]].Value;
+                                    else
+                                        outParamValues[i] = null;
                                 }
                             }
                         }
