@@ -102,18 +102,35 @@ namespace Ralbenex.Common.Data
             }
 
             // Commits the connections one after another. If one commit throws, those before it
-            // stay committed, the rest stay open, and neither the list nor the flag is reset.
-            foreach (var item in lstTransactions)
+            // stay committed, the rest are closed without commit and the list is emptied; the flag
+            // stays set, so the caller's RollbackTransaction ends the transaction without error.
+            try
             {
-                SqlTransaction tr = item.Value;
-                SqlConnection con = tr.Connection;
-                tr.Commit();
-                con.Close();
-                
+                foreach (var item in lstTransactions)
+                {
+                    SqlTransaction tr = item.Value;
+                    SqlConnection con = tr.Connection;
+                    try
+                    {
+                        tr.Commit();
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
+                }
             }
-            // Cleared before the flag is reset so that a following BeginTransaction starts with no
-            // connections.
-            lstTransactions.Clear();
+            finally
+            {
+                foreach (var item in lstTransactions)
+                {
+                    if (item.Value.Connection != null)
+                        item.Value.Connection.Close();
+                }
+                // Cleared before the flag is reset so that a following BeginTransaction starts with no
+                // connections.
+                lstTransactions.Clear();
+            }
             inTransaction = false;
 
             // Raised only after every connection has been committed and closed.
@@ -134,17 +151,34 @@ namespace Ralbenex.Common.Data
 
 
             // Same order as the commit: roll back, then close each connection. A throw part way
-            // leaves the list and the flag unchanged.
-            foreach (var item in lstTransactions)
+            // still closes every connection and resets the list and the flag.
+            try
             {
-                SqlTransaction tr = item.Value;
-                SqlConnection con = tr.Connection;
-                tr.Rollback();
-                con.Close();
+                foreach (var item in lstTransactions)
+                {
+                    SqlTransaction tr = item.Value;
+                    SqlConnection con = tr.Connection;
+                    try
+                    {
+                        tr.Rollback();
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
+                }
             }
-            lstTransactions.Clear();
+            finally
+            {
+                foreach (var item in lstTransactions)
+                {
+                    if (item.Value.Connection != null)
+                        item.Value.Connection.Close();
+                }
+                lstTransactions.Clear();
 
-            inTransaction = false;
+                inTransaction = false;
+            }
 
             if (RolledBack != null)
                 RolledBack(this, new EventArgs());
