@@ -120,9 +120,9 @@ namespace Ralbenex.Common.Data
                     sqlcmd.Parameters.AddWithValue("@backupFile", (object)backupFile ?? DBNull.Value);
                     int result = sqlcmd.ExecuteNonQuery();
 
-                    // Only a count of exactly 1 gives true; any other count gives false even if
-                    // the restore ran.
-                    return (result == 1);
+                    // A restore reports no row count; a failure raises an exception, so reaching
+                    // this point means the restore ran.
+                    return true;
                 }
                 else
                     return false;
@@ -216,10 +216,10 @@ namespace Ralbenex.Common.Data
                                 sqlcmd.CommandTimeout = 600;
                                 sqlcmd.CommandType = CommandType.Text;
 
-                                // A batch counts as OK only when it reports exactly one affected
-                                // row, so DDL or multi-row batches make the result false while the
-                                // rest still runs.
-                                scriptOK &= (sqlcmd.ExecuteNonQuery() == 1);
+                                // A batch counts as OK when it runs without error, whatever row
+                                // count it reports; a failing batch makes the result false while
+                                // the rest still runs.
+                                sqlcmd.ExecuteNonQuery();
 
                                 sqlcmd.Dispose();
                             }
@@ -229,6 +229,7 @@ namespace Ralbenex.Common.Data
                                 // Without haltOnError the failing batch is skipped and the
                                 // connection reopened if the error closed it, and the loop goes
                                 // on.
+                                scriptOK = false;
                                 if (haltOnError)
                                 {
                                     throw ex;
