@@ -215,4 +215,22 @@ public class Part019Tests
         Assert.Equal("'l''x'", SQLUtil.ToSql("l'x"));
         Assert.Equal("NULL", SQLUtil.ObjectValueToSqlString(null));
     }
+
+    [Fact]
+    public void SqlUtil_WritesFractionsWithADotUnderTheFrenchCulture_AndReadsANullChar()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try
+        {
+            Assert.Equal("12.5", SQLUtil.ObjectValueToSqlString(12.5m));
+            Assert.Equal("0.25", SQLUtil.ObjectValueToSqlString(0.25));
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+        Assert.Equal('\0', SQLUtil.FromSqlToDotNetValue(typeof(char), DBNull.Value));
+    }
+
 }

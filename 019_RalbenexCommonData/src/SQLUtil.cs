@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace Ralbenex.Common.Data
 {
@@ -228,9 +229,9 @@ namespace Ralbenex.Common.Data
                 }
                 else
                 {
-                    // ToString follows the current culture, so the decimal separator is whatever
-                    // that culture uses.
-                    ret = input.ToString();
+                    // Written with the invariant culture, so the decimal separator is always a
+                    // dot.
+                    ret = Convert.ToString(input, CultureInfo.InvariantCulture);
                 }
             }
             else if (type == typeof(double))
@@ -241,7 +242,7 @@ namespace Ralbenex.Common.Data
                 }
                 else
                 {
-                    ret = input.ToString();
+                    ret = Convert.ToString(input, CultureInfo.InvariantCulture);
                 }
             }
             else if (type == typeof(double?))
@@ -252,7 +253,7 @@ namespace Ralbenex.Common.Data
                 }
                 else
                 {
-                    ret = input.ToString();
+                    ret = Convert.ToString(input, CultureInfo.InvariantCulture);
                 }
             }
             else if (type == typeof(decimal))
@@ -263,7 +264,7 @@ namespace Ralbenex.Common.Data
                 }
                 else
                 {
-                    ret = input.ToString();
+                    ret = Convert.ToString(input, CultureInfo.InvariantCulture);
                 }
             }
             else if (type == typeof(decimal?))
@@ -274,7 +275,7 @@ namespace Ralbenex.Common.Data
                 }
                 else
                 {
-                    ret = input.ToString();
+                    ret = Convert.ToString(input, CultureInfo.InvariantCulture);
                 }
             }
             else if (type == typeof(bool))
@@ -502,7 +503,7 @@ namespace Ralbenex.Common.Data
 
             if (dotnetType == typeof(char))
             {
-                return Convert.ToChar( sqlValue);
+                return Convert.ToChar( ret);
             }
 
 
