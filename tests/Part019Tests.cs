@@ -233,4 +233,19 @@ public class Part019Tests
         Assert.Equal('\0', SQLUtil.FromSqlToDotNetValue(typeof(char), DBNull.Value));
     }
 
+    [Fact]
+    public void WeakEvents_AHandlerMayUnsubscribeItself()
+    {
+        var handlers = new WeakEventHandler();
+        int calls = 0;
+        Action once = null;
+        once = () => { calls++; handlers.Remove(once); };
+        Action always = () => calls++;
+        handlers.Add(once);
+        handlers.Add(always);
+        handlers.Invoke();
+        handlers.Invoke();
+        Assert.Equal(3, calls);
+        GC.KeepAlive(always);
+    }
 }

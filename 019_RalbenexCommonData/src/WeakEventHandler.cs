@@ -47,7 +47,7 @@ namespace Ralbenex.Common.Data
             {
                 // Handlers run while the lock is held; a handler calling Add or Remove on this
                 // instance from another thread blocks until Invoke ends.
-                foreach (WeakReference wr in _references)
+                foreach (WeakReference wr in _references.ToArray())
                 {
                     Delegate d = wr.Target as Delegate;
                     if (d != null)
