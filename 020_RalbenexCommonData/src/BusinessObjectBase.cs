@@ -47,7 +47,13 @@ namespace Ralbenex.Common.Data
 			else // compare all public and private fields that are not events
 			{
 				Type objType = a.GetType();
-				FieldInfo[] fields = objType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				// Fields of every class down to the base, less DatabaseItem's record bookkeeping (its lists
+				// and dictionaries would differ between any two instances).
+				List<FieldInfo> fields = new List<FieldInfo>();
+				for (Type t = objType; t != null && t != typeof(BusinessObjectBase) && t != typeof(DatabaseItem); t = t.BaseType)
+				{
+					fields.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly));
+				}
 				EventInfo[] events = objType.GetEvents();
 				foreach (FieldInfo info in fields)
 				{
