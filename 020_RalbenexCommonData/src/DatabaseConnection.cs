@@ -89,32 +89,39 @@ namespace Ralbenex.Common.Data
         {
             // A null thread means the calling thread.
             Thread t = thread ?? Thread.CurrentThread;
-            return _threadConnection.ContainsKey(t.ManagedThreadId);
+            lock (_threadConnection)
+                return _threadConnection.ContainsKey(t.ManagedThreadId);
         }
         public void RegisterThreadedConnection(Thread thread)
         {
             // Registering a thread that is already registered does nothing, so the existing shared
             // connection is kept.
-            if (!_threadConnection.ContainsKey(thread.ManagedThreadId))
+            lock (_threadConnection)
             {
-                // The wrapper takes its inner connection from GetDBConnection before this thread's
-                // entry is stored. It therefore always gets a fresh provider connection and never
-                // itself.
-                SingletonDbConnection dbc = new SingletonDbConnection(this);
-                _threadConnection[thread.ManagedThreadId] = dbc;
+                if (!_threadConnection.ContainsKey(thread.ManagedThreadId))
+                {
+                    // The wrapper takes its inner connection from GetDBConnection before this thread's
+                    // entry is stored. It therefore always gets a fresh provider connection and never
+                    // itself.
+                    SingletonDbConnection dbc = new SingletonDbConnection(this);
+                    _threadConnection[thread.ManagedThreadId] = dbc;
+                }
             }
         }
         public void UnregisterThreadedConnection(Thread thread)
         {
-            if (_threadConnection.ContainsKey(thread.ManagedThreadId))
+            lock (_threadConnection)
             {
-                // The entry is removed before Flush so that a later GetDBConnection on this thread
-                // creates a fresh connection instead of returning the closed one.
-                SingletonDbConnection dbc = _threadConnection[thread.ManagedThreadId] as SingletonDbConnection;
-                _threadConnection.Remove(thread.ManagedThreadId);
+                if (_threadConnection.ContainsKey(thread.ManagedThreadId))
+                {
+                    // The entry is removed before Flush so that a later GetDBConnection on this thread
+                    // creates a fresh connection instead of returning the closed one.
+                    SingletonDbConnection dbc = _threadConnection[thread.ManagedThreadId] as SingletonDbConnection;
+                    _threadConnection.Remove(thread.ManagedThreadId);
 
-                if (dbc != null)
-                    dbc.Flush();
+                    if (dbc != null)
+                        dbc.Flush();
+                }
             }
         }
         /// <summary>
@@ -127,11 +134,14 @@ namespace Ralbenex.Common.Data
             // A registered thread always receives the same SingletonDbConnection, whose Close and
             // Dispose do nothing. Callers may therefore wrap it in using or close it without
             // ending the shared connection.
-            if (_threadConnection.ContainsKey(Thread.CurrentThread.ManagedThreadId))
+            lock (_threadConnection)
             {
-                IDbConnection i = _threadConnection[Thread.CurrentThread.ManagedThreadId];
-                if (i != null)
-                    return i;
+                if (_threadConnection.ContainsKey(Thread.CurrentThread.ManagedThreadId))
+                {
+                    IDbConnection i = _threadConnection[Thread.CurrentThread.ManagedThreadId];
+                    if (i != null)
+                        return i;
+                }
             }
 
             return CreateDbConnection();
@@ -221,9 +231,9 @@ namespace Ralbenex.Common.Data
         public bool ExecuteSQL(string sql)
         {
             bool b = true;
+            IDbConnection dbc = null;
             try
             {
-                IDbConnection dbc = null;
                 // Inside an active transaction, the statement runs on that transaction's
                 // connection, so it joins the transaction. In that case the connection is left
                 // undisposed for the transaction's owner.
@@ -260,6 +270,8 @@ namespace Ralbenex.Common.Data
             }
             catch
             {
+                if (dbc != null && DatabaseItem.Transaction == null)
+                    dbc.Dispose();
                 b = false;
             }
             return b;
@@ -267,9 +279,9 @@ namespace Ralbenex.Common.Data
         public string[][] QueryValues(string sql)
         {
             List<string[]> values = new List<string[]>();
+            IDbConnection dbc = null;
             try
             {
-                IDbConnection dbc = null;
                 if (DatabaseItem.Transaction != null)
                     dbc = DatabaseItem.Transaction.Connection;
                 else
@@ -319,6 +331,8 @@ namespace Ralbenex.Common.Data
             }
             catch
             {
+                if (dbc != null && DatabaseItem.Transaction == null)
+                    dbc.Dispose();
             }
             return values.ToArray();
         }
