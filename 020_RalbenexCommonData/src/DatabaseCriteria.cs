@@ -81,10 +81,13 @@ namespace Ralbenex.Common.Data
                                 FieldInfo fi = GetMethodFieldInfo(mi, mi.DeclaringType);
                                 mi = nextinstruction.Operand as MethodInfo;
                                 FieldInfo fi2 = GetMethodFieldInfo(mi, mi.DeclaringType);
-                                string fieldName = fi.Name + "." + fi2.Name;
-                                string binding = Mapping.GetFieldBinding(t, fieldName);
-                                if (!string.IsNullOrEmpty(binding))
-                                    return binding;
+                                if (fi != null && fi2 != null)
+                                {
+                                    string fieldName = fi.Name + "." + fi2.Name;
+                                    string binding = Mapping.GetFieldBinding(t, fieldName);
+                                    if (!string.IsNullOrEmpty(binding))
+                                        return binding;
+                                }
                             }
 
                             // After the nested branch, mi refers to the inner getter. So if no
