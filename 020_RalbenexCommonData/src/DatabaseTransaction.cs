@@ -65,7 +65,8 @@ namespace Ralbenex.Common.Data
         try
         {
           foreach (DatabaseItem di in _objects)
-            di.Save();
+            if (!di.Save())
+              throw new DataException("An item could not be saved.");
         }
         catch 
         { 
@@ -119,25 +120,33 @@ namespace Ralbenex.Common.Data
 
     protected virtual void Dispose(bool disposing)
     {
-      if (_transaction != null)
+      if (!disposing)
+        return;
+
+      try
       {
         // Items still queued are saved and committed on dispose.
-        if (_objects.Count > 0)
+        if (_transaction != null && _objects.Count > 0)
           SaveChanges();
-
-        _transaction.Dispose();
-        _transaction = null;
       }
-
-      if (_connection != null)
+      finally
       {
-        if (_closeConnection)
-            _connection.Close();
-        _connection.Dispose();
-        _connection = null;
-      }
+        if (_transaction != null)
+        {
+          _transaction.Dispose();
+          _transaction = null;
+        }
 
-      _objects.Clear();
+        if (_connection != null)
+        {
+          if (_closeConnection)
+              _connection.Close();
+          _connection.Dispose();
+          _connection = null;
+        }
+
+        _objects.Clear();
+      }
     }
 
     void IDbTransaction.Commit()
