@@ -133,6 +133,7 @@ namespace Ralbenex.Common.Data
             if (base.Save())
             {
                 ArrayList itemsToDelete = new ArrayList();
+                bool allSaved = true;
                 foreach (DictionaryEntry s in _databaseExtenderLinks)
                 {
                     DatabaseItem databaseSource = (DatabaseItem)s.Key;
@@ -140,21 +141,24 @@ namespace Ralbenex.Common.Data
                     if (databaseSource != null && link != null && link.IsDirty())
                         if (link.IsMarkedForDeletion)
                         {
-                            link.Delete();
                             // Entries are collected and removed after the loop because a Hashtable
                             // cannot change while it is enumerated.
-                            itemsToDelete.Add(databaseSource);
+                            if (link.Delete())
+                                itemsToDelete.Add(databaseSource);
+                            else
+                                allSaved = false;
                         }
                         else
                         {
                             if (link.IsNew())
                                 PrepareJoinedItem(databaseSource as T, link as L);
-                            link.Save();
+                            if (!link.Save())
+                                allSaved = false;
                         }
                 }
                 foreach (object source in itemsToDelete)
                     _databaseExtenderLinks.Remove(source);
-                return true;
+                return allSaved;
             }
             return false;
         }
