@@ -50,12 +50,12 @@ namespace Ralbenex.Common.Data
 		protected override void WriteParameters(RegistryKey dsnKey)
 		{
 			base.WriteParameters(dsnKey);
-			// DBQ and UID must not be null here, since SetValue throws on a null value.
+			// DBQ must not be null here, since SetValue throws on a null value.
 			dsnKey.SetValue("DBQ", DBQ);
 			dsnKey.SetValue("FIL", "MS Access;");
 			dsnKey.SetValue("DriverID", 25);
 			dsnKey.SetValue("SafeTransactions", 0, RegistryValueKind.DWord);
-			dsnKey.SetValue("UID", UID);
+			dsnKey.SetValue("UID", UID ?? string.Empty);
 			// Exclusive is stored as a one-byte binary value, 1 for true and 0 for false.
 			dsnKey.SetValue("Exclusive", new byte[] { (byte)(Exclusive ? 1 : 0) }, RegistryValueKind.Binary);
 			dsnKey.SetValue("ReadOnly", new byte[] { 0 }, RegistryValueKind.Binary);
