@@ -297,6 +297,27 @@ public class Part020Tests
         }
     }
 
+    [Fact]
+    public void OdbcDsn_SavedWithoutAUserName()
+    {
+        string name = "P020_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        using (RegistryKey lm = Registry.LocalMachine.CreateSubKey(@"Software\ODBC\ODBCINST.INI\MySQL ODBC 3.51 Driver"))
+            if (lm.GetValue("Driver") == null)
+                lm.SetValue("Driver", "libmaodbc.so");
+        Registry.CurrentUser.CreateSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources").Close();
+        try
+        {
+            Assert.True(new MySql351DSN(name) { Server = "127.0.0.1", Database = "db" }.Save());
+            Assert.True(OdbcDSNManager.DSNExists(name));
+        }
+        finally
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ODBC\ODBC.INI\" + name, false);
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources", true))
+                k.DeleteValue(name, false);
+        }
+    }
+
     // What this compiler emits for the selectors: getters, boxing, computed properties.
     [Fact]
     public void IlReader_FindsFieldsOfLambdas()

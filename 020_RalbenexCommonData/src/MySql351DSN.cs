@@ -110,9 +110,9 @@ namespace Ralbenex.Common.Data
         protected override void WriteParameters(RegistryKey dsnKey)
         {
             base.WriteParameters(dsnKey);
-            dsnKey.SetValue("Database", Database);
-            dsnKey.SetValue("Server", Server);
-            dsnKey.SetValue("UID", UID);
+            dsnKey.SetValue("Database", Database ?? String.Empty);
+            dsnKey.SetValue("Server", Server ?? String.Empty);
+            dsnKey.SetValue("UID", UID ?? String.Empty);
             if (!String.IsNullOrEmpty(PWD))
                 dsnKey.SetValue("PWD", PWD);
         }
