@@ -16,7 +16,7 @@ namespace Ralbenex.Common.Data
             if (root != null)
             {
                 IsSystemDSN = (root == Microsoft.Win32.Registry.LocalMachine);
-                Microsoft.Win32.RegistryKey key = root.OpenSubKey(@"Software\ODBC\ODBC.INI\" + DSN, true);
+                Microsoft.Win32.RegistryKey key = root.OpenSubKey(@"Software\ODBC\ODBC.INI\" + DSN, false);
                 if (key != null)
                 {
                     ReadParameters(key);
