@@ -104,7 +104,7 @@ namespace Ralbenex.Common.Data
                     Microsoft.Win32.RegistryKey driverKey = root.OpenSubKey(@"Software\ODBC\ODBCINST.INI\" + Driver, false);
                     if (driverKey != null)
                     {
-                        dll = driverKey.GetValue("Driver").ToString();
+                        dll = Convert.ToString(driverKey.GetValue("Driver"));
                         driverKey.Close();
                     }
                 }

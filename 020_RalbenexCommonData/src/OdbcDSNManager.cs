@@ -60,7 +60,7 @@ namespace Ralbenex.Common.Data
             var key = root.OpenSubKey(String.Format("Software\\ODBC\\ODBCINST.INI\\{0}", driverName), false);
             if (key != null)
             {
-                driver = key.GetValue("Driver").ToString();
+                driver = Convert.ToString(key.GetValue("Driver"));
 
                 key.Close();
             }
