@@ -769,7 +769,7 @@ namespace Ralbenex.Common.Data
 						if (!string.IsNullOrEmpty(fieldName))
 							_currentOp.FieldName = fieldName;
 					}
-					if (fi!=null && fi.DeclaringType==_target.GetType())
+					if (fi!=null && _target!=null && fi.DeclaringType==_target.GetType())
 						_stack.Push(fi.GetValue(_target));
 				}
 				if (il.Code.Name == "ldnull")
@@ -967,7 +967,7 @@ namespace Ralbenex.Common.Data
 		/// <summary>
 		/// The operand is tried first; the short form is read as a signed byte, so 0xFF gives -1.
 		/// Without an operand the digit in the opcode name is used, e.g. ldc.i4.3 gives 3, and
-		/// ldc.i4.m1 fails to parse and gives 0.
+		/// ldc.i4.m1 gives -1.
 		/// </summary>
 		private static int GetLdcI4(ILInstruction il)
 		{
@@ -987,7 +987,7 @@ namespace Ralbenex.Common.Data
 				}
 				if (il!=null && il.Code.Name.IndexOf("ldc.i4.") == 0)
 				{
-					string s = il.Code.Name.Substring("ldc.i4.".Length);
+					string s = il.Code.Name.Substring("ldc.i4.".Length).Replace("m", "-");
 					int id = 0;
 					int.TryParse(s,out id);
 					return id;
