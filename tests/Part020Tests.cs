@@ -151,6 +151,15 @@ public class Part020Tests
     }
 
     [Fact]
+    public void JoinedQuery_AnyIsFalseWithoutRows()
+    {
+        MariaDb();
+        var amounts = new Query<Person>().Join(new Query<Order>().Where(o => o.Amount, 1000m, CompareMode.Greater),
+            p => p.Id, o => o.PersonId, (p, o) => o.Amount);
+        Assert.False(amounts.Any());
+    }
+
+    [Fact]
     public void Criteria_ValuesAreBoundAsParameters()
     {
         MariaDb();

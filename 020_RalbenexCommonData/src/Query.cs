@@ -897,8 +897,11 @@ namespace Ralbenex.Common.Data {
         /// </summary>
         /// <returns></returns>
         public bool Any() {
-            // Goes through First, so at most one row is fetched when the limit can be set.
-            return (null != Single());
+            // Checks the number of pairs, so at most one row is fetched when the limit can be set.
+            Query<TInner> localInner = _inner as Query<TInner>;
+            if (localInner != null)
+                localInner.MaximumFetchRows = 1;
+            return (ToList().Count > 0);
         }
 
         /// <summary>
