@@ -361,6 +361,15 @@ public class Part020Tests
 #pragma warning restore 618
     }
 
+    [Fact]
+    public void Criteria_WritesAFractionWithADotUnderTheFrenchCulture()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try { Assert.Equal("A = 4.5", Criteria.Equals("A", 4.5).ToSqlString(DatabaseLanguage.MySql, null)); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
     // Predicates compiled by this compiler, read back from their IL.
     [Fact]
     public void Where_PredicateBecomesSqlOrPostFilter()

@@ -284,6 +284,7 @@ namespace Ralbenex.Common.Data
             // Gestion des opérateurs LIKE pour les chaines
             if (value is string)
             {
+                if (lang == DatabaseLanguage.MySql) value = (value as string).Replace("\\", "\\\\");
                 value = (value as string).Replace("'", "''"); // Gestion du double quote pour Weltanex
                 // FoxPro string values are trimmed and upper-cased to match the ALLTRIM(UPPER())
                 // put on the column. Contains gives '%v%', EndsWith '%v' and StartsWith 'v%'.
@@ -334,6 +335,8 @@ namespace Ralbenex.Common.Data
             // Gestion spéciale pour décimal afin de toujours avoir des .
             if (value is decimal)
                 return ((decimal)value).ToString(new CultureInfo("en-US"));
+            if (value is double || value is float)
+                return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
 
             // Null reaches this point because none of the type tests above match it.
             if (value == null)
@@ -365,9 +368,9 @@ namespace Ralbenex.Common.Data
                         return "NULL";          // Malheureusement Access ne sait pas faire de date vide
                     // access format US -> #MM/JJ/AAAA#
                     if (value.Second == 0 && value.Minute == 0 && value.Hour == 0)
-                        return value.ToString("#MM'/'dd/yyyy#");
+                        return value.ToString("#MM'/'dd'/'yyyy#");
                     else
-                        return value.ToString("#MM'/'dd/yyyy HH:mm:ss#");
+                        return value.ToString("#MM'/'dd'/'yyyy HH:mm:ss#");
 
                 case DatabaseLanguage.MySql:
                     if (value == DateTime.MinValue)
@@ -404,6 +407,7 @@ namespace Ralbenex.Common.Data
         {
             if (source == null) return "";
 
+            if (dialect == DatabaseLanguage.MySql) source = source.Replace("\\", "\\\\");
             source = source.Replace("'", "''");
 
             if (dialect == DatabaseLanguage.FoxPro)

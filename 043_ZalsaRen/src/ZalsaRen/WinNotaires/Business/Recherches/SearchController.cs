@@ -362,7 +362,11 @@ namespace ZalsaRen.WinNotaires.Business.Recherches
         {
             // val must not be null. Quotes are doubled so the value stays inside its SQL string
             // literal.
-            return val.ToString().ToUpper().Replace("'", "''");
+            string s = val.ToString().ToUpper();
+            // In a MySQL literal a backslash escapes the character after it, so it is doubled too.
+            DatabaseConnection db = new T().Connection;
+            if (db != null && db.DatabaseLanguage == DatabaseLanguage.MySql) s = s.Replace("\\", "\\\\");
+            return s.Replace("'", "''");
         }
 
         /// <summary>
