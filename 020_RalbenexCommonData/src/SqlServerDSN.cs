@@ -63,9 +63,9 @@ namespace Ralbenex.Common.Data
         protected override void WriteParameters(RegistryKey dsnKey)
         {
             base.WriteParameters(dsnKey);
-            dsnKey.SetValue("Database", Database);
-            dsnKey.SetValue("Server", Server);
-            dsnKey.SetValue("LastUser", UID);
+            dsnKey.SetValue("Database", Database ?? string.Empty);
+            dsnKey.SetValue("Server", Server ?? string.Empty);
+            dsnKey.SetValue("LastUser", UID ?? string.Empty);
         }
     }
 }
