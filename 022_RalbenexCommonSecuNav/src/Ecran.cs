@@ -145,12 +145,10 @@ namespace Ralbenex.Common.SecuNav
       {
         if (Icone != null)
         {
-          // The stream is closed right after Image.FromStream while the image is still returned,
-          // which GDI+ documents as requiring an open stream for the image's lifetime.
+          // The stream is left open while the image is returned, as GDI+ requires an open stream
+          // for the image's lifetime.
           MemoryStream ms = new MemoryStream(Icone);
           Image image = Image.FromStream(ms);
-          ms.Close();
-          ms.Dispose();
           return image;
         }
         else
