@@ -474,7 +474,7 @@ namespace Ralbenex.Common.SecuNav
         [PropertyStorageInfo(true)]
         public StoredObjectList<ElementNavigation> CollectionFreres
         {
-            // Resolved once and kept. The owner is taken in this order: parent item, then module,
+            // Resolved once and kept until the item is moved. The owner is taken in this order: parent item, then module,
             // then screen. Stays null if none of them is set.
             get
             {
@@ -840,6 +840,7 @@ namespace Ralbenex.Common.SecuNav
             ElementNavigationParent = destination;
             Module = null;
             Ecran = null;
+            _collectionFreres = null;
             if (enregistrer)
             {
                 destination.Save();
@@ -853,6 +854,7 @@ namespace Ralbenex.Common.SecuNav
             Module = destination;
             ElementNavigationParent = null;
             Ecran = null;
+            _collectionFreres = null;
             if (enregistrer)
             {
                 destination.Save();
@@ -866,6 +868,7 @@ namespace Ralbenex.Common.SecuNav
             Ecran = destination;
             ElementNavigationParent = null;
             Module = null;
+            _collectionFreres = null;
             if (enregistrer)
             {
                 destination.Save();
