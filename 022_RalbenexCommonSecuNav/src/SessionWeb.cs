@@ -141,11 +141,12 @@ namespace Ralbenex.Common.SecuNav
         {
             try
             {
-                // Only the first session that matches is loaded and deleted.
+                // Each session that matches is loaded and deleted in turn.
                 SessionWeb sessionWeb = LoadInstanceFromCustomFilter("ID_BROWSER = " + SQLUtil.ToSql(idBrowser.ToString()));
-                if (sessionWeb != null)
+                while (sessionWeb != null)
                 {
                     sessionWeb.Delete();
+                    sessionWeb = LoadInstanceFromCustomFilter("ID_BROWSER = " + SQLUtil.ToSql(idBrowser.ToString()));
                 }
             }
             catch (Exception ex)
