@@ -743,7 +743,8 @@ namespace Ralbenex.Common.SecuNav
 
         /// <summary>
         /// Lazily supplies the wrapped SecuNav user, so every delegating member below goes through
-        /// here. This getter never returns null: when no object is held, it creates an empty one.
+        /// here. This getter never returns null: when no object is held, it loads the user stored
+        /// under this Id, or creates an empty one when none exists.
         /// Reading a simple property can therefore allocate an object and subscribe to its events.
         /// </summary>
         private Utilisateur Utilisateur
@@ -757,9 +758,11 @@ namespace Ralbenex.Common.SecuNav
                 {
                     if (!_initialisé)
                     {
+                        // The user stored under this.Id is bound when it exists. Otherwise
                         // InitialiserUtilisateur copies the new object's Id into this.Id, so this
                         // object's Id follows the freshly created user rather than the reverse.
-                        _utilisateur = new Utilisateur();
+                        Utilisateur utilisateurCharge = Utilisateur.LoadInstanceFromId(this.Id);
+                        _utilisateur = utilisateurCharge ?? new Utilisateur();
                         InitialiserUtilisateur(_utilisateur);
                     }
                 }
