@@ -89,6 +89,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
             this._listePerimetre.Sort(new PropertyComparer<Perimetre>("Libelle", ListSortDirection.Ascending));
            
             this.uiListePerimetres.DataSource = this._listePerimetre;
+            if (this._perimetreChoisi != null)
+                this.uiListePerimetres.SelectedItem = this._perimetreChoisi;
         }
         #endregion
         
