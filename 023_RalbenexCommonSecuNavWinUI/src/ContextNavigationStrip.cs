@@ -580,10 +580,12 @@ namespace Ralbenex.Common.SecuNav.WinUI
             sousMenu.ToolTipText = elem.Commentaire;
             _elementsNavigation[elem] = sousMenu;
 
-            // This value is overwritten by elem.Enabled a few lines below.
+            // The element itself is also marked disabled, so the item keeps that value at the
+            // elem.Enabled assignment a few lines below.
             if (!accessible && elem.VisibleSiInaccessible && !_designer)
             {
                 sousMenu.Enabled = false;
+                elem.Enabled = false;
             }
 
             sousMenu.DropDownItemClicked += ContextNavigationStrip_ItemClicked;
