@@ -123,7 +123,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
 
         /// <summary>
         /// Private so that a bare back, forward, confirm or cancel step is only reached through the
-        /// shared static instances below.
+        /// static properties below.
         /// </summary>
         private NavigationDemandeeArgs(TypeNavigation typeNavigation)
         {
@@ -283,7 +283,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         {
             get
             {
-                return _precedent;
+                return new NavigationDemandeeArgs(TypeNavigation.Precedent);
             }
         }
 
@@ -291,7 +291,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         {
             get
             {
-                return _suivant;
+                return new NavigationDemandeeArgs(TypeNavigation.Suivant);
             }
         }
 
@@ -299,7 +299,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         {
             get
             {
-                return _validerEcran;
+                return new NavigationDemandeeArgs(TypeNavigation.ValiderEcran);
             }
         }
 
@@ -307,7 +307,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         {
             get
             {
-                return _annulerEcran;
+                return new NavigationDemandeeArgs(TypeNavigation.AnnulerEcran);
             }
         }
         #endregion Méthodes & propriétés
@@ -339,15 +339,6 @@ namespace Ralbenex.Common.SecuNav.WinUI
         Hashtable _parametres;
         Perimetre _perimetre;
         TypeNavigation _typeNavigation;
-        /// <summary>
-        /// These four shared instances are created once and handed out to every caller, so setting
-        /// Cancel, Parametres or any other property on one of them stays in effect for every later
-        /// request that uses it.
-        /// </summary>
-        static NavigationDemandeeArgs _precedent = new NavigationDemandeeArgs(TypeNavigation.Precedent);
-        static NavigationDemandeeArgs _suivant = new NavigationDemandeeArgs(TypeNavigation.Suivant);
-        static NavigationDemandeeArgs _validerEcran = new NavigationDemandeeArgs(TypeNavigation.ValiderEcran);
-        static NavigationDemandeeArgs _annulerEcran = new NavigationDemandeeArgs(TypeNavigation.AnnulerEcran);
         #endregion Données privées
     }
 }
