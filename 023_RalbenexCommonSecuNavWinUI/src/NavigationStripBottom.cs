@@ -492,12 +492,12 @@ namespace Ralbenex.Common.SecuNav.WinUI
       }
 
       // RightClicked and LeftClicked fire after the navigation handling, whether or not it was
-      // cancelled. The cast requires the Tag to be an ElementNavigation or null.
+      // cancelled. A Tag that is not an ElementNavigation is passed as null.
       if (this.RightClicked != null && System.Windows.Forms.MouseButtons.Right.Equals(e.Button))
-        this.RightClicked(this, new ItemEventArgs<ElementNavigation>((ElementNavigation)(sender as ToolStripMenuItem).Tag));
+        this.RightClicked(this, new ItemEventArgs<ElementNavigation>(elemNav));
 
       if (this.LeftClicked != null && System.Windows.Forms.MouseButtons.Left.Equals(e.Button))
-        this.LeftClicked(this, new ItemEventArgs<ElementNavigation>((ElementNavigation)(sender as ToolStripMenuItem).Tag));
+        this.LeftClicked(this, new ItemEventArgs<ElementNavigation>(elemNav));
     }
 
     void menuItem_MouseDown(object sender, MouseEventArgs e)
@@ -725,9 +725,9 @@ namespace Ralbenex.Common.SecuNav.WinUI
       using (Pen pen = new Pen(this.BorderColor, this.BorderWidth))
       {
         pen.DashCap = DashCap.Round;
-        // TopMenu is read here before the null check below, so this paint path requires TopMenu to
-        // be set. The left corner radius is capped at angleSize, which is 10.
-        var tabPaddingLeft = this.TopMenu.Padding.Left;
+        // Without a TopMenu the left corner uses angleSize. The left corner radius is capped at
+        // angleSize, which is 10.
+        var tabPaddingLeft = this.TopMenu != null ? this.TopMenu.Padding.Left : this.angleSize;
         tabPaddingLeft = Math.Min(tabPaddingLeft, this.angleSize);
 
         if (this.TopMenu != null)
@@ -802,9 +802,9 @@ namespace Ralbenex.Common.SecuNav.WinUI
       if (!this.RoundBottomBorder)
         path.AddLine(0, Bounds.Height, 0, angleSize); // gauche
 
-      // The path also reads TopMenu without a null check. The top-left arc takes the tab padding
+      // Without a TopMenu the top-left arc uses angleSize. The top-left arc takes the tab padding
       // as its width, so padding 0 gives a square corner.
-      var tabPaddingLeft = TopMenu.Padding.Left;
+      var tabPaddingLeft = TopMenu != null ? TopMenu.Padding.Left : this.angleSize;
       tabPaddingLeft = Math.Min(tabPaddingLeft, this.angleSize);
 
       if (this.RoundTopBorder)
