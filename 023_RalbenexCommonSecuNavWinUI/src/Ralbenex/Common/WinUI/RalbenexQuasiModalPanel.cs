@@ -411,11 +411,11 @@ namespace Ralbenex.Common.WinUI
             if (realParent != null)
                 realParent.Select();
 
-            // Throws InvalidCastException when InscrireQuasiModal returns a non-session control,
-            // and NullReferenceException when it returns null. The count is read after
+            // Outside a session the panel counts as the only one open. The count is read after
             // registration, so 1 means this panel is the only one open in the session, and only
             // then is DoShow run.
-            if (((UCSecuNavSessionBase)realParent).QuasiModals.Count == 1 && runDoShow)
+            UCSecuNavSessionBase session = realParent as UCSecuNavSessionBase;
+            if ((session == null || session.QuasiModals.Count == 1) && runDoShow)
                 userControlModal.DoShow();
 
             return userControlModal;
