@@ -80,6 +80,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
 			// Sorted before binding so the drop-down lists entries by Libelle, ascending.
 			_listePerimetre.Sort(new PropertyComparer<Perimetre>("Libelle", System.ComponentModel.ListSortDirection.Ascending));
 			uiListePerimetres.DataSource = _listePerimetre;
+			if (_perimetreChoisi != null)
+				uiListePerimetres.SelectedItem = _perimetreChoisi;
 		}
 
 		/// <summary>
