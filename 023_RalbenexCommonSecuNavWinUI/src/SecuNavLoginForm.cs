@@ -210,7 +210,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
 
 				if (ShowAppFormAfterSuccessfullLogin && _appContext != null)
 				{
-					if (!_appMainFormLoaded)
+					if (!_appMainFormLoaded || _appMainForm == null || _appMainForm.IsDisposed)
 						CreateMainForm();
 					if (_appMainForm != null && !_appMainForm.IsDisposed && !_appMainForm.Disposing)
 					{
