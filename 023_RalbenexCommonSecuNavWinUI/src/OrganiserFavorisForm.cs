@@ -232,7 +232,15 @@ namespace Ralbenex.Common.SecuNav.WinUI
                     // The icon goes only to the first selected favourite. The list is rebuilt
                     // because the image indices are positional; BeginUpdate holds back redraws
                     // until the rebuild ends.
-                    Image img = Image.FromFile(openFileDlg.FileName);
+                    Image img;
+                    try
+                    {
+                        img = Image.FromFile(openFileDlg.FileName);
+                    }
+                    catch (OutOfMemoryException)
+                    {
+                        return;
+                    }
 
                     Favori f = (Favori)uiListeFavoris.SelectedItems[0].Tag;
                     f.ImageIcone = img;

@@ -257,7 +257,14 @@ namespace Ralbenex.Common.SecuNav.WinUI
 				{
 					Image img;
 
-					img = Image.FromFile(fileDialog.FileName);
+					try
+					{
+						img = Image.FromFile(fileDialog.FileName);
+					}
+					catch (OutOfMemoryException)
+					{
+						return;
+					}
 
 					//favori en cours de traitement
 					Favori fav = (Favori)uiListeFavoris.SelectedItems[0].Tag;
