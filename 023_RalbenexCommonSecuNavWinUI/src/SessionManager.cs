@@ -515,6 +515,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
             if (!_sessions[e.IndexTabPage].NavigationManager.NotifierModifications())
             {
                 e.Cancel = true;
+                CompteurNavigations--;
                 return;
             }
             else
