@@ -103,6 +103,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
             Hashtable parametres = new Hashtable();
             // This needs a selected node. The selected scope is passed as the parent of the new
             // scope.
+            if (uiListePerimetre.SelectedNode == null)
+                return;
             parametres.Add("PerimetreParent", uiListePerimetre.SelectedNode.Tag);
             Naviguer(Ecran.LoadInstanceFromCode("SN", "SN-ModifierPerimetre"), parametres, false);
         }
