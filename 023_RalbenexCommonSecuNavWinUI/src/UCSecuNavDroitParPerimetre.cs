@@ -46,7 +46,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
         /// </summary>
         private void ChargerDroitPerimetre()
         {
-            uiBoxDroitsPerimetres.Text = "Droits par périmètre pour le module : " + Module.LoadInstanceFromId(IdModuleAdministre).Nom;
+            uiBoxDroitsPerimetres.Text = "Droits par périmètre pour le module : " + (string.IsNullOrEmpty(IdModuleAdministre) ? string.Empty : Module.LoadInstanceFromId(IdModuleAdministre).Nom);
             uiDroitsPerimetres.Columns.Clear();
             uiDroitsPerimetres.CurrentCellDirtyStateChanged += new EventHandler(uiDroitsPerimetres_CurrentCellDirtyStateChanged);
             uiDroitsPerimetres.CellValueChanged += new DataGridViewCellEventHandler(uiDroitsPerimetres_CellValueChanged);
