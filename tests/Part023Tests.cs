@@ -52,6 +52,20 @@ public class Part023Tests
     }
 
     [Fact]
+    public void Screen_NavigatesToAnotherScreen_WithoutADirection()
+    {
+        using (var session = new UCSecuNavSessionBase())
+        {
+            NavigationManager nav = session.NavigationManager;
+            nav.Naviguer(Ecran("A"), null, false, 0, null);
+            var a = (EcranTest)nav.UserControlCourant;
+            a.Naviguer(Ecran("B"), new Hashtable { { "dossier", 5 } }, false, 0, TypeNavigation.NonRenseigne);
+            Assert.Equal("B", nav.EcranCourant.Code);
+            Assert.Equal(5, ((EcranTest)nav.UserControlCourant).Parametres["dossier"]);
+        }
+    }
+
+    [Fact]
     public void Validating_SavesTheScreen_AndReturnsToThePreviousOne()
     {
         using (var session = new UCSecuNavSessionBase())

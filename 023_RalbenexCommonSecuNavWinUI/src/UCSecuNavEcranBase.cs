@@ -437,15 +437,13 @@ namespace Ralbenex.Common.SecuNav.WinUI
 			PrintDocument doc = new PrintDocument();
 			PrinterSettings settings = new PrinterSettings();
 
-			// Landscape is set on the printer settings' default page before those settings are
-			// assigned to the document.
-			settings.DefaultPageSettings.Landscape = true;
-
-
 			PrintPreviewDialog Preview = new PrintPreviewDialog();
 			Preview.Document = doc;
 
 			doc.PrinterSettings = settings;
+			// Landscape is set on the document's own default page settings, after the printer
+			// settings are assigned, as that assignment takes the printer's default page again.
+			doc.DefaultPageSettings.Landscape = true;
 			doc.PrintPage += new PrintPageEventHandler(this.doc_PrintPage);
 			Preview.ShowDialog();
 		}
@@ -680,6 +678,10 @@ namespace Ralbenex.Common.SecuNav.WinUI
 														TypeTreatment.Demander,
 														TypeTreatment.Demander);
 					}
+					else
+					{
+						this.NavigationManager.Naviguer(ecran, parametres, gardeContexte, depile, null);
+					}
 				}
 			}
 		}
@@ -703,6 +705,10 @@ namespace Ralbenex.Common.SecuNav.WinUI
 													true, null,
 												ecransPrec,
 												ecranSuiv);
+				}
+				else
+				{
+					this.NavigationManager.Naviguer(ecran, Int32.MinValue, null, parametres, TypeNavigation.Ecran, gardeContexte, depile, string.Empty, true, null, ecransPrec, ecranSuiv);
 				}
 			}
 		}
