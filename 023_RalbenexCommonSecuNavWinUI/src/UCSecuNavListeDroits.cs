@@ -89,8 +89,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
 		/// </summary>
 		public bool ColCodeVisible
 		{
-			get { return uiRalbenexDataGrid.RootTable.Columns["ColSel"].Visible; }
-			set { uiRalbenexDataGrid.RootTable.Columns["ColSel"].Visible = value; }
+			get { return uiRalbenexDataGrid.RootTable.Columns["Code"].Visible; }
+			set { uiRalbenexDataGrid.RootTable.Columns["Code"].Visible = value; }
 		}
 		public override ContextMenu ContextMenu { get => uiRalbenexDataGrid.ContextMenu; set => uiRalbenexDataGrid.ContextMenu = value; }
 		#endregion
