@@ -224,8 +224,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
     {
       try
       {
-        this.Sauvegarder();
-        this.Naviguer(TypeNavigation.Retour);
+        if (this.Sauvegarder())
+          this.Naviguer(TypeNavigation.Retour);
       }
       catch (Exception ex)
       {
