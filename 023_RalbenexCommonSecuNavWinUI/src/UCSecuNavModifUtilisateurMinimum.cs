@@ -57,11 +57,12 @@ namespace Ralbenex.Common.SecuNav.WinUI
                 }
                 else
                 {
-                    // This checks visibility from before this call, so the saved size is restored
-                    // only when leaving Hidden, not on every change between the other states.
-                    if (this.tbNomUtilisateur.Visible == false)
+                    // A saved size exists only while Hidden, so it is restored only when leaving
+                    // Hidden, not on every change between the other states.
+                    if (!this.initcontrolSize.IsEmpty)
                     {
                         this.Size = this.initcontrolSize;
+                        this.initcontrolSize = Size.Empty;
                     }
                 }
                 this.tbNomUtilisateur.Enabled = this.loginState == PropertyState.Editable;
