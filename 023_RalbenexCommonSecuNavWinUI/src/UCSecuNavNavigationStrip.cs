@@ -1730,6 +1730,13 @@ namespace Ralbenex.Common.SecuNav.WinUI
 				}
 			}
 
+			// Nothing in this tab is accessible, so the request is cancelled.
+			if (eNouveau == null)
+			{
+				e.Cancel = true;
+				return;
+			}
+
 			// Ctrl opens the target in a new session through the NavigationManager. The request is
 			// then cancelled, so this bar neither reloads nor moves.
 			if (Control.ModifierKeys == Keys.Control)
