@@ -110,8 +110,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
 					_module = Ecran.Module;
 				return _module;
 			}
-			// Unlike Ecran, this setter re-subscribes only when the value changes. Setting the
-			// same module again unsubscribes it and does not subscribe it back.
+			// Like Ecran, this setter unsubscribes first and then subscribes the current module
+			// again, so setting the same module keeps exactly one handler.
 			set
 			{
 				//Je me supprime d'une éventuelle collection d'élement de navigation sur laquelle je suis abonné au changement
@@ -122,11 +122,11 @@ namespace Ralbenex.Common.SecuNav.WinUI
 				if (value != _module)
 				{
 					_module = value;
-
-					//et je m'abonne sur la collection d'élements de navigation pour surveiller une éventuelle mise à jour.
-					if ((_module != null) && (_module.ElementsNavigation != null))
-						_module.ElementsNavigation.ListChanged += new ItemListChangedEventHandler<ElementNavigation>(_elementsNavigation_ListChanged);
 				}
+
+				//et je m'abonne sur la collection d'élements de navigation pour surveiller une éventuelle mise à jour.
+				if ((_module != null) && (_module.ElementsNavigation != null))
+					_module.ElementsNavigation.ListChanged += new ItemListChangedEventHandler<ElementNavigation>(_elementsNavigation_ListChanged);
 			}
 		}
 		private Module _module;
@@ -206,8 +206,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
 				//Navigation vers
 				RalbenexList<Ecran> ecrans;
 				// The suggestions are limited to the screens of the current module, or cover every
-				// screen when there is no module. On close, the typed code is still resolved
-				// within Module.Id.
+				// screen when there is no module. On close, the typed code is resolved within
+				// Module.Id, or among every screen when there is no module.
 				if (Module!=null)
 					ecrans = StoredObject<Ecran>.LoadCollection("ID_MODULE = " + SQLUtil.ToSql(Module.Id), "CODE");
 				else
@@ -600,7 +600,13 @@ namespace Ralbenex.Common.SecuNav.WinUI
 				{
 					// An unknown screen code shows a message and keeps the previous destination.
 					// An empty combo clears the destination.
-					Ecran ecranGroupe = Ecran.LoadInstanceFromCode(Module.Id, uiNaviguerCombo.Text);
+					Ecran ecranGroupe = null;
+					if (Module != null)
+						ecranGroupe = Ecran.LoadInstanceFromCode(Module.Id, uiNaviguerCombo.Text);
+					else
+						foreach (Ecran lEcran in StoredObject<Ecran>.LoadCollection("1 = 1", "CODE"))
+							if ((ecranGroupe == null) && (lEcran.Code == uiNaviguerCombo.Text))
+								ecranGroupe = lEcran;
 					if (ecranGroupe != null)
 					{
 						if (ecranGroupe.Id != _elementClicDroit.IdEcranDestination)
