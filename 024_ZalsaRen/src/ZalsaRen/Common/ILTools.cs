@@ -55,9 +55,9 @@ namespace ZalsaRen.Common
                         // The operand is a 4-byte little-endian metadata token. Resolution
                         // failures are swallowed and the scan moves on.
                         MethodInfo method = fieldSource.Method.Module.ResolveMethod(ReadInt32(IL, ref position)) as MethodInfo;
-                        // The first getter whose declaring type is assignable to T wins, so
+                        // The first getter whose declaring type T is assignable to wins, so
                         // get_Nom gives "Nom".
-                        if (method != null && method.Name.StartsWith("get_") && typeof(T).IsAssignableFrom(method.DeclaringType))
+                        if (method != null && method.Name.StartsWith("get_") && method.DeclaringType != null && method.DeclaringType.IsAssignableFrom(typeof(T)))
                         {
                             ilPropertyCache[(object)fieldSource] = method.Name.Substring(4);
                             return method.Name.Substring(4);
@@ -77,7 +77,7 @@ namespace ZalsaRen.Common
                 ILInstruction inst = IL2.instructions[i];
                 MethodInfo method = inst.Operand as MethodInfo;
 
-                if (method != null && typeof(T).IsAssignableFrom(method.DeclaringType))
+                if (method != null && method.DeclaringType != null && method.DeclaringType.IsAssignableFrom(typeof(T)))
                 {
                     string str = method.Name.Replace("get_", "");
                     if (str != method.Name)
