@@ -139,8 +139,11 @@ namespace ZalsaRen.Common
                 if (_objDelegates == null)
                     _objDelegates = new Dictionary<object, object>();
 
-                // A second call for the same list replaces the stored handler while the first
-                // stays subscribed. Only the latest one can then be removed by StopListening.
+                // A second call for the same list first removes the stored handler, so only the
+                // latest one stays subscribed and can be removed by StopListening.
+                object old;
+                if (_objDelegates.TryGetValue(list, out old) && old is ListChangedEventHandler)
+                    list.ListChanged -= (ListChangedEventHandler)old;
                 _objDelegates[list] = del;
                 // The list now holds a reference to this object through the delegate, keeping it
                 // alive as long as the list lives, until StopListening runs.
@@ -233,8 +236,11 @@ namespace ZalsaRen.Common
                 if (_objDelegates == null)
                     _objDelegates = new Dictionary<object, object>();
 
-                // As with lists, a repeated call replaces the stored handler while the earlier
-                // subscription remains.
+                // As with lists, a repeated call first removes the earlier stored handler before
+                // replacing it.
+                object old;
+                if (_objDelegates.TryGetValue(obj, out old) && old is PropertyChangedEventHandler)
+                    obj.PropertyChanged -= (PropertyChangedEventHandler)old;
                 _objDelegates[obj] = del;
                 obj.PropertyChanged += del;
             }
