@@ -117,9 +117,9 @@ namespace ZalsaRen.Common.Office
                 {
                     if (xmlNodes[j].HasChildNodes)
                     {
-                        // Once a child returns 0 the value stays at 0 for later children. A node
+                        // Once the value is 0 or 1 it stays as it is for later children. A node
                         // at this level with the same name can still set it to 1.
-                        nodeFind = (nodeFind == 0) ? 0 :
+                        nodeFind = (nodeFind == 0 || nodeFind == 1) ? nodeFind :
                             XmlNodeExistsbool(xmlNodes[j].ChildNodes, nodeName, true);
                     }
                     if (xmlNodes[j].BaseName.Equals(nodeName))
