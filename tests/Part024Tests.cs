@@ -119,6 +119,14 @@ public class Part024Tests
     }
 
     [Fact]
+    public void DataMapTools_ChangeDataMapObjectNum_LeavesTheTenthOccurrence()
+    {
+        string texte = "<field name='client.clinom.1' value='A'/> <field name='client.clinom.10' value='B'/>";
+        Assert.Equal("<field name='client.clinom.2' value='A'/> <field name='client.clinom.10' value='B'/>",
+            DataMapTools.ChangeDataMapObjectNum(texte, new Client { Id = 2 }, 1));
+    }
+
+    [Fact]
     public void DataMapTools_WithoutNumGivesNoField()
     {
         Assert.Empty(DataMapTools.GetDataMapFields(new Qualite[0]));

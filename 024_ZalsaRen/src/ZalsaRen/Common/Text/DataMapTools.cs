@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.IO;
 
@@ -601,7 +602,7 @@ namespace ZalsaRen.Common.Text
                 KeyValuePair<string, DataMapFieldAttribute> olddmfield = olddatamaplist[i];
                 KeyValuePair<string, DataMapFieldAttribute> dmfield = datamaplist[i];
 
-                ret = ret.Replace(olddmfield.Key, dmfield.Key);
+                ret = ReplaceKey(ret, olddmfield.Key, dmfield.Key);
 
                 int indexvirg = olddmfield.Key.IndexOf(",");
                 if (indexvirg >= 0)
@@ -612,13 +613,21 @@ namespace ZalsaRen.Common.Text
                     {
                         // Keys carrying ",-1" or ",0" as link suffix are also mapped to the new
                         // key.
-                        ret = ret.Replace(firstkey + ",-1", dmfield.Key);
-                        ret = ret.Replace(firstkey + ",0", dmfield.Key);
+                        ret = ReplaceKey(ret, firstkey + ",-1", dmfield.Key);
+                        ret = ReplaceKey(ret, firstkey + ",0", dmfield.Key);
                     }
                 }
             }
 
             return ret;
+        }
+
+        /// <summary>
+        /// Remplace une clé datamap entière, sans toucher une clé dont le nombre continue
+        /// </summary>
+        private static string ReplaceKey(string text, string oldkey, string newkey)
+        {
+            return Regex.Replace(text, Regex.Escape(oldkey) + "(?![0-9])", m => newkey);
         }
 
         /// <summary>
