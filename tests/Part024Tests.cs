@@ -44,6 +44,8 @@ public class Part024Tests
     [InlineData("80000", "quatre-vingt mille")]
     [InlineData("1000001", "un million un")]
     [InlineData("2000000", "deux millions")]
+    [InlineData("12.995", "treize")]
+    [InlineData("-5", "moins cinq")]
     public void NombreToLettres_Convert_WritesFrenchWords(string nombre, string attendu)
     {
         Assert.Equal(attendu, NombreToLettres.Convert(decimal.Parse(nombre, System.Globalization.CultureInfo.InvariantCulture)));

@@ -95,6 +95,8 @@ namespace Ralbenex.GALRONEX.Common.Redaction
         //convertir n en 'lettres'
         public string Convert(int entier)
         {
+            if (entier < 0 && entier != int.MinValue)
+                return "moins " + Convert(-entier);
             var resultat = new StringBuilder();
             if (entier == 0)
                 return "zéro";

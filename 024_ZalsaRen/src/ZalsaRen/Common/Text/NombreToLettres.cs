@@ -99,6 +99,8 @@ namespace ZalsaRen.Common.Text
         /// <param name="partieDecimale">sortie partie decimale</param>
         private static void Split(decimal nnombre, ref int partieEntiere, ref int partieDecimale)
         {
+            // The amount is first rounded to the two decimals kept below.
+            nnombre = Math.Round(nnombre, 2, MidpointRounding.AwayFromZero);
             // The cast truncates toward zero, so 12.75 gives 12 and a remainder of 0.75.
             partieEntiere = (int)nnombre;
             partieDecimale = 0;
@@ -110,7 +112,7 @@ namespace ZalsaRen.Common.Text
             {
                 // "F" keeps two decimals under the current culture, so 0.75 becomes "0.75" and
                 // Substring(2) gives "75"; a third decimal is rounded away, and 0.05 parses as 5.
-                // If rounding reaches "1.00", the text after index 2 is "00", which parses to 0.
+                // The amount is already rounded above, so the remainder never reaches "1.00".
                 string str = d.ToString("F");
                 string str2 = str.Substring(2);
                 int.TryParse(str2, out partieDecimale);
@@ -124,6 +126,9 @@ namespace ZalsaRen.Common.Text
         /// <returns>le nombre en lettre (en français)</returns>
         public static string Convert(decimal nnombre)
         {
+            if (nnombre < 0)
+                return "moins " + Convert(-nnombre);
+
             StringBuilder result = new StringBuilder();
 
             int partieEntiere = 0;
@@ -149,6 +154,9 @@ namespace ZalsaRen.Common.Text
         /// <returns></returns>
         public static string ConvertMonetaire(decimal nnombre)
         {
+            if (nnombre < 0)
+                return "moins " + ConvertMonetaire(-nnombre);
+
             StringBuilder result = new StringBuilder();
 
             int partieEntiere = 0;
