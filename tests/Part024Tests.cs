@@ -81,6 +81,14 @@ public class Part024Tests
     }
 
     [Fact]
+    public void RtfTools_FinalizeWinnotFormat_EndsWithAnUnclosedBracket()
+    {
+        var task = System.Threading.Tasks.Task.Run(() => RtfTools.FinalizeWinnotFormat("Prix @brackets-open@cent"));
+        Assert.True(task.Wait(5000));
+        Assert.Equal("Prix @brackets-open@cent", task.Result);
+    }
+
+    [Fact]
     public void RtfFields_LoadFromString_ReadsCodeValueAndType()
     {
         var fields = RtfFields.LoadFromString("Vendu par <field name='CLIENT.CliNom.7' value='D&apos;ARC' type='U'/> et <field name='ACTES.prix' value='100'/>");

@@ -118,8 +118,8 @@ namespace ZalsaRen.Common.Text
 
 					if (!String.IsNullOrEmpty(customType))
 					{
-						if (customType == "U" && !String.IsNullOrEmpty(type) && type[0] != 'U')
-							type = customType + type;
+						if (customType == "U" && !String.IsNullOrEmpty(type))
+							type = type[0] != 'U' ? customType + type : type;
 						else type = customType;
 					}
 					
@@ -720,7 +720,7 @@ namespace ZalsaRen.Common.Text
 					strRtf = @"{\rtf1\ansi\deff0\deftab720{\fonttbl{\f0\fnil Times New Roman;}{\f1\fnil\fcharset2 Symbol;}}{\colortbl;\red255\green0\blue0;\red0\green0\blue255;\red0\green255\blue0;\red255\green0\blue255;\red220\green220\blue220;\red128\green128\blue128;;\red230\green230\blue230;}\deflang1036\viewkind1\pard\plain\f0\qj" + fsxxx + strRtf + @"\par}";
 				}
 				else
-					strRtf = @"{\rtf1\ansi\deff0\deftab720{\fonttbl{\f0\fnil " + SystemFonts.MessageBoxFont.FontFamily.Name + @";}{\f1\fnil\fcharset2 Symbol;}}{\colortbl;\red255\green0\blue0;\red0\green0\blue255;\red0\green255\blue0;\red255\green0\blue255;\red220\green220\blue220;\red128\green128\blue128;;" + GetFieldColor() + @"}\deflang1036\viewkind4\pard\plain\f0\qj" + fsxxx + strRtf + @"\par}";
+					strRtf = @"{\rtf1\ansi\deff0\deftab720{\fonttbl{\f0\fnil " + SystemFonts.MessageBoxFont.FontFamily.Name + @";}{\f1\fnil\fcharset2 Symbol;}}{\colortbl;\red255\green0\blue0;\red0\green0\blue255;\red0\green255\blue0;\red255\green0\blue255;\red220\green220\blue220;\red128\green128\blue128;" + GetFieldColor() + @"}\deflang1036\viewkind4\pard\plain\f0\qj" + fsxxx + strRtf + @"\par}";
 			}
 
 			if (transform == RtfXFieldsTransformation.ConvertToText)
@@ -767,6 +767,8 @@ namespace ZalsaRen.Common.Text
 
 				if (nBracketsClosePos > nBracketsOpenPos)
 					strRtf = strRtf.Remove(nBracketsOpenPos, nBracketsClosePos - nBracketsOpenPos + "@brackets-close@".Length);
+				else
+					nBracketsOpenPos++;
 
 				nBracketsOpenPos = strRtf.IndexOf("@brackets-open@", nBracketsOpenPos);
 			}
@@ -1164,7 +1166,7 @@ namespace ZalsaRen.Common.Text
 				// instead.
 				if (!string.IsNullOrEmpty(strHelp) && strHelp.IndexOf("=") < 0 && strHelp != "adresse" && strHelp != FIELD_CALENDAR)
 					winnotEditor = "<editor=" + strHelp + ">";
-				if (!string.IsNullOrEmpty(strType) && strType != "U" && strType.IndexOf("C:") < 0 && bProtect)
+				if (!string.IsNullOrEmpty(strType) && strType != "U" && !strType.StartsWith("C:") && bProtect)
 					strType = "U" + strType;
 				if (!string.IsNullOrEmpty(strType))
 					strType = " type='" + XmlEncode(winnotEditor + strType) + "'";
@@ -1674,10 +1676,9 @@ namespace ZalsaRen.Common.Text
 			int nPos = cSearchExpression.IndexOf(cBeginDelim);
 			if (nPos >= 0)
 			{
-				// The end delimiter is searched from one character past the begin delimiter, so an
-				// end delimiter placed right after it is skipped. This matters for an empty
-				// value='' attribute.
-				int nPos2 = cSearchExpression.IndexOf(cEndDelim, nPos + cBeginDelim.Length + 1);
+				// The end delimiter is searched from right after the begin delimiter, so an empty
+				// value='' attribute gives an empty string.
+				int nPos2 = cSearchExpression.IndexOf(cEndDelim, nPos + cBeginDelim.Length);
 				if (nPos2 > nPos)
 					return cSearchExpression.Substring(nPos + cBeginDelim.Length, nPos2 - nPos - cBeginDelim.Length);
 			}
