@@ -107,6 +107,17 @@ public class Part002Tests
     }
 
     [Fact]
+    public void BZip2_DecompressedFileReplacesALongerOne()
+    {
+        string dir = NewTempDir();
+        string entree = Path.Combine(dir, "flux.b64"), sortie = Path.Combine(dir, "flux.xml");
+        File.WriteAllText(entree, BZip2Helper.CompressAndEncodeBase64String("<acte/>", null));
+        File.WriteAllText(sortie, new string('x', 100));
+        BZip2Helper.DecodeBase64AndDecompressFile(entree, sortie, null);
+        Assert.Equal("<acte/>", File.ReadAllText(sortie));
+    }
+
+    [Fact]
     public void MD5_OfFileAndString()
     {
         string path = Path.Combine(NewTempDir(), "abc.txt");
@@ -164,6 +175,21 @@ public class Part002Tests
 
         Assert.Empty(Directory.GetFiles(dir, "*evasion*", SearchOption.AllDirectories));
         Assert.Contains("RXh0ZXJuZQ==", Flux(reponse.ContentPath));
+    }
+
+    [Fact]
+    public void Tag_ReadsEveryAttributeAndAPrefixedName()
+    {
+        var tag = new Tag { TagValue = Encoding.UTF8.GetBytes("<annexe id=\"A1\" titre=\"\" format=\"PDF\">") };
+        string id, titre, format;
+        Assert.True(tag.GetAttributeValue(Encoding.UTF8.GetBytes("id"), out id));
+        Assert.True(tag.GetAttributeValue(Encoding.UTF8.GetBytes("titre"), out titre));
+        Assert.True(tag.GetAttributeValue(Encoding.UTF8.GetBytes("format"), out format));
+        Assert.Equal(("A1", "", "PDF"), (id, titre, format));
+
+        var prefixe = new Tag { TagValue = Encoding.UTF8.GetBytes("<ns:annexe id=\"A1\">") };
+        Assert.Equal("annexe", Encoding.UTF8.GetString(prefixe.TagName));
+        Assert.True(prefixe.MatchTagName(Encoding.UTF8.GetBytes("annexe")));
     }
 
     [Fact]

@@ -186,6 +186,19 @@ public class Part003Tests : IDisposable
         }
     }
 
+    [Fact]
+    public void Minute_WithoutAnnexes_ExtractsNothing()
+    {
+        V4.MinuteType minuteV4 = Minute();
+        minuteV4.Acte.DonneesSigneesCommunes.AnnexesActe = null;
+        new FluxMinuteV4(minuteV4).ExtraireAnnexes(dossier);
+
+        var minuteV1 = new V1.MinuteType { Acte = new V1.ActeType { DonneesSigneesCommunes = new V1.DonneesSigneesCommuneType() } };
+        new FluxMinuteV1(minuteV1).ExtraireAnnexes(dossier);
+
+        Assert.Empty(Directory.GetFiles(dossier));
+    }
+
     // Job: validation of a flux, one that the schema refuses and the count of the instrumentary recueils.
     [Fact]
     public void Validation_SchemaAndRecueilsOfTheInstrumentaryNotary()
@@ -322,6 +335,18 @@ public class Part003Tests : IDisposable
         var certificats = X509CertificatHelper.GetCertificats(XDocument.Parse(Xml(Minute("ANX1", recueils))));
         Assert.Equal(new[] { "REC1", "REC2" }, certificats.Select(c => c.IdParent));
         Assert.All(certificats, c => Assert.Equal(new DateTime(2024, 3, 15, 10, 35, 0), c.SignatureDateTime));
+    }
+
+    // A signature whose key info carries its chain gives the signer's certificate, the first one.
+    [Fact]
+    public void X509CertificatHelper_TakesTheSignerOfAChain()
+    {
+        V4.RecueilType recueil = Recueil("REC1", V4.NotaireType.AU, "PP1");
+        var x509 = (V4.X509DataType)recueil.Signature.KeyInfo.Items[0];
+        x509.Items = new object[] { Convert.FromBase64String(Certificat), Convert.FromBase64String(Certificat) };
+        x509.ItemsElementName = new[] { V4.ItemsChoiceType.X509Certificate, V4.ItemsChoiceType.X509Certificate };
+        var certificats = X509CertificatHelper.GetCertificats(XDocument.Parse(Xml(Minute("ANX1", recueil))));
+        Assert.Contains("CN=Me Jeanne Martin", certificats.Single().SignatureDN);
     }
 
     // A witness signature added to the recueil of a participant notary; the place keeps 32 characters.

@@ -75,6 +75,12 @@ public class Part007Tests
             "{\"Statut\":false,\"Flux\":\"" + flux + "\",\"Regles\":[{\"Code\":\"A\",\"Statut\":\"KO\"}]}"));
         Assert.Contains("règles de prévalidations ne sont pas respectées", ko.ErreurMetier);
         Assert.Single(ko.ReglesKO);
+
+        // The report's Statut is not used for MICEN: without a KO rule the deed passes.
+        var sansStatut = new PrevaliderActeResponse(Reponse<Refs.PrevaliderActe.ReponseService>(HttpStatusCode.OK,
+            "{\"Statut\":false,\"Flux\":\"" + flux + "\",\"Regles\":[{\"Code\":\"A\",\"Statut\":\"OK\"}]}"));
+        Assert.False(sansStatut.HasErreur);
+        Assert.Equal("<acte/>", sansStatut.FluxDecode);
     }
 
     [Fact]
@@ -142,6 +148,12 @@ public class Part007Tests
         Assert.Equal("75001", GetAnnuaireOfficesResponse.LoadFromCache(cp).Annuaire.Liste.Single().OfficeDescription.Crpcen);
         Assert.Null(GetAnnuaireOfficesResponse.LoadFromCache(Unique()));
         Assert.Empty(GetAnnuaireOfficesResponse.LoadFromCache("99").Annuaire.Liste);
+
+        // An error answer is not cached, so the next call asks the server again.
+        var indisponible = Reponse<Refs.GetAnnuaireOfficeInfos.ReponseService>(HttpStatusCode.InternalServerError, "{\"Message\":\"Indisponible\"}");
+        indisponible.CodePostalOuDepartement = Unique();
+        Assert.True(new GetAnnuaireOfficeInfosResponse(indisponible).HasErreur);
+        Assert.Null(GetAnnuaireOfficeInfosResponse.LoadFromCache(indisponible.CodePostalOuDepartement));
 
         var abonne = Reponse<Refs.GetOfficeInformation.ReponseService>(HttpStatusCode.OK, "{\"Crpcen\":\"75002\",\"EtatAbonnement\":\"NON_ABONNES\"}");
         abonne.Crpcen = Unique();

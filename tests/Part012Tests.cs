@@ -28,6 +28,25 @@ public class Part012Tests
             Assert.Equal(Erreurs.ErreurGax, erreur?.CodeErreur);
         }
     }
+
+    // A call that comes without its parameters is answered with an error.
+    [Fact]
+    public async Task Service_SansParametres_RepondUneErreur()
+    {
+        var reponse = await new SignatureContractService().GetListeNotesAsync(null);
+        Assert.False(reponse.Success);
+        Assert.Equal("Les paramètres du service ne sont pas définis.", reponse.ErreurMessage);
+    }
+
+    // The OSF is not started: the refused opening says why.
+    [Fact]
+    public async Task OuvrirDossier_SansOsf_DonneLErreur()
+    {
+        var connecteur = new WCFConnecteur(CommunicationTechnology.REST, ServicesAddresses.WCFBaseAddressOSF(null, ServicesAddresses.FindFreePort().ToString()));
+        var reponse = await connecteur.OuvrirDossierAsync(new OuvrirDossierContractParameter());
+        Assert.False(reponse.Success);
+        Assert.False(string.IsNullOrEmpty(reponse.ErreurMessage));
+    }
 }
 
 [CollectionDefinition("Part012Service", DisableParallelization = true)]
@@ -120,6 +139,28 @@ public class Part012ServiceTests : System.IDisposable
         Assert.Equal(Preuve, attestationMention.AttestationSignature);
         Assert.Contains("/minutier/actes/2026-M-1/notes/1/etat", _chemins);
         Assert.Contains("/minutier/actes/2026-M-1/mentions/2/etat", _chemins);
+    }
+
+    // The drafting software calls a synchronous operation from its window's thread, which runs what is posted to it
+    // only once it is free again: the answer comes back.
+    [Fact]
+    public void OperationSynchrone_DepuisLeFilDUneFenetre_Repond()
+    {
+        GetPreuveDepotNoteContractReponse preuve = null;
+        var fil = new System.Threading.Thread(() =>
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new FilDeFenetre());
+            preuve = Connecteur().GetPreuveDepotNote(new GetPreuveDepotNoteContractParameter(User(), "2026-M-1", Environnement.Test, "0123456", "1"));
+        }) { IsBackground = true };
+        fil.Start();
+        Assert.True(fil.Join(30000));
+        Assert.Equal(Preuve, preuve?.PreuveDepot);
+    }
+
+    private sealed class FilDeFenetre : System.Threading.SynchronizationContext
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<System.Action> _file = new System.Collections.Concurrent.ConcurrentQueue<System.Action>();
+        public override void Post(System.Threading.SendOrPostCallback d, object state) => _file.Enqueue(() => d(state));
     }
 }
 

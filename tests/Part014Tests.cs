@@ -45,6 +45,13 @@ public class Part014Tests
         Assert.Equal("Data Source=srv;Password=clair", RalbenexConfManager.ProcessConnectionString("Data Source=srv;Password=clair"));
     }
 
+    [Fact]
+    public void ProcessConnectionString_KeepsTheBracesOfOtherSegments()
+    {
+        Assert.Equal("Driver={MariaDB Unicode};Data Source=srv;Password=clair",
+            RalbenexConfManager.ProcessConnectionString("Driver={MariaDB Unicode};Data Source=srv;Password=clair"));
+    }
+
     public class Noeud
     {
         public string Nom { get; set; }
@@ -72,6 +79,38 @@ public class Part014Tests
         Assert.Same(copie.Suivant, copie.Enfants[0]);
     }
 
+    public class Fiche
+    {
+        public int Id { get; set; }
+        public string Nom { get; set; }
+    }
+
+    [Fact]
+    public void Clone_KeepsTheIdOnlyWhenAsked()
+    {
+        Fiche fiche = new Fiche { Id = 5, Nom = "f" };
+        Assert.Equal(0, ((Fiche)CloneUtil.Clone(fiche, false)).Id);
+        Assert.Equal(5, ((Fiche)CloneUtil.Clone(fiche, true)).Id);
+    }
+
+    public class Piles
+    {
+        public Stack<string> Pile { get; set; }
+        public Queue<string> Attente { get; set; }
+        public System.Collections.Stack PileSimple { get; set; }
+    }
+
+    [Fact]
+    public void Clone_KeepsStacksAndQueuesInTheirOrder()
+    {
+        string[] abc = { "a", "b", "c" };
+        Piles piles = new Piles { Pile = new Stack<string>(abc), Attente = new Queue<string>(abc), PileSimple = new System.Collections.Stack(abc) };
+        Piles copie = (Piles)CloneUtil.Clone(piles);
+        Assert.Equal(new[] { "c", "b", "a" }, copie.Pile.ToArray());
+        Assert.Equal(abc, copie.Attente.ToArray());
+        Assert.Equal(new object[] { "c", "b", "a" }, copie.PileSimple.ToArray());
+    }
+
     public class Element
     {
         public string Nom { get; set; }
@@ -95,11 +134,42 @@ public class Part014Tests
     }
 
     [Fact]
+    public void RalbenexList_FindsAnEqualStringBuiltAtRunTime()
+    {
+        RalbenexList<Element> liste = new RalbenexList<Element>();
+        liste.Add(new Element { Nom = "a" });
+        liste.Add(new Element { Nom = "b" });
+        Assert.Equal(1, ((IBindingList)liste).Find(TypeDescriptor.GetProperties(typeof(Element))["Nom"], new string('b', 1)));
+    }
+
+    [Fact]
+    public void RalbenexList_SerializesWhileSubscribed()
+    {
+        RalbenexList<string> liste = new RalbenexList<string> { "a" };
+        int changements = 0;
+        liste.ListChanged += (sender, e) => changements++;
+        liste.Add("b");
+        using (MemoryStream flux = new MemoryStream())
+        {
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(flux, liste);
+            flux.Position = 0;
+            RalbenexList<string> copie = (RalbenexList<string>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(flux);
+            Assert.Equal("ab", copie[0] + copie[1]);
+        }
+    }
+
+    [Fact]
     public void IncrementFileName_NumbersTheName()
     {
         string dossier = Path.GetTempPath();
         Assert.Equal(Path.Combine(dossier, "lien (1).lnk"), FileUtil.IncrementFileName(Path.Combine(dossier, "lien.lnk")));
         Assert.Equal(Path.Combine(dossier, "lien (3).lnk"), FileUtil.IncrementFileName(Path.Combine(dossier, "lien (2).lnk")));
+    }
+
+    [Fact]
+    public void Base32_DecodesTheEncodingOfNoBytes()
+    {
+        Assert.Empty(Base32.FromBase32String(Base32.ToBase32String(new byte[0])));
     }
 
     [Fact]
@@ -109,6 +179,17 @@ public class Part014Tests
         Assert.StartsWith("{\\rtf1", rtf);
         Assert.Contains("Bonjour\\par", rtf);
         Assert.Contains("deuxi\\u232?me ligne\\par", rtf);
+    }
+
+    [Fact]
+    public void SerializableHashtable_ReadsByIndexAfterAnAdd()
+    {
+        Ralbenex.Common.Collections.SerializableHashtable table = new Ralbenex.Common.Collections.SerializableHashtable();
+        table.Add("a", 1);
+        Assert.Equal("a", table[0].Key);
+        table.Add("b", 2);
+        string cles = (string)table[0].Key + (string)table[1].Key;
+        Assert.True(cles == "ab" || cles == "ba");
     }
 
     private static string CreerPdf(string dossier, string nom, int pages)

@@ -12,6 +12,77 @@ namespace Ralbenex.Tests
     // tests cover the logic they rest on that runs without one.
     public class Part017Tests
     {
+        // issue 44 (G)
+        public class Dossier
+        {
+            public string Numero { get; set; }
+            public string Client { get; set; }
+        }
+
+        private static string[] Cells(System.Windows.Forms.ListViewItem item)
+        {
+            var cells = new string[item.SubItems.Count];
+            for (int i = 0; i < cells.Length; i++)
+                cells[i] = item.SubItems[i].Text;
+            return cells;
+        }
+
+        [Fact]
+        public void ListView_KeepsEachValueInItsColumn()
+        {
+            var rows = new BindingList<Dossier> { new Dossier { Numero = "2024-001", Client = "Dupont" } };
+            using (var list = new ListViewEx { BindingContext = new System.Windows.Forms.BindingContext() })
+            {
+                list.Columns.Add(new ListViewEx.ColumnHeaderEx { Text = "Numero", BindingMember = "Numero" });
+                // A plain column whose member the row lacks, then a formatted column holding text.
+                list.Columns.Add(new System.Windows.Forms.ColumnHeader { Text = "Notaire", Tag = "Notaire" });
+                list.Columns.Add(new ListViewEx.ColumnHeaderEx { Text = "Client", BindingMember = "Client", Format = "N2" });
+                list.CreateGroup += (item, column) => column.Text;
+                list.GroupByMember = "Client";
+                list.DataSource = rows;
+                Assert.Equal(new[] { "2024-001", "", "Dupont" }, Cells(list.Items[0]));
+                Assert.Equal("Client", list.Items[0].Group.Header);
+            }
+        }
+
+        [Fact]
+        public void ListView_FollowsTheBoundRows()
+        {
+            var rows = new BindingList<Dossier> { new Dossier { Numero = "2024-001" }, new Dossier { Numero = "2024-002" }, new Dossier { Numero = "2024-003" } };
+            using (var list = new ListViewEx { BindingContext = new System.Windows.Forms.BindingContext() })
+            {
+                list.Columns.Add(new ListViewEx.ColumnHeaderEx { Text = "Numero", BindingMember = "Numero" });
+                list.RowAdding += (object row, ref bool cancel) => cancel = ((Dossier)row).Numero == "2024-001";
+                list.CreateControl();
+                list.DataSource = rows;
+                ((System.Windows.Forms.CurrencyManager)list.BindingContext[rows]).Position = 1;
+                Assert.Same(rows[1], list.SelectedObject);
+
+                rows.RemoveAt(2);
+                Assert.Equal(1, list.Items.Count);
+                Assert.Equal("2024-002", list.Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void NumberEdit_KeepsALeadingDecimalComma()
+        {
+            Assert.Equal("0,50", NumEdit.FormateChaineMilliers(",5"));
+        }
+
+        [Fact]
+        public void TabStrip_SelectedPageAfterItsPageIsRemoved()
+        {
+            using (var strip = new TabStripControl())
+            {
+                strip.Pages.Add(new TabStripPage { Text = "Acte" });
+                strip.Pages.Add(new TabStripPage { Text = "Pièces" });
+                strip.ActivePageIndex = 1;
+                strip.Pages.RemoveAt(1);
+                Assert.Null(strip.SelectedPage);
+            }
+        }
+
         public enum Etat
         {
             [Description("En cours")] EnCours,
@@ -132,6 +203,92 @@ namespace Ralbenex.Tests
                 foreach (PrintObjectBase item in back)
                     item.Draw(g);
                 Assert.Equal(Color.Black.ToArgb(), page.GetPixel(100, 45).ToArgb());
+            }
+        }
+
+        // issue 44 (F)
+        [Fact]
+        public void ColorProgressBar_StepsStayWithinTheRange()
+        {
+            using (var bar = new ColorProgressBar { Value = 95 })
+            {
+                bar.PerformStep();
+                Assert.Equal(100, bar.Value);
+                bar.Value = 5;
+                bar.PerformStepBack();
+                Assert.Equal(0, bar.Value);
+            }
+        }
+
+        [Fact]
+        public void StyleSheet_WithAStrayCommentEndIsRead()
+        {
+            var skin = CssRenderer.FromCssString(
+                "label { color: red; */ }\r\nbody, html { background: -moz-linear-gradient(top, #ffffff, #336699); } /* fin */");
+            Assert.Equal(Color.FromArgb(0x33, 0x66, 0x99).ToArgb(), skin.ControlColor.ToArgb());
+        }
+
+        public class ClickableDayView : DayView
+        {
+            public void Press(Point pt)
+            {
+                OnMouseDown(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, pt.X, pt.Y, 0));
+            }
+        }
+
+        [Fact]
+        public void DayView_ClickInTheAllDayRowSelectsNoTime()
+        {
+            using (var view = new ClickableDayView { Size = new Size(400, 400) })
+            {
+                // The time grid starts under the two headers and the 28-pixel all-day row.
+                int gridTop = view.WeekHeaderHeight + view.DayHeaderHeight + 28;
+                view.Press(new Point(view.GutterWidth + 20, gridTop - 5));
+                Assert.Equal(DateTime.MinValue, view.SelectionStart);
+                view.Press(new Point(view.GutterWidth + 20, gridTop + 5));
+                Assert.Equal(0, view.SelectionStart.Hour);
+                Assert.Equal(30, view.SelectionEnd.Minute);
+            }
+        }
+
+        [Fact]
+        public void DateEdit_KeepsTheDayFirstDateUnderAMonthFirstCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                using (var dateEdit = new DateEdit())
+                {
+                    dateEdit.Text = "25/12/2024";
+                    Assert.Equal(new DateTime(2024, 12, 25), dateEdit.Value);
+                    dateEdit.Text = "07/03/2011";
+                    Assert.Equal(new DateTime(2011, 3, 7), dateEdit.Value);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        public class MarkupLabel : LabelEx
+        {
+            public void PaintOn(Graphics g)
+            {
+                OnPaint(new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
+            }
+        }
+
+        [Fact]
+        public void MarkupLabel_EndingWithAnOpeningBracketIsPainted()
+        {
+            using (var page = new Bitmap(200, 40))
+            using (var g = Graphics.FromImage(page))
+            using (var label = new MarkupLabel { Size = new Size(200, 40), Text = "Prix <b>total</b> <" })
+            {
+                Exception error = Record.Exception(() => label.PaintOn(g));
+                Assert.Null(error);
             }
         }
     }

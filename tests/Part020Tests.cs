@@ -151,6 +151,15 @@ public class Part020Tests
     }
 
     [Fact]
+    public void JoinedQuery_AnyIsFalseWithoutRows()
+    {
+        MariaDb();
+        var amounts = new Query<Person>().Join(new Query<Order>().Where(o => o.Amount, 1000m, CompareMode.Greater),
+            p => p.Id, o => o.PersonId, (p, o) => o.Amount);
+        Assert.False(amounts.Any());
+    }
+
+    [Fact]
     public void Criteria_ValuesAreBoundAsParameters()
     {
         MariaDb();
@@ -297,6 +306,27 @@ public class Part020Tests
         }
     }
 
+    [Fact]
+    public void OdbcDsn_SavedWithoutAUserName()
+    {
+        string name = "P020_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        using (RegistryKey lm = Registry.LocalMachine.CreateSubKey(@"Software\ODBC\ODBCINST.INI\MySQL ODBC 3.51 Driver"))
+            if (lm.GetValue("Driver") == null)
+                lm.SetValue("Driver", "libmaodbc.so");
+        Registry.CurrentUser.CreateSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources").Close();
+        try
+        {
+            Assert.True(new MySql351DSN(name) { Server = "127.0.0.1", Database = "db" }.Save());
+            Assert.True(OdbcDSNManager.DSNExists(name));
+        }
+        finally
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ODBC\ODBC.INI\" + name, false);
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources", true))
+                k.DeleteValue(name, false);
+        }
+    }
+
     // What this compiler emits for the selectors: getters, boxing, computed properties.
     [Fact]
     public void IlReader_FindsFieldsOfLambdas()
@@ -329,6 +359,15 @@ public class Part020Tests
         var sort = new DatabaseCriteria { Sort = "NOM DESC, ID" };
         Assert.Equal("NOM DESC,ID", sort.OrderBy("NOM DESC, ID").ToString());
 #pragma warning restore 618
+    }
+
+    [Fact]
+    public void Criteria_WritesAFractionWithADotUnderTheFrenchCulture()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try { Assert.Equal("A = 4.5", Criteria.Equals("A", 4.5).ToSqlString(DatabaseLanguage.MySql, null)); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
     }
 
     // Predicates compiled by this compiler, read back from their IL.

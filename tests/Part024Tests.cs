@@ -44,6 +44,8 @@ public class Part024Tests
     [InlineData("80000", "quatre-vingt mille")]
     [InlineData("1000001", "un million un")]
     [InlineData("2000000", "deux millions")]
+    [InlineData("12.995", "treize")]
+    [InlineData("-5", "moins cinq")]
     public void NombreToLettres_Convert_WritesFrenchWords(string nombre, string attendu)
     {
         Assert.Equal(attendu, NombreToLettres.Convert(decimal.Parse(nombre, System.Globalization.CultureInfo.InvariantCulture)));
@@ -76,6 +78,14 @@ public class Part024Tests
         Assert.Equal("", RtfTools.ExtractBookmarkText(rtf, "ABSENT"));
         // A bookmark at the very start of the text is not looked for.
         Assert.Empty(RtfTools.ExtractBookmarks(@"{\*\bkmkstart A}x{\*\bkmkend A}"));
+    }
+
+    [Fact]
+    public void RtfTools_FinalizeWinnotFormat_EndsWithAnUnclosedBracket()
+    {
+        var task = System.Threading.Tasks.Task.Run(() => RtfTools.FinalizeWinnotFormat("Prix @brackets-open@cent"));
+        Assert.True(task.Wait(5000));
+        Assert.Equal("Prix @brackets-open@cent", task.Result);
     }
 
     [Fact]
@@ -116,6 +126,14 @@ public class Part024Tests
         fields = RtfFields.LoadFromString(texte);
         DataMapTools.UpdateFieldsFromDataMapObject(client, fields);
         Assert.Equal("++++", fields.FindField("client.clidnai.7").Value);
+    }
+
+    [Fact]
+    public void DataMapTools_ChangeDataMapObjectNum_LeavesTheTenthOccurrence()
+    {
+        string texte = "<field name='client.clinom.1' value='A'/> <field name='client.clinom.10' value='B'/>";
+        Assert.Equal("<field name='client.clinom.2' value='A'/> <field name='client.clinom.10' value='B'/>",
+            DataMapTools.ChangeDataMapObjectNum(texte, new Client { Id = 2 }, 1));
     }
 
     [Fact]

@@ -141,7 +141,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
-            ValiderCopieExecutoireContractReponse response = new ValiderCopieExecutoireContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
+            ValiderCopieExecutoireContractReponse response = new ValiderCopieExecutoireContractReponse(parameter?.ChronoOffice, parameter?.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter?.CustomDataLRA);
 
             if (parameter == null)
             {
@@ -190,7 +190,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
-            ValiderMentionASignerContractReponse response = new ValiderMentionASignerContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
+            ValiderMentionASignerContractReponse response = new ValiderMentionASignerContractReponse(parameter?.ChronoOffice, parameter?.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter?.CustomDataLRA);
 
             if (parameter == null)
             {
@@ -236,7 +236,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public async Task<ValiderNoteASignerContractReponse> ValiderNoteASignerAsync(OuvrirDossierContractParameter parameter)
         {
-            ValiderNoteASignerContractReponse response = new ValiderNoteASignerContractReponse(parameter.ChronoOffice, parameter.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter.CustomDataLRA);
+            ValiderNoteASignerContractReponse response = new ValiderNoteASignerContractReponse(parameter?.ChronoOffice, parameter?.DossierMicenParametres.ActeDeposeArgs.ChronoMicen, parameter?.CustomDataLRA);
 
             if (parameter == null)
             {
@@ -335,7 +335,10 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
 
             if (ProjetSignature.Instance.ChronoOffice == null)
+            {
                 response.SetError("Il n'y a aucun dossier ouvert dans l'OSF");
+                return response;
+            }
             // A blank ChronoOffice skips the match and acts on whichever file is open.
             if (!string.IsNullOrWhiteSpace(parameter.ChronoOffice) && ProjetSignature.Instance.ChronoOffice != parameter.ChronoOffice)
             {

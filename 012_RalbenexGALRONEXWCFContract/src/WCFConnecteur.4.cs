@@ -17,8 +17,8 @@ namespace Ralbenex.GALRONEX.WCFContract
     {
         /// <summary>
         /// Returns a default ContractReponseBase when the call fails or the configured technology
-        /// matches no case. Unlike the other methods, the exception is only traced and not put in
-        /// the response, so a caller cannot tell a failure from an empty answer.
+        /// matches no case. As in the other methods, the exception is traced and put in the
+        /// response, so a caller can tell a failure from an empty answer.
         /// </summary>
         public async Task<ContractReponseBase> GetCopieSimpleIntegraleAsync(OuvrirDossierContractParameter parameter)
         {
@@ -44,14 +44,22 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<ContractReponseBase>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        // A new client is created for each call and is never closed or disposed
-                        // here.
-                        return await wcf.GetCopieSimpleIntegraleAsync(parameter);
+                        // A new client is created for each call and is closed, or aborted if
+                        // faulted, once the call ends.
+                        try
+                        {
+                            return await wcf.GetCopieSimpleIntegraleAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
             {
                 Trace.TraceException(ex);
+                reponse.SetConnecteurException(ex);
             }
 
             // This is also reached when CommunicationTechnology is neither REST nor WCF, since the
@@ -78,7 +86,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<GetPreuveDepotActeContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.GetPreuveDepotActeAsync(parameter);
+                        try
+                        {
+                            return await wcf.GetPreuveDepotActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -109,7 +124,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<InitialiserSeanceADistanceContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.InitialiserSeanceADistanceAsync(parameter);
+                        try
+                        {
+                            return await wcf.InitialiserSeanceADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -138,7 +160,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<ListeSeancesSignatureADistanceContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.ListeSeancesSignatureADistanceAsync(parameter);
+                        try
+                        {
+                            return await wcf.ListeSeancesSignatureADistanceAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)
@@ -167,7 +196,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<MoveActeContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        return await wcf.MoveActeAsync(parameter);
+                        try
+                        {
+                            return await wcf.MoveActeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(wcf);
+                        }
                 }
             }
             catch (Exception ex)

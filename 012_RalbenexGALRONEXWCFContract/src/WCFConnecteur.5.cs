@@ -15,8 +15,8 @@ namespace Ralbenex.GALRONEX.WCFContract
     public partial class WCFConnecteur : ISignatureContract
     {
         /// <summary>
-        /// Any failure here is only traced, so the caller gets an empty ContractReponseBase with no
-        /// error recorded, unlike the other methods, which record it in their response.
+        /// Any failure here is traced and recorded in the returned ContractReponseBase, as the other
+        /// methods record it in their response.
         /// </summary>
         public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
         {
@@ -47,12 +47,20 @@ namespace Ralbenex.GALRONEX.WCFContract
                         // Each call creates a new SOAP client with its default configuration.
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.OuvrirDossierAsync(parameter);
+                        try
+                        {
+                            return await client.OuvrirDossierAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
             {
                 Trace.TraceException(ex);
+                reponse.SetConnecteurException(ex);
             }
 
             // This is also reached when CommunicationTechnology matches neither case.
@@ -85,7 +93,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.SelectMembreOfficeAsync(parameter);
+                        try
+                        {
+                            return await client.SelectMembreOfficeAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -125,7 +140,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.ValiderActeASignerAsync(parameter);
+                        try
+                        {
+                            return await client.ValiderActeASignerAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -163,7 +185,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.ValiderMentionASignerAsync(parameter);
+                        try
+                        {
+                            return await client.ValiderMentionASignerAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)
@@ -201,7 +230,14 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        return await client.ValiderCopieExecutoireAsync(parameter);
+                        try
+                        {
+                            return await client.ValiderCopieExecutoireAsync(parameter);
+                        }
+                        finally
+                        {
+                            FermerSignatureClient(client);
+                        }
                 }
             }
             catch (Exception ex)

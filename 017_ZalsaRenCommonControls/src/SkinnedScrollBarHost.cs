@@ -760,9 +760,9 @@ namespace ZalsaRen.Common.Controls
 				{
 					if(hWindowRgn != IntPtr.Zero)
 					{
-						// The window region is detached before the handle is deleted.
+						// Detaching the window region lets the system free the handle, which it owns.
 						Win32api.NativeMethods.SetWindowRgn(ctl.Handle, IntPtr.Zero, false);
-						Win32api.NativeMethods.DeleteObject(hWindowRgn);
+						hWindowRgn = IntPtr.Zero;
 					}
 				}
 				else if(restoreVisible)
@@ -998,7 +998,7 @@ namespace ZalsaRen.Common.Controls
                         }
                     }
                 }
-                NativeMethods.ReleaseDC(IntPtr.Zero, hdc);
+                NativeMethods.ReleaseDC(Handle, hdc);
 			}
 		}
 		private void ReleaseCapture()
