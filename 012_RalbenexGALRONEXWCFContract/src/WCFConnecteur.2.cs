@@ -55,12 +55,10 @@ namespace Ralbenex.GALRONEX.WCFContract
 						try
 						{
 							reponse = await serviceClient.GetPreuveDepotNoteAsync(parameter);
-							serviceClient.Close();
 						}
-						catch
+						finally
 						{
-							serviceClient.Abort();
-							throw;
+							FermerSignatureClient(serviceClient);
 						}
 						break;
 				}

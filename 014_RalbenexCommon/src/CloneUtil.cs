@@ -129,16 +129,7 @@ namespace Ralbenex.Common
         public static List<PropertyInfo> GetPropertiesToClone(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            lock (syncObj)
-            {
-                Dictionary<Type, List<PropertyInfo>> cache = conserveIdentifiant ? AllPropertiesToClone : AllPropertiesToCloneSansId;
-                if (!cache.ContainsKey(type))
-                {
-                    // S'il n'y est pas : lancer l'indexation 
-                    GetClonageInfo(type, conserveIdentifiant);
-                }
-                return cache[type];
-            }
+            return LireCache(AllPropertiesToClone, AllPropertiesToCloneSansId, type, conserveIdentifiant);
         }
 
         /// <summary>
@@ -148,38 +139,29 @@ namespace Ralbenex.Common
         protected static HashSet<string> GetPropertiesToCloneSansObjetsLies(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            lock (syncObj)
-            {
-                Dictionary<Type, HashSet<string>> cache = conserveIdentifiant ? AllPropertiesToCloneSansObjetsLies : AllPropertiesToCloneSansObjetsLiesSansId;
-                if (!cache.ContainsKey(type))
-                {
-                    // S'il n'y est pas : lancer l'indexation 
-                    GetClonageInfo(type, conserveIdentifiant);
-                }
-                return cache[type];
-            }
+            return LireCache(AllPropertiesToCloneSansObjetsLies, AllPropertiesToCloneSansObjetsLiesSansId, type, conserveIdentifiant);
         }
         private static HashSet<string> GetPropertiesToCloneObjetsLies(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
-            lock (syncObj)
-            {
-                Dictionary<Type, HashSet<string>> cache = conserveIdentifiant ? AllPropertiesToCloneObjetsLies : AllPropertiesToCloneObjetsLiesSansId;
-                if (!cache.ContainsKey(type))
-                {
-                    // S'il n'y est pas : lancer l'indexation 
-                    GetClonageInfo(type, conserveIdentifiant);
-                }
-                return cache[type];
-            }
+            return LireCache(AllPropertiesToCloneObjetsLies, AllPropertiesToCloneObjetsLiesSansId, type, conserveIdentifiant);
         }
 
         private static Dictionary<string, string> GetLinkedProperties(Type type, bool conserveIdentifiant)
         {
             // Chercher dans la collection
+            return LireCache(AllLinkedProperties, AllLinkedPropertiesSansId, type, conserveIdentifiant);
+        }
+
+        /// <summary>
+        /// Reads the type's entry in the cache of the identifier mode, indexing the type first when it
+        /// is not there yet.
+        /// </summary>
+        private static TValeur LireCache<TValeur>(Dictionary<Type, TValeur> avecId, Dictionary<Type, TValeur> sansId, Type type, bool conserveIdentifiant)
+        {
             lock (syncObj)
             {
-                Dictionary<Type, Dictionary<string, string>> cache = conserveIdentifiant ? AllLinkedProperties : AllLinkedPropertiesSansId;
+                Dictionary<Type, TValeur> cache = conserveIdentifiant ? avecId : sansId;
                 if (!cache.ContainsKey(type))
                 {
                     // S'il n'y est pas : lancer l'indexation 

@@ -104,15 +104,30 @@ namespace Ralbenex.Common.Data
             // Commits the connections one after another. If one commit throws, those before it
             // stay committed, the rest are closed without commit and the list is emptied; the flag
             // stays set, so the caller's RollbackTransaction ends the transaction without error.
+            // The list is cleared before the flag is reset so that a following BeginTransaction
+            // starts with no connections.
+            TerminerTransactions(tr => tr.Commit());
+            inTransaction = false;
+
+            // Raised only after every connection has been committed and closed.
+            if (Committed != null)
+                Committed(this, new EventArgs());
+        }
+
+        /// <summary>
+        /// Ends each connection's transaction with <paramref name="terminer"/>, then closes it. If one
+        /// throws, those before it stay ended, every connection is still closed and the list is emptied.
+        /// </summary>
+        private void TerminerTransactions(Action<SqlTransaction> terminer)
+        {
             try
             {
                 foreach (var item in lstTransactions)
                 {
-                    SqlTransaction tr = item.Value;
-                    SqlConnection con = tr.Connection;
+                    SqlConnection con = item.Value.Connection;
                     try
                     {
-                        tr.Commit();
+                        terminer(item.Value);
                     }
                     finally
                     {
@@ -127,15 +142,8 @@ namespace Ralbenex.Common.Data
                     if (item.Value.Connection != null)
                         item.Value.Connection.Close();
                 }
-                // Cleared before the flag is reset so that a following BeginTransaction starts with no
-                // connections.
                 lstTransactions.Clear();
             }
-            inTransaction = false;
-
-            // Raised only after every connection has been committed and closed.
-            if (Committed != null)
-                Committed(this, new EventArgs());
         }
 
         /// <summary>
@@ -154,29 +162,10 @@ namespace Ralbenex.Common.Data
             // still closes every connection and resets the list and the flag.
             try
             {
-                foreach (var item in lstTransactions)
-                {
-                    SqlTransaction tr = item.Value;
-                    SqlConnection con = tr.Connection;
-                    try
-                    {
-                        tr.Rollback();
-                    }
-                    finally
-                    {
-                        con.Close();
-                    }
-                }
+                TerminerTransactions(tr => tr.Rollback());
             }
             finally
             {
-                foreach (var item in lstTransactions)
-                {
-                    if (item.Value.Connection != null)
-                        item.Value.Connection.Close();
-                }
-                lstTransactions.Clear();
-
                 inTransaction = false;
             }
 

@@ -62,25 +62,27 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
                 if (!TagValide)
                     return false;
                 if (!_hasNamespace.HasValue)
-                {
-                    _hasNamespace = false;
-                    // The scan stops at the first '=', so a colon that only appears inside an
-                    // attribute name or value after it does not count as a namespace prefix.
-                    foreach (var byteValue in TagValue)
-                    {
-                        if (byteValue == 0x3a) // ':'
-                        {
-                            _hasNamespace = true;
-                            break;
-                        }
-
-                        if (byteValue == 0x3D)
-                            break;
-                    }
-                }
+                    _hasNamespace = ColonBeforeEquals();
 
                 return _hasNamespace.Value;
             }
+        }
+
+        /// <summary>
+        /// The scan stops at the first '=', so a colon that only appears inside an attribute name or
+        /// value after it does not count as a namespace prefix.
+        /// </summary>
+        private bool ColonBeforeEquals()
+        {
+            foreach (var byteValue in TagValue)
+            {
+                if (byteValue == 0x3a) // ':'
+                    return true;
+
+                if (byteValue == 0x3D)
+                    break;
+            }
+            return false;
         }
 
         public byte[] TagName
@@ -306,18 +308,7 @@ namespace Ralbenex.GALRONEX.Common.FluxOptimizer
         {
             _setTagNameDone = true;
 
-            var hasNamespace = false;
-            foreach (var byteValue in TagValue)
-            {
-                if (byteValue == 0x3a) // ':'
-                {
-                    hasNamespace = true;
-                    break;
-                }
-
-                if (byteValue == 0x3D)
-                    break;
-            }
+            var hasNamespace = ColonBeforeEquals();
             var pFirst = -1;
             var pLast = -1;
 

@@ -615,21 +615,9 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
                 }
                 c.ReadOnly = true;
 
-                StringBuilder sb = new StringBuilder();
                 IList il = pi.GetValue(_currentobject, null) as IList;
                 if (il != null)
-                {
-                    foreach (object o in il)
-                    {
-                        if (sb.Length > 0)
-                            sb.Append(", ");
-                        string oo = o.ToString();
-                        if (o is Enum)
-                            oo = EnumTools.GetDescriptionOfEnum(o as Enum);
-                        sb.Append(oo);
-                    }
-                    c.Text = sb.ToString();
-                }
+                    c.Text = ListSummary(il);
                 AddControl(label, c, -1, singleline);
 
 
@@ -661,17 +649,7 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
 
                             }
 
-                            StringBuilder sb = new StringBuilder();
-                            foreach (object o in il)
-                            {
-                                if (sb.Length > 0)
-                                    sb.Append(", ");
-                                string oo = o.ToString();
-                                if (o is Enum)
-                                    oo = EnumTools.GetDescriptionOfEnum(o as Enum);
-                                sb.Append(oo);
-                            }
-                            tb.Text = sb.ToString();
+                            tb.Text = ListSummary(il);
                         }
                     }
                 }
