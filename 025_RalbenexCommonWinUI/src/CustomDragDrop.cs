@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace Ralbenex.Common.WinUI
 {
@@ -16,6 +17,9 @@ namespace Ralbenex.Common.WinUI
         public Cursor copyCursor;
         public Cursor moveCursor;
         public Cursor nodropCursor;
+        private IntPtr copyIconHandle = IntPtr.Zero;
+        private IntPtr moveIconHandle = IntPtr.Zero;
+        private IntPtr nodropIconHandle = IntPtr.Zero;
         #endregion Members
 
         #region Constructor
@@ -29,6 +33,18 @@ namespace Ralbenex.Common.WinUI
         #endregion Events
 
         #region private Function
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
+        private static void ReplaceIconHandle(ref IntPtr current, IntPtr replacement)
+        {
+            if (current != IntPtr.Zero)
+            {
+                DestroyIcon(current);
+            }
+            current = replacement;
+        }
 
         /// <summary>
         /// Renders the cursor into a bitmap and crops it to the box of pixels that differ from the
@@ -130,9 +146,11 @@ namespace Ralbenex.Common.WinUI
             graphics3.DrawLine(pen1, 4, 2, 4, 6);
             graphics3.DrawLine(pen1, 2, 4, 6, 4);
             graphics2.DrawImageUnscaled(bitmap3, new Point((num1 + (bitmap2.Width + 1)), (num2 + (bitmap2.Height - 9))));
-            // GetHicon creates an icon handle that is not released here. Each call to
-            // DrawTextCursor creates new ones.
-            this.copyCursor = new System.Windows.Forms.Cursor(bitmap1.GetHicon());
+            // GetHicon creates an icon handle that is released when the next call to
+            // DrawTextCursor replaces it.
+            IntPtr hicon = bitmap1.GetHicon();
+            this.copyCursor = new System.Windows.Forms.Cursor(hicon);
+            ReplaceIconHandle(ref this.copyIconHandle, hicon);
             pen1.Dispose();
             graphics3.Dispose();
             bitmap3.Dispose();
@@ -155,7 +173,9 @@ namespace Ralbenex.Common.WinUI
             Bitmap bitmap2 = this.GetCursorImage(Cursors.Arrow);
             Graphics graphics2 = Graphics.FromImage(bitmap1);
             graphics2.DrawImageUnscaled(bitmap2, num1, num2);
-            this.moveCursor = new System.Windows.Forms.Cursor(bitmap1.GetHicon());
+            IntPtr hicon = bitmap1.GetHicon();
+            this.moveCursor = new System.Windows.Forms.Cursor(hicon);
+            ReplaceIconHandle(ref this.moveIconHandle, hicon);
             graphics2.Dispose();
             bitmap1.Dispose();
         }
@@ -179,7 +199,9 @@ namespace Ralbenex.Common.WinUI
             Bitmap bitmap2 = this.GetCursorImage(Cursors.No);
             Graphics graphics2 = Graphics.FromImage(bitmap1);
             graphics2.DrawImageUnscaled(bitmap2, num1, num2);
-            this.nodropCursor = new System.Windows.Forms.Cursor(bitmap1.GetHicon());
+            IntPtr hicon = bitmap1.GetHicon();
+            this.nodropCursor = new System.Windows.Forms.Cursor(hicon);
+            ReplaceIconHandle(ref this.nodropIconHandle, hicon);
             graphics2.Dispose();
             bitmap1.Dispose();
         }
