@@ -5,7 +5,7 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Drawing.Design;
 
-using System.Web.UI.Design;
+using System.Windows.Forms.Design;
 
 namespace Ralbenex.Common.WinUI.Design
 {
