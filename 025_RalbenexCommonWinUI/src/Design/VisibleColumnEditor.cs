@@ -37,11 +37,13 @@ namespace Ralbenex.Common.WinUI.Design
                     CheckedListBox clb = new CheckedListBox();
                     clb.KeyDown += new KeyEventHandler(clb_KeyDown);
 
-                    // Every column starts checked, so the previous value does not pre-select
-                    // anything.
+                    // Columns listed in the previous value start checked; with no previous value
+                    // every column starts checked.
+                    string l_current = value as string;
+                    string[] l_currentKeys = string.IsNullOrEmpty(l_current) ? null : l_current.Split(',');
                     foreach (GridEXColumn lColumn in ((RalbenexDataGridEX)context.Instance).RootTable.Columns)
                     {
-                        clb.Items.Add(lColumn.Key, true);
+                        clb.Items.Add(lColumn.Key, l_currentKeys == null || Array.IndexOf(l_currentKeys, lColumn.Key) >= 0);
 
                     }
 
