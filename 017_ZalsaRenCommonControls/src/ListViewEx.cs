@@ -187,7 +187,7 @@ namespace ZalsaRen.Common.Controls
                         {
                             foreach (ListViewGroup group in this.Groups)
                             {
-                                if ((int)fieldInfo.GetValue(group) == nmcd.nmcd.dwItemSpec)
+                                if ((int)fieldInfo.GetValue(group) == nmcd.nmcd.dwItemSpec.ToInt32())
                                 {
                                     grp = group;
                                     break;
@@ -199,7 +199,7 @@ namespace ZalsaRen.Common.Controls
                         {
                             using (Graphics g = Graphics.FromHdcInternal(nmcd.nmcd.hdc))
                             {
-                                int state = ListView_GetGroupState(nmcd.nmcd.dwItemSpec, 1);
+                                int state = ListView_GetGroupState(nmcd.nmcd.dwItemSpec.ToInt32(), 1);
                                 int selected = 0;
                                 int focused = 0;
                                 int hot = 0;
@@ -207,9 +207,9 @@ namespace ZalsaRen.Common.Controls
                                 // Otherwise all three stay false.
                                 if (ControlTools.IsWindowsVista)
                                 {
-                                    selected = ListView_GetGroupState(nmcd.nmcd.dwItemSpec, 8);
-                                    focused = ListView_GetGroupState(nmcd.nmcd.dwItemSpec, 16);
-                                    hot = ListView_GetGroupState(nmcd.nmcd.dwItemSpec, 32);
+                                    selected = ListView_GetGroupState(nmcd.nmcd.dwItemSpec.ToInt32(), 8);
+                                    focused = ListView_GetGroupState(nmcd.nmcd.dwItemSpec.ToInt32(), 16);
+                                    hot = ListView_GetGroupState(nmcd.nmcd.dwItemSpec.ToInt32(), 32);
                                 }
                                 Rectangle r = new Rectangle(nmcd.rcText.left, nmcd.rcText.top,
                                     nmcd.rcText.right - nmcd.rcText.left,

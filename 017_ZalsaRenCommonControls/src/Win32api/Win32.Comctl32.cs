@@ -56,7 +56,7 @@ namespace ZalsaRen.Common.Controls.Win32api
         public int dwDrawStage;
         public IntPtr hdc;
         public RECT rc;
-        public int dwItemSpec;
+        public IntPtr dwItemSpec;
         public int uItemState;
         public IntPtr lItemlParam;
     }

@@ -17,7 +17,7 @@ namespace Ralbenex.Common.WinUI.Interop
 		public int dwDrawStage;
 		public IntPtr hdc;
 		public RECT rc;
-		public int dwItemSpec;
+		public IntPtr dwItemSpec;
 		public int uItemState;
 		public IntPtr lItemlParam;
 	}
