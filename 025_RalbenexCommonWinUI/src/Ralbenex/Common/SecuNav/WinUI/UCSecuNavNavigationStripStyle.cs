@@ -387,10 +387,10 @@ namespace Ralbenex.Common.SecuNav.WinUI
         }
 
         /// <summary>
-        /// Named after the field, not the property TopStripActiveHoverFont, so the designer does
-        /// not pair it with that property by name. It compares with Equals instead of ToString().
+        /// Named after the property TopStripActiveHoverFont, so the designer pairs it with that
+        /// property. It compares with Equals instead of ToString().
         /// </summary>
-        private bool ShouldSerializeTopStripHoverActiveFont()
+        private bool ShouldSerializeTopStripActiveHoverFont()
         {
             return this._topStripHoverActiveFont != null && 
                 this.TopStripForeActiveFont != null && 
