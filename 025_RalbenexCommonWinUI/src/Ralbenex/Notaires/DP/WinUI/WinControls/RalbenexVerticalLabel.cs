@@ -263,13 +263,13 @@ namespace Ralbenex.Notaires.DP.WinUI.WinControls
             Color white = new Color();
             Pen pen = new Pen(white, 0);
             SolidBrush brushWhite = new SolidBrush(white);
-            SolidBrush brushCrayon = new SolidBrush(base.ForeColor);
+            SolidBrush brushCrayon = new SolidBrush(this.ForeColor);
 
             SizeF tailleTexteEcran = new SizeF();
             base.OnPaint(e);
 
             // The result of Trim is discarded; the text drawn keeps its spaces.
-            this.Text.Trim();
+            if (this.Text != null) this.Text.Trim();
 
             tailleTexteEcran = e.Graphics.MeasureString(this.Text, this.Font);
 
