@@ -291,7 +291,7 @@ namespace Ralbenex.Common.WinUI
     [Description("Obtient la police de caractère."), Category("Appearance")]
     public override Font Font
     {
-      set { RalbenexTabControl.Font = value; }
+      set { base.Font = value; RalbenexTabControl.Font = value; }
     }
 
     private bool ShouldSerializeFont()
