@@ -335,6 +335,7 @@ namespace Ralbenex.Common.WinUI
                         // state.
                         case ControlState.Normal:
                             base.ReadOnly = false;
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             ErrorMessage = "";
                             WarningMessage = "";
                             ColorScheme = ControlState.Normal.ToString();
@@ -352,6 +353,7 @@ namespace Ralbenex.Common.WinUI
                             break;
                         case ControlState.Readonly:
                             base.ReadOnly = true;
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             ErrorMessage = "";
                             WarningMessage = "";
                             ColorScheme = ControlState.Readonly.ToString();
@@ -515,7 +517,7 @@ namespace Ralbenex.Common.WinUI
             if (ErrorMessage == _previousStyle.ErrorMessage) ResetErrorMessage();
             if (FlatBorderColor == _previousStyle.FlatBorderColor) ResetFlatBorderColor();
             if (Font == _previousStyle.Font) ResetFont();
-            if (State == _previousStyle.State) ResetState();
+            if (State == _previousStyle.State && State != Style.State) ResetState();
             if (UseCompatibleTextRendering == _previousStyle.UseCompatibleTextRendering) ResetUseCompatibleTextRendering();
             if (WarningMessage == _previousStyle.WarningMessage) ResetWarningMessage();
 
