@@ -265,6 +265,7 @@ namespace Ralbenex.Common.WinUI
                             Image = null;
                             ErrorMessage = "";
                             WarningMessage = "";
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             ColorScheme = ControlState.Normal.ToString();
                             break;
                         case ControlState.Warning:
@@ -285,6 +286,7 @@ namespace Ralbenex.Common.WinUI
                             Image = null;
                             ErrorMessage = "";
                             WarningMessage = "";
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             ColorScheme = ControlState.Readonly.ToString();
                             break;
                     }
@@ -507,7 +509,7 @@ namespace Ralbenex.Common.WinUI
             // Each property is reset only if it still holds the previous style's value. A value
             // changed by hand is taken as intentional and kept. For example, an ErrorMessage of ""
             // with a style default of "" follows the new style, while "Required" stays.
-            if (State == _previousStyle.State)
+            if (State == _previousStyle.State && State != Style.State)
             {
                 ResetState();
             }
