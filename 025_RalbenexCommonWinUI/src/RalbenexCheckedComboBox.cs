@@ -71,9 +71,9 @@ namespace Ralbenex.Common.WinUI
             {
                 base.DesignTimeLayout = value;
 
-                // A new layout brings its own colours, so the style defaults are applied again to
-                // the new layout before Update.
-                this.InitializeDefaultValues();
+                // A new layout brings its own colours, so the current border colour is applied
+                // again to the new layout before Update.
+                this.FlatBorderColor = this.FlatBorderColor;
                 this.DesignTimeLayout.Update();
             }
         }
