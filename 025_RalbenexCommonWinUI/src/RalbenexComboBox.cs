@@ -64,9 +64,9 @@ namespace Ralbenex.Common.WinUI
 
         private void TextBox_MouseUp(object sender, MouseEventArgs e)
         {
-            // A user-set ContextMenuStrip takes over, so the built-in text menu is shown only
-            // while none is set.
-            if (e.Button == MouseButtons.Right && _menuStrip == null && _menu != null)
+            // A user-set ContextMenuStrip is carried as the text menu's content, so the built-in
+            // text menu is shown whether or not one is set.
+            if (e.Button == MouseButtons.Right && _menu != null)
             {
                 // Focus first, so the menu commands act on this control's text box.
                 this.Focus();
