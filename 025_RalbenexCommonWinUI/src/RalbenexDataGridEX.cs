@@ -2081,11 +2081,11 @@ namespace Ralbenex.Common.WinUI
 			// Special case for the . key on the numeric keypad
 			// Replaced by the set decimal separator
 			if (e.KeyChar == '.'
-				&& System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator.Length > 0)
+				&& System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.Length > 0)
 			{
-				// The '.' typed on the numeric keypad is replaced by the first character of the UI
-				// culture's decimal separator. Under a French culture it becomes ','.
-				e.KeyChar = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
+				// The '.' typed on the numeric keypad is replaced by the first character of the
+				// current culture's decimal separator. Under a French culture it becomes ','.
+				e.KeyChar = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
 			}
 		}
 		private void EditTextBox_TextChanged(object sender, System.EventArgs e)
@@ -2135,14 +2135,15 @@ namespace Ralbenex.Common.WinUI
 			try
 			{
 
-				// Hidden columns are marked with Tag 0 and shown only when exportAllColumns is
+				// Hidden columns are recorded in a list and shown only when exportAllColumns is
 				// true. This way the export contains either all columns or only the visible ones.
+				List<Janus.Windows.GridEX.GridEXColumn> colonnesMasquees = new List<Janus.Windows.GridEX.GridEXColumn>();
 				foreach (Janus.Windows.GridEX.GridEXColumn colonneEx in this.RootTable.Columns)
 				{
 					if (!colonneEx.Visible)
 					{
 						colonneEx.Visible = exportAllColumns;
-						colonneEx.Tag = 0;
+						colonnesMasquees.Add(colonneEx);
 					}
 				}
 
@@ -2164,14 +2165,11 @@ namespace Ralbenex.Common.WinUI
 				//Close stream
 				fs.Close();
 
-				// Columns tagged 0 were hidden before the export and are hidden again. Visible
-				// columns have no tag and are left untouched.
-				foreach (Janus.Windows.GridEX.GridEXColumn colonneEx in this.RootTable.Columns)
+				// Columns recorded in the list were hidden before the export and are hidden again.
+				// Visible columns are not in the list and are left untouched.
+				foreach (Janus.Windows.GridEX.GridEXColumn colonneEx in colonnesMasquees)
 				{
-					if (colonneEx.Tag != null)
-					{
-						colonneEx.Visible = !colonneEx.Tag.Equals(0);
-					}
+					colonneEx.Visible = false;
 				}
 				// The caller receives the path of the file just written.
 				return File;
