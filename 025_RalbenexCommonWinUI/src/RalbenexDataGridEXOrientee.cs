@@ -213,6 +213,7 @@ namespace Ralbenex.Common.WinUI
         {
 			// Clears first so single selection ends on the moved row alone, then sets the current
 			// row to match.
+			dataGridEX.Refetch();
 			dataGridEX.SelectedItems.Clear();
 			dataGridEX.SelectedItems.Add(index);
 			dataGridEX.Row = index;
