@@ -431,7 +431,7 @@ namespace Ralbenex.Common.WinUI
 
                                 Rectangle bounds;
                                 // Avant la première page nous ajoutons une marge :
-                                if ((this.Page == 0) && (_marginBounds.Height - (int)Math.Round(placeAvantCm * 32.0f * 100) ) > 0)
+                                if ((this.Page == 0) && (_marginBounds.Height - (int)Math.Round(placeAvantCm * 32.0f) ) > 0)
                                 {
                                     bounds = new Rectangle(_marginBounds.X, _marginBounds.Y + (int)Math.Round(placeAvantCm * 32), _marginBounds.Width, _marginBounds.Height - (int)Math.Round(placeAvantCm * 32));
                                 }
@@ -539,8 +539,8 @@ namespace Ralbenex.Common.WinUI
                             // The base DefaultPageSettings were changed above. They are restored
                             // here from the clone taken before printing, so later printouts do not
                             // keep the reduced PDF paper size.
-                            this.PrinterSettings.DefaultPageSettings.PaperSize = _pageSettings.PaperSize;
-                            this.PrinterSettings.DefaultPageSettings.Margins = (Margins)(_pageSettings.Margins.Clone());
+                            base.DefaultPageSettings.PaperSize = _pageSettings.PaperSize;
+                            base.DefaultPageSettings.Margins = (Margins)(_pageSettings.Margins.Clone());
                             _pageSettings = null;
                         }
                     }
