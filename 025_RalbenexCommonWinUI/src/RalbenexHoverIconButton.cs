@@ -125,13 +125,16 @@ namespace Ralbenex.Common.WinUI
             set
             {
                 _blur = value;
-                // Slots 1 to 3 are disposed but kept in the array, so Draw relies on state 0 being
-                // used whenever blur is off.
+                // Slots 1 to 3 are released and cleared, so Draw falls back to slot 0 for them. A
+                // slot sharing slot 0's bitmap is cleared without being disposed.
                 if (!_blur)
                 {
-                    _bmp[1].Dispose();
-                    _bmp[2].Dispose();
-                    _bmp[3].Dispose();                                        
+                    for (int i = 1; i < 4; i++)
+                    {
+                        if (_bmp[i] != null && _bmp[i] != _bmp[0])
+                            _bmp[i].Dispose();
+                        _bmp[i] = null;
+                    }
                 }
                 else
                     ComputeImages();
@@ -218,9 +221,9 @@ namespace Ralbenex.Common.WinUI
 
             set
             {
-                // Any index below the image count is accepted, including negative ones other than
-                // -1. An out-of-range index resets to -1 without redrawing.
-                if ((_imgList != null) && (_imgList.Images.Count > value))
+                // Any index from 0 up to below the image count is accepted. An out-of-range index
+                // resets to -1 without redrawing.
+                if ((_imgList != null) && (value >= 0) && (_imgList.Images.Count > value))
                 {
                     _iconAffected = true;
                     _imageIndex = value;
@@ -376,7 +379,7 @@ namespace Ralbenex.Common.WinUI
             }
             for (int i = 0; i < 4; i++)
             {
-                if (_bmp[i] != null)
+                if (_bmp[i] != null && _bmp[i] != bmp0)
                     _bmp[i].Dispose();
                 _bmp[i] = new Bitmap(this.Width, this.Height);
             }            
@@ -419,7 +422,7 @@ namespace Ralbenex.Common.WinUI
             }
             for (int i = 1; i < 4; i++)
             {
-                if (_bmp[i] != null)
+                if (_bmp[i] != null && _bmp[i] != _bmp[0])
                     _bmp[i].Dispose();
                 _bmp[i] = new Bitmap(this.Width, this.Height);
             }
@@ -511,18 +514,19 @@ namespace Ralbenex.Common.WinUI
 
         private void LaunchBackgroundComputer(Bitmap bmp0)
         {
-            // The worker reads alphaRange and bmp0 off the UI thread. Its result is applied in
-            // RunWorkerCompleted, which runs on the thread that started it.
+            // The worker reads alphaRange and a copy of bmp0 off the UI thread. Its result is
+            // applied in RunWorkerCompleted, which runs on the thread that started it.
             System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();
+            Bitmap source = new Bitmap(bmp0);
             worker.DoWork += delegate(object sender, System.ComponentModel.DoWorkEventArgs e)
             {
                 List<Bitmap> bmp = new List<Bitmap>();                
                 if (alphaRange > -1)
                 {
                     bmp.Add(SetBmpArrayWithImageObject(new object[] { bmp0, 0, 0 }));
-                    bmp.Add(SetBmpArrayWithImageObject(new object[] { bmp0, 1, alphaRange / 3 }));
-                    bmp.Add(SetBmpArrayWithImageObject(new object[] { bmp0, 2, alphaRange * 2 / 3 }));
-                    bmp.Add(SetBmpArrayWithImageObject(new object[] { bmp0, 3, alphaRange }));                    
+                    bmp.Add(SetBmpArrayWithImageObject(new object[] { source, 1, alphaRange / 3 }));
+                    bmp.Add(SetBmpArrayWithImageObject(new object[] { source, 2, alphaRange * 2 / 3 }));
+                    bmp.Add(SetBmpArrayWithImageObject(new object[] { source, 3, alphaRange }));                    
                 }
                 else
                 {
@@ -531,6 +535,8 @@ namespace Ralbenex.Common.WinUI
                         bmp.Add(bmp0);
                     }
                 }
+                if (!bmp.Contains(source))
+                    source.Dispose();
                 e.Result = bmp;
             };
 
@@ -547,6 +553,7 @@ namespace Ralbenex.Common.WinUI
                             _bmp[idx].Dispose();
                         _bmp[idx] = valueArray[idx];
                     }
+                    Invalidate();
                 }
             };
             worker.RunWorkerAsync();
