@@ -70,11 +70,10 @@ namespace Ralbenex.Common.WinUI
         {
             get
             {
-                // Created on first read and kept, so later reads return the same instance rather
-                // than following the base style's normal font.
+                // Falls back to the base or global style's normal font when no font was set.
                 if (_font == null)
                 {
-                    _font = new Font("Arial", 8);
+                    return Style.FontsNormal ?? new Font("Arial", 8);
                 }
                 return _font;
             }
