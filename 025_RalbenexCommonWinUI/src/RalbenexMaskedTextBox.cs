@@ -308,6 +308,7 @@ namespace Ralbenex.Common.WinUI
                             // and show the matching message in the tooltip.
                             ErrorMessage = "";
                             WarningMessage = "";
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             ColorScheme = ControlState.Normal.ToString();
                             break;
                         case ControlState.Warning:
@@ -329,6 +330,7 @@ namespace Ralbenex.Common.WinUI
                             Image = null;
                             ErrorMessage = "";
                             WarningMessage = "";
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             ColorScheme = ControlState.Readonly.ToString();
                             break;
                     }
@@ -454,7 +456,7 @@ namespace Ralbenex.Common.WinUI
             }
             // State reads Readonly whenever ReadOnly is set, so a read-only control is reset only
             // when the style's state is also Readonly.
-            if (State == _previousStyle.State)
+            if (State == _previousStyle.State && State != Style.State)
             {
                 ResetState();
             }
