@@ -311,6 +311,7 @@ namespace Ralbenex.Common.WinUI
                   case Ralbenex.Common.WinUI.Enumerations.ControlState.Normal:
                      this.ReadOnly = false;
                      this.Image = null;
+                     RalbenexInfoBulle.SetToolTip(this, "");
                      // Leaving Normal or Readonly clears both messages, so set ErrorMessage or
                      // WarningMessage again before switching back to Error or Warning.
                      this.ErrorMessage = "";
@@ -338,6 +339,7 @@ namespace Ralbenex.Common.WinUI
                   case Ralbenex.Common.WinUI.Enumerations.ControlState.Readonly:
                      this.ReadOnly = true;
                      this.Image = null;
+                     RalbenexInfoBulle.SetToolTip(this, "");
                      this.ErrorMessage = "";
                      this.WarningMessage = "";
                      this.ColorScheme = Ralbenex.Common.WinUI.Enumerations.ControlState.Readonly.ToString();
@@ -516,11 +518,11 @@ namespace Ralbenex.Common.WinUI
 
       protected override void OnKeyPress(KeyPressEventArgs e)
       {
-			// A typed '.' becomes the first character of the UI culture's decimal separator, e.g.
+			// A typed '.' becomes the first character of the current culture's decimal separator, e.g.
 			// ',' under fr-FR, so the keypad point works in any culture.
-			if (e.KeyChar == '.' && System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator.Length > 0)
+			if (e.KeyChar == '.' && System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.Length > 0)
 			{
-				e.KeyChar = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
+				e.KeyChar = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
 			}
 			base.OnKeyPress(e);
       }
