@@ -37,6 +37,7 @@ namespace Ralbenex.Common.WinUI
             this.InitializeComponent();
 
             components = Container;
+            this._componentsExternes = true;
             Container.Add(this);
 
             this.SetStyle(ControlStyles.DoubleBuffer, true);
@@ -971,6 +972,10 @@ namespace Ralbenex.Common.WinUI
         /// Liste des composants hébergés par le panel.
         /// </summary>
         private System.ComponentModel.IContainer components;
+        /// <summary>
+        /// Indique si la liste des composants a été fournie par le conteneur hôte (elle ne lui appartient pas).
+        /// </summary>
+        private bool _componentsExternes;
 
         #endregion
 
@@ -1456,6 +1461,7 @@ namespace Ralbenex.Common.WinUI
             base.OnSizeChanged(e);
             // Every path uses the control's Width and Height, so a size change throws away the
             // cached outline and border path.
+            this._texteImagePositionnés = false;
             this.InvalidateContours();
             this.Invalidate(); 
         }
@@ -1515,7 +1521,7 @@ namespace Ralbenex.Common.WinUI
                     this.ReleaseRessources();
                 }
             } finally {
-                if (disposing && (components != null)) {
+                if (disposing && (components != null) && !this._componentsExternes) {
                     // Destroys the container
                     components.Dispose();
                 }
