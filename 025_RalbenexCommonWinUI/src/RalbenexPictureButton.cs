@@ -25,8 +25,8 @@ namespace Ralbenex.Common.WinUI
         private SizeF _textSize = SizeF.Empty;
         private bool _pressed;
         /// <summary>
-        /// These two flags are flipped by mouse events but no repaint is requested there, so the
-        /// image changes only on the next paint.
+        /// These two flags are flipped by mouse events, which request a repaint so the image
+        /// changes at once.
         /// </summary>
         private bool _hover;
         private SolidBrush _textBrush;		
@@ -260,24 +260,28 @@ namespace Ralbenex.Common.WinUI
         protected override void OnMouseDown(MouseEventArgs e)
         {
             _pressed = true;
+            Invalidate();
             base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             _pressed = false;
+            Invalidate();
             base.OnMouseUp(e);
         }
 
         protected override void OnMouseEnter(EventArgs e)
         {
             _hover = true;
+            Invalidate();
             base.OnMouseEnter(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             _hover = false;
+            Invalidate();
             base.OnMouseLeave(e);
         }
 
