@@ -118,7 +118,7 @@ namespace Ralbenex.Common.WinUI {
                 // The right shadow fades horizontally from the background's right edge to the
                 // control's right edge, starting at alpha 80 and ending fully transparent.
                 Point startPointRightShadow = new Point(rectBackground.Width, 0);
-                Point endPointRightShadow = new Point(this.Width, 0);
+                Point endPointRightShadow = new Point(System.Math.Max(this.Width, rectBackground.Width + 1), 0);
                 brushRightShadow = new LinearGradientBrush(startPointRightShadow,
                     endPointRightShadow,
                     Color.FromArgb(80, 0, 0, 0),
@@ -128,7 +128,7 @@ namespace Ralbenex.Common.WinUI {
             // The bottom shadow fades vertically across the band between the background's bottom
             // edge and the control's bottom edge.
             Point startPointBottomShadow = new Point(0, rectBackground.Height);
-            Point endPointBottomShadow = new Point(0, this.Height);
+            Point endPointBottomShadow = new Point(0, System.Math.Max(this.Height, rectBackground.Height + 1));
             LinearGradientBrush brushBottomShadow = new LinearGradientBrush(startPointBottomShadow,
                     endPointBottomShadow,
                     Color.FromArgb(80, 0, 0, 0),
