@@ -2668,7 +2668,7 @@ namespace Ralbenex.Common.WinUI
             {
                 // Pages added while mirrored get their icon flipped to match the others, and are
                 // subscribed so that icons set later are flipped too.
-                if (_rotate)
+                if (_rotate && ((RalbenexTabPage)tp).ImageIcon != null)
                     ((RalbenexTabPage)tp).ImageIcon.RotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
                 ((RalbenexTabPage)tp).IconChanged += new System.EventHandler<ItemEventArgs<System.Drawing.Image>>(this.RalbenexTabControl_IconChanged);
             }
@@ -2815,7 +2815,7 @@ namespace Ralbenex.Common.WinUI
                 int X = clientRectangle.Location.X + clientRectangle.Width + TabSpacing / 2 + 1;
                 int Y = clientRectangle.Location.Y;
                 int width = 20 + clientRectangle.Height;
-                if (RightToLeft == System.Windows.Forms.RightToLeft.No)
+                if (RightToLeftLayout && RightToLeft == System.Windows.Forms.RightToLeft.No)
                     X = clientRectangle.Left - TabSpacing - width;
                 Rectangle rect = new Rectangle(X, Y + 1, width, clientRectangle.Height);
                 _addRectangle = rect;
