@@ -323,6 +323,7 @@ namespace Ralbenex.Common.WinUI
                         case ControlState.Normal:
                             this.ReadOnly = false;
                             this.Image = null;
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             this.ErrorMessage = "";
                             this.WarningMessage = "";
                             // Each state selects the colour scheme named after its enum member.
@@ -343,6 +344,7 @@ namespace Ralbenex.Common.WinUI
                         case ControlState.Readonly:
                             this.ReadOnly = true;
                             this.Image = null;
+                            RalbenexInfoBulle.SetToolTip(this, "");
                             this.ErrorMessage = "";
                             this.WarningMessage = "";
                             this.ColorScheme = ControlState.Readonly.ToString();
