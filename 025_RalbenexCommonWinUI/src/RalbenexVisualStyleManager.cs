@@ -25,8 +25,8 @@ namespace Ralbenex.Common.WinUI
         }
 
         /// <summary>
-        /// The DefaultValue attribute only tells the designer what not to serialise; it does not
-        /// set the value.
+        /// The DefaultValue attribute only tells the designer what not to serialise; InitializeStyles
+        /// sets the value.
         /// </summary>
         [DefaultValue("Normal")]
         public new string DefaultColorScheme
@@ -82,6 +82,7 @@ namespace Ralbenex.Common.WinUI
             base.ColorSchemes.Add(item);
             base.ColorSchemes.Add(scheme3);
             base.ColorSchemes.Add(scheme4);
+            base.DefaultColorScheme = "Normal";
         }
 
         protected override void Dispose(bool disposing)
