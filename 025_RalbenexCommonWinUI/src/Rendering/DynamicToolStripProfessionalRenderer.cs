@@ -340,8 +340,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 		/// <param name="e"></param>
 		protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
 		{
-			// MenuStyle is not null-checked here, so a null style throws on any arrow paint.
-			if (MenuStyle.ButtonTextColor != Color.Empty && !e.Item.Pressed && !e.Item.Selected)
+			// A null style leaves the base arrow colour.
+			if (MenuStyle != null && MenuStyle.ButtonTextColor != Color.Empty && !e.Item.Pressed && !e.Item.Selected)
 			{
 				// The custom arrow colour applies only at rest; hovered or pressed arrows keep the
 				// base colour to match the highlight.
@@ -507,9 +507,9 @@ namespace Ralbenex.Common.WinUI.Rendering
 				}
 			}
 
-			// Also true for items neither pressed nor selected, so the base background is never
-			// drawn for them while a style is set.
-			return true;
+			// False for items neither pressed nor selected, so the base background is drawn for
+			// them.
+			return item.Pressed || item.Selected;
 		}
 
 		/// <summary>
@@ -575,6 +575,11 @@ namespace Ralbenex.Common.WinUI.Rendering
 			// The text colour is reset from the item on each paint, so a custom colour set on a
 			// previous paint does not stick.
 			e.TextColor = e.Item.ForeColor;
+			if (MenuStyle == null)
+			{
+				base.OnRenderItemText (e);
+				return;
+			}
 
 			if (e.ToolStrip is MenuStrip)
 			{
@@ -654,7 +659,7 @@ namespace Ralbenex.Common.WinUI.Rendering
 		private class DynamicColorTable : ProfessionalColorTable
 		{
 			/// <summary>
-			/// May be null; some overrides below check for null and others dereference it directly.
+			/// May be null; the overrides below then fall back to the base colours.
 			/// </summary>
 			private RalbenexToolStripStyle _menuStyle;
 			/// <summary>
@@ -713,6 +718,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonPressedGradientEnd;
 					if (MenuStyle.ButtonSelectedGradientEnd != Color.Empty)
 						return MenuStyle.ButtonSelectedGradientEnd;
 
@@ -727,6 +734,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.MenuItemSelectedGradientEnd;
 					if (MenuStyle.MenuItemSelectedColor != Color.Empty)
 						return MenuStyle.MenuItemSelectedColor;
 
@@ -741,6 +750,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.MenuItemSelectedGradientBegin;
 					if (MenuStyle.MenuItemSelectedGradientTopColor != Color.Empty)
 						return MenuStyle.MenuItemSelectedGradientTopColor;
 
@@ -754,6 +765,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ToolStripBorder;
 					if (MenuStyle.BorderColor != Color.Empty)
 						return MenuStyle.BorderColor;
 					
@@ -779,6 +792,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.SeparatorDark;
 					if (MenuStyle.SeparatorDarkColor != Color.Empty)
 						return MenuStyle.SeparatorDarkColor;
 					
@@ -804,6 +819,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.SeparatorLight;
 					if (MenuStyle.SeparatorLightColor != Color.Empty)
 						return MenuStyle.SeparatorLightColor;
 
@@ -869,7 +886,7 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
-					return MenuStyle.BackColor == Color.Empty ? base.ImageMarginGradientMiddle :
+					return MenuStyle == null || MenuStyle.BackColor == Color.Empty ? base.ImageMarginGradientMiddle :
 						MenuStyle.BackColor;
 				}
 			}
@@ -898,6 +915,8 @@ namespace Ralbenex.Common.WinUI.Rendering
             {
                 get
                 {
+                    if (MenuStyle == null)
+                        return base.ToolStripGradientBegin;
                     if (MenuStyle.BackColor != Color.Empty)
                         return MenuStyle.BackColor;
 
@@ -916,6 +935,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ToolStripGradientMiddle;
 					if (MenuStyle.BackColorGradient != Color.Empty && MenuStyle.BackColor != Color.Empty)
 					{
 						// With both back colours set, the middle is a 50 blend of the two.
@@ -941,6 +962,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ToolStripGradientEnd;
 					if (MenuStyle.BackColorGradient != Color.Empty)
 						return MenuStyle.BackColorGradient;
 
@@ -959,7 +982,7 @@ namespace Ralbenex.Common.WinUI.Rendering
 				{
 					// Any non-empty BackColor makes drop-downs white; the BackColor value itself
 					// is not used here.
-					return MenuStyle.BackColor == Color.Empty ? base.ToolStripDropDownBackground :
+					return MenuStyle == null || MenuStyle.BackColor == Color.Empty ? base.ToolStripDropDownBackground :
 						Color.White;
 				}
 			}
@@ -970,6 +993,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonSelectedBorder;
 					if (MenuStyle.ButtonSelectedBorder != Color.Empty)
 						return MenuStyle.ButtonSelectedBorder;
 
@@ -984,6 +1009,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonSelectedGradientBegin;
 					if (MenuStyle.ButtonSelectedGradientBegin != Color.Empty)
 						return MenuStyle.ButtonSelectedGradientBegin;
 
@@ -998,6 +1025,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonSelectedGradientMiddle;
 					if (MenuStyle.ButtonSelectedGradientMiddle != Color.Empty)
 						return MenuStyle.ButtonSelectedGradientMiddle;
 
@@ -1017,6 +1046,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonSelectedGradientEnd;
 					if (MenuStyle.ButtonSelectedGradientEnd != Color.Empty)
 						return MenuStyle.ButtonSelectedGradientEnd;
 
@@ -1034,6 +1065,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonPressedBorder;
 					if (MenuStyle.ButtonSelectedBorder != Color.Empty)
 						return MenuStyle.ButtonSelectedBorder;
 
@@ -1048,6 +1081,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 			{
 				get
 				{
+					if (MenuStyle == null)
+						return base.ButtonPressedGradientBegin;
 					// Pressed buttons start from the selected gradient's end colour; RenderButton
 					// fills the pressed state with this colour alone.
 					if (MenuStyle.ButtonSelectedGradientEnd != Color.Empty)
