@@ -1522,7 +1522,7 @@ namespace Ralbenex.Common.WinUI
                 if (aList != null && fi.FieldType.Name != "String")
                 {
                     objListType = aList.GetType();
-                    ctor = objListType.GetConstructor(BindingFlags.NonPublic | BindingFlags.Public,
+                    ctor = objListType.GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance,
                                                        null,
                                                        new Type[] { },
                                                        null);
