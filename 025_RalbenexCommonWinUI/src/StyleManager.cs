@@ -28,6 +28,7 @@ namespace Ralbenex.Common.WinUI
 
 		private static Style _currentStyle = null;
 		private static string _idModule = null;
+		private static Style _defaultStyle = null;
 		/// <summary>
 		/// Gets or sets default style.
 		/// </summary>
@@ -125,6 +126,11 @@ namespace Ralbenex.Common.WinUI
 				_idModule = idModule;
 			}
 
+			if (defaultStyle != null)
+			{
+				_defaultStyle = defaultStyle;
+			}
+
 			Style lastStyle = GetLastSavedUserStyle();
 			if (lastStyle == null)
 			{
@@ -186,9 +192,12 @@ namespace Ralbenex.Common.WinUI
 		/// </summary>
 		public static void ReinitialiserStylePourUtilisateurConnecte()
 		{
-			// A clone of the current style is the fallback default, so a saved user style still
-			// wins over it.
-			InitialiserPourUtilisateurConnecte(Style.Clone(), _idModule);
+			// A clone of the software style given at initialisation replaces the current style;
+			// without one, the current style is kept.
+			if (_defaultStyle != null)
+			{
+				Style = _defaultStyle.Clone();
+			}
 		}
 
 	}
