@@ -63,10 +63,9 @@ namespace Ralbenex.Connecteur.Plugin.Core
             string[] files = Directory.GetFiles(Path.GetDirectoryName(assembly.Location), "*.dll");
             foreach (string file in files)
             {
-                // Prefix match on the file name without ".dll": the first file in directory order
-                // whose name begins the requested full name wins, so a shorter name can shadow a
-                // longer one.
-                if (args.Name.StartsWith(Path.GetFileName(file).Replace(".dll", "")))
+                // Exact match on the file name without ".dll" against the simple name of the
+                // requested assembly: the first file in directory order whose name equals it wins.
+                if (string.Equals(new AssemblyName(args.Name).Name, Path.GetFileNameWithoutExtension(file), StringComparison.OrdinalIgnoreCase))
                 {
                     // LoadFile loads from the exact path, outside the normal load context.
                     return System.Reflection.Assembly.LoadFile(file);
