@@ -99,6 +99,8 @@ namespace Ralbenex.GED.Metier
                 // named member formats as a number or a comma list, and then no field matches that
                 // name.
                 FieldInfo fi = type.GetField(value.ToString());
+                if (fi == null)
+                    return output;
                 T[] attrs =
                     fi.GetCustomAttributes(typeof(T),
                     false) as T[];
