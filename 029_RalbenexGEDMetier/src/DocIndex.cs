@@ -205,7 +205,7 @@ namespace Ralbenex.GED.Metier
                         if (value.Length == 0)
                             ValeurBool = false;
                         else
-                            ValeurBool = Convert.ToBoolean(value);
+                            ValeurBool = value == "oui" || (value != "non" && Convert.ToBoolean(value));
                         break;
                     case (int)TypeChamp.SELECTIONLISTE:
                         if (value.Length == 0)
@@ -321,14 +321,14 @@ namespace Ralbenex.GED.Metier
 
         /// <summary>
         /// Orders by text form, so numbers and dates sort as strings (for example "10" before "9").
-        /// A null other sorts first; a null ValeurAsString on this instance throws.
+        /// A null other sorts first; a null ValeurAsString sorts before any text.
         /// </summary>
         public int CompareTo(DocIndex other)
         {
             if (other == null)
                 return 1;
             else
-                return ValeurAsString.CompareTo(other.ValeurAsString);
+                return string.Compare(ValeurAsString, other.ValeurAsString);
         }
 
         #endregion
