@@ -570,8 +570,8 @@ namespace Ralbenex.Notaires.EtatCivil.ExtractionPdf
                     identique = false;
                     listeDifferences.Add("CodeDepartementNaissance", personneAComparer.CodeDepartementNaissance);
                 }
-                // Both PaysNaissance values must be non-null when birth details are compared.
-                if (personne.PaysNaissance.ToUpper() != personneAComparer.PaysNaissance.ToUpper())
+                // A null PaysNaissance is compared as an empty string.
+                if ((personne.PaysNaissance ?? "").ToUpper() != (personneAComparer.PaysNaissance ?? "").ToUpper())
                 {
                     identique = false;
                     listeDifferences.Add("PaysNaissance", personneAComparer.PaysNaissance);
@@ -925,14 +925,14 @@ namespace Ralbenex.Notaires.EtatCivil.ExtractionPdf
                 // depends on it. The event date and place fill the marriage fields only for "VAM"
                 // requests and the death fields only for "VAD" requests. Other types leave both
                 // untouched.
-                this.DateMariage = System.Convert.ToDateTime(Date);
+                this.DateMariage = string.IsNullOrEmpty(XMLConvertit.evenement.date.jour) ? DateTime.ParseExact(Date, "yyyy", System.Globalization.CultureInfo.CurrentCulture) : System.Convert.ToDateTime(Date);
                 this.CodeDepartementMariage = XMLConvertit.evenement.adresse.departement;
                 this.LibelleCommuneMariage = XMLConvertit.evenement.adresse.libelle_commune;
                 this.PaysMariage = XMLConvertit.evenement.adresse.libelle_pays;
             }
             if (TypeDemande == "VAD")
             {
-                this.DateDeces = System.Convert.ToDateTime(Date);
+                this.DateDeces = string.IsNullOrEmpty(XMLConvertit.evenement.date.jour) ? DateTime.ParseExact(Date, "yyyy", System.Globalization.CultureInfo.CurrentCulture) : System.Convert.ToDateTime(Date);
                 this.CodeDepartementDeces = XMLConvertit.evenement.adresse.departement;
                 this.LibelleCommuneDeces = XMLConvertit.evenement.adresse.libelle_commune;
                 this.PaysDeces = XMLConvertit.evenement.adresse.libelle_pays;
