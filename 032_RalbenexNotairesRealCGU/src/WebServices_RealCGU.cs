@@ -554,7 +554,7 @@ namespace Ralbenex.Notaires.RealCGU
                     };
 
                 // appel de l'api           
-                RealSsl.EnvelopRetourRest response = RestRequestRealSSL(urlBase + url_cguServiceProduitFuture, Method.HEAD, parameters);
+                RealSsl.EnvelopRetourRest response = RestRequestRealSSL(urlBase + url_cguServiceProduit, Method.HEAD, parameters);
 
                 // en cas d'exception
                 if (response == null)
