@@ -359,14 +359,23 @@ namespace Ralbenex.Update.Client.Metier.Managers
             string destDir = CombinerDansDossier(dossierBase, Path.GetFileNameWithoutExtension(fileName));
             if (Path.GetExtension(fileName).ToLower() == ".zip" && !string.IsNullOrEmpty(fichier.NomExeALancer))
             {
-                // An existing folder is treated as already extracted, so a partial extraction from
-                // an earlier failed run is never redone.
+                // An existing folder is treated as already extracted; a failed extraction removes
+                // its folder so that a later run extracts again.
                 if (!Directory.Exists(destDir))
                 {
                     string zipFilePath = CombinerDansDossier(dossierBase, fileName);
                     Log.Write(LogSource.RalbenexUpdateLogName, LogSource.RalbenexUpdateServiceClient, "Décompression du fichier " + zipFilePath + "'", LogType.Information);
                     Directory.CreateDirectory(destDir);
-                    Ralbenex.Update.Common.FileHandling.Zip.ZipHelper.Unzip(zipFilePath, destDir);
+                    try
+                    {
+                        Ralbenex.Update.Common.FileHandling.Zip.ZipHelper.Unzip(zipFilePath, destDir);
+                    }
+                    catch
+                    {
+                        if (Directory.Exists(destDir))
+                            Directory.Delete(destDir, true);
+                        throw;
+                    }
                     Ralbenex.Common.DotNetFramework.DoGarbageCollectionNow();
                     GC.Collect();
                     GC.Collect();
