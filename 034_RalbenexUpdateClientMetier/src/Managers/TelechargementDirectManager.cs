@@ -29,6 +29,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
         {
             try
             {
+                lock (telechargementsEnCours)
                 if (element != null && element.FichiersInstallation != null && element.FichiersInstallation.Length > 0 && !telechargementsEnCours.Contains(element.IdEtapeDeploiement))
                 {
                     telechargementsEnCours.Add(element.IdEtapeDeploiement);
@@ -43,7 +44,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
                                    this.TelechargerFichier(fichier, element, dossier);
                                }
 
-                               telechargementsEnCours.Remove(element.IdEtapeDeploiement);
+                               lock (telechargementsEnCours) telechargementsEnCours.Remove(element.IdEtapeDeploiement);
 
                                var messageServeur = string.Format(Constantes.Messages.TelechargementTermine, 0, element.FichiersInstallation != null ? element.FichiersInstallation.Length : 0);
                                this.NotificationManager.AvertirServeurFinTelechargement(element, messageServeur);
@@ -52,7 +53,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
                            }
                            catch (Exception ex)
                            {
-                               telechargementsEnCours.Remove(element.IdEtapeDeploiement);
+                               lock (telechargementsEnCours) telechargementsEnCours.Remove(element.IdEtapeDeploiement);
 
                                Log.Write(LogSource.RalbenexUpdateLogName, LogSource.RalbenexUpdateServiceClient, ex);
                                this.NotificationManager.AvertirServeurTelechargementErreur(element, ex.Message, false);
@@ -76,7 +77,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
         /// </summary>
         public bool TelechargementEnCours(ElementDeploiement elementDeploiement)
         {
-            return telechargementsEnCours.Contains(elementDeploiement.IdEtapeDeploiement);
+            lock (telechargementsEnCours) return telechargementsEnCours.Contains(elementDeploiement.IdEtapeDeploiement);
         }
 
         /// <summary>
@@ -84,7 +85,7 @@ namespace Ralbenex.Update.Client.Metier.Managers
         /// </summary>
         public bool TelechargementEnCours()
         {
-            return telechargementsEnCours.Count > 0;
+            lock (telechargementsEnCours) return telechargementsEnCours.Count > 0;
         }
 
         /// <summary>
