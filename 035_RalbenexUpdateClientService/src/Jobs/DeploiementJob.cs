@@ -57,10 +57,9 @@ namespace Ralbenex.Update.Client.Service.Jobs
 
             if (Configuration.ModeTest == 1) return; //Mode test ; la fréquence ne doit pas être changée
 
-            // Only the Hours part of the interval is compared. A frequency of 24 hours or more
-            // gives Hours = 0 (24 h is 1 day, 0 hours), so it never matches and the job is
-            // replanned on every call.
-            if (trigger.RepeatInterval.Hours == Configuration.FrequenceEnHeureInterrogationFU)
+            // The whole interval, in hours, is compared with the configured frequency, so a
+            // frequency of 24 hours or more also matches.
+            if (trigger.RepeatInterval.TotalHours == Configuration.FrequenceEnHeureInterrogationFU)
             {
                 return;
             }
