@@ -120,15 +120,22 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 Log.Debug("Remontée des informations");
                 // Proxy detection comes before the infosManager calls below, which contact the
                 // server.
-                ServiceHelper.DetecterProxy();
-                // Vérification de l'appairage
-                infosManager.VerifierIdServeur();
-                // Remontée du numéro de série
-                infosManager.RemonterNumeroDeSerieMachine();
-                // Remontée de la clé de chiffrement des échanges
-                infosManager.RemonterCleChiffrementEchange();
-                // Remontée du libellé serveur
-                infosManager.RemonterLibelleServeur();
+                try
+                {
+                    ServiceHelper.DetecterProxy();
+                    // Vérification de l'appairage
+                    infosManager.VerifierIdServeur();
+                    // Remontée du numéro de série
+                    infosManager.RemonterNumeroDeSerieMachine();
+                    // Remontée de la clé de chiffrement des échanges
+                    infosManager.RemonterCleChiffrementEchange();
+                    // Remontée du libellé serveur
+                    infosManager.RemonterLibelleServeur();
+                }
+                catch (Exception ex)
+                {
+                    Log.ErrorFormat("Erreur dans la remontée des informations : {0}", ex.Message);
+                }
 
                 // Exécution
                 Log.Debug("Gestion des jobs BITS existants");
@@ -145,8 +152,8 @@ namespace Ralbenex.Update.Client.Service.Jobs
 
                 // Planification
                 Log.Debug("Planification des jobs");
-                // If any call above throws, this planning never happens. The outer catch only
-                // logs, so no recurring job is planned.
+                // If a call above outside the inner try blocks throws, this planning never happens.
+                // The outer catch only logs, so no recurring job is planned.
                 DeploiementJob.Planifier(Scheduler);
                 EnvoiJob.Planifier(Scheduler);
                 ProgressionJob.Planifier(Scheduler);
