@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 using ZalsaRen.Common;
 using ZalsaRen.Common.Validation;
@@ -153,7 +154,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 decimal tmpdecimal;
                 // Input that does not parse is dropped. The previous étage is kept and no
                 // notification is raised.
-                if (decimal.TryParse(value, out tmpdecimal))
+                if (decimal.TryParse(value, NumberStyles.Float, Constantes.US_CULTURE, out tmpdecimal) || decimal.TryParse(value, out tmpdecimal))
                 {
                     if (_etage != tmpdecimal)
                     {
