@@ -517,7 +517,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 }
                 fields.SetField(donateurPrenoms, str);
                 // Date Naissance.
-                if (donateur.DateNaissance != DateTime.MinValue) { fields.SetField(donateurDateNaissance, donateur.DateNaissance.ToString()); }
+                if (donateur.DateNaissance != DateTime.MinValue) { fields.SetField(donateurDateNaissance, donateur.DateNaissance.ToString("dd'/'MM'/'yyyy")); }
                 // Pays Naissance.
                 if (!string.IsNullOrEmpty(donateur.PaysNaissance) && !string.Equals(donateur.PaysNaissance, "france", StringComparison.InvariantCultureIgnoreCase)) fields.SetField(donateurPaysNaissance, donateur.PaysNaissance);
                 // Lieu Naissance.
@@ -602,7 +602,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 }
                 fields.SetField(donatairePrenoms, str);
                 // Date Naissance.
-                if (donataire.DateNaissance != DateTime.MinValue) { fields.SetField(donataireDateNaissance, donataire.DateNaissance.ToString()); }
+                if (donataire.DateNaissance != DateTime.MinValue) { fields.SetField(donataireDateNaissance, donataire.DateNaissance.ToString("dd'/'MM'/'yyyy")); }
                 // Pays Naissance.
                 if (!string.IsNullOrEmpty(donataire.PaysNaissance) && !string.Equals(donataire.PaysNaissance, "france", StringComparison.InvariantCultureIgnoreCase)) fields.SetField(donatairePaysNaissance, donataire.PaysNaissance);
                 // Lieu Naissance.
