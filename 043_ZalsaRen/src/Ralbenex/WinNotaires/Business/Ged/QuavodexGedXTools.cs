@@ -197,8 +197,9 @@ namespace Ralbenex.WinNotaires.Business.Ged
 
                 nNext = Math.Abs(i1);
                 // Keeps the low 20 bits of the random value and puts year-month minus one above
-                // them. In May 2024, n0 is 2405, so the id is (2404 << 20) | random.
-                nNext = (((n0 - 1) << 20) | (nNext & 1048575));
+                // them. In May 2024, n0 is 2405, so the id is (2404 << 20) | random, kept to the
+                // 32 bits that are stored.
+                nNext = unchecked((int)(((n0 - 1) << 20) | (nNext & 1048575)));
                 string query = string.Format("{0}", nNext);
                 // Retries with a new random value until no row already holds this id, so the
                 // result does not collide with ids already stored.
