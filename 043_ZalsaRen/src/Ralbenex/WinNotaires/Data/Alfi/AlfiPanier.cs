@@ -54,9 +54,9 @@ namespace Ralbenex.WinNotaires.Data.Alfi
     {
         #region Propriétés
         /// <summary>
-        /// Starts at 1, not 0. Save only asks for a new ID when Numero is 0 or less.
+        /// Starts at 0. Save only asks for a new ID when Numero is 0 or less.
         /// </summary>
-        private decimal _num = 1;
+        private decimal _num = 0;
         /// <summary>
         /// le numéro du panier
         /// </summary>
@@ -196,7 +196,7 @@ namespace Ralbenex.WinNotaires.Data.Alfi
         public override bool Save()
         {
             // Only new rows with Numero at 0 or less are given an ID from GetID. A new row left at
-            // its default of 1 is saved as 1.
+            // its default of 0 is given one.
             if (IsNew() && Numero <= 0) Numero = (decimal)WinnotTools.GetID(WinnotTools.NomObjet.AlfiPanier);
             // Saving stops and returns false when no usable number was obtained.
             if (Numero == 0) return false;
