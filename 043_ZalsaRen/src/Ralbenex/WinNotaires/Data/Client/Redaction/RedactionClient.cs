@@ -643,9 +643,17 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             var tb = new ZalsaRen.Common.Text.WinnotTextBuilder();
             tb.Append(RecupererLibelleSituation(client));
 
-            // Without a conjoint only the client's own situation label is returned, with no
-            // address and no closing full stop.
-            if(conjoint == null) return tb.ToString();
+            // Without a conjoint the client's own situation label is followed by the "++++"
+            // placeholder, the client's address and a closing full stop.
+            if(conjoint == null) {
+                tb.Append(ChaineVide);
+                tb.Append(ChaineDemeurantA);
+                tb.Append(RedigerAdresse(client, FieldClientPP));
+                tb.Append(".");
+                tb.AppendLine();
+                tb.Trim();
+                return tb.ToString();
+            }
 
             if (client.Situation != SituationMatrimonialeClient.PACS) {
                 if (client.Situation == SituationMatrimonialeClient.Veuf || client.Situation == SituationMatrimonialeClient.Divorce) {
@@ -656,9 +664,9 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
                 }
             }
 
-            // When both addresses match, the separate "demeurant à" clauses are left out. When
-            // they differ, each party's address is written, followed by a further "demeurant
-            // ensemble" clause that uses the conjoint's address.
+            // When both addresses match, the separate "demeurant à" clauses are left out and a
+            // single "demeurant ensemble" clause that uses the conjoint's address is written.
+            // When they differ, each party's address is written.
             bool adresseIdentique = IsAdresseIdentique(client, conjoint);
             if (!adresseIdentique) {
                 tb.Append(ChaineDemeurantA);            
@@ -689,7 +697,7 @@ namespace Ralbenex.WinNotaires.Data.Client.Redaction {
             
             tb.Append(", ayant conclu ensemble un pacte civil de solidarité");
 
-            if (!adresseIdentique) {
+            if (adresseIdentique) {
                 tb.Append(", et demeurant ensemble à ");
                 tb.Append(RedigerAdresse(conjoint, FieldClientPP));
             }
