@@ -1249,8 +1249,8 @@ namespace Ralbenex.WinNotaires.Mail.Data {
   }
   /// <summary>
   /// When a mask is set, the getter appends an underscore, so a stored "VIRR" is read back as
-  /// "VIRR_". Null or empty is returned as it is. Reading this value and assigning it back stores
-  /// the underscore as well, and each further round trip adds one more.
+  /// "VIRR_". Null or empty is returned as it is. Assigning it back drops one trailing underscore,
+  /// so a round trip stores "VIRR" again.
   /// </summary>
   public string MasqueDdeVirementRequisTAV2005 {
    get {
@@ -1262,6 +1262,8 @@ namespace Ralbenex.WinNotaires.Mail.Data {
    }
 
    set {
+    if (!string.IsNullOrEmpty(value) && value.EndsWith("_"))
+     value = value.Substring(0, value.Length - 1);
     if (_pa_masvirr != value) {
      _pa_masvirr = value;
      NotifyPropertyChanged("MasqueDdeVirementRequisTAV2005");

@@ -1677,7 +1677,7 @@ namespace Ralbenex.WinNotaires.Data
         public string MasqueDdeVirementRequisTAV2005
         {
             // A non-empty stored mask comes back with "_" appended, so "ABC" reads as "ABC_".
-            // Writing the read value back stores "ABC_", and the next read then gives "ABC__".
+            // Writing the read value back drops one trailing "_", so "ABC_" is stored as "ABC".
             get
             {
                 // Null and empty are returned unchanged, without the suffix.
@@ -1689,6 +1689,8 @@ namespace Ralbenex.WinNotaires.Data
             }
             set
             {
+                if (!String.IsNullOrEmpty(value) && value.EndsWith("_"))
+                    value = value.Substring(0, value.Length - 1);
                 if (_pa_masvirr != value)
                 {
                     _pa_masvirr = value;
