@@ -19,9 +19,9 @@ namespace Ralbenex.WinNotaires.Mail.Helpers
             if ((object)test == null)
             {
                 Numero baseNum = Numero.GetNumero(NomObjet.Client);
-                // The seed is the Client counter rounded down to a million: 3456789 gives 3000000.
-                // If there is no Client counter, the seed is 0.
-                int baseInt = (int)((object)baseNum == null ? 0M : baseNum.Num / 1000000M) * 1000000;
+                // The seed is the Client counter rounded down to a million, then raised by a million:
+                // 3456789 gives 4000000. If there is no Client counter, the seed is 1000000.
+                int baseInt = (int)((object)baseNum == null ? 0M : baseNum.Num / 1000000M) * 1000000 + 1000000;
                 // On essaie 100 fois
                 for (int i = 0; ((object)test == null) && (i++ < 100); test = Numero.GetNumero(myObj))
                 {

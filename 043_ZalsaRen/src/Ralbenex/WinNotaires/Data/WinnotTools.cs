@@ -265,9 +265,9 @@ namespace Ralbenex.WinNotaires.Data
                 // On se place 1000000 plus haut que le n° de dossier client max
                 // car le n° de clé affiché peut être supérieur au n° de client max
                 Numero numeroClient = Numero.GetNumero(NomObjet.Client);
-                // The top client number is rounded down to a multiple of 1000000; for example
-                // 2345678 gives 2000000. Every new counter row starts from this value.
-                int numerobdd = (int)((numeroClient == null ? 0 : numeroClient.Num) / 1000000) * 1000000;
+                // The top client number is rounded down to a multiple of 1000000, then raised by
+                // 1000000; for example 2345678 gives 3000000. Every new counter row starts from this value.
+                int numerobdd = (int)((numeroClient == null ? 0 : numeroClient.Num) / 1000000) * 1000000 + 1000000;
 
                 // Makes up to 100 attempts, each saving a new Numero and reading the counter
                 // again. The loop stops as soon as GetNumero finds a counter.
@@ -549,7 +549,7 @@ namespace Ralbenex.WinNotaires.Data
                 // On se place 1000000 plus haut que le n° de dossier client max
                 // car le n° de clé affiché peut être supérieur au n° de client max
                 Numero numeroClient = Numero.GetNumero(NomObjet.Client);
-                int numerobdd = (int)((numeroClient == null ? 0 : numeroClient.Num) / 1000000) * 1000000;
+                int numerobdd = (int)((numeroClient == null ? 0 : numeroClient.Num) / 1000000) * 1000000 + 1000000;
 
                 for (int i = 0; leNumero == null && i++ < 100; leNumero = Numero.GetNumero(myObj))
                 {
