@@ -46,7 +46,8 @@ namespace ZalsaRen.WinNotaires.Business
         {
             DatabaseCriteria criteria = new DatabaseCriteria(CriteriaFetchOptions.Default);
             criteria.AddFilter("UT_INIT", initiales);
-            return GetDroits(criteria).FirstOrDefault();
+            AaseDroitBaseCollection droits = GetDroits(criteria);
+            return droits == null ? null : droits.FirstOrDefault();
         }
     }
 }

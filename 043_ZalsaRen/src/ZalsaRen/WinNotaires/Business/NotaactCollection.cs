@@ -69,8 +69,9 @@ namespace ZalsaRen.WinNotaires.Business
             // match.
             criteria.AddFilter("NOTAACT.ACT_NUM", notacli.ActNum);
             criteria.AddFilter("NOTAACT.NOT_NUM", notacli.NotNum);
-            // If the open fails GetNotaacts returns null and FirstOrDefault throws.
-            return GetNotaacts(criteria).FirstOrDefault();
+            // If the open fails GetNotaacts returns null, and so does this method.
+            NotaactCollection notaacts = GetNotaacts(criteria);
+            return notaacts == null ? null : notaacts.FirstOrDefault();
         }
 
         /// <summary>
