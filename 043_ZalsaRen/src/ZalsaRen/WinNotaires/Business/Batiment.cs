@@ -34,6 +34,7 @@ namespace ZalsaRen.WinNotaires.Business
 			Debug.Assert(edd.TypeEDD == TypeEdd.EddRcp,  "Un bâtiment ne peut être ajouté qu'à un edd de type RCP");
 			
 			_edd_num = edd.Id;
+			_edd = edd;
 			// The building takes its property link from the EDD, so both stay in step.
 			_da_num = edd.BienId;
 		}
