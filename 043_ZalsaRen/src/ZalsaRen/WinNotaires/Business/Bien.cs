@@ -648,7 +648,7 @@ namespace ZalsaRen.WinNotaires.Business
                     {
                         foreach (Edd modificatif in edd.EddModificatifs)
                         {
-                            Edd copieModificatif = DuplicateEdd(copie, modificatif, hCad, hLot);
+                            Edd copieModificatif = DuplicateEdd(copieEdd, modificatif, hCad, hLot);
                             copieEdd.EddModificatifs.Add(copieModificatif);
                         }
                         // Amending EDDs hang from their original EDD copy and take their type from
@@ -2337,7 +2337,7 @@ namespace ZalsaRen.WinNotaires.Business
 
             if (bien.TypeBien == TypeBien.CoproFille || cadastresEquals)
             {
-                if (bien.EffetsRelatifs.Any(e => !effetsRelatifs.Any(o => o.Id == e.Id)))
+                if (!effetRelatifsEquals)
                 {
                     // Only effects that are still new (unsaved) and not requested are removed.
                     // Saved effects stay on the property.
@@ -2352,7 +2352,7 @@ namespace ZalsaRen.WinNotaires.Business
             else
             {
                 // The copy is saved right away, so the selection leads to a new property row.
-                Bien ducBien = bien.Duplicate(cadastres.ToList(), effetsRelatifs.ToList());
+                Bien ducBien = bien.Duplicate(cadastres.ToList(), effetsRelatifs == null ? null : effetsRelatifs.ToList());
                 ducBien.DaServCopy = true;
                 ducBien.Save();
                 return ducBien;
