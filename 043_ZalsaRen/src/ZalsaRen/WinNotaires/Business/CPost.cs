@@ -136,7 +136,7 @@ namespace ZalsaRen.WinNotaires.Business
 
             foreach (string keyword in keywords)
             {
-                string keywordTopad = "-(" + keyword + "-)";
+                string keywordTopad = " (" + keyword + " )";
 
                 if (ville.EndsWith(keywordTopad))
                 {
