@@ -861,7 +861,7 @@ namespace ZalsaRen.WinNotaires.Business
 		{
 			// The clone starts from this parcel's Bien, then all properties are copied; Id is set
 			// to -1 so the clone is treated as not yet stored and gets a new key on save.
-			Cadastre cadClone = new Cadastre(this._bien);
+			Cadastre cadClone = new Cadastre(this.Bien);
 			cadClone.BeginEdit();
 			CloneTools.CopyPropertiesOf(cadClone, this);
 			cadClone._cda_num = Decimal.MinusOne;
