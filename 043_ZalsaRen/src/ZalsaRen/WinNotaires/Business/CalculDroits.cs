@@ -84,7 +84,7 @@ namespace ZalsaRen.WinNotaires.Business
             this.CodeDepartement = calc.CodeDepartement;
             this.Abattaxd = decimal.Round(calc.Abattaxd * 1.00m, 2, MidpointRounding.AwayFromZero);
             this.Surplus = decimal.Round(calc.Surplus * 1.00m, 2, MidpointRounding.AwayFromZero);
-            this.MontantTvaChargeVendeur = decimal.Round(calc.MontantTvaChargeVendeur * 1.00m, 2, MidpointRounding.AwayFromZero);
+            this.Parttva = decimal.Round(calc.Parttva * 1.00m, 2, MidpointRounding.AwayFromZero);
             this.MontantPartieRegimeSpecial = decimal.Round(calc.MontantPartieRegimeSpecial * 1.00m, 2, MidpointRounding.AwayFromZero);
             this.N1594D = decimal.Round(calc.N1594D * 1.00m, 2, MidpointRounding.AwayFromZero);
             this.Taxidf = decimal.Round(calc.Taxidf * 1.00m, 2, MidpointRounding.AwayFromZero);
