@@ -43,15 +43,15 @@ namespace ZalsaRen.WinNotaires.Business
         }
 
         /// <summary>
-        /// This uses the public constructor, so _role stays null and _acte stays zero. Links
-        /// prepared through this instance get those values instead of the queried deed.
+        /// No role is given, so _role stays null. Links prepared through this instance get the
+        /// queried deed and keep their own role code.
         /// </summary>
         public static ClientsActe GetClientsActe(decimal acteNum)
         {
             DatabaseCriteria criteria = new DatabaseCriteria();
             criteria.AddFilter("ACT_NUM", acteNum);
 
-            ClientsActe collection = new ClientsActe();
+            ClientsActe collection = new ClientsActe(acteNum, null);
             if (!collection.Open(criteria))
                 return null;
 
@@ -63,7 +63,8 @@ namespace ZalsaRen.WinNotaires.Business
             // the client.
             if (link.Num == 0)
                 link.Num = item.Num;
-            link.Code = _role;
+            if (_role != null)
+                link.Code = _role;
             link.ActeNum = _acte;
         }
 
