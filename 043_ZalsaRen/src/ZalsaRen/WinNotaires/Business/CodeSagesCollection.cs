@@ -193,10 +193,11 @@ namespace ZalsaRen.WinNotaires.Business
         {
             CodeSages codeSagesObject = null;
             DatabaseCriteria c = new DatabaseCriteria();
-            // With a null or empty code no filter is set, so the first of all codes would be
-            // returned.
+            // With a null or empty code no code is returned.
             if (!string.IsNullOrEmpty(codeSages))
                 c.AddFilter("CODE", codeSages, CompareMode.Equal);
+            else
+                return codeSagesObject;
             CodeSagesCollection colletcion = GetCodeSages(c);
             if (colletcion != null && colletcion.Count > 0)
                 codeSagesObject = colletcion.First();
