@@ -101,11 +101,10 @@ namespace ZalsaRen.WinNotaires.Business
         public static decimal CountFromEtat(EtatAase etat, FiltreSuivi filtres)
         {
             AaseBaseCollection res = FromEtat(etat, filtres, true);
-            // A count query yields one item whose Count holds the total; an open failure or any
-            // other row count gives 0.
-            if (res != null && res.Count == 1)
+            // The total is the number of matching rows; an open failure gives 0.
+            if (res != null)
             {
-                return res[0].Count;
+                return res.Count;
             }
             else
             {

@@ -72,10 +72,10 @@ namespace ZalsaRen.WinNotaires.Business
         public static decimal CountFromEtat(EtatSspAase etat, SspAaseType type, FiltreSuivi filtres)
         {
             AaseSspCollection res = FromEtat(etat, type, filtres, true);
-            // Same rule as the authentic count: one row carrying the total, otherwise 0.
-            if (res != null && res.Count == 1)
+            // Same rule as the authentic count: the number of matching rows, 0 on failure.
+            if (res != null)
             {
-                return res[0].Count;
+                return res.Count;
             }
             else
             {

@@ -299,7 +299,7 @@ namespace ZalsaRen.WinNotaires.Business
             ViewableCollection<ISuivi> suivis = new ViewableCollection<ISuivi>();
             DemCopieCollection dde = FromEtat(etat, filtres);
 
-            for (int i = 0; i < dde.Count; i++)
+            for (int i = 0; dde != null && i < dde.Count; i++)
                 suivis.Add(dde[i]);
 
             return suivis;
@@ -386,12 +386,12 @@ namespace ZalsaRen.WinNotaires.Business
 
         public static decimal CountFromEtat(EtatDemCopie etatDde, FiltreSuivi filtres)
         {
-            // In count mode the query is expected to come back as one row whose Count holds the
-            // total. Any other shape, including null, gives 0.
+            // In count mode the query returns the matching rows and the total is their number.
+            // A null result gives 0.
             DemCopieCollection ddeCoop = FromEtat(etatDde, filtres, true);
 
-            if (ddeCoop != null && ddeCoop.Count == 1)
-                return ddeCoop[0].Count;
+            if (ddeCoop != null)
+                return ddeCoop.Count;
             else
                 return 0;
         }

@@ -33,7 +33,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// <summary>
         /// Builds the tracking query for filings in one state and type. With onlyCount set,
         /// fields-only and no-cache options are used and sorting is skipped, because the caller
-        /// reads a single row's Count instead of the list.
+        /// counts the rows.
         /// </summary>
         public static DepotsCollection FromEtat(EtatDepot etatDepot, TypeDepot typeDepot, FiltreSuivi filtres, bool onlyCount) {
 
@@ -121,13 +121,12 @@ namespace ZalsaRen.WinNotaires.Business
 
 
         /// <summary>
-        /// Returns the Count of the single row the count query yields. A failed open or any other
-        /// row count gives 0.
+        /// Returns the number of matching rows. A failed open gives 0.
         /// </summary>
         public static decimal CountFromEtat(EtatDepot etatDepot, TypeDepot typeDepot, FiltreSuivi filtres) {
             DepotsCollection result = FromEtat(etatDepot, typeDepot, filtres, true);
-            if (result != null && result.Count == 1)
-                return result[0].Count;
+            if (result != null)
+                return result.Count;
             else return 0;
         }
 

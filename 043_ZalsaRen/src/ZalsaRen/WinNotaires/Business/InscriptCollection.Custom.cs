@@ -130,7 +130,7 @@ namespace ZalsaRen.WinNotaires.Business
             if (filtres.DateFinSignature.HasValue && filtres.DateFinSignature != default(DateTime))
                 critbase.AddFilter("ACTES.act_dats", filtres.DateFinSignature, CompareMode.LowerThan);
 
-            // No sort is set for a count, since the result is a single row.
+            // No sort is set for a count.
             if (!onlyCount)
             {
                 critbase.Sort = "INS_CREAT DESC";

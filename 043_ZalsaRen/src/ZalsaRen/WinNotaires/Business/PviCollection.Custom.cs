@@ -132,7 +132,7 @@ namespace ZalsaRen.WinNotaires.Business
             if (filtres.DateFinSignature.HasValue && filtres.DateFinSignature != default(DateTime))
                 critbase.AddFilter("ACTES.act_dats", filtres.DateFinSignature, CompareMode.LowerThan);
 
-            // No sort is set for a count, since the result is a single row.
+            // No sort is set for a count.
             if (!onlyCount)
             {
                 critbase.Sort = "PVI_CREAT DESC";
@@ -147,12 +147,12 @@ namespace ZalsaRen.WinNotaires.Business
         /// <returns>decimal</returns>
         public static decimal CountFromEtat(EtatPvi etatPvi, FiltreSuivi filtres)
         {
-            // A count query is expected to give back exactly one row carrying the total. A null
-            // collection, or any other row count, gives 0.
+            // In count mode the query returns the matching rows and the total is their number.
+            // A null collection gives 0.
             PviCollection collection = PviCollection.FromEtat(etatPvi, filtres, true);
 
-            if (collection != null && collection.Count == 1)
-                return collection[0].Count;
+            if (collection != null)
+                return collection.Count;
 
             return 0;
         }

@@ -119,7 +119,7 @@ namespace ZalsaRen.WinNotaires.Business
             if (filtres.DateFinSignature.HasValue && filtres.DateFinSignature != default(DateTime))
                 critbase.AddFilter("ACTES.act_dats", filtres.DateFinSignature, CompareMode.LowerThan);
 
-            // No sort is set for a count, since the result is a single row.
+            // No sort is set for a count.
             if (!onlyCount)
             {
                 critbase.Sort = "RAD_CREAT DESC";
@@ -134,11 +134,12 @@ namespace ZalsaRen.WinNotaires.Business
         /// <returns>decimal</returns>
         public static decimal CountFromEtat(EtatRadiation etatRadiat, FiltreSuivi filtres)
         {
-            // A null collection, or a result other than exactly one row, gives a count of 0.
+            // In count mode the query returns the matching rows and the total is their number.
+            // A null collection gives a count of 0.
             RadiationCollection collection = RadiationCollection.FromEtat(etatRadiat, filtres, true);
 
-            if (collection != null && collection.Count == 1)
-                return collection[0].Count;
+            if (collection != null)
+                return collection.Count;
 
             return 0;
         }

@@ -145,13 +145,12 @@ namespace ZalsaRen.WinNotaires.Business
         }
 
         /// <summary>
-        /// Returns the Count of the single aggregate row, or 0 when the query fails or yields
-        /// another row count.
+        /// Returns the number of matching rows, or 0 when the query fails.
         /// </summary>
         public static decimal CountFromEtat(EtatRequis etatRequis, FiltreSuivi filtres) {
             RequisCollection result = FromEtat(etatRequis, filtres, true);
-            if (result != null && result.Count == 1)
-                return result[0].Count;
+            if (result != null)
+                return result.Count;
             else return 0;
         }
 
