@@ -2101,7 +2101,8 @@ namespace ZalsaRen.WinNotaires.Business
             // Besides the fields set here, the notary name, active flag, signing date, file
             // number, file name and publication label are not copied, so a clone keeps those at
             // their defaults until they are loaded again.
-            this.DateRenouv = src.DateSignatureFlux;
+            this.DateRenouv = src.DateRenouv;
+            this.DateSignatureFlux = src.DateSignatureFlux;
             this.Dmen = src.Dmen;
             this.NumeroDocument = src.NumeroDocument;
             this.NumeroDossier = src.NumeroDossier;
