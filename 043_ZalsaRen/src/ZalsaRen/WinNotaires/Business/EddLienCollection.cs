@@ -28,6 +28,7 @@ namespace ZalsaRen.WinNotaires.Business
     public class EddLienCollection : LinkedDatabaseCollection<Edd, EddLien>
     {
         decimal _lot_pk = -1;
+        decimal _result_lot_pk = -1;
         decimal _biennum = -1;
         decimal _cadanum = -1;
         TypeEdd _typeedd;
@@ -98,9 +99,9 @@ namespace ZalsaRen.WinNotaires.Business
             criteria.AddFilter("EDD.IS_VOLUME", (type_edd == TypeEdd.EddVol));
 
             EddLienCollection collection = new EddLienCollection(lot.BienId, type_edd);
-            // PrepareJoinedItem copies _lot_pk into ConstituantLot; ResultantLot is not written by
-            // this collection.
-            collection._lot_pk = lot.Id;
+            // Stored so every link prepared through this collection gets ResultantLot set to
+            // this lot.
+            collection._result_lot_pk = lot.Id;
 
             if (!collection.Open(criteria))
                 return null;
@@ -168,6 +169,9 @@ namespace ZalsaRen.WinNotaires.Business
 
             if (this._lot_pk >= 0)
                 link.ConstituantLot = _lot_pk;
+
+            if (this._result_lot_pk >= 0)
+                link.ResultantLot = _result_lot_pk;
 
             if (this._cadanum >= 0)
                 link.ConstituantCadastre = _cadanum;
