@@ -134,7 +134,7 @@ namespace ZalsaRen.WinNotaires.Business
             {
                 base.Add(efr);// we add this instance instead of the one from the query
 
-                if ((_bien != null) && (_bien.Lots != null) && !_bien.EffetsRelatifs.Contains(efr))
+                if ((_bien != null) && (_bien.EffetsRelatifs != null) && !_bien.EffetsRelatifs.Contains(efr))
                 {
                     _bien.EffetsRelatifs.Add(efr);
                 }
