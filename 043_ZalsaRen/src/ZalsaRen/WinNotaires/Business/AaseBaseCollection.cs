@@ -95,7 +95,7 @@ namespace ZalsaRen.WinNotaires.Business
                 
             }
             // Returns null when the query fails to open, and the listing loop in SuiviFromEtat
-            // then throws.
+            // then lists nothing.
             return GetAase(criteria);
         }
         public static decimal CountFromEtat(EtatAase etat, FiltreSuivi filtres)

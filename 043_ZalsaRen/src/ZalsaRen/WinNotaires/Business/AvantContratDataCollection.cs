@@ -132,8 +132,8 @@ namespace ZalsaRen.WinNotaires.Business
             ViewableCollection<ISuivi> suivis = new ViewableCollection<ISuivi>();
             AvantContratDataCollection sc = FromEtat(etat, filtres);
             // Each record is cast to ISuivi, so AvantContratData must implement it. If FromEtat
-            // returns null, sc.Count throws.
-            for (int i = 0; i < sc.Count; i++)
+            // returns null, an empty list is returned.
+            for (int i = 0; sc != null && i < sc.Count; i++)
                 suivis.Add((ISuivi)sc[i]);
 
             return suivis;

@@ -28,10 +28,10 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<ISuivi> suivis = new ViewableCollection<ISuivi>();
 
-            // FromEtat can return null when Open fails, and insilist.Count would then throw here.
+            // FromEtat can return null when Open fails, and an empty list is then returned.
             InscriptCollection insilist = InscriptCollection.FromEtat(etat, typeInscript, filtres);
 
-            for (int i = 0; i < insilist.Count; i++)
+            for (int i = 0; insilist != null && i < insilist.Count; i++)
             {
                 suivis.Add(insilist[i]);
             }
@@ -146,11 +146,12 @@ namespace ZalsaRen.WinNotaires.Business
         /// <returns>decimal</returns>
         public static decimal CountFromEtat(EtatInscription etatInscript, TypeInscript typeInscript, FiltreSuivi filtres)
         {
-            // A null collection, or a result other than exactly one row, gives a count of 0.
+            // In count mode the query returns the matching rows and the total is their number.
+            // A null collection gives a count of 0.
             InscriptCollection collection = InscriptCollection.FromEtat(etatInscript, typeInscript, filtres, true);
 
-            if (collection != null && collection.Count == 1)
-                return collection[0].Count;
+            if (collection != null)
+                return collection.Count;
 
             return 0;
         }
