@@ -1411,7 +1411,7 @@ namespace ZalsaRen.WinNotaires.Business
             // Without an explicit property the copy reuses this lot's property with the default
             // servitude false, so it can end up under the mother co-ownership as the constructor
             // rules.
-            Lot double_lot = bien == null ? new Lot(this._bien, this.TypeLot) : new Lot(bien, this.TypeLot, servitude); // copropriété : créer un lot avec le meme bien
+            Lot double_lot = bien == null ? new Lot(this.Bien, this.TypeLot) : new Lot(bien, this.TypeLot, servitude); // copropriété : créer un lot avec le meme bien
 
             double_lot.BeginEdit();
             // The copy's key is forced to -1 after copying so it is treated as new and gets its
