@@ -91,7 +91,7 @@ namespace ZalsaRen.WinNotaires.Business
                     // first, so that index order means "later".
                     if (edd_constitutif.EddModificatifs != null)
                         edd_constitutif.EddModificatifs.SortByDateSignatureDatePublicationNum();
-                    index = edd_constitutif.EddModificatifs.IndexOf(_edd);
+                    index = edd_constitutif.EddModificatifs != null ? edd_constitutif.EddModificatifs.IndexOf(_edd) : -1;
                 }
 
                 // If this EDD is not among the modificatifs, IndexOf gives -1 and nothing is
@@ -120,10 +120,10 @@ namespace ZalsaRen.WinNotaires.Business
                 {
                     if (edd_constitutif.EddModificatifs != null)
                         edd_constitutif.EddModificatifs.SortByDateSignatureDatePublicationNum();
-                    index = edd_constitutif.EddModificatifs.IndexOf(_edd);
+                    index = edd_constitutif.EddModificatifs != null ? edd_constitutif.EddModificatifs.IndexOf(_edd) : -1;
                 }
 
-                if (index != -1)
+                if (index != -1 && edd_constitutif.EddModificatifs != null)
                 {
                     for (int i = index; i < edd_constitutif.EddModificatifs.Count; i++)
                     {
