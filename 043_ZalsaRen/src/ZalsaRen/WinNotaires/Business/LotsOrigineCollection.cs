@@ -95,13 +95,14 @@ namespace ZalsaRen.WinNotaires.Business
 
         /// <summary>
         /// Order matters: links are reassigned before the base save, then the mother's lot list is
-        /// saved only if dirty, then each lot is saved so its new flag is cleared. The base save
-        /// result is ignored and true is always returned.
+        /// saved only if dirty, then each lot is saved so its new flag is cleared. If the base save
+        /// fails, false is returned at once; otherwise true is returned.
         /// </summary>
         public override bool Save()
         {
             Reassign();
-            base.Save();
+            if (!base.Save())
+                return false;
 
             //Sauvegarde de la des lots de la copro mère
             if (_bien != null && _bien.Copropriete != null)
