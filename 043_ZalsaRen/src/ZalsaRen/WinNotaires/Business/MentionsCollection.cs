@@ -15,9 +15,8 @@ namespace ZalsaRen.WinNotaires.Business
 		/// <returns>La collection de mentions demandée, ou null en cas d'erreur</returns>
 		public static MentionsCollection FromDosNum(decimal dosnum)
 		{
-			// OnlyFirstLine does not affect this mapping, since Mention's own field exchange is
-			// what reads the row.
-			var crit = new DatabaseCriteria(CriteriaOptimizeMode.OptimizeForSpeed, CriteriaFetchOptions.OnlyFirstLine);
+			// No fetch restriction here, so every mention row of the case is read.
+			var crit = new DatabaseCriteria(CriteriaOptimizeMode.OptimizeForSpeed, default(CriteriaFetchOptions));
 			// A zero or negative number adds no filter, so the query returns mentions of every
 			// case.
 			if (dosnum > 0)
