@@ -251,9 +251,9 @@ namespace ZalsaRen.WinNotaires.Business
 		static public int Doublon(decimal cle)
 		{
 			string SQL = "SELECT NOT_NUM FROM NOTAACT WHERE NOT_NUM=" + cle.ToString();
-			// The cast to int throws if the scalar is null (no matching row) or not an int. The
+			// A null scalar (no matching row) gives 0. The
 			// result is the first NOT_NUM found, not a count of duplicates.
-			int resultatSql = (int)WinnotDB._connection.ExecuteScalarSQL(SQL);
+			int resultatSql = Convert.ToInt32(WinnotDB._connection.ExecuteScalarSQL(SQL));
 			return resultatSql;
 		}
 
