@@ -272,7 +272,7 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 // DefaultIfEmpty yielding null.
                 var enumTypeTerreValues4_1 = from e in Enum.GetValues(typeof(EnumTypeTerres4_1)).OfType<EnumTypeTerres4_1>()
                                              join cp in TypeTerres.Select(o => PervalEnumTools.GetEnumTypeTerres4_1FromEnumTypeTerres(o)) on (EnumTypeTerres4_1?)e equals cp into ec
-                                             from eci in ec.DefaultIfEmpty()
+                                             from eci in ec.Take(1).DefaultIfEmpty()
                                              select new CheckedListItem<EnumTypeTerres4_1?>
                                              {
                                                  // The nullable key is compared as EnumTypeTerres4_1?
