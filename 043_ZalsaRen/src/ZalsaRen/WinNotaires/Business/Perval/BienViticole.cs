@@ -720,7 +720,6 @@ namespace ZalsaRen.WinNotaires.Business.Perval
             this.RGCepage2008Mandatory(results);
             this.RGAppelation2008Mandatory(results);
             this.RGlib_marqueMandatory(results);
-            this.RGsrf_terresvignesMandatory(results);
             this.ValidateTauxVinBlancTauxVinRouge(results);
             this.RGsrf_ter_agricolesMandatory(results);
         }
