@@ -828,8 +828,14 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 _presenceGrenier = false;
             }
 
-            // Terrasse, balcon, cellier, grenier and piscine are converted here, but jardin and
-            // locaux annexes are not; their bools keep whatever they held.
+            if (_presenceJardin)
+            {
+                _presenceJardin4_1 = EnumOni.Oui;
+                _presenceJardin = false;
+            }
+
+            // Terrasse, balcon, cellier, grenier, jardin and piscine are converted here, but
+            // locaux annexes is not; its bool keeps whatever it held.
             if (_presencePiscine)
             {
                 _presencePiscine4_1 = EnumOni.Oui;
