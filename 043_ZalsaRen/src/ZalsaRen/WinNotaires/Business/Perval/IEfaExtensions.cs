@@ -239,10 +239,10 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         public static void ValidateMoinsDe5AnsAnneeConstruction(this IEfa iEfa, ValidationResults results)
         {
-            // A gap of exactly 5 years fails both branches, so it is always reported as
-            // inconsistent. For example, 2019 is flagged in 2024 whichever way the box is set.
-            bool valideMoinsDe5Ans = (((iEfa.MoinsDe5Ans == true) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger < 5)) ||
-                                        ((iEfa.MoinsDe5Ans == false) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger > 5)));
+            // A gap of exactly 5 years satisfies both branches, so either setting is accepted.
+            // For example, 2019 is accepted in 2024 whichever way the box is set.
+            bool valideMoinsDe5Ans = (((iEfa.MoinsDe5Ans == true) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger <= 5)) ||
+                                        ((iEfa.MoinsDe5Ans == false) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger >= 5)));
 
             if (!valideMoinsDe5Ans)
             {
@@ -260,10 +260,9 @@ namespace ZalsaRen.WinNotaires.Business.Perval
                 return;
 
             // Here any value other than OUI is treated as "no", so Vide or Indéfini with a year
-            // less than five years back is reported. A gap of exactly 5 always fails, as in the
-            // 2008 check.
-            bool valideMoinsDe5Ans = (((iEfa.MoinsDe5Ans4_1 == EnumOni.Oui) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger < 5)) ||
-                                        ((iEfa.MoinsDe5Ans4_1 != EnumOni.Oui) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger > 5)));
+            // less than five years back is reported. A gap of exactly 5 is accepted either way.
+            bool valideMoinsDe5Ans = (((iEfa.MoinsDe5Ans4_1 == EnumOni.Oui) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger <= 5)) ||
+                                        ((iEfa.MoinsDe5Ans4_1 != EnumOni.Oui) && (DateTime.Now.Year - iEfa.AnneeConstructionInteger >= 5)));
 
             if (!valideMoinsDe5Ans)
             {
