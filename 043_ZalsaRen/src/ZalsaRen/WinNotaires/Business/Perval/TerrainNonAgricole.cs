@@ -358,9 +358,9 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         /// </summary>
         private void RGtx_cosMandatory(ValidationResults results)
         {
-            // A null C.O.S. compares unequal to 0 in C#, so only an explicit zero triggers this. A
-            // missing value on building land passes.
-            if (TauxCOS == 0 && IsTerrainABatir)
+            // A null C.O.S. reads as 0 through TauxCOSDecimal, so missing and zero values are
+            // rejected alike on building land.
+            if (TauxCOSDecimal == 0 && IsTerrainABatir)
             {
                 results.AddResult(new ValidationResult("Doit être différent de zéro pour un terrain à bâtir",
                                                         this, "TauxCOS", null, ValidationCategory.Mandatory));
