@@ -28,8 +28,8 @@ namespace ZalsaRen.WinNotaires.Business
             PervalInfoCollection retRequete = PervalInfoCollection.FromEtat(etat, filtres);
 
             // Each PervalInfo is exposed as ISuivi for the follow-up module. If FromEtat returns
-            // null, retRequete.Count throws.
-            for (int i = 0; i < retRequete.Count; i++)
+            // null, the list stays empty.
+            for (int i = 0; retRequete != null && i < retRequete.Count; i++)
                 ret.Add(retRequete[i]);
 
             return ret;
@@ -53,8 +53,9 @@ namespace ZalsaRen.WinNotaires.Business
 
 		public static PervalInfoCollection FromEtat(EtatDepotPerval etatPerval, FiltreSuivi filtres, bool onlyCount)
 		{
-			// In count mode, the where clause is ignored and the result is expected to be a single
-			// aggregate row; CountFromEtat reads it.
+			// In count mode, the where clause is kept and the result is expected to be a single
+			// aggregate row; CountFromEtat reads it. These options are what PervalInfo's
+			// DBExchange takes as its count mode.
 			CriteriaFetchOptions options = CriteriaFetchOptions.DetailsLevel | CriteriaFetchOptions.LazyLoadEnabled;
 
 			if (onlyCount)
