@@ -14,7 +14,7 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<ISuivi> Res = new ViewableCollection<ISuivi>();
             AaseSspCollection AaseCollecTmp = AaseSspCollection.FromEtat(etat, type, filtres);
-            for(int i = 0; i < AaseCollecTmp.Count;i++)
+            for(int i = 0; AaseCollecTmp != null && i < AaseCollecTmp.Count;i++)
             {
                 Res.Add(AaseCollecTmp[i]);
             }

@@ -15,7 +15,7 @@ namespace ZalsaRen.WinNotaires.Business
             ViewableCollection<ISuivi> suiviCollection = new ViewableCollection<ISuivi>();
 
             DepotsCollection depots = FromEtat(etat, typeDepot, filtres);
-            for (int i = 0; i < depots.Count; i++) {
+            for (int i = 0; depots != null && i < depots.Count; i++) {
                 suiviCollection.Add(depots[i]);
             }
 

@@ -27,8 +27,10 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<DatabaseItemObjects.Interface.ISuivi> suivis = new ViewableCollection<DatabaseItemObjects.Interface.ISuivi>();
 
-            // FromEtat can return null when Open fails, and pvilist.Count would then throw here.
+            // FromEtat can return null when Open fails, and an empty list is then returned here.
             PviCollection pvilist = PviCollection.FromEtat(etat, filtres);
+            if (pvilist == null)
+                return suivis;
 
             for (int i = 0; i < pvilist.Count; i++)
             {

@@ -27,10 +27,10 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<ISuivi> suivis = new ViewableCollection<ISuivi>();
 
-            // FromEtat can return null when Open fails, and radlist.Count would then throw here.
+            // FromEtat can return null when Open fails, and an empty list is then returned here.
             RadiationCollection radlist = RadiationCollection.FromEtat(etat, filtres);
 
-            for (int i = 0; i < radlist.Count; i++)
+            for (int i = 0; radlist != null && i < radlist.Count; i++)
             {
                 suivis.Add(radlist[i]);
             }

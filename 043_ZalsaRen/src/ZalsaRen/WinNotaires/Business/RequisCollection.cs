@@ -18,7 +18,7 @@ namespace ZalsaRen.WinNotaires.Business
             ViewableCollection<ISuivi> suiviCollection = new ViewableCollection<ISuivi>();
 
             RequisCollection requis = FromEtat(etat, filtres);
-            for (int i = 0; i < requis.Count; i++) {
+            for (int i = 0; requis != null && i < requis.Count; i++) {
                 suiviCollection.Add(requis[i]);
             }
 

@@ -78,8 +78,8 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<ISuivi> suivis = new ViewableCollection<ISuivi>();
             SeanceAdCollection seances = FromEtat(etat, filtres);
-            // FromEtat can return null, and this loop does not check for it before reading Count.
-            for (int i = 0; i < seances.Count; i++)
+            // FromEtat can return null, and the list then stays empty.
+            for (int i = 0; seances != null && i < seances.Count; i++)
                 suivis.Add(seances[i]);
             return suivis;
         }

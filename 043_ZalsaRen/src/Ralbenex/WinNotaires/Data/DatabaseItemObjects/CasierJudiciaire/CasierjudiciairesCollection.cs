@@ -108,9 +108,9 @@ public class CasierjudiciairesCollection : Ralbenex.Common.Data.DatabaseCollecti
         FiltreSuivi filtres)
     {
         var toReturn = new ViewableCollection<ISuivi>();
-        // FromEtat may return null when the query fails; Count would then throw.
+        // FromEtat may return null when the query fails; the list then stays empty.
         var casJudicaires = FromEtat(etat, filtres);
-        for (int i = 0; i < casJudicaires.Count; i++)
+        for (int i = 0; casJudicaires != null && i < casJudicaires.Count; i++)
             toReturn.Add(casJudicaires[i]);
         return toReturn;
     }
