@@ -83,6 +83,8 @@ namespace ZalsaRen.WinNotaires.Business
         {
             get
             {
+                if (string.IsNullOrEmpty(_qp)) return 1;
+
                 string[] values = _qp.Split('/');
                 if (values.Length == 2)
                     return values[1].ToInteger();
