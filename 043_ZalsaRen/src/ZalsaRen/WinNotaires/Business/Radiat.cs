@@ -141,11 +141,11 @@ namespace ZalsaRen.WinNotaires.Business
         {
             get
             {
-                // The mentions are fetched lazily by the radiation number, and only once that
+                // The mentions are fetched lazily by the case number, and only once the radiation
                 // number is positive; a record not yet saved therefore returns null here rather
                 // than an empty collection.
                 if (_mensions == null && _rad_num > 0)
-                    _mensions = MentionsCollection.FromDosNum(this._rad_num);
+                    _mensions = MentionsCollection.FromDosNum(this._dos_num);
                 return _mensions;
             }
             set
