@@ -292,7 +292,7 @@ namespace ZalsaRen.WinNotaires.Business.Recherches
 
             // Order matters. A numeric display over text data needs the CAST. Example: value "11"
             // with the "Egal à" comparator gives CAST(ALLTRIM(VOIE_NUM) AS NUMERIC) == 11.
-            if (fieldActif.IsDisplayNumeric && !fieldActif.IsDataNumeric)
+            if (fieldActif.IsDisplayNumeric && !fieldActif.IsDataNumeric && !comparateur.DataComparer.Equals("Empty"))
             {
                 // On est dans le cas ou le champ doit être considéré comme du numérique (VarNumeric)
                 // mais dont les données stockées ne le sont pas, il faut un cast pour que cela fonctionne
@@ -300,7 +300,7 @@ namespace ZalsaRen.WinNotaires.Business.Recherches
                 strCriteria = String.Format("CAST(ALLTRIM({0}) AS NUMERIC) {1} {2}"
                     , fieldActif.FieldName, comparateur.DataComparer, ToSqlNumber(val));
             }
-            else if (fieldActif.IsDataNumeric)
+            else if (fieldActif.IsDataNumeric && !comparateur.DataComparer.Equals("Empty"))
             {
                 // Le champ de la table com ce comporte comme du numérique, on applique directement la recherche
                 strCriteria = String.Format("{0} {1} {2}"
