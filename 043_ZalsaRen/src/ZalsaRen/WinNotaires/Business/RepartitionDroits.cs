@@ -37,15 +37,14 @@ namespace ZalsaRen.WinNotaires.Business
                             {
                                 bool o1 = false;
                                 Cliaact fiche = fiches.FindClient(c1.Num);
-                                if (fiche == null)
-                                    fiche = fiches.FindClient(c2.Num);
-                                // Only one deed record is looked up: c1's record, or c2's if c1
-                                // has none. The merge needs that record to be a Comparant whose
-                                // ConjointNum points at the other client, in either direction.
-                                bool estComparant = fiche != null
+                                Cliaact ficheConjoint = fiches.FindClient(c2.Num);
+                                // Both deed records are looked up. The merge needs both to be
+                                // Comparant, with a ConjointNum pointing at the other client, in
+                                // either direction.
+                                bool estComparant = fiche != null && ficheConjoint != null
                                     && fiche.TypeComparution == TypeComparution.Comparant
-                                    && ((fiche.Num == c1.Num && fiche.ConjointNum == c2.Num)
-                                    || (fiche.Num == c2.Num && fiche.ConjointNum == c1.Num));
+                                    && ficheConjoint.TypeComparution == TypeComparution.Comparant
+                                    && (fiche.ConjointNum == c2.Num || ficheConjoint.ConjointNum == c1.Num);
                                 if (estComparant)
                                 {
                                     //Ils doivent être comparants tous les 2 pour prendre en charge la règle 219
