@@ -153,7 +153,8 @@ namespace ZalsaRen.WinNotaires.Business
         /// </summary>
         public static decimal GetRepertNumFromActNum(decimal actNum)
         {
-            DatabaseCriteria crit = new DatabaseCriteria(CriteriaOptimizeMode.NoCount, CriteriaFetchOptions.NoCountNoObjectAllFields);
+            // The full fetch, as NoCountNoObjectAllFields reads REP_NUMC alone and Num would stay 0.
+            DatabaseCriteria crit = new DatabaseCriteria(CriteriaOptimizeMode.NoCount, default(CriteriaFetchOptions));
             crit.AddFilter("ACT_NUM", actNum);
             Repert obj = new Repert();
             if (obj.Open(crit))
