@@ -434,9 +434,9 @@ namespace ZalsaRen.WinNotaires.Business
 
             if (base.Save())
             {
-                // A null list (never read) is treated like an empty one. Every stored link for
-                // that side is reloaded and deleted, so saving without reading the list clears it.
-                if (_imeublesFondsServants == null || !_imeublesFondsServants.Any())
+                // A null list (never read) leaves the stored links as they are. An empty list means
+                // every stored link for that side is reloaded and deleted.
+                if (_imeublesFondsServants != null && !_imeublesFondsServants.Any())
                 {
                     var imm = ImmeublesServitude.GetImmeublesGreves(this, 2);
                     if (imm != null)
@@ -455,7 +455,7 @@ namespace ZalsaRen.WinNotaires.Business
 
 
                 // Same rule for the dominant side, with side value 1.
-                if (_imeublesFondsDominants == null || !_imeublesFondsDominants.Any())
+                if (_imeublesFondsDominants != null && !_imeublesFondsDominants.Any())
                 {
                     var imm = ImmeublesServitude.GetImmeublesGreves(this, 1);
                     if (imm != null)
