@@ -296,8 +296,7 @@ namespace ZalsaRen.WinNotaires.Business.Servitudes
 					}
 					else
 					{
-						// First() throws if FromActe returns no client for this owner.
-						Client clientFull = ClientCollection.FromActe(actNum, null, new ArrayList { proprietaire.Num }, false).First();
+						Client clientFull = ClientCollection.FromActe(actNum, null, new ArrayList { proprietaire.Num }, false).FirstOrDefault();
 						// Only Ca_Conjoint 3 with a linked spouse is drafted as a couple.
 						if (clientFull != null && clientFull.Ca_Conjoint == 3
 							&& clientFull.Ca_NumConjoint > 0)
@@ -356,7 +355,7 @@ namespace ZalsaRen.WinNotaires.Business.Servitudes
 
 		private static void RedacProprietaireFondDominant(WinnotTextBuilder sb, Client client, bool isConstitutionServitude, decimal numeroActe)
 		{
-			Client clientFull = ClientCollection.FromActe(numeroActe, null, new ArrayList { client.Num }, false).First();
+			Client clientFull = ClientCollection.FromActe(numeroActe, null, new ArrayList { client.Num }, false).FirstOrDefault();
 			if (clientFull != null) client = clientFull;
 
 			sb.Append("@DS");
@@ -467,9 +466,7 @@ namespace ZalsaRen.WinNotaires.Business.Servitudes
 			foreach (Client proprietaire in bien.Proprietaires)
 			{
 				if (i > 0) sb.Append(" et ");
-				// First() throws if no client is returned; the null check only covers a null
-				// element.
-				Client clientFull = ClientCollection.FromActe(numeroActe, null, new ArrayList { proprietaire.Num }, false).First();
+				Client clientFull = ClientCollection.FromActe(numeroActe, null, new ArrayList { proprietaire.Num }, false).FirstOrDefault();
 				sb.Append(clientFull != null ? RedactionClient.RedigerComparution(clientFull) : RedactionClient.RedigerComparution(proprietaire));
 
 				++i;
