@@ -423,8 +423,8 @@ base.DB_String(fex, "CONVERSID", ref _conversid, 40, true);
                     pathRelative = destFile;
 
                 // Request flows stay in the source folder. Every other type is moved, meaning
-                // copied and then deleted.
-                if(TypeFlux != TeleactesTypeFlux.Requete )
+                // copied and then deleted, unless it is already in its archive place.
+                if(TypeFlux != TeleactesTypeFlux.Requete && !fluxPath.Equals(destFile))
                     File.Delete(fluxPath);
          
                 fluxCopied = true;
