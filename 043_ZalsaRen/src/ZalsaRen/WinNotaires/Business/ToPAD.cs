@@ -440,14 +440,18 @@ namespace ZalsaRen.WinNotaires.Business
         {
             get
             {
-                // Uses the first two characters of the postal code rather than CodeDepartement, so
-                // for "20000" it gives "20" followed by the commune code where
-                // CodeInseeFromCodeDepartementAndCodeCommune gives "2A" followed by it.
+                // Uses the first two characters of the postal code rather than CodeDepartement,
+                // except in Corsica where "20000" gives "2A" followed by the commune code.
                 if (string.IsNullOrEmpty(CodePostal) || CodePostal.Length < 2)
                 {
                     return string.Empty;
                 }
-                return CodePostal.Substring(0, 2) + CodeCommune;
+                string dep = CodePostal.Substring(0, 2);
+                if (dep == "20" && CodePostal.Trim().Length >= 3)
+                {
+                    dep = DepartementFromCodePostal(CodePostal);
+                }
+                return dep + CodeCommune;
             }
         }
 
