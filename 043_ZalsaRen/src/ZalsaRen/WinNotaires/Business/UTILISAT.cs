@@ -278,7 +278,7 @@ namespace ZalsaRen.WinNotaires.Business
                 if (this._ut_previsu != value)
                 {
                     this._ut_previsu = value;
-                    this.NotifyPropertyChanged("Utprevisu");
+                    this.NotifyPropertyChanged("Previsualisation");
                 }
             }
         }
