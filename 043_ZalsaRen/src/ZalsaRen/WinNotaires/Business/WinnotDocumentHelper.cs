@@ -116,6 +116,7 @@ namespace ZalsaRen.WinNotaires.Business
             else if (Directory.Exists(source))
             {
                 //create all of the directories
+                Directory.CreateDirectory(dest);
                 foreach (string dirPath in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
                     Directory.CreateDirectory(dest + dirPath.Substring(source.Length));
                 
