@@ -697,6 +697,7 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
             sdes.Append(Environment.NewLine);
             // Redaction de l'assiette cadastrale du dernier Edd modificatif
             if (inclureAssietteCadastrale
+                && lastEddModificatif != null
                 && edd.Id == lastEddModificatif.Id
                 && edd.CadastresConstituants != null && edd.CadastresConstituants.Any())
             {
