@@ -179,12 +179,12 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
                     // On ajoute toujours la ligne d'entête à la première itération
                     if (lotListForEfr != null && lotListForEfr.Count > 0)
                     {
-                        // Lots of type Lot are called "volume" here, and any other mix is called
-                        // "lot"; the plural follows the count, e.g. 3 lots give "Concernant les
-                        // volumes ".
-                        bool allLot = lotListForEfr.All(l => l.TypeLot == TypeLot.Lot);
+                        // Lots of type Lot or Rcp are called "lot" here, and any other mix is
+                        // called "volume"; the plural follows the count, e.g. 3 lots give
+                        // "Concernant les lots ".
+                        bool allLot = lotListForEfr.All(l => l.TypeLot == TypeLot.Lot || l.TypeLot == TypeLot.Rcp);
 
-                        string ntype = allLot ? "volume" : "lot";
+                        string ntype = allLot ? "lot" : "volume";
 
                         bool plural = lotListForEfr.Count() > 1;
 
