@@ -145,7 +145,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 							else 
 								a = 0;
 							Color c2 = Color.FromArgb(a, defColor);
-							retBmp.SetPixel(x, y, c);
+							retBmp.SetPixel(x, y, c2);
 						}
 						else if (colorMode == SmoothImageMode.GrayAsAlpha) {
 							// The grey level of each pixel becomes its opacity and the colour is
@@ -193,7 +193,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 		public static void DrawSmoothImage(Graphics g, Image img, Rectangle rect, Color defColor, SmoothImageMode colorMode)
 		{
 			if (img == null) return;
-			Bitmap bimp = new Bitmap(img);
+			using (Bitmap bimp = new Bitmap(img))
 			using (Bitmap retBmp = new Bitmap(bimp.Width, bimp.Height))
 			{
 				for (int x = 0; x < bimp.Width; x++)
@@ -219,7 +219,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 							else 
 								a = 0;
 							Color c2 = Color.FromArgb(a, defColor);
-							retBmp.SetPixel(x, y, c);
+							retBmp.SetPixel(x, y, c2);
 						}
 						else if (colorMode == SmoothImageMode.GrayAsAlpha) {
 							// Same alpha-from-grey rule as CreateSmoothImage. A luminance of 128
