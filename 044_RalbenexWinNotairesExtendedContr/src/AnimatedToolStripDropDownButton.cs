@@ -230,6 +230,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
                 if (_itemCount != value)
                 {
                     _itemCount = value;
+                    Invalidate();
                 }
             }
         }

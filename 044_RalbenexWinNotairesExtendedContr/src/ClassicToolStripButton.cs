@@ -215,7 +215,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 				if (_itemCount != value)
 				{
 					_itemCount = value;
-
+					Invalidate();
 				}
 			}
 		}
