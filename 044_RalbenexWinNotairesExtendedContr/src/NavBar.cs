@@ -290,6 +290,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
                         // Rectangle.Contains then never matches, so mouse handling ignores the
                         // item until the next paint places it.
                         item.Rect = new System.Drawing.Rectangle(-1, -1, -1, -1);
+                        nNb++;
                         continue;
                     }
                     System.Drawing.Image image = (System.Drawing.Image)item.GetImage();
