@@ -96,6 +96,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 				SetupItem(item);
 				item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
 				item.TextImageRelation = TextImageRelation.ImageAboveText;
+				item.Click -= new EventHandler(item_Click);
 				item.Click += new EventHandler(item_Click);
 			}
 		}
