@@ -265,11 +265,14 @@ namespace Ralbenex.WinNotaires.Mail.Data
     {
       get
       {
-        // The stored date is shifted by the parsed Heure. For example, a stored date at midnight
+        // A stored date at midnight is shifted by the parsed Heure. For example, a stored date at midnight
         // with Heure "14:05" gives 14:05 that day.
         var date = this._mes_date;
-        date = date.AddHours(this.HeureHeure);
-        date = date.AddMinutes(this.HeureMinute);
+        if (date.TimeOfDay == TimeSpan.Zero)
+        {
+          date = date.AddHours(this.HeureHeure);
+          date = date.AddMinutes(this.HeureMinute);
+        }
         return date;
       }
 
@@ -930,7 +933,7 @@ namespace Ralbenex.WinNotaires.Mail.Data
           continue;
         }
 
-        var messageBody = System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(msg.Corps));
+        var messageBody = msg.Base64 ? System.Text.Encoding.Default.GetString(System.Convert.FromBase64String(msg.Corps)) : msg.Corps;
         if (messageBody.EqualsIgnoreCase(mapiMessage.Text))
         {
           return true;
