@@ -147,13 +147,14 @@ namespace Ralbenex.WinNotaires.Mail.Data {
   }
 
   /// <summary>
-  /// Loads the record lazily with default criteria. The instance is stored in _cache before Open
-  /// runs, so if Open throws, the partially filled object stays cached.
+  /// Loads the record lazily with default criteria. The instance is stored in _cache only after Open
+  /// succeeds, so if Open throws, nothing is cached and the next call tries again.
   /// </summary>
   internal static ParametresEtude GetParametres() {
    if (_cache == null) {
-    _cache = new ParametresEtude();
-    _cache.Open(new DatabaseCriteria());
+    var parametres = new ParametresEtude();
+    parametres.Open(new DatabaseCriteria());
+    _cache = parametres;
    }
    return _cache;
   }

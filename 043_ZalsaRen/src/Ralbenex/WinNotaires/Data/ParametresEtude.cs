@@ -202,12 +202,13 @@ namespace Ralbenex.WinNotaires.Data
 
         internal static ParametresEtude GetParametres()
         {
-            // The instance is stored in the cache before Open runs. If Open throws, later calls
-            // return that partly loaded object instead of retrying.
+            // The instance is stored in the cache only after Open succeeds. If Open throws, nothing
+            // is cached and the next call tries again.
             if (_cache == null)
             {
-                _cache = new ParametresEtude();
-                _cache.Open(new DatabaseCriteria());
+                var parametres = new ParametresEtude();
+                parametres.Open(new DatabaseCriteria());
+                _cache = parametres;
             }
             return _cache;
         }

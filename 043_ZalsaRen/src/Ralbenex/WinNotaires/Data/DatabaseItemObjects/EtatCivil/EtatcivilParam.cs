@@ -44,8 +44,9 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.EtatCivil
         {
             if(_cache == null)
             {
-                _cache = new EtatcivilParam();
-                _cache.Open(new DatabaseCriteria());
+                var parametres = new EtatcivilParam();
+                parametres.Open(new DatabaseCriteria());
+                _cache = parametres;
             }
             return _cache;
         }
