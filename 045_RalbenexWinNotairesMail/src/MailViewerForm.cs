@@ -140,6 +140,7 @@ namespace Ralbenex.WinNotaires.Mail
             }
 
             content = CorrigerCheminImage(content);
+            content = SupprimerContenuActif(content);
 
             string fileName = content.StartsWith("MIME", true, CultureInfo.CurrentCulture) ?
                         Files.SaveFluxHtmlAsMhtDefaultEncoding(content, WinnotDB.RepertoireTemporaire)
@@ -213,6 +214,16 @@ namespace Ralbenex.WinNotaires.Mail
 
         }
         #endregion
+
+        private static string SupprimerContenuActif(string html)
+        {
+            html = Regex.Replace(html, @"<(script|iframe|frame|object|embed|applet)\b[\s\S]*?</\1\s*>", "", RegexOptions.IgnoreCase);
+            html = Regex.Replace(html, @"</?(script|iframe|frame|frameset|object|embed|applet)\b[^>]*>", "", RegexOptions.IgnoreCase);
+            // Event attributes and script URLs are removed inside tags only, so the mail's text stays as written.
+            return Regex.Replace(html, @"<[a-z](?:[^>""']|""[^""]*""|'[^']*')*>", balise =>
+                Regex.Replace(Regex.Replace(balise.Value, @"\s+on[a-z]+\s*=\s*(""[^""]*""|'[^']*'|[^\s>]+)", " ", RegexOptions.IgnoreCase),
+                    @"(java|vb)script\s*:", "", RegexOptions.IgnoreCase), RegexOptions.IgnoreCase);
+        }
 
         private string CorrigerCheminImage(string text)
         {
