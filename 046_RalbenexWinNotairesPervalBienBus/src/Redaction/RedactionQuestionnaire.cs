@@ -786,11 +786,17 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Redaction
         /// </summary>
         private static void WriteElementCommunsClients(WordDocument doc, Client[] clients)
         {
+            var slotsUtilises = new bool[3];
+
             foreach (var client in clients)
             {
-                // The field slot is chosen by sex alone: men fill the fields suffixed 1, women
-                // those suffixed 2.
+                // The field slot is chosen by sex: men fill the fields suffixed 1, women those
+                // suffixed 2; when that slot is already taken, the other slot is used.
                 var index = client.IsHomme ? 1 : 2;
+
+                if (slotsUtilises[index]) index = 3 - index;
+
+                slotsUtilises[index] = true;
 
                 WriteClientFromIndex(doc, client, index);
             }
