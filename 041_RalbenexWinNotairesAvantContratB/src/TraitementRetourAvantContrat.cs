@@ -54,8 +54,16 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 				string filePath = Path.Combine(WinnotestParametresIni.RepertoireTemporaire, Path.GetFileName(soapFile));
 				File.Copy(soapFile, filePath, true);
 				XDocument xDoc;
-				using (XmlReader reader = XmlReader.Create(filePath, ParametresLectureXml()))
-					xDoc = XDocument.Load(reader);
+				try
+				{
+					using (XmlReader reader = XmlReader.Create(filePath, ParametresLectureXml()))
+						xDoc = XDocument.Load(reader);
+				}
+				catch (XmlException)
+				{
+					// A file that is not well-formed is skipped, like malformed content below.
+					continue;
+				}
 				XNamespace xmlns = "http://planete.notaires.fr";
 				string content = string.Empty;
 				XDocument xDocContent = null;
@@ -101,6 +109,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
 				// Returns -1 when the outgoing message id is absent or not made of three parts.
 				int numeroDocument = GetNumeroDocument(xDocContent);
+				bool retourFichier = true;
 
 				if (numeroDocument != -1)
 				{
@@ -110,16 +119,15 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 						switch (typeFlux)
 						{
 							case AvantContratFluxRetourType.Integration:
-								// Once retour is false, the && short-circuits, so no later file of
-								// this pass is processed. The loop still runs and deletes no more
-								// temporary copies.
-								retour = retour && TraitementAR(ac, xDocContent, soapFile);
+								// Each file's result is kept separately, so a failure does not
+								// stop the handling of later files.
+								retourFichier = TraitementAR(ac, xDocContent, soapFile);
 								break;
 							case AvantContratFluxRetourType.Negatif:
-								retour = retour && TraitementATN(ac, xDocContent, soapFile);
+								retourFichier = TraitementATN(ac, xDocContent, soapFile);
 								break;
 							case AvantContratFluxRetourType.DemandeDeRenseignementsComplementaires:
-								retour = retour && TraitementDRC(ac, xDocContent, soapFile);
+								retourFichier = TraitementDRC(ac, xDocContent, soapFile);
 								break;
 							default:
 								// Moves to the next file before the deletion below.
@@ -128,8 +136,9 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 					}
 				}
 				// Also reached when the id or the agreement is not found, so those copies are
-				// deleted while retour is still true.
-				if (retour) File.Delete(filePath);
+				// deleted.
+				if (retourFichier) File.Delete(filePath);
+				retour = retour && retourFichier;
 			}
 
 			return retour;

@@ -45,8 +45,16 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 // passed on to the history step.
                 File.Copy(soapFile, tmpPath, true);
                 XDocument xDocSoap;
-                using (XmlReader reader = XmlReader.Create(tmpPath, ParametresLectureXml()))
-                    xDocSoap = XDocument.Load(reader);
+                try
+                {
+                    using (XmlReader reader = XmlReader.Create(tmpPath, ParametresLectureXml()))
+                        xDocSoap = XDocument.Load(reader);
+                }
+                catch (XmlException)
+                {
+                    // le xml est malformé : on passe au flux suivant
+                    continue;
+                }
 
                 string xmlCdataContent = string.Empty;
                 XDocument xDoc = null;
@@ -99,6 +107,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 // -1 means the identifier is missing or not in the expected form; the file is then
                 // ignored, but its temporary copy is deleted.
                 int docNumber = GetNumeroDocument(xDoc);
+                bool retFichier = true;
                 if (docNumber != -1)
                 {
                     DepotPerval dp = DepotPerval.Load(docNumber);
@@ -108,16 +117,15 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                         switch (typeFlux)
                         {
                             case FluxRetourPerval.Integration:
-                                // Because of short-circuiting, once one handler fails, the
-                                // handlers for all later files are never called and no more
-                                // temporary copies are deleted.
-                                retval = retval && TraitementARPerval(dp, xDoc, soapFile);
+                                // Each file's result is kept separately, so a failure does not
+                                // stop the handling of later files.
+                                retFichier = TraitementARPerval(dp, xDoc, soapFile);
                                 break;
                             case FluxRetourPerval.Negatif:
-                                retval = retval && TraitementATNPerval(dp, xDoc, soapFile);
+                                retFichier = TraitementATNPerval(dp, xDoc, soapFile);
                                 break;
                             case FluxRetourPerval.DemandeDeRenseignementsComplementaires:
-                                retval = retval && TraitementDRCPerval(dp, xDoc, soapFile);
+                                retFichier = TraitementDRCPerval(dp, xDoc, soapFile);
                                 break;
 
                             case FluxRetourPerval.Indetermine:
@@ -130,8 +138,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Business.Retour
                 }
 
                 // Traitement terminé, suppression des fichiers temporaires
-               if (retval)
+               if (retFichier)
                     File.Delete(tmpPath);
+                retval = retval && retFichier;
             } // foreach
 
             return retval;
