@@ -43,7 +43,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
                     List<Cadastre> processedCads = new List<Cadastre>();
                     // For each constituent lot, the latest modifying EDD of its volumes supplies
                     // the common-part parcels.
-                    IEnumerable<Edd> cadastreOfLots = edd.LotsConstituants.Select(o => o.EDDVolumes.GetLastEddModificatif());
+                    IEnumerable<Edd> cadastreOfLots = edd.LotsConstituants.Select(o => o.EDDVolumes.GetLastEddModificatif()).Where(e => e != null);
                     foreach (Edd eddlot in cadastreOfLots)
                     {
                         foreach (Cadastre c in eddlot.CadastresConstituants)
