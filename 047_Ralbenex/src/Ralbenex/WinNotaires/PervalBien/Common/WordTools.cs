@@ -87,9 +87,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
             if (srcDoc.InlineShapes == null)
                 return;
 
-            // Deleting while enumerating the live COM collection can shift the items that follow,
-            // so adjacent pictures may not all be visited in one pass.
-            foreach (Microsoft.Office.Interop.Word.InlineShape item in srcDoc.InlineShapes)
+            // The shapes are copied to a list first, so deleting one does not shift the items
+            // still to be visited.
+            foreach (Microsoft.Office.Interop.Word.InlineShape item in srcDoc.InlineShapes.Cast<Microsoft.Office.Interop.Word.InlineShape>().ToList())
             {
                 // Only embedded pictures are removed; linked pictures, charts and OLE objects keep
                 // their type and stay.
@@ -208,9 +208,9 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
                     {
                         if (descendant.Value.Contains(pattern, StringComparison.InvariantCultureIgnoreCase))
                         {
-                            // Paragraphs holding a FORMTEXT field code are left untouched, since
-                            // their field values were already masked in the form-field step.
-                            if (!structMatch.Descendants(ns + "instrText").Any(o => o.Value.Contains("FORMTEXT")))
+                            // Text inside a FORMTEXT field result is left untouched, since
+                            // field values were already masked in the form-field step.
+                            if (!IsInFormTextField(structMatch, descendant, ns))
                             {
                                 // The pattern is escaped so names with dots or brackets are
                                 // matched literally, ignoring case, e.g. "martin" in "MARTIN"
@@ -222,6 +222,21 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
                     }
                 }
             }
+        }
+
+        private static bool IsInFormTextField(XElement paragraph, XElement text, XNamespace ns)
+        {
+            var inFormText = false;
+            foreach (var run in paragraph.Descendants(ns + "r"))
+            {
+                if (run == text.Parent)
+                    return inFormText;
+                if (run.Descendants(ns + "instrText").Any(o => o.Value.Contains("FORMTEXT")))
+                    inFormText = true;
+                else if (run.Elements(ns + "fldChar").Any(o => (string)o.Attribute(ns + "fldCharType") == "end"))
+                    inFormText = false;
+            }
+            return inFormText;
         }
 
         /// <summary>
