@@ -56,12 +56,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
                 {
                     reader.Serialize(sw, itemsCommunes);
                 }
-            }
-            catch { }
-            finally
-            {
                 ret = true;
             }
+            catch { }
 
             return ret;
         }
