@@ -49,6 +49,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             }
             catch
             {
+                return false;
             }
             finally
             {
@@ -76,6 +77,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             }
             catch
             {
+                return false;
             }
             finally
             {
@@ -121,7 +123,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
                 // Built once from GetAllPays and reused until LoadFromJSonFile resets it.
                 if (listPaysCasier == null)
-                    listPaysCasier = new List<PaysCasierViewModel>(GetAllPays().Select(p => new PaysCasierViewModel(p)));
+                {
+                    List<PaysCasier> allPays = GetAllPays();
+                    if (allPays == null)
+                        return new List<PaysCasierViewModel>();
+                    listPaysCasier = new List<PaysCasierViewModel>(allPays.Select(p => new PaysCasierViewModel(p)));
+                }
 
                 return listPaysCasier;
             }
