@@ -37,9 +37,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 				depot.ActeVenteSigne = String.Empty;
 
 				// The seal and signature images must be in the text before the flux is serialized,
-				// because the serialized text is what gets signed. The result of CanSign is not
-				// checked here.
-				GetImagesSignature(depot, evt);
+				// because the serialized text is what gets signed. Signing stops if CanSign
+				// refuses.
+				if (!GetImagesSignature(depot, evt))
+					return false;
 
 				// fluxComplet is false here, so only the attestation text part is produced for the
 				// notary's signature.

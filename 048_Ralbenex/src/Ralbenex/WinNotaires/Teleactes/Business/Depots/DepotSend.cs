@@ -501,7 +501,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                     if ((int)inscription.Etat < (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.EnAttenteInscription)
                         return "";
 
-                    InscriptionHypothecaire.GetImagesSignature(inscription, evt);
+                    if (!InscriptionHypothecaire.GetImagesSignature(inscription, evt))
+                        return "";
                     resultat = InscriptionHypothecaire.GetInscription(inscription, id);
 
                     string idInscription = "texteInscription" + id;
