@@ -322,6 +322,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // Audit filings never need valid extracts.
             if (TypeDeDepot == TypeDepot.Audit) return true;
 
+            if (_depotActeDeVente.ExtraitM1Collection == null) return true;
             foreach (ExtraitM1 m1 in _depotActeDeVente.ExtraitM1Collection)
                 if (!m1.RGModele1NonExpire() && Etat <= EtatDepot.SignePostComptable) return false;
             return true;
@@ -334,6 +335,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // ExtraitM1Valides.
             if (TypeDeDepot == TypeDepot.Audit) return true;
 
+            if (_depotActeDeVente.ExtraitM1Collection == null) return false;
             foreach (ExtraitM1 m1 in _depotActeDeVente.ExtraitM1Collection)
                 if (m1.EtraitM1ExpireDans15Jours()) return true;
             return false;
