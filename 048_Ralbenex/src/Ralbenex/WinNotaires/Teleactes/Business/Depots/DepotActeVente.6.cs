@@ -86,10 +86,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
                 // Rechercher si le cédant a bien été saisi
                 var bFound = false;
-                // bFound is never reset between sellers, so once one seller matches, the following
-                // sellers of the same declaration are not checked.
+                // bFound is reset for each seller, so every seller of the declaration is checked.
                 foreach (var sIdent in liImmeurlesVendeur)
                 {
+                    bFound = false;
                     foreach (var strings in sourceDictionaries)
                     {
                         if (strings[0] == sImmeubleId && strings[1] == sIdent)
