@@ -335,10 +335,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                         System.IO.File.Delete(fichier);
                         System.IO.File.AppendAllText(fichier, xml);
 
-                        // If SaveDocument or Save returns false here, execution falls through to
-                        // the plain _depotBDD.Save() below, outside the try block.
-                        if (_depotBDD.SaveDocument())
-                            if (_depotBDD.Save())
+                        // If SaveDocument returns false, the save reports failure. If Save returns
+                        // false here, execution falls through to the plain _depotBDD.Save() below,
+                        // outside the try block.
+                        if (!_depotBDD.SaveDocument())
+                            return false;
+                        if (_depotBDD.Save())
                             {
                                 _docaactBDD.Save();
                                 MarkClean();
