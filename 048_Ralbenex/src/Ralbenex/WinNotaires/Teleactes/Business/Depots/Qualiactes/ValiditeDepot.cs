@@ -611,12 +611,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
             IEnumerable<XElement> qualCH = null;
             try
             {
-                // The name tests on "cliqualite" and "clinom" target the same attribute, so this
-                // filter can match no field and the clause check below is then skipped.
-                qualCH = pmClients.Attributes().Where(a => a.Name == "role" && role.Contains(a.Value)).Select(xElt => xElt.Parent).Descendants("field").
-                   Where(xElt => xElt.Attribute("name").Value.EqualsIgnoreCase("cliqualite") && !xElt.Attribute("value").Value.EqualsIgnoreCase("commune")
+                // Legal-entity clients whose quality is not "commune" and whose name is not "etat"
+                // require the clause check below.
+                qualCH = pmClients.Attributes().Where(a => a.Name == "role" && role.Contains(a.Value)).Select(xElt => xElt.Parent).
+                   Where(xClient => !xClient.Descendants("field").Any(xElt => xElt.Attribute("name").Value.EqualsIgnoreCase("cliqualite") && xElt.Attribute("value").Value.EqualsIgnoreCase("commune"))
                       &&
-                      xElt.Attribute("name").Value.EqualsIgnoreCase("clinom") && !xElt.Attribute("value").Value.EqualsIgnoreCase("etat")
+                      !xClient.Descendants("field").Any(xElt => xElt.Attribute("name").Value.EqualsIgnoreCase("clinom") && xElt.Attribute("value").Value.EqualsIgnoreCase("etat"))
                    );
             }
             catch(Exception)
