@@ -437,13 +437,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             {
                 try
                 {
-                    _fluxRetourXmlPdf = ZalsaRen.Common.strings.DecodeBase64(_fluxRetourXmlPdf);
+                    return ZalsaRen.Common.strings.DecodeBase64(_fluxRetourXmlPdf);
                 }
                 catch (Exception)
                 {
-                    _fluxRetourXmlPdf = "";
+                    return "";
                 }
-                return _fluxRetourXmlPdf;
             }
 
             // The value is stored Base64-encoded and decoded again on read.
@@ -488,7 +487,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
             }
             set
             {
-                if (!this._collectionMentions.Equals(value))
+                if (!object.Equals(this._collectionMentions, value))
                 {
                     _collectionMentions = value;
                 }
@@ -1073,7 +1072,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil
                 // Si la demande concerne le conjoint et si on indique pas la date de l'événement ni son lieu, il ne faut pas le conjoint
                 if (string.IsNullOrEmpty(ret?.Evenement?.DateEvenement?.Annee) && string.IsNullOrEmpty(ret?.Evenement?.Lieu?.Libelle_commune) && client.Situation == ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Veuf)
                 {
-                    ret.TitulaireCollection = null;
+                    if (ret.TitulaireConjoint != null)
+                        ret.TitulaireCollection.Remove(ret.TitulaireConjoint);
                 }
             }
             // The context string has the form dossier-acte-document-account, each part trimmed.
