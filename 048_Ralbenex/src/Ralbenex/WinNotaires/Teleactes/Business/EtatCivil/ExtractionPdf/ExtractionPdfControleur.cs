@@ -324,17 +324,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
             DemandeVA demandeVA = ConvertDemandeEtatCiviltoDemandeVA(demandeEtatCivil);
 
             // Each comparison overwrites listeDifferences, so it holds only the differences of the
-            // last comparison made. The spouse is compared only when the response has one.
+            // last comparison made. The spouse is compared only when both the request and the
+            // response have one.
             bool isIdentique = demandeVA.Titulaire1.EstIdentique(reponseVA.Titulaire, out listeDifferences, false);
-            if (isIdentique && reponseVA.Conjoint != null)
+            if (isIdentique && reponseVA.Conjoint != null && demandeVA.Titulaire2 != null)
                 isIdentique = demandeVA.Titulaire2.EstIdentique(reponseVA.Conjoint, out listeDifferences, false);
             if (isIdentique)
                 isIdentique = reponseVA.Mentions != null && reponseVA.Mentions.Count == 0;
             return isIdentique;
         }
         /// <summary>
-        /// The spouse result overwrites the holder result, so a holder mismatch is lost when the
-        /// spouse matches. All differences still gather in collCompar.
+        /// The result is false when either the holder or the spouse differs. All differences
+        /// still gather in collCompar.
         /// </summary>
         public static bool ReponseEstIdentiqueWinNot(DemandeEtatCivil demandeEtatCivil, ExtractionReponseVA reponseVa, ref CollectionComparaisonElement collCompar)
         {
@@ -356,7 +357,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
                 clientWinnot = ZalsaRen.WinNotaires.Business.Client.GetClient(demandeEtatCivil.TitulaireConjoint.NumeroClientWinNot);
                 if (clientWinnot != null)
                 {
-                    estIdentiqueWinNot = EstIdentiqueWinNot(reponseVa.Conjoint, clientWinnot, ref collCompar, 2, reponseVa);
+                    estIdentiqueWinNot = EstIdentiqueWinNot(reponseVa.Conjoint, clientWinnot, ref collCompar, 2, reponseVa) && estIdentiqueWinNot;
                 }
             }
 
@@ -390,11 +391,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
             if (demandeEtatCivil.VersionEtatCivil == EnumVersionFormat.A5Demande)
             {
                 string dateEvenement = "";
-                // The event date is built as "day/month/year", or only the year when no day is
-                // given. Convert.ToDateTime on a year alone, such as "1980", may throw under the
-                // current culture.
+                // The event date is built as "day/month/year"; a missing day or month is taken
+                // as the first one.
                 if (!string.IsNullOrEmpty(demandeEtatCivil.Evenement.DateEvenement.Jour))
                     dateEvenement = demandeEtatCivil.Evenement.DateEvenement.Jour + "/" + demandeEtatCivil.Evenement.DateEvenement.Mois + "/";
+                else
+                    dateEvenement = "1/" + (string.IsNullOrEmpty(demandeEtatCivil.Evenement.DateEvenement.Mois) ? "1" : demandeEtatCivil.Evenement.DateEvenement.Mois) + "/";
                 dateEvenement += demandeEtatCivil.Evenement.DateEvenement.Annee;
                 if (demandeEtatCivil.QualificationDemande.TypeActe == TypeActeEC.VAM)
                 {
@@ -772,7 +774,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
                 AddDifference(prefix + "Code Département Naissance", codeDepartement, personne.CodeDepartementNaissance, true, libelleClient, ref collComparaison, personneWinNot.Num, "Departement");
             }
 
-            if (personne.PaysNaissance.ToUpper().Trim().SupprimerAccents() != personneWinNot.PaysNaissance.ToUpper().Trim().SupprimerAccents())
+            if ((personne.PaysNaissance ?? "").ToUpper().Trim().SupprimerAccents() != (personneWinNot.PaysNaissance ?? "").ToUpper().Trim().SupprimerAccents())
             {
                 entitesIdentiques = false;
                 AddDifference(prefix + "Pays Naissance", personneWinNot.PaysNaissance, personne.PaysNaissance, false, libelleClient, ref collComparaison, personneWinNot.Num, "PaysNaissance");
@@ -1018,7 +1020,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
            ZalsaRen.WinNotaires.Business.Client client, ExtractionReponseVA reponseVA)
         {
             string firstname = "";
-            PersonneType parent = new PersonneType();
+            PersonneType parent = new TitulaireTypeV5();
             // mise en place du nom
             ((TitulaireTypeV5)(parent)).Nom = client.Particule + " " + client.Nom;
             firstname = ((TitulaireTypeV5)(parent)).Nom.Trim();
