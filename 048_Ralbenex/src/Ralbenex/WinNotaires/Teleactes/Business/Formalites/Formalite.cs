@@ -11,7 +11,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 	/// <summary>
 	/// Représente une formalité.
 	/// </summary>
-	public class Formalite {
+	public class Formalite : INotifyPropertyChanged {
 	    #region Attributs
 
 		/// <summary>
@@ -456,7 +456,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 		}
 
 		/// <summary>
-		/// Crée et enregistre une formalité de radiation à partir de la radiation et de son acte ; null si l'acte est introuvable.
+		/// Crée et enregistre une formalité de radiation à partir de la radiation et de son acte ; null si l'acte est introuvable ou si la formalité n'a pu être enregistrée.
 		/// </summary>
 		public static Formalite CreateFormalite(Radiat radiation, bool isTotale) {
             if (radiation == null)
@@ -498,7 +498,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
                 result.DateDepot = DateTime.Now;
                 result.Dematerialisee = true;
 
-                result.Save();
+                if (!result.Save())
+                    return null;
 
                 // This link from the source record to the filing is what GetFormaliteForProroLiee
                 // follows later. It is written only after the filing has its number.
@@ -512,7 +513,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 		}
         
 		/// <summary>
-		/// Crée et enregistre une formalité de publication à partir du dépôt et de son acte ; null si l'acte est introuvable.
+		/// Crée et enregistre une formalité de publication à partir du dépôt et de son acte ; null si l'acte est introuvable ou si la formalité n'a pu être enregistrée.
 		/// </summary>
         public static Formalite CreateFormalite(Depot depot)
         {
@@ -547,7 +548,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
                 result.DateDepot = DateTime.Now;
                 result.Dematerialisee = true;
 
-                result.Save();
+                if (!result.Save())
+                    return null;
 
                 depot.ForNum = result.NumeroFormalite;
                 depot.Save();
@@ -559,7 +561,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
         }
 
 		/// <summary>
-		/// Crée et enregistre une formalité d'inscription à partir de l'inscription et de son acte ; null si l'acte est introuvable.
+		/// Crée et enregistre une formalité d'inscription à partir de l'inscription et de son acte ; null si l'acte est introuvable ou si la formalité n'a pu être enregistrée.
 		/// </summary>
         public static Formalite CreateFormalite(Inscript inscription)
         {
@@ -596,7 +598,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
                 result.DateDepot = DateTime.Now;
                 result.Dematerialisee = true;
 
-                result.Save();
+                if (!result.Save())
+                    return null;
 
                 inscription.ForNum = result.NumeroFormalite;
                 inscription.Save();
