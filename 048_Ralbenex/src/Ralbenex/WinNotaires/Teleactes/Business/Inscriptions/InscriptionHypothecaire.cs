@@ -1827,6 +1827,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
                                         if (enCoursReq.CodeSages != CodeSagesCorrigé)
                                             enCoursReq.CodeSages = CodeSagesCorrigé;
                                         requis.Etat = EtatRequis.AttenteSignature;
+                                        enCoursReq.Requisition.Etat = EtatRequis.AttenteSignature;
                                         enCoursReq.Save();
                                     } break;
                             }
