@@ -70,9 +70,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         {
           _prixCessionCorrige = prixCessionCorrige;
           _prixAcquisitionCorrige = prixAcquisitionCorrige;
-          // A case is used only when present, non-zero and not Erreur; otherwise its field is
+          // A case is used only when present and non-zero; otherwise its field is
           // nulled so later code cannot read it.
-          if (partsCaseD != null && partsCaseD.Valeur != decimal.Zero && partsCaseD.Valeur != Resultats.Erreur)
+          if (partsCaseD != null && partsCaseD.Valeur != decimal.Zero)
           {
             _useCaseD = true;
             _partsCaseD = partsCaseD;
@@ -82,7 +82,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             _useCaseD = false;
             _partsCaseD = null;
           }
-          if (partsCaseDA != null && partsCaseDA.Valeur != decimal.Zero && partsCaseDA.Valeur != Resultats.Erreur)
+          if (partsCaseDA != null && partsCaseDA.Valeur != decimal.Zero)
           {
             _useCaseDA = true;
             _partsCaseDA = partsCaseDA;
@@ -92,7 +92,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             _useCaseDA = false;
             _partsCaseDA = null;
           }
-          if (partsCaseE != null && partsCaseE.Valeur != decimal.Zero && partsCaseE.Valeur != Resultats.Erreur)
+          if (partsCaseE != null && partsCaseE.Valeur != decimal.Zero)
           {
             _useCaseE = true;
             _partsCaseE = partsCaseE;
@@ -104,7 +104,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
           }
           // Case C also requires line 61-2 to be empty; with that line filled, C is ignored even
           // when non-zero.
-          if (ligne61_2Vide && partsCaseC != null && partsCaseC.Valeur != decimal.Zero && partsCaseC.Valeur != Resultats.Erreur)
+          if (ligne61_2Vide && partsCaseC != null && partsCaseC.Valeur != decimal.Zero)
           {
             _useCaseC = true;
             _partsCaseC = partsCaseC;
@@ -135,8 +135,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             _erreurs.Clear();
               Resultats.SocieteEtrangere.PrixCessionCorrige.Valider(_prixCessionCorrige, _erreurs);
               Resultats.SocieteEtrangere.PrixAcquisitionCorrige.Valider(_prixAcquisitionCorrige, _erreurs);
-              // Only the cases kept by the constructor are validated, which means an Erreur case
-              // was already dropped and cannot fail this check.
+              // Only the cases kept by the constructor are validated, so a kept Erreur case
+              // fails this check.
               if (_useCaseD)
                 Arguments.PartsDroitsSociaux.PartsDegageesCaseD.Valider(_partsCaseD, _erreurs);
               if (_useCaseDA)
