@@ -766,11 +766,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
 						{
 							decimal plusValueNetteImposable =
 								_plusValueImposableNette.Valeur;
-							// A zero net gain is replaced by 1 before the share is applied, so
-							// with a share of 30 the result is 1 * 30 / 100 = 0.3 instead of 0.
-							// Cases A, B and CA have no such substitution.
-							if (plusValueNetteImposable == 0M)
-								plusValueNetteImposable = 1M;
 							_valeur = plusValueNetteImposable * _partDroitSociauxCaseC.Valeur / 100;
 						}
 						else
