@@ -367,7 +367,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             // Exonération sur la plus-value globale
             if (_constantes.ExonerationPlusValueGlobalePSEnabled)
             {
-                PviGlobalePS = new PviGlobalePS(_arguments.Fractions, _constantes.TauxAbattementExceptionnelL47 != decimal.MinValue);
+                PviGlobalePS = new PviGlobalePS(_arguments.Fractions, _constantes.TauxAbattementExceptionnelL97 != decimal.MinValue);
                 if (!PviGlobalePS.IsValid)
                     _erreurs.AddRange(PviGlobalePS.Erreurs);
 
@@ -399,8 +399,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             // sans exonération sur la plus-value globale
             else
             {
-                // This branch tests the line 97 rate constant, while the exemption branch above
-                // tests line 47.
+                // This branch tests the line 97 rate constant, as does the exemption branch
+                // above.
                 PviGlobalePS = new PviGlobalePS(_arguments.Fractions, _constantes.TauxAbattementExceptionnelL97 != decimal.MinValue);
                 if (!PviGlobalePS.IsValid)
                     _erreurs.AddRange(PviGlobalePS.Erreurs);
