@@ -171,12 +171,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             totalCorrections = 0;
             totalAmortissements = 0;
             // Totals are summed over every row of the table, not only the edited one. Every row
-            // must hold a decimal in MontantColonneE and MontantColonneF, because the casts do not
-            // accept DBNull.
+            // must hold a decimal in MontantColonneE, because that cast does not accept DBNull. An
+            // empty MontantColonneF counts as zero.
             foreach (DataRow row1 in TableImmeubleBatis.Rows)
             {
                 totalCorrections += (decimal)row1["MontantColonneE"];
-                totalAmortissements += (decimal)row1["MontantColonneF"];
+                totalAmortissements += row1["MontantColonneF"] == DBNull.Value ? 0 : (decimal)row1["MontantColonneF"];
             }
             Formulaire2048.ImpotSocieteNonResidente.Correction.CorrectionTotale = ArrondiPVI.Round(totalCorrections).ToString();
             Formulaire2048.ImpotSocieteNonResidente.Correction.TotalAmortissements = ArrondiPVI.Round(totalAmortissements).ToString();
@@ -288,7 +288,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         /// <summary>
         /// Copies one edited row of the TCTNRC table into its taxable-base and liquidation fields.
-        /// Lines 13 and 15 both write BaseImposableTauxA, so whichever row changed last sets it.
+        /// Line 13 writes BaseImposableTauxA and line 15 writes BaseImposableTauxB.
         /// </summary>
         private void tableMereTCTNRC_SetValues(DataRowChangeEventArgs e)
         {
@@ -372,7 +372,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             else if (idMere.Equals(idFilleSurtaxeL80))
             {
                 // 15
-                Formulaire2048.TCTNRC.Liquidation.BaseImposableTauxA = CompactString(e.Row["Colonne2"]);
+                Formulaire2048.TCTNRC.Liquidation.BaseImposableTauxB = CompactString(e.Row["Colonne2"]);
             }
             else if (idMere.Equals(idFillePVNetteL50))
             {
