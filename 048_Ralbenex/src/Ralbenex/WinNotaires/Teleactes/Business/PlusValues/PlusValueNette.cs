@@ -63,16 +63,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// </summary>
         private readonly bool _usePrixDeVenteDansActe = true;
         public PlusValueNette(PlusValuesImmo plusValuesImmo, bool usePrixDeVenteDansActe)
+            : this(plusValuesImmo, usePrixDeVenteDansActe, new Calculs2048()) { }
+
+        private PlusValueNette(PlusValuesImmo plusValuesImmo, bool usePrixDeVenteDansActe, ICalculs2048 calculs)
         {
             _usePrixDeVenteDansActe = usePrixDeVenteDansActe;
 
             _plusValuesImmo = plusValuesImmo;
             _formulaire2048 = _plusValuesImmo.Formulaire2048;
             _fractionLinks = new Dictionary<PlusValueFraction, Math.Fraction>();
-            _calculs = new Calculs2048();
+            _calculs = calculs;
 
             // A locked sale builds no arguments and subscribes to nothing, so later edits never
-            // reach the engine. Erreur still works because _calculs is created above.
+            // reach the engine. Erreur still works because _calculs is assigned above.
             if (!_plusValuesImmo.IsLocked)
             {
                 // The order matters. The arguments must be complete before the first Calculer.
@@ -231,7 +234,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         #region Cerfa 2048-M F
         public PlusValueNette(PlusValuesImmo plusValuesImmo, ICalculs2048 calculs)
-            : this(plusValuesImmo)
+            : this(plusValuesImmo, true, calculs)
         {
             _calculs = calculs;
         }
