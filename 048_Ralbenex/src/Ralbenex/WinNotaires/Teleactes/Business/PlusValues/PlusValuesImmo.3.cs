@@ -239,6 +239,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // declaration dated 2014-06-15 fails every test up to the one at 2014-01-01 and
                 // gets Constantes2014_Janvier. A new table must be inserted in date order,
                 // otherwise it cannot be reached.
+                var dateDeclaration = base.Formulaire2048.Liquidation.DateDeclarationDefaultNow;
+                if (dateDeclaration.Year < 1900)
+                    dateDeclaration = DateTime.Now;
                 if (AnneeReferenceCERFA < 2008)
                     return new Constantes2007();
                 if (AnneeReferenceCERFA < 2009)
@@ -249,31 +252,31 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // declaration.
                 if (AnneeReferenceCERFA < 2011)
                     return new Constantes2009_2010();
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2011, 10, 1))
+                if (dateDeclaration < new DateTime(2011, 10, 1))
                     return new Constantes2011_Janvier(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2012, 2, 1))
+                if (dateDeclaration < new DateTime(2012, 2, 1))
                     return new Constantes2011_Octobre(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
                 // Intended as a distinct band between the October 2011 and July 2012 tables, but
                 // this condition repeats the one just above, so any date before 2012-02-01 has
                 // already returned Constantes2011_Octobre and Constantes2012_Fevrier is never
                 // produced by this chain.
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2012, 2, 1))
+                if (dateDeclaration < new DateTime(2012, 2, 1))
                     return new Constantes2012_Fevrier(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2012, 8, 17))
+                if (dateDeclaration < new DateTime(2012, 8, 17))
                     return new Constantes2012_Juillet(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2013, 1, 1))
+                if (dateDeclaration < new DateTime(2013, 1, 1))
                     return new Constantes2012_Août(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2013, 9, 1))
+                if (dateDeclaration < new DateTime(2013, 9, 1))
                     return new Constantes2013_Janvier(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD, base.Formulaire2048.Liquidation.PersonnePhysique_ForceL61L62);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2014, 1, 1))
+                if (dateDeclaration < new DateTime(2014, 1, 1))
                     return new Constantes2013_Septembre(this);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2014, 10, 1))
+                if (dateDeclaration < new DateTime(2014, 10, 1))
                     return new Constantes2014_Janvier(this);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2016, 3, 1))
+                if (dateDeclaration < new DateTime(2016, 3, 1))
                     return new Constantes2014_Octobre(this);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2018, 1, 1))
+                if (dateDeclaration < new DateTime(2018, 1, 1))
                     return new Constantes2016_Mars(this);
-                if (base.Formulaire2048.Liquidation.DateDeclarationDefaultNow < new DateTime(2019, 1, 1))
+                if (dateDeclaration < new DateTime(2019, 1, 1))
                     return new Constantes2018_Janvier(this);
                 return new Constantes2019_Janvier(this);
             }
