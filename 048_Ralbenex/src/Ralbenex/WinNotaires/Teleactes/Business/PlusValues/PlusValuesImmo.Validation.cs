@@ -554,7 +554,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             string paysCedant = String.Empty;
 
             if (this.Formulaire2048.Cedant.Adresse != null)
-                paysCedant = this.Formulaire2048.Cedant.Adresse.Libelle_pays;
+                paysCedant = this.Formulaire2048.Cedant.Adresse.Libelle_pays ?? String.Empty;
 
             // France is accepted directly. Any other name is uppercased before the extended list
             // lookup, and a seller with no address is looked up with an empty name.
