@@ -741,9 +741,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                         File.Delete(extractedDoc);
                         File.AppendAllText(extractedDoc, xml);
 
-                        // If SaveDocument or the row save returns false here, execution falls
-                        // through to the plain row save below, which can still return true without
-                        // the XML having been stored.
+                        // If SaveDocument or the row save returns false here, the save is
+                        // reported as failed.
                         if (_pviBDD.SaveDocument())
                         {
                             if (_pviBDD.Save())
@@ -753,6 +752,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                                 return true;
                             }
                         }
+                        return false;
                     }
                     catch (Exception ex)
                     {
