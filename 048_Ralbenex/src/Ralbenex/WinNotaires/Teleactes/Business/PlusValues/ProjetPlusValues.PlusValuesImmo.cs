@@ -301,7 +301,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             {
                 // Only the 2007 taxation grounds are counted here. The 2008 and 2009 collections
                 // are ignored.
-                return ComplementsPvi.FondementTaxation2007.Any();
+                return ComplementsPvi.FondementTaxation2007 != null && ComplementsPvi.FondementTaxation2007.Any();
             }
         }
 
