@@ -43,9 +43,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // obj must be a non-null SituationPviCollection: any other type makes the cast throw,
-            // and null fails on Count below.
-            SituationPviCollection coll = (SituationPviCollection)obj;
+            // obj must be a non-null SituationPviCollection: any other type or null
+            // is never equal.
+            SituationPviCollection coll = obj as SituationPviCollection;
+            if (coll == null)
+                return false;
 
             if (this.Count != coll.Count)
                 return false;
