@@ -62,10 +62,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 		}
 
 		/// <summary>
-		/// The element is declared with the base Radiation type while the property holds a
-		/// RadiationHypothequaire, so the serializer must know that derived type to write it.
+		/// The element is declared with the RadiationHypothequaire type the property holds,
+		/// so the serializer knows that type to write and read it.
 		/// </summary>
-		[XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Qualified, ElementName="Radiation", IsNullable=false, Type=typeof(Ralbenex.WinNotaires.Teleactes.Common.Radiations.Radiation))]
+		[XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Qualified, ElementName="Radiation", IsNullable=false, Type=typeof(RadiationHypothequaire))]
 		[ZalsaRen.Common.Validation.Validators.ObjectValidatorAttribute("Ruleset2007", Ruleset = "Ruleset2007")]
 		[ZalsaRen.Common.Validation.Validators.ObjectValidatorAttribute("Ruleset2008", Ruleset = "Ruleset2008")]
 		[ZalsaRen.Common.Validation.Validators.ObjectValidatorAttribute("Ruleset2009", Ruleset = "Ruleset2009")]

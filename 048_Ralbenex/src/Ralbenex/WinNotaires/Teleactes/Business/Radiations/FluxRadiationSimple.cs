@@ -57,11 +57,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
         private VirementCDC _virement;
 
         /// <summary>
-        /// The element is declared with the RadiationSimplifiee type while the property is
-        /// RadiationHypothequaireSimple; the serializer requires the declared type to be assignable
-        /// to the property type.
+        /// The element is declared with the RadiationHypothequaireSimple type the property holds,
+        /// so the serializer knows that type to write and read it.
         /// </summary>
-        [XmlElement(typeof(RadiationSimplifiee), ElementName = "Radiation", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlElement(typeof(RadiationHypothequaireSimple), ElementName = "Radiation", IsNullable = false, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [ObjectValidator("Ruleset2008", Ruleset = "Ruleset2008")]
         [ObjectValidator("Ruleset2009", Ruleset = "Ruleset2009")]
         public RadiationHypothequaireSimple Radiation
