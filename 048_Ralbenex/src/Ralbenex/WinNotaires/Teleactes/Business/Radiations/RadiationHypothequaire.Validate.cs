@@ -126,6 +126,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public bool RGSagesFicheDroitsIdentiques()
         {
+            if (this.Formalite.Droits2008 == null)
+                return true;
             foreach (Droits2008 droit in this.Formalite.Droits2008)
             {
                 if (!droit.ContainsCodeSages(this.CodeSages))
