@@ -895,7 +895,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 CorrectionFusionSpfPendantDepot();
                 throw new ApplicationException("Cette opération n'est pas autorisée. Le S.P.F de destination n'existe plus.\r\nVeuillez re-signer avec le nouveau Spf.");
             }
-            if (!CanSign && !Helper.IsAuthorisedUser())
+            if (!CanEnvoyerRadiation() && !Helper.IsAuthorisedUser())
                 throw new System.Security.SecurityException("Cette opération n'est pas autorisée pour le moment.");
             if (!string.IsNullOrEmpty(SendCommon.SendTeleactes(this)))
             {
