@@ -462,8 +462,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 
         public bool RGSagesFicheDroitsIdentiques()
         {
-            // A null Droits2008 would throw here. Validate2008 checks for no droits first, but the
-            // result of that check does not stop this loop.
+            // A null Droits2008 is left to the no-droits check in Validate2008, which reports it.
+            if (Formalite.Droits2008 == null) return true;
             foreach (Droits2008 droits2008 in Formalite.Droits2008)
                 if (!droits2008.ContainsCodeSages(CodeSages))
                     return false;
@@ -1265,9 +1265,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
                 throw new ApplicationException("Cette opération n'est pas autorisée. Le S.P.F de destination n'existe plus.\r\nVeuillez re-signer avec le nouveau Spf.");
             }
 
-            // Outside the signable state, only an authorised user may send. A send counts as done
+            // Outside the sendable state, only an authorised user may send. A send counts as done
             // only when SendTeleactes returns non-empty text.
-            if (!CanSign && !ZalsaRen.WinNotaires.Planete.Services.Helper.IsAuthorisedUser())
+            if (!CanEnvoyerRadiation() && !ZalsaRen.WinNotaires.Planete.Services.Helper.IsAuthorisedUser())
                 throw new SecurityException("Cette opération n'est pas autorisée pour le moment.");
             if (!string.IsNullOrEmpty(SendCommon.SendTeleactes(this)))
             {
