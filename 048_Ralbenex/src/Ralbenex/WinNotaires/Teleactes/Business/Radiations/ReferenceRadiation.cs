@@ -118,6 +118,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 			rad.ActeConstitutif.DateActe = dbRad.ActeDate;
 
 			rad.CodeSages = dbRad.ChCode;
+			rad.InscriptionInitiale.CodeSages = dbRad.ChCode ?? string.Empty;
 			rad.DateInscript = dbRad.ChDate;
 
 			rad.Type1 = dbRad.IsType1;
