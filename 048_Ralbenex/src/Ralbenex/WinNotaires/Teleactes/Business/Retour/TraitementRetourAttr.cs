@@ -1370,11 +1370,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // the default DateTime when it is missing; a malformed value throws.
                     depot.Etat = 19M;
                     depot.Error = TraitementRetourCommon.SQLString(Remarque.ToString());                    
-                    // The Save result is ignored; the outcome depends only on tracking, and stays
-                    // true if archiving fails.
-                    depot.Save();
+                    // The outcome is false as soon as saving, archiving or tracking fails.
+                    isOk = depot.Save();
 
-                    if (Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath))
+                    if (isOk)
+                        isOk = Historique.SauvegardeFlux(path, (int)depot.NumeroDossier, (int)depot.NumeroActe, string.Empty, (int)depot.Numero, typeflux, ref relativePath);
+                    if (isOk)
                         isOk = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, string.Empty, ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier, 0, errorMessage, ParametresIni.DernierConnecte, relativePath);                    
                 }
             }

@@ -260,8 +260,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         MAJRequisitionWithAR(nodeRequis.Numero, dHorodate, errorMessage);
 
                         // Sauvegarde XML
-                        if (Historique.Historique.SauvegardeFlux(path, (int)nodeRequis.NumeroDossier, (int)nodeRequis.NumeroActe,
-                            string.Empty, (int)nodeRequis.Numero, typeflux, ref strError))
+                        vbRet = Historique.Historique.SauvegardeFlux(path, (int)nodeRequis.NumeroDossier, (int)nodeRequis.NumeroActe,
+                            string.Empty, (int)nodeRequis.Numero, typeflux, ref strError);
+                        if (vbRet)
                             vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeRequis.NumeroActe, (int)nodeRequis.NumeroDossier, 0, errorMessage,
@@ -274,12 +275,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                         nodeDemCopie.Etat = new decimal((int)EtatRequis.EnvoyeeRefusee);
                         nodeDemCopie.Error = errorMessage;
                         nodeDemCopie.ErrorLong = errorMessage;
-                        // The result of Save is overwritten by UpdateTaHIST when the flux is
-                        // stored. The history is written even if Save failed.
+                        // The result is false as soon as saving, archiving or the history fails.
                         vbRet = nodeDemCopie.Save();
 
-                        if (Historique.Historique.SauvegardeFlux(path, (int)nodeDemCopie.NumeroDossier, (int)nodeDemCopie.NumeroActe,
-                            string.Empty, (int)nodeDemCopie.Numero, typeflux, ref strError))
+                        if (vbRet)
+                            vbRet = Historique.Historique.SauvegardeFlux(path, (int)nodeDemCopie.NumeroDossier, (int)nodeDemCopie.NumeroActe,
+                            string.Empty, (int)nodeDemCopie.Numero, typeflux, ref strError);
+                        if (vbRet)
                             vbRet = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum,
                             "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"),
                             (int)nodeDemCopie.NumeroActe, (int)nodeDemCopie.NumeroDossier, 0, errorMessage,
