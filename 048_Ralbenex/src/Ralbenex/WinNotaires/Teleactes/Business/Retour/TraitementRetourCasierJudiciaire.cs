@@ -529,6 +529,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             {
                                 // Test si on l'a dejà ajouter 
 
+                                demandenumero = (int)demande.NumeroDocument;
                                 ZalsaRen.WinNotaires.Business.Docged docged = ZalsaRen.WinNotaires.Business.Docged.FromDocnumGedid(demandenumero, geddoc);
                                 // The link row and the PDF path on the request are written only
                                 // the first time this document id is linked to the request. When
