@@ -93,7 +93,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     bRetour = ((DatabaseItem)copie).Save();
 
                     // Traitement de la copie numérisée
-                    bRetour = TraitementBalisePDF(typeflux, (int)copie.NumeroDossier, (int)copie.NumeroDocument, xmlDoc, version);
+                    if (bRetour) bRetour = TraitementBalisePDF(typeflux, (int)copie.NumeroDossier, (int)copie.NumeroDocument, xmlDoc, version);
 
                     // The message is archived first because it fills pathRelative, which the
                     // history row then stores.
