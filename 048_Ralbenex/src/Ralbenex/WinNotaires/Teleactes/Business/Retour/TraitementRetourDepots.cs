@@ -438,8 +438,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 ddeVir.Save();
 
                 Depot depot = Depot.GetDepotFromVirNum(ddeVir.VirNum);
-                // A null filing also reaches the else branch below, where AOErreurNonTraitable
-                // dereferences it.
+                // A null filing skips both branches below, since there is nothing to archive it
+                // against.
                 if (depot != null && depot.Etat < 7)
                 {
                     // DateAOPositif is stamped even though this is an error response. That is the
@@ -455,7 +455,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             DateTime.Now.ToString("yyyyMMddHHmmss"), (int)depot.NumeroActe, (int)depot.NumeroDossier,
                             codeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
                 }
-                else
+                else if (depot != null)
                     return AOErreurNonTraitable(depot, sXmlPath, codeErreur, libelleErreur, pathRelative);
             }
             return result;
@@ -1606,9 +1606,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
             if (version == VersionProjet.Version2009)
             {
-                // In 2009 the code-sages is read under reference-enliassement, while the rejection
-                // handlers read it under reference-depot.
-                xpathcodesages = xpathenliassement + "mention_publication:code-sages";
+                // In 2009 the code-sages is read under reference-enliassement or, as in the
+                // rejection handlers, under reference-depot.
+                xpathcodesages = xpathenliassement + "mention_publication:code-sages | " + xpathrefdepot + "mention_publication:code-sages";
                 xmlNsMgr = NamespaceManager.LoadXmlNamespaceManagerTA2009(xmlDoc);
             }
             else if (version == VersionProjet.Version2008)
@@ -1969,11 +1969,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // The error text goes through SQLString here, while the other handlers store
                     // their texts as read.
                     dep.Error = TraitementRetourCommon.SQLString(sbCourt.ToString());
-                    // The save result is ignored. Archiving and history still run, and result
-                    // stays true if archiving fails.
-                    dep.Save();
+                    // The result is false as soon as saving, archiving or the history fails.
+                    result = dep.Save();
 
-                    if (Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative))
+                    if (result)
+                        result = Historique.Historique.SauvegardeFlux(path, (int)dep.NumeroDossier, (int)dep.NumeroActe, string.Empty, (int)dep.Numero, typeflux, ref pathRelative);
+                    if (result)
                         result = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes),
                             docnum, string.Empty, ((int)typeflux).ToString(),
                             DateTime.Now.ToString("yyyyMMddHHmmss"), (int)dep.NumeroActe, (int)dep.NumeroDossier,
