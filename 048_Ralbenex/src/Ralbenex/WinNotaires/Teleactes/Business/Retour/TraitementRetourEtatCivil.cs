@@ -166,6 +166,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                 string convId = XMLHelper.GetXMLElementValue(xdoc, refConversationIdNodeid, ZalsaRen.WinNotaires.Common.Teleactes.NamespaceManager.LoadXmlNamespaceManagerSoap(xdoc2));
 
                 string fichierPDFRecu = string.Empty;
+                bool retourFichier = true;
 
                 bool testDecode = true;
                 // An empty envelope part means the response came without an envelope. The whole
@@ -356,7 +357,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             {
                                 // A non-positive gedId sets retour to false for the whole run.
                                 // That skips the history and the deletion of temporary files for
-                                // this file and for every file after it.
+                                // this file only.
                                 int gedId = QuavodexGedXHelper.LierDocumentGed(fichierPDFRecu, "etatcivil", demandeEtatCivil.Titre, (int)demandeEtatCivil.Numero, true);
                                 if (gedId > 0)
                                 {
@@ -392,10 +393,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                         }
                                     }
                                 }
-                                else retour = false;
+                                else { retour = false; retourFichier = false; }
                             }
                             //pour SCEC pas de Dav lié et le dav generé a cote ne contient pas le PDF le seul PDF est celui recu
-                            if (retour)
+                            if (retourFichier)
                             {
                                 int numero_document = (int)demandeEtatCivil.NumeroDocument;
                                 string strInfoOut = string.Empty;
@@ -450,9 +451,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     continue;
                 }
 
-                // Temporary files are deleted only while retour is still true. The received SOAP
-                // file itself is never deleted here.
-                if (retour)
+                // Temporary files are deleted only when this file's GED link did not fail. The
+                // received SOAP file itself is never deleted here.
+                if (retourFichier)
                 {
                     try
                     {
