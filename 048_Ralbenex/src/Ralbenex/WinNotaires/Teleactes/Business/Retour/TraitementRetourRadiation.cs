@@ -578,6 +578,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (docnum > 0)
             {
                 Radiat radiat = Radiat.GetRadiatFromDocNum(docnum);
+                if (radiat == null)
+                    return retour;
                 bool isSalle;
 
                 if (radiat.RadiationSimplifiee)
@@ -676,15 +678,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     radiat.DateRefus = dt;
                     radiat.Etat = 19;
                     radiat.Error = loggingMessage.ToString();
+                    erreur = loggingMessage.ToString();
 
                     // This reloads the radiation by number and saves the refused state with the
                     // message passed in. The values assigned just above stay on the local
                     // instance.
                     MAJRadiationWithAR(radiat.Numero, dt, erreur);
 
-                    // The history row is written only if archiving succeeds. Otherwise retour
-                    // stays true.
-                    if (Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath))
+                    // The history row is written only if archiving succeeds; otherwise retour
+                    // is false.
+                    retour = Historique.Historique.SauvegardeFlux(path, (int)radiat.NumeroDossier, (int)radiat.NumeroActe, string.Empty, (int)radiat.Numero, typeflux, ref relativepath);
+                    if (retour)
                         retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), docnum, "", ((int)typeflux).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, 0, erreur, ParametresIni.DernierConnecte, relativepath);
                 }
             }
@@ -708,6 +712,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (docnum > 0)
             {
                 Radiat radiat = Radiat.GetRadiatFromDocNum(docnum);
+                if (radiat == null)
+                    return retour;
 
                 bool isSalle;
 
@@ -1064,24 +1070,29 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         public static bool TraitementSIPBRadiation(int docnum, string path, TypeFlux typeflux, XmlDocument xmlDoc, VersionProjet version)
         {
             bool retour = true;
+            XDocument xMain = null;
+            bool multiMentions = false;
 
             try
             {
-                XDocument xMain = XDocument.Parse(xmlDoc.InnerXml);
+                xMain = XDocument.Parse(xmlDoc.InnerXml);
                 var mentions = from o in xMain.Descendants() where o.Name.LocalName == "mention-publication" select o;
 
                 // A file with more than one mention-publication goes to the multi-registration
-                // handler. Any exception here, including one raised inside that handler, is
-                // swallowed, and the single-mention path below then runs on the same file.
+                // handler. An exception while reading the mentions is swallowed, and the
+                // single-mention path below then runs on the same file.
                 if (mentions.Count() > 1)
                 {
-                    return TraitementSIPBRadiationMulti(docnum, path, typeflux, xMain, version);
+                    multiMentions = true;
                 }
             }
             catch
             {
                 // on ne fait rien, c'est voulu
             }
+
+            if (multiMentions)
+                return TraitementSIPBRadiationMulti(docnum, path, typeflux, xMain, version);
 
             string relativepath = string.Empty;
             string xpathDateDepot, xpathReferenceDepotAn, xpathReferenceDepotCode, xpathReferenceDepotSequence, xpathDepotTPF, xpathDepotSalaire, xpathConservateurLibelle, xpathConservateurPrenom, xpathConservateurNom, xpathDepotDatedepotlybelle, xpathDepotDatedepotdate, xpathDepotLieulib, xpathDepotLieunom;
@@ -1150,8 +1161,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             else
             {
                 xpathHorodatage = "//flux:flux/label:label/label:horodatage";
-                // This path ends in "reference-depott".
-                xpathInscriptionAnnee = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depott/mention_publication:annee";
+                // This path ends in "reference-depot".
+                xpathInscriptionAnnee = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:annee";
                 xpathInscriptionCode = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:code";
                 xpathInscriptionSequence = @"//flux:flux/mention_publication:mention-publication/mention_publication:publication/mention_publication:reference-depot/mention_publication:sequence";
                 xpathCodesages = string.Empty;
@@ -1161,6 +1172,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (docnum > 0)
             {
                 Radiat radiat = Radiat.GetRadiatFromDocNum(docnum);
+                if (radiat == null)
+                    return retour;
 
                 bool isSalle;
 
@@ -1248,7 +1261,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                             // non-numeric value throws here.
                             int annee = int.Parse(xmlDoc.SelectSingleNode(xpathInscriptionAnnee, nsmgr).InnerText);
                             int sequence = int.Parse(xmlDoc.SelectSingleNode(xpathInscriptionSequence, nsmgr).InnerText);
-                            string referencePublicationCode = xmlDoc.SelectSingleNode(xpathCodesages, nsmgr).InnerText;
+                            string referencePublicationCode = string.IsNullOrEmpty(xpathCodesages) ? string.Empty : xmlDoc.SelectSingleNode(xpathCodesages, nsmgr).InnerText;
 
                             radiat.IntegrationNumeroReference = sequence;
                             radiat.IntegrationReferenceCode = code;
@@ -1465,6 +1478,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             if (docnum > 0)
             {
                 Radiat radiat = Radiat.GetRadiatFromDocNum(docnum);
+                if (radiat == null)
+                    return retour;
                 bool isSalle;
                 if (radiat.RadiationSimplifiee)
                 {
@@ -1685,8 +1700,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     string code = xmlDoc.SelectSingleNode(xpathInscriptionCode, nsmgr).InnerText;
                     int annee = int.Parse(xmlDoc.SelectSingleNode(xpathInscriptionAnnee, nsmgr).InnerText);
                     int sequence = int.Parse(xmlDoc.SelectSingleNode(xpathInscriptionSequence, nsmgr).InnerText);
-                    // With the V2007 empty path, this lookup has no node to read.
-                    string referencePublicationCode = xmlDoc.SelectSingleNode(xpathCodesages, nsmgr).InnerText;
+                    // With the V2007 empty path, the code stays empty.
+                    string referencePublicationCode = string.IsNullOrEmpty(xpathCodesages) ? string.Empty : xmlDoc.SelectSingleNode(xpathCodesages, nsmgr).InnerText;
 
                     // A radiation that is already provisionally accepted is only archived, under
                     // the SRGR_Reject history type, and stays unchanged.
