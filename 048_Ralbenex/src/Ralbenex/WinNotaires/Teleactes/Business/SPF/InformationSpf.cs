@@ -290,9 +290,10 @@ Veuillez contacter le support client de RALBENEX Informatique au 01 23 45 67 89.
             // on met à jour les codes SAGES absorbants
             SagesInfoCollection sagesInfoCollection = SagesInfoCollection.GetAllSagesInfo();
             // Offices are grouped by the first two characters of their code, taken as the
-            // department. A code shorter than two characters, or a null one, makes Substring
-            // throw.
-            IEnumerable<IGrouping<string, SagesInfo>> sagesFusions = sagesInfoCollection.GroupBy(s => s.Code.Substring(0, 2));
+            // department. A code shorter than two characters, or a null one, is left out.
+            IEnumerable<IGrouping<string, SagesInfo>> sagesFusions = sagesInfoCollection
+                .Where(s => !String.IsNullOrWhiteSpace(s.Code) && s.Code.Length > 1)
+                .GroupBy(s => s.Code.Substring(0, 2));
             foreach (IGrouping<string, SagesInfo> sagesFusion in sagesFusions)
             {
                 // A group is handled as a merger only when at least one office has a planned
