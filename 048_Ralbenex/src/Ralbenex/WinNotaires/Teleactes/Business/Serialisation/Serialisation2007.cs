@@ -153,7 +153,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             writer.WriteElementString("crpcen", usagerTypeNamespace, usager.Crpcen.Trim());
             writer.WriteElementString("nom", usagerTypeNamespace, usager.Nom);
             writer.WriteElementString("type-usager", usagerTypeNamespace, usager.Type_usager.ToString("F"));
-            writer.WriteElementString("perception-frais", usagerTypeNamespace, usager.Perception_frais ? "true" : "true");
+            writer.WriteElementString("perception-frais", usagerTypeNamespace, usager.Perception_frais ? "true" : "false");
             writer.WriteStartElement("adresse-usager", usagerTypeNamespace);
 
             if (!string.IsNullOrEmpty(usager.Adresse_usager.ResidenceBatiment))
