@@ -492,9 +492,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             xw.WriteStartElement("reference-formalite-type1", "http://teleactes.real.not/v2009");
             // Because of the '?.', a null reference yields null here and the test is false.
-            // However, a non-null reference with a null CodeSages throws at Trim. A null reference
+            // A null CodeSages likewise yields null and the test is false. A null reference
             // would also throw on the Annee line below.
-            if (!string.IsNullOrEmpty(referenceFormaliteType1?.CodeSages.Trim()))
+            if (!string.IsNullOrEmpty(referenceFormaliteType1?.CodeSages?.Trim()))
                 xw.WriteElementString("code-sages", "http://teleactes.real.not/v2009", referenceFormaliteType1.CodeSages.Trim());
             xw.WriteElementString("annee", "http://teleactes.real.not/v2009", referenceFormaliteType1.Annee.Trim());
             xw.WriteElementString("lettre-enliassement", "http://teleactes.real.not/v2009", referenceFormaliteType1.Lettre_enliassement.GetXmlValue());
@@ -506,7 +506,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         {
             xw.WriteStartElement("reference-formalite-type2", "http://teleactes.real.not/v2009");
             // Same rule as type1: code-sages is written only when its trimmed value is non-empty.
-            if (!string.IsNullOrEmpty(referenceFormaliteType2?.CodeSages.Trim()))
+            if (!string.IsNullOrEmpty(referenceFormaliteType2?.CodeSages?.Trim()))
                 xw.WriteElementString("code-sages", "http://teleactes.real.not/v2009", referenceFormaliteType2.CodeSages.Trim());
             xw.WriteElementString("date", "http://teleactes.real.not/v2009", XmlConvert.ToString(referenceFormaliteType2.Date, "yyyy-MM-dd"));
             xw.WriteElementString("volume", "http://teleactes.real.not/v2009", referenceFormaliteType2.Volume.Trim());
