@@ -499,9 +499,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 		{
 			  xmlWriter.WriteStartElement("total-a-payer", "http://teleactes.real.not/v2009");
 
-			  // liquidation must not be null and TotalAPayer must be set; unlike the sibling
-			  // writers there is no null guard here, and Trim would throw.
-			  xmlWriter.WriteElementString("total-a-payer", liquidation.TotalAPayer.Trim());
+			  // If liquidation is null, total-a-payer is written empty; an unset TotalAPayer is
+			  // left out.
+			  if (liquidation != null)
+			  {
+			  if (!string.IsNullOrEmpty(liquidation.TotalAPayer)) xmlWriter.WriteElementString("total-a-payer", liquidation.TotalAPayer.Trim());
 
         // The date is written as yyyy-MM-dd from DateSignatureDeclarationToSerialize, whatever
         // value it holds, including the default date.
@@ -512,6 +514,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
           );
 
 			if (!string.IsNullOrEmpty(liquidation.LieuDeclaration)) xmlWriter.WriteElementString("lieu-declaration", liquidation.LieuDeclaration);
+			  }
 
 			xmlWriter.WriteEndElement();
 		}
