@@ -28,18 +28,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
             // XmlWriter emits elements in call order, so the line numbers in the output follow the
             // sequence of these calls, not the numbering of the lines. Moving a call moves its
             // element.
-            if (!pvTotale.PlusValueImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS, pvTotale.PlusValueImposableGlobale.Trim()); // le nom de cette balise qui était BalisesXML.SOMME_LIGNES_40_PLUS_VALUES_IMPOSABLES change avec la nouvelle version 201503_IMMSD ==> BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS
+            if (pvTotale != null && !pvTotale.PlusValueImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS, pvTotale.PlusValueImposableGlobale.Trim()); // le nom de cette balise qui était BalisesXML.SOMME_LIGNES_40_PLUS_VALUES_IMPOSABLES change avec la nouvelle version 201503_IMMSD ==> BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS
             // Line 50 is always written, with "0" when no total is available. The other totals
             // lines are omitted when null, empty or zero.
             xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_GLOBALE_LIGNE50, pvTotale != null ? pvTotale.PlusValueNetteImposable.Trim() : "0");
-            if (!pvTotale.ExonerationPlusValueL45Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MT_PLUS_VALUE_EXO_REMPLOI_LIGNE45, pvTotale.ExonerationPlusValueL45Globale.Trim());
-            if (!pvTotale.PlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE46, pvTotale.PlusValueNetteImposableGlobale.Trim());
-            if (!pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.ABATTEMENT_EXCEPTIONNEL_LIGNE47, pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.Trim());
-            if (!pvTotale.NetteImposableApresAbattementExceptionnelGlobal.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_IMPOSABLE_APRES_ABATTEMENT_LIGNE48, pvTotale.NetteImposableApresAbattementExceptionnelGlobal.Trim());
-            if (!pvTotale.ExonerationPlusValueL49Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MONTANT_PLUS_VALUE_EXONERATION_NR_LIGNE49, pvTotale.ExonerationPlusValueL49Globale.Trim());
+            if (pvTotale != null && !pvTotale.ExonerationPlusValueL45Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MT_PLUS_VALUE_EXO_REMPLOI_LIGNE45, pvTotale.ExonerationPlusValueL45Globale.Trim());
+            if (pvTotale != null && !pvTotale.PlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE46, pvTotale.PlusValueNetteImposableGlobale.Trim());
+            if (pvTotale != null && !pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.ABATTEMENT_EXCEPTIONNEL_LIGNE47, pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.Trim());
+            if (pvTotale != null && !pvTotale.NetteImposableApresAbattementExceptionnelGlobal.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_IMPOSABLE_APRES_ABATTEMENT_LIGNE48, pvTotale.NetteImposableApresAbattementExceptionnelGlobal.Trim());
+            if (pvTotale != null && !pvTotale.ExonerationPlusValueL49Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MONTANT_PLUS_VALUE_EXONERATION_NR_LIGNE49, pvTotale.ExonerationPlusValueL49Globale.Trim());
             // The same PlusValueNetteImposable value feeds both line 50 above and line 49bis here.
             // Line 49bis, however, is skipped when the value is zero.
-            if (!pvTotale.PlusValueNetteImposable.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE49BIS, pvTotale.PlusValueNetteImposable.Trim());
+            if (pvTotale != null && !pvTotale.PlusValueNetteImposable.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE49BIS, pvTotale.PlusValueNetteImposable.Trim());
             xmlWriter.WriteEndElement();
         }
         
@@ -51,16 +51,16 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
         private static void XmlWriteImpotPviPlusValueTotale2009_201410_TABSD(PlusValueTotale pvTotale, XmlWriter xmlWriter)
         {
             xmlWriter.WriteStartElement(BalisesXML.PLUS_VALUE_TOTALE, BalisesXML.NS_URL_MGDIS_2009);
-            if (!pvTotale.PlusValueImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS, pvTotale.PlusValueImposableGlobale.Trim()); // le nom de cette balise qui était BalisesXML.SOMME_LIGNES_40_PLUS_VALUES_IMPOSABLES change avec la nouvelle version 201503_IMMSD ==> BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS
+            if (pvTotale != null && !pvTotale.PlusValueImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS, pvTotale.PlusValueImposableGlobale.Trim()); // le nom de cette balise qui était BalisesXML.SOMME_LIGNES_40_PLUS_VALUES_IMPOSABLES change avec la nouvelle version 201503_IMMSD ==> BalisesXML.SOMME_LIGNES_44_FRACTIONS_LIGNE44BIS
             // This is the same layout as the 201410 IMMSD totals. The TABSD output can only differ
             // from the IMMSD output if one of these two methods is changed.
             xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_GLOBALE_LIGNE50, pvTotale != null ? pvTotale.PlusValueNetteImposable.Trim() : "0");
-            if (!pvTotale.ExonerationPlusValueL45Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MT_PLUS_VALUE_EXO_REMPLOI_LIGNE45, pvTotale.ExonerationPlusValueL45Globale.Trim());
-            if (!pvTotale.PlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE46, pvTotale.PlusValueNetteImposableGlobale.Trim());
-            if (!pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.ABATTEMENT_EXCEPTIONNEL_LIGNE47, pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.Trim());
-            if (!pvTotale.NetteImposableApresAbattementExceptionnelGlobal.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_IMPOSABLE_APRES_ABATTEMENT_LIGNE48, pvTotale.NetteImposableApresAbattementExceptionnelGlobal.Trim());
-            if (!pvTotale.ExonerationPlusValueL49Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MONTANT_PLUS_VALUE_EXONERATION_NR_LIGNE49, pvTotale.ExonerationPlusValueL49Globale.Trim());
-            if (!pvTotale.PlusValueNetteImposable.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE49BIS, pvTotale.PlusValueNetteImposable.Trim());
+            if (pvTotale != null && !pvTotale.ExonerationPlusValueL45Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MT_PLUS_VALUE_EXO_REMPLOI_LIGNE45, pvTotale.ExonerationPlusValueL45Globale.Trim());
+            if (pvTotale != null && !pvTotale.PlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE46, pvTotale.PlusValueNetteImposableGlobale.Trim());
+            if (pvTotale != null && !pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.ABATTEMENT_EXCEPTIONNEL_LIGNE47, pvTotale.AbattementExceptionnelSurPlusValueNetteImposableGlobale.Trim());
+            if (pvTotale != null && !pvTotale.NetteImposableApresAbattementExceptionnelGlobal.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_IMPOSABLE_APRES_ABATTEMENT_LIGNE48, pvTotale.NetteImposableApresAbattementExceptionnelGlobal.Trim());
+            if (pvTotale != null && !pvTotale.ExonerationPlusValueL49Globale.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.MONTANT_PLUS_VALUE_EXONERATION_NR_LIGNE49, pvTotale.ExonerationPlusValueL49Globale.Trim());
+            if (pvTotale != null && !pvTotale.PlusValueNetteImposable.IsNullOrEmptyOrZero()) xmlWriter.WriteElementString(BalisesXML.PLUS_VALUE_NETTE_IMPOSABLE_LIGNE49BIS, pvTotale.PlusValueNetteImposable.Trim());
             xmlWriter.WriteEndElement();
         }
         
