@@ -125,7 +125,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 				xw.WriteStartElement("reference-formalite-type1", "http://teleactes.real.not/v2009");
 				// The null-conditional chain guards the Trim call, and an empty code-sages element
 				// is left out.
-				if (!string.IsNullOrEmpty(demandeCopie.Document?.ReferenceDocument?.ReferenceFormaliteType1?.CodeSages.Trim()))
+				if (!string.IsNullOrEmpty(demandeCopie.Document?.ReferenceDocument?.ReferenceFormaliteType1?.CodeSages?.Trim()))
 					xw.WriteElementString("code-sages", "http://teleactes.real.not/v2009",
 				                      demandeCopie.Document.ReferenceDocument.ReferenceFormaliteType1.CodeSages.Trim());
 				xw.WriteElementString("annee", "http://teleactes.real.not/v2009",
@@ -144,7 +144,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 			if (demandeCopie.Document.ReferenceDocument.ReferenceFormaliteType2 != null)
 			{
 				xw.WriteStartElement("reference-formalite-type2", "http://teleactes.real.not/v2009");
-				if (!string.IsNullOrEmpty(demandeCopie.Document?.ReferenceDocument?.ReferenceFormaliteType2?.CodeSages.Trim()))
+				if (!string.IsNullOrEmpty(demandeCopie.Document?.ReferenceDocument?.ReferenceFormaliteType2?.CodeSages?.Trim()))
 					xw.WriteElementString("code-sages", "http://teleactes.real.not/v2009",
 				                      demandeCopie.Document.ReferenceDocument.ReferenceFormaliteType2.CodeSages.Trim());
 				xw.WriteElementString("date", "http://teleactes.real.not/v2009",
@@ -443,9 +443,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation
 				{
 					// In this branch the same trimmed IBAN value is written into both zones.
 					writer.WriteElementString("zone-cpyctr", "http://teleactes.real.not/v2009",
-					                          ParametresEtude.Current.Iban.Trim());
+					                          ParametresEtude.Current.Iban?.Trim());
 					writer.WriteElementString("zone-bban", "http://teleactes.real.not/v2009",
-					                          ParametresEtude.Current.Iban.Trim());
+					                          ParametresEtude.Current.Iban?.Trim());
 				}
 
 				writer.WriteElementString("domiciliation", "http://teleactes.real.not/v2009",ParametresEtude.Current.Domiciliation);
