@@ -66,24 +66,30 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
                 }
 
                 var uri = new Uri(urlfile);
+                var xmlFileTemp = xmlFile + ".tmp";
                 using (var client = new WebClient())
                 {
 
-                    // Downloads straight over the existing local file, so the copy on disk is
-                    // replaced before validation runs.
-                    client.DownloadFile(uri, xmlFile);
+                    // Downloads to a temporary file first, so the copy on disk is only
+                    // replaced once validation succeeds.
+                    client.DownloadFile(uri, xmlFileTemp);
                 }
                 var fichierXmlReferentiel = new XmlDocument();
-                fichierXmlReferentiel.Load(xmlFile);
+                fichierXmlReferentiel.Load(xmlFileTemp);
                 var listMessageErreur = XMLHelper.ValidateWithSchemaReferentielTopad(fichierXmlReferentiel);
 
-                // Only the first validation message is logged; the downloaded file stays on disk
-                // even when validation fails.
+                // Only the first validation message is logged; the existing local file is kept
+                // when validation fails.
                 if (listMessageErreur.Count > 0)
                 {
                     GlobalLogger.Info("Erreur de validation lors de la Mise à jour du référentiel Topad effectuée pour " + table + "avec l' erreur :" + listMessageErreur[0]);
                     xmlOk = false;
                 }
+                else
+                {
+                    File.Copy(xmlFileTemp, xmlFile, true);
+                }
+                File.Delete(xmlFileTemp);
                 // Logged on every path that reaches here, including after a validation failure.
                 GlobalLogger.Info("Mise à jour du référentiel Topad effectuée pour " + table);
             }
