@@ -59,8 +59,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 // This runs after LoadFluxVente, so it replaces the multidisposition flag copied
                 // from the depot tag. The flag is true only when the other-operations part of the
                 // deed text renders to something other than whitespace. It depends on
-                // FillTexteActe having set TexteActe.
-                DepotActeVente.DepotActeDeVente.Formalite.Multidisposition = DepotActeVente.TexteActe.PartieNormalisee.AutresOperationsPublier.ToString().Trim().Any();
+                // FillTexteActe having set TexteActe; when it is unset, the copied flag is kept.
+                if (DepotActeVente.TexteActe != null)
+                    DepotActeVente.DepotActeDeVente.Formalite.Multidisposition = DepotActeVente.TexteActe.PartieNormalisee.AutresOperationsPublier.ToString().Trim().Any();
             }
             else if (FluxRoot.AttestationApresDeces != null)
             {
@@ -316,7 +317,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         private void DeleteImmeublesNonVente(Formalite_Acte_Vente_Type formalite, Enum_Type_Disposition typeDispositionPrincipale)
         {
             var idsImmeublesVente = formalite.immeubleacte
-                .Where(i => formalite.disposition.Any(d => d.typedisposition == typeDispositionPrincipale && d.immeubledisposition != null && d.immeubledisposition.Select(imdisp => imdisp.identifiantimmeuble).Contains(i.immeuble.identifiant)))
+                .Where(i => formalite.disposition != null && formalite.disposition.Any(d => d.typedisposition == typeDispositionPrincipale && d.immeubledisposition != null && d.immeubledisposition.Select(imdisp => imdisp.identifiantimmeuble).Contains(i.immeuble.identifiant)))
                 .Select(imm => imm.immeuble.identifiant).ToList();
 
             var immeublesNonVente = DepotActeVente.ImmeubleActeCollection.Where(immActe => !idsImmeublesVente.Contains(immActe.Immeuble.Identifiant)).ToList();
@@ -1210,7 +1211,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         private void DeleteImmeublesNonAtte(Formalite_Attestation_Apres_Deces_Type formalite, Enum_Type_Disposition typeDispositionPrincipale)
         {
             var idsImmeublesVente = formalite.immeubleattestation
-                .Where(i => formalite.disposition.Any(d => d.typedisposition == typeDispositionPrincipale && d.immeubledisposition != null && d.immeubledisposition.Select(imdisp => imdisp.identifiantimmeuble).Contains(i.identifiant)))
+                .Where(i => formalite.disposition != null && formalite.disposition.Any(d => d.typedisposition == typeDispositionPrincipale && d.immeubledisposition != null && d.immeubledisposition.Select(imdisp => imdisp.identifiantimmeuble).Contains(i.identifiant)))
                 .Select(imm => imm.identifiant).ToList();
 
             var immeublesNonVente = DepotActeVente.ImmeubleActeCollection.Where(immActe => !idsImmeublesVente.Contains(immActe.Immeuble.Identifiant)).ToList();
