@@ -176,6 +176,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // References whose identifier is not a number, or that are not found on this property,
             // are created with a new id. That id is written back into the deed data so later
             // passes match it.
+            ReferenceCadastraleTeleactesTypeCollection allRefCads = new ReferenceCadastraleTeleactesTypeCollection();
             for (int i = 0; i < VolumeCollection.Count; i++)
             {
                 for (int j = 0; j < VolumeCollection[i].CadastreCollection.Count; j++)
@@ -209,10 +210,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         cad.Save();
                     }
                 }
-                // Runs once per volume, comparing the property's references only with that
-                // volume's list.
-                SearchCadastreToDeleteInWinnot(VolumeCollection[i].CadastreCollection, desaact);
+                foreach (ReferenceCadastraleTeleactesType refcad in VolumeCollection[i].CadastreCollection)
+                    allRefCads.Add(refcad);
             }
+            // Runs once, comparing the property's references with the lists of every volume.
+            SearchCadastreToDeleteInWinnot(allRefCads, desaact);
         }
 
         private static void SearchCadastreToDeleteInWinnot(ReferenceCadastraleTeleactesTypeCollection refcadCol, Bien desaact)
@@ -223,7 +225,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 // Deletion happens only when the property has more references than the list. A
                 // list entry with an empty identifier counts as a match for every reference, which
-                // blocks all deletion for this volume.
+                // blocks all deletion for this property.
                 if (cads.Count > refcadCol.Count)
                 {
                     foreach (Cadastre cad in cads)
