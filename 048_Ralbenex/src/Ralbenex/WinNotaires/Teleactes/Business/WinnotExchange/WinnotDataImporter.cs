@@ -88,8 +88,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         ville = adresse.LibelleCommune;
                         codePostal = adresse.CodePostal;
                         // Unlike the other branches, the country of a property address is not
-                        // defaulted, so a null Pays here will throw at the Trim below.
-                        pays = adresse.Pays;
+                        // defaulted, so a null Pays is treated as empty.
+                        pays = adresse.Pays ?? string.Empty;
                     }
                 }
                 else
@@ -1101,7 +1101,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                             var codesages = edd.CodeSages;
                             var codes = GetCodeSagesFromBienEtDatePub(edd.DatePublication, edd);
 
-                            if (codes?.Count == 1)
+                            if (codes?.Count == 1 && codes[0] != null)
                                 codesages = codes[0].Code;
 
                             switch (edd.TypeFormalite)
