@@ -618,6 +618,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     else
                     {
                         OutputXml("<" + GetRealNotName(localName) + ">");
+                        _xmlElements.Push(localName);
                     }
                 }
 
@@ -1036,11 +1037,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             // The path keeps "\qName" segments; the last one is removed when its element closes.
             if (_sXPATH.EndsWith(qName))
                 _sXPATH = _sXPATH.Substring(0, _sXPATH.Length - (qName.Length + 1));
-            if (_isIntable)
+            if (_isIntable && _tableEndDef.EndsWith("</" + qName + ">", StringComparison.Ordinal))
             {
                 int longueurNom = ("</" + qName + ">").Length;
-                // This assumes each end tag in a table matches the last recorded start tag. A
-                // different qName would remove the wrong characters.
+                // Only an end tag that matches the last recorded start tag is removed; any other
+                // qName leaves the recorded tags as they are.
                 _tableEndDef = _tableEndDef.Substring(0, _tableEndDef.Length - longueurNom);
             }
 
@@ -1133,9 +1134,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                         if (!string.IsNullOrEmpty(choice))
                         {
+                            choice = choice.Replace("&", "&amp;");
                             choice = choice.Replace("<", "&lt;");
                             choice = choice.Replace(">", "&gt;");
-                            choice = choice.Replace("&", "&amp;");
                             choice = choice.Replace(("\""), "&quot;");
                             choice = choice.Replace(("'"), "&apos;");
                             choice = choice.Replace("<","&lt;");
@@ -1282,9 +1283,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // remplacer les caractères spéciaux, y compris dans un bookmark RMT
 
+            chars = chars.Replace("&", "&amp;");
             chars = chars.Replace("<", "&lt;");
             chars = chars.Replace(">", "&gt;");
-            chars = chars.Replace("&", "&amp;");
             chars = chars.Replace(("\""), "&quot;");
             chars = chars.Replace(("'"), "&apos;");
             chars = chars.Replace("<", "&lt;");
