@@ -75,15 +75,21 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 				{
 					WordDocument.MSWAppBarLockInitialisation( documenttoupdate );
 					WordDocument.MSWAppBarLockInitialisation( actedocument );
+					try
+					{
 					List<string> bookmarks = new List<string>(); 
 					string xmldatamap;
 					WordApplication app = WordApplication.GetApplication();
 					if( app != null )
 					{
+						try
+						{
 						app.Minimize();
 						WordDocument acteDoc = app.OpenDocument( actedocument, true, false, false );
 						if( acteDoc != null )
 						{
+							try
+							{
 							app.ScreenUpdating = false;
 							acteDoc.ViewType = WdViewType.wdNormalView;
 							using( new DebugTimer( "Parsing acte" ) )
@@ -111,6 +117,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 								WordDocument pubDoc = app.OpenDocument( documenttoupdate );
 								if( pubDoc != null )
 								{
+									try
+									{
 									pubDoc.ViewType = WdViewType.wdNormalView;
 									if( !String.IsNullOrEmpty( xmldatamap ) )
 									{
@@ -213,7 +221,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 												            name = name.Substring( 0, idx );
 												        if( bookmark.Name.IndexOf( name ) == 0 )
 												        {
-												            Bookmark SrcBookmark = pubDoc.GetBookmark( bookmarkName );
+												            Bookmark SrcBookmark = acteDoc.GetBookmark( bookmarkName );
 												            if( SrcBookmark != null )
 												            {
 												                // Passages that are empty or only whitespace are
@@ -229,6 +237,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 												                    float linewidth = bookmark.Range.ParagraphFormat.FirstLineIndent;
 												                    float size = bookmark.Range.Font.Size;
 												                    string font = bookmark.Range.Font.Name;
+												                    string targetName = bookmark.Name;
                                                             
 												                    try
 												                    {
@@ -246,7 +255,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 												                        // The bookmark object is fetched again by name after
 												                        // the paste, since the earlier reference may no
 												                        // longer point at the edited range.
-												                        bookmark = pubDoc.GetBookmark( bookmarkName );
+												                        bookmark = pubDoc.GetBookmark( targetName );
 												                        if( bookmark != null )
 												                        {
 												                            bookmark.Select();
@@ -285,26 +294,42 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 										// Set even when saving throws, so a failed save still
 										// returns true.
 										ret = true;
+									}
+									}
+									finally
+									{
 										pubDoc.Close();
 										pubDoc.Release();
 									}
 								}
 							}
+							}
+							finally
+							{
 							// The deed is marked as saved so that closing it writes nothing and
 							// asks nothing.
 							acteDoc.Saved = true;
 							app.ScreenUpdating = true;
 							acteDoc.Close();
 							acteDoc.Release();
+							}
 						}
+						}
+						finally
+						{
 						// Word is quit only when this code started it; an instance already open is
 						// left running.
 						if( app.IsApplicationCreated() )
 							app.Quit();
 						app.Release();
+						}
 					}
+					}
+					finally
+					{
 					WordDocument.MSWAppBarUnlockInitialisation( documenttoupdate );
 					WordDocument.MSWAppBarUnlockInitialisation( actedocument );
+					}
 				}
 			}
 			ticks = Environment.TickCount - ticks;
