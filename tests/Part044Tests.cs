@@ -24,6 +24,21 @@ public class Part044Tests
     }
 
     [Fact]
+    public void FullColorAlphaTintsTheIconWithTheDefaultColour()
+    {
+        using (Bitmap src = new Bitmap(1, 1))
+        {
+            src.SetPixel(0, 0, Color.Red);
+            using (Bitmap img = (Bitmap)ApplicationToolStripRenderer.CreateSmoothImage(src, Color.White, ApplicationToolStripRenderer.SmoothImageMode.FullColorAlpha))
+            {
+                // A light default colour: the pixel's grey level (76 for red) becomes its opacity.
+                Color c = img.GetPixel(0, 0);
+                Assert.Equal(new[] { 76, 255, 255, 255 }, new[] { (int)c.A, c.R, c.G, c.B });
+            }
+        }
+    }
+
+    [Fact]
     public void ProxySkinKeepsItsBaseSkinAndOffsets()
     {
         UseFreshIni();

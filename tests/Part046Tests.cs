@@ -131,6 +131,21 @@ public class Part046Tests : IClassFixture<Part046Database>
     }
 
     [Fact]
+    public void FichierRecuTronqueNArretePasLesAutres()
+    {
+        string reception = Part046Database.Reception("reception");
+        Envoye(4604, 37);
+        // A file whose copy stopped half-way is not well-formed XML.
+        File.WriteAllText(Path.Combine(reception, "tronque.xml"), "<Envelope><Body><message xmlns='http://planete.notaires.fr'><content>");
+        File.WriteAllText(Path.Combine(reception, "ar.xml"), Message(4604, "<accuse_reception_integration><identifiant_message_aller>{id}</identifiant_message_aller>" +
+            "<date_integration>2026-12-02</date_integration></accuse_reception_integration>"));
+
+        Assert.True(TraitementRetourPerval.TraitementRetour());
+
+        Assert.Equal(EtatDepotPerval.Integre, DepotPerval.Load(4604).Etat);
+    }
+
+    [Fact]
     public void DeclarationSerialiseeEnXml2008()
     {
         XDocument xml = XDocument.Parse(SerialisationDescriptifPerval2008.SerializeToString(Maison()));

@@ -98,6 +98,34 @@ public class Part047Tests : IClassFixture<Part047Database>
     }
 
     [Fact]
+    public void LotIssuDUneDivisionDeLots()
+    {
+        Bien bien = Maison("Jeanne d'Arc");
+        // The lot comes from a statement that divides a plain lot (not a volume).
+        Edd division = new Edd(bien, TypeEdd.Edd);
+        division.CadastresConstituants.Add(bien.Cadastres.First(c => c.Numero == "87"));
+        division.LotsConstituants.Add(new Lot(bien, TypeLot.Rcp));
+        Lot lot = new Lot(bien, TypeLot.Rcp) { EDDRcps = new[] { division } };
+        var cadastres = new ObservableCollection<CadastrePerval>();
+        ImportCadastresFromWinnot.GetBienCadastresPerval(cadastres, lot);
+        Assert.Equal(new[] { "BK 87" }, cadastres.Select(c => c.Section + " " + c.Numero));
+    }
+
+    [Fact]
+    public void NomMasqueDansUnParagrapheAvecChampDeFormulaire()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "anonyme-047-" + Guid.NewGuid().ToString("N") + ".xml");
+        File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><w:wordDocument xmlns:w=\"http://schemas.microsoft.com/office/word/2003/wordml\"><w:body>" +
+            "<w:p><w:r><w:t>Monsieur Paul DURAND, né le </w:t></w:r><w:r><w:fldChar w:fldCharType=\"begin\"/></w:r><w:r><w:instrText> FORMTEXT </w:instrText></w:r>" +
+            "<w:r><w:fldChar w:fldCharType=\"separate\"/></w:r><w:r><w:t>1er mars 1960</w:t></w:r><w:r><w:fldChar w:fldCharType=\"end\"/></w:r>" +
+            "<w:r><w:t>, et Paul son fils</w:t></w:r></w:p></w:body></w:wordDocument>", Encoding.UTF8);
+        WordTools.Anonymize(file, new List<string> { "Paul", "Durand" });
+        string paragraphe = string.Concat(XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == "t").Select(e => e.Value));
+        File.Delete(file);
+        Assert.Equal("Monsieur XXXX XXXX, né le 1er mars 1960, et XXXX son fils", paragraphe);
+    }
+
+    [Fact]
     public void AdresseSansVoieNiLieuDitEtPaysEtranger()
     {
         AdressePerval adresse = ImportCadastresFromWinnot.GetAdressePerval(Maison(null).Adresses.GetAdressePrincipale());
