@@ -413,6 +413,103 @@ public class Part043Tests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void Servitude_SavedAgainWithoutReadingItsLandsKeepsThem()
+    {
+        Acte acte = new Acte { Sufb = "SER" };
+        Assert.True(acte.Save());
+        Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison" };
+        maison.Adresses.ImportAdresse("2 rue du Four", "", "69130", "ECULLY");
+        Assert.True(maison.Save());
+        Servitude servitude = Servitude.LoadOrCreateFromActNum(acte.Num);
+        servitude.Titre = "Servitude de vue";
+        Assert.True(servitude.Save());
+        servitude.ServactBDD.ImmeublesFondsServants.Add(FondServitude.CreateFondServitude(maison, new List<Cadastre>(), new List<EffetRelatif>(),
+            Bien.TypeFondServitude.FondServant, new List<Client>(), servitude.ServactBDD.Numero));
+        Assert.True(servitude.Save());
+
+        Servitude relue = Servitude.LoadOrCreateFromActNum(acte.Num);
+        relue.Titre = "Servitude de vue et de jour";
+        Assert.True(relue.Save());
+        Assert.Single(Servitude.LoadOrCreateFromActNum(acte.Num).ServactBDD.ImmeublesFondsServants);
+    }
+
+    [Fact]
+    public void Servitude_DraftedWhenTheLandOwnerIsNoPartyToTheDeed()
+    {
+        Client voisin = new Client { Nom = "ROUX", Prenom = "Luc", Ville = "ECULLY" };
+        Assert.True(voisin.Save());
+        Acte acte = new Acte { Sufb = "SER" };
+        Assert.True(acte.Save());
+        Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison" };
+        maison.Adresses.ImportAdresse("4 rue du Four", "", "69130", "ECULLY");
+        Assert.True(maison.Save());
+        Servitude servitude = Servitude.LoadOrCreateFromActNum(acte.Num);
+        servitude.Titre = "Servitude de passage";
+        Assert.True(servitude.Save());
+        servitude.ServactBDD.ImmeublesFondsServants.Add(FondServitude.CreateFondServitude(maison, new List<Cadastre>(), new List<EffetRelatif>(),
+            Bien.TypeFondServitude.FondServant, new List<Client> { voisin }, servitude.ServactBDD.Numero));
+        Assert.True(servitude.Save());
+
+        Servitude relue = Servitude.LoadOrCreateFromActNum(acte.Num);
+        relue.UpdateRedaction();
+        Assert.Contains("value='ROUX'", relue.Texte);
+    }
+
+    [Fact]
+    public void Redaction_FormalityHeadingNamesVolumesAsVolumesAndLotsAsLots()
+    {
+        Bien copro = Copropriete("NANTES");
+        EffetRelatif efr = new EffetRelatif(copro) { Texte = "Vente du 2 mai 1990" };
+        foreach (Lot lot in copro.Lots)
+        {
+            lot.IsVolume = true;
+            lot.EffetsRelatifs.Add(efr);
+        }
+        Assert.Contains("Concernant les volumes 12 et 31", RedactionEffetRelatif.RedigerEffetRelatif(copro));
+        foreach (Lot lot in copro.Lots)
+            lot.IsVolume = false;
+        Assert.Contains("Concernant les lots 12 et 31", RedactionEffetRelatif.RedigerEffetRelatif(copro));
+    }
+
+    [Fact]
+    public void Teleactes_FluxAlreadyInItsArchivePlaceStaysThere()
+    {
+        string flux = Path.Combine(Tahist.GetHistoryDirectory(43, 9), "retour-ild.xml");
+        File.WriteAllText(flux, "<retour/>");
+        string relatif = null;
+        Assert.True(Tahist.SauvegardeFlux(flux, 43, 9, 0, "", 0, ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.RetourILD, ref relatif));
+        Assert.Equal("<retour/>", File.ReadAllText(flux));
+        File.Delete(flux);
+    }
+
+    [Fact]
+    public void Perval_OlderRecordsConvertWholeAndRaiseNoFalseErrors()
+    {
+        Maison jardin = MaisonPerval("1975");
+        jardin.PresenceJardin = true;
+        jardin.Maj4_1();
+        Assert.Equal(EnumOni.Oui, jardin.PresenceJardin4_1);
+
+        var agricole = new BienAgricole();
+        agricole.TypeTerres.Add(ZalsaRen.WinNotaires.Common.Perval.EnumTypeTerres.etang);
+        agricole.TypeTerres.Add(ZalsaRen.WinNotaires.Common.Perval.EnumTypeTerres.etang);
+        agricole.Maj4_1();
+        Assert.Single(agricole.TypeTerresUi, t => t.EnumMember == ZalsaRen.WinNotaires.Common.Perval.EnumTypeTerres4_1.Etang);
+
+        // 2008 has no presence answer for vine land: its area alone is valid.
+        var vignes = new BienViticole { SurfaceTerresAVigne = 5000 };
+        Assert.DoesNotContain(ValidationFactory.CreateValidatorFromAttributes(typeof(BienViticole), "Perval2008").Validate(vignes), r => r.Key == "SurfaceTerresAVigne");
+
+        // Built five years ago: either answer to "less than five years" stands.
+        foreach (bool moinsDe5Ans in new[] { true, false })
+        {
+            Maison maison = MaisonPerval((DateTime.Now.Year - 5).ToString());
+            maison.MoinsDe5Ans = moinsDe5Ans;
+            Assert.DoesNotContain(ValidationFactory.CreateValidatorFromAttributes(typeof(Maison), "Perval2008Warning").Validate(maison), r => r.Key == "MoinsDe5Ans");
+        }
+    }
+
+    [Fact]
     public void Facturation_OnlyUncountedAnsweredRequestsAndInitialV4PervalDeposits()
     {
         Assert.True(new Casierjudiciaire { Numero = 1, NumeroDocument = 5, Etat = 110 }.Save());
