@@ -88,6 +88,18 @@ public class Part048EtatCivilTests : IClassFixture<Part048Database>, IDisposable
     }
 
     [Fact]
+    public void AMarriageCheckForAWidowedClientWithoutItsMarriageDateOrPlaceKeepsTheClientAsItsHolder()
+    {
+        var dossier = new Dossier { Nom = "ETAT CIVIL MARTIN" };
+        Assert.True(dossier.Save());
+        var client = new Client { Nom = "MARTIN", Prenom = "Paul", Qualite = "Monsieur", Type = ZalsaRen.WinNotaires.Common.TypeClientWinnot.PersonnePhysique,
+            DateNaissance = new DateTime(1950, 7, 14), LieuNaissance = "Paris", PaysNaissance = "FRANCE", Situation = ZalsaRen.WinNotaires.Common.SituationMatrimonialeClient.Veuf };
+        Assert.True(client.Save());
+        DemandeEtatCivil d = DemandeEtatCivil.Create(dossier.Num, 0, client.Num, TypeActeEC.VAM, null, false);
+        Assert.Equal("MARTIN", Assert.Single(d.TitulaireCollection).Nom);
+    }
+
+    [Fact]
     public void ABirthTownMissingFromTheReferenceTableLeavesTheRequestWithoutItsInseeCode()
     {
         DemandeEtatCivil d = Demande(new DateTime(1980, 7, 14), "VILLE SANS REFERENCE");

@@ -150,6 +150,19 @@ public class Part048PlusValuesReferentielCasierTests : IDisposable
         Assert.Empty(CollectionCommuneCasier.GetCommuneSearched("mans"));
         Assert.Equal("840", Assert.Single(CollectionPaysCasier.GetPaysFromLibelle("etats")).rpCodeNum3);
     }
+
+    [Fact]
+    public void ListsAreNotReportedSavedToAMissingDataDirectoryAndNoCountryIsFoundThere()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p048f-cjn-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir);
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Winnot.ini"), "[QUAVODEX]\r\nrepertoiredossiers=" + System.IO.Path.Combine(dir, "absent") + "\r\n");
+        Ralbenex.WinNotaires.Data.ParametresIni.WinIni = System.IO.Path.Combine(dir, "Winnot.ini");
+
+        Assert.False(CollectionCommuneCasier.ListToXml(new System.Collections.Generic.List<CommuneCasier> { new CommuneCasier { rcCodeDep = "45", rcCodeCom = "234", rcNom = "ORLÉANS" } }));
+        Assert.False(CollectionPaysCasier.ListToXml(new System.Collections.Generic.List<PaysCasier> { new PaysCasier { rpCode = "99100", rpLibCOG = "FRANCE", rpCodeNum3 = "250" } }));
+        Assert.Null(CollectionPaysCasier.GetPaysFromLibelle("FRANCE"));
+    }
 }
 
 /// <summary>

@@ -20,6 +20,16 @@ public class Part048Tests
     }
 
     [Fact]
+    public void CompanySellerWithNoNetGainOwesNoPartnersShareInCaseC()
+    {
+        Calculs2048 c = Pvi(200000m, 200000m, 6, CedantResidence.France);
+        c.Arguments.Cedant = new Arguments.Cedant(CedantPPConstituant.CedantSeul, CedantNature.Societe, CedantResidence.France, "FRANCE", "75001", "PARIS");
+        c.Arguments.PartsDegageesCaseC = new Arguments.PartsDroitsSociaux.PartsDegageesCaseC(100m);
+        c.Calculer(new Constantes2012_Fevrier(0m));
+        Assert.Equal(0m, c.Resultats.QuotePartCaseC.Valeur);
+    }
+
+    [Fact]
     public void ActsACommuneTakesComeFromItsServices()
     {
         CollectionCommuneComedec communes = Communes();
