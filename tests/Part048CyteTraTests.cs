@@ -83,6 +83,26 @@ public class Part048CyteTraTests : IClassFixture<Part048Database>
     }
 
     [Fact]
+    public void SaleExportWithoutDispositionsIsImportedWithItsPartiesAndNoProperty()
+    {
+        XNamespace t = "http://teleactes.real.not/v2009";
+        XDocument flux = XDocument.Load(Sample());
+        flux.Descendants(t + "disposition").Remove();
+        string path = Path.Combine(Path.GetTempPath(), "Part048CyteTra-" + Guid.NewGuid().ToString("N") + ".xml");
+        flux.Save(path);
+        try
+        {
+            DepotActeVente depot = Import(path);
+            Assert.Equal("DURAND", Assert.Single(depot.Vendeurs).ClientPersonnePhysique.Etat_civil.Nom);
+            Assert.Empty(depot.ImmeubleActeCollection);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
     public void APropertyNoSaleDispositionNamesIsLeftOutOfTheFiling()
     {
         XNamespace t = "http://teleactes.real.not/v2009";

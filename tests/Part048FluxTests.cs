@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
@@ -38,6 +39,17 @@ public class Part048FluxTests : IClassFixture<Part048Database>
         XDocument v2009 = Ecrire(w => Serialisation2009.XmlWriteFluxRequisition2009(flux, w));
         Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr/v2009", v2009.Root.Name.NamespaceName);
         Assert.Contains(v2009.Descendants(), e => e.Name.LocalName == "code-sages" && e.Value == "7504P01");
+    }
+
+    [Fact]
+    public void OfficeThatCollectsNoFeesSaysSoInThe2007FluxAsInThe2008One()
+    {
+        var requisition = new RequisitionHF(48, 0) { CodeSages = "7504P01", Titre = "REQUIS MARTIN" };
+        FluxRequisition flux = FluxRequisition.CreateFlux(new LabelType { Code_sages = "7504P01" }, requisition);
+        flux.Usager.Perception_frais = false;
+
+        Assert.Equal("false", Ecrire(w => Serialisation2008.XmlWriteFluxRequisition2008(flux, w)).Descendants().Single(e => e.Name.LocalName == "perception-frais").Value);
+        Assert.Equal("false", Ecrire(w => Serialisation2007.XmlWriteFluxRequisition2007(flux, w)).Descendants().Single(e => e.Name.LocalName == "perception-frais").Value);
     }
 
     [Fact]

@@ -110,6 +110,29 @@ public class Part048PlusValuesDeedBookmarksTests
     }
 
     [Fact]
+    public void LessThanAndAmpersandInTheDeedTextAreEscapedOnce()
+    {
+        var parser = Parse("<w:r><w:t>prix &lt; 100 &amp; frais</w:t></w:r>");
+        Assert.Contains("prix &lt; 100 &amp; frais", parser.Xml);
+    }
+
+    [Fact]
+    public void DeedWhoseFirstElementIsAChapterIsParsedToItsEnd()
+    {
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p048b-" + Guid.NewGuid().ToString("N") + ".xml");
+        System.IO.File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>"
+            + "<w:wordDocument xmlns:w=\"http://schemas.microsoft.com/office/word/2003/wordml\"><w:body>"
+            + "<ns0:chapitre xmlns:ns0=\"http://schemas.quavodex.fr/acte-vente-simple\"><w:p><w:r><w:t>VENTE</w:t></w:r></w:p></ns0:chapitre></w:body></w:wordDocument>");
+        try
+        {
+            string xml = new Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange.XmlActeParser().ParseFile(file).Xml;
+            Assert.StartsWith("<chapitre>", xml);
+            Assert.EndsWith("</chapitre>", xml);
+        }
+        finally { System.IO.File.Delete(file); }
+    }
+
+    [Fact]
     public void OnlyMergeFieldsAreKeptAndModNumOnlyForItsThreeIndexes()
     {
         var parser = Parse(Signet("1", "XYZçCHAMPç1", "a") + Signet("2", "MODACTçMOD_NUMç1234", "b")
@@ -192,6 +215,30 @@ public class Part048PlusValuesWinnotExchangeTests : IDisposable
         using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\RALBENEX\WinNot"))
             key.SetValue("WinnotClient", dir);
         Ralbenex.WinNotaires.Data.ParametresIni.WinIni = System.IO.Path.Combine(dir, "Winnot.ini");
+    }
+
+    [Fact]
+    public void ReferencesOfAPropertySpreadOverTwoVolumesAreAllKeptWhenWrittenBack()
+    {
+        OfficeDatabase();
+        var bien = new ZalsaRen.WinNotaires.Business.Bien(ZalsaRen.WinNotaires.Common.TypeBien.BienClassique) { Genre = "Terrain" };
+        bien.Cadastres.Add(new ZalsaRen.WinNotaires.Business.Cadastre(bien) { Section = "ZB", Numero = "1" });
+        bien.Cadastres.Add(new ZalsaRen.WinNotaires.Business.Cadastre(bien) { Section = "ZB", Numero = "2" });
+        Assert.True(bien.Save());
+        try
+        {
+            var immeuble = Assert.Single(WinnotDataImporter.BienToImmeubles(bien, WinnotDataImporter.ImportType.Depot));
+            var volume = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.VolumeTeleactesType();
+            volume.CadastreCollection.Add(immeuble.VolumeCollection[0].CadastreCollection[1]);
+            immeuble.VolumeCollection[0].CadastreCollection.RemoveAt(1);
+            immeuble.VolumeCollection.Add(volume);
+            Assert.True(WinnotDataExporter.SaveBienToWinnot(immeuble));
+            Assert.Equal(new[] { "ZB 1", "ZB 2" }, ZalsaRen.WinNotaires.Business.Bien.GetBien(bien.Id).Cadastres.Select(c => c.Section + " " + c.Numero).OrderBy(c => c).ToArray());
+        }
+        finally
+        {
+            ZalsaRen.WinNotaires.Business.Bien.GetBien(bien.Id)?.Delete();
+        }
     }
 
     [Fact]
