@@ -42,6 +42,13 @@ public class Part029Tests
     }
 
     [Fact]
+    public void YesNoIndex_TakesBackTheTextItShows()
+    {
+        Assert.True(Index(TYPE_CHAMP.LOGIQUE, Index(TYPE_CHAMP.LOGIQUE, "true").ValeurAsString).ValeurBool);
+        Assert.False(Index(TYPE_CHAMP.LOGIQUE, Index(TYPE_CHAMP.LOGIQUE, "false").ValeurAsString).ValeurBool);
+    }
+
+    [Fact]
     public void IndexValues_EmptyOrInvalid()
     {
         Assert.True(Index(TYPE_CHAMP.ENTIER, "").IsNullOrEmpty);

@@ -69,6 +69,18 @@ public class Part030Tests
     }
 
     [Fact]
+    public void DeathRequestWithOnlyAYear_TakesTheFirstOfJanuary()
+    {
+        string xml = "<message_demande xmlns=\"" + Ns + "\"><evenement><date><jour></jour><mois></mois><annee>2015</annee></date>"
+            + "<adresse><libelle_pays>FRANCE</libelle_pays><libelle_commune>Lyon</libelle_commune><departement>69</departement></adresse></evenement>"
+            + Titulaire05("MARTIN", "Paul", "M", "1940", "Lyon") + "</message_demande>";
+        var personne = new PersonneVA();
+        personne.ChargementPersonneDepuisXMLDemande(Demande(xml, 2, "VAD"), false);
+
+        Assert.Equal(new DateTime(2015, 1, 1), personne.DateDeces);
+    }
+
+    [Fact]
     public void Schema04RequestTakesFatherAndMotherAndCommaSeparatedFirstNames()
     {
         string xml = "<message_demande xmlns=\"" + Ns + "\"><titulaire><nom>DURAND</nom><prenoms><prenom>Jean</prenom><prenom>Marc</prenom></prenoms><sexe>M</sexe>"

@@ -41,6 +41,12 @@ namespace Tests
         }
 
         [Fact]
+        public void CguInForceIsFoundWhenNoneIsAnnounced()
+        {
+            Assert.True(new WebServices_RealCGU().getIs_CGU_ServiceProduit("MICEN", "DEPOT"));
+        }
+
+        [Fact]
         public void AnotherUserHasNotSigned()
         {
             var ws = new WebServices_RealCGU();

@@ -262,6 +262,24 @@ public class Part035Tests : IClassFixture<Part035Tests.ServiceLance>
     }
 
     [Fact]
+    public void ReplanifierInstallations_DeletesTheInstallationsNoLongerListed()
+    {
+        IScheduler planificateur = Planificateur();
+        try
+        {
+            PlanificationManager planification = new PlanificationManager(planificateur);
+            planification.PlanifierInstallation(new ElementDeploiement { IdDeploiement = "ancien", DateInstallation = DateTime.Now.AddHours(2) });
+            planification.ReplanifierInstallations(new List<ElementDeploiement> { new ElementDeploiement { IdDeploiement = "d2", DateInstallation = DateTime.Now.AddHours(3) } });
+
+            Assert.Equal(new[] { "InstallationJob_d2" }, planificateur.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("FU_Installation")).GetAwaiter().GetResult().Select(k => k.Name));
+        }
+        finally
+        {
+            planificateur.Shutdown().GetAwaiter().GetResult();
+        }
+    }
+
+    [Fact]
     public void Console_StartsAndPairsTheMachine()
     {
         Assert.True(Attendre(() => service.Serveur.Appels.Any(a => a.StartsWith("MettreAJourLibelleServeur")), 90));

@@ -92,6 +92,20 @@ public class Part041Tests : IClassFixture<Part041Database>
     }
 
     [Fact]
+    public void EtageTextWithAPoint_IsReadOnAFrenchSystem()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try
+        {
+            var appartement = new Ralbenex.WinNotaires.AvantContrat.Business.Appartement { EtageForUIAndSerializationOnly = "2.5" };
+            Assert.Equal(2.5m, appartement.Etage);
+            Assert.Equal("2.5", appartement.EtageForUIAndSerializationOnly);
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
+    [Fact]
     public void AnneeDeConstructionDonneEpoqueEtMoinsDe5Ans()
     {
         Construction c = Maison().Designation.Maison.Construction;
