@@ -132,6 +132,105 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.Empty(LotsCollection.FromDesaact(relu));
     }
 
+    // Issue 46: deed parties, parcels and lots, buildings, filings, town names and counters.
+    [Fact]
+    public void Redaction_PacsCoupleLivingTogetherIsWrittenWithTheirCommonAddress()
+    {
+        Client client = new Client { Nom = "DURAND", Prenom = "Paul", Adresse1 = "3 rue Haute", CodePostal = "69001", Ville = "LYON", Situation = SituationMatrimonialeClient.PACS };
+        Client conjoint = new Client { Nom = "MOREAU", Prenom = "Julie", Adresse1 = "3 rue Haute", CodePostal = "69001", Ville = "LYON", Situation = SituationMatrimonialeClient.PACS };
+        Assert.True(client.Save() && conjoint.Save());
+
+        string texte = Ralbenex.WinNotaires.Data.Client.Redaction.RedactionClient.RedigerSituationAdressePP(client, conjoint, true);
+        Assert.Contains("demeurant ensemble à", texte);
+        Assert.Contains("value='3 rue Haute'", texte);
+    }
+
+    [Fact]
+    public void ClientsActe_PartyAddedToADeedIsLinkedToItWithItsRole()
+    {
+        Acte acte = new Acte();
+        Assert.True(acte.Save());
+        Client acquereur = new Client { Nom = "PETIT", Prenom = "Anne" };
+        Assert.True(acquereur.Save());
+
+        ClientsActe parties = ClientsActe.GetClientsActe(acte.Num);
+        parties.Add(acquereur);
+        parties.GetCliaact(acquereur).Code = "ACQ";
+        Assert.True(parties.Save());
+
+        Assert.Equal(new[] { acquereur.Num }, ClientsActe.GetClientsActe(acte.Num, "ACQ").Select(c => c.Num));
+    }
+
+    [Fact]
+    public void Duplicate_ParcelAndLotReadFromTheDatabase()
+    {
+        Bien bien = Copropriete("LILLE");
+        Cadastre parcelle = Cadastre.GetCadaact(bien.Id, bien.Cadastres.Single().Id);
+        Cadastre copieParcelle = parcelle.Duplicate();
+        Assert.Equal(bien.Id, copieParcelle.BienId);
+        Assert.Equal("123", copieParcelle.Numero);
+
+        Lot copieLot = Lot.GetLot(bien.Id, "12").Duplicate(null, false);
+        Assert.Equal(bien.Id, copieLot.BienId);
+        Assert.Equal("Appartement", copieLot.Nature);
+    }
+
+    [Fact]
+    public void Batiment_MadeBeforeItsStatementIsSavedIsKeptUnderIt()
+    {
+        Bien bien = Copropriete("NANTES");
+        Edd edd = new Edd(bien, TypeEdd.EddRcp) { DateSignature = new DateTime(1995, 6, 1) };
+        Batiment batiment = new Batiment(edd) { Denomination = "B" };
+        Assert.True(edd.Save());
+        Assert.True(batiment.Save());
+
+        Assert.Equal(edd.Id, batiment.EddNum);
+        Assert.Equal("B", Bien.GetBien(bien.Id).Copropriete.EddConstitutifs.Single().Batiments.Single().Denomination);
+    }
+
+    [Fact]
+    public void Depot_CopyKeepsItsReceptionAndSignatureDates()
+    {
+        Depot depot = new Depot { Titre = "Vente", DateRenouv = new DateTime(2026, 3, 2), DateSignatureFlux = new DateTime(2026, 2, 20) };
+        Depot copie = new Depot();
+        copie.CopyFrom(depot);
+        Assert.Equal(new DateTime(2026, 3, 2), copie.DateRenouv);
+        Assert.Equal(new DateTime(2026, 2, 20), copie.DateSignatureFlux);
+    }
+
+    [Fact]
+    public void CPost_TopadTownWithItsArticleIsAlsoTriedWithTheArticleFirst()
+    {
+        Assert.Contains("LA ROCHELLE", CPost.ConvertFromTopad("ROCHELLE-(LA-)"));
+    }
+
+    [Fact]
+    public void Suivi_FilingsOfAStateAreCountedAsTheyAreListed()
+    {
+        Dossier dossier = new Dossier { Nom = "SUIVI" };
+        Assert.True(dossier.Save());
+        foreach (string titre in new[] { "Vente A", "Vente B" })
+        {
+            DocaAct document = new DocaAct { DosNum = dossier.Num };
+            Assert.True(document.Save());
+            Assert.True(new Depot { NumeroDocument = document.Num, NumeroDossier = dossier.Num, Titre = titre, Version = "2009",
+                Etat = (decimal)ZalsaRen.WinNotaires.Common.Teleactes.EtatDepot.EnCoursDePreparation, TypeDeDepot = ZalsaRen.WinNotaires.Common.Teleactes.TypeDepot.DepotActe }.Save());
+        }
+        // DEP_TYPE is exchanged only with the full fetch; the office program writes it.
+        Assert.True(WinnotDB.Connection.ExecuteSQL("UPDATE DEPOT SET DEP_TYPE = 0, DEP_HIDE = 0 WHERE DOS_NUM = " + dossier.Num));
+
+        var filtres = new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { TeleacteV4 = true, Semestre = false, Masquer = false };
+        int listes = DepotsCollection.SuiviFromEtat(ZalsaRen.WinNotaires.Common.Teleactes.EtatDepot.EnCoursDePreparation, ZalsaRen.WinNotaires.Common.Teleactes.TypeDepot.DepotActe, filtres).Count;
+        Assert.True(listes >= 2);
+        Assert.Equal(listes, DepotsCollection.CountSuiviFromEtat(ZalsaRen.WinNotaires.Common.Teleactes.EtatDepot.EnCoursDePreparation, ZalsaRen.WinNotaires.Common.Teleactes.TypeDepot.DepotActe, filtres));
+    }
+
+    [Fact]
+    public void Numeros_ANewCounterStartsAMillionAboveTheClientNumbers()
+    {
+        Assert.True(WinnotTools.GetID(WinnotTools.NomObjet.Dossier) > 1000000);
+    }
+
     [Fact]
     public void Numeros_EachKindCountsOnFromItsOwnCounter()
     {
