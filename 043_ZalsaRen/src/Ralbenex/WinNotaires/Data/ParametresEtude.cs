@@ -202,12 +202,13 @@ namespace Ralbenex.WinNotaires.Data
 
         internal static ParametresEtude GetParametres()
         {
-            // The instance is stored in the cache before Open runs. If Open throws, later calls
-            // return that partly loaded object instead of retrying.
+            // The instance is stored in the cache only after Open succeeds. If Open throws, nothing
+            // is cached and the next call tries again.
             if (_cache == null)
             {
-                _cache = new ParametresEtude();
-                _cache.Open(new DatabaseCriteria());
+                var parametres = new ParametresEtude();
+                parametres.Open(new DatabaseCriteria());
+                _cache = parametres;
             }
             return _cache;
         }
@@ -1677,7 +1678,7 @@ namespace Ralbenex.WinNotaires.Data
         public string MasqueDdeVirementRequisTAV2005
         {
             // A non-empty stored mask comes back with "_" appended, so "ABC" reads as "ABC_".
-            // Writing the read value back stores "ABC_", and the next read then gives "ABC__".
+            // Writing the read value back drops one trailing "_", so "ABC_" is stored as "ABC".
             get
             {
                 // Null and empty are returned unchanged, without the suffix.
@@ -1689,6 +1690,8 @@ namespace Ralbenex.WinNotaires.Data
             }
             set
             {
+                if (!String.IsNullOrEmpty(value) && value.EndsWith("_"))
+                    value = value.Substring(0, value.Length - 1);
                 if (_pa_masvirr != value)
                 {
                     _pa_masvirr = value;

@@ -14,7 +14,7 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<ISuivi> Res = new ViewableCollection<ISuivi>();
             AaseBaseCollection AaseCollecTmp = AaseBaseCollection.FromEtat(etat, filtres);
-            for(int i = 0; i < AaseCollecTmp.Count;i++)
+            for(int i = 0; AaseCollecTmp != null && i < AaseCollecTmp.Count;i++)
             {
                 Res.Add(AaseCollecTmp[i]);
             }
@@ -95,17 +95,16 @@ namespace ZalsaRen.WinNotaires.Business
                 
             }
             // Returns null when the query fails to open, and the listing loop in SuiviFromEtat
-            // then throws.
+            // then lists nothing.
             return GetAase(criteria);
         }
         public static decimal CountFromEtat(EtatAase etat, FiltreSuivi filtres)
         {
             AaseBaseCollection res = FromEtat(etat, filtres, true);
-            // A count query yields one item whose Count holds the total; an open failure or any
-            // other row count gives 0.
-            if (res != null && res.Count == 1)
+            // The total is the number of matching rows; an open failure gives 0.
+            if (res != null)
             {
-                return res[0].Count;
+                return res.Count;
             }
             else
             {

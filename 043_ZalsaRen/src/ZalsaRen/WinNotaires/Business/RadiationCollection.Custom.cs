@@ -27,10 +27,10 @@ namespace ZalsaRen.WinNotaires.Business
         {
             ViewableCollection<ISuivi> suivis = new ViewableCollection<ISuivi>();
 
-            // FromEtat can return null when Open fails, and radlist.Count would then throw here.
+            // FromEtat can return null when Open fails, and an empty list is then returned here.
             RadiationCollection radlist = RadiationCollection.FromEtat(etat, filtres);
 
-            for (int i = 0; i < radlist.Count; i++)
+            for (int i = 0; radlist != null && i < radlist.Count; i++)
             {
                 suivis.Add(radlist[i]);
             }
@@ -119,7 +119,7 @@ namespace ZalsaRen.WinNotaires.Business
             if (filtres.DateFinSignature.HasValue && filtres.DateFinSignature != default(DateTime))
                 critbase.AddFilter("ACTES.act_dats", filtres.DateFinSignature, CompareMode.LowerThan);
 
-            // No sort is set for a count, since the result is a single row.
+            // No sort is set for a count.
             if (!onlyCount)
             {
                 critbase.Sort = "RAD_CREAT DESC";
@@ -134,11 +134,12 @@ namespace ZalsaRen.WinNotaires.Business
         /// <returns>decimal</returns>
         public static decimal CountFromEtat(EtatRadiation etatRadiat, FiltreSuivi filtres)
         {
-            // A null collection, or a result other than exactly one row, gives a count of 0.
+            // In count mode the query returns the matching rows and the total is their number.
+            // A null collection gives a count of 0.
             RadiationCollection collection = RadiationCollection.FromEtat(etatRadiat, filtres, true);
 
-            if (collection != null && collection.Count == 1)
-                return collection[0].Count;
+            if (collection != null)
+                return collection.Count;
 
             return 0;
         }

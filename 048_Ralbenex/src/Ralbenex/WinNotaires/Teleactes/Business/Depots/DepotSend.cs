@@ -209,7 +209,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             // later annotation (mention postérieure) exists.
             depot.TexteActe.FillImageSceau(imgSceau);
             if (depot.PresenceMentionPosterieur)
-                depot.TexteAtte.FillCertificatConformite("<Paragraphes><Paragraphe page=\"1\"><br/></Paragraphe><Paragraphe page=\"1\">Pour les besoins de la publicité foncière, le notaire soussigné certifie conforme à la minute complétée par une mention postérieure, la présente copie, transmise au service de la publicité foncière sur support électronique  (article 37 du décret de 1971 modifié) et destinée à recevoir la mention de publication.<br/></Paragraphe><Paragraphe page=\"1\">Il garantit aussi que les données structurées qui sont extraites de la copie sur support électronique sont conformes aux informations figurant dans la minute.</Paragraphe></Paragraphes>");
+                depot.TexteActe.FillCertificatConformite("<Paragraphes><Paragraphe page=\"1\"><br/></Paragraphe><Paragraphe page=\"1\">Pour les besoins de la publicité foncière, le notaire soussigné certifie conforme à la minute complétée par une mention postérieure, la présente copie, transmise au service de la publicité foncière sur support électronique  (article 37 du décret de 1971 modifié) et destinée à recevoir la mention de publication.<br/></Paragraphe><Paragraphe page=\"1\">Il garantit aussi que les données structurées qui sont extraites de la copie sur support électronique sont conformes aux informations figurant dans la minute.</Paragraphe></Paragraphes>");
             else
                 depot.TexteActe.FillCertificatConformite("<Paragraphes><Paragraphe page=\"1\"><br/></Paragraphe><Paragraphe page=\"1\">Le notaire soussigné certifie conforme à la minute la présente copie, transmise au service de la publicité foncière sur support électronique  (article 37 du décret de 1971 modifié) et destinée à recevoir la mention de publication.<br/></Paragraphe><Paragraphe page=\"1\">Il garantit aussi que les données structurées qui sont extraites de la copie sur support électronique sont conformes aux informations figurant dans la minute.</Paragraphe></Paragraphes>");
 
@@ -501,7 +501,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                     if ((int)inscription.Etat < (int)Ralbenex.WinNotaires.Data.WinnotTools.Etats.EnAttenteInscription)
                         return "";
 
-                    InscriptionHypothecaire.GetImagesSignature(inscription, evt);
+                    if (!InscriptionHypothecaire.GetImagesSignature(inscription, evt))
+                        return "";
                     resultat = InscriptionHypothecaire.GetInscription(inscription, id);
 
                     string idInscription = "texteInscription" + id;
