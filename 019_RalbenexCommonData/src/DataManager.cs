@@ -474,16 +474,7 @@ namespace Ralbenex.Common.Data
                 // run the query
                 int nbLignes = cmd.ExecuteNonQuery();
                 if (outParamNames != null && outParamNames.Length > 0)
-                {
-                    returnVal = new object[outParamNames.Length];
-                    for (int i = 0; i < outParamNames.Length; i++)
-                    {
-                        if (!string.IsNullOrEmpty(outParamNames[i]) && cmd.Parameters[outParamNames[i]] != null)
-                            returnVal[i] = cmd.Parameters[outParamNames[i]].Value;
-                        else
-                            returnVal[i] = null;
-                    }
-                }
+                    returnVal = LireParametresSortie(cmd, outParamNames);
                 else
                     returnVal = new object[] { nbLignes };
             }
@@ -499,6 +490,22 @@ namespace Ralbenex.Common.Data
                     cmd.Connection.Close();
             }
             return returnVal;
+        }
+
+        /// <summary>
+        /// Valeurs des paramètres de sortie de la commande exécutée, dans l'ordre des noms (null pour un nom vide ou absent).
+        /// </summary>
+        private static object[] LireParametresSortie(SqlCommand cmd, string[] outParamNames)
+        {
+            object[] valeurs = new object[outParamNames.Length];
+            for (int i = 0; i < outParamNames.Length; i++)
+            {
+                if (!string.IsNullOrEmpty(outParamNames[i]) && cmd.Parameters[outParamNames[i]] != null)
+                    valeurs[i] = cmd.Parameters[outParamNames[i]].Value;
+                else
+                    valeurs[i] = null;
+            }
+            return valeurs;
         }
 
         /// <summary>
@@ -669,16 +676,7 @@ namespace Ralbenex.Common.Data
                                 }
                             }
                             if (outParamNames != null && outParamNames.Length > 0)
-                            {
-                                outParamValues = new object[outParamNames.Length];
-                                for (int i = 0; i < outParamNames.Length; i++)
-                                {
-                                    if (!string.IsNullOrEmpty(outParamNames[i]) && cmd.Parameters[outParamNames[i]] != null)
-                                        outParamValues[i] = cmd.Parameters[outParamNames[i]].Value;
-                                    else
-                                        outParamValues[i] = null;
-                                }
-                            }
+                                outParamValues = LireParametresSortie(cmd, outParamNames);
                         }
                         catch (Exception ex)
                         {

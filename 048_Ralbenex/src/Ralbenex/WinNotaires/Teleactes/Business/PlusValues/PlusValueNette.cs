@@ -236,7 +236,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         public PlusValueNette(PlusValuesImmo plusValuesImmo, ICalculs2048 calculs)
             : this(plusValuesImmo, true, calculs)
         {
-            _calculs = calculs;
         }
         #endregion
 
