@@ -191,8 +191,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         this.UpdateBien(bien, xmlData);
                         // A co-ownership property goes into bienList, at most once. Any other
                         // property goes into Immeubles, also at most once.
-                        if (bien.IsCopropriete && !bienList.Contains(bien))
-                            bienList.Add(bien);
+                        if (bien.IsCopropriete)
+                        {
+                            if (!bienList.Contains(bien))
+                                bienList.Add(bien);
+                        }
                         else if (!this.Immeubles.Contains(bien))
                             this.Immeubles.Add(bien);
                     }
@@ -501,7 +504,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     {
                         object obj;
                         if (property.PropertyType.IsAssignableFrom(typeof(Decimal)))
-                            obj = (object)src.GetIntField(mapFieldAttribute.Field);
+                            obj = (object)src.GetDecimalField(mapFieldAttribute.Field);
                         else if (property.PropertyType.IsAssignableFrom(typeof(int)))
                             obj = (object)src.GetIntField(mapFieldAttribute.Field);
                         else if (property.PropertyType.IsAssignableFrom(typeof(DateTime)))
