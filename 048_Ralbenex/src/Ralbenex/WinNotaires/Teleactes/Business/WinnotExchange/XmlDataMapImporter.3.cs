@@ -109,8 +109,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 	            if (desaact.Copropriete != null && desaact.Copropriete.CoproprieteMere != null) bien = desaact.Copropriete.CoproprieteMere;
 	        }
 			// The first call seeds the cache with this property's current parcels. Later calls
-			// reuse that cache, so a parcel is found there by Id regardless of which property
-			// first filled it.
+			// reuse that cache, so a parcel is found there by Id and by the property it belongs to.
 			List<Cadastre> cachedCadastres = this.GetCachedObjects<Cadastre>();
 			if (cachedCadastres == null)
 			{
@@ -122,7 +121,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             {
                 // Lookup order is the cache, then stored data, then a new parcel. This keeps the
                 // existing parcel objects whenever the exchange data refers to them.
-                var current = cachedCadastres.Find(e => e.Id == cad.ID);
+                var current = cachedCadastres.Find(e => e.Id == cad.ID && e.BienId == id);
                 if (current == null) current = Cadastre.GetCadaact(id, cad.ID);
                 if (current == null) current = new Cadastre(bien) { BienId = id, Id = cad.ID };
                 UpdateDataMapObject(current, cad);
