@@ -337,9 +337,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         /// <returns></returns>
         public static string AddBiensToDepotActe(IEnumerable<Bien> source, BindingList<ImmeubleActe> dest, IEnumerable<PartiesActe> parties, CodeSages chPrincipale, WinnotDataImporter.ImportType importType, TableInfoCollection tables, decimal actNum)
         {
-            // Returns the code of the last volume processed. It stays empty when no property is
+            // Returns the code of the last building kept. It stays empty when no property is
             // kept.
             string codeSages = string.Empty;
+            string codeSagesRetenu = string.Empty;
             foreach (var item in source)
             {
                 // Only properties sold in this act are imported.
@@ -372,6 +373,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     // same registry, compared case-insensitively, are added.
                     if (chPrincipale != null && !codeSages.EqualsIgnoreCase(chPrincipale.Code))
                         continue;
+                    codeSagesRetenu = codeSages;
 
                     var immeubleActe = dest.AddNew();
                     if (immeubleActe != null)
@@ -381,7 +383,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         ImportDroitsAcqu(item, immeubleActe, parties, rulesetImmeuble, tables);
                 }
             }
-            return codeSages;
+            return codeSagesRetenu;
         }
         private static void ImportDroitsAcqu(Bien bien, ImmeubleActe immActe, IEnumerable<PartiesActe> parties, string ruleset, TableInfoCollection tables)
         {
