@@ -98,10 +98,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                                 // An identifier that does not parse leaves idProp at zero, and the
                                 // lookup then runs with zero.
                                 decimal.TryParse(proprietaire.Identifiant, out decimal idProp);
-                                // First() throws if the deed returns no client for this
-                                // identifier, so every owner listed on the property must exist in
-                                // the records of this deed.
-                                var pp = ClientCollection.FromActe(servitude.ActNum, null, new ArrayList() { idProp }).First();
+                                // When the deed returns no client for this identifier, pp is null
+                                // and the owner is kept without adding a spouse.
+                                var pp = ClientCollection.FromActe(servitude.ActNum, null, new ArrayList() { idProp }).FirstOrDefault();
                                 if (pp != null && pp.IsPP())
                                 {
                                     // Conjoint code 3 with a linked spouse adds that spouse as an
