@@ -457,6 +457,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         public AdresseType(AdresseType source)
         {
+            this._boitePostal = source._boitePostal;
             this._Code_postal = source._Code_postal;
             this._Libelle_pays = source._Libelle_pays;
             this._Lieu_dit = source._Lieu_dit;
@@ -493,6 +494,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         public void CopyFrom(AdresseType source)
         {
+            this._boitePostal = source._boitePostal;
             this._Code_postal = source._Code_postal;
             this._Libelle_pays = source._Libelle_pays;
             this._Lieu_dit = source._Lieu_dit;
