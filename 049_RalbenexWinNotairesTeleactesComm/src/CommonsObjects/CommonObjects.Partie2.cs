@@ -289,7 +289,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             if (obj == null) return false;
 
-            RefType1DateType other = (RefType1DateType)obj;
+            RefType1DateType other = obj as RefType1DateType;
+            if (other == null) return false;
 
             if (this.Annee != other.Annee) return false;
             if (this.Lettre_enliassement != other.Lettre_enliassement) return false;
@@ -300,7 +301,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = 17;
+            hash = hash * 31 + (Annee == null ? 0 : Annee.GetHashCode());
+            hash = hash * 31 + Lettre_enliassement.GetHashCode();
+            hash = hash * 31 + (Numero_enliassement == null ? 0 : Numero_enliassement.GetHashCode());
+            return hash;
         }
 
         #endregion
@@ -411,7 +416,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = 17;
+            hash = hash * 31 + (Numero == null ? 0 : Numero.GetHashCode());
+            hash = hash * 31 + Surface.GetHashCode();
+            return hash;
         }
 
         #endregion
