@@ -61,9 +61,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             }
             set
             {
-                // Unlike the other properties, this setter raises no event and does not mark the
-                // object dirty.
-                _codeChDepot = value;
+                // Like the other properties, this setter raises an event and marks the object dirty.
+                if (_codeChDepot != value)
+                {
+                    _codeChDepot = value;
+                    NotifyPropertyChanged("CodeChDepot");
+                }
             }
         }
 
