@@ -442,15 +442,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		[XmlAttributeAttribute(AttributeName = "commune-naissance", Form = System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 		public string Commune_naissance
 		{
-			// This getter writes to the field. When the country is non-empty and not exactly
-			// "FRANCE" (case-sensitive), an empty commune is replaced by "commune inconnue" and
+			// This getter writes to the field. When the country is non-empty and other than
+			// "FRANCE" (in any case), an empty commune is replaced by "commune inconnue" and
 			// stored, without PropertyChanged. Any read, such as serialization, Equals, IsEmpty or
 			// validation, can therefore fill it.
 			get
 			{
 				if ( !string.IsNullOrEmpty(Libelle_pays_naissance) )
 				{
-					if ( Libelle_pays_naissance != "FRANCE")
+					if ( Libelle_pays_naissance.ToUpper() != "FRANCE")
 					{
 						// Je rend obligatoire le champs commune de naissance quand le champs pays de naissance n'est pas FRANCE
 						if ( string.IsNullOrEmpty(_Commune_naissance) )
@@ -585,9 +585,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
                     _Libelle_pays_naissance = value;
                     NotifyPropertyChanged("Libelle_pays_naissance");
 
-                    // The FRANCE test here is trimmed and upper-cased, but the test below is a
-                    // case-sensitive Contains on the raw value. With "France", department "99" is
-                    // cleared and the topad code is cleared too.
+                    // The FRANCE test here is trimmed and upper-cased, and the test below is an
+                    // upper-cased Contains. With "France", department "99" is cleared and the
+                    // topad code is kept.
                     if (!string.IsNullOrEmpty(Libelle_pays_naissance) && (string.CompareOrdinal(_Libelle_pays_naissance.ToUpper().Trim(), "FRANCE") == 0) && Departement_naissance == "99")
                     {
                         // Efface le code département 99 (naissance hors de France) quand le pays est FRANCE
@@ -596,7 +596,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
                     // The topad code only makes sense for a birth in France, so it is cleared as
                     // soon as the country stops containing "FRANCE".
-                    if (!string.IsNullOrEmpty(Libelle_pays_naissance) && !Libelle_pays_naissance.Contains("FRANCE"))
+                    if (!string.IsNullOrEmpty(Libelle_pays_naissance) && !Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
                         Code_commune_naissance_topad = string.Empty;
                 }
 			}
@@ -1085,7 +1085,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg15Code_commune_naissance_topadValide()
         {
             // Code INSEE de la commune de naissance de la personne physique défini dans la liste du dictionnaire cœur technique au format Xml01 à 5 positions.
-            bool structureJuridiquePersonnePhysiqueGuid= (Libelle_pays_naissance.Contains("FRANCE") && string.IsNullOrEmpty(Code_commune_naissance_topad));
+            bool structureJuridiquePersonnePhysiqueGuid= (Libelle_pays_naissance.ToUpper().Contains("FRANCE") && string.IsNullOrEmpty(Code_commune_naissance_topad));
 
                 if (!string.IsNullOrEmpty(Commune_naissance))
                 {
@@ -1110,7 +1110,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg15Departement_naissanceValide()
         {
             // Code INSEE de la commune de naissance de la personne physique défini dans la liste du dictionnaire cœur technique au format Xml01 à 5 positions.
-            bool structureJuridiquePersonnePhysiqueGuid = (Libelle_pays_naissance.Contains("FRANCE") && string.IsNullOrEmpty(Departement_naissance));
+            bool structureJuridiquePersonnePhysiqueGuid = (Libelle_pays_naissance.ToUpper().Contains("FRANCE") && string.IsNullOrEmpty(Departement_naissance));
 
             // Null counts as missing, so a department cleared by the country setter fails this
             // when the country contains "FRANCE".
@@ -1127,7 +1127,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Code_commune_naissance_topadValide()
         {
             // Code INSEE de la commune de naissance: Le : Pays de Naissance n'est pas FRANCE
-			if(!Libelle_pays_naissance.Contains("FRANCE"))
+			if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
             {
                 // Donc ce code est vide
                 if (!string.IsNullOrEmpty(Code_commune_naissance_topad))
@@ -1143,7 +1143,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Departement_naissanceValide()
         {
             // Code INSEE de la commune de naissance: Le : Pays de Naissance n'est pas FRANCE
-            if(!Libelle_pays_naissance.Contains("FRANCE"))
+            if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
             {
                 // RG77 CT1_520 
                 // Il peut être renseigné avec 99 ou 990
@@ -1167,7 +1167,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Commune_naissanceValide()
         {
             // Commune de naissance: Le : Pays de Naissance n'est pas FRANCE alors je dois le renseigner
-            if(!Libelle_pays_naissance.Contains("FRANCE"))
+            if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
                 if(string.IsNullOrEmpty(Commune_naissance))
                     return false;
             return true;
@@ -1179,7 +1179,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns></returns>
         private bool Commune_naissanceExisteDansTopad( )
         {
-            if(Libelle_pays_naissance.Contains("FRANCE"))
+            if(Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
 				if ( !string.IsNullOrEmpty(Commune_naissance) && string.IsNullOrEmpty( Code_commune_naissance_topad) )
 					return false;
             return true;
@@ -1214,7 +1214,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             // "15/03/1799" fails.
             if ( Date_naissance.Length > 3  )
             {
-                if( Convert.ToDecimal(Date_naissance.Substring(Date_naissance.Length-4 )) < 1800)
+                decimal annee;
+                if( !decimal.TryParse(Date_naissance.Substring(Date_naissance.Length-4 ), out annee) || annee < 1800)
                 {
                     return false;
                 }
