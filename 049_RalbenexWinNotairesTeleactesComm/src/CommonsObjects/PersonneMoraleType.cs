@@ -93,16 +93,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         public PersonneMoraleType()
         {
             // Adresse is still null at this point, so nothing is hooked yet. The handler is
-            // attached later, when the Adresse setter assigns an address over null.
+            // attached later, when the Adresse setter or CopyFrom assigns an address.
             InitEvents();
         }
 
         // Contructeur avec paramètres de la classe PersonneMoraleType
         public PersonneMoraleType(PersonneMoraleType source)
         {
-            // InitEvents runs while _Adresse is still null, and CopyFrom then sets the field
-            // without going through the setter, so no handler is attached to the copied address
-            // here.
+            // CopyFrom hooks the handler to the copied address.
             InitEvents();
             CopyFrom(source);
         }
@@ -168,10 +166,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         public void CopyFrom(PersonneMoraleType source)
         {
+            if (this._Adresse != null)
+                this._Adresse.PropertyChanged -= new PropertyChangedEventHandler(Adresse_PropertyChanged);
             if (source.Adresse != null)
                 this._Adresse = (AdresseType)source.Adresse.Clone();
             else
                 this._Adresse = null;
+            InitEvents();
             _isClientPersonneMoraleDeWinNot = source._isClientPersonneMoraleDeWinNot;
             _Identifiant = source._Identifiant;
             _categorieJuridiqueDeuxChiffres = source._categorieJuridiqueDeuxChiffres;
@@ -196,8 +197,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         public void CopyFromWithNotifyPropertyChanged(PersonneMoraleType source)
         {
-            // Through the setter, the address event is hooked when this entry held no address
-            // before.
+            // Through the setter, the address event is moved to the new address.
             if (source.Adresse != null)
                 Adresse = (AdresseType)source.Adresse.Clone();
             else
@@ -215,6 +215,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             Sigle = source._Sigle;
             Situation_rcs = source._Situation_rcs;
             Ville_siege_social = source._Ville_siege_social;
+            VilleDeclarationRCS = source.VilleDeclarationRCS;
             OrigineInformations = source.OrigineInformations;
             EtatVerificationANF = source.EtatVerificationANF;
         }
@@ -1385,22 +1386,26 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             get { return _Adresse; }
             set
             {
-                // Records whether an address was held before, because the event handler is hooked
-                // only when a non-null address replaces a null one.
+                // Records whether an address was held before, so its event handler can be
+                // unhooked before the new address is hooked.
                 var compare = _Adresse != null;
                 // Reference comparison, so assigning the same instance again does nothing and
                 // notifies nobody.
                 if (_Adresse != value)
                 {
-                    // Only this branch calls InitEvents; replacing one non-null address with
-                    // another just stores the new reference.
+                    // Replacing an address unhooks the old one and hooks the new one.
                     if (!compare && value != null)
                     {
                         _Adresse = value;
                         InitEvents();
                     }
                     else
+                    {
+                        if (compare)
+                            _Adresse.PropertyChanged -= new PropertyChangedEventHandler(Adresse_PropertyChanged);
                         _Adresse = value;
+                        InitEvents();
+                    }
                     NotifyPropertyChanged("Adresse");
                 }
             }
