@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
@@ -554,9 +555,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         {
             // Each target collection is cleared first, so copying onto a filled object replaces
             // its items instead of appending. Each item is cloned, so source and copy share no
-            // rights, parties or properties. Only these five collections are transferred.
-            // Redacteur, PrixVente, the texts, Dispositions, DocumentsArpentages, VerifEtatCivils
-            // and IndicationsSignature keep the target's values. Reading src's getters also
+            // rights, parties or properties. Redacteur, PrixVente, the texts, Dispositions,
+            // DocumentsArpentages and VerifEtatCivils are copied through XML, and
+            // IndicationsSignature is copied as is. Reading src's getters also
             // creates any empty collection missing on src. src must not be null.
             this.DroitCollection.Clear();
             foreach (var d in src.DroitCollection)
@@ -575,6 +576,29 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             // ImmeubleActe.Clone is added without a cast, so it already returns an ImmeubleActe.
             foreach (var i in src.ImmeubleActeCollection)
                 ImmeubleActeCollection.Add(i.Clone());
+            Redacteur = CopieXml(src.Redacteur);
+            PrixVente = CopieXml(src.PrixVente);
+            TexteActe = CopieXml(src.TexteActe);
+            TexteAttr = CopieXml(src.TexteAttr);
+            TexteAtte = CopieXml(src.TexteAtte);
+            TexteServitude = CopieXml(src.TexteServitude);
+            Dispositions = CopieXml(src.Dispositions);
+            DocumentsArpentages = CopieXml(src.DocumentsArpentages);
+            VerifEtatCivils = CopieXml(src.VerifEtatCivils);
+            IndicationsSignature = src.IndicationsSignature;
+        }
+
+        private static T CopieXml<T>(T valeur) where T : class
+        {
+            if (valeur == null)
+                return null;
+            var serializer = new XmlSerializer(valeur.GetType());
+            using (var writer = new StringWriter())
+            {
+                serializer.Serialize(writer, valeur);
+                using (var reader = new StringReader(writer.ToString()))
+                    return (T)serializer.Deserialize(reader);
+            }
         }
    
         /// <summary>
