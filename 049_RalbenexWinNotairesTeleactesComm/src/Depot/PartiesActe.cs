@@ -807,7 +807,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
 			get
 			{
 				if (IsPersonneMoral)
-					return ClientPersonneMorale.IsClientPersonneMoraleDeWinNot;
+					return ClientPersonneMorale != null && ClientPersonneMorale.IsClientPersonneMoraleDeWinNot;
 				else
 					return ClientPersonnePhysique.IsClientPersonnePhysiqueDeWinNot;
 			}
