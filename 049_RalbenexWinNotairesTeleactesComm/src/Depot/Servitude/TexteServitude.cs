@@ -401,6 +401,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude
         #region INotifyPropertyChanged Members
 
         /// <summary>
+        /// One serializer per output layout, built once and reused by ToString.
+        /// </summary>
+        private static readonly Dictionary<int, XmlSerializer> _serializers = new Dictionary<int, XmlSerializer>();
+
+        /// <summary>
         /// Occurs when a property value changes.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
@@ -437,19 +442,28 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude
             {
                 using (var xmlWriter = XmlWriter.Create(mstream, xmlWriterSettings))
                 {
-                    var overrides = new XmlAttributeOverrides();
-                    // Perval2008 and Perval2009 or later only hide Version. Any earlier version
-                    // also hides RenvoisInFine, ImageSignature and VersionPerval. The ">=" relies
-                    // on the enum order, so later versions use the 2009 layout.
-                    if (this.Version == VersionProjet.Perval2008)
-                        this.BuildOverrides2008(overrides);
-                    else if (this.Version >= VersionProjet.Perval2009)
-                        this.BuildOverrides2009(overrides);
-                    else
-                        BuildOverrides2007(overrides);
+                    XmlSerializer serializer;
+                    int layout = this.Version == VersionProjet.Perval2008 ? 1 : (this.Version >= VersionProjet.Perval2009 ? 2 : 0);
+                    lock (_serializers)
+                    {
+                        if (!_serializers.TryGetValue(layout, out serializer))
+                        {
+                            var overrides = new XmlAttributeOverrides();
+                            // Perval2008 and Perval2009 or later only hide Version. Any earlier version
+                            // also hides RenvoisInFine, ImageSignature and VersionPerval. The ">=" relies
+                            // on the enum order, so later versions use the 2009 layout.
+                            if (this.Version == VersionProjet.Perval2008)
+                                this.BuildOverrides2008(overrides);
+                            else if (this.Version >= VersionProjet.Perval2009)
+                                this.BuildOverrides2009(overrides);
+                            else
+                                BuildOverrides2007(overrides);
 
-                    // Initialise une nouvelle instance de la classe XmlSerializer pour la sérialisation
-                    var serializer = new XmlSerializer(typeof(TexteServitude), overrides);
+                            // Initialise une nouvelle instance de la classe XmlSerializer pour la sérialisation
+                            serializer = new XmlSerializer(typeof(TexteServitude), overrides);
+                            _serializers.Add(layout, serializer);
+                        }
+                    }
 
                     try
                     {
@@ -459,6 +473,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude
                     }
                     catch
                     {
+                        throw;
                     }
                 }
                 // The reader is created after the writer's using block has disposed it, so all
