@@ -96,7 +96,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         public override bool Equals(object obj)
         {
-            ActionCHType tmp = (ActionCHType)obj;
+            ActionCHType tmp = obj as ActionCHType;
+            if (tmp == null)
+                return false;
             if (Type_action != tmp.Type_action)
                 return false;
             if (Numero_action != tmp.Numero_action)

@@ -837,12 +837,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		#region méthodes
 
 		/// <summary>
-		/// obj must be a non-null EtatCivilType, because of the cast. ID, the WordValidator values
-		/// and PermetteSaisieEspacesPrenoms do not take part in equality.
+		/// Any object that is not an EtatCivilType, null included, is unequal. ID, the WordValidator
+		/// values and PermetteSaisieEspacesPrenoms do not take part in equality.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			EtatCivilType personnePhysique = (EtatCivilType)obj;
+			EtatCivilType personnePhysique = obj as EtatCivilType;
+			if (personnePhysique == null)
+				return false;
 			
 			if(Civilite!=personnePhysique.Civilite)
 				return false;
@@ -877,7 +879,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return (Nom ?? string.Empty).GetHashCode();
 		}
 
 		public EtatCivilType(){}

@@ -563,10 +563,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns>Retourne vrai si les 2 classes sont identiques; faux sinon.</returns>
         public override bool Equals(object obj)
         {
-            // obj must be an ImmeubleType; any other type makes the cast throw. TypeFond,
-            // IsBienDeWinNot, VendeurCollection and DroitsPersonnesCollection play no part in this
-            // comparison.
-            ImmeubleType progam = (ImmeubleType)obj;
+            // Any object that is not an ImmeubleType is unequal. TypeFond, IsBienDeWinNot,
+            // VendeurCollection and DroitsPersonnesCollection play no part in this comparison.
+            ImmeubleType progam = obj as ImmeubleType;
+            if (progam == null)
+                return false;
             if (Identifiant != progam.Identifiant)
                 return false;
             if (IdentifiantTa != progam.IdentifiantTa)
@@ -736,9 +737,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns>Code de hash</returns>
         public override int GetHashCode()
         {
-            // The hash comes from object identity and does not follow the field comparison in
-            // Equals.
-            return base.GetHashCode();
+            // The hash follows Identifiant, which Equals compares.
+            return (Identifiant ?? string.Empty).GetHashCode();
         }
 
         #endregion

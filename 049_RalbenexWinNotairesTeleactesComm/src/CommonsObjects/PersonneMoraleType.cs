@@ -650,7 +650,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Raison_sociale ?? string.Empty).GetHashCode();
         }
 
         #endregion Public methods

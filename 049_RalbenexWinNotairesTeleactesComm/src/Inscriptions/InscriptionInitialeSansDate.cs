@@ -119,7 +119,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 			if (other == null)
 				return false;
 
-			if (_codeSages != null && !_codeSages.Equals(other._codeSages))
+			if (!string.Equals(_codeSages, other._codeSages))
 				return false;
 			if (!Equals(_referenceInscriptionInitiale, other._referenceInscriptionInitiale))
 				return false;
@@ -133,7 +133,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (_codeSages ?? string.Empty).GetHashCode();
 		}
 
 		public InscriptionInitialeSansDate Clone()
@@ -283,7 +283,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (_codeCHDepot ?? string.Empty).GetHashCode();
 		}
 		public event PropertyChangedEventHandler PropertyChanged;
 		private void NotifyPropertyChanged(string propertyName)
