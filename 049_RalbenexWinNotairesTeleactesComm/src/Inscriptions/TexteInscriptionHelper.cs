@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
@@ -15,6 +16,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
         /// </summary>
         private abstract class TexteInscriptionHelper
         {
+            private static readonly ConcurrentDictionary<Type, XmlSerializer> serializers = new ConcurrentDictionary<Type, XmlSerializer>();
             /// <summary>
             /// Serialize TexteInscription instance to raw string XML
             /// </summary>
@@ -35,7 +37,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
                         Indent = true
                     };
 
-                    var xmlSerializer = new XmlSerializer(typeof(TexteInscription), this.GetXmlAttributeOverrides());
+                    var xmlSerializer = serializers.GetOrAdd(this.GetType(), t => new XmlSerializer(typeof(TexteInscription), this.GetXmlAttributeOverrides()));
                     var xmlBuilder = new StringBuilder();
 
                     var xmlWriter = XmlWriter.Create(xmlBuilder, xmlSettings);
@@ -45,8 +47,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 
                     // The namespace declarations the serializer adds are stripped from the text,
                     // so the output names no schema-year, XSD or XSI namespace.
-                    xmlBuilder.Replace(@" xmlns=""http://label.flux.teleactes.copernic.finances.gouv.fr/v2007"">", string.Empty);
-                    xmlBuilder.Replace(@" xmlns=""http://label.flux.teleactes.copernic.finances.gouv.fr/v2008l"">", string.Empty);
+                    xmlBuilder.Replace(@" xmlns=""http://label.flux.teleactes.copernic.finances.gouv.fr/v2007"">", ">");
+                    xmlBuilder.Replace(@" xmlns=""http://label.flux.teleactes.copernic.finances.gouv.fr/v2008l"">", ">");
                     xmlBuilder.Replace(@" xmlns=""http://teleactes.real.not/v2007""", string.Empty);
                     xmlBuilder.Replace(@" xmlns=""http://teleactes.real.not/v2008l""", string.Empty);
                     xmlBuilder.Replace(@" xmlns:xsd=""http://www.w3.org/2001/XMLSchema""", string.Empty);
