@@ -95,10 +95,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                     foreach (PersonnePhysiqueType cedant in CedantPersonnePhysique)
                     {
                         // Only non-null empty collections receive an address. A null collection is
-                        // left as is. The address returned always comes from the first person.
+                        // left as is. The address returned comes from the first person when that
+                        // person has an address collection.
                         if (cedant.AdresseCollection != null && cedant.AdresseCollection.Count == 0) cedant.AdresseCollection.AddNew();
                     }
-                    return this.CedantPersonnePhysique[0].AdresseCollection[0];
+                    if (this.CedantPersonnePhysique[0].AdresseCollection != null) return this.CedantPersonnePhysique[0].AdresseCollection[0];
                 }
                 // This address is not attached to the seller, so edits made to it are lost. It
                 // exists only so that validation and the screen have an object to read.
