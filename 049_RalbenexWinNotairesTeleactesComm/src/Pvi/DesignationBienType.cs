@@ -280,6 +280,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
             _description = source._description;
             _hectaresCedes = source._hectaresCedes;
             _Identifiant = source._Identifiant;
+            _identifiantTa = source._identifiantTa;
             _isBienDeWinNot = source._isBienDeWinNot;
             _nature = source._nature;
             _superficieCadastre = source._superficieCadastre;
