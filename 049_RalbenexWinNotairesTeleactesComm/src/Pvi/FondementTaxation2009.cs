@@ -760,12 +760,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         }
 
         /// <summary>
-        /// Liquidation must be present, and Abattement is parsed with the same rules as the
-        /// amounts.
+        /// For the bases of ShouldUseAbattementLigne63, Liquidation must be present, and Abattement
+        /// is parsed with the same rules as the amounts. Any other basis yields 0.
         /// </summary>
         private void FillAbattementLigne63(Formulaire2048 form2048, ref decimal abattementLigne63)
         {
-            if (this._baseTaxation != FondementTaxationBase2009.Ligne50) abattementLigne63 = 0m;
+            if (!this.ShouldUseAbattementLigne63) { abattementLigne63 = 0m; return; }
 
             if (form2048 == null) throw new ArgumentNullException("form2048");
             if (form2048.Liquidation == null) throw new NullReferenceException("Formulaire2048.Liquidation");
