@@ -93,7 +93,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         {
             get
             {
-                return _cedant.RepresentantAccredite;
+                return _cedant?.RepresentantAccredite;
             }
             set
             {
@@ -522,12 +522,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                     declarationTFCTC =
                        !this.TFCTC.HasDefaultValues
                        && this.TFCTC.Liquidation != null
-                       && (this.TFCTC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()).Value == false;
+                       && (this.TFCTC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()) == false;
 
                     declarationTCTNRC =
                         !this.TCTNRC.HasDefaultValues
                         && this.TCTNRC.Liquidation != null
-                        && (this.TCTNRC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()).Value == false;
+                        && (this.TCTNRC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()) == false;
 
                 }
                 else
