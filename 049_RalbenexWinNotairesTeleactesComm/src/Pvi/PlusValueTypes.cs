@@ -235,11 +235,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi {
                 return this.plusvaluebruteField;
             }
             set {
-                // The change is announced under the name "PlusValueBrute", not "Brute", so
-                // listeners that filter by property name must use that string.
                 if ((this.plusvaluebruteField != value)) {
                     this.plusvaluebruteField = value;
-                    this.NotifyPropertyChanged("PlusValueBrute");
+                    this.NotifyPropertyChanged("Brute");
                 }
             }
         }
