@@ -175,7 +175,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                 if (_crpcen != value)
                 {
                     _crpcen = value;
-                    NotifyPropertyChanged("crpcen");
+                    NotifyPropertyChanged("Crpcen");
                 }
             }
         }

@@ -50,7 +50,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                 if (_volume != value)
                 {
                     _volume = value;
-                    NotifyPropertyChanged("Volume");
+                    NotifyPropertyChanged("Volumes");
                 }
             }
         }
@@ -75,7 +75,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                 if (_lot != value)
                 {
                     _lot = value;
-                    NotifyPropertyChanged("Lot");
+                    NotifyPropertyChanged("Lots");
                 }
             }
         }
