@@ -46,6 +46,20 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 		/// </summary>
 		private string _id = IdNoeud;
 		private VersionProjet _version = VersionProjet.Version2008;
+
+		private static readonly Lazy<XmlSerializer> _serializer2007 = new Lazy<XmlSerializer>(() =>
+		{
+			var ovr = new XmlAttributeOverrides();
+			BuildOverrides2007(ovr);
+			return new XmlSerializer(typeof(TexteRadiation), ovr);
+		});
+
+		private static readonly Lazy<XmlSerializer> _serializer2008 = new Lazy<XmlSerializer>(() =>
+		{
+			var ovr = new XmlAttributeOverrides();
+			BuildOverrides2008(ovr);
+			return new XmlSerializer(typeof(TexteRadiation), ovr);
+		});
 		#endregion ----- Fields -----
 		#region ----- Properties -----
 
@@ -235,15 +249,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 			{
 				using (var xtw = XmlWriter.Create(memoryStream, xmlWriterSettings))
 				{
-					var ovr = new XmlAttributeOverrides();
                     // Version 2008 and any later value keep the image elements, while earlier
                     // values drop them. Version itself is excluded in both cases, so text produced
                     // here never carries it.
-                    if (Version >= VersionProjet.Version2008)
-					    BuildOverrides2008(ovr);
-                    else
-                        BuildOverrides2007(ovr);
-					var serializer = new XmlSerializer(typeof(TexteRadiation), ovr);
+					var serializer = Version >= VersionProjet.Version2008
+						? _serializer2008.Value
+						: _serializer2007.Value;
 					try { if (xtw != null) serializer.Serialize(xtw, this); }
 					catch { }
 				}
