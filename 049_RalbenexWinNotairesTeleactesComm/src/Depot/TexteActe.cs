@@ -74,6 +74,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
         /// </summary>
         private VersionPerval _versionPerval = VersionPerval.Indeterminee;
 
+        /// <summary>
+        /// One serializer per output layout, built once and reused by ToString.
+        /// </summary>
+        private static readonly Dictionary<int, XmlSerializer> _serializers = new Dictionary<int, XmlSerializer>();
+
       
         /// <summary>
         /// Constructeur
@@ -361,24 +366,38 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot
             {
                 using (var xmlstm = XmlWriter.Create(memstm, settings))
                 {
-                    var overrides = new XmlAttributeOverrides();
+                    XmlSerializer ser;
                     // The 2008 test comes first, so VersionPerval.Version2008 selects the 2008
                     // overrides even when Version is Perval2009Lot2 or later. Any other version
                     // below Perval2009Lot2 falls through to the 2007 overrides.
                     // The filing versions (Version2008/2009, which the filing copies into its deed text) count as
                     // the deed-text versions of their year: 053 numbers them below the Perval ones.
-                    if (Version == VersionProjet.Perval2008Lot2 || Version == VersionProjet.Version2008 || VersionPerval == VersionPerval.Version2008)
-                        BuildOverrides2008(overrides);
-                    else if (Version >= VersionProjet.Perval2009Lot2 || Version == VersionProjet.Version2009)
-                        BuildOverrides2009(overrides);
-                    else BuildOverrides2007(overrides);
-                    var ser = new XmlSerializer(typeof(TexteActe), overrides);
+                    int layout = (Version == VersionProjet.Perval2008Lot2 || Version == VersionProjet.Version2008 || VersionPerval == VersionPerval.Version2008) ? 1
+                        : (Version >= VersionProjet.Perval2009Lot2 || Version == VersionProjet.Version2009 ? 2 : 0);
+                    // The 2008 and 2009 overrides also drop each RenvoisInFine that is empty.
+                    if (layout != 0)
+                        layout += (IsNodeEmpty(RenvoisInFine) ? 4 : 0) + (IsNodeEmpty(PartieNormalisee.RenvoisInFine) ? 8 : 0);
+                    lock (_serializers)
+                    {
+                        if (!_serializers.TryGetValue(layout, out ser))
+                        {
+                            var overrides = new XmlAttributeOverrides();
+                            if (layout % 4 == 1)
+                                BuildOverrides2008(overrides);
+                            else if (layout % 4 == 2)
+                                BuildOverrides2009(overrides);
+                            else BuildOverrides2007(overrides);
+                            ser = new XmlSerializer(typeof(TexteActe), overrides);
+                            _serializers.Add(layout, ser);
+                        }
+                    }
                     try
                     {
                         if (xmlstm != null) ser.Serialize(xmlstm, this);
                     }
                     catch
                     {
+                        throw;
                     }
                 }
 

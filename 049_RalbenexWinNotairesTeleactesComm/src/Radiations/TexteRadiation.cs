@@ -256,7 +256,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 						? _serializer2008.Value
 						: _serializer2007.Value;
 					try { if (xtw != null) serializer.Serialize(xtw, this); }
-					catch { }
+					catch { throw; }
 				}
 
 				// The text is read only after the writer's using block has closed it, which

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Text;
@@ -196,9 +197,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 					    BuildOverrides2008(ovr);
                     else if (Version == VersionProjet.Version2009)
                         BuildOverrides2009(ovr);
-					var serializer = new XmlSerializer(typeof(TexteRadiationSimplifiee), ovr);
+					var serializer = GetSerializer(Version, ovr);
 					try { if (xtw != null) serializer.Serialize(xtw, this); }
-					catch { }
+					catch { throw; }
 				}
 
 				// The text is read after the writer is disposed, which flushes its output, and the
@@ -247,6 +248,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
             var xa = new XmlAttributes { XmlIgnore = true };
             overrides.Add(typeof(TexteRadiationSimplifiee), "Version", xa);
             overrides.Add(typeof(PartieNormaliseeRadiationSimplifiee), "ReferHypothConvMentionsMargeConvRechargement", xa);
+        }
+
+        private static readonly Dictionary<VersionProjet, XmlSerializer> SerializerCache = new Dictionary<VersionProjet, XmlSerializer>();
+
+        private static XmlSerializer GetSerializer(VersionProjet version, XmlAttributeOverrides ovr)
+        {
+            lock (SerializerCache)
+            {
+                XmlSerializer serializer;
+                if (!SerializerCache.TryGetValue(version, out serializer))
+                {
+                    serializer = new XmlSerializer(typeof(TexteRadiationSimplifiee), ovr);
+                    SerializerCache.Add(version, serializer);
+                }
+                return serializer;
+            }
         }
 		#endregion ----- WriteXml Methods -----
 

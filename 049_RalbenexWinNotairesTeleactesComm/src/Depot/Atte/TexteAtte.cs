@@ -49,6 +49,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte
         //Version optionnelle au niveau du message, si non fourni considérer version 2009
         private VersionProjet _version = VersionProjet.Version2009;
 
+        private static readonly Lazy<XmlSerializer> _serializer = new Lazy<XmlSerializer>(() =>
+        {
+            XmlAttributeOverrides overrides = new XmlAttributeOverrides();
+            // Version is excluded from the output, so it never appears in the XML.
+            BuildOverrides2009(overrides);
+            return new XmlSerializer(typeof(TexteAtte), overrides);
+        });
+
         #region Constructeur
         public TexteAtte()
         { }
@@ -279,17 +287,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte
             {
                 using (var xml = XmlWriter.Create(ms, xmlWriterSettings))
                 {
-                    XmlAttributeOverrides overrides = new XmlAttributeOverrides();
-                    // Version is excluded from the output, so it never appears in the XML.
-                    BuildOverrides2009(overrides);
-
-                    XmlSerializer transformer = new XmlSerializer(typeof(TexteAtte), overrides);
+                    XmlSerializer transformer = _serializer.Value;
                     try
                     {
                         if (xml != null)
                             transformer.Serialize(xml, this);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 // The inner using must end first so the writer flushes into the stream before it
                 // is rewound. Reading with UTF8 also drops the byte-order mark the writer emits.
@@ -328,7 +332,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Atte
             return res;
         }
 
-        private void BuildOverrides2009(XmlAttributeOverrides overrides)
+        private static void BuildOverrides2009(XmlAttributeOverrides overrides)
         {
             XmlAttributes attrs1 = new XmlAttributes { XmlIgnore = true };
             overrides.Add(typeof(TexteAtte), "Version", attrs1);
