@@ -39,7 +39,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
             RequisitionHFCollection otherReqHFCollection = (RequisitionHFCollection)obj;
 
             // Lists of different lengths are unequal; two empty lists are equal.
-            if (this.Count != otherReqHFCollection.Count)
+            if (otherReqHFCollection == null || this.Count != otherReqHFCollection.Count)
                 return false;
             for (int i = 0; i < this.Count; i++)
             {
@@ -147,7 +147,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         {
             VolumeCollection otherVolumeCollection = (VolumeCollection)obj;
 
-            if (otherVolumeCollection.Count != this.Count)
+            if (otherVolumeCollection == null || otherVolumeCollection.Count != this.Count)
                 return false;
 
             for (int i = 0; i < otherVolumeCollection.Count; i++)
