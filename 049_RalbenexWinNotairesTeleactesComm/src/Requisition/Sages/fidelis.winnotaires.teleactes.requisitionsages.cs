@@ -127,6 +127,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition.Sages
             // A direct cast: a null argument gives false, but another type throws
             // InvalidCastException.
             cSagesCollection other = (cSagesCollection)obj;
+            if (other == null)
+                return false;
 
             if (other.Count != this.Count)
                 return false;
