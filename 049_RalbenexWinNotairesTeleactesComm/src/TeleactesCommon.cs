@@ -1188,7 +1188,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
                     else if (bible.EqualsIgnoreCase("BOR") ||
                              (bible.EqualsIgnoreCase("MLV") && immeubles != null && immeubles.Count > 0))
                     {
-                        if (immeubles != null)
+                        if (immeubles != null && immeubles.Count > 0)
                         {
                             decimal immeubleIdtO;
                             if (Decimal.TryParse(immeubles[0].Identifiant, out immeubleIdtO) && immeubleIdtO > 0)
