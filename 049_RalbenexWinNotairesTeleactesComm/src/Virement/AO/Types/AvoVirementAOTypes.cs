@@ -16,7 +16,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(-4)]
         public System.Collections.Generic.IEnumerator<CLEEXT> GetEnumerator() {
-            return ((System.Collections.Generic.IEnumerator<CLEEXT>)(this.CLEEXTCollection.GetEnumerator()));
+            return System.Linq.Enumerable.Cast<CLEEXT>(this.CLEEXTCollection).GetEnumerator();
         }
 
         public CLEEXT Add(CLEEXT obj) {
@@ -92,7 +92,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
 
         [System.Runtime.InteropServices.DispIdAttribute(-4)]
         public System.Collections.Generic.IEnumerator<CLEMSG> GetEnumerator() {
-            return ((System.Collections.Generic.IEnumerator<CLEMSG>)(this.CLEMSGCollection.GetEnumerator()));
+            return System.Linq.Enumerable.Cast<CLEMSG>(this.CLEMSGCollection).GetEnumerator();
         }
 
         public CLEMSG Add(CLEMSG obj) {
@@ -515,6 +515,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
 
         private decimal __SOLDEDEB;
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public decimal __SOLDEFIN;
 
         private string __NBOPE;
