@@ -506,6 +506,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
         
         private string __IDMSG;
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string __LIBMSG;
         
         private string __CPLMSG;
@@ -677,6 +678,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="LIDEST", Namespace="types.schema.notaire.edi.icdc.fr")]
     public class LIDEST {
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public DESTCollection __DESTCollection;
         
         /// <summary>
