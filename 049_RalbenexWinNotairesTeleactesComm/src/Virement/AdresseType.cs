@@ -307,8 +307,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		/// <returns></returns>
 		public override bool Equals(object obj)
 		{
-			// The direct cast throws InvalidCastException when obj is of another type.
-			AdresseType adr = (AdresseType)obj;
+			// Null or an object of another type is never equal.
+			AdresseType adr = obj as AdresseType;
+			if (adr == null)
+				return false;
 			// CodeIsoPays takes no part in the comparison, so two addresses that differ only in
 			// that code are equal.
 			if (Code_postal == adr.Code_postal &&
@@ -326,11 +328,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 				return false;
 		}
 		/// <summary>
-		/// The hash comes from object identity, not from the fields that Equals compares.
+		/// The hash comes from the same fields that Equals compares.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			int hash = Voie_type.GetHashCode();
+			foreach (string s in new string[] { Code_postal, Libelle_pays, Lieu_dit, Ligne2, Ligne3, Localite, Voie, Voie_extension, Voie_numero })
+				hash = hash * 31 + (s == null ? 0 : s.GetHashCode());
+			return hash;
 		}
 
 		public bool IsEmpty()
