@@ -179,9 +179,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         #region Equals & GetHashCode
         public override bool Equals(object obj)
         {
-            // Only Code_ch_depot and Reference are compared; ID and BienID are ignored. The
-            // argument must be a non-null AutreFormalitePublieeType.
-            AutreFormalitePublieeType src = (AutreFormalitePublieeType)obj;
+            // Only Code_ch_depot and Reference are compared; ID and BienID are ignored. Any
+            // object that is not an AutreFormalitePublieeType, null included, is unequal.
+            AutreFormalitePublieeType src = obj as AutreFormalitePublieeType;
+            if (src == null)
+                return false;
 
             if (this.Code_ch_depot != src.Code_ch_depot)
                 return false;
@@ -203,7 +205,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Code_ch_depot ?? string.Empty).GetHashCode();
         }
         #endregion
         

@@ -175,7 +175,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Identifiant.GetHashCode();
         }
 
 

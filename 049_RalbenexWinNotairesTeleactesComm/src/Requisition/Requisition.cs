@@ -34,9 +34,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
 
         public override bool Equals(object obj)
         {
-            // A direct cast, so comparing with null gives false but any object of another type
-            // throws InvalidCastException.
-            RequisitionHFCollection otherReqHFCollection = (RequisitionHFCollection)obj;
+            // Comparing with null or with an object of another type gives false.
+            RequisitionHFCollection otherReqHFCollection = obj as RequisitionHFCollection;
 
             // Lists of different lengths are unequal; two empty lists are equal.
             if (otherReqHFCollection == null || this.Count != otherReqHFCollection.Count)
@@ -145,7 +144,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         /// </summary>
         public override bool Equals(object obj)
         {
-            VolumeCollection otherVolumeCollection = (VolumeCollection)obj;
+            VolumeCollection otherVolumeCollection = obj as VolumeCollection;
 
             if (otherVolumeCollection == null || otherVolumeCollection.Count != this.Count)
                 return false;

@@ -142,7 +142,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		public override bool Equals(object obj)
 		{
 
-			AffaireType affaire = (AffaireType)obj;
+			AffaireType affaire = obj as AffaireType;
+			if (affaire == null)
+			{
+				return false;
+			}
 			// Because the getters never return null, the null checks below always pass. The
 			// comparison then relies on each part's own Equals.
 			if (Fonctions.AreComparable(this.Adresse, affaire.Adresse))
@@ -183,7 +187,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Adresse.GetHashCode();
 		}
 
 

@@ -391,7 +391,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
         /// </summary>
         public override bool Equals(object obj)
         {
-            DemandeDeVirement virementCourant = (DemandeDeVirement)obj;
+            DemandeDeVirement virementCourant = obj as DemandeDeVirement;
+            if (virementCourant == null)
+            {
+                return false;
+            }
 
             if (Fonctions.AreComparable(this.Affaire, virementCourant.Affaire))
             {

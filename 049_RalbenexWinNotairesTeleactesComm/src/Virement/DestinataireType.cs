@@ -155,7 +155,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 
         public override bool Equals(object obj)
         {
-            DestinataireType destinataireType = (DestinataireType)obj;
+            DestinataireType destinataireType = obj as DestinataireType;
+            if (destinataireType == null)
+            {
+                return false;
+            }
 
             // Uses the field, not the getter, so comparing does not create an IbanType. The amount
             // is compared as an exact double.

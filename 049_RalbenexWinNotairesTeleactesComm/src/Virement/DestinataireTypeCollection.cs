@@ -17,8 +17,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
         /// </summary>
         public override bool Equals(object obj)
         {
-            DestinataireTypeCollection destinataireTypeCollection = (DestinataireTypeCollection)obj;
-            if (destinataireTypeCollection.Count != Count)
+            DestinataireTypeCollection destinataireTypeCollection = obj as DestinataireTypeCollection;
+            if (destinataireTypeCollection == null || destinataireTypeCollection.Count != Count)
                 return false;
             else
             {

@@ -316,12 +316,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		#region Equals
 
 		/// <summary>
-		/// This is value equality over all nine string fields, compared ordinally with !=. The cast
-		/// means the argument must be an IbanType.
+		/// This is value equality over all nine string fields, compared ordinally with !=. Null or an
+		/// object of another type is never equal.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			IbanType m_obj = (IbanType)obj;
+			IbanType m_obj = obj as IbanType;
+			if (m_obj == null)
+				return false;
             
 			if (this.Agence != m_obj.Agence )
 				return false;
@@ -507,12 +509,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		#region Equals
 
 		/// <summary>
-		/// Equality compares the category, the registration number and the company name. The
-		/// argument must be a PersonneMoraleType, or the cast throws.
+		/// Equality compares the category, the registration number and the company name. Null or an
+		/// object of another type is never equal.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			PersonneMoraleType m_obj = (PersonneMoraleType)obj;
+			PersonneMoraleType m_obj = obj as PersonneMoraleType;
+			if (m_obj == null)
+				return false;
             
 			if (Categorie_juridique != m_obj.Categorie_juridique )
 				return false;
@@ -723,11 +727,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 
 		/// <summary>
 		/// The property getters create empty collections, so an unset first-name list compares
-		/// equal to an empty one. The argument must be a PersonnePhysiqueType.
+		/// equal to an empty one. Null or an object of another type is never equal.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			PersonnePhysiqueType m_obj = (PersonnePhysiqueType)obj;
+			PersonnePhysiqueType m_obj = obj as PersonnePhysiqueType;
+			if (m_obj == null)
+				return false;
             
 			if (ZalsaRen.Common.Fonctions.AreComparable(PrenomCollection,m_obj.PrenomCollection))
 			{
@@ -839,7 +845,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			PrenomEtatCivilType m_obj = (PrenomEtatCivilType)obj;
+			PrenomEtatCivilType m_obj = obj as PrenomEtatCivilType;
+			if (m_obj == null)
+				return false;
             
 			if (Numero != m_obj.Numero )
 				return false;
@@ -893,9 +901,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			PrenomEtatCivilTypeCollection m_obj = (PrenomEtatCivilTypeCollection)obj;
+			PrenomEtatCivilTypeCollection m_obj = obj as PrenomEtatCivilTypeCollection;
 
-			if (m_obj.Count != this.Count) return false;
+			if (m_obj == null || m_obj.Count != this.Count) return false;
 			for(int i=0;i<m_obj.Count;i++)
 			{
 				if (!this[i].Equals(m_obj[i])) return false;

@@ -124,9 +124,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition.Sages
         /// </summary>
         public override bool Equals(object obj)
         {
-            // A direct cast: a null argument gives false, but another type throws
-            // InvalidCastException.
-            cSagesCollection other = (cSagesCollection)obj;
+            // A null argument or another type gives false.
+            cSagesCollection other = obj as cSagesCollection;
             if (other == null)
                 return false;
 
