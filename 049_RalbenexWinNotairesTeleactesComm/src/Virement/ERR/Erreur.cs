@@ -24,10 +24,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.ERR
 		#region Code
 
 	/// <summary>
-	/// Unlike the other types here, the attribute is given an explicit namespace. The reply must
-	/// use that same namespace, or the code is not read.
+	/// The code attribute is unqualified, as in the replies (read as //intp:Erreur/@code).
 	/// </summary>
-	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="code", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="interoperabilite.real.not/FR/2007")]
+	[System.Xml.Serialization.XmlAttributeAttribute(AttributeName="code", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
 	public CodeErreur Code 
 	{
 		get
