@@ -175,8 +175,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
 					}
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
+				throw new SerializationException("Impossible d'effectuer la transformation Xsl", ex);
 			}
 			return Path.Combine(ParametresIni.RepertoireTemporaire, "test.html");
 		}
