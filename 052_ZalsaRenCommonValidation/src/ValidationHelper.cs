@@ -10,6 +10,7 @@ using System.Windows.Media;
 using Ralbenex.Common.Tools.Wpf;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.CompilerServices;
 
 namespace ZalsaRen.Common.Validation
 {
@@ -78,7 +79,8 @@ namespace ZalsaRen.Common.Validation
 			foreach (var listView in listViewBindedObjects)
 			{
 				bindedObjects.Remove(listView);
-				bindedObjects.Add(listView.CurrentItem);
+				if (listView.CurrentItem != null)
+					bindedObjects.Add(listView.CurrentItem);
 			}
 
 			//recherche erreurs globales
@@ -244,7 +246,14 @@ namespace ZalsaRen.Common.Validation
 		}
 		private static void CheckProperties(object obj, ValidationResults results)
 		{
+			CheckProperties(obj, results, new HashSet<object>(new ReferenceComparer()));
+		}
+
+		private static void CheckProperties(object obj, ValidationResults results, HashSet<object> visited)
+		{
 			if (obj == null)
+				return;
+			if (!visited.Add(obj))
 				return;
 			// Any failure while reading a property is swallowed, so a throwing getter just skips
 			// that property.
@@ -273,7 +282,7 @@ namespace ZalsaRen.Common.Validation
 											// carriage return and the permitted Unicode ranges;
 											// any text left after filtering means at least one
 											// such character is present.
-											string schema = @"[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\u10000-\u10FFFF]";
+											string schema = @"[^\x09\x0A\x0D\x20-\uD7FF\uD800-\uDFFF\uE000-\uFFFD]|[\uD800-\uDBFF](?![\uDC00-\uDFFF])|(?<![\uD800-\uDBFF])[\uDC00-\uDFFF]";
 											if (!string.IsNullOrEmpty(value.RegexFilter(schema)))
 											{
 												results.AddResult(new ValidationResult("Caractère invalide", obj, prop.Name, null, null));
@@ -295,7 +304,7 @@ namespace ZalsaRen.Common.Validation
 									object value = prop.GetValue(obj, null);
 									IEnumerable enumerable = (IEnumerable)value;
 									foreach (object child in enumerable)
-										CheckProperties(child, results);
+										CheckProperties(child, results, visited);
 								}
 								catch { }
 							}
@@ -303,7 +312,7 @@ namespace ZalsaRen.Common.Validation
 						else
 						{
 							object value = prop.GetValue(obj, null);
-							CheckProperties(value, results);
+							CheckProperties(value, results, visited);
 						}
 
 					}
@@ -311,6 +320,12 @@ namespace ZalsaRen.Common.Validation
 				}
 			}
 			catch { }
+		}
+
+		private sealed class ReferenceComparer : IEqualityComparer<object>
+		{
+			bool IEqualityComparer<object>.Equals(object x, object y) { return ReferenceEquals(x, y); }
+			int IEqualityComparer<object>.GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
 		}
 
 		/// <summary>
@@ -388,8 +403,14 @@ namespace ZalsaRen.Common.Validation
 		/// </summary>
 		private static bool IsReferencePropertyOfObject(object obj, object reference)
 		{
+			return IsReferencePropertyOfObject(obj, reference, new HashSet<object>(new ReferenceComparer()));
+		}
+
+		private static bool IsReferencePropertyOfObject(object obj, object reference, HashSet<object> visited)
+		{
 			if (obj == null || reference == null) return false;
 			if (obj == reference) return true;
+			if (!visited.Add(obj)) return false;
 
 			//recherche recursive
 			if (obj is IEnumerable)
@@ -398,7 +419,7 @@ namespace ZalsaRen.Common.Validation
 				if (list != null)
 				{
 					foreach (var item in list)
-						if (IsReferencePropertyOfObject(item, reference)) return true;
+						if (IsReferencePropertyOfObject(item, reference, visited)) return true;
 				}
 			}
 			else
@@ -425,7 +446,7 @@ namespace ZalsaRen.Common.Validation
 						// On ne peut pas vérifier les propriétés. On passe au suivant.
 						continue;
 					}
-					if (IsReferencePropertyOfObject(value, reference)) return true;
+					if (IsReferencePropertyOfObject(value, reference, visited)) return true;
 				}
 			}
 			return false;
@@ -447,17 +468,17 @@ namespace ZalsaRen.Common.Validation
 			// property lookup is needed.
 			if (bindingPathsCount == 0) return obj; //on ne veut pas remonter dans l'objet, on veut l'objet lui-même
 
-			// Takes the second-to-last path segment: for "A.B.C" the reversed array is C,B,A,
-			// skipping one leaves B,A, and Last gives A. So only the first segment is resolved,
-			// and with three or more segments the returned object is the root's property, not the
-			// direct owner of the last segment.
-			string currentPath = bindingPaths.Reverse().Skip(1).Last();
+			// Resolves every path segment but the last, so the returned object is the direct
+			// owner of the last segment.
 			var properties = obj.GetType().GetProperties();
-			foreach (var propInfo in obj.GetType().GetProperties())
+			foreach (string currentPath in bindingPaths.Take(bindingPathsCount))
 			{
-				if (propInfo.Name == currentPath) return propInfo.GetValue(obj, null);
+				if (obj == null) return null;
+				var propInfo = obj.GetType().GetProperties().FirstOrDefault(p => p.Name == currentPath);
+				if (propInfo == null) return null;
+				obj = propInfo.GetValue(obj, null);
 			}
-			return null;
+			return obj;
 		}
 
 		private static BindingExpression GetBindingExpression(this FrameworkElement frameworkElement)
