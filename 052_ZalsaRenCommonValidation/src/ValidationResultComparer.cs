@@ -21,7 +21,7 @@ namespace ZalsaRen.Common.Validation
             if (validationResult == null) return 0;
 
             var categoryHash = validationResult.Category.GetHashCode();
-            var keyHash = validationResult.Key.GetHashCode();
+            var keyHash = validationResult.Key == null ? 0 : validationResult.Key.GetHashCode();
             // A null target hashes as 0.
             var targetHash = validationResult.Target == null ? 0 : validationResult.Target.GetHashCode();
 
