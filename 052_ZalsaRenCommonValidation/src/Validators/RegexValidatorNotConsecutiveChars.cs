@@ -5,7 +5,7 @@ namespace ZalsaRen.Common.Validation.Validators
 {
     /// <summary>
     /// Runs a list of patterns, then rejects a value made of one single character from
-    /// notConsecutiveChars.
+    /// notConsecutiveChars, or holding two adjacent characters from it.
     /// </summary>
     public class RegexValidatorNotConsecutiveChars : ValueValidator<string>
     {
@@ -32,8 +32,8 @@ namespace ZalsaRen.Common.Validation.Validators
             if (string.IsNullOrEmpty(stringToValidate))
                 return;
 
-            // The template must hold at least as many '|'-separated messages as there are
-            // patterns, since messages[i] is read without a fallback.
+            // The template holds one '|'-separated message per pattern; a pattern without its own
+            // message uses the last one.
             var messages = MessageTemplate.Split('|');
 
 
@@ -46,7 +46,7 @@ namespace ZalsaRen.Common.Validation.Validators
                 if (!vr.IsValid)
                 {
                     // Message du pattern en erreur
-                    validationResults.AddResult(new ValidationResult(messages[i],
+                    validationResults.AddResult(new ValidationResult(i < messages.Length ? messages[i] : messages[messages.Length - 1],
                                                                      currentTarget,
                                                                      key,
                                                                      string.Empty,
@@ -56,8 +56,8 @@ namespace ZalsaRen.Common.Validation.Validators
                 }
             }
 
-            // Only reached when every pattern matched; a longer value is not checked against the
-            // character list here.
+            // Only reached when every pattern matched; a longer value is checked for two adjacent
+            // characters from the list.
             if (stringToValidate.Length == 1)
             {
                 // string.Contains with a one-character string tests whether that character is in
@@ -70,6 +70,23 @@ namespace ZalsaRen.Common.Validation.Validators
                                                                      string.Empty,
                                                                      Category,
                                                                      this));
+                }
+            }
+            else
+            {
+                for (int i = 1; i < stringToValidate.Length; i++)
+                {
+                    if (notConsecutiveChars.IndexOf(stringToValidate[i - 1]) >= 0
+                        && notConsecutiveChars.IndexOf(stringToValidate[i]) >= 0)
+                    {
+                        validationResults.AddResult(new ValidationResult(errorMessageAnnexe6EtendueConsecutif,
+                                                                         currentTarget,
+                                                                         key,
+                                                                         string.Empty,
+                                                                         Category,
+                                                                         this));
+                        return;
+                    }
                 }
             }
         }
