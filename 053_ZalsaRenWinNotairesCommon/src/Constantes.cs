@@ -352,8 +352,8 @@ namespace ZalsaRen.WinNotaires.Common
                 public const string DATE = "D:d MMMM yyyy"; // ex 22 novembre 2007
                 public const string NUMERIQUE = "N"; // ex 1 500 000
                 /// <summary>
-                /// After "NC:", "0,0####" is a .NET custom format in which the comma is the
-                /// invariant group symbol. The example on this line shows the intended output.
+                /// After "NC:" comes the number format of the Word form field (RtfTools writes it
+                /// as the field's format), in the French separators: the comma is the decimal one.
                 /// </summary>
                 public const string NUMERIQUE_1_1 = "NC:0,0####"; // ex 1,5
             }
@@ -1508,7 +1508,7 @@ namespace ZalsaRen.WinNotaires.Common
                     "La chaine n'a pas été saisie correctement. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ";
 
                 public const string Regex =
-                    "^?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µéèçàùâêîôûäëïöü]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µéèçàùâêîôûäëïöü]*|\\s$";
+                    "^(?: ?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µéèçàùâêîôûäëïöü]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µéèçàùâêîôûäëïöü]*|\\s)$";
             }
 
             public class ChaineTeleactes2008
@@ -1559,7 +1559,7 @@ namespace ZalsaRen.WinNotaires.Common
                 public const string ErrorMessage =
                     "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ";
 
-                public const string Regex = "^ ?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*";
+                public const string Regex = "^ ?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$";
 
                 public const string AllowedChars = @"[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]";
             }
