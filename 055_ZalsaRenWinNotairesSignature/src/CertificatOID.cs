@@ -29,8 +29,8 @@ namespace ZalsaRen.WinNotaires.Signature
         public CertificatOID(string oidExtension, string evalOidPrincipal, string evalOidCertification, string prodOidPrincipal, string prodOidCertification)
         {
             // Each list stays null when its setting is null or empty, so a missing key leaves a
-            // null list rather than an empty one, and the two check methods then fail when they
-            // enumerate it.
+            // null list rather than an empty one, which the two check methods treat as an empty
+            // list.
             if (!string.IsNullOrEmpty(oidExtension))
                 _oidExtension = new List<string>(oidExtension.Split(";".ToCharArray()));
             if (!string.IsNullOrEmpty(evalOidPrincipal))
@@ -108,11 +108,11 @@ namespace ZalsaRen.WinNotaires.Signature
             bool extension = false;
             // The match is exact and case-sensitive: a single OID from the configured list found
             // on the card is enough for its group.
-            foreach (string s in EvalOIDPrincipal)
+            foreach (string s in EvalOIDPrincipal ?? new List<string>())
                 if (certificats.Contains(s)) principal = true;
-            foreach (string s in EvalOIDCertification)
+            foreach (string s in EvalOIDCertification ?? new List<string>())
                 if (certificats.Contains(s)) certification = true;
-            foreach (string s in OIDExtension)
+            foreach (string s in OIDExtension ?? new List<string>())
                 if (extensions.Contains(s)) extension = true;
 
             // All three groups must match. For example, a card with a principal OID and a
@@ -133,13 +133,13 @@ namespace ZalsaRen.WinNotaires.Signature
             bool principal = false;
             bool certification = false;
             bool extension = false;
-            foreach (string s in ProdOIDPrincipal)
+            foreach (string s in ProdOIDPrincipal ?? new List<string>())
                 if (certificats.Contains(s)) principal = true;
-            foreach (string s in ProdOIDCertification)
+            foreach (string s in ProdOIDCertification ?? new List<string>())
                 if (certificats.Contains(s)) certification = true;
             // The same extension list serves both environments; only the principal and
             // certification lists differ.
-            foreach (string s in OIDExtension)
+            foreach (string s in OIDExtension ?? new List<string>())
                 if (extensions.Contains(s)) extension = true;
 
             return (principal && certification && extension);
