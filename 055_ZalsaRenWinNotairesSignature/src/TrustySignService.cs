@@ -467,7 +467,7 @@ namespace ZalsaRen.WinNotaires.Signature
                                     int nStartBalise = AT(currentSignature, sXML, 1);
 
                                     // attention, le nEndBalise est le startup de la signature incluse. crucial pour le calcul en aval du nStartBalise !
-                                    int nEndBalise = 16 + AT("</dsig:SignatureService>", sXML.Substring(nStartBalise), 1) + nStartBalise;
+                                    int nEndBalise = 16 + AT("</dsig:Signature>", sXML.Substring(nStartBalise), 1) + nStartBalise;
 
                                     string sUneBaliseSuivanteInconnue = StrExtract(sXML.Substring(nEndBalise), "</", ">", 1);
                                     int nStartBaliseMalFormee = sXML.Substring(0, nEndBalise).LastIndexOf("<" + sUneBaliseSuivanteInconnue) + 1;
@@ -526,7 +526,7 @@ namespace ZalsaRen.WinNotaires.Signature
                     try
                     {
                         // Préparation des arguments de la fonction TS_XMLSign
-                        char[] wSigPrefix = string.IsNullOrEmpty(identifiant) ? null : identifiant.ToCharArray();
+                        char[] wSigPrefix = string.IsNullOrEmpty(identifiant) ? null : (identifiant + "\0").ToCharArray();
                         byte[] data = Encoding.UTF8.GetBytes(Flux);
                         uint dataSize = (uint)data.Length;
 
@@ -954,7 +954,7 @@ namespace ZalsaRen.WinNotaires.Signature
             else
             {
                 byte[] resizedArray = new byte[maxSize];
-                result.CopyTo(resizedArray, 0);
+                Array.Copy(result, resizedArray, Math.Min(result.Length, (int)maxSize));
                 return resizedArray;
             }
         }
