@@ -188,9 +188,9 @@ namespace BRINETRO.Interop.DemoConnector
                     .Take(pagination.TaillePage)
                     .Select(d => new FicheType(d)),
                 pagination, pmor.Count());
-            // The contact list and its entries are checked for null, but each contact's telephone
-            // list is not, so a person whose contact has no telephone list throws here.
-            var pphy = _personnesPhysiques.Where(p => (p.contact != null && p.contact.Any(c => c != null && c.telephone.Any(t => t.Value == telephone))));
+            // The contact list, its entries and each contact's telephone list are checked for
+            // null, so a person whose contact has no telephone list is skipped.
+            var pphy = _personnesPhysiques.Where(p => (p.contact != null && p.contact.Any(c => c != null && c.telephone != null && c.telephone.Any(t => t.Value == telephone))));
             if (pphy.Any())
                 return new ListePaginee<FicheType>(
                     pphy.Skip((pagination.NumeroPage - 1) * pagination.TaillePage)
