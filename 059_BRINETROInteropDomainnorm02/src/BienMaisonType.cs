@@ -74,7 +74,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
         public virtual string batiments { get; set; }
         
         /// <remarks/>
-        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]{1,3}\\.[0-9]{1}")]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]{1,3}([.,][0-9])?")]
         public virtual decimal niveaux { get; set; }
         
         /// <remarks/>
@@ -115,7 +115,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("descriptionMurSeparatif", DataType="token")]
-        [System.ComponentModel.DataAnnotations.StringLengthAttribute(2000, MinimumLength=1)]
+        [FicheType.ItemsStringLength(2000, MinimumLength=1)]
         public virtual System.Collections.Generic.List<string> descriptionMurSeparatif { get; set; }
         
         /// <remarks/>

@@ -29,7 +29,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]+\\.[0-9][0-9]+")]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]+([.,][0-9]+)?")]
         public virtual System.Nullable<decimal> COS { get; set; }
         
         /// <remarks/>

@@ -68,7 +68,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("appelation", DataType="token", IsNullable=true)]
-        [System.ComponentModel.DataAnnotations.StringLengthAttribute(50, MinimumLength=1)]
+        [FicheType.ItemsStringLength(50, MinimumLength=1)]
         public virtual System.Collections.Generic.List<string> appelation { get; set; }
         
         /// <remarks/>
@@ -86,12 +86,12 @@ namespace BRINETRO.Interop.Domain.norm02 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]+\\.[0-9][0-9]+")]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]+([.,][0-9]+)?")]
         public virtual System.Nullable<decimal> raisinRouge { get; set; }
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]+\\.[0-9][0-9]+")]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]+([.,][0-9]+)?")]
         public virtual System.Nullable<decimal> raisinBlanc { get; set; }
         
         /// <remarks/>

@@ -21,7 +21,7 @@ public class FicheType
     /// hint is read by DataAnnotations validators only; XmlSerializer ignores it.
     /// </summary>
     [System.Xml.Serialization.XmlElementAttribute("idPartenaire", DataType = "token")]
-    [System.ComponentModel.DataAnnotations.StringLength(20000, MinimumLength = 1)]
+    [ItemsStringLength(20000, MinimumLength = 1)]
     public virtual System.Collections.Generic.List<string> idPartenaire { get; set; }
     /// <summary>
     /// A null value is written as an empty element marked xsi:nil rather than omitted, so readers
@@ -60,6 +60,17 @@ public class FicheType
     /// </summary>
     public virtual FicheType Clone() => (FicheType) this.MemberwiseClone();
     public FicheType() {}
+    internal sealed class ItemsStringLengthAttribute : System.ComponentModel.DataAnnotations.StringLengthAttribute
+    {
+        public ItemsStringLengthAttribute(int maximumLength) : base(maximumLength) {}
+        public override bool IsValid(object value)
+        {
+            var items = value as System.Collections.Generic.IEnumerable<string>;
+            if (items == null) return base.IsValid(value);
+            foreach (var item in items) if (!base.IsValid(item)) return false;
+            return true;
+        }
+    }
     /// <summary>
     /// Copies references only, so the new object shares the idPartenaire, commentaires and finalite
     /// lists with d. Only FicheType members are copied, even when d is a subclass.
@@ -459,7 +470,7 @@ public class DetailsVEFAType
     /// The pattern is a DataAnnotations hint for validators; XmlSerializer writes the decimal in
     /// its own invariant form regardless.
     /// </summary>
-    [System.ComponentModel.DataAnnotations.RegularExpression(@"[0-9]+\.[0-9][0-9]+")]
+    [System.ComponentModel.DataAnnotations.RegularExpression(@"[0-9]+([.,][0-9]+)?")]
     public virtual decimal tauxTVA { get; set; }
     [System.Xml.Serialization.XmlElementAttribute("delimiter", Namespace = "http://notaires.fr/interoperabilite-core")]
     public virtual System.Collections.Generic.List<delimiter> delimiter { get; set; }
@@ -476,7 +487,7 @@ public class EchelonnementType
     /// <summary>
     /// Validation hint only, the same as tauxTVA; the serializer does not enforce it.
     /// </summary>
-    [System.ComponentModel.DataAnnotations.RegularExpression(@"[0-9]+\.[0-9][0-9]+")]
+    [System.ComponentModel.DataAnnotations.RegularExpression(@"[0-9]+([.,][0-9]+)?")]
     public virtual decimal pourcentage { get; set; }
     /// <summary>
     /// Stage amount kept as decimal so it sums exactly with the other stages.

@@ -300,7 +300,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
             set;
         }
         
-        [System.ComponentModel.DataAnnotations.StringLengthAttribute(2000, MinimumLength=1)]
+        [FicheType.ItemsStringLength(2000, MinimumLength=1)]
         [System.Xml.Serialization.XmlElementAttribute("servitude", DataType="token")]
         public virtual System.Collections.Generic.List<string> servitude {
             get;
@@ -550,7 +550,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
             set;
         }
         
-        [System.ComponentModel.DataAnnotations.StringLengthAttribute(2000, MinimumLength=1)]
+        [FicheType.ItemsStringLength(2000, MinimumLength=1)]
         [System.Xml.Serialization.XmlElementAttribute("servitude", DataType="token", IsNullable=true)]
         public virtual System.Collections.Generic.List<string> servitude {
             get;
@@ -625,7 +625,7 @@ namespace BRINETRO.Interop.Domain.norm02 {
             set;
         }
         
-        [System.ComponentModel.DataAnnotations.StringLengthAttribute(200, MinimumLength=1)]
+        [FicheType.ItemsStringLength(200, MinimumLength=1)]
         [System.Xml.Serialization.XmlElementAttribute("etage", DataType="token")]
         public virtual System.Collections.Generic.List<string> etage {
             get;

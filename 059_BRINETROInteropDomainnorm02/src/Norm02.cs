@@ -614,7 +614,7 @@ namespace BRINETRO.Interop.Domain.norm02
         public virtual System.Nullable<System.DateTime> dateExigibilite { get; set; }
 
         /// <remarks/>
-        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]{1,4}\\.[0-9]{2}")]
+        [System.ComponentModel.DataAnnotations.RegularExpressionAttribute("[0-9]{1,4}([.,][0-9]{1,2})?")]
         public virtual decimal tauxInteret { get; set; }
 
         /// <remarks/>
