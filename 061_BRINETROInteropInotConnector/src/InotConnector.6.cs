@@ -32,30 +32,35 @@ namespace BRINETRO.Interop.InotConnector
         public async Task<Stream?> TelechargerBienDocument(string immeubleid, string documentid)
         {
             var doc = _service.GetDocumentMetaData(uint.Parse(documentid!));
+            if (doc == null) return null;
             return File.OpenRead(doc.Fichier!);
         }
 
         public async Task<Stream?> TelechargerDossierActe(string dossierid, string acteid, TelechargerActeOption option = AvecPiecesJointes)
         {
             var doc = _service.GetDocumentMetaData(uint.Parse(acteid!));
+            if (doc == null) return null;
             return File.OpenRead(doc.Fichier!);
         }
 
         public async Task<Stream?> TelechargerDossierActeDocument(string dossierid, string acteid, string documentid)
         {
             var doc = _service.GetDocumentMetaData(uint.Parse(documentid!));
+            if (doc == null) return null;
             return File.OpenRead(doc.Fichier!);
         }
 
         public async Task<Stream?> TelechargerDossierDocument(string dossierid, string documentid, string? nature = null)
         {
             var doc = _service.GetDocumentMetaData(uint.Parse(documentid!));
+            if (doc == null) return null;
             return File.OpenRead(doc.Fichier!);
         }
 
         public async Task<Stream?> TelechargerPersonneDocument(string personneid, string documentid)
         {
             var doc = _service.GetDocumentMetaData(uint.Parse(documentid!));
+            if (doc == null) return null;
             return File.OpenRead(doc.Fichier!);
         }
 
