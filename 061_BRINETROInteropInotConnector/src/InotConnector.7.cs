@@ -168,10 +168,10 @@ public partial class InotConnector : ILraConnector, IObjet, IRecherche, IFichier
         {
             adresse = new AdresseType
             {
-                codeCommunePostal = a.Service_de_la_publicite_fonciere.CityZip,
-                codeCommuneInsee = _cog.CommuneCodeInsee(a.Service_de_la_publicite_fonciere.CityName, a.Service_de_la_publicite_fonciere.CityZip),
-                localite = _cog.CommuneNomOfficiel(a.Service_de_la_publicite_fonciere.CityName, a.Service_de_la_publicite_fonciere.CityZip),
-                Item = MapImmeubleAdresseToInterop(a, "DOMICILE"),
+                codeCommunePostal = a.Service_de_la_publicite_fonciere?.CityZip,
+                codeCommuneInsee = _cog.CommuneCodeInsee(a.Service_de_la_publicite_fonciere?.CityName, a.Service_de_la_publicite_fonciere?.CityZip),
+                localite = _cog.CommuneNomOfficiel(a.Service_de_la_publicite_fonciere?.CityName, a.Service_de_la_publicite_fonciere?.CityZip),
+                Item = MapImmeubleAdresseToInterop(a, "DOMICILE").Item,
                 complementAdresse1 = a.Adresse_2,
                 complementAdresse2 = a.Adresse_3,
                 type = "DOMICILE"
