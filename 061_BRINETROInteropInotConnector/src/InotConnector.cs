@@ -334,7 +334,8 @@ namespace BRINETRO.Interop.InotConnector
             int count;
             var data = _service.GetFoldersData(criteria, out count, (pagination.NumeroPage - 1) * pagination.TaillePage, pagination.TaillePage);
 
-            return new ListePaginee<FicheType>(data.Skip((pagination.NumeroPage - 1) * pagination.TaillePage).Take(pagination.TaillePage)
+            // The service pages the office database itself; its demo samples come whole.
+            return new ListePaginee<FicheType>(data.Skip(dbINOTHelper.IsDemo ? (pagination.NumeroPage - 1) * pagination.TaillePage : 0).Take(pagination.TaillePage)
                 .Select(x => MapBaseFolder(x)), pagination, count);
         }
 
@@ -343,7 +344,7 @@ namespace BRINETRO.Interop.InotConnector
             // MR MME SOC
             int count;
             var data = _service.GetPersonData(null, criteria, "'MR','MME','SOC'", out count, (pagination.NumeroPage - 1) * pagination.TaillePage, pagination.TaillePage);
-            return new ListePaginee<FicheType>(data.Skip((pagination.NumeroPage - 1) * pagination.TaillePage).Take(pagination.TaillePage)
+            return new ListePaginee<FicheType>(data.Skip(dbINOTHelper.IsDemo ? (pagination.NumeroPage - 1) * pagination.TaillePage : 0).Take(pagination.TaillePage)
                 .Select(x =>
                 {
                     var ret = MapBo<FicheType>(x, x.Numero);
