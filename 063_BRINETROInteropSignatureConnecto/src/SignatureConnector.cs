@@ -319,13 +319,13 @@ namespace BRINETRO.Interop.SignatureConnector
 			{
 				id = $"{courrier.id}",
 				nature = new List<string>() { courrier.nature },
-				intitule = courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : Path.GetExtension(courrier.nom)),
+				intitule = courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : ""),
 				fichier = new List<FichierType>
 				{
 					new FichierType
 					{
 						mimeType = MimeTypesMap.GetMimeType(courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : Path.GetExtension(courrier.nom))),
-						nomFichier = FileHelper.GetSafeFilename(courrier.nom + ".docx"),
+						nomFichier = FileHelper.GetSafeFilename(courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : "")),
 						uri = $"/interop/1.0/telecharger/dossier/{result.id}/document/{courrier.id}?nature=courrier"
 					}
 				}
@@ -1162,18 +1162,18 @@ namespace BRINETRO.Interop.SignatureConnector
 				return null;
 
 			//On essaie de deviner la nature, si elle n'est pas renseignée, avec un par un
-			if (nature == "piece" || (string.IsNullOrEmpty(nature) && dossier.pieces.Any(d => $"{d.id}" == idannexe)))
+			if (nature == "piece" || (string.IsNullOrEmpty(nature) && dossier.pieces?.Any(d => $"{d.id}" == idannexe) == true))
 			{
-				var piece = dossier.pieces.FirstOrDefault(p => $"{p.id}" == idannexe);
+				var piece = dossier.pieces?.FirstOrDefault(p => $"{p.id}" == idannexe);
 				if (piece == null)
 					return null;
 				return MapPiece(piece, $"dossier", iddossier, "piece");
 			}
 
 			if (nature == "courrier" ||
-				(string.IsNullOrEmpty(nature) && dossier.courriers.Any(d => $"{d.id}" == idannexe)))
+				(string.IsNullOrEmpty(nature) && dossier.courriers?.Any(d => $"{d.id}" == idannexe) == true))
 			{
-				var courrier = dossier.courriers.Where(c => $"{c.id}" == idannexe).FirstOrDefault();
+				var courrier = dossier.courriers?.Where(c => $"{c.id}" == idannexe).FirstOrDefault();
 				if (courrier == null)
 					return null;
 				return MapCourrier(courrier, dossier);
