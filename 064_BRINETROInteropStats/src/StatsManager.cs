@@ -57,16 +57,17 @@ namespace BRINETRO.Interop.Stats
 
                 try
                 {
-                    if (File.Exists(file))
+                    if (File.Exists(file) && new FileInfo(file).Length > 0)
                         stat = JsonSerializer.Deserialize<StatEntry>(FileHelper.ReadAllText(file));
                 }
                 catch (Exception ex)
                 {
                     _logger.LogError(ex, "Erreur à la lecture du fichier " + file);
+                    return;
                 }
 
-                // A missing, empty or unreadable file restarts the month at zero, so a corrupt
-                // file silently resets that month's counts.
+                // A missing or empty file restarts the month at zero; an unreadable file skips
+                // this ping so that month's counts are kept.
                 if (stat == null)
                     stat = new StatEntry() { YearMonth = yearMonth, Service = _service };
 
