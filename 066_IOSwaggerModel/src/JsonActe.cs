@@ -956,7 +956,7 @@ namespace IO.Swagger.Model
                 if (this.InteropId != null)
                     hashCode = hashCode * 59 + this.InteropId.GetHashCode();
                 if (this.PartenairesId != null)
-                    hashCode = hashCode * 59 + this.PartenairesId.GetHashCode();
+                    hashCode = this.PartenairesId.Aggregate(hashCode * 59, (h, p) => h * 59 + (p != null ? p.GetHashCode() : 0));
                 if (this.SagesSPFPrimaire != null)
                     hashCode = hashCode * 59 + this.SagesSPFPrimaire.GetHashCode();
                 if (this.FichierExiste != null)
