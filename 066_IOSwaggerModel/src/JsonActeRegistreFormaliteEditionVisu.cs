@@ -160,7 +160,8 @@ namespace IO.Swagger.Model
             unchecked // Overflow is fine, just wrap
             {
                 // The hash is 41, then hash * 59 + fieldHash for each non-null field. The nested
-                // model contributes its own hash, computed by the same scheme.
+                // model contributes its own hash, computed by the same scheme, and the edition list
+                // folds in the hashes of its elements in order.
                 int hashCode = 41;
                 if (this.ActeRegistreFormalite != null)
                     hashCode = hashCode * 59 + this.ActeRegistreFormalite.GetHashCode();
@@ -169,7 +170,7 @@ namespace IO.Swagger.Model
                 if (this.CollaborateurLibelle != null)
                     hashCode = hashCode * 59 + this.CollaborateurLibelle.GetHashCode();
                 if (this.ActeRegistreFormaliteEditionList != null)
-                    hashCode = hashCode * 59 + this.ActeRegistreFormaliteEditionList.GetHashCode();
+                    hashCode = this.ActeRegistreFormaliteEditionList.Aggregate(hashCode * 59, (h, e) => h * 59 + (e == null ? 0 : e.GetHashCode()));
                 if (this.NumeroRepertoire != null)
                     hashCode = hashCode * 59 + this.NumeroRepertoire.GetHashCode();
                 return hashCode;
