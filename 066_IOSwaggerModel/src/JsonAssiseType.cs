@@ -114,9 +114,11 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 if (this.Cadastre != null)
-                    hashCode = hashCode * 59 + this.Cadastre.GetHashCode();
+                    foreach (var item in this.Cadastre)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.Volume != null)
-                    hashCode = hashCode * 59 + this.Volume.GetHashCode();
+                    foreach (var item in this.Volume)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 return hashCode;
             }
         }
