@@ -15,9 +15,8 @@ namespace IO.Swagger.Model {
         /// </summary>
         /// <param name="lot">Lot.</param>
         /// <param name="_ref">Ref.</param>
-        public JsonBien(string lot = null, string _ref = null) : base(null) {
-            // Only the lot is stored here. The base is built with null, so any state it holds
-            // starts unset.
+        public JsonBien(string lot = null, string _ref = null) : base(_ref) {
+            // Only the lot is stored here. The ref is passed on to the base, which holds it.
             Lot = lot;
         }
 
