@@ -97,11 +97,11 @@ namespace IO.Swagger.Model
         {
             unchecked // Overflow is fine, just wrap
             {
-                // With Bien null the hash stays 41. Otherwise it is 41 * 59 + list hash, which is
-                // 2419 + list hash.
+                // With Bien null the hash stays 41. Otherwise it is 41 * 59 + items hash, which is
+                // 2419 + a hash combined from the items in order.
                 int hashCode = 41;
                 if (this.Bien != null)
-                    hashCode = hashCode * 59 + this.Bien.GetHashCode();
+                    hashCode = hashCode * 59 + this.Bien.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 return hashCode;
             }
         }
