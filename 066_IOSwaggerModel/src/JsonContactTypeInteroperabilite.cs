@@ -201,7 +201,8 @@ namespace IO.Swagger.Model
             unchecked // Overflow is fine, just wrap
             {
                 // The hash starts at 41, and each non-null member multiplies it by 59 and adds its
-                // own hash, in declaration order. With only Nom set, to a value whose hash is h,
+                // own hash (for a list, a hash of its elements in order), in declaration order.
+                // With only Nom set, to a value whose hash is h,
                 // the result is 2419 + h.
                 int hashCode = 41;
                 if (this.Fonction != null)
@@ -213,14 +214,28 @@ namespace IO.Swagger.Model
                 if (this.Nom != null)
                     hashCode = hashCode * 59 + this.Nom.GetHashCode();
                 if (this.Adresse != null)
-                    hashCode = hashCode * 59 + this.Adresse.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Adresse);
                 if (this.Email != null)
-                    hashCode = hashCode * 59 + this.Email.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Email);
                 if (this.Telephone != null)
-                    hashCode = hashCode * 59 + this.Telephone.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Telephone);
                 if (this.Commentaires != null)
                     hashCode = hashCode * 59 + this.Commentaires.GetHashCode();
                 return hashCode;
+            }
+        }
+
+        /// <summary>
+        /// Hash of a list's elements, in order, consistent with SequenceEqual
+        /// </summary>
+        private static int ListHash<T>(List<T> list)
+        {
+            unchecked
+            {
+                int hash = 41;
+                foreach (var item in list)
+                    hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
+                return hash;
             }
         }
 
