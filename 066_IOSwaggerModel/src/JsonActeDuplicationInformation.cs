@@ -233,19 +233,19 @@ namespace IO.Swagger.Model
                 if (this.ActeReference != null)
                     hashCode = hashCode * 59 + this.ActeReference.GetHashCode();
                 if (this.ActeLibelleList != null)
-                    hashCode = hashCode * 59 + this.ActeLibelleList.GetHashCode();
+                    hashCode = hashCode * 59 + this.ActeLibelleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.ActeIntervenantList != null)
-                    hashCode = hashCode * 59 + this.ActeIntervenantList.GetHashCode();
+                    hashCode = hashCode * 59 + this.ActeIntervenantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.SousDossierIntervenantList != null)
-                    hashCode = hashCode * 59 + this.SousDossierIntervenantList.GetHashCode();
+                    hashCode = hashCode * 59 + this.SousDossierIntervenantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.ActeImmeubleList != null)
-                    hashCode = hashCode * 59 + this.ActeImmeubleList.GetHashCode();
+                    hashCode = hashCode * 59 + this.ActeImmeubleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.SousDossierImmeubleList != null)
-                    hashCode = hashCode * 59 + this.SousDossierImmeubleList.GetHashCode();
+                    hashCode = hashCode * 59 + this.SousDossierImmeubleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.AvantList != null)
-                    hashCode = hashCode * 59 + this.AvantList.GetHashCode();
+                    hashCode = hashCode * 59 + this.AvantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.CourrierList != null)
-                    hashCode = hashCode * 59 + this.CourrierList.GetHashCode();
+                    hashCode = hashCode * 59 + this.CourrierList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.CopierFichiersActe != null)
                     hashCode = hashCode * 59 + this.CopierFichiersActe.GetHashCode();
                 return hashCode;

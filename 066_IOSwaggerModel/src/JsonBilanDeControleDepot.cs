@@ -181,15 +181,15 @@ namespace IO.Swagger.Model
                 if (this.BilanDeControleDepot != null)
                     hashCode = hashCode * 59 + this.BilanDeControleDepot.GetHashCode();
                 if (this.BilandeControleProduit != null)
-                    hashCode = hashCode * 59 + this.BilandeControleProduit.GetHashCode();
+                    hashCode = hashCode * 59 + this.BilandeControleProduit.Aggregate(0, (h, item) => h + (item.Key.GetHashCode() ^ (item.Value == null ? 0 : item.Value.GetHashCode())));
                 if (this.Positif != null)
                     hashCode = hashCode * 59 + this.Positif.GetHashCode();
                 if (this.Avertissement != null)
                     hashCode = hashCode * 59 + this.Avertissement.GetHashCode();
                 if (this.ListeReferenceProduitAvecErreur != null)
-                    hashCode = hashCode * 59 + this.ListeReferenceProduitAvecErreur.GetHashCode();
+                    hashCode = hashCode * 59 + this.ListeReferenceProduitAvecErreur.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.ListeReferenceProduitAvecAvertissement != null)
-                    hashCode = hashCode * 59 + this.ListeReferenceProduitAvecAvertissement.GetHashCode();
+                    hashCode = hashCode * 59 + this.ListeReferenceProduitAvecAvertissement.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 return hashCode;
             }
         }

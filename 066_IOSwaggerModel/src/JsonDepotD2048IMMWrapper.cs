@@ -96,7 +96,7 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 if (this.DepotD2048IMMMap != null)
-                    hashCode = hashCode * 59 + this.DepotD2048IMMMap.GetHashCode();
+                    hashCode = hashCode * 59 + this.DepotD2048IMMMap.Aggregate(0, (h, item) => h + (item.Key.GetHashCode() ^ (item.Value == null ? 0 : item.Value.GetHashCode())));
                 return hashCode;
             }
         }

@@ -26,7 +26,7 @@ namespace IO.Swagger.Model {
         /// <param name="commentaires">commentaires.</param>
         /// <param name="finalite">finalite.</param>
         /// <param name="id">Identifiant technique du document..</param>
-        public JsonDocumentActeType(List<string> nature = default(List<string>), List<JsonVersion> version = default(List<JsonVersion>), string idPartenaire = default(string), object identifiantMetier = default(object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), object intitule = default(object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(default(string), default(object), default(decimal?), default(decimal?), default(object), default(object), default(object), default(object))
+        public JsonDocumentActeType(List<string> nature = default(List<string>), List<JsonVersion> version = default(List<JsonVersion>), string idPartenaire = default(string), object identifiantMetier = default(object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), object intitule = default(object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(idPartenaire, identifiantMetier, dateCreation, dateModification, intitule, commentaires, finalite, id)
         {
             // Both lists are stored by reference, not copied, so later changes through the
             // caller's lists show up here.
@@ -136,10 +136,10 @@ namespace IO.Swagger.Model {
                 int hashCode = base.GetHashCode();
                 // Nature (List<string>) 
                 if (this.Nature != null)
-                    hashCode = (hashCode * 59) + this.Nature.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Nature.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 // Version (List<JsonVersion>) 
                 if (this.Version != null)
-                    hashCode = (hashCode * 59) + this.Version.GetHashCode();
+                    hashCode = (hashCode * 59) + this.Version.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 return hashCode;
             }
         }

@@ -235,15 +235,15 @@ namespace IO.Swagger.Model
                 if (this.Lotissement != null)
                     hashCode = hashCode * 59 + this.Lotissement.GetHashCode();
                 if (this.Lot != null)
-                    hashCode = hashCode * 59 + this.Lot.GetHashCode();
+                    hashCode = hashCode * 59 + this.Lot.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.GetHashCode();
+                    hashCode = hashCode * 59 + this.Document.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + this.DocumentActe.GetHashCode();
+                    hashCode = hashCode * 59 + this.DocumentActe.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + this.DonneeComplementaire.GetHashCode();
+                    hashCode = hashCode * 59 + this.DonneeComplementaire.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    hashCode = hashCode * 59 + this.DelimiterAndAny.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 return hashCode;
             }
         }
