@@ -30,7 +30,7 @@ namespace IO.Swagger.Model
         /// </summary>
          
         public JsonDonneesSignees(string id = default(string), JsonMentionPosterieureSigneeType mentionPosterieure = default, JsonMentionMetadonneesType mentionMetadonnees = default, JsonCorpsType corpsMention = default, JsonAnnexesType annexes = default)
-            : base(null, null, null, null)
+            : base(mentionPosterieure, mentionMetadonnees, corpsMention, annexes)
         {
             // A null id is left out of the JSON because its DataMember sets EmitDefaultValue =
             // false.
