@@ -26,7 +26,7 @@ namespace IO.Swagger.Model {
         /// <param name="commentaires">commentaires.</param>
         /// <param name="finalite">finalite.</param>
         /// <param name="id">Identifiant technique du document..</param>
-        public JsonDocumentActeType(List<string> nature = default(List<string>), List<JsonVersion> version = default(List<JsonVersion>), string idPartenaire = default(string), object identifiantMetier = default(object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), object intitule = default(object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(idPartenaire, identifiantMetier, dateCreation, dateModification, intitule, commentaires, finalite, id)
+        public JsonDocumentActeType(List<string> nature = default(List<string>), List<JsonVersion> version = default(List<JsonVersion>), string idPartenaire = default(string), object identifiantMetier = default(object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), object intitule = default(object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(identifiantMetier, intitule, dateCreation, dateModification, idPartenaire, id, commentaires, finalite)
         {
             // Both lists are stored by reference, not copied, so later changes through the
             // caller's lists show up here.

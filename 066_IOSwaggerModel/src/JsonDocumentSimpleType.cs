@@ -28,9 +28,9 @@ namespace IO.Swagger.Model {
         /// <param name="commentaires">Commentaires.</param>
         /// <param name="finalite">Finalite.</param>
         /// <param name="id">Id.</param>
-        public JsonDocumentSimpleType(List<string> nature = null, Object datePeremption = null, List<JsonFichierTypeInteroperabilite> fichier = null, string idPartenaire = null, Object identifiantMetier = null, decimal? dateCreation = null, decimal? dateModification = null, Object intitule = null, List<JsonCommentaires> commentaires = null, List<JsonFinalite> finalite = null, string id = null) : base()
+        public JsonDocumentSimpleType(List<string> nature = null, Object datePeremption = null, List<JsonFichierTypeInteroperabilite> fichier = null, string idPartenaire = null, Object identifiantMetier = null, decimal? dateCreation = null, decimal? dateModification = null, Object intitule = null, List<JsonCommentaires> commentaires = null, List<JsonFinalite> finalite = null, string id = null) : base(identifiantMetier, intitule, dateCreation, dateModification, idPartenaire, id, commentaires, finalite)
         {
-            // The base part comes from JsonFicheType's parameterless constructor.
+            // The base part takes the arguments that JsonFicheType declares.
             this.Nature = nature;
             this.DatePeremption = datePeremption;
             this.Fichier = fichier;

@@ -37,10 +37,10 @@ namespace IO.Swagger.Model
         /// <param name="commentaires">commentaires.</param>
         /// <param name="finalite">finalite.</param>
         /// <param name="id">id.</param>
-        public JsonDossierType(List<JsonEnumTypeDossier> type = default(List<JsonEnumTypeDossier>), object dossierRattachement = default(object), JsonParties parties = default(JsonParties), object intervenants = default(object), JsonBiens biens = default(JsonBiens), JsonFinanceType finance = default(JsonFinanceType), JsonDetailsMutationType detailsMutation = default(JsonDetailsMutationType), List<JsonDocumentSimpleType> document = default(List<JsonDocumentSimpleType>), List<JsonDocumentActeType> documentActe = default(List<JsonDocumentActeType>), List<JsonDonneeComplementaireType> donneeComplementaire = default(List<JsonDonneeComplementaireType>), List<object> delimiterAndAny = default(List<object>), string idPartenaire = default(string), object identifiantMetier = default(object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), object intitule = default(object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(default(object), default(object), default(decimal?), default(decimal?), default(string), default(string), default(string), default(string))
+        public JsonDossierType(List<JsonEnumTypeDossier> type = default(List<JsonEnumTypeDossier>), object dossierRattachement = default(object), JsonParties parties = default(JsonParties), object intervenants = default(object), JsonBiens biens = default(JsonBiens), JsonFinanceType finance = default(JsonFinanceType), JsonDetailsMutationType detailsMutation = default(JsonDetailsMutationType), List<JsonDocumentSimpleType> document = default(List<JsonDocumentSimpleType>), List<JsonDocumentActeType> documentActe = default(List<JsonDocumentActeType>), List<JsonDonneeComplementaireType> donneeComplementaire = default(List<JsonDonneeComplementaireType>), List<object> delimiterAndAny = default(List<object>), string idPartenaire = default(string), object identifiantMetier = default(object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), object intitule = default(object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(identifiantMetier, intitule, dateCreation, dateModification, idPartenaire, id, commentaires, finalite)
         {
-            // The base part starts from the default values passed in the base call; only the
-            // members declared in this class are assigned here.
+            // The base part takes the arguments that JsonFicheType declares; the members
+            // declared in this class are assigned here.
             Type = type;
             DossierRattachement = dossierRattachement;
             Parties = parties;
@@ -262,7 +262,7 @@ namespace IO.Swagger.Model
                 // value. In an unchecked context the products wrap instead of throwing.
                 int hashCode = base.GetHashCode();
                 if (this.Type != null)
-                    hashCode = hashCode * 59 + this.Type.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Type);
                 if (this.DossierRattachement != null)
                     hashCode = hashCode * 59 + this.DossierRattachement.GetHashCode();
                 if (this.Parties != null)
@@ -276,14 +276,22 @@ namespace IO.Swagger.Model
                 if (this.DetailsMutation != null)
                     hashCode = hashCode * 59 + this.DetailsMutation.GetHashCode();
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Document);
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + this.DocumentActe.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.DocumentActe);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + this.DonneeComplementaire.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.DelimiterAndAny);
                 return hashCode;
+        }
+
+        private static int ListHash<T>(List<T> list)
+        {
+            int hash = 0;
+            foreach (var item in list)
+                hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
+            return hash;
         }
     }
 }
