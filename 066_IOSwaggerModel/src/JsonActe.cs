@@ -134,6 +134,7 @@ namespace IO.Swagger.Model
             this.FichierExiste = fichierExiste;
             this.RepriseElementId = repriseElementId;
             this.CreationDate = creationDate;
+            this.DernierAccesUtilisateurId = dernierAccesUtilisateurId;
             this.DernierAccesUtilisateurDate = dernierAccesUtilisateurDate;
         }
         
@@ -468,6 +469,12 @@ namespace IO.Swagger.Model
         public string CreationDate { get; set; }
 
         /// <summary>
+        /// Gets or Sets DernierAccesUtilisateurId
+        /// </summary>
+        [DataMember(Name="dernierAccesUtilisateurId", EmitDefaultValue=false)]
+        public decimal? DernierAccesUtilisateurId { get; set; }
+
+        /// <summary>
         /// Gets or Sets DernierAccesUtilisateurDate
         /// </summary>
         [DataMember(Name="dernierAccesUtilisateurDate", EmitDefaultValue=false)]
@@ -535,6 +542,7 @@ namespace IO.Swagger.Model
             sb.Append("  FichierExiste: ").Append(FichierExiste).Append("\n");
             sb.Append("  RepriseElementId: ").Append(RepriseElementId).Append("\n");
             sb.Append("  CreationDate: ").Append(CreationDate).Append("\n");
+            sb.Append("  DernierAccesUtilisateurId: ").Append(DernierAccesUtilisateurId).Append("\n");
             sb.Append("  DernierAccesUtilisateurDate: ").Append(DernierAccesUtilisateurDate).Append("\n");
             sb.Append("}\n");
             return sb.ToString();
@@ -842,6 +850,11 @@ namespace IO.Swagger.Model
                     this.CreationDate.Equals(input.CreationDate))
                 ) && 
                 (
+                    this.DernierAccesUtilisateurId == input.DernierAccesUtilisateurId ||
+                    (this.DernierAccesUtilisateurId != null &&
+                    this.DernierAccesUtilisateurId.Equals(input.DernierAccesUtilisateurId))
+                ) && 
+                (
                     this.DernierAccesUtilisateurDate == input.DernierAccesUtilisateurDate ||
                     (this.DernierAccesUtilisateurDate != null &&
                     this.DernierAccesUtilisateurDate.Equals(input.DernierAccesUtilisateurDate))
@@ -965,6 +978,8 @@ namespace IO.Swagger.Model
                     hashCode = hashCode * 59 + this.RepriseElementId.GetHashCode();
                 if (this.CreationDate != null)
                     hashCode = hashCode * 59 + this.CreationDate.GetHashCode();
+                if (this.DernierAccesUtilisateurId != null)
+                    hashCode = hashCode * 59 + this.DernierAccesUtilisateurId.GetHashCode();
                 if (this.DernierAccesUtilisateurDate != null)
                     hashCode = hashCode * 59 + this.DernierAccesUtilisateurDate.GetHashCode();
                 return hashCode;

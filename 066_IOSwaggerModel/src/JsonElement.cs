@@ -79,6 +79,7 @@ namespace IO.Swagger.Model
             this.SousDossierNumero = sousDossierNumero;
             this.ActeId = acteId;
             this.PereElementId = pereElementId;
+            this.DernierAccesUtilisateurId = dernierAccesUtilisateurId;
             this.DernierAccesUtilisateurDate = dernierAccesUtilisateurDate;
             this.RepriseSoft = repriseSoft;
             this.RepriseCrpcen = repriseCrpcen;
@@ -176,6 +177,12 @@ namespace IO.Swagger.Model
         public decimal? PereElementId { get; set; }
 
         /// <summary>
+        /// Gets or Sets DernierAccesUtilisateurId
+        /// </summary>
+        [DataMember(Name="dernierAccesUtilisateurId", EmitDefaultValue=false)]
+        public decimal? DernierAccesUtilisateurId { get; set; }
+
+        /// <summary>
         /// Gets or Sets DernierAccesUtilisateurDate
         /// </summary>
         [DataMember(Name="dernierAccesUtilisateurDate", EmitDefaultValue=false)]
@@ -227,6 +234,7 @@ namespace IO.Swagger.Model
             sb.Append("  ActeId: ").Append(ActeId).Append("\n");
             sb.Append("  ActeId: ").Append(ActeId).Append("\n");
             sb.Append("  PereElementId: ").Append(PereElementId).Append("\n");
+            sb.Append("  DernierAccesUtilisateurId: ").Append(DernierAccesUtilisateurId).Append("\n");
             sb.Append("  DernierAccesUtilisateurDate: ").Append(DernierAccesUtilisateurDate).Append("\n");
             sb.Append("  RepriseSoft: ").Append(RepriseSoft).Append("\n");
             sb.Append("  RepriseCrpcen: ").Append(RepriseCrpcen).Append("\n");
@@ -359,6 +367,11 @@ namespace IO.Swagger.Model
                     this.PereElementId.Equals(input.PereElementId))
                 ) && 
                 (
+                    this.DernierAccesUtilisateurId == input.DernierAccesUtilisateurId ||
+                    (this.DernierAccesUtilisateurId != null &&
+                    this.DernierAccesUtilisateurId.Equals(input.DernierAccesUtilisateurId))
+                ) && 
+                (
                     this.DernierAccesUtilisateurDate == input.DernierAccesUtilisateurDate ||
                     (this.DernierAccesUtilisateurDate != null &&
                     this.DernierAccesUtilisateurDate.Equals(input.DernierAccesUtilisateurDate))
@@ -429,6 +442,8 @@ namespace IO.Swagger.Model
                     hashCode = hashCode * 59 + this.ActeId.GetHashCode();
                 if (this.PereElementId != null)
                     hashCode = hashCode * 59 + this.PereElementId.GetHashCode();
+                if (this.DernierAccesUtilisateurId != null)
+                    hashCode = hashCode * 59 + this.DernierAccesUtilisateurId.GetHashCode();
                 if (this.DernierAccesUtilisateurDate != null)
                     hashCode = hashCode * 59 + this.DernierAccesUtilisateurDate.GetHashCode();
                 if (this.RepriseSoft != null)
