@@ -311,7 +311,8 @@ namespace IO.Swagger.Model
                 if (this.ElementId != null)
                     hashCode = hashCode * 59 + this.ElementId.GetHashCode();
                 if (this.ElementIdList != null)
-                    hashCode = hashCode * 59 + this.ElementIdList.GetHashCode();
+                    foreach (var elementIdItem in this.ElementIdList)
+                        hashCode = hashCode * 59 + elementIdItem.GetHashCode();
                 return hashCode;
             }
         }
