@@ -248,7 +248,7 @@ namespace IO.Swagger.Model
                 if (this.Type != null)
                     hashCode = hashCode * 59 + this.Type.GetHashCode();
                 if (this.Personne != null)
-                    hashCode = hashCode * 59 + this.Personne.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.Personne);
                 if (this.Montant != null)
                     hashCode = hashCode * 59 + this.Montant.GetHashCode();
                 if (this.Etablissement != null)
@@ -258,14 +258,25 @@ namespace IO.Swagger.Model
                 if (this.TauxInteret != null)
                     hashCode = hashCode * 59 + this.TauxInteret.GetHashCode();
                 if (this.Bien != null)
-                    hashCode = hashCode * 59 + this.Bien.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.Bien);
                 if (this.Commentaires != null)
                     hashCode = hashCode * 59 + this.Commentaires.GetHashCode();
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.Document);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.DelimiterAndAny);
                 return hashCode;
+            }
+        }
+
+        private static int ListHashCode<T>(List<T> list)
+        {
+            unchecked
+            {
+                int hash = 41;
+                foreach (var item in list)
+                    hash = hash * 59 + (item != null ? item.GetHashCode() : 0);
+                return hash;
             }
         }
 
