@@ -168,16 +168,27 @@ namespace IO.Swagger.Model
                 // before adding its own hash, so member order matters.
                 int hashCode = 41;
                 if (this.PersonnePhysique != null)
-                    hashCode = hashCode * 59 + this.PersonnePhysique.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.PersonnePhysique);
                 if (this.PersonneMorale != null)
-                    hashCode = hashCode * 59 + this.PersonneMorale.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.PersonneMorale);
                 if (this.Immeuble != null)
-                    hashCode = hashCode * 59 + this.Immeuble.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Immeuble);
                 if (this.Dossier != null)
-                    hashCode = hashCode * 59 + this.Dossier.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Dossier);
                 if (this.Version != null)
                     hashCode = hashCode * 59 + this.Version.GetHashCode();
                 return hashCode;
+            }
+        }
+
+        private static int ListHash<T>(List<T> list)
+        {
+            unchecked
+            {
+                int h = 41;
+                foreach (var item in list)
+                    h = h * 59 + (item == null ? 0 : item.GetHashCode());
+                return h;
             }
         }
 
