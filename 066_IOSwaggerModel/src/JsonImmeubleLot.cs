@@ -19,7 +19,7 @@ namespace IO.Swagger.Model
         /// </summary>
         /// <param name="lot">Lot.</param>
         /// <param name="lotPrincipal">LotPrincipal.</param>
-        public JsonImmeubleLot(string lot = null, JsonEnumOuiNon lotPrincipal = default(JsonEnumOuiNon), string _ref = null) : base(null)
+        public JsonImmeubleLot(string lot = null, JsonEnumOuiNon lotPrincipal = default(JsonEnumOuiNon), string _ref = null) : base(_ref)
         {
             this.Lot = lot;
             this.LotPrincipal = lotPrincipal;
