@@ -269,7 +269,8 @@ namespace IO.Swagger.Model {
                 if (this.UtilisationProfessionnelle != null)
                     hashCode = hashCode * 59 + this.UtilisationProfessionnelle.GetHashCode();
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    foreach (var item in this.DelimiterAndAny)
+                        hashCode = hashCode * 59 + (item != null ? item.GetHashCode() : 0);
                 return hashCode;
             }
         }
