@@ -512,7 +512,8 @@ namespace IO.Swagger.Model
                 if (this.MotivationVente != null)
                     hashCode = hashCode * 59 + this.MotivationVente.GetHashCode();
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    foreach (var item in this.DelimiterAndAny)
+                        hashCode = hashCode * 59 + (item != null ? item.GetHashCode() : 0);
                 return hashCode;
             }
         }
