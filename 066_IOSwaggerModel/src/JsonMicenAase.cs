@@ -481,9 +481,9 @@ namespace IO.Swagger.Model
                 if (this.FichierXml != null)
                     hashCode = hashCode * 59 + this.FichierXml.GetHashCode();
                 if (this.ListeAnnexes != null)
-                    hashCode = hashCode * 59 + this.ListeAnnexes.GetHashCode();
+                    hashCode = hashCode * 59 + this.ListeAnnexes.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
                 if (this.ListeMentions != null)
-                    hashCode = hashCode * 59 + this.ListeMentions.GetHashCode();
+                    hashCode = hashCode * 59 + this.ListeMentions.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
                 if (this.CreationDate != null)
                     hashCode = hashCode * 59 + this.CreationDate.GetHashCode();
                 if (this.Situation != null)
@@ -495,7 +495,7 @@ namespace IO.Swagger.Model
                 if (this.MentionPosterieureTitre != null)
                     hashCode = hashCode * 59 + this.MentionPosterieureTitre.GetHashCode();
                 if (this.ListeSignataires != null)
-                    hashCode = hashCode * 59 + this.ListeSignataires.GetHashCode();
+                    hashCode = hashCode * 59 + this.ListeSignataires.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
                 if (this.Environnement != null)
                     hashCode = hashCode * 59 + this.Environnement.GetHashCode();
                 if (this.OrigineMentionId != null)
