@@ -294,16 +294,27 @@ namespace IO.Swagger.Model
                 if (this.Statuts != null)
                     hashCode = hashCode * 59 + this.Statuts.GetHashCode();
                 if (this.ReleveIdentiteBancaire != null)
-                    hashCode = hashCode * 59 + this.ReleveIdentiteBancaire.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.ReleveIdentiteBancaire);
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.Document);
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + this.DocumentActe.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.DocumentActe);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + this.DonneeComplementaire.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    hashCode = hashCode * 59 + ListHash(this.DelimiterAndAny);
                 return hashCode;
+            }
+        }
+
+        private static int ListHash<T>(List<T> list)
+        {
+            unchecked
+            {
+                int h = 0;
+                foreach (var item in list)
+                    h = h * 59 + (item == null ? 0 : item.GetHashCode());
+                return h;
             }
         }
 
