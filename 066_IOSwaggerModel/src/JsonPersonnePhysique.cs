@@ -551,7 +551,7 @@ namespace IO.Swagger.Model
         {
             // The as cast turns any argument that is not a JsonPersonnePhysique, or a type derived
             // from it, into null, and the typed overload reports null as unequal. Instances of
-            // derived types pass the cast and are compared by identifier like any other.
+            // derived types pass the cast and are compared field by field like any other.
             return this.Equals(input as JsonPersonnePhysique);
         }
 
@@ -562,22 +562,76 @@ namespace IO.Swagger.Model
         /// <returns>Boolean</returns>
         public bool Equals(JsonPersonnePhysique input)
         {
-            // A null argument is never equal, which keeps the identifier comparison below from
+            // A null argument is never equal, which keeps the comparisons below from
             // dereferencing it.
             if (input == null)
                 return false;
 
-            // Equality rests only on PersonnePhysiqueId, and every other field is ignored. Two
-            // records with the same identifier but different names, addresses or dates therefore
-            // compare equal. When both identifiers are null, the lifted == on decimal? yields
-            // true, so any two records that still lack an identifier compare equal to each other.
+            // Equality compares every field that GetHashCode folds in, so equal records always
+            // share a hash code. Two null values of a field count as equal, and PartenairesId must
+            // match item by item and in order.
             // Decimal comparison is by value, so an identifier of 5 matches one of 5.00.
             return 
-                (
-                    this.PersonnePhysiqueId == input.PersonnePhysiqueId ||
-                    (this.PersonnePhysiqueId != null &&
-                    this.PersonnePhysiqueId.Equals(input.PersonnePhysiqueId))
-                );
+                object.Equals(this.PersonnePhysiqueId, input.PersonnePhysiqueId) &&
+                object.Equals(this.Titre, input.Titre) &&
+                object.Equals(this.Nom, input.Nom) &&
+                object.Equals(this.Prenom, input.Prenom) &&
+                object.Equals(this.AutrePrenom, input.AutrePrenom) &&
+                object.Equals(this.NaissanceDate, input.NaissanceDate) &&
+                object.Equals(this.NaissanceCodePostal, input.NaissanceCodePostal) &&
+                object.Equals(this.NaissanceVille, input.NaissanceVille) &&
+                object.Equals(this.NaissancePays, input.NaissancePays) &&
+                object.Equals(this.IsFrancais, input.IsFrancais) &&
+                object.Equals(this.Nationalite, input.Nationalite) &&
+                object.Equals(this.Capacite, input.Capacite) &&
+                object.Equals(this.MandatProtection, input.MandatProtection) &&
+                object.Equals(this.NumeroCompteComptable, input.NumeroCompteComptable) &&
+                object.Equals(this.EtatCivil, input.EtatCivil) &&
+                object.Equals(this.RelationMatId, input.RelationMatId) &&
+                object.Equals(this.SituationComplementaire, input.SituationComplementaire) &&
+                object.Equals(this.PacsDate, input.PacsDate) &&
+                object.Equals(this.PacsNumeroGreffe, input.PacsNumeroGreffe) &&
+                object.Equals(this.ConjointId, input.ConjointId) &&
+                object.Equals(this.DecesDate, input.DecesDate) &&
+                object.Equals(this.DecesCodePostal, input.DecesCodePostal) &&
+                object.Equals(this.DecesVille, input.DecesVille) &&
+                object.Equals(this.Adresse, input.Adresse) &&
+                object.Equals(this.Profession, input.Profession) &&
+                object.Equals(this.SecteurActiviteLibelleId, input.SecteurActiviteLibelleId) &&
+                object.Equals(this.NumeroTelPro, input.NumeroTelPro) &&
+                object.Equals(this.NumeroFaxPro, input.NumeroFaxPro) &&
+                object.Equals(this.AdresseMailPro, input.AdresseMailPro) &&
+                object.Equals(this.NombreEnfants, input.NombreEnfants) &&
+                object.Equals(this.RegimeFiscalLibelleId, input.RegimeFiscalLibelleId) &&
+                object.Equals(this.CentreImpotsLibelleId, input.CentreImpotsLibelleId) &&
+                object.Equals(this.IsIsf, input.IsIsf) &&
+                object.Equals(this.IsClient, input.IsClient) &&
+                object.Equals(this.IsValide, input.IsValide) &&
+                object.Equals(this.CreationDate, input.CreationDate) &&
+                object.Equals(this.DernierConjointId, input.DernierConjointId) &&
+                object.Equals(this.ModificationDate, input.ModificationDate) &&
+                object.Equals(this.NumeroTelPro2, input.NumeroTelPro2) &&
+                object.Equals(this.AdresseSecondaireId, input.AdresseSecondaireId) &&
+                object.Equals(this.IsUniqueNoce, input.IsUniqueNoce) &&
+                object.Equals(this.NotairePacs, input.NotairePacs) &&
+                object.Equals(this.NotairePacsCodePostal, input.NotairePacsCodePostal) &&
+                object.Equals(this.NotairePacsVille, input.NotairePacsVille) &&
+                object.Equals(this.DenominationCourrier, input.DenominationCourrier) &&
+                object.Equals(this.IsDenominationCourrierActif, input.IsDenominationCourrierActif) &&
+                object.Equals(this.AliasActe, input.AliasActe) &&
+                object.Equals(this.IsAliasActeActif, input.IsAliasActeActif) &&
+                object.Equals(this.CorrespondanceAdresse, input.CorrespondanceAdresse) &&
+                object.Equals(this.DecesPays, input.DecesPays) &&
+                object.Equals(this.InseeCode, input.InseeCode) &&
+                object.Equals(this.MairiePacsCodePostal, input.MairiePacsCodePostal) &&
+                object.Equals(this.MairiePacsVille, input.MairiePacsVille) &&
+                object.Equals(this.RepriseSoft, input.RepriseSoft) &&
+                object.Equals(this.RepriseCrpcen, input.RepriseCrpcen) &&
+                object.Equals(this.RepriseId, input.RepriseId) &&
+                object.Equals(this.InteropId, input.InteropId) &&
+                (this.PartenairesId == input.PartenairesId ||
+                    this.PartenairesId != null && input.PartenairesId != null &&
+                    this.PartenairesId.SequenceEqual(input.PartenairesId));
         }
 
         /// <summary>
@@ -719,12 +773,8 @@ namespace IO.Swagger.Model
                     hashCode = hashCode * 59 + this.RepriseId.GetHashCode();
                 if (this.InteropId != null)
                     hashCode = hashCode * 59 + this.InteropId.GetHashCode();
-                // List<string> does not override GetHashCode, so the list contributes its
-                // reference hash. Two records holding distinct lists with the same entries hash
-                // differently. Adding or removing entries in the same list object leaves the hash
-                // unchanged.
                 if (this.PartenairesId != null)
-                    hashCode = hashCode * 59 + this.PartenairesId.GetHashCode();
+                    hashCode = hashCode * 59 + this.PartenairesId.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 return hashCode;
             }
         }
