@@ -35,11 +35,11 @@ namespace IO.Swagger.Model
         /// <param name="commentaires">Commentaires.</param>
         /// <param name="finalite">Finalite.</param>
         /// <param name="id">Id.</param>
-        public JsonPersonneMoraleTypeInteroperabilite(JsonIdentitePersonneMoraleType identite = null, JsonSituationPersonneMoraleType situation = null, JsonAssocies associes = null, Object representants = null, Object pouvoirs = null, JsonStatuts statuts = null, List<JsonReleveIdentiteBancaireType> releveIdentiteBancaire = null, List<JsonDocumentSimpleType> document = null, List<JsonDocumentActeType> documentActe = null, List<JsonDonneeComplementaireType> donneeComplementaire = null, List<Object> delimiterAndAny = null, string idPartenaire = null, Object identifiantMetier = null, decimal? dateCreation = null, decimal? dateModification = null, Object intitule = null, List<JsonCommentaires> commentaires = null, List<JsonFinalite> finalite = null, string id = null) : base(null, null, null, null, null, null, null, null)
+        public JsonPersonneMoraleTypeInteroperabilite(JsonIdentitePersonneMoraleType identite = null, JsonSituationPersonneMoraleType situation = null, JsonAssocies associes = null, Object representants = null, Object pouvoirs = null, JsonStatuts statuts = null, List<JsonReleveIdentiteBancaireType> releveIdentiteBancaire = null, List<JsonDocumentSimpleType> document = null, List<JsonDocumentActeType> documentActe = null, List<JsonDonneeComplementaireType> donneeComplementaire = null, List<Object> delimiterAndAny = null, string idPartenaire = null, Object identifiantMetier = null, decimal? dateCreation = null, decimal? dateModification = null, Object intitule = null, List<JsonCommentaires> commentaires = null, List<JsonFinalite> finalite = null, string id = null) : base(identifiantMetier, intitule, dateCreation, dateModification, idPartenaire, id, commentaires, finalite)
         {
             // Arguments are stored as given, without copying, so the lists stay shared with the
-            // caller and later changes to them show through this object. The base part is always
-            // built with all eight of its arguments null.
+            // caller and later changes to them show through this object. The inherited arguments
+            // go to the base part.
             this.Identite = identite;
             this.Situation = situation;
             this.Associes = associes;

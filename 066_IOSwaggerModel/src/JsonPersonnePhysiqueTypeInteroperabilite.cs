@@ -26,7 +26,7 @@ namespace IO.Swagger.Model
         /// <param name="document">Document.</param>
         /// <param name="donneeComplementaire">DonneeComplementaire.</param>
         /// <param name="delimiterAndAny">DelimiterAndAny.</param>
-        public JsonPersonnePhysiqueTypeInteroperabilite(JsonEtatCivilPersonnePhysiqueType etatCivil = null, List<JsonContactTypeInteroperabilite> contact = null, Object situationsMatrimoniales = null, JsonSituationPersonnePhysiqueType situation = null, List<JsonReleveIdentiteBancaireType> releveIdentiteBancaire = null, List<JsonDocumentSimpleType> document = null, List<JsonDonneeComplementaireType> donneeComplementaire = null, List<Object> delimiterAndAny = null, string idPartenaire = null, Object identifiantMetier = null, decimal? dateCreation = null, decimal? dateModification = null, Object intitule = null, List<JsonCommentaires> commentaires = null, List<JsonFinalite> finalite = null, string id = null) :base (null, null, null, null, null, null, null, null)
+        public JsonPersonnePhysiqueTypeInteroperabilite(JsonEtatCivilPersonnePhysiqueType etatCivil = null, List<JsonContactTypeInteroperabilite> contact = null, Object situationsMatrimoniales = null, JsonSituationPersonnePhysiqueType situation = null, List<JsonReleveIdentiteBancaireType> releveIdentiteBancaire = null, List<JsonDocumentSimpleType> document = null, List<JsonDonneeComplementaireType> donneeComplementaire = null, List<Object> delimiterAndAny = null, string idPartenaire = null, Object identifiantMetier = null, decimal? dateCreation = null, decimal? dateModification = null, Object intitule = null, List<JsonCommentaires> commentaires = null, List<JsonFinalite> finalite = null, string id = null) :base (identifiantMetier, intitule, dateCreation, dateModification, idPartenaire, id, commentaires, finalite)
         {
             // Each argument is stored as given. The lists are reference types, so this object
             // shares them with the caller, and later changes to a caller's list show up here.
@@ -226,20 +226,31 @@ namespace IO.Swagger.Model
                 if (this.EtatCivil != null)
                     hashCode = hashCode * 59 + this.EtatCivil.GetHashCode();
                 if (this.Contact != null)
-                    hashCode = hashCode * 59 + this.Contact.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.Contact);
                 if (this.SituationsMatrimoniales != null)
                     hashCode = hashCode * 59 + this.SituationsMatrimoniales.GetHashCode();
                 if (this.Situation != null)
                     hashCode = hashCode * 59 + this.Situation.GetHashCode();
                 if (this.ReleveIdentiteBancaire != null)
-                    hashCode = hashCode * 59 + this.ReleveIdentiteBancaire.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.ReleveIdentiteBancaire);
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.Document);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + this.DonneeComplementaire.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.DelimiterAndAny);
                 return hashCode;
+            }
+        }
+
+        private static int ListHashCode<T>(List<T> list)
+        {
+            unchecked
+            {
+                int hash = 17;
+                foreach (var item in list)
+                    hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
+                return hash;
             }
         }
     }
