@@ -163,7 +163,8 @@ namespace IO.Swagger.Model
                 if (this.NombreActeLastYear != null)
                     hash = hash * 59 + this.NombreActeLastYear.GetHashCode();
                 if (this.PortailChargeTravailList != null)
-                    hash = hash * 59 + this.PortailChargeTravailList.GetHashCode();
+                    foreach (var item in this.PortailChargeTravailList)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }
