@@ -22,7 +22,7 @@ namespace IO.Swagger.Model
         /// <param name="phraseDeb">phraseDeb</param>
         /// <param name="phraseMil">phraseMil</param>
         /// <param name="_class">_class</param>
-        public JsonProduitPlaneteInscData(string className = null, string natureInscription = null, JsonParametrageNatureInscription parametrageNatureInscription = null, string dateEffet = null, decimal? montantPret = null, string modalite = null, string phraseDeb = null, string phraseMil = null, string _class = null) : base(null)
+        public JsonProduitPlaneteInscData(string className = null, string natureInscription = null, JsonParametrageNatureInscription parametrageNatureInscription = null, string dateEffet = null, decimal? montantPret = null, string modalite = null, string phraseDeb = null, string phraseMil = null, string _class = null) : base(_class)
         {
             // Stores each argument as given. A null value is left out of the JSON because
             // EmitDefaultValue is false.
