@@ -18,7 +18,7 @@ namespace IO.Swagger.Model
         /// <param name="phraseMil">phraseMil</param>
         /// <param name="typeSurete">typeSurete</param>
         /// <param name="_class">_class</param>
-        public JsonProduitPlaneteRinsData(string className = null, string phraseDeb = null, string phraseMil = null, string typeSurete = null, string _class = null) : base(null)
+        public JsonProduitPlaneteRinsData(string className = null, string phraseDeb = null, string phraseMil = null, string typeSurete = null, string _class = null) : base(_class)
         {
             // Stores each argument as given. A null value is left out of the JSON because
             // EmitDefaultValue is false.
