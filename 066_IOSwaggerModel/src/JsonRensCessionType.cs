@@ -149,11 +149,11 @@ namespace IO.Swagger.Model
                 if (this.TransfertPropriete != null)
                     hashCode = hashCode * 59 + this.TransfertPropriete.GetHashCode();
                 if (this.AcquereurPersonnePhysique != null)
-                    hashCode = hashCode * 59 + this.AcquereurPersonnePhysique.GetHashCode();
+                    hashCode = hashCode * 59 + this.AcquereurPersonnePhysique.Aggregate(17, (h, x) => unchecked(h * 31 + (x == null ? 0 : x.GetHashCode())));
                 if (this.AcquereurPersonneMorale != null)
-                    hashCode = hashCode * 59 + this.AcquereurPersonneMorale.GetHashCode();
+                    hashCode = hashCode * 59 + this.AcquereurPersonneMorale.Aggregate(17, (h, x) => unchecked(h * 31 + (x == null ? 0 : x.GetHashCode())));
                 if (this.SirenApe != null)
-                    hashCode = hashCode * 59 + this.SirenApe.GetHashCode();
+                    hashCode = hashCode * 59 + this.SirenApe.Aggregate(17, (h, x) => unchecked(h * 31 + (x == null ? 0 : x.GetHashCode())));
                 return hashCode;
             }
         }
