@@ -66,7 +66,7 @@ namespace IO.Swagger.Model
                 return false;
 
             return 
-                false;
+                true;
         }
 
         /// <summary>
