@@ -278,7 +278,8 @@ namespace IO.Swagger.Model
             unchecked // Overflow is fine, just wrap
             {
                 // Start at 41, then for each non-null member multiply by 59 and add that member's
-                // hash. A false flag adds 0, so a filter with only Cloture = false hashes to 41 *
+                // hash, or for EtatsSafers do so for each state in turn. A false flag adds 0, so a
+                // filter with only Cloture = false hashes to 41 *
                 // 59 + 0 = 2419, while Cloture null leaves 41.
                 int hashCode = 41;
                 if (this.DossierId != null)
@@ -308,7 +309,8 @@ namespace IO.Swagger.Model
                 if (this.DateDelai != null)
                     hashCode = hashCode * 59 + this.DateDelai.GetHashCode();
                 if (this.EtatsSafers != null)
-                    hashCode = hashCode * 59 + this.EtatsSafers.GetHashCode();
+                    foreach (var etat in this.EtatsSafers)
+                        hashCode = hashCode * 59 + (etat == null ? 0 : etat.GetHashCode());
                 if (this.ElementId != null)
                     hashCode = hashCode * 59 + this.ElementId.GetHashCode();
                 return hashCode;
