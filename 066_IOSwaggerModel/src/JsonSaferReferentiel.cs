@@ -64,7 +64,7 @@ namespace IO.Swagger.Model
             if (input == null)
                 return false;
 
-            return false;
+            return true;
         }
 
         /// <summary>
