@@ -141,7 +141,8 @@ namespace IO.Swagger.Model
                     if (this.HorodatageReponse != null)
                     hashCode = hashCode * 59 + this.HorodatageReponse.GetHashCode();
                     if (this.Spf != null)
-                    hashCode = hashCode * 59 + this.Spf.GetHashCode();
+                    foreach (var item in this.Spf)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 return hashCode;
             }
         }
