@@ -97,10 +97,11 @@ namespace IO.Swagger.Model
             unchecked // Overflow is fine, just wrap
             {
                 int hashCode = 41;
-                // A null list adds no step, so the hash stays at 41. Otherwise it is 41 * 59 + the
-                // list's GetHashCode().
+                // A null list adds no step, so the hash stays at 41. Otherwise each element's
+                // hash code is folded in, in order.
                 if (this.SituationPVITFCTCTCTNRC != null)
-                    hashCode = hashCode * 59 + this.SituationPVITFCTCTCTNRC.GetHashCode();
+                    foreach (var item in this.SituationPVITFCTCTCTNRC)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 return hashCode;
             }
         }
