@@ -61,7 +61,7 @@ namespace IO.Swagger.Model
             if (input == null)
                 return false;
             return 
-                false
+                true
                 ;
         }
 
