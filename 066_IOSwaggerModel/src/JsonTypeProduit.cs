@@ -566,19 +566,19 @@ namespace IO.Swagger.Model
                 if (this.IntervenantCondition != null)
                 hashCode = hashCode * 59 + this.IntervenantCondition.GetHashCode();
                 if (this.IntervenantConditionClasseSelectionMap != null)
-                hashCode = hashCode * 59 + this.IntervenantConditionClasseSelectionMap.GetHashCode();
+                hashCode = hashCode * 59 + MapHashCode(this.IntervenantConditionClasseSelectionMap);
                 if (this.ImmeubleCondition != null)
                 hashCode = hashCode * 59 + this.ImmeubleCondition.GetHashCode();
                 if (this.ImmeubleConditionClasseSelectionMap != null)
-                hashCode = hashCode * 59 + this.ImmeubleConditionClasseSelectionMap.GetHashCode();
+                hashCode = hashCode * 59 + MapHashCode(this.ImmeubleConditionClasseSelectionMap);
                 if (this.DocumentCondition != null)
                 hashCode = hashCode * 59 + this.DocumentCondition.GetHashCode();
                 if (this.DocumentConditionClasseSelectionMap != null)
-                hashCode = hashCode * 59 + this.DocumentConditionClasseSelectionMap.GetHashCode();
+                hashCode = hashCode * 59 + MapHashCode(this.DocumentConditionClasseSelectionMap);
                 if (this.AvantProduitIndexationIntervenantClasseSelectionMap != null)
-                hashCode = hashCode * 59 + this.AvantProduitIndexationIntervenantClasseSelectionMap.GetHashCode();
+                hashCode = hashCode * 59 + MapHashCode(this.AvantProduitIndexationIntervenantClasseSelectionMap);
                 if (this.AvantProduitIndexationImmeubleClasseSelectionMap != null)
-                hashCode = hashCode * 59 + this.AvantProduitIndexationImmeubleClasseSelectionMap.GetHashCode();
+                hashCode = hashCode * 59 + MapHashCode(this.AvantProduitIndexationImmeubleClasseSelectionMap);
                 if (this.DateEnvoiAutomatique != null)
                 hashCode = hashCode * 59 + this.DateEnvoiAutomatique.GetHashCode();
                 if (this.CalculDateLimiteNombreJours != null)
@@ -606,6 +606,17 @@ namespace IO.Swagger.Model
                 if (this.Domaine != null)
                 hashCode = hashCode * 59 + this.Domaine.GetHashCode();
                 return hashCode;
+        }
+
+        private static int MapHashCode<TValue>(Dictionary<string, TValue> map)
+        {
+            int hash = 0;
+            foreach (var pair in map)
+            {
+                hash = hash * 31 + pair.Key.GetHashCode();
+                hash = hash * 31 + (pair.Value == null ? 0 : pair.Value.GetHashCode());
+            }
+            return hash;
         }
 
         /// <summary>
