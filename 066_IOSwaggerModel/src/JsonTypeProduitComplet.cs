@@ -241,17 +241,17 @@ namespace IO.Swagger.Model
                 if (this.TypeProduit != null)
                     hashCode = hashCode * 59 + this.TypeProduit.GetHashCode();
                 if (this.QuestionList != null)
-                    hashCode = hashCode * 59 + this.QuestionList.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.QuestionList);
                 if (this.ReponseList != null)
-                    hashCode = hashCode * 59 + this.ReponseList.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.ReponseList);
                 if (this.SousDossierIntervenantList != null)
-                    hashCode = hashCode * 59 + this.SousDossierIntervenantList.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.SousDossierIntervenantList);
                 if (this.SousDossierImmeubleList != null)
-                    hashCode = hashCode * 59 + this.SousDossierImmeubleList.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.SousDossierImmeubleList);
                 if (this.ActeId != null)
                     hashCode = hashCode * 59 + this.ActeId.GetHashCode();
                 if (this.ActePossibleList != null)
-                    hashCode = hashCode * 59 + this.ActePossibleList.GetHashCode();
+                    hashCode = hashCode * 59 + ListHashCode(this.ActePossibleList);
                 if (this.Acte != null)
                     hashCode = hashCode * 59 + this.Acte.GetHashCode();
                 if (this.UtilisateurId != null)
@@ -259,6 +259,20 @@ namespace IO.Swagger.Model
                 if (this.SousProduitIndex != null)
                     hashCode = hashCode * 59 + this.SousProduitIndex.GetHashCode();
                 return hashCode;
+            }
+        }
+
+        /// <summary>
+        /// Hashes the items of a list in order
+        /// </summary>
+        private static int ListHashCode<T>(List<T> list)
+        {
+            unchecked
+            {
+                int hash = 17;
+                foreach (var item in list)
+                    hash = hash * 31 + (item == null ? 0 : item.GetHashCode());
+                return hash;
             }
         }
 
