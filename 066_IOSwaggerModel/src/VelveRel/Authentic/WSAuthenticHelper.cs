@@ -9,8 +9,7 @@ namespace VelveRel.Authentic
     public static class WSAuthenticHelper
     {
         /// <summary>
-        /// Only a null input gives null. Text that neither parse accepts yields default(DateTime),
-        /// not null, because the TryParse result is ignored.
+        /// A null input gives null. Text that neither parse accepts also gives null.
         /// </summary>
         public static DateTime? FromAuthenticDtNull(this string tick)
         {
@@ -25,8 +24,9 @@ namespace VelveRel.Authentic
             if(tick.Length == 10 && DateTime.TryParseExact(tick, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
                  return dt;
 
-            // The return value is ignored. On failure, dt is left as default(DateTime).
-            DateTime.TryParse(tick, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
+            // On failure, null is returned.
+            if(!DateTime.TryParse(tick, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+                return null;
 
             return dt;
         }
