@@ -187,11 +187,12 @@ ORDER BY CDDOSS DESC";
             {
                 var rues = adresse.Split(' ').Where(str => str != str.ToUpper());
 
-                var communes = adresse.Split(' ').Where(str => str == str.ToUpper()); ;
+                var communes = adresse.Split(' ').Where(str => str == str.ToUpper() && str.Any(char.IsLetter)); ;
 
+                var parameters = new DynamicParameters();
                 var whereClause = string.Empty;
                 if(rues.Any())
-                    whereClause = $"BIMADR like '%'+@p1+'%' ";
+                    whereClause = string.Join(" AND ", rues.Select((s, i) => { parameters.Add("p1" + i, s); return "BIMADR like '%'+@p1" + i + "+'%' "; }));
 
                 if (communes.Any() && rues.Any())
                     whereClause += " AND ";
@@ -204,7 +205,8 @@ ORDER BY CDDOSS DESC";
 
                 string offsetClause = string.Format(" order By BIMCMN, BIMADR asc OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", start, limit);
 
-                return SqlHelper.ExecuteReader<BIEN>(Configuration, Sql, offsetClause, new { p1= rues.FirstOrDefault(),p2 = communes.FirstOrDefault() }, out total);
+                parameters.Add("p2", communes.FirstOrDefault());
+                return SqlHelper.ExecuteReader<BIEN>(Configuration, Sql, offsetClause, parameters, out total);
             }
         }
 
