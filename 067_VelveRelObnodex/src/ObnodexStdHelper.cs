@@ -76,7 +76,7 @@ namespace VelveRel.Obnodex
 
         public bool Connect()
         {
-            logger.LogDebug("Searching user for login " + Configuration.DbLogin);
+            logger.LogDebug("Searching user for login " + Configuration?.DbLogin);
             try
             {
                 UTILISATEUR user = SqlHelper.Get<UTILISATEUR>(Configuration, Configuration.DbLogin);
