@@ -50,13 +50,13 @@ namespace VelveRel.Obnodex
                 #region total
 
                 string qt = null;
-                // With a "*" present, every asterisk in the text becomes count(*), so "select *
-                // from X" turns into "select count(*) from X".
-                if( query.Contains("*"))
-                    qt = query.Replace("*", "count(*)");
+                // When the query starts with "select *", the count keeps everything from the first
+                // "from", so "select * from X" turns into "select count(*) from X".
+                if( query.TrimStart().StartsWith("select *", StringComparison.OrdinalIgnoreCase))
+                    qt = "select count(*) " + query.Substring(query.ToLower().IndexOf("from"));
                 else
                 {
-                    // Without "*", the count keeps everything from the first "from" in the query,
+                    // Otherwise, the count keeps everything from the first "from" in the query,
                     // matched case-insensitively. Example: "select A, B FROM T where C=1" gives
                     // "select count(*) FROM T where C=1".
                     int fromIndex = query.ToLower().IndexOf("from");
