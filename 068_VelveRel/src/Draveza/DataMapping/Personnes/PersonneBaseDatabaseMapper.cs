@@ -41,6 +41,7 @@ namespace VelveRel.Draveza.DataMapping.Personnes
 
 			return fields.AddSql("perObjId", pers.Identifiant)
 							  .AddSql("perNATC", pers.Nature)
+							  .AddSql("perNAMP", pers.Nom)
 							  .AddSql("perEMAI", pers.Email)
 							  .AddSql("perNUMP", pers.Numero);
 		}
