@@ -28,7 +28,8 @@ namespace VelveRel.Inot.Domain.Files.Immeubles
         private string localiteField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("cadastres")]
+        [System.Xml.Serialization.XmlArrayAttribute("cadastres")]
+        [System.Xml.Serialization.XmlArrayItemAttribute("cadastre")]
         public System.Collections.Generic.List<Cadastre> Cadastres {
             get {
                 return this._cadastresField;
