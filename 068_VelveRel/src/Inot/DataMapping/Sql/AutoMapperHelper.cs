@@ -186,14 +186,14 @@ namespace VelveRel.Inot.DataMapping.Sql
                 case MapperHelperEnum.SystemStatus:
                     return (StatusObjet)Convert.ToInt32(v);
                 case MapperHelperEnum.User:
-                    var t = VelveRel.ApiBase.TranslationCache.UserGet((int)v);
+                    var t = VelveRel.ApiBase.TranslationCache.UserGet(Convert.ToInt32(v));
                     if (t == null)
                         return null;
                     else
-                        return new KeyValuePair<int, string>((int)v, t);
+                        return new KeyValuePair<int, string>(Convert.ToInt32(v), t);
                 case MapperHelperEnum.IntTraduction:
                     if (targetType == typeof(KeyValuePair<int, string>) || targetType == typeof(KeyValuePair<int, string>?))
-                        return new KeyValuePair<int, string>((int)v, VelveRel.ApiBase.TranslationCache.Get((int)v));
+                        return new KeyValuePair<int, string>(Convert.ToInt32(v), VelveRel.ApiBase.TranslationCache.Get(Convert.ToInt32(v)));
                     var underlyingtype = Nullable.GetUnderlyingType(targetType);
                     if (underlyingtype != null)
                     {
@@ -875,10 +875,10 @@ namespace VelveRel.Inot.DataMapping.Sql
             var values = String.Join(", ", properties.Select(p => p.Value.DefaultValId));
 
             // Columns that have a default value id are filled with that id, and the counter column
-            // is added only when one exists. With no such column, fields is empty and the
-            // statement ends in a stray ", ".
-            var query = "INSERT INTO " + t.Table + " (" + t.TablePrefix + "ObjId, " + t.TablePrefix + "BOId, " + (countprop == null ? "" : countprop + ",") + " " + fields + ") " +
-                        $"VALUES  ({newObjectId}, @boid, {(countprop == null ? "" : newCounterValue.ToString() + ",")} {values}) ";
+            // is added only when one exists. With no such column, fields is empty and no
+            // default values are listed.
+            var query = "INSERT INTO " + t.Table + " (" + t.TablePrefix + "ObjId, " + t.TablePrefix + "BOId" + (countprop == null ? "" : ", " + countprop) + (fields.Length == 0 ? "" : ", " + fields) + ") " +
+                        $"VALUES  ({newObjectId}, @boid{(countprop == null ? "" : ", " + newCounterValue.ToString())}{(values.Length == 0 ? "" : ", " + values)}) ";
             Log.LogTrace(query);
             using (SqlCommand command = connection.CreateCommand())
             {
