@@ -119,7 +119,7 @@ namespace VelveRel.Inot.DataMapping.Sql
                         // The literals "folId" and "folBOId" must match FOLID and FOLBOID. Adding
                         // BOID as a second entry would repeat a key in this dictionary, since the
                         // two names share one column. The title column INTITULE is typed
-                        // nvarchar(4) here.
+                        // nvarchar(255) here.
                         _fields = new FieldsSqlTypesDictionnary()
                         {
                             {"folId", SqlDataType.Identity},
@@ -128,7 +128,7 @@ namespace VelveRel.Inot.DataMapping.Sql
                             { NUMERO, SqlDataType.Nvarchar(255) },
                             { DATE_D_OUVERTURE, SqlDataType.SmallDatetime },
                             { NATURE, SqlDataType.Nvarchar(4) },
-                            { INTITULE, SqlDataType.Nvarchar(4) },
+                            { INTITULE, SqlDataType.Nvarchar(255) },
                             { ID_NOTAIRE, SqlDataType.Int }, 
                             { ID_CLERC , SqlDataType.Int}, 
                             { ID_CLERC_SECONDAIRE , SqlDataType.Int}, 
