@@ -35,14 +35,17 @@ namespace VelveRel.Inot.Services
             {
 
                 // The API is built and initialized on first use with the stored credentials. A
-                // failed Initialize is only logged, and the instance is still cached and returned.
+                // failed Initialize is logged, and the instance is returned but not cached.
                 if (_inotApi == null)
                 {
-                    _inotApi = new InotApi(loggerFactory);
-                    bool success = _inotApi.Initialize(_FileServerINOT, _DbServerINOT, _UserID, dbINOTHelper.GetDefaultPassword(_Icare));
+                    var api = new InotApi(loggerFactory);
+                    bool success = api.Initialize(_FileServerINOT, _DbServerINOT, _UserID, dbINOTHelper.GetDefaultPassword(_Icare));
                     if(!success)
                         LogMgr.LogDebug("inotapi.initialize failed ! " + new StackTrace().ToString());
-                    _inotApi.TransfertsAvecBits = dbINOTHelper.UtiliserBits;
+                    api.TransfertsAvecBits = dbINOTHelper.UtiliserBits;
+                    if (!success)
+                        return api;
+                    _inotApi = api;
                 }
                 return _inotApi;
             }
