@@ -102,14 +102,18 @@ Order by objDatCreation desc";
                 return deed;
             });
 
+            try
+            {
             foreach (DeedElement res in results)
             {
                 yield return res;
             }
-
-            // The connection is disposed only after the caller has enumerated every row; stopping
-            // early leaves it open.
+            }
+            finally
+            {
+            // The connection is disposed once enumeration ends or the caller stops early.
             conn.Dispose();
+            }
         }
 
         /// <summary>
@@ -130,6 +134,8 @@ Order by objDatCreation desc";
                 LogMgr.LogError(exc, "SqlException during cmd.ExecuteReader for query " + cmd.CommandText);
                 yield break;
             }
+            try
+            {
                 // Read and handler are wrapped separately because yield return is not allowed
                 // inside a try block that has a catch clause.
                 while (true)
@@ -170,15 +176,16 @@ Order by objDatCreation desc";
                     if ( result != null )
                         yield return result;
                 }
-
-
-            // This cleanup runs only when the sequence is enumerated to the end; a caller that
-            // stops early leaves the reader open.
+            }
+            finally
+            {
+            // This cleanup runs when the sequence ends or the caller disposes the enumerator.
             if (reader != null)
             {
                 if (!reader.IsClosed)
  					reader.Close();
              	reader.Dispose();
+            }
             }
         }
 
@@ -408,13 +415,18 @@ Order by objDatCreation desc";
                 return deed;
             });
 
+            try
+            {
             foreach (MailElement res in results)
             {
                 yield return res;
             }
-
-            // As for wills, disposal happens only when enumeration completes.
+            }
+            finally
+            {
+            // As for wills, disposal happens when enumeration ends or the caller stops early.
             conn.Dispose();
+            }
         }
 
 

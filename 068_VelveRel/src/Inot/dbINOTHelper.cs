@@ -184,7 +184,7 @@ Order by NUM DESC";
 
         /// <summary>
         /// This is an iterator, so nothing runs until the caller enumerates. The connection is
-        /// disposed only if enumeration reaches the end; a caller that stops early leaves it open.
+        /// disposed once enumeration ends or the caller stops early.
         /// Unlike the other searches, there is no demo branch here.
         /// </summary>
         public IEnumerable<FolderElement> GetFoldersDataByNum(string numf, int objid = 0)
@@ -227,11 +227,17 @@ Order by NUM DESC";
                 Notaire = reader["Notaire"].ToString(),
                 Clerc = reader["Clerc"].ToString()
             });
+            try
+            {
             foreach (FolderElement res in results)
             {
                 yield return res;
             }
+            }
+            finally
+            {
             conn.Dispose();
+            }
             yield break;
         }
 
@@ -301,11 +307,17 @@ Order by NUM DESC";
                 Clerc = reader["Clerc"].ToString(),
                 IdClasseur = reader["CLASSEUR"].ToString()
             });
+            try
+            {
             foreach (DeedElement res in results)
             {
                 yield return res;
             }
+            }
+            finally
+            {
             conn.Dispose();
+            }
 
             yield break;
         }
@@ -386,11 +398,17 @@ Order by objDatCreation desc";
                 UseDirectoryWatcher = true,
                 IdClasseur = "9999"
             });
+            try
+            {
             foreach (DeedElement res in results)
             {
                 yield return res;
             }
+            }
+            finally
+            {
             conn.Dispose();
+            }
 
             yield break;
         }
