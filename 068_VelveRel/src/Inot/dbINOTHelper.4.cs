@@ -343,7 +343,7 @@ namespace VelveRel.Inot
                 ele.GetFilePath = () => GetFilePath(svc, filename, "I", "IMMO", ele.DossierID.Value, typeFichier, numeroMetier, force);
 
                 if (typeFichier == "DEED" || typeFichier == "FSIG")
-                    ele.AttachedDocuments = GetDeedAttachedEDoc(svc, typeFichier, immObjID, ele.DossierID, ele.Dossier, ele.OBJID, filter).ToList();
+                    ele.AttachedDocuments = GetDeedAttachedEDoc(svc, typeFichier, numeroMetier, ele.DossierID, ele.Dossier, ele.OBJID, filter).ToList();
 
                 return ele;
             }).ToList();
