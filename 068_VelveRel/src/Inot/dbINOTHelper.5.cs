@@ -31,6 +31,8 @@ namespace VelveRel.Inot
                 // of throwing.
                 var conn = Connect();
                 if (conn == null) yield break;
+                try
+                {
 
                 var cmd = conn.CreateCommand();
                 string val = string.Empty;
@@ -92,8 +94,8 @@ namespace VelveRel.Inot
                 paramSearchValue.Value = val;
                 cmd.Parameters.Add(paramSearchValue);
 
-                // The connection is disposed only after every row has been yielded, so a caller
-                // that stops enumerating early skips that step.
+                // The connection is disposed once enumeration ends, whether it completes, stops
+                // early or fails.
                 IEnumerable<BuildingElement> results = SafeRead(cmd,
                     (reader) =>
                     {
@@ -123,7 +125,11 @@ namespace VelveRel.Inot
                     yield return res;
                 }
 
-                conn.Dispose();
+                }
+                finally
+                {
+                    conn.Dispose();
+                }
             }
         }
 
@@ -369,11 +375,17 @@ namespace VelveRel.Inot
                         };
                         return e;
                     });
+                    try
+                    {
                     foreach (var res in results)
                     {
                         yield return res;
                     }
-                    conn.Dispose();
+                    }
+                    finally
+                    {
+                        conn.Dispose();
+                    }
                 }
             }
         }
@@ -413,6 +425,8 @@ and linRootObjId is not null";
             var conn = Connect();
             if (conn == null)
                 yield break;
+            try
+            {
 
             var cmd = new SqlCommand(query, conn);
             cmd.Parameters.AddWithValue("@id", personId);
@@ -446,7 +460,11 @@ and linRootObjId is not null";
             {
                 yield return res;
             }
-            conn.Dispose();
+            }
+            finally
+            {
+                conn.Dispose();
+            }
         }
 
         #region Api service
