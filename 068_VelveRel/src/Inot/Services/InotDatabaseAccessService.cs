@@ -392,13 +392,13 @@ namespace VelveRel.Inot.Services
         {
             SqlConnection sqlConnection;
             bool connectionFromPool;
-            // @@IDENTITY returns the last identity made on this connection, including one made by
-            // a trigger. The table name is concatenated in, so it must come from IDbTable and
+            // SCOPE_IDENTITY() returns the identity made by this insert, not one made by a
+            // trigger. The table name is concatenated in, so it must come from IDbTable and
             // never from user input.
             object identity = this.ExecuteScalarQuery(
                 "INSERT "
                 + dbTable.TableName
-                + " DEFAULT VALUES;select @@IDENTITY "
+                + " DEFAULT VALUES;select SCOPE_IDENTITY() "
             , out sqlConnection, out connectionFromPool);
             uint val = 0;
             // A null result or a value that does not fit in uint leaves val at 0, which is treated

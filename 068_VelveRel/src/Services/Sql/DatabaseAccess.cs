@@ -49,6 +49,7 @@ namespace VelveRel.Services.Sql
 			catch (Exception mapperErrEx)
 			{
 				LogMgr.LogError(mapperErrEx, "ExecuteReadQuery > Read > Mapper > Fill");
+				throw;
 			}
 			finally
 			{
@@ -84,9 +85,9 @@ namespace VelveRel.Services.Sql
 			}
 			catch (Exception mapperErrEx)
 			{
-				// The exception is swallowed, so the caller gets whatever rows were mapped before
-				// the failure, possibly a partial list.
+				// The exception is logged and rethrown, so the caller never receives a partial list.
 				LogMgr.LogError(mapperErrEx, "Read List > mapper > fill");
+				throw;
 			}
 			finally
 			{
@@ -105,9 +106,9 @@ namespace VelveRel.Services.Sql
 			bool createdConnection = false;
 			try
 			{
-				// @@IDENTITY is the last identity value generated on this connection in any scope.
-				// An insert made by a trigger can therefore change what comes back.
-				object result = dbs.ExecuteScalarQuery(query.CreateSqlQuery(obj) + ";SELECT @@IDENTITY", out conn, out createdConnection);
+				// SCOPE_IDENTITY() is the last identity value generated in the current scope.
+				// An insert made by a trigger therefore does not change what comes back.
+				object result = dbs.ExecuteScalarQuery(query.CreateSqlQuery(obj) + ";SELECT SCOPE_IDENTITY()", out conn, out createdConnection);
 				if (result != null)
 				{
 					// Returns 0 when the text does not parse as uint, for example for DBNull, a

@@ -969,9 +969,9 @@ namespace VelveRel.Inot.DataMapping.Sql
         private long InternalIncrementObjId(SqlConnection connection)
         {
             // The delete empties the identity table, the insert draws the next identity value, and
-            // @@IDENTITY returns it as the new objId. Ids therefore come from the table's identity
+            // SCOPE_IDENTITY() returns it as the new objId. Ids therefore come from the table's identity
             // seed, not from the row count, which stays at zero or one.
-            var query = "DELETE FROM tCounter_NUMC_CUST; INSERT INTO tCounter_NUMC_CUST DEFAULT VALUES; SELECT @@IDENTITY;";
+            var query = "DELETE FROM tCounter_NUMC_CUST; INSERT INTO tCounter_NUMC_CUST DEFAULT VALUES; SELECT SCOPE_IDENTITY();";
 
             using (SqlCommand commandId = connection.CreateCommand())
             {
