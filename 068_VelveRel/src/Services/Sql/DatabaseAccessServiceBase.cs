@@ -76,13 +76,13 @@ namespace VelveRel.Services.Sql
 			{
 				try
 				{
-					// The union adds user names under their ids. An id collision with a
-					// translation makes Add throw, and that fails the whole integer cache.
+					// The union adds user names under their ids. On an id collision with a
+					// translation the first value read is kept.
 					using (var reader = ExecuteReadQuery("select traForeignIntId, traValue from tTranslate where traCulture = 'fr' and traForeignIntId is not null union select objId, objNameComplete from tUser where objName is not null", out var cnx, out mustClose))
 					{
 						var tbl = new Dictionary<int, string>();
 						while (reader.Read())
-							if (reader[1] != DBNull.Value)
+							if (reader[1] != DBNull.Value && !tbl.ContainsKey((int)reader[0]))
 								tbl.Add((int)reader[0], (string)reader[1]);
 
 						TranslationCache.IntegerTranslationCache = tbl;
@@ -270,9 +270,10 @@ namespace VelveRel.Services.Sql
 				}
 				catch (Exception ex)
 				{
-					// A failed commit is only logged, and _activeTransaction stays set, so a later
+					// A failed commit is logged and rethrown, and _activeTransaction stays set, so a later
 					// release rolls it back.
 					LogMgr.LogError(ex, string.Format("SqlTransaction Commit : {0}", ex));
+					throw;
 				}
 			}
 
