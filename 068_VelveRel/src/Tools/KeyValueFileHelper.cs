@@ -28,7 +28,7 @@ namespace VelveRel.Tools
                         string line = sr.ReadLine();
                         while (line != null)
                         {
-                            string[] splittedLine = line.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] splittedLine = line.Split(new string[] { "=" }, 2, StringSplitOptions.RemoveEmptyEntries);
                             try
                             {
                                 if (splittedLine.Length == 2)
