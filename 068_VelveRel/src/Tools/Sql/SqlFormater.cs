@@ -5,7 +5,7 @@ namespace VelveRel.Tools.Sql
         public static string Format(string value)
         {
             // Empty strings become NULL too, not ''.
-            return string.IsNullOrEmpty(value) ? "NULL" : "'" + value.Replace("'", "''") + "'";
+            return string.IsNullOrEmpty(value) ? "NULL" : "N'" + value.Replace("'", "''") + "'";
         }
 
         public static string Format(int value)
