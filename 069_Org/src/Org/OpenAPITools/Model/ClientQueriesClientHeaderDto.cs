@@ -391,9 +391,9 @@ namespace Org.OpenAPITools.Model
                 // Null fields are skipped rather than counted as zero, so the running value
                 // advances only for fields that are set.
                 if (this.Actions != null)
-                    hashCode = (hashCode * 59) + this.Actions.GetHashCode();
+                    hashCode = (hashCode * 59) + SequenceHashCode(this.Actions);
                 if (this.Liens != null)
-                    hashCode = (hashCode * 59) + this.Liens.GetHashCode();
+                    hashCode = (hashCode * 59) + SequenceHashCode(this.Liens);
                 if (this.DateCreation != null)
                     hashCode = (hashCode * 59) + this.DateCreation.GetHashCode();
                 if (this.DateModification != null)
@@ -410,7 +410,7 @@ namespace Org.OpenAPITools.Model
                 if (this.Adresse != null)
                     hashCode = (hashCode * 59) + this.Adresse.GetHashCode();
                 if (this.Telephones != null)
-                    hashCode = (hashCode * 59) + this.Telephones.GetHashCode();
+                    hashCode = (hashCode * 59) + SequenceHashCode(this.Telephones);
                 if (this.Email != null)
                     hashCode = (hashCode * 59) + this.Email.GetHashCode();
                 if (this.Civilite != null)
@@ -428,6 +428,22 @@ namespace Org.OpenAPITools.Model
                 if (this.RegistreCommerce != null)
                     hashCode = (hashCode * 59) + this.RegistreCommerce.GetHashCode();
                 return hashCode;
+            }
+        }
+
+        /// <summary>
+        /// Combines the hash codes of the elements of a sequence, in order
+        /// </summary>
+        /// <param name="items">Sequence to hash</param>
+        /// <returns>Hash code</returns>
+        private static int SequenceHashCode<T>(IEnumerable<T> items)
+        {
+            unchecked
+            {
+                int hash = 17;
+                foreach (T item in items)
+                    hash = (hash * 59) + (item == null ? 0 : item.GetHashCode());
+                return hash;
             }
         }
 
