@@ -229,7 +229,7 @@ namespace VelveRel.Inot.Belriren
             catch (Exception Ex)
             {
                 LogMgr.LogError(Ex, "Erreur lecture jwtoken, mais une erreur est survenue lors de la lecture du tenant du jwtoken");
-                return "70";
+                return null;
             }
         }
 
@@ -271,7 +271,9 @@ namespace VelveRel.Inot.Belriren
             var response = await Post<OAuthResponse>(_token, null, null, parameters, CancellationToken.None);
             if (response != null)
             {
+                OAuthRefreshToken = response.refresh_token;
                 _accessToken = response.access_token;
+                _expireToken = DateTime.Now.AddSeconds(response.expires_in);
                 Authenticator = new OAuth2AuthorizationRequestHeaderAuthenticator(_accessToken);
 
                 return response;
