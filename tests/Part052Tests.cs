@@ -127,6 +127,14 @@ public class Part052Tests
     }
 
     [Fact]
+    public void NotConsecutiveChars_TwoAdjacentListedCharsFail()
+    {
+        var form = Valide();
+        form.Commune = "Saint--Denis";
+        Assert.StartsWith("La chaine ne doit pas contenir deux caractères consécutifs appartenant à la liste suivante : -' ", Check(form, "Commune"));
+    }
+
+    [Fact]
     public void CollectionSize_MessagesFollowTheBounds()
     {
         var form = Valide();
@@ -167,6 +175,24 @@ public class Part052Tests
         results = new ValidationResults();
         ValidationHelper.CheckInvalidChars(null, results);
         Assert.True(results.IsValid);
+    }
+
+    public class Noeud
+    {
+        public string Libelle { get; set; }
+        public Noeud Parent { get; set; }
+        public List<Noeud> Enfants { get; set; }
+    }
+
+    [Fact]
+    public void CheckInvalidChars_TakesCharactersBeyondTheBasicPlaneAndEndsOnABackReference()
+    {
+        var parent = new Noeud { Libelle = "Villa \U0001F33B" };
+        var enfant = new Noeud { Libelle = "Lot\u0001", Parent = parent };
+        parent.Enfants = new List<Noeud> { enfant };
+        var results = new ValidationResults();
+        ValidationHelper.CheckInvalidChars(parent, results);
+        Assert.Same(enfant, Assert.Single(results).Target);
     }
 
     [Fact]

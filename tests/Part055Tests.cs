@@ -102,6 +102,14 @@ namespace Tests
         }
 
         [Fact]
+        public void QualifiedCertificateWithOnlyTheEvaluationOidsConfigured()
+        {
+            UseCard(Notaire, policies: "1.2.250.1.78.1.3.3.1.3.1.2.2.3.1;1.2.250.1.78.1.3.3.1.3.1.1.8");
+            var evaluation = new CertificatOID("1.3.6.1.5.5.7.1.3", "1.2.250.1.78.1.3.3.1.3.1.2.2.3.1", "1.2.250.1.78.1.3.3.1.3.1.1.8", "", "");
+            Assert.True(Signature.IsCertificatQualifieNotaire(evaluation));
+        }
+
+        [Fact]
         public void TrustyPack1HasNoCertificateCheckNorImages()
         {
             UseCard(Notaire, "1.0.3");
