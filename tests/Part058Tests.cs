@@ -57,6 +57,16 @@ public class Part058Tests
         Assert.Equal(new[] { "D1", "D2" }, (await demo.ChercherPersonnesDossiersCti("PP2", Page)).Resultats.Select(d => d.id));
     }
 
+    // A person created with a contact that has no telephone list is passed over by the phone lookup.
+    [Fact]
+    public async Task Cti_ContactWithoutTelephones()
+    {
+        var demo = Demo(Path.GetTempPath());
+        await demo.CreerPersonne(new PersonnePhysiqueType { id = "N2", intitule = "ZOLA Emile", contact = new List<ContactType> { new ContactType { nom = "ZOLA" } } });
+        Assert.Equal("PP2", (await demo.ChercherPersonnesCti("0478000001", Page)).Resultats.Single().id);
+        Assert.Empty((await demo.ChercherPersonnesCti("0000", Page)).Resultats);
+    }
+
     // A file of the Demo folder replaces its bundled list; created records and downloads work in memory.
     [Fact]
     public async Task DemoFolder_ReplacesBundledList()

@@ -57,6 +57,26 @@ public class Part059Tests
         Assert.IsType<PersonnePhysiqueType>(fiches[1]);
     }
 
+    // The schema's hints validate the items of a list and a rate as the user's culture writes it, whatever its decimals.
+    [Fact]
+    public void Validation_ListItemsAndRates()
+    {
+        bool Valid(object o) => System.ComponentModel.DataAnnotations.Validator.TryValidateObject(o, new System.ComponentModel.DataAnnotations.ValidationContext(o), null, true);
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            Assert.True(Valid(new FicheType { idPartenaire = new List<string> { "P1", "P2" } }));
+            Assert.False(Valid(new FicheType { idPartenaire = new List<string> { "" } }));
+            Assert.True(Valid(new DetailsVEFAType { tauxTVA = 20.00m }));
+            Assert.True(Valid(new DetailsVEFAType { tauxTVA = 5.5m }));
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
     // The password is kept encrypted and read back in clear; an empty one stays empty.
     [Fact]
     public void LocalConfiguration_PasswordIsEncrypted()

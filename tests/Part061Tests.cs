@@ -88,6 +88,15 @@ public class Part061Tests : IClassFixture<Part061Server>, IDisposable
         Assert.Equal(new[] { "11228483", "11228484", "11228485" }, page2.Resultats.Select(b => b.identifiantMetier));
     }
 
+    // A document that the office doesn't know downloads as nothing.
+    [Fact]
+    public async Task Telecharger_UnknownDocumentGivesNull()
+    {
+        var connector = Connector();
+        Assert.Null(await connector.TelechargerBienDocument("1", "424242"));
+        Assert.Null(await connector.TelechargerDossierDocument("1", "424242"));
+    }
+
     // A CTI number must be international; a known one finds nobody in the samples.
     [Fact]
     public async Task Cti_InternationalNumbersOnly()

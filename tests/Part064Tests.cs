@@ -41,9 +41,9 @@ public class Part064Tests
         Directory.Delete(dir, true);
     }
 
-    // An unreadable file restarts the month's counts at zero.
+    // An unreadable file is left as it is: the ping doesn't write a month restarted at zero over it.
     [Fact]
-    public void PingStat_CorruptFileRestartsMonth()
+    public void PingStat_CorruptFileKept()
     {
         var dir = Path.Combine(Path.GetTempPath(), "p064_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
@@ -54,9 +54,7 @@ public class Part064Tests
         var stats = new StatsManager(NullLoggerFactory.Instance, new ApplicationConfiguration { Stats = dir });
         stats.SetServiceContext("svc");
         stats.PingStat(StatNature.Download);
-        var entry = JsonSerializer.Deserialize<StatEntry>(File.ReadAllText(file(DateTime.Today)));
-        Assert.Equal(1, entry.DownloadCalls);
-        Assert.Equal(0, entry.SearchCalls);
+        Assert.Equal("{ not json", File.ReadAllText(file(DateTime.Today)));
         Directory.Delete(dir, true);
     }
 }

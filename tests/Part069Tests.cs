@@ -65,12 +65,12 @@ public class Part069Tests : IClassFixture<Part069Server>
         await Assert.ThrowsAsync<InvalidOperationException>(() => auth.RefreshTokenFromMicroservice());
     }
 
-    // Tokens that can't be read give the fallbacks; a token without its claim gives null.
+    // A token that can't be read gives no tenant and the initials' fallback; a token without its claim gives null.
     [Fact]
     public void TokenClaims_Fallbacks()
     {
         var auth = new iNotCloudRestApi(NullLoggerFactory.Instance);
-        Assert.Equal("70", auth.TenantFromToken("not a token"));
+        Assert.Null(auth.TenantFromToken("not a token"));
         Assert.Equal("INS", auth.InitialesFromToken("not a token"));
         string B64(string s) => Convert.ToBase64String(Encoding.UTF8.GetBytes(s)).TrimEnd('=');
         var noClaims = B64("{\"alg\":\"none\",\"typ\":\"JWT\"}") + "." + B64("{\"sub\":\"x\"}") + ".";
@@ -146,6 +146,20 @@ public class Part069Tests : IClassFixture<Part069Server>
         Assert.True(auth.IsOk());
         // a code serves once
         await Assert.ThrowsAsync<InvalidOperationException>(() => auth.GetAccessTokenFromAuthorizationCode(code, redirect));
+    }
+
+    // A refresh through the SSO server keeps the new pair: the token is valid and the next refresh uses the new refresh token.
+    [Fact]
+    public async Task RefreshFromSso_KeepsTheNewPair()
+    {
+        var (signedIn, _) = await SignIn();
+        var auth = new iNotCloudRestApi(NullLoggerFactory.Instance, new List<InotCloudConfiguration>
+        {
+            new InotCloudConfiguration { Context = "PROD", ClientId = "sso-client", ClientSecret = "sso-secret", SsoUrl = Part069Server.Url + "Auth/" },
+        }, "PROD") { OAuthRefreshToken = signedIn.OAuthRefreshToken };
+        await auth.RefreshTokenFromBelriren();
+        Assert.True(auth.IsOk());
+        Assert.Equal("1234", auth.TenantFromToken((await auth.RefreshTokenFromBelriren()).access_token));
     }
 
     // The tenant is the number that starts the host of the user's BaseUrlInotActe setting.
