@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using IO.Swagger.Model;
 using Newtonsoft.Json;
+using VelveRel.Authentic;
 using Xunit;
 
 public class Part066Tests
@@ -59,5 +61,47 @@ public class Part066Tests
         Assert.Single(new HashSet<JsonDepotD2048IMMWrapper> { JsonConvert.DeserializeObject<JsonDepotD2048IMMWrapper>(depot), JsonConvert.DeserializeObject<JsonDepotD2048IMMWrapper>(depot) });
         const string formalites = "{\"entete\":\"Vente\",\"acteRegistreFormaliteEdition\":{}}";
         Assert.True(JsonConvert.DeserializeObject<JsonFormalitesActe>(formalites).Equals(JsonConvert.DeserializeObject<JsonFormalitesActe>(formalites)));
+    }
+
+    // Issue 48 (JsonInfosGenerationPvi.cs onward): equal models, read from the same JSON, are one
+    // key of a hashed set; the interop persons keep the fiche members that their JSON gives; an
+    // unreadable date from the service is no date.
+    [Fact]
+    public void EqualModels_AreOneHashKey()
+    {
+        var set = new HashSet<object>();
+        foreach (var json in new[] { "{\"elementIdList\":[1,2]}", "{\"elementIdList\":[1,2]}" })
+            set.Add(JsonConvert.DeserializeObject<JsonMailFilter>(json));
+        foreach (var json in new[] { "{\"documentConditionClasseSelectionMap\":{\"A\":true}}", "{\"documentConditionClasseSelectionMap\":{\"A\":true}}" })
+            set.Add(JsonConvert.DeserializeObject<JsonTypeProduit>(json));
+        set.Add(new JsonSaferReferentiel());
+        set.Add(new JsonSaferReferentiel());
+        // Two persons are equal when all their fields are, not when their identifiers alone are.
+        foreach (var json in new[] { "{\"personnePhysiqueId\":5,\"nom\":\"Durand\",\"partenairesId\":[\"P1\"]}", "{\"personnePhysiqueId\":5,\"nom\":\"Durand\",\"partenairesId\":[\"P1\"]}", "{\"personnePhysiqueId\":5,\"nom\":\"Martin\",\"partenairesId\":[\"P1\"]}" })
+            set.Add(JsonConvert.DeserializeObject<JsonPersonnePhysique>(json));
+        Assert.Equal(5, set.Count);
+    }
+
+    [Fact]
+    public void InteropPersons_KeepFicheMembersFromJson()
+    {
+        const string json = "{\"idPartenaire\":\"P1\",\"intitule\":\"Durand\",\"dateCreation\":20240102,\"id\":\"7\"}";
+        JsonFicheType physique = JsonConvert.DeserializeObject<JsonPersonnePhysiqueTypeInteroperabilite>(json);
+        JsonFicheType morale = JsonConvert.DeserializeObject<JsonPersonneMoraleTypeInteroperabilite>(json);
+        foreach (var fiche in new[] { physique, morale })
+        {
+            Assert.Equal("P1", fiche.IdPartenaire);
+            Assert.Equal("Durand", fiche.Intitule);
+            Assert.Equal(20240102m, fiche.DateCreation);
+            Assert.Equal("7", fiche.Id);
+        }
+    }
+
+    [Fact]
+    public void FromAuthenticDtNull_UnreadableTextIsNoDate()
+    {
+        Assert.Equal(new DateTime(2017, 11, 6), "2017-11-06".FromAuthenticDtNull());
+        Assert.Null("".FromAuthenticDtNull());
+        Assert.Null("06/11/2017 bis".FromAuthenticDtNull());
     }
 }
