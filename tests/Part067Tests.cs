@@ -47,6 +47,16 @@ public class Part067Tests
         Directory.Delete(root, true);
     }
 
+    // A piece stored from a long path keeps its bare file name (cut only past 145 characters).
+    [Fact]
+    public void PieceCreate_LongPathKeepsTheFileName()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), new string('d', 150));
+        var piece = PiecesDossier.Create(12, Path.Combine(folder, "acte.pdf"), new CATEGORIE_PIECE { IDPCOD = 3, PITYPE = "DOCEX" });
+        Assert.Equal("acte.pdf", piece.PIELIB);
+        Assert.Equal(new string('x', 145) + ".pdf", PiecesDossier.Create(12, new string('x', 160) + ".pdf", new CATEGORIE_PIECE()).PIELIB);
+    }
+
     // The GED documents of an owner are read from the GED's SQL Server: one that can't be reached is logged and gives
     // no document, the call does not fail.
     [Fact]

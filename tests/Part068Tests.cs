@@ -104,11 +104,61 @@ public class Part068Tests
         };
         var fields = new VelveRel.Draveza.DataMapping.Documents.DocumentCourrierDatabaseMapper<VelveRel.Draveza.Domain.Documents.DocumentCourrier>()
             .GetSqlFieldsNamesAndValues(courrier);
-        Assert.Equal("'MAIL'", fields["docBOId"]);
-        Assert.Equal("'Lettre d''envoi'", fields["docTITL"]);
+        Assert.Equal("N'MAIL'", fields["docBOId"]);
+        Assert.Equal("N'Lettre d''envoi'", fields["docTITL"]);
         Assert.Equal("30010", fields["docSTAD"]);
         Assert.Equal("NULL", fields["docDDES"]);
-        Assert.Equal("'2024-05-02T00:00:00'", fields["docDREL"]);
+        Assert.Equal("N'2024-05-02T00:00:00'", fields["docDREL"]);
+    }
+
+    // A person's record holds its name, written as Unicode text.
+    [Fact]
+    public void Draveza_PersonWritesItsName()
+    {
+        var personne = new VelveRel.Draveza.Domain.Person.PersonPhy { Nom = "Łukasiewicz", Prenom = "Anna" };
+        var fields = new VelveRel.Draveza.DataMapping.Personnes.PersonnePhysiqueDatabaseMapper().GetSqlFieldsNamesAndValues(personne);
+        Assert.Equal("N'Łukasiewicz'", fields["perNAMP"]);
+    }
+
+    // A user kept in an extension (its id as text) reads as the user's id and name.
+    [Fact]
+    public void DoMapExtension_ReadsAUser()
+    {
+        var users = VelveRel.ApiBase.TranslationCache.UserTranslationCache;
+        try
+        {
+            VelveRel.ApiBase.TranslationCache.UserTranslationCache = new System.Collections.Generic.Dictionary<int, string> { { 1001, "Pierre BERNARD" } };
+            var dates = new ExtendedBo<Dates_peremptions>();
+            Mapper().DoMapExtension(dates, 1, "|D1001|", 5);
+            Assert.Equal(new System.Collections.Generic.KeyValuePair<int, string>(1001, "Pierre BERNARD"), dates.Value.Notaire);
+        }
+        finally
+        {
+            VelveRel.ApiBase.TranslationCache.UserTranslationCache = users;
+        }
+    }
+
+    // A building file's address lists its cadastral parcels inside <cadastres>; a settings line keeps a value holding "=".
+    [Fact]
+    public void Files_BuildingParcelsAndSettings()
+    {
+        var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p068_" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir);
+        try
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "17.xml"), "<immeuble><adresses><adresse voie=\"de la Gare\" localite=\"ORLEANS\"><cadastres gerer_en_m_carre=\"0\">" +
+                "<cadastre section=\"AB\" numero=\"123\" /><cadastre section=\"AB\" numero=\"124\" /></cadastres></adresse></adresses></immeuble>");
+            var immeuble = new VelveRel.Inot.Services.ImmeubleFileService(NullLoggerFactory.Instance, dir).GetImmeubleFromfile(17);
+            Assert.Equal(new[] { "AB 123", "AB 124" }, immeuble.Adresses.Single().Cadastres.Select(c => c.section + " " + c.numero));
+
+            var settings = System.IO.Path.Combine(dir, "Constants.Properties.Etude");
+            System.IO.File.WriteAllText(settings, "WebServiceSiteAddress=https://inot.example/ws?etude=75001\n");
+            Assert.Equal("https://inot.example/ws?etude=75001", VelveRel.Tools.KeyValueFileHelper.LoadKeyValuefile(settings)["WebServiceSiteAddress"]);
+        }
+        finally
+        {
+            System.IO.Directory.Delete(dir, true);
+        }
     }
 
 }
