@@ -52,7 +52,8 @@ namespace Examples
             {
                 var connector = new InotConnector(host, config, factory, new Insee(), Host);
                 var job = args[4];
-                var page = new RequetePaginee { NumeroPage = args.Length > 7 ? int.Parse(args[6]) : 1, TaillePage = args.Length > 7 ? int.Parse(args[7]) : 30 };
+                var paged = args.Length > 7 && new[] { "dossiers", "personnes", "biens", "actes" }.Contains(job);
+                var page = new RequetePaginee { NumeroPage = paged ? int.Parse(args[6]) : 1, TaillePage = paged ? int.Parse(args[7]) : 30 };
                 switch (job)
                 {
                     case "oauth":
@@ -102,8 +103,11 @@ namespace Examples
                         break;
                     case "telecharger":
                         using (var stream = await connector.TelechargerDossierDocument(args[5], args[6]))
-                        using (var file = File.Create(args[7]))
-                            stream.CopyTo(file);
+                        {
+                            if (stream == null) { Console.WriteLine("document " + args[6] + " not found"); return 1; }
+                            using (var file = File.Create(args[7]))
+                                stream.CopyTo(file);
+                        }
                         Console.WriteLine($"{new FileInfo(args[7]).Length} bytes written to {args[7]}");
                         break;
                     case "charger":
