@@ -258,4 +258,56 @@ public class Part049Tests : IDisposable
         Assert.Equal("30", tables[0].TableColumnCollection.Single().ColumnWidth);
         Assert.Equal(2, tables[1].TableColumnCollection.Count);
     }
+
+    // Issue 48: shared flux objects (character checks, place of birth, equality, address events).
+
+    [Fact]
+    public void Ruleset2007_CharacterCheckCoversTheWholeValue()
+    {
+        var action = new ActionCHType { Numero_action = "07", Reference_action = "Vente ~ lot 3" };
+        Assert.Contains(Valider(action, "Ruleset2007"), r => r.Key == "Reference_action");
+        action.Reference_action = "Vente lot 3";
+        Assert.DoesNotContain(Valider(action, "Ruleset2007"), r => r.Key == "Reference_action");
+    }
+
+    [Fact]
+    public void EtatCivil_FranceInAnyCase_AndARawDateWithoutMonth()
+    {
+        var personne = new EtatCivilType { Nom = "MARTIN", Departement_naissance = "45", Commune_naissance = "ORLEANS", Code_commune_naissance_topad = "234" };
+        personne.Libelle_pays_naissance = "France";
+        Assert.Equal("234", personne.Code_commune_naissance_topad);
+        var cles = Valider(personne, "Ruleset2007").Select(r => r.Key).ToList();
+        Assert.DoesNotContain("Departement_naissance", cles);
+        Assert.DoesNotContain("Code_commune_naissance_topad", cles);
+
+        personne.Date_naissance_FromSerialisation("1985-00-15");
+        Assert.Contains(Valider(personne, "Ruleset2009"), r => r.Key == "Date_naissance");
+    }
+
+    [Fact]
+    public void EqualReferencesAndLots_MatchInHashSets_OtherTypesAreUnequal()
+    {
+        var lots = new System.Collections.Generic.HashSet<LotCoproprieteType> { new LotCoproprieteType("12") { Surface = 40.5m } };
+        Assert.Contains(new LotCoproprieteType("12") { Surface = 40.5m }, lots);
+        var references = new System.Collections.Generic.HashSet<RefType1DateType> { new RefType1DateType(true) { Annee = "2009", Numero_enliassement = "123" } };
+        Assert.Contains(new RefType1DateType(true) { Annee = "2009", Numero_enliassement = "123" }, references);
+        Assert.False(references.First().Equals(lots.First()));
+    }
+
+    [Fact]
+    public void PersonneMorale_EditsOfAReplacedOrCopiedAddress_AreRelayed()
+    {
+        var societe = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType { Raison_sociale = "SCI DU PARC", Adresse = new AdresseType() };
+        societe.Adresse = new AdresseType();
+        var noms = new System.Collections.Generic.List<string>();
+        societe.PropertyChanged += (s, e) => noms.Add(e.PropertyName);
+        societe.Adresse.Localite = "ORLEANS";
+        Assert.Contains("Adresse", noms);
+
+        var copie = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType(societe);
+        noms.Clear();
+        copie.PropertyChanged += (s, e) => noms.Add(e.PropertyName);
+        copie.Adresse.Localite = "TOURS";
+        Assert.Contains("Adresse", noms);
+    }
 }
