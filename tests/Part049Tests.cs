@@ -310,4 +310,43 @@ public class Part049Tests : IDisposable
         copie.Adresse.Localite = "TOURS";
         Assert.Contains("Adresse", noms);
     }
+
+    // Issue 48: the allowance of a 2009 taxation basis (PVI) and the accounting-exchange (AO) types of a transfer.
+    [Fact]
+    public void FondementTaxation2009_AllowanceOnlyForTheBasesThatUseIt()
+    {
+        var formulaire = new Formulaire2048();
+        formulaire.Liquidation.Abattement = "500";
+        formulaire.PlusValueTotale.PlusValueNetteImposable = "12000";
+        decimal baseTaxation = 0, abattement = -1, baseTaxation2 = 0;
+        new FondementTaxation2009 { BaseTaxation = FondementTaxation2009.FondementTaxationBase2009.Indeterminee }
+            .FillAssietteFromFormulaire2048(formulaire, ref baseTaxation, ref abattement, ref baseTaxation2);
+        Assert.Equal(0m, abattement);
+        var ire = new FondementTaxation2009 { BaseTaxation = FondementTaxation2009.FondementTaxationBase2009.Base_IRE };
+        ire.FillAssietteFromFormulaire2048(formulaire, ref baseTaxation, ref abattement, ref baseTaxation2);
+        Assert.True(ire.ShouldUseAbattementLigne63);
+        Assert.Equal(12000m, baseTaxation);
+        Assert.Equal(500m, abattement);
+    }
+
+    [Fact]
+    public void VirementAO_KeysEnumeratedAndEachDestinationWrittenOnce()
+    {
+        var refext = new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.REFEXT();
+        refext.Add(new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.CLEEXT { NOMCLEEXT = "DOSSIER", VCLEEXT = "2009-123" });
+        var cles = new System.Collections.Generic.List<string>();
+        foreach (var cle in refext)
+            cles.Add(cle.VCLEEXT);
+        Assert.Equal(new[] { "2009-123" }, cles);
+
+        var lidest = new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.LIDEST();
+        lidest.Add(new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.DEST { MNTDEST = 1250.10m });
+        var doc = new XmlDocument();
+        using (var writer = new StringWriter())
+        {
+            new XmlSerializer(lidest.GetType()).Serialize(writer, lidest);
+            doc.LoadXml(writer.ToString());
+        }
+        Assert.Equal(1, doc.GetElementsByTagName("MNTDEST", "types.schema.notaire.edi.icdc.fr").Count);
+    }
 }
