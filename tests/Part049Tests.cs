@@ -258,4 +258,95 @@ public class Part049Tests : IDisposable
         Assert.Equal("30", tables[0].TableColumnCollection.Single().ColumnWidth);
         Assert.Equal(2, tables[1].TableColumnCollection.Count);
     }
+
+    // Issue 48: shared flux objects (character checks, place of birth, equality, address events).
+
+    [Fact]
+    public void Ruleset2007_CharacterCheckCoversTheWholeValue()
+    {
+        var action = new ActionCHType { Numero_action = "07", Reference_action = "Vente ~ lot 3" };
+        Assert.Contains(Valider(action, "Ruleset2007"), r => r.Key == "Reference_action");
+        action.Reference_action = "Vente lot 3";
+        Assert.DoesNotContain(Valider(action, "Ruleset2007"), r => r.Key == "Reference_action");
+    }
+
+    [Fact]
+    public void EtatCivil_FranceInAnyCase_AndARawDateWithoutMonth()
+    {
+        var personne = new EtatCivilType { Nom = "MARTIN", Departement_naissance = "45", Commune_naissance = "ORLEANS", Code_commune_naissance_topad = "234" };
+        personne.Libelle_pays_naissance = "France";
+        Assert.Equal("234", personne.Code_commune_naissance_topad);
+        var cles = Valider(personne, "Ruleset2007").Select(r => r.Key).ToList();
+        Assert.DoesNotContain("Departement_naissance", cles);
+        Assert.DoesNotContain("Code_commune_naissance_topad", cles);
+
+        personne.Date_naissance_FromSerialisation("1985-00-15");
+        Assert.Contains(Valider(personne, "Ruleset2009"), r => r.Key == "Date_naissance");
+    }
+
+    [Fact]
+    public void EqualReferencesAndLots_MatchInHashSets_OtherTypesAreUnequal()
+    {
+        var lots = new System.Collections.Generic.HashSet<LotCoproprieteType> { new LotCoproprieteType("12") { Surface = 40.5m } };
+        Assert.Contains(new LotCoproprieteType("12") { Surface = 40.5m }, lots);
+        var references = new System.Collections.Generic.HashSet<RefType1DateType> { new RefType1DateType(true) { Annee = "2009", Numero_enliassement = "123" } };
+        Assert.Contains(new RefType1DateType(true) { Annee = "2009", Numero_enliassement = "123" }, references);
+        Assert.False(references.First().Equals(lots.First()));
+    }
+
+    [Fact]
+    public void PersonneMorale_EditsOfAReplacedOrCopiedAddress_AreRelayed()
+    {
+        var societe = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType { Raison_sociale = "SCI DU PARC", Adresse = new AdresseType() };
+        societe.Adresse = new AdresseType();
+        var noms = new System.Collections.Generic.List<string>();
+        societe.PropertyChanged += (s, e) => noms.Add(e.PropertyName);
+        societe.Adresse.Localite = "ORLEANS";
+        Assert.Contains("Adresse", noms);
+
+        var copie = new Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects.PersonneMoraleType(societe);
+        noms.Clear();
+        copie.PropertyChanged += (s, e) => noms.Add(e.PropertyName);
+        copie.Adresse.Localite = "TOURS";
+        Assert.Contains("Adresse", noms);
+    }
+
+    // Issue 48: the allowance of a 2009 taxation basis (PVI) and the accounting-exchange (AO) types of a transfer.
+    [Fact]
+    public void FondementTaxation2009_AllowanceOnlyForTheBasesThatUseIt()
+    {
+        var formulaire = new Formulaire2048();
+        formulaire.Liquidation.Abattement = "500";
+        formulaire.PlusValueTotale.PlusValueNetteImposable = "12000";
+        decimal baseTaxation = 0, abattement = -1, baseTaxation2 = 0;
+        new FondementTaxation2009 { BaseTaxation = FondementTaxation2009.FondementTaxationBase2009.Indeterminee }
+            .FillAssietteFromFormulaire2048(formulaire, ref baseTaxation, ref abattement, ref baseTaxation2);
+        Assert.Equal(0m, abattement);
+        var ire = new FondementTaxation2009 { BaseTaxation = FondementTaxation2009.FondementTaxationBase2009.Base_IRE };
+        ire.FillAssietteFromFormulaire2048(formulaire, ref baseTaxation, ref abattement, ref baseTaxation2);
+        Assert.True(ire.ShouldUseAbattementLigne63);
+        Assert.Equal(12000m, baseTaxation);
+        Assert.Equal(500m, abattement);
+    }
+
+    [Fact]
+    public void VirementAO_KeysEnumeratedAndEachDestinationWrittenOnce()
+    {
+        var refext = new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.REFEXT();
+        refext.Add(new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.CLEEXT { NOMCLEEXT = "DOSSIER", VCLEEXT = "2009-123" });
+        var cles = new System.Collections.Generic.List<string>();
+        foreach (var cle in refext)
+            cles.Add(cle.VCLEEXT);
+        Assert.Equal(new[] { "2009-123" }, cles);
+
+        var lidest = new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.LIDEST();
+        lidest.Add(new Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types.DEST { MNTDEST = 1250.10m });
+        var doc = new XmlDocument();
+        using (var writer = new StringWriter())
+        {
+            new XmlSerializer(lidest.GetType()).Serialize(writer, lidest);
+            doc.LoadXml(writer.ToString());
+        }
+        Assert.Equal(1, doc.GetElementsByTagName("MNTDEST", "types.schema.notaire.edi.icdc.fr").Count);
+    }
 }

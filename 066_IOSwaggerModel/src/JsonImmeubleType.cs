@@ -34,7 +34,7 @@ namespace IO.Swagger.Model
         /// <param name="commentaires">Liste des commentaires associés à la fiche..</param>
         /// <param name="finalite">Liste des finalités associés à la fiche..</param>
         /// <param name="id">Identifiant Base Adresse Nationale de la fiche..</param>
-        public JsonImmeubleType(JsonLocalisationType localisation = default(JsonLocalisationType), Object copropriete = default(Object), Object lotissement = default(Object), List<JsonLotType> lot = default(List<JsonLotType>), List<JsonDocumentSimpleType> document = default(List<JsonDocumentSimpleType>), List<JsonDocumentActeType> documentActe = default(List<JsonDocumentActeType>), List<JsonDonneeComplementaireType> donneeComplementaire = default(List<JsonDonneeComplementaireType>), List<Object> delimiterAndAny = default(List<Object>), string idPartenaire = default(string), Object identifiantMetier = default(Object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), Object intitule = default(Object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(null, null, default(decimal?), default(decimal?), null, null, null, null)
+        public JsonImmeubleType(JsonLocalisationType localisation = default(JsonLocalisationType), Object copropriete = default(Object), Object lotissement = default(Object), List<JsonLotType> lot = default(List<JsonLotType>), List<JsonDocumentSimpleType> document = default(List<JsonDocumentSimpleType>), List<JsonDocumentActeType> documentActe = default(List<JsonDocumentActeType>), List<JsonDonneeComplementaireType> donneeComplementaire = default(List<JsonDonneeComplementaireType>), List<Object> delimiterAndAny = default(List<Object>), string idPartenaire = default(string), Object identifiantMetier = default(Object), decimal? dateCreation = default(decimal?), decimal? dateModification = default(decimal?), Object intitule = default(Object), List<JsonCommentaires> commentaires = default(List<JsonCommentaires>), List<JsonFinalite> finalite = default(List<JsonFinalite>), string id = default(string)) : base(identifiantMetier, intitule, dateCreation, dateModification, idPartenaire, id, commentaires, finalite)
         {
             // Values are stored as passed. Lists are kept by reference, so later changes to a
             // caller's list also change this object and what it compares equal to. Copropriete and
@@ -235,15 +235,15 @@ namespace IO.Swagger.Model
                 if (this.Lotissement != null)
                     hashCode = hashCode * 59 + this.Lotissement.GetHashCode();
                 if (this.Lot != null)
-                    hashCode = hashCode * 59 + this.Lot.GetHashCode();
+                    hashCode = hashCode * 59 + this.Lot.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.GetHashCode();
+                    hashCode = hashCode * 59 + this.Document.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + this.DocumentActe.GetHashCode();
+                    hashCode = hashCode * 59 + this.DocumentActe.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + this.DonneeComplementaire.GetHashCode();
+                    hashCode = hashCode * 59 + this.DonneeComplementaire.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.GetHashCode();
+                    hashCode = hashCode * 59 + this.DelimiterAndAny.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
                 return hashCode;
             }
         }

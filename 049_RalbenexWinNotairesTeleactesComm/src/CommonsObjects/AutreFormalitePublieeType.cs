@@ -179,9 +179,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         #region Equals & GetHashCode
         public override bool Equals(object obj)
         {
-            // Only Code_ch_depot and Reference are compared; ID and BienID are ignored. The
-            // argument must be a non-null AutreFormalitePublieeType.
-            AutreFormalitePublieeType src = (AutreFormalitePublieeType)obj;
+            // Only Code_ch_depot and Reference are compared; ID and BienID are ignored. Any
+            // object that is not an AutreFormalitePublieeType, null included, is unequal.
+            AutreFormalitePublieeType src = obj as AutreFormalitePublieeType;
+            if (src == null)
+                return false;
 
             if (this.Code_ch_depot != src.Code_ch_depot)
                 return false;
@@ -203,7 +205,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Code_ch_depot ?? string.Empty).GetHashCode();
         }
         #endregion
         
@@ -268,7 +270,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// Ruleset2007 also requires exactly 7 characters.
         /// </summary>
         [XmlIgnore]
-        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*",
+        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$",
             MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ",
             Ruleset = "Ruleset2007")]
         [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$",

@@ -80,13 +80,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		/// accept ~ + % €.
 		/// </summary>
 		[StringLengthValidator(1,60, Ruleset="Ruleset2007")]
-		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2007")]
+		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2007")]
 		[StringLengthValidator(1,60, Ruleset="Ruleset2008")]
 		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2008")]
 		[StringLengthValidator(1,60, Ruleset="Ruleset2009")]
 		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", "[a-zA-Z0-9ÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑŸàáâãäåèéêëìíîïòóôõöùúûüýÿçñ]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ~+%€|A minima un caractère alphanumérique doit être présent (en cas de valeur non connue, le texte « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2009")]
 		[NotPlusPlusValidator(Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
-		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
+		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[StringLengthValidator(1,60, Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
 		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2008", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2009", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ~+%€")]
@@ -429,7 +429,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
 		private string _Commune_naissance = string.Empty;
 
-		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2007")]
+		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2007")]
 		[NotPlusPlusValidator(Ruleset = "Ruleset2007")]
 		[NotPlusPlusValidator(Ruleset = "Ruleset2008")]
 		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2008")]
@@ -442,15 +442,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		[XmlAttributeAttribute(AttributeName = "commune-naissance", Form = System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
 		public string Commune_naissance
 		{
-			// This getter writes to the field. When the country is non-empty and not exactly
-			// "FRANCE" (case-sensitive), an empty commune is replaced by "commune inconnue" and
+			// This getter writes to the field. When the country is non-empty and other than
+			// "FRANCE" (in any case), an empty commune is replaced by "commune inconnue" and
 			// stored, without PropertyChanged. Any read, such as serialization, Equals, IsEmpty or
 			// validation, can therefore fill it.
 			get
 			{
 				if ( !string.IsNullOrEmpty(Libelle_pays_naissance) )
 				{
-					if ( Libelle_pays_naissance != "FRANCE")
+					if ( Libelle_pays_naissance.ToUpper() != "FRANCE")
 					{
 						// Je rend obligatoire le champs commune de naissance quand le champs pays de naissance n'est pas FRANCE
 						if ( string.IsNullOrEmpty(_Commune_naissance) )
@@ -484,7 +484,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		/// <summary>
 		/// Length is 1 to 3 when filled.
 		/// </summary>
-		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2007")]
+		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2007")]
 		[StringLengthIgnoreEmptyStringValidator(1,3, Ruleset="Ruleset2007")]
 		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2008")]
 		[StringLengthIgnoreEmptyStringValidator(1,3, Ruleset="Ruleset2008")]
@@ -513,13 +513,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		/// <summary>
 		/// Length is 2 to 3 when filled, for example "75" or "974".
 		/// </summary>
-		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2007")]
+		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2007")]
 		[StringLengthIgnoreEmptyStringValidator(2,3, Ruleset="Ruleset2007")]
 		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2008")]
 		[StringLengthIgnoreEmptyStringValidator(2,3, Ruleset="Ruleset2008")]
 		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ~+%€", Ruleset="Ruleset2009")]
 		[StringLengthIgnoreEmptyStringValidator(2,3, Ruleset="Ruleset2009")]
-		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
+		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[StringLengthIgnoreEmptyStringValidator(2,3, Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
 		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2008", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
         [DisableHierarchicalValidation("RulesetV1Representant")]
@@ -555,13 +555,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		/// <summary>
 		/// Length is 1 to 30 in the 2007 and 2008 rulesets and up to 200 in the 2009 ones.
 		/// </summary>
-		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2007")]
+		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2007")]
 		[StringLengthValidator(1,30, Ruleset="Ruleset2007")]
 		[StringLengthValidator(1,30, Ruleset="Ruleset2008")]
 		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", "[a-zA-Z]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ|A minima un caractère alphabétique doit être présent (en cas de valeur non connue, un texte du style « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2008")]
 		[StringLengthValidator(1,200, Ruleset="Ruleset2009")]
 		[RegexValidatorNotConsecutiveChars(@"!""#$'()*,-./:;<=>?[\]^_{|}£§¨°²µ~+%€@.& ", new string[] { @"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µ~+%€âäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", "[a-zA-Z0-9ÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑŸàáâãäåèéêëìíîïòóôõöùúûüýÿçñ]+" }, MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ~+%€|A minima un caractère alphanumérique doit être présent (en cas de valeur non connue, le texte « INCONNU » doit être inscrit dans la zone)", Ruleset="Ruleset2009")]
-		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
+		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
 		[StringLengthIgnoreEmptyStringValidator(1, 30, Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
 		[NotPlusPlusIgnoreEmptyValidator(Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
 		[RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="http://schemas.quavodex.fr/acte-vente-2008")]
@@ -585,9 +585,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
                     _Libelle_pays_naissance = value;
                     NotifyPropertyChanged("Libelle_pays_naissance");
 
-                    // The FRANCE test here is trimmed and upper-cased, but the test below is a
-                    // case-sensitive Contains on the raw value. With "France", department "99" is
-                    // cleared and the topad code is cleared too.
+                    // The FRANCE test here is trimmed and upper-cased, and the test below is an
+                    // upper-cased Contains. With "France", department "99" is cleared and the
+                    // topad code is kept.
                     if (!string.IsNullOrEmpty(Libelle_pays_naissance) && (string.CompareOrdinal(_Libelle_pays_naissance.ToUpper().Trim(), "FRANCE") == 0) && Departement_naissance == "99")
                     {
                         // Efface le code département 99 (naissance hors de France) quand le pays est FRANCE
@@ -596,7 +596,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
                     // The topad code only makes sense for a birth in France, so it is cleared as
                     // soon as the country stops containing "FRANCE".
-                    if (!string.IsNullOrEmpty(Libelle_pays_naissance) && !Libelle_pays_naissance.Contains("FRANCE"))
+                    if (!string.IsNullOrEmpty(Libelle_pays_naissance) && !Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
                         Code_commune_naissance_topad = string.Empty;
                 }
 			}
@@ -649,7 +649,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		/// </summary>
 		private string _wordvalidatorPrenom;
         [NotPlusPlusValidator(Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
-		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
+		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[StringLengthValidator(1,30, Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
 		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2008", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[DataMapField("clipren1")]
@@ -675,10 +675,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		/// null or empty, for the clipren1 column and these validators.
 		/// </summary>
 		[StringLengthValidator(1,30, Ruleset="Ruleset2007")]
-		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2007")]
+		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2007")]
 		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ", Ruleset="Ruleset2008")]
         [NotPlusPlusValidator(Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
-		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
+		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[StringLengthValidator(1,30, Ruleset="http://schemas.quavodex.fr/acte-vente-2007")]
 		[RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", Ruleset="http://schemas.quavodex.fr/acte-vente-2008", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
 		[DataMapField("clipren1")]
@@ -837,12 +837,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 		#region méthodes
 
 		/// <summary>
-		/// obj must be a non-null EtatCivilType, because of the cast. ID, the WordValidator values
-		/// and PermetteSaisieEspacesPrenoms do not take part in equality.
+		/// Any object that is not an EtatCivilType, null included, is unequal. ID, the WordValidator
+		/// values and PermetteSaisieEspacesPrenoms do not take part in equality.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			EtatCivilType personnePhysique = (EtatCivilType)obj;
+			EtatCivilType personnePhysique = obj as EtatCivilType;
+			if (personnePhysique == null)
+				return false;
 			
 			if(Civilite!=personnePhysique.Civilite)
 				return false;
@@ -877,7 +879,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return (Nom ?? string.Empty).GetHashCode();
 		}
 
 		public EtatCivilType(){}
@@ -1085,7 +1087,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg15Code_commune_naissance_topadValide()
         {
             // Code INSEE de la commune de naissance de la personne physique défini dans la liste du dictionnaire cœur technique au format Xml01 à 5 positions.
-            bool structureJuridiquePersonnePhysiqueGuid= (Libelle_pays_naissance.Contains("FRANCE") && string.IsNullOrEmpty(Code_commune_naissance_topad));
+            bool structureJuridiquePersonnePhysiqueGuid= (Libelle_pays_naissance.ToUpper().Contains("FRANCE") && string.IsNullOrEmpty(Code_commune_naissance_topad));
 
                 if (!string.IsNullOrEmpty(Commune_naissance))
                 {
@@ -1110,7 +1112,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg15Departement_naissanceValide()
         {
             // Code INSEE de la commune de naissance de la personne physique défini dans la liste du dictionnaire cœur technique au format Xml01 à 5 positions.
-            bool structureJuridiquePersonnePhysiqueGuid = (Libelle_pays_naissance.Contains("FRANCE") && string.IsNullOrEmpty(Departement_naissance));
+            bool structureJuridiquePersonnePhysiqueGuid = (Libelle_pays_naissance.ToUpper().Contains("FRANCE") && string.IsNullOrEmpty(Departement_naissance));
 
             // Null counts as missing, so a department cleared by the country setter fails this
             // when the country contains "FRANCE".
@@ -1127,7 +1129,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Code_commune_naissance_topadValide()
         {
             // Code INSEE de la commune de naissance: Le : Pays de Naissance n'est pas FRANCE
-			if(!Libelle_pays_naissance.Contains("FRANCE"))
+			if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
             {
                 // Donc ce code est vide
                 if (!string.IsNullOrEmpty(Code_commune_naissance_topad))
@@ -1143,7 +1145,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Departement_naissanceValide()
         {
             // Code INSEE de la commune de naissance: Le : Pays de Naissance n'est pas FRANCE
-            if(!Libelle_pays_naissance.Contains("FRANCE"))
+            if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
             {
                 // RG77 CT1_520 
                 // Il peut être renseigné avec 99 ou 990
@@ -1167,7 +1169,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Commune_naissanceValide()
         {
             // Commune de naissance: Le : Pays de Naissance n'est pas FRANCE alors je dois le renseigner
-            if(!Libelle_pays_naissance.Contains("FRANCE"))
+            if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
                 if(string.IsNullOrEmpty(Commune_naissance))
                     return false;
             return true;
@@ -1179,7 +1181,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns></returns>
         private bool Commune_naissanceExisteDansTopad( )
         {
-            if(Libelle_pays_naissance.Contains("FRANCE"))
+            if(Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
 				if ( !string.IsNullOrEmpty(Commune_naissance) && string.IsNullOrEmpty( Code_commune_naissance_topad) )
 					return false;
             return true;
@@ -1214,7 +1216,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             // "15/03/1799" fails.
             if ( Date_naissance.Length > 3  )
             {
-                if( Convert.ToDecimal(Date_naissance.Substring(Date_naissance.Length-4 )) < 1800)
+                decimal annee;
+                if( !decimal.TryParse(Date_naissance.Substring(Date_naissance.Length-4 ), out annee) || annee < 1800)
                 {
                     return false;
                 }

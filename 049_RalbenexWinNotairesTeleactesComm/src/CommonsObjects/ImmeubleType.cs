@@ -51,7 +51,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// </summary>
         [NotPlusPlusValidator(Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
 
-        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*",
+        [RegexValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$",
             MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ",
             Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
 
@@ -74,7 +74,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
         [NotPlusPlusValidator(Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
         [StringLengthIgnoreEmptyStringValidator(1, 5, Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
-        [RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*",
+        [RegExIgnoreEmptyStringValidator(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$",
             MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ",
             Ruleset = "http://schemas.quavodex.fr/acte-vente-2007")]
 
@@ -563,10 +563,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns>Retourne vrai si les 2 classes sont identiques; faux sinon.</returns>
         public override bool Equals(object obj)
         {
-            // obj must be an ImmeubleType; any other type makes the cast throw. TypeFond,
-            // IsBienDeWinNot, VendeurCollection and DroitsPersonnesCollection play no part in this
-            // comparison.
-            ImmeubleType progam = (ImmeubleType)obj;
+            // Any object that is not an ImmeubleType is unequal. TypeFond, IsBienDeWinNot,
+            // VendeurCollection and DroitsPersonnesCollection play no part in this comparison.
+            ImmeubleType progam = obj as ImmeubleType;
+            if (progam == null)
+                return false;
             if (Identifiant != progam.Identifiant)
                 return false;
             if (IdentifiantTa != progam.IdentifiantTa)
@@ -736,9 +737,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns>Code de hash</returns>
         public override int GetHashCode()
         {
-            // The hash comes from object identity and does not follow the field comparison in
-            // Equals.
-            return base.GetHashCode();
+            // The hash follows Identifiant, which Equals compares.
+            return (Identifiant ?? string.Empty).GetHashCode();
         }
 
         #endregion
@@ -789,6 +789,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
             // with the source.
             _Description = source._Description;
             _Identifiant = source._Identifiant;
+            _identifiantTa = source._identifiantTa;
             _natureImmeuble2007 = source._natureImmeuble2007;
             _natureImmeubleAvecSansEdd = source._natureImmeubleAvecSansEdd;
             _eddNum = source._eddNum;

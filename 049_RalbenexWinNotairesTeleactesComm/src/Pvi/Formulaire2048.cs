@@ -93,7 +93,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         {
             get
             {
-                return _cedant.RepresentantAccredite;
+                return _cedant?.RepresentantAccredite;
             }
             set
             {
@@ -136,7 +136,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         /// #SICT C01_372
         /// </summary>
         [StringLengthValidator(1, 300, Ruleset = "Ruleset2007")]
-        [RegexValidator("^ ?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*", Ruleset = "Ruleset2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
+        [RegexValidator("^ ?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýÿçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝŸÇÑ]*$", Ruleset = "Ruleset2007", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
         [RegexValidator("^ ?[A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]+[ A-Za-z0-9'@&\\.!\"#$\\(\\)\\*,-/:;><=\\?\\[\\\\\\]^_\\{\\}\\|£§¨°²µâäàáãåèéêëìíîïôöòóõùúûüýçñÀÁÂÃÄÅÈÉÊËÌÍÎÏÒÓÔÕÖÙÚÛÜÝÇÑ]*$", Ruleset = "Ruleset2008", MessageTemplate = "Contient des caractères non supportés. Caractères autorisés: 'A'-'Z', ‘a’-‘z’, ‘0’-‘9’, blanc, apostrophe, arobase, &, point, !#$'()*,-.:;<=>?^_£§¨°²µ")]
         [XmlElement("attestation-signature")]
         public string AttestationSignature
@@ -522,12 +522,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
                     declarationTFCTC =
                        !this.TFCTC.HasDefaultValues
                        && this.TFCTC.Liquidation != null
-                       && (this.TFCTC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()).Value == false;
+                       && (this.TFCTC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()) == false;
 
                     declarationTCTNRC =
                         !this.TCTNRC.HasDefaultValues
                         && this.TCTNRC.Liquidation != null
-                        && (this.TCTNRC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()).Value == false;
+                        && (this.TCTNRC.BaseTaxable?.PrixCessionTerrain.IsNullOrEmptyOrZero()) == false;
 
                 }
                 else

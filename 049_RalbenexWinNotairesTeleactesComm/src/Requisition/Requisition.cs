@@ -34,12 +34,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
 
         public override bool Equals(object obj)
         {
-            // A direct cast, so comparing with null gives false but any object of another type
-            // throws InvalidCastException.
-            RequisitionHFCollection otherReqHFCollection = (RequisitionHFCollection)obj;
+            // Comparing with null or with an object of another type gives false.
+            RequisitionHFCollection otherReqHFCollection = obj as RequisitionHFCollection;
 
             // Lists of different lengths are unequal; two empty lists are equal.
-            if (this.Count != otherReqHFCollection.Count)
+            if (otherReqHFCollection == null || this.Count != otherReqHFCollection.Count)
                 return false;
             for (int i = 0; i < this.Count; i++)
             {
@@ -145,9 +144,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Requisition
         /// </summary>
         public override bool Equals(object obj)
         {
-            VolumeCollection otherVolumeCollection = (VolumeCollection)obj;
+            VolumeCollection otherVolumeCollection = obj as VolumeCollection;
 
-            if (otherVolumeCollection.Count != this.Count)
+            if (otherVolumeCollection == null || otherVolumeCollection.Count != this.Count)
                 return false;
 
             for (int i = 0; i < otherVolumeCollection.Count; i++)
