@@ -52,14 +52,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						var serviceClient = new SignatureContractClient();
 						// The service's own response object replaces the local one. Errors the
 						// service reports inside it pass through unchanged.
-						try
-						{
-							reponse = await serviceClient.GetPreuveDepotNoteAsync(parameter);
-						}
-						finally
-						{
-							FermerSignatureClient(serviceClient);
-						}
+						reponse = await AppelerPuisFermer(serviceClient, () => serviceClient.GetPreuveDepotNoteAsync(parameter));
 						break;
 				}
 			}
@@ -644,14 +637,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						break;
 					case CommunicationTechnology.WCF:
 						var serviceClient = new SignatureContractClient();
-						try
-						{
-							reponse = await serviceClient.NotifierModificationActeASignerAsync(parameter);
-						}
-						finally
-						{
-							FermerSignatureClient(serviceClient);
-						}
+						reponse = await AppelerPuisFermer(serviceClient, () => serviceClient.NotifierModificationActeASignerAsync(parameter));
 						break;
 				}
 			}
@@ -690,14 +676,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						break;
 					case CommunicationTechnology.WCF:
 						var serviceClient = new SignatureContractClient();
-						try
-						{
-							reponse = await serviceClient.SignerADistanceNotaireParticipantAsync(parameter);
-						}
-						finally
-						{
-							FermerSignatureClient(serviceClient);
-						}
+						reponse = await AppelerPuisFermer(serviceClient, () => serviceClient.SignerADistanceNotaireParticipantAsync(parameter));
 						break;
 				}
 			}
@@ -736,14 +715,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						break;
 					case CommunicationTechnology.WCF:
 						var serviceClient = new SignatureContractClient();
-						try
-						{
-							reponse = await serviceClient.AnnulerSignatureNotaireAsync(parameter);
-						}
-						finally
-						{
-							FermerSignatureClient(serviceClient);
-						}
+						reponse = await AppelerPuisFermer(serviceClient, () => serviceClient.AnnulerSignatureNotaireAsync(parameter));
 						break;
 				}
 			}

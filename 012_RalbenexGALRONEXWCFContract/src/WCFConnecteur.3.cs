@@ -48,14 +48,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.Wcf:
                         // A new client is created per call and is closed, or aborted if faulted, once the call ends.
                         var client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.OuvrirConfigurationOSFAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.OuvrirConfigurationOSFAsync(parameter));
                 }
             }
             catch(Exception e)
@@ -81,14 +74,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<GetAnnuaireOfficesContractReponse>(resultat.StringValue);
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetAnnuaireOfficesAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetAnnuaireOfficesAsync(parameter));
                 }
             }
             catch(Exception e)
@@ -118,14 +104,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetChronoMicenAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetChronoMicenAsync(parameter));
                 }
             }
             catch(Exception e)
@@ -155,14 +134,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetAttestationSignatureActeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetAttestationSignatureActeAsync(parameter));
                 }
             }
             catch(Exception e)
@@ -191,14 +163,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
                     case CommunicationTechnology.Wcf:
                         var client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.SearchActeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.SearchActeAsync(parameter));
                 }
             }
             catch(Exception e)

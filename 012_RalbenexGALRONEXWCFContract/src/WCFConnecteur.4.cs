@@ -46,14 +46,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         SignatureContractClient wcf = new SignatureContractClient();
                         // A new client is created for each call and is closed, or aborted if
                         // faulted, once the call ends.
-                        try
-                        {
-                            return await wcf.GetCopieSimpleIntegraleAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(wcf);
-                        }
+                        return await AppelerPuisFermer(wcf, () => wcf.GetCopieSimpleIntegraleAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -86,14 +79,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<GetPreuveDepotActeContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        try
-                        {
-                            return await wcf.GetPreuveDepotActeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(wcf);
-                        }
+                        return await AppelerPuisFermer(wcf, () => wcf.GetPreuveDepotActeAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -124,14 +110,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<InitialiserSeanceADistanceContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        try
-                        {
-                            return await wcf.InitialiserSeanceADistanceAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(wcf);
-                        }
+                        return await AppelerPuisFermer(wcf, () => wcf.InitialiserSeanceADistanceAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -160,14 +139,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<ListeSeancesSignatureADistanceContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        try
-                        {
-                            return await wcf.ListeSeancesSignatureADistanceAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(wcf);
-                        }
+                        return await AppelerPuisFermer(wcf, () => wcf.ListeSeancesSignatureADistanceAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -196,14 +168,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         return JsonConvert.DeserializeObject<MoveActeContractReponse>(stringTaskResult.StringValue);
                     case CommunicationTechnology.WCF:
                         SignatureContractClient wcf = new SignatureContractClient();
-                        try
-                        {
-                            return await wcf.MoveActeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(wcf);
-                        }
+                        return await AppelerPuisFermer(wcf, () => wcf.MoveActeAsync(parameter));
                 }
             }
             catch (Exception ex)

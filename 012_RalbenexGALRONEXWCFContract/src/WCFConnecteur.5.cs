@@ -47,14 +47,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         // Each call creates a new SOAP client with its default configuration.
                         SignatureContractClient client = new SignatureContractClient();
 
-                        try
-                        {
-                            return await client.OuvrirDossierAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.OuvrirDossierAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -93,14 +86,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        try
-                        {
-                            return await client.SelectMembreOfficeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.SelectMembreOfficeAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -140,14 +126,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        try
-                        {
-                            return await client.ValiderActeASignerAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.ValiderActeASignerAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -185,14 +164,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        try
-                        {
-                            return await client.ValiderMentionASignerAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.ValiderMentionASignerAsync(parameter));
                 }
             }
             catch (Exception ex)
@@ -230,14 +202,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.SOAP:
                         SignatureContractClient client = new SignatureContractClient();
 
-                        try
-                        {
-                            return await client.ValiderCopieExecutoireAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.ValiderCopieExecutoireAsync(parameter));
                 }
             }
             catch (Exception ex)

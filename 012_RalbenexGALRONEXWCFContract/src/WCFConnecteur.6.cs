@@ -59,15 +59,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 							// The service result replaces the pre-built response; a null result is
 							// returned unchanged.
-							try
-							{
-								reponse = await client.ValiderNoteASignerAsync(parameter);
-								return reponse;
-							}
-							finally
-							{
-								FermerSignatureClient(client);
-							}
+							reponse = await AppelerPuisFermer(client, () => client.ValiderNoteASignerAsync(parameter));
+							return reponse;
 						}
 
 					// An unknown communication mode falls through and returns the pre-built
@@ -116,15 +109,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							try
-							{
-								reponse = await client.FermerDossierAsync(parameter);
-								return reponse;
-							}
-							finally
-							{
-								FermerSignatureClient(client);
-							}
+							reponse = await AppelerPuisFermer(client, () => client.FermerDossierAsync(parameter));
+							return reponse;
 						}
 
 					default:
@@ -168,15 +154,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							try
-							{
-								reponse = await client.GetListeNotesAsync(parameter);
-								return reponse;
-							}
-							finally
-							{
-								FermerSignatureClient(client);
-							}
+							reponse = await AppelerPuisFermer(client, () => client.GetListeNotesAsync(parameter));
+							return reponse;
 						}
 
 					default:
@@ -220,15 +199,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							try
-							{
-								reponse = await client.GetCopieNoteAsync(parameter);
-								return reponse;
-							}
-							finally
-							{
-								FermerSignatureClient(client);
-							}
+							reponse = await AppelerPuisFermer(client, () => client.GetCopieNoteAsync(parameter));
+							return reponse;
 						}
 
 					default:
@@ -272,15 +244,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							try
-							{
-								reponse = await client.GetAttestationSignatureNoteAsync(parameter);
-								return reponse;
-							}
-							finally
-							{
-								FermerSignatureClient(client);
-							}
+							reponse = await AppelerPuisFermer(client, () => client.GetAttestationSignatureNoteAsync(parameter));
+							return reponse;
 						}
 
 					default:
@@ -324,15 +289,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						{
 							SignatureContractClient client = new SignatureContractClient();
 
-							try
-							{
-								reponse = await client.GetAttestationSignatureMentionAsync(parameter);
-								return reponse;
-							}
-							finally
-							{
-								FermerSignatureClient(client);
-							}
+							reponse = await AppelerPuisFermer(client, () => client.GetAttestationSignatureMentionAsync(parameter));
+							return reponse;
 						}
 
 					// Unlike the other methods, an unknown communication mode is raised here and
@@ -348,6 +306,22 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 
 			return reponse;
+		}
+
+		/// <summary>
+		/// Makes one call through a client created for it, then closes the client, or aborts it if
+		/// faulted, whether the call succeeded or threw.
+		/// </summary>
+		private static async Task<T> AppelerPuisFermer<T>(SignatureContractClient client, Func<Task<T>> appel)
+		{
+			try
+			{
+				return await appel();
+			}
+			finally
+			{
+				FermerSignatureClient(client);
+			}
 		}
 
 		private static void FermerSignatureClient(ICommunicationObject client)

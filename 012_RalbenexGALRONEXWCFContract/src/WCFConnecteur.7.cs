@@ -43,15 +43,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						// The client is created per call with its default configuration and is
 						// closed, or aborted if faulted, once the call completes.
 						var client = new SignatureContractClient();
-						try
-						{
-							var wcfResult = await client.GetAttestationSignatureMentionAsync(parameter);
-							return wcfResult;
-						}
-						finally
-						{
-							FermerSignatureClient(client);
-						}
+						var wcfResult = await AppelerPuisFermer(client, () => client.GetAttestationSignatureMentionAsync(parameter));
+						return wcfResult;
 				}
 			}
 			catch (Exception ex)
@@ -77,15 +70,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetPreuveDepotNoteContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						try
-						{
-							var wcfResult = await client.GetPreuveDepotNoteAsync(parameter);
-							return wcfResult;
-						}
-						finally
-						{
-							FermerSignatureClient(client);
-						}
+						var wcfResult = await AppelerPuisFermer(client, () => client.GetPreuveDepotNoteAsync(parameter));
+						return wcfResult;
 				}
 			}
 			catch (Exception ex)
@@ -109,15 +95,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetPreuveDepotMentionContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						try
-						{
-							var wcfResult = await client.GetPreuveDepotMentionAsync(parameter);
-							return wcfResult;
-						}
-						finally
-						{
-							FermerSignatureClient(client);
-						}
+						var wcfResult = await AppelerPuisFermer(client, () => client.GetPreuveDepotMentionAsync(parameter));
+						return wcfResult;
 				}
 			}
 			catch (Exception ex)
@@ -141,15 +120,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetEtatSeanceADistanceContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						try
-						{
-							var wcfResult = await client.GetEtatSeanceADistanceAsync(parameter);
-							return wcfResult;
-						}
-						finally
-						{
-							FermerSignatureClient(client);
-						}
+						var wcfResult = await AppelerPuisFermer(client, () => client.GetEtatSeanceADistanceAsync(parameter));
+						return wcfResult;
 				}
 			}
 			catch(Exception ex)
@@ -177,15 +149,8 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<ChoisirSeanceEtSignerADistanceContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						try
-						{
-							var wcfResult = await client.ChoisirSeanceEtSignerADistanceAsync(parameter);
-							return wcfResult;
-						}
-						finally
-						{
-							FermerSignatureClient(client);
-						}
+						var wcfResult = await AppelerPuisFermer(client, () => client.ChoisirSeanceEtSignerADistanceAsync(parameter));
+						return wcfResult;
 				}
 			}
 			catch (Exception ex)

@@ -32,14 +32,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            result = await client.AnticiperTelechargementMinuteAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        result = await AppelerPuisFermer(client, () => client.AnticiperTelechargementMinuteAsync(parameter));
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -83,17 +76,10 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            // The awaited service response replaces the prebuilt one; if the await
-                            // throws, the prebuilt response keeps its identifiers and receives the
-                            // exception.
-                            result = await client.DemarrerSeanceADistanceAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        // The awaited service response replaces the prebuilt one; if the await
+                        // throws, the prebuilt response keeps its identifiers and receives the
+                        // exception.
+                        result = await AppelerPuisFermer(client, () => client.DemarrerSeanceADistanceAsync(parameter));
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -126,14 +112,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            result = await client.SupprimerSeanceADistanceAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        result = await AppelerPuisFermer(client, () => client.SupprimerSeanceADistanceAsync(parameter));
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -163,14 +142,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            result = await client.SuspendreSeanceADistanceAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        result = await AppelerPuisFermer(client, () => client.SuspendreSeanceADistanceAsync(parameter));
                         break;
 
                     case CommunicationTechnology.WebRequest:
@@ -200,14 +172,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                 {
                     case CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            result = await client.ReactiverSeanceADistanceAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        result = await AppelerPuisFermer(client, () => client.ReactiverSeanceADistanceAsync(parameter));
                         break;
 
                     case CommunicationTechnology.WebRequest:

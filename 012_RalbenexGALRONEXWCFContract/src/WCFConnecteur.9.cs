@@ -65,14 +65,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                         {
                             // A new SOAP client per call, closed, or aborted if faulted, once the call ends.
                             SignatureContractClient _client = new SignatureContractClient();
-                            try
-                            {
-                                _reponse = await _client.NotifierModificationActeASignerAsync(parameter);
-                            }
-                            finally
-                            {
-                                FermerSignatureClient(_client);
-                            }
+                            _reponse = await AppelerPuisFermer(_client, () => _client.NotifierModificationActeASignerAsync(parameter));
                             break;
                         }
                 }
@@ -111,14 +104,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.Microsoft:
                         {
                             SignatureContractClient _client = new SignatureContractClient();
-                            try
-                            {
-                                _reponse = await _client.SignerADistanceNotaireParticipantAsync(parameter);
-                            }
-                            finally
-                            {
-                                FermerSignatureClient(_client);
-                            }
+                            _reponse = await AppelerPuisFermer(_client, () => _client.SignerADistanceNotaireParticipantAsync(parameter));
                             break;
                         }
                 }
@@ -161,14 +147,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     case CommunicationTechnology.Microsoft:
                         {
                             SignatureContractClient _client = new SignatureContractClient();
-                            try
-                            {
-                                _reponse = await _client.AnnulerSignatureNotaireAsync(parameter);
-                            }
-                            finally
-                            {
-                                FermerSignatureClient(_client);
-                            }
+                            _reponse = await AppelerPuisFermer(_client, () => _client.AnnulerSignatureNotaireAsync(parameter));
                             break;
                         }
                 }

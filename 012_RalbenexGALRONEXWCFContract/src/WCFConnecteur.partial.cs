@@ -46,14 +46,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     // endpoint configuration as it stands at that moment.
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.AdministrerDroitsMicenAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.AdministrerDroitsMicenAsync(parameter));
                     
                     // An unrecognised technology falls through and returns the freshly built
                     // response with no error set.
@@ -96,14 +89,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetCleRealConnecteeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetCleRealConnecteeAsync(parameter));
                     
                     default:
                         break;
@@ -144,14 +130,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetEtatActeAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetEtatActeAsync(parameter));
                     
                     default:
                         break;
@@ -190,14 +169,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetEtatNoteAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetEtatNoteAsync(parameter));
                     
                     default:
                         break;
@@ -236,14 +208,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.GetEtatMentionAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.GetEtatMentionAsync(parameter));
                     
                     default:
                         break;
@@ -284,14 +249,7 @@ namespace Ralbenex.GALRONEX.WCFContract
                     
                     case Modele.Enumerations.CommunicationTechnology.WCF:
                         SignatureContractClient client = new SignatureContractClient();
-                        try
-                        {
-                            return await client.AnticiperTelechargementMinuteAsync(parameter);
-                        }
-                        finally
-                        {
-                            FermerSignatureClient(client);
-                        }
+                        return await AppelerPuisFermer(client, () => client.AnticiperTelechargementMinuteAsync(parameter));
                     
                     default:
                         break;
