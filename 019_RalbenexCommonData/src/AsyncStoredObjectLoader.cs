@@ -328,12 +328,6 @@ namespace Ralbenex.Common.Data
                     paramValues = ps[3] as string[];
                     // The fifth slot is only present when LoadCollectionAsync started the thread.
                     resultMaxCount = ((ps.Length > 4) ? (int)ps[4] : Int32.MinValue);
-                    strCount = String.Format("SELECT COUNT(*) FROM {0} {1} {2} " + (String.IsNullOrEmpty(this.whereClause) ? "" : "WHERE " + this.whereClause), new Object[] {
-                                                                DataManager.GetTableName(typeof(T)),
-                                                                (String.IsNullOrEmpty(this.fromTableAlias)
-                                                                ? "" : " AS " + this.fromTableAlias)
-                                                                ,(String.IsNullOrEmpty(this.joinClause)
-                                                                ? "" : this.joinClause)});
                 }
                 else
                 {
@@ -361,17 +355,6 @@ namespace Ralbenex.Common.Data
 																DataManager.GetIdColName(typeof(T))});
 
                     strSP = "SELECT C.* FROM " + strFields;
-                    
-                    // This counts rows with the same FROM, alias, join and WHERE as the paged
-                    // query, so the reported total matches what the pages return.
-                    strCount = "SELECT COUNT(*) FROM {0} {1} {2} " + (String.IsNullOrEmpty(this.whereClause) ? "" : "WHERE " + this.whereClause);
-
-                    strCount = String.Format(strCount, new Object[] { 
-                                                                DataManager.GetTableName(typeof(T)),
-                                                                (String.IsNullOrEmpty(this.fromTableAlias)
-                                                                ? "" : " AS " + this.fromTableAlias)
-                                                                ,(String.IsNullOrEmpty(this.joinClause)
-                                                                ? "" : this.joinClause)});
 
                     useSP = false;
                     paramNames = new string[] { "@indexFirst", "@indexLast" };
@@ -380,6 +363,17 @@ namespace Ralbenex.Common.Data
 
                     resultMaxCount = (ps[0] is int) ? (int)ps[0] : Int32.MinValue;
                 }
+
+                // This counts rows with the same FROM, alias, join and WHERE as the paged
+                // query, so the reported total matches what the pages return.
+                strCount = "SELECT COUNT(*) FROM {0} {1} {2} " + (String.IsNullOrEmpty(this.whereClause) ? "" : "WHERE " + this.whereClause);
+
+                strCount = String.Format(strCount, new Object[] { 
+                                                                DataManager.GetTableName(typeof(T)),
+                                                                (String.IsNullOrEmpty(this.fromTableAlias)
+                                                                ? "" : " AS " + this.fromTableAlias)
+                                                                ,(String.IsNullOrEmpty(this.joinClause)
+                                                                ? "" : this.joinClause)});
 
                 int index = 0;
                 int currentPage = 1;
