@@ -137,13 +137,17 @@ namespace ZalsaRen.Common.Controls.Navigation {
             uiButton.Top = (rect.Height / 2) - (uiSearch.Height / 2);
             uiButton.Height = uiSearch.Height + 1;
 
+            PlaceSearchBox();
+
+        }
+
+        private void PlaceSearchBox() {
             // The box sits 4 pixels from the right edge and leaves room for the button only while an
             // advanced search is attached. At 553 wide without the button, Left is 553 - 4 - 206 = 343.
             if(_advancedSearch != null)
                 uiSearch.Left = this.Width - 4 - uiSearch.Width - uiButton.Width;
             else
                 uiSearch.Left = this.Width - 4 - uiSearch.Width;
-
         }
 
         /// <summary>
@@ -219,10 +223,7 @@ namespace ZalsaRen.Common.Controls.Navigation {
                     _advancedSearch = value;
                     // Button visibility follows whether a panel is attached.
                     uiButton.Visible = _advancedSearch != null;
-                    if(_advancedSearch != null)
-                        uiSearch.Left = this.Width - 4 - uiSearch.Width - uiButton.Width;
-                    else
-                        uiSearch.Left = this.Width - 4 - uiSearch.Width;
+                    PlaceSearchBox();
                 }
             }
         }
