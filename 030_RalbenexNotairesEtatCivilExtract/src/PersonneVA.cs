@@ -919,20 +919,22 @@ namespace Ralbenex.Notaires.EtatCivil.ExtractionPdf
             if (!string.IsNullOrEmpty(XMLConvertit.evenement.date.jour))
                 Date = XMLConvertit.evenement.date.jour + "/" + XMLConvertit.evenement.date.mois + "/";
             Date += XMLConvertit.evenement.date.annee;
+            // A year alone is read as the first of January of that year.
+            DateTime DateEvenement() => string.IsNullOrEmpty(XMLConvertit.evenement.date.jour) ? DateTime.ParseExact(Date, "yyyy", System.Globalization.CultureInfo.CurrentCulture) : System.Convert.ToDateTime(Date);
             if (TypeDemande == "VAM")
             {
                 // Convert.ToDateTime parses with the current culture, so the day/month order above
                 // depends on it. The event date and place fill the marriage fields only for "VAM"
                 // requests and the death fields only for "VAD" requests. Other types leave both
                 // untouched.
-                this.DateMariage = string.IsNullOrEmpty(XMLConvertit.evenement.date.jour) ? DateTime.ParseExact(Date, "yyyy", System.Globalization.CultureInfo.CurrentCulture) : System.Convert.ToDateTime(Date);
+                this.DateMariage = DateEvenement();
                 this.CodeDepartementMariage = XMLConvertit.evenement.adresse.departement;
                 this.LibelleCommuneMariage = XMLConvertit.evenement.adresse.libelle_commune;
                 this.PaysMariage = XMLConvertit.evenement.adresse.libelle_pays;
             }
             if (TypeDemande == "VAD")
             {
-                this.DateDeces = string.IsNullOrEmpty(XMLConvertit.evenement.date.jour) ? DateTime.ParseExact(Date, "yyyy", System.Globalization.CultureInfo.CurrentCulture) : System.Convert.ToDateTime(Date);
+                this.DateDeces = DateEvenement();
                 this.CodeDepartementDeces = XMLConvertit.evenement.adresse.departement;
                 this.LibelleCommuneDeces = XMLConvertit.evenement.adresse.libelle_commune;
                 this.PaysDeces = XMLConvertit.evenement.adresse.libelle_pays;
