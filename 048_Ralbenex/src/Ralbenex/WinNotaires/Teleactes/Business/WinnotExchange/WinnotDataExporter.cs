@@ -210,8 +210,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         cad.Save();
                     }
                 }
-                foreach (ReferenceCadastraleTeleactesType refcad in VolumeCollection[i].CadastreCollection)
-                    allRefCads.Add(refcad);
+                allRefCads.AddRange(VolumeCollection[i].CadastreCollection);
             }
             // Runs once, comparing the property's references with the lists of every volume.
             SearchCadastreToDeleteInWinnot(allRefCads, desaact);
