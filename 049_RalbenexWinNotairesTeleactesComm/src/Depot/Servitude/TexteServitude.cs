@@ -443,18 +443,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Depot.Servitude
                 using (var xmlWriter = XmlWriter.Create(mstream, xmlWriterSettings))
                 {
                     XmlSerializer serializer;
+                    // Perval2008 and Perval2009 or later only hide Version. Any earlier version
+                    // also hides RenvoisInFine, ImageSignature and VersionPerval. The ">=" relies
+                    // on the enum order, so later versions use the 2009 layout.
                     int layout = this.Version == VersionProjet.Perval2008 ? 1 : (this.Version >= VersionProjet.Perval2009 ? 2 : 0);
                     lock (_serializers)
                     {
                         if (!_serializers.TryGetValue(layout, out serializer))
                         {
                             var overrides = new XmlAttributeOverrides();
-                            // Perval2008 and Perval2009 or later only hide Version. Any earlier version
-                            // also hides RenvoisInFine, ImageSignature and VersionPerval. The ">=" relies
-                            // on the enum order, so later versions use the 2009 layout.
-                            if (this.Version == VersionProjet.Perval2008)
+                            if (layout == 1)
                                 this.BuildOverrides2008(overrides);
-                            else if (this.Version >= VersionProjet.Perval2009)
+                            else if (layout == 2)
                                 this.BuildOverrides2009(overrides);
                             else
                                 BuildOverrides2007(overrides);
