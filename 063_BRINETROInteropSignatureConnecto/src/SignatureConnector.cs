@@ -315,17 +315,18 @@ namespace BRINETRO.Interop.SignatureConnector
 
 		private DocumentSimpleType MapCourrier(courrier courrier, dossier result)
 		{
+			var nom = courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : "");
 			var type = new DocumentSimpleType
 			{
 				id = $"{courrier.id}",
 				nature = new List<string>() { courrier.nature },
-				intitule = courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : ""),
+				intitule = nom,
 				fichier = new List<FichierType>
 				{
 					new FichierType
 					{
 						mimeType = MimeTypesMap.GetMimeType(courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : Path.GetExtension(courrier.nom))),
-						nomFichier = FileHelper.GetSafeFilename(courrier.nom + (string.IsNullOrEmpty(Path.GetExtension(courrier.nom)) ? ".docx" : "")),
+						nomFichier = FileHelper.GetSafeFilename(nom),
 						uri = $"/interop/1.0/telecharger/dossier/{result.id}/document/{courrier.id}?nature=courrier"
 					}
 				}
