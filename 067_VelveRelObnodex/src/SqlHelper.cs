@@ -50,18 +50,11 @@ namespace VelveRel.Obnodex
                 #region total
 
                 string qt = null;
-                // When the query starts with "select *", the count keeps everything from the first
-                // "from", so "select * from X" turns into "select count(*) from X".
-                if( query.TrimStart().StartsWith("select *", StringComparison.OrdinalIgnoreCase))
-                    qt = "select count(*) " + query.Substring(query.ToLower().IndexOf("from"));
-                else
-                {
-                    // Otherwise, the count keeps everything from the first "from" in the query,
-                    // matched case-insensitively. Example: "select A, B FROM T where C=1" gives
-                    // "select count(*) FROM T where C=1".
-                    int fromIndex = query.ToLower().IndexOf("from");
-                    qt = "select count(*) "+query.Substring(fromIndex);
-                }
+                // The count keeps everything from the first "from" in the query, matched
+                // case-insensitively. Examples: "select * from X" gives "select count(*) from X",
+                // "select A, B FROM T where C=1" gives "select count(*) FROM T where C=1".
+                int fromIndex = query.ToLower().IndexOf("from");
+                qt = "select count(*) "+query.Substring(fromIndex);
                 total = connection.ExecuteScalar<int>(qt, param);
                 // The order clause goes only on the data query, so the count query never carries
                 // an ORDER BY.
