@@ -16,7 +16,7 @@ using Ralbenex.GALRONEX.WCFContract;
 namespace Examples
 {
     // The drafting software's side of the signing service (OSF): WCFConnecteur calls, over REST/JSON, the service that
-    // its start opens (mono 012_RalbenexGALRONEXWCFContractHost/bin/Debug/Ralbenex.GALRONEX.WCFContract.Host.exe), and
+    // its start opens (mono Ralbenex.GALRONEX.WCFContract.Host/bin/Debug/Ralbenex.GALRONEX.WCFContract.Host.exe), and
     // WCFConnecteurCallback opens the callback host that receives the service's notices.
     public static class Part012
     {

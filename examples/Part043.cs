@@ -10,7 +10,7 @@ using ZalsaRen.WinNotaires.Common;
 namespace Examples
 {
     // Part 043 (the WinNotaires data and business layer). The office database is a MySQL/MariaDB copy
-    // (schema 043_ZalsaRen/schema/winnot.mysql.sql) reached through ODBC; its settings go in Winnot.ini,
+    // (schema ZalsaRen.WinNotaires.Business/schema/winnot.mysql.sql) reached through ODBC; its settings go in Winnot.ini,
     // found as the desktop program finds it (registry HKCU\Software\RALBENEX\WinNot, WinnotClient).
     // Jobs (each takes an optional ODBC connection string, else RALBENEX_MARIADB_ODBC, else the local one):
     //   schema        creates the tables in the database (drops them first)

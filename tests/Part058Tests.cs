@@ -92,9 +92,9 @@ public class Part058Tests
         var demo = Demo(Path.GetTempPath());
         Assert.True(await demo.OpenSession());
         string resources = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(resources, "058_BRINETROInteropDemoConnector")))
+        while (!Directory.Exists(Path.Combine(resources, "BRINETRO.Interop.DemoConnector")))
             resources = Path.GetDirectoryName(resources.TrimEnd(Path.DirectorySeparatorChar));
-        resources = Path.Combine(resources, "058_BRINETROInteropDemoConnector", "Resources");
+        resources = Path.Combine(resources, "BRINETRO.Interop.DemoConnector", "Resources");
         using (var acte = new MemoryStream())
         using (var document = new MemoryStream())
         {
