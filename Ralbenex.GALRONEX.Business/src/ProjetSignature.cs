@@ -779,7 +779,7 @@ namespace Ralbenex.GALRONEX.Business
                                                                            moveActeViewmodel.IsCloture);
         }
 
-#if DOUBLON // kept copy in ProjetSignature.5.cs (it opens the dossier; this one calls a missing OSFModel.OuvrirDossierAsync)
+#if DOUBLON // kept copy in ProjetSignature.OuvertureDossier.cs (it opens the dossier; this one calls a missing OSFModel.OuvrirDossierAsync)
         /// <summary>
         /// Passer par Task, pour la classe basée sur View, plutôt que de passer un viewmodel ou une vue
         /// </summary>
@@ -860,7 +860,7 @@ namespace Ralbenex.GALRONEX.Business
         }
 #endif
 
-#if DOUBLON // kept copy in ProjetSignature.xaml.cs: it posts to the LRA and works before OSFModel is set (ProjetSignature.5.cs calls it while opening)
+#if DOUBLON // kept copy in ProjetSignature.xaml.cs: it posts to the LRA and works before OSFModel is set (ProjetSignature.OuvertureDossier.cs calls it while opening)
         public async Task NotifierEvenementSimple(Evenements evenement, string baseAddressLRA = null)
         {
             if (baseAddressLRA == null)

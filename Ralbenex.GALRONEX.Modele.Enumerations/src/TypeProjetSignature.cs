@@ -126,7 +126,7 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
         DepotEnMinutier = 20,
         // Used by the business core (001).
         MentionASigner = MentionPosterieureASigner,
-        CopiesSimplesPapier = CopieSimple, // the same projects as 001's ProjetSignature.7 names them
+        CopiesSimplesPapier = CopieSimple, // the same projects as 001's ProjetSignature.EnvoiCopiesEtSignature.cs names them
         [System.Runtime.Serialization.EnumMemberAttribute()] CopiesSimplesElectroniques = 22,
         CopiesAuthentiquesPapier = CopieAuthentiquePapier,
         CopiesExecutoiresPapier = CopieExecutoirePapier,

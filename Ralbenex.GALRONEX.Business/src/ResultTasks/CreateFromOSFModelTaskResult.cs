@@ -21,7 +21,7 @@ namespace Ralbenex.GALRONEX.Business.ResultTasks
         }
     }
 
-    /// <summary>The outcome of a step of the remote signing session (ProjetSignature.3.cs): success or the error's message.</summary>
+    /// <summary>The outcome of a step of the remote signing session (ProjetSignature.SeancesEtNotes.cs): success or the error's message.</summary>
     public class ResponseBase
     {
         public bool Success { get; set; }

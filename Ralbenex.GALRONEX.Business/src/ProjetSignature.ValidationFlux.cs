@@ -132,7 +132,7 @@ namespace Ralbenex.GALRONEX.Business
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
 
-#if DOUBLON // kept copy: ProjetSignature.9.cs GetCopieSimpleIntegrale (this one needs GetCopieSimpleIntegraleRequestViewModel(byte[]...)/OnServiceAsyncRequestView, absent)
+#if DOUBLON // kept copy: ProjetSignature.ValidationEtDepot.cs GetCopieSimpleIntegrale (this one needs GetCopieSimpleIntegraleRequestViewModel(byte[]...)/OnServiceAsyncRequestView, absent)
 		public async Task GetCopieSimpleIntegraleAsync(ProgressionViewModel progression, GetCopieSimpleIntegraleViewModel viewModel)
 		{
 			try
@@ -431,7 +431,7 @@ namespace Ralbenex.GALRONEX.Business
 		}
 
 #endif
-#if DOUBLON // kept copy: ProjetSignature.10.cs ValiderMentionASigner
+#if DOUBLON // kept copy: ProjetSignature.ValidationEtArchives.cs ValiderMentionASigner
 		/// <summary>
 		/// Same sequence as the note confirmation. A technical server incident is reported as
 		/// IncidentTechniqueServeurException rather than ExceptionTechniqueSigner.
@@ -523,7 +523,7 @@ namespace Ralbenex.GALRONEX.Business
 
 		#region Acte
 
-#if DOUBLON // kept copy: ProjetSignature.10.cs ValiderActeASigner
+#if DOUBLON // kept copy: ProjetSignature.ValidationEtArchives.cs ValiderActeASigner
 		public void ValideActeASignerFromLRA(ProgressionViewModel progression, ValiderActeASignerViewModel model)
 		{
 			// Runs on a separate task, so the caller returns before the download completes.
@@ -898,7 +898,7 @@ namespace Ralbenex.GALRONEX.Business
 			return osfError;
 		}
 
-#if DOUBLON // kept copy: ProjetSignature.10.cs
+#if DOUBLON // kept copy: ProjetSignature.ValidationEtArchives.cs
 		/// <summary>
 		/// Only two errors are returned: low bandwidth for an acte à signer, and a technical
 		/// incident on the sealing server. Every other outcome, including any exception, returns
@@ -1052,7 +1052,7 @@ namespace Ralbenex.GALRONEX.Business
 		#endregion
 
 		#region Download Preuve / Copie etc...
-#if DOUBLON // kept copies: ProjetSignature.10.cs GetPreuveDepotActe/Note/MentionAsync, GetAttestationSignatureActeAsync; .11 GetAttestationSignatureNoteAsync
+#if DOUBLON // kept copies: ProjetSignature.ValidationEtArchives.cs GetPreuveDepotActe/Note/MentionAsync, GetAttestationSignatureActeAsync; ProjetSignature.NotesEtAnnuaire.cs GetAttestationSignatureNoteAsync
 		/// <summary>
 		/// Runs on the thread pool. Response errors and technical incidents are rethrown unchanged,
 		/// and a size error gets a fixed message. Anything else is wrapped in

@@ -567,7 +567,7 @@ namespace Ralbenex.GALRONEX.Business {
 			}
 		}
 
-#if DOUBLON // kept copies: ProjetSignature.8.cs PreparerEtDeposerNote/Mention (they deposit with DeposerNoteRequestViewModel/DeposerMentionEtNotifierLra; the job's PreparerEtDeposerNoteOuMentionAsync is there)
+#if DOUBLON // kept copies: ProjetSignature.SignatureEtDepotNotes.cs PreparerEtDeposerNote/Mention (they deposit with DeposerNoteRequestViewModel/DeposerMentionEtNotifierLra; the job's PreparerEtDeposerNoteOuMentionAsync is there)
 		public async Task PreparerEtDeposerNote(ProgressionViewModel progression)
 		{
 			progression?.Notify("Préparation et dépôt de la note d'information...");

@@ -124,7 +124,7 @@ namespace Ralbenex.GALRONEX.Business
         }
 
 
-#if DOUBLON // kept copy: ProjetSignature.6.cs SendDossierMicenASignerToLRA (posts the dossier's envelope to the LRA)
+#if DOUBLON // kept copy: ProjetSignature.FermetureEtCopies.cs SendDossierMicenASignerToLRA (posts the dossier's envelope to the LRA)
         /// <summary>
         /// The signature-frame errors are shown first but never stop the send. Then the deed is
         /// sent, followed by each optional set, and each set only when it is not empty. The same
@@ -240,7 +240,7 @@ namespace Ralbenex.GALRONEX.Business
         #endregion Private
 
         #region Copie simple
-#if DOUBLON // kept copies: ProjetSignature.6.cs GenererCopieSimpleIntegrale/GenererCopieSimple (they build the copy with CopiesBuilder; these only send measures)
+#if DOUBLON // kept copies: ProjetSignature.FermetureEtCopies.cs GenererCopieSimpleIntegrale/GenererCopieSimple (they build the copy with CopiesBuilder; these only send measures)
 
         /// <summary>
         /// The rights check comes first. On refusal, an error is returned before any measure or
@@ -426,7 +426,7 @@ namespace Ralbenex.GALRONEX.Business
                 return OSFErreurArgs.OSFError(ChronoOffice, ChronoMicen, Evenements.SendCopieSimpleAuthentiquePapier, Erreurs.ERREUR_INCONNUE_406, string.Empty, true, exception);
             }
         }
-#if DOUBLON // kept copy: ProjetSignature.7.cs SendCopieSimple (posts the prepared copy that .6's GenererCopieSimple builds)
+#if DOUBLON // kept copy: ProjetSignature.EnvoiCopiesEtSignature.cs SendCopieSimple (posts the prepared copy that ProjetSignature.FermetureEtCopies.cs's GenererCopieSimple builds)
 
         /// <summary>
         /// An LRA error is rewrapped as ERREUR_INCONNUE_407 and keeps its description. Exceptions
@@ -923,7 +923,7 @@ namespace Ralbenex.GALRONEX.Business
         #endregion
         #endregion
 
-#if HORS_BUILD // no caller in the build (LancerSignature in .7 makes the checks); it needs the signer-control service (SignatureManager, KeyNumeroCle, RecueilsModel, PartieTemoin.DonneesSignataire), absent from the first commit
+#if HORS_BUILD // no caller in the build (LancerSignature in ProjetSignature.EnvoiCopiesEtSignature.cs makes the checks); it needs the signer-control service (SignatureManager, KeyNumeroCle, RecueilsModel, PartieTemoin.DonneesSignataire), absent from the first commit
         /// <summary>
         /// Checks in a fixed order and returns the first failure. First the key expected for this
         /// recueil and party, even in demo mode. Then the LRA subscription, skipped in demo. Then

@@ -72,7 +72,7 @@ namespace Ralbenex.GALRONEX.Business
                 await controller.Execute();
         }
         
-#if DOUBLON // kept copy: ProjetSignature.11.cs
+#if DOUBLON // kept copy: ProjetSignature.NotesEtAnnuaire.cs
         public async Task InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceViewModel viewModel)
         {
             using (var controller = new InitialiserSeanceADistanceController(this, viewModel))

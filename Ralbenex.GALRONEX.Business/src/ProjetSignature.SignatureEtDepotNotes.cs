@@ -239,7 +239,7 @@ namespace Ralbenex.GALRONEX.Business
         }
 
 
-#if DOUBLON // kept copies: ProjetSignature.3.cs LireMetadonneesSeanceSignatureADistance, GetEtatSeanceADistance, TerminerOuvrirDossierActeADistance, RecupererSeanceSignatureNotaireInstrumentaireActeADistance (public, used by the controllers and 012)
+#if DOUBLON // kept copies: ProjetSignature.SeancesEtNotes.cs LireMetadonneesSeanceSignatureADistance, GetEtatSeanceADistance, TerminerOuvrirDossierActeADistance, RecupererSeanceSignatureNotaireInstrumentaireActeADistance (public, used by the controllers and 012)
         private async Task<bool> LireMetadonneesSeanceSignatureADistance()
         {
             // 1. Récupérer l'état de la séance de signature à distance

@@ -425,7 +425,7 @@ namespace Ralbenex.GALRONEX.Business
         }
         #endregion
 
-#if DOUBLON // kept copy: ProjetSignature_Part3.cs (its view model has SeanceId/Etat)
+#if DOUBLON // kept copy: ProjetSignature.Controllers.cs (its view model has SeanceId/Etat)
         #region Méthodes - GetEtatSeanceADistance
 
         public async Task GetEtatSeanceADistanceAsync(GetEtatSeanceADistanceViewModel viewModel)
