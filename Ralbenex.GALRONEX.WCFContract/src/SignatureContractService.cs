@@ -125,7 +125,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Validation.cs is kept
         public async Task<FermerDossierContractReponse> FermerDossierAsync(FermerDossierContractParameter  parameter)
         {
             var reponse = new FermerDossierContractReponse();
@@ -178,7 +178,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             }
             return reponse;
         }
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Validation.cs is kept
         /// <summary>
         /// This operation and the ones that follow always reply with an error whatever the input,
         /// even a null parameter. Callers must read the error flag rather than expect a fault.
@@ -190,7 +190,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return response;
         }
 #endif
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Validation.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
             var response = new ValiderMentionASignerContractReponse();
@@ -199,7 +199,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Validation.cs is kept
         public async Task<ValiderNoteASignerContractReponse> ValiderNoteASignerAsync(OuvrirDossierContractParameter parameter)
         {
             var response = new ValiderNoteASignerContractReponse();
@@ -208,7 +208,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Validation.cs is kept
         /// <summary>
         /// The comments above send callers to GetChronoMicen for the returned chrono, but this
         /// operation always answers with an error.
@@ -225,7 +225,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         #region Actions Module Notaire
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<AnnulerSignatureNotaireContractReponse> AnnulerSignatureNotaireAsync(AnnulerSignatureNotaireContractParameter parameter)
         {
             var reponse = new AnnulerSignatureNotaireContractReponse();
@@ -234,7 +234,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
         {
             var reponse = new SearchActeContractReponse();
@@ -248,7 +248,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         #region Impression Preuve de dépôt
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
         {
             var reponse = new GetPreuveDepotActeContractReponse();
@@ -257,7 +257,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
         {
             var reponse = new GetAttestationSignatureActeContractReponse();
@@ -267,7 +267,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 #endif
         #endregion Impression Preuve de dépôt
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
         {
             var reponse = new GetAnnuaireOfficesContractReponse();
@@ -276,7 +276,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<SelectMembreOfficeContractReponse> SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
         {
             var reponse = new SelectMembreOfficeContractReponse();
@@ -285,7 +285,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<MoveActeContractReponse> MoveActeAsync(MoveActeContractParameter parameter)
         {
             var reponse = new MoveActeContractReponse();
@@ -294,7 +294,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
         {
             var reponse = new ListeSeancesSignatureADistanceContractReponse();
@@ -303,7 +303,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         }
 #endif
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)
         {
             var reponse = new InitialiserSeanceADistanceContractReponse();
@@ -315,7 +315,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         #region Gestion de la notation
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         public async Task<GetListeNotesContractReponse> GetListeNotesAsync(GetListeNotesContractParameter parameter)
         {
             var reponse = new GetListeNotesContractReponse();

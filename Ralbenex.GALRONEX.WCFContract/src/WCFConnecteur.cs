@@ -89,7 +89,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         /// </summary>
         public PingContractReponse Ping(PingContractParameter parameter) => Task.Run(() => PingAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ConfigurationEtRecherche.cs is kept
         public async Task<OuvrirConfigurationOSFContractReponse> OuvrirConfigurationOSFAsync(OuvrirConfigurationOSFContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirConfigurationOSFContractParameter, OuvrirConfigurationOSFContractReponse>(this, parameter);
@@ -104,7 +104,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         /// </summary>
         public FermerDossierContractReponse FermerDossier(FermerDossierContractParameter parameter) => Task.Run(() => FermerDossierAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ConfigurationEtRecherche.cs is kept
         public async Task<GetAnnuaireOfficesContractReponse> GetAnnuaireOfficesAsync(GetAnnuaireOfficesContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAnnuaireOfficesContractParameter, GetAnnuaireOfficesContractReponse>(this, parameter);
@@ -113,7 +113,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public GetAnnuaireOfficesContractReponse GetAnnuaireOffices(GetAnnuaireOfficesContractParameter parameter) => Task.Run(() => GetAnnuaireOfficesAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ConfigurationEtRecherche.cs is kept
         public async Task<GetAttestationSignatureActeContractReponse> GetAttestationSignatureActeAsync(GetAttestationSignatureActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAttestationSignatureActeContractParameter, GetAttestationSignatureActeContractReponse>(this, parameter);
@@ -122,7 +122,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public GetAttestationSignatureActeContractReponse GetAttestationSignatureActe(GetAttestationSignatureActeContractParameter parameter) => Task.Run(() => GetAttestationSignatureActeAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ConfigurationEtRecherche.cs is kept
         public async Task<GetChronoMicenContractReponse> GetChronoMicenAsync(GetChronoMicenContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetChronoMicenContractParameter, GetChronoMicenContractReponse>(this, parameter);
@@ -131,7 +131,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public GetChronoMicenContractReponse GetChronoMicen(GetChronoMicenContractParameter parameter) => Task.Run(() => GetChronoMicenAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.3.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ConfigurationEtRecherche.cs is kept
         public async Task<SearchActeContractReponse> SearchActeAsync(SearchActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<SearchActeContractParameter, SearchActeContractReponse>(this, parameter);
@@ -140,7 +140,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public SearchActeContractReponse SearchActe(SearchActeContractParameter parameter) => Task.Run(() => SearchActeAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ActesEtSeances.cs is kept
         /// <summary>
         /// Sends an OuvrirDossierContractParameter, like OuvrirDossierAsync and the Valider*
         /// operations. CallMethod is passed this, so the operation it targets follows from the
@@ -156,7 +156,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public ContractReponseBase GetCopieSimpleIntegrale(OuvrirDossierContractParameter parameter) => Task.Run(() => GetCopieSimpleIntegraleAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ActesEtSeances.cs is kept
         public async Task<GetPreuveDepotActeContractReponse> GetPreuveDepotActeAsync(GetPreuveDepotActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetPreuveDepotActeContractParameter, GetPreuveDepotActeContractReponse>(this, parameter);
@@ -165,7 +165,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public GetPreuveDepotActeContractReponse GetPreuveDepotActe(GetPreuveDepotActeContractParameter parameter) => Task.Run(() => GetPreuveDepotActeAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ActesEtSeances.cs is kept
         public async Task<InitialiserSeanceADistanceContractReponse> InitialiserSeanceADistanceAsync(InitialiserSeanceADistanceContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<InitialiserSeanceADistanceContractParameter, InitialiserSeanceADistanceContractReponse>(this, parameter);
@@ -174,7 +174,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public InitialiserSeanceADistanceContractReponse InitialiserSeanceADistance(InitialiserSeanceADistanceContractParameter parameter) => Task.Run(() => InitialiserSeanceADistanceAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ActesEtSeances.cs is kept
         public async Task<ListeSeancesSignatureADistanceContractReponse> ListeSeancesSignatureADistanceAsync(ListeSeancesSignatureADistanceContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<ListeSeancesSignatureADistanceContractParameter, ListeSeancesSignatureADistanceContractReponse>(this, parameter);
@@ -184,7 +184,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         public ListeSeancesSignatureADistanceContractReponse ListeSeancesSignatureADistance(ListeSeancesSignatureADistanceContractParameter parameter) => Task.Run(() => ListeSeancesSignatureADistanceAsync(parameter)).Result;
 
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.ActesEtSeances.cs is kept
         public async Task<MoveActeContractReponse> MoveActeAsync(MoveActeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<MoveActeContractParameter, MoveActeContractReponse>(this, parameter);
@@ -193,7 +193,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public MoveActeContractReponse MoveActe(MoveActeContractParameter parameter) => Task.Run(() => MoveActeAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.OuvertureEtValidation.cs is kept
         public async Task<ContractReponseBase> OuvrirDossierAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ContractReponseBase>(this, parameter);
@@ -203,7 +203,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         public ContractReponseBase OuvrirDossier(OuvrirDossierContractParameter parameter) => Task.Run(() => OuvrirDossierAsync(parameter)).Result;
 
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.OuvertureEtValidation.cs is kept
         public async Task<SelectMembreOfficeContractReponse> SelectMembreOfficeAsync(SelectMembreOfficeContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<SelectMembreOfficeContractParameter, SelectMembreOfficeContractReponse>(this, parameter);
@@ -213,7 +213,7 @@ namespace Ralbenex.GALRONEX.WCFContract
         public SelectMembreOfficeContractReponse SelectMembreOffice(SelectMembreOfficeContractParameter parameter) => Task.Run(() => SelectMembreOfficeAsync(parameter)).Result;
 
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.OuvertureEtValidation.cs is kept
         /// <summary>
         /// The Valider* operations all take an OuvrirDossierContractParameter and differ only by
         /// member name and reply type. Renaming one of these methods changes which operation is
@@ -227,7 +227,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public ValiderActeASignerContractReponse ValiderActeASigner(OuvrirDossierContractParameter parameter) => Task.Run(() => ValiderActeASignerAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.OuvertureEtValidation.cs is kept
         public async Task<ValiderMentionASignerContractReponse> ValiderMentionASignerAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderMentionASignerContractReponse>(this, parameter);
@@ -236,7 +236,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public ValiderMentionASignerContractReponse ValiderMentionASigner(OuvrirDossierContractParameter parameter) => Task.Run(() => ValiderMentionASignerAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.OuvertureEtValidation.cs is kept
         public async Task<ValiderCopieExecutoireContractReponse> ValiderCopieExecutoireAsync(OuvrirDossierContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<OuvrirDossierContractParameter, ValiderCopieExecutoireContractReponse>(this, parameter);
@@ -278,7 +278,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
         public GetAttestationSignatureNoteContractReponse GetAttestationSignatureNote(GetAttestationSignatureNoteContractParameter parameter) => Task.Run(() => GetAttestationSignatureNoteAsync(parameter)).Result;
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.PreuvesEtSeances.cs is kept
         public async Task<GetAttestationSignatureMentionContractReponse> GetAttestationSignatureMentionAsync(GetAttestationSignatureMentionContractParameter parameter)
         {
             return await HttpPostJson.CallMethod<GetAttestationSignatureMentionContractParameter, GetAttestationSignatureMentionContractReponse>(this, parameter);

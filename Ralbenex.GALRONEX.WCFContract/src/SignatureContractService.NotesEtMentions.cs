@@ -261,7 +261,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         public async Task<DemarrerSeanceADistanceContractReponse> DemarrerSeanceADistance(
             DemarrerSeanceADistanceContractParameter parameter)
         {

@@ -11,7 +11,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 {
 	public partial class WCFConnecteur : ISignatureContract
 	{
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.PreuvesEtSeances.cs is kept
 		/// <summary>
 		/// Every operation in this class follows the same pattern: build an empty response first,
 		/// send the call over the configured channel, and return the response. Failures are written
@@ -75,7 +75,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return Task.Run(() => GetPreuveDepotNoteAsync(parameter)).Result;
 		}
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.PreuvesEtSeances.cs is kept
 		/// <summary>
 		/// Same pattern as GetPreuveDepotNoteAsync, for mention deposit proofs.
 		/// </summary>
@@ -117,7 +117,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 
 
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.PreuvesEtSeances.cs is kept
 		/// <summary>
 		/// Same pattern, for reading the state of a remote session.
 		/// </summary>
@@ -158,7 +158,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return Task.Run(() => GetEtatSeanceADistanceAsync(parameter)).Result;
 		}
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.PreuvesEtSeances.cs is kept
 		/// <summary>
 		/// Same pattern. One call both chooses the session and signs, so a caught failure does not
 		/// show which of the two steps the service completed.
@@ -453,7 +453,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return Task.Run(() => AnticiperTelechargementMinuteAsync(parameter)).Result;
 		}
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.SeancesADistance.cs is kept
 		/// <summary>
 		/// Same pattern, for starting a remote session.
 		/// </summary>
@@ -494,7 +494,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return Task.Run(() => DemarrerSeanceADistanceAsync(parameter)).Result;
 		}
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.SeancesADistance.cs is kept
 		/// <summary>
 		/// Same pattern, for deleting a remote session.
 		/// </summary>
@@ -535,7 +535,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return Task.Run(() => SupprimerSeanceADistanceAsync(parameter)).Result;
 		}
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.SeancesADistance.cs is kept
 		/// <summary>
 		/// Same pattern, for suspending a remote session.
 		/// </summary>
@@ -576,7 +576,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			return Task.Run(() => SuspendreSeanceADistanceAsync(parameter)).Result;
 		}
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.8.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.SeancesADistance.cs is kept
 		/// <summary>
 		/// Same pattern, for reactivating a suspended remote session.
 		/// </summary>

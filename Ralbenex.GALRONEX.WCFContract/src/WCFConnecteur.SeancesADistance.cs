@@ -192,7 +192,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.2.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in WCFConnecteur.Synchrone.cs is kept
         public async Task<NotifierModificationActeASignerContractReponse> NotifierModificationActeASignerAsync(NotifierModificationActeASignerContractParameter parameter)
         {
             NotifierModificationActeASignerContractReponse result = new NotifierModificationActeASignerContractReponse(parameter.ChronoOffice, parameter.SeanceId);

@@ -10,7 +10,7 @@ namespace Ralbenex.GALRONEX.WCFContract
     {
         #region ISignatureContract Members
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         /// <summary>
         /// Runs the copy-of-note lookup for the given minute storage place and document number. A
         /// null parameter never throws and never gives a faulted task: the caller always gets a
@@ -52,7 +52,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetCopieNoteAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         /// <summary>
         /// Same flow as GetCopieNoteAsync. The document is located by minute storage place, office
         /// number and Micen number instead of by a single document number.
@@ -86,7 +86,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetAttestationSignatureNoteAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         /// <summary>
         /// Looks up the signature attestation of a mention by minute storage place and document
         /// number. A null result leaves the response without success.
@@ -116,7 +116,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetAttestationSignatureMentionAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         /// <summary>
         /// Looks up the deposit proof of a note. It uses the office and Micen numbers, like
         /// GetAttestationSignatureNoteAsync.
@@ -148,7 +148,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetPreuveDepotNoteAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         /// <summary>
         /// Looks up the deposit proof of a mention by storage place and document number.
         /// </summary>
@@ -177,7 +177,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetPreuveDepotMentionAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.5.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.NotesEtMentions.cs is kept
         /// <summary>
         /// Reads the state of a remote session identified by office number, Micen number and
         /// session identifier.
@@ -204,7 +204,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetEtatSeanceADistanceAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Starts a remote signing session for one deed. It returns the identifier of the
         /// associated session.
@@ -244,7 +244,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.DemarrerSeanceADistanceAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Deletes a remote session. The operation returns no data, so the callback takes no
         /// argument and only marks success.
@@ -269,7 +269,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.SupprimerSeanceADistanceAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Suspends a remote session. The lists of authorised persons and refused undersigners are
         /// passed through along with the session identifiers.
@@ -294,7 +294,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.SuspendreSeanceADistanceAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Reactivates a suspended remote session. Like the deletion, it reports success only.
         /// </summary>
@@ -318,7 +318,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.ReactiverSeanceADistanceAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Chooses a remote session and signs in it. All signing configuration arrives in the
         /// parameter: keys, certificate usage, signature zones, timestamping, proxy, secret scopes
@@ -402,7 +402,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.ChoisirSeanceEtSignerADistanceAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Updates the rights of the session's participants from the refused undersigners and
         /// authorised persons. The result is ignored and only success is reported.
@@ -436,7 +436,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.AdministrerDroitsMicenAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.6.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.SeancesADistance.cs is kept
         /// <summary>
         /// Gets the connected Real key for the given user settings and public login CA.
         /// ForceRenouvellement is passed through so the view model can renew the key instead of
@@ -464,7 +464,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetCleRealConnecteeAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
         /// <summary>
         /// Reads the state of a deed. The three state readers (deed, note, mention) differ only in
         /// their view model type.
@@ -490,7 +490,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetEtatActeAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
         public System.Threading.Tasks.Task<GetEtatNoteContractReponse> GetEtatNoteAsync(GetEtatNoteContractParameter parameter)
         {
             var response = new GetEtatNoteContractReponse();
@@ -511,7 +511,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetEtatNoteAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
         public System.Threading.Tasks.Task<GetEtatMentionContractReponse> GetEtatMentionAsync(GetEtatMentionContractParameter parameter)
         {
             var response = new GetEtatMentionContractReponse();
@@ -532,7 +532,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.GetEtatMentionAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
         /// <summary>
         /// Pre-downloads a minute through the shared ProjetSignature instance and its progress
         /// reporter. Success is set in the continuation chained onto that download task, not before
@@ -593,7 +593,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return reponse;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
         /// <summary>
         /// Tells the service that a deed awaiting signature in a session has changed. The
         /// confirmation is returned only when the view model yields a result.
@@ -628,7 +628,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return this.NotifierModificationActeASignerAsync(parameter).Result;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
         /// <summary>
         /// Records the signature of a participating notary in a remote session. RefusSignature is
         /// passed through so a refusal goes through the same path as a signature.

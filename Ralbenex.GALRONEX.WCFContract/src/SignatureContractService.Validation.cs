@@ -319,7 +319,7 @@ namespace Ralbenex.GALRONEX.WCFContract
             return response;
         }
 
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.4.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Actes.cs is kept
         /// <summary>
         /// Cancels the notary's signature on the open case file; the file-number match rule is the
         /// same as for closing.

@@ -79,7 +79,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 			}
 			return reponse;
 		}
-#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.7.cs is kept
+#if DOUBLON // repeat left out of the build: the copy in SignatureContractService.Etats.cs is kept
 		/// <summary>
 		/// Returns the state of a deed as both an object and JSON, together with the state id and
 		/// version.
