@@ -16,7 +16,7 @@ namespace Ralbenex.GALRONEX.Common.Extensions
             using (var fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 byte[] bytes = new byte[ms.Length];
-                ms.Read(bytes, (int)0, (int)ms.Length);
+                ms.Read(bytes, 0, (int)ms.Length);
                 fileStream.Write(bytes, 0, bytes.Length);
                 fileStream.Close();
             }

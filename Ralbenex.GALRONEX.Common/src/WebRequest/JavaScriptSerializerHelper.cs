@@ -122,7 +122,7 @@ namespace Ralbenex.GALRONEX.Common.WebRequest
                         numReadBytes = fs.Read(buffer, 0, bufferSize);
                         if (numReadBytes > 0)
                         {
-                            outFile.Write(buffer, 0, (int)numReadBytes);
+                            outFile.Write(buffer, 0, numReadBytes);
                             Array.Clear(buffer, 0, bufferSize);
                             progression?.AddStep(numReadBytes);
                         }

@@ -69,7 +69,7 @@ namespace Ralbenex.GALRONEX.Services.DataContracts.OSF
             DigestControl = digestControl;
             // This ternary returns the argument in both branches, so it amounts to a direct
             // assignment; null stays null.
-            DateDerniereModificationActeASigner = dateDerniereModificationActeASigner == null ? (WCFDateTime)null : dateDerniereModificationActeASigner;
+            DateDerniereModificationActeASigner = dateDerniereModificationActeASigner == null ? null : dateDerniereModificationActeASigner;
             DossierMicenPrevalideSansAnnexe = dossierMicenPrevalideSansAnnexe;
         }
     }

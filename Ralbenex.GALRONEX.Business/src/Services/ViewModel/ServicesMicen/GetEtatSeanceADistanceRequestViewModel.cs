@@ -24,7 +24,7 @@ namespace Ralbenex.GALRONEX.Services.ViewModel.ServicesMicen
         protected override ParameterResponse Envoyer(MinutierContext contexte)
         {
             var reponse = new GetEtatSeanceSignatureResponse(Refs.GetEtatSeanceADistance.ReponseService.Envoyer(contexte, _requete));
-            EtatSeance = reponse.HasErreur ? (EtatSeanceSignatureADistance?)null : reponse.EtatSeance;
+            EtatSeance = reponse.HasErreur ? null : reponse.EtatSeance;
             return reponse;
         }
     }
