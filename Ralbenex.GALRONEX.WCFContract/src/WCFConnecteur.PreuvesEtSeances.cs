@@ -43,8 +43,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						// The client is created per call with its default configuration and is
 						// closed, or aborted if faulted, once the call completes.
 						var client = new SignatureContractClient();
-						var wcfResult = await AppelerPuisFermer(client, () => client.GetAttestationSignatureMentionAsync(parameter));
-						return wcfResult;
+						return await AppelerPuisFermer(client, () => client.GetAttestationSignatureMentionAsync(parameter));
 				}
 			}
 			catch (Exception ex)
@@ -70,8 +69,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetPreuveDepotNoteContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await AppelerPuisFermer(client, () => client.GetPreuveDepotNoteAsync(parameter));
-						return wcfResult;
+						return await AppelerPuisFermer(client, () => client.GetPreuveDepotNoteAsync(parameter));
 				}
 			}
 			catch (Exception ex)
@@ -95,8 +93,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetPreuveDepotMentionContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await AppelerPuisFermer(client, () => client.GetPreuveDepotMentionAsync(parameter));
-						return wcfResult;
+						return await AppelerPuisFermer(client, () => client.GetPreuveDepotMentionAsync(parameter));
 				}
 			}
 			catch (Exception ex)
@@ -120,8 +117,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<GetEtatSeanceADistanceContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await AppelerPuisFermer(client, () => client.GetEtatSeanceADistanceAsync(parameter));
-						return wcfResult;
+						return await AppelerPuisFermer(client, () => client.GetEtatSeanceADistanceAsync(parameter));
 				}
 			}
 			catch(Exception ex)
@@ -149,8 +145,7 @@ namespace Ralbenex.GALRONEX.WCFContract
 						return JsonConvert.DeserializeObject<ChoisirSeanceEtSignerADistanceContractReponse>(stringResult.StringValue);
 					case CommunicationTechnology.SOAP:
 						var client = new SignatureContractClient();
-						var wcfResult = await AppelerPuisFermer(client, () => client.ChoisirSeanceEtSignerADistanceAsync(parameter));
-						return wcfResult;
+						return await AppelerPuisFermer(client, () => client.ChoisirSeanceEtSignerADistanceAsync(parameter));
 				}
 			}
 			catch (Exception ex)

@@ -95,13 +95,11 @@ namespace Ralbenex.GALRONEX.Business.ViewModel
 				// sessions hosted by the current office are kept.
 				if (IsFiltreNotaireParticipant)
 				{
-					var liste = SeancesSignatureADistance?.Liste?.Where(s => s.Etat == FiltreEtatSeance && s.CrpcenOfficeInstrumentaire != CurrentCrpcen)?.ToList();
-					return liste;
+					return SeancesSignatureADistance?.Liste?.Where(s => s.Etat == FiltreEtatSeance && s.CrpcenOfficeInstrumentaire != CurrentCrpcen)?.ToList();
 				}
 				else
 				{
-					var liste = SeancesSignatureADistance?.Liste?.Where(s => s.Etat == FiltreEtatSeance && s.CrpcenOfficeInstrumentaire == CurrentCrpcen)?.ToList();
-					return liste;
+					return SeancesSignatureADistance?.Liste?.Where(s => s.Etat == FiltreEtatSeance && s.CrpcenOfficeInstrumentaire == CurrentCrpcen)?.ToList();
 				}
 			}
 		}

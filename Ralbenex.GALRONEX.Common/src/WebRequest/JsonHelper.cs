@@ -34,8 +34,7 @@ namespace Ralbenex.GALRONEX.Common.WebRequest
             using (StreamReader sr = File.OpenText(filePath))
             {
                 JsonSerializer oJsonSerializer = new JsonSerializer();
-                var oRetour = (T) oJsonSerializer.Deserialize(sr, typeof(T));
-                return oRetour;
+                return (T) oJsonSerializer.Deserialize(sr, typeof(T));
             }
         }
 

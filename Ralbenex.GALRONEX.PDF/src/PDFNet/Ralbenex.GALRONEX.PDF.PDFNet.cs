@@ -1021,8 +1021,7 @@ namespace Ralbenex.GALRONEX.PDF.PDFNet
             if (logiciel.LRA == LRA.Genapi)
             {
                 texte = ReplaceNbPagesEtDestinataire(logiciel, texte, nbPages, null);
-                string newPdf = FillMentionCopieExecutoireOuConformite(workingFolder, mentionConformitePath, texte);
-                return newPdf;
+                return FillMentionCopieExecutoireOuConformite(workingFolder, mentionConformitePath, texte);
             }
             List<string> lignes = new List<string> { string.Format("Collationnée, délivrée et certifiée conforme à la minute par le Notaire soussigné établie sur {0} pages, sans renvoi ni mot nul.", nbPages) };
             return AjouterDernieresLignesWithCrlfAuto(workingFolder, mentionConformitePath, lignes);
@@ -1407,8 +1406,7 @@ namespace Ralbenex.GALRONEX.PDF.PDFNet
         internal static Font CreatePDFNetFont(PDFDoc pdfDoc, string policeName)
         {
             System.Drawing.Font systemFont = new System.Drawing.Font(policeName, 1f);
-            Font pdfFont = Font.CreateTrueTypeFont(pdfDoc.GetSDFDoc(), systemFont, true, true);
-            return pdfFont;
+            return Font.CreateTrueTypeFont(pdfDoc.GetSDFDoc(), systemFont, true, true);
         }
 
         internal static Font CreatePDFNetFontScript(PDFDoc pdfDoc)

@@ -120,8 +120,7 @@ namespace Ralbenex.GALRONEX.PDF.RecueilsModel
                 else
                     sb.Append(", " + r.CrpcenRecueil);
             }
-            string result = sb == null ? string.Empty : sb.ToString();
-            return result;
+            return sb == null ? string.Empty : sb.ToString();
         }
 
         public bool Complets()
