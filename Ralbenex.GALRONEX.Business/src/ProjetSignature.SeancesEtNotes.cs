@@ -198,14 +198,14 @@ namespace Ralbenex.GALRONEX.Business {
 			// first non-null error, and null means both steps succeeded. Participating notaries
 			// are loaded only after the Micen dossier has loaded without error.
 			return await Task<OSFErreurArgs>.Factory.StartNew(() => {
-				var result1 = OSFModelExtensionSchemaV4.ChargerDossierMicen(OSFModel, progression);
-				if(result1 != null) {
-					return result1;
+				var erreurDossierMicen = OSFModelExtensionSchemaV4.ChargerDossierMicen(OSFModel, progression);
+				if(erreurDossierMicen != null) {
+					return erreurDossierMicen;
 				}
 				#region Notaires participants
-				var result3 = OSFModelExtensionSchemaV4.ChargerNotaireParticipant(OSFModel, progression);
-				if(result3 != null) {
-					return result3;
+				var erreurNotaireParticipant = OSFModelExtensionSchemaV4.ChargerNotaireParticipant(OSFModel, progression);
+				if(erreurNotaireParticipant != null) {
+					return erreurNotaireParticipant;
 				}
 				#endregion
 				return null;

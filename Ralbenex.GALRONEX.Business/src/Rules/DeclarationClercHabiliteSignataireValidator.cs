@@ -56,14 +56,14 @@ namespace Ralbenex.GALRONEX.Business.Rules
 
                 // Rights are looked up for the clerk of the first collection that has a clerk.
                 var clerc = _recueils?.FirstOrDefault(x => x.ClercRecueilExist)?.ClercRecueil;
-                var r = Autorisation.DroitsMicen.Instance.GetAutorisations(clerc.Identifiant, _logiciel, _environnement, _dateDerniereMAJDroitsMicen, Preferences.Preferences.Instance.CurrentMonitor);
-                if (r != null)
+                var droits = Autorisation.DroitsMicen.Instance.GetAutorisations(clerc.Identifiant, _logiciel, _environnement, _dateDerniereMAJDroitsMicen, Preferences.Preferences.Instance.CurrentMonitor);
+                if (droits != null)
                 {
                     // Archives storage needs the archive right, and Coffre storage needs the
                     // coffre right. A null rights result or any other location falls through to
                     // the refusal.
-                    if ((_lieuStockage == LieuStockage.Archives && r.DroitRecueilSignaturesArchive) || 
-                        (_lieuStockage == LieuStockage.Coffre && r.DroitRecueilSignaturesCoffre))
+                    if ((_lieuStockage == LieuStockage.Archives && droits.DroitRecueilSignaturesArchive) || 
+                        (_lieuStockage == LieuStockage.Coffre && droits.DroitRecueilSignaturesCoffre))
                     {
                         return ValidationResult.IsValid;
                     }

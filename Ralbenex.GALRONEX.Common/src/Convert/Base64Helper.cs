@@ -399,8 +399,8 @@ public static class Base64Helper
 
             try
             {
-                var l = new Base64Encoder();
-                l.EncodeToFile(inPath, outPath, progression);
+                var encoder = new Base64Encoder();
+                encoder.EncodeToFile(inPath, outPath, progression);
             }
             catch (Exception e)
             {
@@ -414,8 +414,8 @@ public static class Base64Helper
             {
                 if (string.IsNullOrEmpty(inPath) || string.IsNullOrEmpty(outPath)) throw new ApplicationException("Paramètres incorrects : Inpath=" + inPath + " outPath=" + outPath);
 
-                var l = new Base64Encoder();
-                l.DecodeFromFile(inPath, outPath);
+                var encoder = new Base64Encoder();
+                encoder.DecodeFromFile(inPath, outPath);
             }
             catch (Exception e)
             {
@@ -429,8 +429,8 @@ public static class Base64Helper
             if (string.IsNullOrEmpty(filePath)) return string.Empty;
             try
             {
-                var l = new Base64Encoder();
-                return l.Encode(filePath);
+                var encoder = new Base64Encoder();
+                return encoder.Encode(filePath);
             }
             catch (Exception e)
             {
@@ -446,8 +446,8 @@ public static class Base64Helper
            if (stream == null) return null;
             try
             {
-                var l = new Base64Encoder();
-                return l.Encode(stream);
+                var encoder = new Base64Encoder();
+                return encoder.Encode(stream);
             }
             catch (Exception e)
             {
