@@ -98,7 +98,7 @@ namespace Ralbenex.GALRONEX.PDF {
             if ( !isLandscape )
                 page.SetRotation( Page.Rotate.e_90 );
             // Rect takes x1, y1, x2, y2 in points, 72 per inch.
-            Rect rectBounds = new Rect( totalLeft * 72, totalBottom * 72, totalRight * 72, totalTop * 72 );
+            Rect rectBounds = new Rect( totalLeft * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT, totalBottom * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT, totalRight * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT, totalTop * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT );
 
             try {
                 _pdfdraw.SetDPI( dpiX );

@@ -302,9 +302,9 @@ namespace Ralbenex.GALRONEX.PDF.PDFNet
             double width = defaultWidth - epsilon * 2;
             // Converts a size in centimetres to points: cm × 0.393701 in/cm × 72 pt/in. For
             // example, 2 cm becomes about 56.7 pt.
-            double defaultWidthChampSignature = Ralbenex.GALRONEX.Common.MESURES.CADRE_SIGNATURE_LARGEUR_CASE_SIGNATAIRE * 0.393701 * 72;
+            double defaultWidthChampSignature = Ralbenex.GALRONEX.Common.MESURES.CADRE_SIGNATURE_LARGEUR_CASE_SIGNATAIRE * 0.393701 * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT;
             double widthChampSignature = defaultWidthChampSignature - epsilon * 2;
-            double leftMargin = Ralbenex.GALRONEX.Common.MESURES.MARGE_HYPOTHECAIRE * 0.393701 * 72;
+            double leftMargin = Ralbenex.GALRONEX.Common.MESURES.MARGE_HYPOTHECAIRE * 0.393701 * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT;
             double leftMarginEcriture = leftMargin + epsilon;
             double heightCadre = 113.385888;
 
@@ -705,14 +705,14 @@ namespace Ralbenex.GALRONEX.PDF.PDFNet
             int imageWidthPx = image.GetImageWidth();
             // Rescaling from 96 dpi to the bitmap's dpi is done before the ratios, which then use
             // those rescaled sizes.
-            emplacement.Size.Width = emplacement.Size.Width * dpix / 96;
-            emplacement.Size.Height = emplacement.Size.Height * dpiy / 96;
-            emplacement.Left = emplacement.Left * dpix / 96;
-            emplacement.Top = emplacement.Top * dpiy / 96;
+            emplacement.Size.Width = emplacement.Size.Width * dpix / Ralbenex.GALRONEX.Common.MESURES.SCREEN_DPI;
+            emplacement.Size.Height = emplacement.Size.Height * dpiy / Ralbenex.GALRONEX.Common.MESURES.SCREEN_DPI;
+            emplacement.Left = emplacement.Left * dpix / Ralbenex.GALRONEX.Common.MESURES.SCREEN_DPI;
+            emplacement.Top = emplacement.Top * dpiy / Ralbenex.GALRONEX.Common.MESURES.SCREEN_DPI;
             double largeurPx = emplacement.Size.Width;
             double hauteurPx = emplacement.Size.Height;
-            double ratioWidth = 1 / ((pageWidthCM / 21) * ((largeurPx / calibrageX / dpix) * 2.54) / largeurPx);
-            double ratioHeight = 1 / ((pageHeightCM / 29.7) * ((hauteurPx / calibrageY / dpiy) * 2.54) / hauteurPx);
+            double ratioWidth = 1 / ((pageWidthCM / 21) * ((largeurPx / calibrageX / dpix) * Ralbenex.GALRONEX.Common.MESURES.INCH) / largeurPx);
+            double ratioHeight = 1 / ((pageHeightCM / 29.7) * ((hauteurPx / calibrageY / dpiy) * Ralbenex.GALRONEX.Common.MESURES.INCH) / hauteurPx);
             double leftTmp = emplacement.Left / ratioWidth;
             double topTmp = pageHeightCM - ((emplacement.Top + imageHeightPx) / ratioHeight);
             double widthTmp = imageWidthPx / ratioWidth;
