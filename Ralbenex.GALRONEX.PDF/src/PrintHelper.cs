@@ -91,11 +91,10 @@ namespace Ralbenex.GALRONEX.PDF {
             double totalTop = ( ev.PageBounds.Top - pageMarginBoundsTop ) / 100;
             double totalBottom = ( ev.PageBounds.Bottom - pageMarginBoundsTop ) / 100;
 
-            // Pages narrower than tall receive a 90 degree rotation; the flag name reads the
-            // opposite way.
-            bool isLandscape = _pageIterator.Current().GetPageWidth() < _pageIterator.Current().GetPageHeight();
+            // Pages that are not portrait (at least as wide as tall) receive a 90 degree rotation.
+            bool isPortrait = _pageIterator.Current().GetPageWidth() < _pageIterator.Current().GetPageHeight();
             Page page = _pageIterator.Current();
-            if ( !isLandscape )
+            if ( !isPortrait )
                 page.SetRotation( Page.Rotate.e_90 );
             // Rect takes x1, y1, x2, y2 in points, 72 per inch.
             Rect rectBounds = new Rect( totalLeft * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT, totalBottom * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT, totalRight * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT, totalTop * Ralbenex.GALRONEX.Common.MESURES.PDF_UNIT );
