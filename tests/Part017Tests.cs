@@ -12,7 +12,6 @@ namespace Ralbenex.Tests
     // tests cover the logic they rest on that runs without one.
     public class Part017Tests
     {
-        // issue 44 (G)
         public class Dossier
         {
             public string Numero { get; set; }
@@ -206,7 +205,6 @@ namespace Ralbenex.Tests
             }
         }
 
-        // issue 44 (F)
         [Fact]
         public void ColorProgressBar_StepsStayWithinTheRange()
         {
