@@ -83,11 +83,11 @@ namespace Ralbenex.Common.SecuNav.WinUI
         {
           if (!String.IsNullOrEmpty(Utilisateur.Prenom) || !String.IsNullOrEmpty(Utilisateur.Nom))
           {
-            string t = Utilisateur.Prenom;
-            string t1 = Utilisateur.Nom;
+            string prenom = Utilisateur.Prenom;
+            string nom = Utilisateur.Nom;
             // For example, Prenom "Anne" and Nom "Roy" give "Anne Roy". Nom alone gives " Roy",
             // with a leading space.
-            String value = t + " " + t1;
+            String value = prenom + " " + nom;
             if (value != " ")
             {
               this.tbNomAffiché.Text = Utilisateur.Prenom + " " +

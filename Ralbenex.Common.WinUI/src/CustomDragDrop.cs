@@ -57,55 +57,55 @@ namespace Ralbenex.Common.WinUI
             Graphics graphics1 = Graphics.FromImage(bitmap1);
             Rectangle rectangle1 = new Rectangle(0, 0, size.Width, size.Height);
             baseCursor.Draw(graphics1, rectangle1);
-            Color color1 = bitmap1.GetPixel(0, 0);
-            int num3 = bitmap1.Height;
-            int num1 = 0;
-            int num4 = bitmap1.Width;
-            int num2 = 0;
+            Color backgroundColor = bitmap1.GetPixel(0, 0);
+            int top = bitmap1.Height;
+            int right = 0;
+            int left = bitmap1.Width;
+            int bottom = 0;
             // If every pixel matches the background, the bounds stay inverted (left = Width, right
             // = 0). The absolute-difference branches below still give a positive size, but the
             // crop origin is then off the image.
-            for (int num5 = 0; (num5 < (size.Height - 1)); num5 = (num5 + 1))
+            for (int y = 0; (y < (size.Height - 1)); y = (y + 1))
             {
-                for (int num6 = 0; (num6 < (size.Width - 1)); num6 = (num6 + 1))
+                for (int x = 0; (x < (size.Width - 1)); x = (x + 1))
                 {
-                    if (!bitmap1.GetPixel(num6, num5).Equals(color1))
+                    if (!bitmap1.GetPixel(x, y).Equals(backgroundColor))
                     {
-                        if ((num6 < num4))
+                        if ((x < left))
                         {
-                            num4 = num6;
+                            left = x;
                         }
-                        if ((num6 > num1))
+                        if ((x > right))
                         {
-                            num1 = num6;
+                            right = x;
                         }
-                        if ((num5 < num3))
+                        if ((y < top))
                         {
-                            num3 = num5;
+                            top = y;
                         }
-                        if ((num5 > num2))
+                        if ((y > bottom))
                         {
-                            num2 = num5;
+                            bottom = y;
                         }
                     }
                 }
             }
             // Width is right - left + 1, inclusive. For example, marks from column 3 to 10 give a
             // width of 8.
-            int num8 = ((num1 - num4) + 1);
-            if ((num4 > num1))
+            int width = ((right - left) + 1);
+            if ((left > right))
             {
-                num8 = ((num4 - num1) + 1);
+                width = ((left - right) + 1);
             }
-            int num9 = ((num2 - num3) + 1);
-            if ((num2 < num3))
+            int height = ((bottom - top) + 1);
+            if ((bottom < top))
             {
-                num9 = ((num3 - num2) + 1);
+                height = ((top - bottom) + 1);
             }
-            Rectangle rectangle2 = new Rectangle(0, 0, num8, num9);
-            Bitmap bitmap2 = new Bitmap(num8, num9);
+            Rectangle rectangle2 = new Rectangle(0, 0, width, height);
+            Bitmap bitmap2 = new Bitmap(width, height);
             Graphics graphics2 = Graphics.FromImage(bitmap2);
-            graphics2.DrawImage(bitmap1, rectangle2, num4, num3, num8, num9, System.Drawing.GraphicsUnit.Pixel);
+            graphics2.DrawImage(bitmap1, rectangle2, left, top, width, height, System.Drawing.GraphicsUnit.Pixel);
             graphics2.Dispose();
             graphics1.Dispose();
             bitmap1.Dispose();
@@ -130,11 +130,11 @@ namespace Ralbenex.Common.WinUI
             bitmap1.SetResolution(96, 96);
             // The centre point is where the arrow tip is drawn. For 80x20 text the canvas is
             // 160x52, so the tip lands at (80,26).
-            int num1 = (bitmap1.Width / 2);
-            int num2 = (bitmap1.Height / 2);
+            int centerX = (bitmap1.Width / 2);
+            int centerY = (bitmap1.Height / 2);
             Bitmap bitmap2 = this.GetCursorImage(Cursors.Arrow);
             Graphics graphics2 = Graphics.FromImage(bitmap1);
-            graphics2.DrawImageUnscaled(bitmap2, num1, num2);
+            graphics2.DrawImageUnscaled(bitmap2, centerX, centerY);
             // The 9x9 box with a plus is the copy mark. It is placed just right of the arrow,
             // aligned with the arrow's bottom edge.
             Bitmap bitmap3 = new Bitmap(9, 9);
@@ -145,7 +145,7 @@ namespace Ralbenex.Common.WinUI
             graphics3.DrawRectangle(pen1, rectangle1);
             graphics3.DrawLine(pen1, 4, 2, 4, 6);
             graphics3.DrawLine(pen1, 2, 4, 6, 4);
-            graphics2.DrawImageUnscaled(bitmap3, new Point((num1 + (bitmap2.Width + 1)), (num2 + (bitmap2.Height - 9))));
+            graphics2.DrawImageUnscaled(bitmap3, new Point((centerX + (bitmap2.Width + 1)), (centerY + (bitmap2.Height - 9))));
             // GetHicon creates an icon handle that is released when the next call to
             // DrawTextCursor replaces it.
             IntPtr hicon = bitmap1.GetHicon();
@@ -168,11 +168,11 @@ namespace Ralbenex.Common.WinUI
             graphics1.Dispose();
             image.Dispose();
             bitmap1.SetResolution(96F, 96F);
-            int num1 = (bitmap1.Width / 2);
-            int num2 = (bitmap1.Height / 2);
+            int centerX = (bitmap1.Width / 2);
+            int centerY = (bitmap1.Height / 2);
             Bitmap bitmap2 = this.GetCursorImage(Cursors.Arrow);
             Graphics graphics2 = Graphics.FromImage(bitmap1);
-            graphics2.DrawImageUnscaled(bitmap2, num1, num2);
+            graphics2.DrawImageUnscaled(bitmap2, centerX, centerY);
             IntPtr hicon = bitmap1.GetHicon();
             this.moveCursor = new System.Windows.Forms.Cursor(hicon);
             ReplaceIconHandle(ref this.moveIconHandle, hicon);
@@ -194,11 +194,11 @@ namespace Ralbenex.Common.WinUI
             graphics1.Dispose();
             image.Dispose();
             bitmap1.SetResolution(96F, 96F);
-            int num1 = (bitmap1.Width / 2);
-            int num2 = (bitmap1.Height / 2);
+            int centerX = (bitmap1.Width / 2);
+            int centerY = (bitmap1.Height / 2);
             Bitmap bitmap2 = this.GetCursorImage(Cursors.No);
             Graphics graphics2 = Graphics.FromImage(bitmap1);
-            graphics2.DrawImageUnscaled(bitmap2, num1, num2);
+            graphics2.DrawImageUnscaled(bitmap2, centerX, centerY);
             IntPtr hicon = bitmap1.GetHicon();
             this.nodropCursor = new System.Windows.Forms.Cursor(hicon);
             ReplaceIconHandle(ref this.nodropIconHandle, hicon);

@@ -100,30 +100,30 @@ namespace Ralbenex.Common.WinUI
         {
             add
             {
-                PdfPrintPageEventHandler handler2;
+                PdfPrintPageEventHandler current;
                 // Lock-free subscription. If another thread changes ap between the read and the
                 // swap, CompareExchange returns the newer value and the combine is retried.
                 PdfPrintPageEventHandler ap = this.ap;
                 do
                 {
-                    handler2 = ap;
-                    PdfPrintPageEventHandler value2 = (PdfPrintPageEventHandler)Delegate.Combine(handler2, value);
-                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, value2, handler2);
+                    current = ap;
+                    PdfPrintPageEventHandler updated = (PdfPrintPageEventHandler)Delegate.Combine(current, value);
+                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, updated, current);
                 }
-                while (ap != handler2);
+                while (ap != current);
             }
             remove
             {
-                PdfPrintPageEventHandler handler2;
+                PdfPrintPageEventHandler current;
                 // Same retry loop as add, removing the handler from whatever list is current.
                 PdfPrintPageEventHandler ap = this.ap;
                 do
                 {
-                    handler2 = ap;
-                    PdfPrintPageEventHandler handler3 = (PdfPrintPageEventHandler)Delegate.Remove(handler2, value);
-                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, handler3, handler2);
+                    current = ap;
+                    PdfPrintPageEventHandler updated = (PdfPrintPageEventHandler)Delegate.Remove(current, value);
+                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, updated, current);
                 }
-                while (ap != handler2);
+                while (ap != current);
             }
         }
         #endregion

@@ -165,13 +165,13 @@ namespace Ralbenex.Common.WinUI
       /// </summary>
       public static int CompareRang(T item1, T item2)
       {
-         long num = Convert.ToInt64(item1.GetType().GetProperty("Rang").GetValue(item1, null));
-         long num2 = Convert.ToInt64(item2.GetType().GetProperty("Rang").GetValue(item2, null));
-         if (num < num2)
+         long rang1 = Convert.ToInt64(item1.GetType().GetProperty("Rang").GetValue(item1, null));
+         long rang2 = Convert.ToInt64(item2.GetType().GetProperty("Rang").GetValue(item2, null));
+         if (rang1 < rang2)
          {
             return -1;
          }
-         if (num > num2)
+         if (rang1 > rang2)
          {
             return 1;
          }
@@ -183,23 +183,23 @@ namespace Ralbenex.Common.WinUI
          try
          {
             RalbenexList<T> values = StoredObject<T>.LoadAll();
-            var list2 = values;
+            var items = values;
             if (this._allowObsoleteGestion)
             {
                // FindAll returns a new list, so the sort and insert below never touch the loaded
                // collection.
-               list2 = values.FindAll(IsNotObsolete);
+               items = values.FindAll(IsNotObsolete);
             }
             if (this._sortByRang)
             {
-               list2.Sort(CompareRang);
+               items.Sort(CompareRang);
             }
             if (this.AllowNullValue)
             {
                // The empty entry goes in after sorting so it always stays first.
-               list2.Insert(0, new T { Id = null });
+               items.Insert(0, new T { Id = null });
             }
-            this.DataSource = list2;
+            this.DataSource = items;
          }
          catch (Exception exception)
          {

@@ -54,28 +54,28 @@ namespace Ralbenex.Common
 				ItemListChangedEventHandler<T> current;
 				// Lock-free subscribe: retry the combine until no other thread replaced the
 				// handler list between the read and the swap.
-				ItemListChangedEventHandler<T> obj3 = this.ItemListChanged;
+				ItemListChangedEventHandler<T> handlers = this.ItemListChanged;
 				do
 				{
-					current = obj3;
-					ItemListChangedEventHandler<T> changed2 = (ItemListChangedEventHandler<T>)Delegate.Combine(current, value);
-					obj3 = Interlocked.CompareExchange<ItemListChangedEventHandler<T>>(ref this.ItemListChanged, changed2, current);
+					current = handlers;
+					ItemListChangedEventHandler<T> updated = (ItemListChangedEventHandler<T>)Delegate.Combine(current, value);
+					handlers = Interlocked.CompareExchange<ItemListChangedEventHandler<T>>(ref this.ItemListChanged, updated, current);
 				}
-				while (obj3 != current);
+				while (handlers != current);
 			}
 			remove
 			{
 				// Same lock-free retry as add, so a concurrent subscribe is never lost while this
 				// handler is removed.
 				ItemListChangedEventHandler<T> current;
-				ItemListChangedEventHandler<T> obj3 = this.ItemListChanged;
+				ItemListChangedEventHandler<T> handlers = this.ItemListChanged;
 				do
 				{
-					current = obj3;
-					ItemListChangedEventHandler<T> changed2 = (ItemListChangedEventHandler<T>)Delegate.Remove(current, value);
-					obj3 = Interlocked.CompareExchange<ItemListChangedEventHandler<T>>(ref this.ItemListChanged, changed2, current);
+					current = handlers;
+					ItemListChangedEventHandler<T> updated = (ItemListChangedEventHandler<T>)Delegate.Remove(current, value);
+					handlers = Interlocked.CompareExchange<ItemListChangedEventHandler<T>>(ref this.ItemListChanged, updated, current);
 				}
-				while (obj3 != current);
+				while (handlers != current);
 			}
 		}
 

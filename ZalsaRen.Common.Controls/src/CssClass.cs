@@ -124,10 +124,10 @@ namespace ZalsaRen.Common.Controls
         /// </summary>
         private System.Windows.Forms.Padding GetPadding(string variableName)
         {
-            string s1 = string.Empty;
-            string s2 = string.Empty;
-            string s3 = string.Empty;
-            string s4 = string.Empty;
+            string top = string.Empty;
+            string right = string.Empty;
+            string bottom = string.Empty;
+            string left = string.Empty;
 
             string s = string.Empty;
             if (Content.TryGetValue(variableName, out s))
@@ -135,26 +135,26 @@ namespace ZalsaRen.Common.Controls
                 string[] values = s.Split(new char[] { ' ' });
                 if (values.Length == 4)
                 {
-                    s4 = values[3];
-                    s1 = values[0];
-                    s2 = values[1];
-                    s3 = values[2];
+                    left = values[3];
+                    top = values[0];
+                    right = values[1];
+                    bottom = values[2];
                 }
                 else if (values.Length == 1)
                 {
-                    s1 = s2 = s3 = s4 = values[0];
+                    top = right = bottom = left = values[0];
                 }
             }
             // Side properties are applied after the shorthand, so "padding-left" wins over the
             // fourth value of "padding" whatever order they were declared in.
-            if (Content.TryGetValue(variableName + "-left", out s)) s4 = s;
-            if (Content.TryGetValue(variableName + "-top", out s)) s1 = s;
-            if (Content.TryGetValue(variableName + "-right", out s)) s2 = s;
-            if (Content.TryGetValue(variableName + "-bottom", out s)) s3 = s;
+            if (Content.TryGetValue(variableName + "-left", out s)) left = s;
+            if (Content.TryGetValue(variableName + "-top", out s)) top = s;
+            if (Content.TryGetValue(variableName + "-right", out s)) right = s;
+            if (Content.TryGetValue(variableName + "-bottom", out s)) bottom = s;
 
-            // Padding takes left, top, right, bottom, which is why s4 (the left value) comes
+            // Padding takes left, top, right, bottom, which is why left comes
             // first.
-            return new System.Windows.Forms.Padding(ToUnit(s4), ToUnit(s1), ToUnit(s2), ToUnit(s3));
+            return new System.Windows.Forms.Padding(ToUnit(left), ToUnit(top), ToUnit(right), ToUnit(bottom));
         }
 
         private static System.Collections.Generic.Dictionary<string, Image> _images = new System.Collections.Generic.Dictionary<string, Image>();

@@ -38,8 +38,8 @@ namespace Ralbenex.Common.WinUI.Rendering
 
             Pen pen = null;
             Pen pen2 = null;
-            bool flag = true;
-            bool flag2 = true;
+            bool disposePen = true;
+            bool disposePen2 = true;
 
             // ToolStripSeparator is the only item type checked; any other item falls through with
             // the whole item size as its bounds.
@@ -107,16 +107,16 @@ namespace Ralbenex.Common.WinUI.Rendering
                         bounds.Inflate(0, -2);
                     }
 
-                    bool flag3 = item.RightToLeft == RightToLeft.Yes;
+                    bool rightToLeft = item.RightToLeft == RightToLeft.Yes;
                     // Right-to-left swaps which pen draws the left line and which the right.
-                    Pen pen3 = flag3 ? pen2 : pen;
-                    Pen pen4 = flag3 ? pen : pen2;
+                    Pen leftPen = rightToLeft ? pen2 : pen;
+                    Pen rightPen = rightToLeft ? pen : pen2;
                     // The two lines sit side by side at the horizontal middle, e.g. width 6 puts
                     // them at x 3 and 4, the second one pixel lower.
-                    int num4 = bounds.Width / 2;
-                    e.Graphics.DrawLine(pen3, num4, bounds.Top, num4, bounds.Bottom - 1);
-                    num4++;
-                    e.Graphics.DrawLine(pen4, num4, bounds.Top + 1, num4, bounds.Bottom);
+                    int x = bounds.Width / 2;
+                    e.Graphics.DrawLine(leftPen, x, bounds.Top, x, bounds.Bottom - 1);
+                    x++;
+                    e.Graphics.DrawLine(rightPen, x, bounds.Top + 1, x, bounds.Bottom);
                 }
                 else
                 {
@@ -127,14 +127,14 @@ namespace Ralbenex.Common.WinUI.Rendering
                         bounds.Inflate(-2, 0);
                     }
 
-                    int num3 = bounds.Height / 2;
-                    e.Graphics.DrawLine(pen, bounds.Left, num3, bounds.Right - 1, num3);
+                    int y = bounds.Height / 2;
+                    e.Graphics.DrawLine(pen, bounds.Left, y, bounds.Right - 1, y);
                     // Separators with a drop-down menu parent draw a single line; other cases add
                     // a second line one pixel below.
                     if (!drawingInOverflowMenu || drawingInStandardMenu)
                     {
-                        num3++;
-                        e.Graphics.DrawLine(pen2, bounds.Left + 1, num3, bounds.Right - 1, num3);
+                        y++;
+                        e.Graphics.DrawLine(pen2, bounds.Left + 1, y, bounds.Right - 1, y);
                     }
                 }
             }
@@ -142,11 +142,11 @@ namespace Ralbenex.Common.WinUI.Rendering
             {
                 // Both pens are created inside the try, so either may still be null if
                 // construction failed.
-                if ((flag) && (pen != null))
+                if ((disposePen) && (pen != null))
                 {
                     pen.Dispose();
                 }
-                if ((flag2) && (pen2 != null))
+                if ((disposePen2) && (pen2 != null))
                 {
                     pen2.Dispose();
                 }

@@ -216,12 +216,12 @@ namespace ZalsaRen.Common.Office
                 if (!File.Exists(repFileTest))
                     File.WriteAllText(repFileTest, name);
 
-                bool res1 = WordXml.OpenDocument(repFileTest);
-                int res2 = 0;
-                if (res1)
-                res2 =DocumentCompatibleTeleactes();
+                bool opened = WordXml.OpenDocument(repFileTest);
+                int checkResult = 0;
+                if (opened)
+                checkResult =DocumentCompatibleTeleactes();
 
-                if (res2 == 1)
+                if (checkResult == 1)
                     compatibility = true;
 
                 app.Quit();

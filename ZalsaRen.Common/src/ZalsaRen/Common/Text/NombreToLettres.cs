@@ -114,8 +114,8 @@ namespace ZalsaRen.Common.Text
                 // Substring(2) gives "75"; a third decimal is rounded away, and 0.05 parses as 5.
                 // The amount is already rounded above, so the remainder never reaches "1.00".
                 string str = d.ToString("F");
-                string str2 = str.Substring(2);
-                int.TryParse(str2, out partieDecimale);
+                string decimalDigits = str.Substring(2);
+                int.TryParse(decimalDigits, out partieDecimale);
             }
         }
 
