@@ -423,8 +423,7 @@ namespace Ralbenex.Common.AsposeTool
 
             // Throws FormatException when the string is not valid Base64.
             byte[] pdfByte = Convert.FromBase64CharArray(pdfBase64.ToCharArray(), 0, pdfBase64.Length);
-            byte[] result = ConvertPdfToImage(pdfByte);
-            return result;
+            return ConvertPdfToImage(pdfByte);
         }
 
         /// <summary>

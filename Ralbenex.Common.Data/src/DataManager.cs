@@ -1215,8 +1215,7 @@ namespace Ralbenex.Common.Data
             // load the attribute from the class
             object[] attributes = Attribute.GetCustomAttributes((type), typeof(StorageInfoAttribute), true);
 
-            StorageInfoAttribute storageInfoAttribute = (StorageInfoAttribute)attributes[0];
-            return storageInfoAttribute;
+            return (StorageInfoAttribute)attributes[0];
         }
 
         public static string GetTableName(Type type)

@@ -148,8 +148,7 @@ namespace Ralbenex.Common.SecuNav
           // The stream is left open while the image is returned, as GDI+ requires an open stream
           // for the image's lifetime.
           MemoryStream ms = new MemoryStream(Icone);
-          Image image = Image.FromStream(ms);
-          return image;
+          return Image.FromStream(ms);
         }
         else
         {

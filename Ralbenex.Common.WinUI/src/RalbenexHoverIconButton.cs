@@ -566,8 +566,7 @@ namespace Ralbenex.Common.WinUI
         private Bitmap SetBmpArrayWithImageObject(object objs)
         {
             int alpha = Convert.ToInt32((objs as object[])[2]);
-            Bitmap image = alpha == 0 ? (objs as object[])[0] as Bitmap : Ralbenex.Common.WinUI.alpha.returnAlpha((objs as object[])[0] as Bitmap, alpha);
-            return image;
+            return alpha == 0 ? (objs as object[])[0] as Bitmap : Ralbenex.Common.WinUI.alpha.returnAlpha((objs as object[])[0] as Bitmap, alpha);
         }
 
         private delegate void SimpleDelegate();

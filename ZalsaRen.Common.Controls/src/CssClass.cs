@@ -878,8 +878,7 @@ namespace ZalsaRen.Common.Controls
                 string[] values = s.Split(new char[] { ' ' });
                 if (values.Length != 0)
                 {
-                    int topleft = ToUnit(values[0]);
-                    return topleft;
+                    return ToUnit(values[0]);
                 }
             }
             return 0;

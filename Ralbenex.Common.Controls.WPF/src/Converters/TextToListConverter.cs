@@ -20,8 +20,7 @@ namespace Ralbenex.Common.Controls.WPF.Converters
         {
             // Splits on slash, comma, period and space and drops empty entries. "a, b.c" becomes
             // [a, b, c].
-            var lOfStrings = ((string)value).Split(new string[] { "/", ",", ".", " " }, StringSplitOptions.RemoveEmptyEntries).ToList();
-            return lOfStrings;
+            return ((string)value).Split(new string[] { "/", ",", ".", " " }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
     }
 }

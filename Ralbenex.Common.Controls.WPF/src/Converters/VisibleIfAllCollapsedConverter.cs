@@ -14,8 +14,7 @@ namespace Ralbenex.Common.Controls.WPF.Converters
             // With no Visibility entries the result is Visible.
             var visibilityValues = values.OfType<Visibility>().ToList();
 
-            var result = visibilityValues.All(o => o == Visibility.Collapsed) ? Visibility.Visible : Visibility.Collapsed;
-            return result;
+            return visibilityValues.All(o => o == Visibility.Collapsed) ? Visibility.Visible : Visibility.Collapsed;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

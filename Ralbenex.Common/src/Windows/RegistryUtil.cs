@@ -262,8 +262,7 @@ namespace Ralbenex.Common.Windows
                 }
                 // A missing value and a missing key both give null, so the two cases cannot be
                 // told apart.
-                object o = regkey.GetValue(nameValue, null);
-                return o;
+                return regkey.GetValue(nameValue, null);
 
             }
             catch (Exception exc)

@@ -141,8 +141,7 @@ namespace Ralbenex.Update.Client.Metier.Helpers
                 var bureauCommun = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
                 return string.IsNullOrEmpty(bureauCommun) ? Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) : bureauCommun;
             }
-            string strDesktopPath = sb.ToString();
-            return strDesktopPath;
+            return sb.ToString();
         }
     }
 }

@@ -241,8 +241,7 @@ namespace ZalsaRen.Common.Mapi
 
             // Messages whose received time cannot be read have DateTime.MinValue as Date, so they
             // sort last.
-            List<IMapiMessage> orderedMessages = messages.OrderByDescending<IMapiMessage, DateTime>(m => m.Date).ToList<IMapiMessage>();
-            return orderedMessages;
+            return messages.OrderByDescending<IMapiMessage, DateTime>(m => m.Date).ToList<IMapiMessage>();
         }
 
         private void AddDefaultFolderMessages(ICollection<IMapiMessage> messages, string filter)
