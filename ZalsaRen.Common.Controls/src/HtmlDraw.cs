@@ -286,9 +286,9 @@ namespace ZalsaRen.Common.Controls
                     value = value.Substring(2, 6); // HTML sets alpha in first 2 bytes, we don't care.
             }
 
-            uint red = HexDigit(value[0]) << (int)4 | HexDigit(value[1]);
-            uint green = HexDigit(value[2]) << (int)4 | HexDigit(value[3]);
-            uint blue = HexDigit(value[4]) << (int)4 | HexDigit(value[5]);
+            uint red = HexDigit(value[0]) << 4 | HexDigit(value[1]);
+            uint green = HexDigit(value[2]) << 4 | HexDigit(value[3]);
+            uint blue = HexDigit(value[4]) << 4 | HexDigit(value[5]);
             c = Color.FromArgb((int)red, (int)green, (int)blue);
             _clrCache[value] = c;
             return c;
