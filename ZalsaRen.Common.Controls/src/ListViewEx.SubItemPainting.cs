@@ -773,7 +773,7 @@ namespace ZalsaRen.Common.Controls
                 Invalidate();
             // 0x85 is WM_NCPAINT. It repaints the custom border.
             if (SkinRenderer.SupportsCustomBorders())
-                SendMessage(Handle, 0x85, IntPtr.Zero, IntPtr.Zero);
+                SendMessage(Handle, Win32Msg.WM_NCPAINT, IntPtr.Zero, IntPtr.Zero);
         }
 
         /// <summary>

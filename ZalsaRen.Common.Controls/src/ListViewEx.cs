@@ -27,7 +27,7 @@ namespace ZalsaRen.Common.Controls
             {
                 base.WndProc(ref m);
             }
-            else if (m.Msg == 0x46)
+            else if (m.Msg == Win32Msg.WM_WINDOWPOSCHANGING)
             {
                 // Base runs first, so the WINDOWPOS read below holds the values after base has
                 // handled the message.
@@ -86,14 +86,14 @@ namespace ZalsaRen.Common.Controls
                 // Dropped completely, so base never sees it.
                 return;
             }
-            else if (m.Msg == 0x20)
+            else if (m.Msg == Win32Msg.WM_SETCURSOR)
             {
                 // DefWndProc skips the ListView's own handling of this message. The result of 1
                 // marks it as handled.
                 DefWndProc(ref m);
                 m.Result = new IntPtr(1);
             }
-            else if (m.Msg == 0x201)
+            else if (m.Msg == Win32Msg.WM_LBUTTONDOWN)
             {
                 Point p = new Point(Win32Msg.GET_X_LPARAM(m.LParam), Win32Msg.GET_Y_LPARAM(m.LParam));
                 LVHITTESTINFO hit = new LVHITTESTINFO();
@@ -139,7 +139,7 @@ namespace ZalsaRen.Common.Controls
                 }
                 base.WndProc(ref m);
             }
-            else if (m.Msg == 0x004E || m.Msg == 0x204E /* WM_REFLECT + WM_NOTIFY */)
+            else if (m.Msg == Win32Msg.WM_NOTIFY || m.Msg == 0x204E /* WM_REFLECT + WM_NOTIFY */)
             {
                 // Events handled by Container ListView
 
@@ -254,7 +254,7 @@ namespace ZalsaRen.Common.Controls
                 Marshal.StructureToPtr(lvGroup, m.LParam, false);
                 base.WndProc(ref m);
             }
-            else if (m.Msg == 0x0085)
+            else if (m.Msg == Win32Msg.WM_NCPAINT)
             {
                 // on ignore ce message si il survient alors qu'on est dans un lockSizeChange
                 if (lockSizeChange)
@@ -266,7 +266,7 @@ namespace ZalsaRen.Common.Controls
                 if (WmNcPaint(ref m)) return;
                 base.WndProc(ref m);
             }
-            else if (m.Msg == 0x14)
+            else if (m.Msg == Win32Msg.WM_ERASEBKGND)
             {
                 // The background is reported as erased without being painted. The paint branch
                 // below clears or skins the background itself.
