@@ -43,13 +43,13 @@ namespace Ralbenex.Common.WinUI.Rendering
 
             // ToolStripSeparator is the only item type checked; any other item falls through with
             // the whole item size as its bounds.
-            bool drawingInOverflowMenu = e.Item is ToolStripSeparator;
+            bool isSeparator = e.Item is ToolStripSeparator;
             bool drawingInStandardMenu = false;
             ToolStripItem item = e.Item;
             Rectangle bounds = new Rectangle(Point.Empty, e.Item.Size);
             
 
-            if (drawingInOverflowMenu)
+            if (isSeparator)
             {
                 if (e.Vertical)
                 {
@@ -131,7 +131,7 @@ namespace Ralbenex.Common.WinUI.Rendering
                     e.Graphics.DrawLine(pen, bounds.Left, y, bounds.Right - 1, y);
                     // Separators with a drop-down menu parent draw a single line; other cases add
                     // a second line one pixel below.
-                    if (!drawingInOverflowMenu || drawingInStandardMenu)
+                    if (!isSeparator || drawingInStandardMenu)
                     {
                         y++;
                         e.Graphics.DrawLine(pen2, bounds.Left + 1, y, bounds.Right - 1, y);
