@@ -245,7 +245,7 @@ namespace Ralbenex.Common.SecuNav.WinUI
                                     }
                                     g.DrawImage(this.ImageLogo,
                                         new Rectangle(centrageX, centrageY, this.ImageLogo.Width, this.ImageLogo.Height),
-                                        0, 0, (int)this.ImageLogo.Width, (int)this.ImageLogo.Height, GraphicsUnit.Pixel, ia);
+                                        0, 0, this.ImageLogo.Width, this.ImageLogo.Height, GraphicsUnit.Pixel, ia);
                                 }
                             }
                         }
