@@ -39,7 +39,7 @@ namespace Ralbenex.Common.WinUI
         /// <summary>
         /// S'interface afin de gérer l'appel des instructions à chaque page d'impression
         /// </summary>
-        private PdfPrintPageEventHandler ap;
+        private PdfPrintPageEventHandler pdfPrintPage;
 
         private PageSettings _pageSettings;
         private Rectangle _pageBounds;
@@ -101,29 +101,29 @@ namespace Ralbenex.Common.WinUI
             add
             {
                 PdfPrintPageEventHandler current;
-                // Lock-free subscription. If another thread changes ap between the read and the
+                // Lock-free subscription. If another thread changes pdfPrintPage between the read and the
                 // swap, CompareExchange returns the newer value and the combine is retried.
-                PdfPrintPageEventHandler ap = this.ap;
+                PdfPrintPageEventHandler handlers = this.pdfPrintPage;
                 do
                 {
-                    current = ap;
+                    current = handlers;
                     PdfPrintPageEventHandler updated = (PdfPrintPageEventHandler)Delegate.Combine(current, value);
-                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, updated, current);
+                    handlers = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.pdfPrintPage, updated, current);
                 }
-                while (ap != current);
+                while (handlers != current);
             }
             remove
             {
                 PdfPrintPageEventHandler current;
                 // Same retry loop as add, removing the handler from whatever list is current.
-                PdfPrintPageEventHandler ap = this.ap;
+                PdfPrintPageEventHandler handlers = this.pdfPrintPage;
                 do
                 {
-                    current = ap;
+                    current = handlers;
                     PdfPrintPageEventHandler updated = (PdfPrintPageEventHandler)Delegate.Remove(current, value);
-                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, updated, current);
+                    handlers = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.pdfPrintPage, updated, current);
                 }
-                while (ap != current);
+                while (handlers != current);
             }
         }
         #endregion
@@ -516,14 +516,14 @@ namespace Ralbenex.Common.WinUI
 
                                 // Raised after the grid image is added, so handlers draw on the
                                 // same PDF page, on top of or below the grid.
-                                if (ap != null)
+                                if (pdfPrintPage != null)
                                 {
                                     PdfPrintPageEventArgs args = new PdfPrintPageEventArgs(document,
                                                                                            writer,
                                                                                            printPageEventArgs.MarginBounds,
                                                                                            printPageEventArgs.PageBounds,
                                                                                            printPageEventArgs.PageSettings);
-                                    ap(this, args);
+                                    pdfPrintPage(this, args);
                                 }
 
                             } while (!printPageEventArgs.Cancel && printPageEventArgs.HasMorePages);
