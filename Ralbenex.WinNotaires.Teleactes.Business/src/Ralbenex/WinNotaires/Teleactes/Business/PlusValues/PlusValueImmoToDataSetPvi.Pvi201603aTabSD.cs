@@ -22,7 +22,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 {
     public partial class PlusValueImmoToDataSetPvi : IDisposable
     {
-#if DOUBLON // repeats of the fields of PlusValueImmoToDataSetPvi.cs and of LibAbattementExceptionnel/TitreTotal of .7.cs (the fuller copies, which are built)
+#if DOUBLON // repeats of the fields of PlusValueImmoToDataSetPvi.cs and of LibAbattementExceptionnel/TitreTotal of PlusValueImmoToDataSetPvi.Pvi201603aImmSD.cs (the fuller copies, which are built)
         private Dictionary<int, PlusValueFraction> _lienFractions = new Dictionary<int, PlusValueFraction>();
         private DataTable _tableMerePVI;
         private DataTable _tableFillePVI;
