@@ -1,5 +1,5 @@
-// Element names and namespace of the capital-gains (PVI) parts of the 2009 flux, as Serialisation2009.6 writes them:
-// same namespace and hyphenated "...-ligne-NN" naming as the other PVI elements of Serialisation2009.5.
+// Element names and namespace of the capital-gains (PVI) parts of the 2009 flux, as Serialisation2009.PlusValueTotaleTfctcTctnrc.cs writes them:
+// same namespace and hyphenated "...-ligne-NN" naming as the other PVI elements of Serialisation2009.ImpotPviEtAssocies.cs.
 namespace Ralbenex.WinNotaires.Teleactes.Common.Serialisation
 {
     public static class BalisesXML
