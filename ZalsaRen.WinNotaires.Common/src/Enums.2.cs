@@ -79,7 +79,7 @@ namespace ZalsaRen.WinNotaires.Common
 		[Description("Inconnu valeure constante")] InconnuValeureConstante = 9,
 		/// <summary>Used by 048 (Modele1Controleur): the founding statement created from a model 1 import.</summary>
 		[Description("Constitution")] Constitution = 10,
-		/// <summary>Formalities the first commit names for an EDD (048 XmlDataMapImporter.2); nothing else sets them.</summary>
+		/// <summary>Formalities the first commit names for an EDD (048 XmlDataMapImporter.DataObjects); nothing else sets them.</summary>
 		[Description("Modificative")] Modificative = 11,
 		[Description("Usage ecrit 2")] UsageEcrit2 = 12,
 		[Description("Syndicaliste")] Syndicaliste = 13

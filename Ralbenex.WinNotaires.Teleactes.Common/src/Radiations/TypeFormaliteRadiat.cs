@@ -38,14 +38,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
         BordereauRectificatif = 3,
 
         /// <summary>
-        /// Total (the first commit names it in 048 XmlDataMapImporter.3; nothing sets it)
+        /// Total (the first commit names it in 048 XmlDataMapImporter.ValeursEtRadiation; nothing sets it)
         /// </summary>
         [XmlEnum(Name = "Total")]
         [DescriptionAttribute("Total")]
         TOTAL = 4,
 
         /// <summary>
-        /// Partielle trib (the first commit names it in 048 XmlDataMapImporter.3; nothing sets it)
+        /// Partielle trib (the first commit names it in 048 XmlDataMapImporter.ValeursEtRadiation; nothing sets it)
         /// </summary>
         [XmlEnum(Name = "Partielle trib")]
         [DescriptionAttribute("Partielle trib")]
