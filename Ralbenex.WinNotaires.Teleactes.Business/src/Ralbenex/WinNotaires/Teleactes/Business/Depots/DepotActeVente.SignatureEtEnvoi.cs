@@ -351,7 +351,7 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
         /// <returns>vrai si envoi réussi</returns>
         public bool EnvoyerDepot()
         {
-            bool flag = false;
+            bool envoye = false;
             if (!IsSPFToujoursActif())
             {
                 CorrectionFusionSpfPendantDepot();
@@ -373,10 +373,10 @@ using ZalsaRen.WinNotaires.SignCommon.NewTeleactesSendCorrecteur;
                 DateEnvoi = DateTime.Now;
                 Etat = EtatDepot.EnvoyeEnCoursDeTraitement;
 
-                flag = !IsDirty();
+                envoye = !IsDirty();
             }
 
-            return flag;
+            return envoye;
         }
 
         public bool ValidKey()

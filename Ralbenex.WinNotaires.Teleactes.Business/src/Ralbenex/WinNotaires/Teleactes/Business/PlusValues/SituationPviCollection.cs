@@ -103,7 +103,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                         {
                             // One entry per seller identifier, so a property with three sellers
                             // gives three entries sharing the same property reference.
-                            foreach (object item2 in item.Formulaire2048.Cedant.Identifiants)
+                            foreach (object identifiant in item.Formulaire2048.Cedant.Identifiants)
                             {
                                 // A tax counts as declared only when its exemption clause is
                                 // empty; the clause is cut to 300 characters, so a 450-character
@@ -113,7 +113,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                                         new SituationPvi()
                                         {
                                             IdentifiantImmeuble = strIdTA,
-                                            IdentifiantPersonne = item2.ToString(),
+                                            IdentifiantPersonne = identifiant.ToString(),
                                             IdentifiantDeclaration = item.IdDepotPvi,
                                             IndicateurDeclarationPVI = item.ClauseExonerationPVI == string.Empty ? true : false,
                                             MentionLegalePVI = item.ClauseExonerationPVI.Substring(0, System.Math.Min(item.ClauseExonerationPVI.Length, 300)),

@@ -577,14 +577,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         // The role packs two values. A tens digit of 1 or more marks a rectifying
                         // EDD, and the units digit is the formality. For example, 12 gives
                         // Rectificative with formality 2, and 3 gives Principal with formality 3.
-                        int num1 = entity.Role.ToInteger();
-                        bool flag = num1 >= 10;
-                        int num2 = num1 % 10;
-                        edd1.TypeEDD = flag ? TypeEdd.Modificatif : TypeEdd.Ordinaire;
-                        edd1.TypeFormalite = (TypeFormalite)num2;
+                        int role = entity.Role.ToInteger();
+                        bool isModificatif = role >= 10;
+                        int formalite = role % 10;
+                        edd1.TypeEDD = isModificatif ? TypeEdd.Modificatif : TypeEdd.Ordinaire;
+                        edd1.TypeFormalite = (TypeFormalite)formalite;
                         // Units digit 9 is mapped explicitly to UsageEcrit2 instead of the raw
                         // cast value.
-                        if (num2 == 9)
+                        if (formalite == 9)
                             edd1.TypeFormalite = TypeFormalite.UsageEcrit2;
                     }
                     XmlDataMapImporter.TableInfo xmlData = this.FindTable("edd", entity.ID);

@@ -46,33 +46,33 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 {
                     if (itemNode.Name == "item")
                     {
-                        string test = GetXmlAttributeValue(itemNode.Attributes, "name");
+                        string name = GetXmlAttributeValue(itemNode.Attributes, "name");
                         // The name has the form "table.id,parentid,role", for example
                         // "client.12,3,ECVND", which gives Table "client", ID 12, ParentID 3 and
                         // Role "ECVND". Any name with no dot, or with more than one dot, leaves
                         // every property at its default.
-                        string[] a1 = test.Split(new[] { "." }, StringSplitOptions.RemoveEmptyEntries);
-                        if (a1.Length == 2)
+                        string[] tableAndValues = name.Split(new[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                        if (tableAndValues.Length == 2)
                         {
-                            Table = a1[0];
-                            string[] a2 = a1[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                            if (a2.Length > 0)
+                            Table = tableAndValues[0];
+                            string[] values = tableAndValues[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                            if (values.Length > 0)
                             {
                                 decimal id;
                                 // A value that does not parse leaves ID at 0. The TryParse result
                                 // is ignored, so 0 also means "missing or invalid".
-                                decimal.TryParse(a2[0], out id);
+                                decimal.TryParse(values[0], out id);
                                 ID = id;
                             }
-                            if (a2.Length > 1)
+                            if (values.Length > 1)
                             {
-                                decimal num2;
-                                decimal.TryParse(a2[1], out num2);
-                                ParentID = num2;
+                                decimal parentId;
+                                decimal.TryParse(values[1], out parentId);
+                                ParentID = parentId;
                             }
-                            if (a2.Length > 2)
+                            if (values.Length > 2)
                             {
-                                Role = a2[2];
+                                Role = values[2];
                             }
                         }
                     }
