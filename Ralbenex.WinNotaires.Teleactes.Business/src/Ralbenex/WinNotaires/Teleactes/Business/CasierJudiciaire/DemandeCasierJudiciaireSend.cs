@@ -543,7 +543,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 		/// <param name="etat"></param>
 		public static void HistoriseSignature(DemandeCasierJudiciaire obj, int etat)
 		{
-			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.CasierJudiciaire), (decimal)obj.NumeroDocument,
+			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.CasierJudiciaire), obj.NumeroDocument,
 				string.Empty,
 				etat.ToString(),
 				DateTime.Now.ToString("yyyyMMddHHmmss"),

@@ -292,7 +292,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
 
             // Every save rewrites all the fields below, so notes, text, secondary dates and the
             // alarm are reset each time.
-            docaactBDD.Num = (int)_demandeCopieBean.NumeroDocument;
+            docaactBDD.Num = _demandeCopieBean.NumeroDocument;
             docaactBDD.DosNum = _demandeCopieBean.NumeroDossier;
             docaactBDD.ActNum = _demandeCopieBean.NumeroActe;
             docaactBDD.Titre = _demandeCopieBean.Titre;

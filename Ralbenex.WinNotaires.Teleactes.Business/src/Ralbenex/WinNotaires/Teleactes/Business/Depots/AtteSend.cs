@@ -321,7 +321,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 			// The timestamp is formatted as yyyyMMddHHmmss in local time. The document, act and
 			// file numbers are cast to int, so a value outside the int range throws an
 			// OverflowException only if the project compiles with overflow checking on.
-			Tahist.UpdateTaHIST((int)WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)(int)obj.NumeroDocument, String.Empty,
+			Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), (decimal)(int)obj.NumeroDocument, String.Empty,
 				etat.ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)obj.NumeroActe,
 				(int)obj.NumeroDossier, 0, String.Empty, ParametresIni.DernierConnecte, String.Empty);
 		}

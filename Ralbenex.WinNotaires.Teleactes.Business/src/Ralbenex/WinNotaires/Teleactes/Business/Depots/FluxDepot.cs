@@ -39,7 +39,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
             {
                 // This indexer hides the base one so callers get a VirementCDC without casting.
                 // Reads and writes go straight to the underlying list.
-                get { return (VirementCDC)base[index]; }
+                get { return base[index]; }
                 set { base[index] = value; }
             }
 

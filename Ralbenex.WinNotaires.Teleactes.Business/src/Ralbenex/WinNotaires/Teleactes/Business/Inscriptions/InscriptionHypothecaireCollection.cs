@@ -8,7 +8,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Inscriptions
     {
         public new InscriptionHypothecaire this[int index]
         {
-            get { return (InscriptionHypothecaire)base[index]; }
+            get { return base[index]; }
             set { base[index] = value; }
         }
 

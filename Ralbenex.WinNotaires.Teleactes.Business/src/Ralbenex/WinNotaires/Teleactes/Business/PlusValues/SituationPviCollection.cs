@@ -25,7 +25,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         public SituationPvi this[int index]
         {
-            get { return (SituationPvi)base[index]; }
+            get { return base[index]; }
             set { base[index] = value; }
         }
 

@@ -23,15 +23,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
             }
             else
                 Requisition = new RequisitionHF();
-            DocaactBDD = RequisitionStorage.GetDocaActBDD((int)Requisition.NumeroDocument);
+            DocaactBDD = RequisitionStorage.GetDocaActBDD(Requisition.NumeroDocument);
         }
 
         /// <summary>A requisition being created (numbers 0 until it is saved).</summary>
         public RequisitionControleur(RequisitionHF requisition)
         {
             Requisition = requisition;
-            RequisitionBDD = RequisitionStorage.GetRequisBDD((int)requisition.Numero);
-            DocaactBDD = RequisitionStorage.GetDocaActBDD((int)requisition.NumeroDocument);
+            RequisitionBDD = RequisitionStorage.GetRequisBDD(requisition.Numero);
+            DocaactBDD = RequisitionStorage.GetDocaActBDD(requisition.NumeroDocument);
         }
 
         public RequisitionHF Requisition { get; private set; }
@@ -94,7 +94,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Requisition
             copie.Etat = Requisition.Etat;
             copie.NumeroDossier = Requisition.NumeroDossier;
             copie.NumeroActe = Requisition.NumeroActe;
-            copie.NumeroDeRéquisitionInitiale = (int)Requisition.Numero;
+            copie.NumeroDeRéquisitionInitiale = Requisition.Numero;
             copie.NumeroDepot = numeroDepot >= 0 ? numeroDepot : Requisition.NumeroDepot;
             copie.NumeroInscription = numeroInscription >= 0 ? numeroInscription : Requisition.NumeroInscription;
             var controleur = new RequisitionControleur(copie);

@@ -590,7 +590,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                                 , idhistorique, typeFluxTele,
                                     ref numero);
 
-                            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(idhistorique, (decimal)demande.NumeroDocument, iddossier.ToString(), ((int)typeFluxTele).ToString(),
+                            ZalsaRen.WinNotaires.Business.Tahist.UpdateTaHIST(idhistorique, demande.NumeroDocument, iddossier.ToString(), ((int)typeFluxTele).ToString(),
                                                                   DateTime.Now.ToString("yyyyMMddHHmmss"), (int)demande.NumeroActe, (int)demande.NumeroDossier, 0, "", Ralbenex.WinNotaires.Data.ParametresIni.DernierConnecte, numero);
                         }
                     }

@@ -40,7 +40,7 @@ using ZalsaRen.WinNotaires.Business;
                     facture.Total = solde;
                     string nomFichierDecrypte = decodedFile.Descendants(XName.Get("libelle-facture", "http://facture_dematerialisee.flux.teleactes.copernic.finances.gouv.fr/v2009")).First().Value;
                     facture.Titre = nomFichierDecrypte;
-                    msgNum = (int)WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes);
+                    msgNum = WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes);
                     facture.Msgnum = msgNum;
                     retour = facture.Save();
                     int numFac = (int)facture.Num;

@@ -728,7 +728,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
             if (fileName[fileName.Length - 1] != '_')
                 fileName += "_";
 
-            return ((string)(fileName + DateTime.Today.ToString("yyyyMMdd") + "_" + numero_du_document + ".xml"));
+            return (fileName + DateTime.Today.ToString("yyyyMMdd") + "_" + numero_du_document + ".xml");
         }
 
         /// <summary>

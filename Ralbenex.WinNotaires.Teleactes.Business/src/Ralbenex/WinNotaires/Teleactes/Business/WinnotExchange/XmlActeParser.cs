@@ -387,7 +387,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
         {
             // Word stores lengths in twentieths of a point. Integer division truncates, so 1134
             // twips become 56 points.
-            return (int)(nTwips / 20);
+            return nTwips / 20;
         }
 
         // Cas particuliers partie-normalisee, deuxieme-partie & qualification-juridique

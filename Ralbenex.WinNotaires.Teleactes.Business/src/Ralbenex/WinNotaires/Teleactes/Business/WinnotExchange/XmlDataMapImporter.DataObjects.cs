@@ -548,7 +548,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             List<Edd> edds1 = this.GetCachedObjects<Edd>();
             if (edds1 == null)
             {
-                edds1 = new List<Edd>((IEnumerable<Edd>)desaact.Copropriete.GetEDDs());
+                edds1 = new List<Edd>(desaact.Copropriete.GetEDDs());
                 this.AddObjectsToCache((IList)edds1);
             }
             EddCollection eddCollection = new EddCollection(desaact);

@@ -18,7 +18,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.Droits
 
         public new DroitsEtatCivil this[int index]
         {
-            get { return (DroitsEtatCivil)base[index]; }
+            get { return base[index]; }
             set { base[index] = value; }
         }
         #endregion Collection

@@ -65,7 +65,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
 
         public new MentionRetour this[int index]
         {
-            get { return (MentionRetour)base[index]; }
+            get { return base[index]; }
             set { base[index] = value; }
         }
         #endregion BindingList

@@ -100,8 +100,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         public bool HasLigne62C { get { return true; } }
 
         public decimal TCTNRC_AbattementTauxMultiplicateur { get { return (decimal)10; } }
-        public int TCTNRC_PlancherTrancheA { get { return (int)10; } }
-        public int TCTNRC_PlafondTrancheA { get { return (int)30; } }   
+        public int TCTNRC_PlancherTrancheA { get { return 10; } }
+        public int TCTNRC_PlafondTrancheA { get { return 30; } }   
         public decimal TCTNRC_TauxTrancheA { get { return (decimal)5; } }
         public decimal TCTNRC_TauxTrancheB { get { return (decimal)10; } }
 
