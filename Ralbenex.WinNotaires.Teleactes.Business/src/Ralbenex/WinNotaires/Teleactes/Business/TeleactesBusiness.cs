@@ -454,9 +454,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
             var calculDroits = CalculDroitsCollection.FromActNum(actNum);
 
             // The sum covers every saved calculation for the act, in whatever office.
-            double cout = (double)calculDroits.Sum(droit => droit.TotalDroit);
-
-            return cout;
+            return (double)calculDroits.Sum(droit => droit.TotalDroit);
         }
         public static bool IsNewsCalculDroitsForActe(decimal actNum)
         {
@@ -485,18 +483,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business
         {
             var calculDroits = CalculDroitsCollection.FromActNum(actNum);
 
-            double cout = (double)calculDroits.Sum(droit => droit.Abattaxd);
-
-            return cout;
+            return (double)calculDroits.Sum(droit => droit.Abattaxd);
         }
 
         public static double CalculTaxeIdf(decimal actNum)
         {
             var calculDroits = CalculDroitsCollection.FromActNum(actNum);
 
-            double cout = (double)calculDroits.Sum(droit => droit.Taxidf);
-
-            return cout;
+            return (double)calculDroits.Sum(droit => droit.Taxidf);
         }
 
         /// <summary>

@@ -420,8 +420,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
                 if ( tempFilename != null)
                 {
                     var fichierRequisitionXml = Path.Combine(ParametresIni.RepertoireTemporaire, tempFilename);
-                    DemandeCopie demandeCopie = XmlSerialization.LoadFromFile<DemandeCopie>(fichierRequisitionXml, true);
-                    return demandeCopie;
+                    return XmlSerialization.LoadFromFile<DemandeCopie>(fichierRequisitionXml, true);
                 }
                 else
                 {

@@ -629,9 +629,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 			
 			// The given instance itself is wrapped, not copied, so changes made through this
 			// object are made on it.
-			Formalite result = new Formalite(formalit);		
-			
-			return result;
+			return new Formalite(formalit);
 		}
 
 		/// <summary>
@@ -650,9 +648,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
 			if (formalit == null)
 				return null;
 
-			Formalite result = new Formalite(formalit);
-
-			return result;
+			return new Formalite(formalit);
 		}
 
         /// <summary>
@@ -762,8 +758,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Formalites {
             // This reloads from the store by number, so it reflects the saved state, not unsaved
             // edits. It returns null when the number is zero or negative or when nothing is stored
             // under it.
-            Formalite FormaliteClone = Formalite.LoadFormalite(NumeroFormalite);
-            return FormaliteClone;
+            return Formalite.LoadFormalite(NumeroFormalite);
         }
         #endregion
     }

@@ -224,9 +224,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // Returns the messages for the schemas currently in force. An empty list means the
             // declaration can be filed electronically.
-            List<string> messages = this.IsShemaEmbedeedCompatibleTa2009_Loi201410();
-
-            return messages;
+            return this.IsShemaEmbedeedCompatibleTa2009_Loi201410();
         }
 
         /// <summary>
@@ -253,9 +251,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             if (this.Cerfa != CERFA.CERFA_2048_TAB_SD)
                 return new List<string>();
 
-            var messages = new List<string>();
-
-            return messages;
+            return new List<string>();
         }
 
 

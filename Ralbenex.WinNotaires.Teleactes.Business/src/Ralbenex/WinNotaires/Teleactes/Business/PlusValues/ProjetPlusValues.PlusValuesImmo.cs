@@ -377,8 +377,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             // Cout_Total is compared as text, so only the exact string "0.00" counts as zero. "0"
             // or "0,00" would not.
-            bool result = !plusval.Formulaire2048.IsCedantResidentFrance() && plusval.Cout_Total.Equals("0.00");
-            return result;
+            return !plusval.Formulaire2048.IsCedantResidentFrance() && plusval.Cout_Total.Equals("0.00");
         }
 
 
@@ -507,8 +506,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
                 clausesText.Append(bookmark);
             }
-            var resultat = clausesText.ToString();
-            return resultat;
+            return clausesText.ToString();
         }
 
 

@@ -100,9 +100,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
             // TraitementRetourRequis.TraitementRetourAO returns false.
             // TraitementRetourRequis.TraitementRetourAO can therefore run twice in one call: once
             // inside the ||, and again through TraitementComplementaireAnf at the end.
-            bool result = TraitementRetourDepots.TraitementRetourAO() & TraitementRetourAttr.TraitementRetourAO() & TraitementRetourBORR.TraitementRetourAO() & TraitementRetourInscription.TraitementRetourAO() & TraitementRetourPvi.TraitementRetourAO() & (TraitementRetourRequis.TraitementRetourAO() || TraitementRetourDdeCopie.TraitementRetourAO()) & TraitementRetourRadiation.TraitementRetourAO() & TraitementRetourRequis.TraitementComplementaireAnf();
-
-            return result;
+            return TraitementRetourDepots.TraitementRetourAO() & TraitementRetourAttr.TraitementRetourAO() & TraitementRetourBORR.TraitementRetourAO() & TraitementRetourInscription.TraitementRetourAO() & TraitementRetourPvi.TraitementRetourAO() & (TraitementRetourRequis.TraitementRetourAO() || TraitementRetourDdeCopie.TraitementRetourAO()) & TraitementRetourRadiation.TraitementRetourAO() & TraitementRetourRequis.TraitementComplementaireAnf();
         }
 
         /// <summary>

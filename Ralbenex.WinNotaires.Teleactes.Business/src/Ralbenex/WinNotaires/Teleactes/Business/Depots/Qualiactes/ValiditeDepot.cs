@@ -108,8 +108,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots.Qualiactes
         public static string GetDocXmlPath(_Document currentDoc, int numeroActe)
         {
             string mtemppath = CopyDoc(currentDoc.FullName);
-            string newpath = WinnotDocumentHelper.ConvertedToWord2003XmlDocument(mtemppath);
-            return newpath;
+            return WinnotDocumentHelper.ConvertedToWord2003XmlDocument(mtemppath);
         }
         /// <summary>
         /// get le doc actif d'un acte

@@ -304,13 +304,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
         /// <returns> le résulat de l'extraction</returns>
         public static ExtractionReponseVA GetResultatExtractionFromFilePdf(string nomFichierPdf)
         {
-            ExtractionReponseVA reponseVA = new ExtractionReponseVA(nomFichierPdf);
-            return reponseVA;
+            return new ExtractionReponseVA(nomFichierPdf);
         }
         public static ExtractionReponseVA GetResultatExtractionFromString(string chaineATraiter)
         {
-            ExtractionReponseVA reponseVA = new ExtractionReponseVA(chaineATraiter, "");
-            return reponseVA;
+            return new ExtractionReponseVA(chaineATraiter, "");
         }
 
         /// <summary>
