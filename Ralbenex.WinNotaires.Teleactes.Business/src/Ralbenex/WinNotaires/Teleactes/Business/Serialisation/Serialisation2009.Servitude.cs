@@ -17,38 +17,38 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Serialisation {
         /// One "droits" element is written per entry; an empty collection produces nothing.
         /// </summary>
         public static void XmlWrite2009Droits(XmlWriter xw, Droits2008Collection droits, string nameSpace) {
-            foreach (Droits2008 droits3 in droits) {
+            foreach (Droits2008 droit in droits) {
                 xw.WriteStartElement("droits", nameSpace);
                 xw.WriteStartElement("article-cgi", nameSpace);
                 // Number and label are always written and trimmed, so neither may be null.
-                xw.WriteElementString("numero", nameSpace, droits3.Articlecgi.Numero.Trim());
-                xw.WriteElementString("libelle", nameSpace, droits3.Articlecgi.Libelle.Trim());
+                xw.WriteElementString("numero", nameSpace, droit.Articlecgi.Numero.Trim());
+                xw.WriteElementString("libelle", nameSpace, droit.Articlecgi.Libelle.Trim());
                 // Each of the six levels of the tax code article is written only when non-empty,
                 // keeping their order from niveau1 to niveau6.
-                if (!string.IsNullOrEmpty(droits3.Articlecgi.Niveau1)) {
-                    xw.WriteElementString("niveau1", nameSpace, droits3.Articlecgi.Niveau1.Trim());
+                if (!string.IsNullOrEmpty(droit.Articlecgi.Niveau1)) {
+                    xw.WriteElementString("niveau1", nameSpace, droit.Articlecgi.Niveau1.Trim());
                 }
-                if (!string.IsNullOrEmpty(droits3.Articlecgi.Niveau2)) {
-                    xw.WriteElementString("niveau2", nameSpace, droits3.Articlecgi.Niveau2.Trim());
+                if (!string.IsNullOrEmpty(droit.Articlecgi.Niveau2)) {
+                    xw.WriteElementString("niveau2", nameSpace, droit.Articlecgi.Niveau2.Trim());
                 }
-                if (!string.IsNullOrEmpty(droits3.Articlecgi.Niveau3)) {
-                    xw.WriteElementString("niveau3", nameSpace, droits3.Articlecgi.Niveau3.Trim());
+                if (!string.IsNullOrEmpty(droit.Articlecgi.Niveau3)) {
+                    xw.WriteElementString("niveau3", nameSpace, droit.Articlecgi.Niveau3.Trim());
                 }
-                if (!string.IsNullOrEmpty(droits3.Articlecgi.Niveau4)) {
-                    xw.WriteElementString("niveau4", nameSpace, droits3.Articlecgi.Niveau4.Trim());
+                if (!string.IsNullOrEmpty(droit.Articlecgi.Niveau4)) {
+                    xw.WriteElementString("niveau4", nameSpace, droit.Articlecgi.Niveau4.Trim());
                 }
-                if (!string.IsNullOrEmpty(droits3.Articlecgi.Niveau5)) {
-                    xw.WriteElementString("niveau5", nameSpace, droits3.Articlecgi.Niveau5.Trim());
+                if (!string.IsNullOrEmpty(droit.Articlecgi.Niveau5)) {
+                    xw.WriteElementString("niveau5", nameSpace, droit.Articlecgi.Niveau5.Trim());
                 }
-                if (!string.IsNullOrEmpty(droits3.Articlecgi.Niveau6)) {
-                    xw.WriteElementString("niveau6", nameSpace, droits3.Articlecgi.Niveau6.Trim());
+                if (!string.IsNullOrEmpty(droit.Articlecgi.Niveau6)) {
+                    xw.WriteElementString("niveau6", nameSpace, droit.Articlecgi.Niveau6.Trim());
                 }
                 xw.WriteEndElement();
-                xw.WriteElementString("code-departement", nameSpace, droits3.CodeDepartement.Trim());
-                xw.WriteElementString("code-commune", nameSpace, droits3.CodeCommune.Trim());
+                xw.WriteElementString("code-departement", nameSpace, droit.CodeDepartement.Trim());
+                xw.WriteElementString("code-commune", nameSpace, droit.CodeCommune.Trim());
                 // The taxable base uses the same two-decimal format as the sale price, with a dot
                 // separator, for example 80000 becomes "80000.00".
-                xw.WriteElementString("base-taxable", nameSpace, droits3.Basetaxable.ToString("##########0.00", Constantes.US_CULTURE));
+                xw.WriteElementString("base-taxable", nameSpace, droit.Basetaxable.ToString("##########0.00", Constantes.US_CULTURE));
                 xw.WriteEndElement();
             }
         }

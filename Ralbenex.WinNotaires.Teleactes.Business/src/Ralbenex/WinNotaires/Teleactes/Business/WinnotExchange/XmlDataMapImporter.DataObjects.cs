@@ -545,11 +545,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 return;
             // The EDD cache is seeded once, from the EDDs of the first property that reaches this
             // point. Later properties reuse that cache.
-            List<Edd> edds1 = this.GetCachedObjects<Edd>();
-            if (edds1 == null)
+            List<Edd> edds = this.GetCachedObjects<Edd>();
+            if (edds == null)
             {
-                edds1 = new List<Edd>(desaact.Copropriete.GetEDDs());
-                this.AddObjectsToCache((IList)edds1);
+                edds = new List<Edd>(desaact.Copropriete.GetEDDs());
+                this.AddObjectsToCache((IList)edds);
             }
             EddCollection eddCollection = new EddCollection(desaact);
             // A lot looks up its EDD entities under its parent's number, because EDDs belong to
@@ -562,15 +562,15 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 while (enumerator.MoveNext())
                 {
                     XmlDataMapImporter.Entity entity = enumerator.Current;
-                    Edd edd1 = edds1.Find((Predicate<Edd>)(e => e.Id == entity.ID));
-                    if (edd1 == null)
-                        edd1 = Edd.GetEdd(entity.ID);
-                    if (edd1 == null)
+                    Edd edd = edds.Find((Predicate<Edd>)(e => e.Id == entity.ID));
+                    if (edd == null)
+                        edd = Edd.GetEdd(entity.ID);
+                    if (edd == null)
                     {
-                        edd1 = new Edd(desaact, TypeEdd.Ordinaire);
-                        edd1.BienId = desaact.Id;
-                        edd1.Id = entity.ID;
-                        edd1.TypeFormalite = TypeFormalite.Modificative;
+                        edd = new Edd(desaact, TypeEdd.Ordinaire);
+                        edd.BienId = desaact.Id;
+                        edd.Id = entity.ID;
+                        edd.TypeFormalite = TypeFormalite.Modificative;
                     }
                     if (!string.IsNullOrEmpty(entity.Role))
                     {
@@ -580,27 +580,27 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                         int role = entity.Role.ToInteger();
                         bool isModificatif = role >= 10;
                         int formalite = role % 10;
-                        edd1.TypeEDD = isModificatif ? TypeEdd.Modificatif : TypeEdd.Ordinaire;
-                        edd1.TypeFormalite = (TypeFormalite)formalite;
+                        edd.TypeEDD = isModificatif ? TypeEdd.Modificatif : TypeEdd.Ordinaire;
+                        edd.TypeFormalite = (TypeFormalite)formalite;
                         // Units digit 9 is mapped explicitly to UsageEcrit2 instead of the raw
                         // cast value.
                         if (formalite == 9)
-                            edd1.TypeFormalite = TypeFormalite.UsageEcrit2;
+                            edd.TypeFormalite = TypeFormalite.UsageEcrit2;
                     }
                     XmlDataMapImporter.TableInfo xmlData = this.FindTable("edd", entity.ID);
                     if (xmlData != null)
-                        this.UpdateDataMapObject((object)edd1, xmlData);
+                        this.UpdateDataMapObject((object)edd, xmlData);
                     // The EDD text is loaded only for the Modificative, UsageEcrit2 and
                     // Syndicaliste formalities. An empty text never overwrites an existing one.
-                    if (!(edd1.TypeFormalite != TypeFormalite.Modificative && edd1.TypeFormalite != TypeFormalite.UsageEcrit2) || edd1.TypeFormalite == TypeFormalite.Syndicaliste)
+                    if (!(edd.TypeFormalite != TypeFormalite.Modificative && edd.TypeFormalite != TypeFormalite.UsageEcrit2) || edd.TypeFormalite == TypeFormalite.Syndicaliste)
                     {
                         string text = this.FindText("EDD", "EDD_TEXTE", entity.ID);
                         if (!string.IsNullOrEmpty(text))
-                            edd1.Texte = text;
+                            edd.Texte = text;
                     }
                     // An EDD listed twice is added once.
-                    if (!eddCollection.Contains(edd1))
-                        ((DatabaseCollection<Edd>)eddCollection).Add(edd1);
+                    if (!eddCollection.Contains(edd))
+                        ((DatabaseCollection<Edd>)eddCollection).Add(edd);
                 }
             }
             // The collected list replaces the co-ownership's EDDs, including EDDs that appear only
