@@ -69,7 +69,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     // copy and logs history. It keeps the stored reference, dates and label
                     // unchanged, and logs under REQUISACCEPTATIONPDF rather than the incoming flow
                     // type.
-                    if (copie.Etat == 11)
+                    if (copie.Etat == (int)EtatDemCopie.Integree)
                     {
                         bRetour = TraitementBalisePDF(typeflux, (int)copie.NumeroDossier, (int)copie.NumeroDocument, xmlDoc, version);
                         if (bRetour) bRetour = Historique.Historique.SauvegardeFlux(path, (int)copie.NumeroDossier, (int)copie.NumeroActe, String.Empty, (int)copie.Numero, typeflux, ref pathRelative);
@@ -88,7 +88,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     copie.DatAccept = dtAccept;
                     // This must stay equal to the value tested above, or repeated acceptances
                     // would overwrite the record again.
-                    copie.Etat = 11;
+                    copie.Etat = (int)EtatDemCopie.Integree;
                     copie.ErrorLong = libelleRetourCertif;
                     bRetour = ((DatabaseItem)copie).Save();
 
