@@ -102,8 +102,7 @@ namespace Ralbenex.WinNotaires.AAE.PiecesController
 
         public static string GetMinutePdfPath(string pathDocuments, bool isIntegrale)
         {
-            string minutePdf = isIntegrale ? Path.Combine(pathDocuments, "MinuteDoc.Pdf") : Path.Combine(pathDocuments, "MinutePersonnalisee.Pdf");
-            return minutePdf;
+            return isIntegrale ? Path.Combine(pathDocuments, "MinuteDoc.Pdf") : Path.Combine(pathDocuments, "MinutePersonnalisee.Pdf");
         }
 
         static void FillAnnexesFromDossierDocuments(XDocument xdoc, AaseDoc aaseDoc, AaseBase aaseBdd)

@@ -214,14 +214,12 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
         private static XElement GetLogementElement(Logement logement)
         {
-            var xe = new XElement(ns + "logement", GetLogementSubElements(logement));
-            return xe;
+            return new XElement(ns + "logement", GetLogementSubElements(logement));
         }
 
         private static XElement GetConstructionElement(Construction construction)
         {
-            var xe = new XElement(ns + "construction", GetConstructionSubElements(construction));
-            return xe;
+            return new XElement(ns + "construction", GetConstructionSubElements(construction));
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 			{
 				// Top and bottom stops are recomputed from the middle stop on every read, so they
 				// follow skin changes.
-				Color c = ControlTools.ShadePixels(ToolStripGradientMiddle, Color.White, 85);
-				return c;
+				return ControlTools.ShadePixels(ToolStripGradientMiddle, Color.White, 85);
 
 			}
 		}
@@ -55,8 +54,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 		{
 			get
 			{
-				Color c = ControlTools.ShadePixels(ToolStripGradientMiddle, Color.Black, 85);
-				return c;
+				return ControlTools.ShadePixels(ToolStripGradientMiddle, Color.Black, 85);
 			}
 		}
 	}

@@ -1023,8 +1023,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             {
                 // A loan with no amount counts as 0. For example, loans of 100000, null and 50000
                 // sum to 150000.
-                decimal montantTotalEmprunte = Prets.Sum(o => o.MontantCredit ?? 0m);
-                return montantTotalEmprunte;
+                return Prets.Sum(o => o.MontantCredit ?? 0m);
             }
             
         }

@@ -55,8 +55,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         public object Clone()
         {
-            object clone= CloneTools.CreateClone(this);
-            return clone;
+            return CloneTools.CreateClone(this);
         }
 
         #endregion

@@ -99,8 +99,7 @@ namespace Ralbenex.WinNotaires.Business
                 {
                     extension = extension.Replace(".", "");
                 }
-                string newFileName = BusinessFacade.CreateDocument(numeroDossier, numeroActe, extension, Path.GetFileNameWithoutExtension(dialog.FileName), dialog.FileName);
-                return newFileName;
+                return BusinessFacade.CreateDocument(numeroDossier, numeroActe, extension, Path.GetFileNameWithoutExtension(dialog.FileName), dialog.FileName);
             }
             else
                 return string.Empty;
@@ -152,8 +151,7 @@ namespace Ralbenex.WinNotaires.Business
 
         public static string GetFcd2iUrl(Bien bien)
         {
-            String url = Fcd2i.Fcd2i.GetFcd2iUrl(bien);
-            return url;
+            return Fcd2i.Fcd2i.GetFcd2iUrl(bien);
         }
 
         #endregion

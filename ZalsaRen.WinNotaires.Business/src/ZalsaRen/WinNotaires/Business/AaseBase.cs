@@ -164,8 +164,7 @@ namespace ZalsaRen.WinNotaires.Business
         public static int Doublon(decimal cle)
         {
             string sql = "SELECT AAS_NUM FROM AASE WHERE AAS_NUM=" + cle.ToString();
-            int resultat = (int)WinnotDB._connection.ExecuteScalarSQL(sql);
-            return resultat;
+            return (int)WinnotDB._connection.ExecuteScalarSQL(sql);
         }
         #endregion
 

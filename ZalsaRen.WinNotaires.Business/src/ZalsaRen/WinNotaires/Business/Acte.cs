@@ -253,8 +253,7 @@ namespace ZalsaRen.WinNotaires.Business
         public static int Doublon(decimal cle)
         {
             string sql = "SELECT act_num FROM actes WHERE act_num=" + cle.ToString();
-            int num = (int)WinnotDB._connection.ExecuteScalarSQL(sql);
-            return num;
+            return (int)WinnotDB._connection.ExecuteScalarSQL(sql);
         }
 		/// <summary>
 		/// Numéro de dossier

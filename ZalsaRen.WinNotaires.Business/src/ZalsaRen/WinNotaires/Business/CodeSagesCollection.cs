@@ -39,8 +39,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// </summary>
         public static CodeSagesCollection GetAllSagesCodeSagesCollection()
         {
-            CodeSagesCollection sc = SearchSages(string.Empty);
-            return sc;
+            return SearchSages(string.Empty);
         }
 
         /// <summary>

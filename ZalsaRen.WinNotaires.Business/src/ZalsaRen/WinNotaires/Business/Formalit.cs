@@ -223,8 +223,7 @@ namespace ZalsaRen.WinNotaires.Business
             string sSql = "SELECT for_num FROM formalit WHERE for_num=" + cle.ToString();
             // This uses the shared connection directly rather than the item's own connection. The
             // scalar result is cast to Int32.
-            Int32 iDble=(Int32)Ralbenex.WinNotaires.Data.WinnotDB._connection.ExecuteScalarSQL(sSql);
-            return iDble;
+            return (Int32)Ralbenex.WinNotaires.Data.WinnotDB._connection.ExecuteScalarSQL(sSql);
         }
 
 

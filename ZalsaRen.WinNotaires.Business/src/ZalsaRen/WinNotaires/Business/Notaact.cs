@@ -253,8 +253,7 @@ namespace ZalsaRen.WinNotaires.Business
 			string SQL = "SELECT NOT_NUM FROM NOTAACT WHERE NOT_NUM=" + cle.ToString();
 			// A null scalar (no matching row) gives 0. The
 			// result is the first NOT_NUM found, not a count of duplicates.
-			int resultatSql = Convert.ToInt32(WinnotDB._connection.ExecuteScalarSQL(SQL));
-			return resultatSql;
+			return Convert.ToInt32(WinnotDB._connection.ExecuteScalarSQL(SQL));
 		}
 
         #region Proprietés

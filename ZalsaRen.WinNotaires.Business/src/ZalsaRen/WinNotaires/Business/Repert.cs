@@ -171,8 +171,7 @@ namespace ZalsaRen.WinNotaires.Business
             // The key is formatted with the invariant culture so the decimal separator is always a
             // point, for example 12.5 and never "12,5" under a French thread culture.
             string sql = "SELECT rep_num FROM repert WHERE rep_num=" + cle.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            int count = (int)WinnotDB._connection.ExecuteScalarSQL(sql);
-            return count;
+            return (int)WinnotDB._connection.ExecuteScalarSQL(sql);
         }
 
         public override bool Save()

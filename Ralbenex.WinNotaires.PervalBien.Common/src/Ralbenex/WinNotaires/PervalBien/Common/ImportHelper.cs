@@ -120,8 +120,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Common
             // Returns the first acquirer distribution, or null when there is no Desact or no
             // distribution list.
             if (desact == null || desact.RepartitionsAcquereur == null) return null;
-            RepartitionDroit rv = desact.RepartitionsAcquereur.FirstOrDefault();
-            return rv;
+            return desact.RepartitionsAcquereur.FirstOrDefault();
         }
     }
 }

@@ -729,8 +729,7 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
 
             // The text is wrapped in a bookmark named from "EDD", "EDD_TEXTE", the index, the Edd
             // id and its BienId. Changing any of these parts changes the bookmark name.
-            string result = RtfTools.PreserveRtfInWinnot(RtfTools.InsertBookmark(RtfTools.BookmarkName("EDD", "EDD_TEXTE", bkmEDD.ToString(), edd.Id, edd.BienId), texte));
-            return result;
+            return RtfTools.PreserveRtfInWinnot(RtfTools.InsertBookmark(RtfTools.BookmarkName("EDD", "EDD_TEXTE", bkmEDD.ToString(), edd.Id, edd.BienId), texte));
         }
 
 

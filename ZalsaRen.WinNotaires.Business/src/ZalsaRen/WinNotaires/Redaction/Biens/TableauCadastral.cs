@@ -66,8 +66,7 @@ namespace ZalsaRen.WinNotaires.Redaction.Biens
             if (_cadastres.Count() > 1)
                 AjouterTotal();
 
-            string result = tg.ToRtf();
-            return result;
+            return tg.ToRtf();
         }
 
         private void AjouterEntete()

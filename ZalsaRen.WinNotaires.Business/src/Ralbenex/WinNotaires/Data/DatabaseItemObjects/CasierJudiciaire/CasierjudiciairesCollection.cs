@@ -241,8 +241,7 @@ public class CasierjudiciairesCollection : Ralbenex.Common.Data.DatabaseCollecti
         // A request is due for renewal after 22 days: called on the 30th, this returns the 8th at
         // the same time of day.
         decimal delai = 22;
-        DateTime dateTimeDelai = DateTime.Now.Subtract(TimeSpan.FromDays((double) delai));
-        return dateTimeDelai;
+        return DateTime.Now.Subtract(TimeSpan.FromDays((double) delai));
     }
 
 
