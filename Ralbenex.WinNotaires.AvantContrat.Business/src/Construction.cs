@@ -66,7 +66,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_annee != value)
                 {
                     _annee = value;
-                    NotifyPropertyChanged(((Construction)this).GetPropertyName(o =>o.Annee));
+                    NotifyPropertyChanged(this.GetPropertyName(o =>o.Annee));
                     int anneeInt;
                     // A year that does not parse leaves Epoque as it was.
                     if (int.TryParse(_annee, out anneeInt))
@@ -111,7 +111,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_epoque != value)
                 {
                     _epoque = value;
-                    NotifyPropertyChanged(((Construction)this).GetPropertyName(o => o.Epoque));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.Epoque));
                     // Recente forces MoinsDe5Ans to Inconnu. When this is reached through the
                     // Annee setter, the value is replaced straight away.
                     if (_epoque == EnumEpoqueConstruction._2011_2020)
@@ -137,7 +137,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_moinsDe5Ans != value)
                 {
                     _moinsDe5Ans = value;
-                    NotifyPropertyChanged(((Construction)this).GetPropertyName(o =>  o.MoinsDe5Ans));
+                    NotifyPropertyChanged(this.GetPropertyName(o =>  o.MoinsDe5Ans));
                 }
             }
         }

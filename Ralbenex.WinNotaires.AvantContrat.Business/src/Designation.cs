@@ -62,7 +62,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                     }
                     // Raised after the sub-object exists, so a handler reading Appartement or
                     // Maison sees the new instance.
-                    NotifyPropertyChanged(((Designation)this).GetPropertyName(o =>  o.TypeBien));
+                    NotifyPropertyChanged(this.GetPropertyName(o =>  o.TypeBien));
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_appartement != value)
                 {
                     _appartement = value;
-                    NotifyPropertyChanged(((Designation)this).GetPropertyName(o => o.Appartement));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.Appartement));
                 }
             }
         }
@@ -102,7 +102,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_maison != value)
                 {
                     _maison = value;
-                    NotifyPropertyChanged(((Designation)this).GetPropertyName(o => o.Maison));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.Maison));
                 }
             }
         }

@@ -76,7 +76,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_prix != value)
                 {
                     _prix = value;
-                    NotifyPropertyChanged(((Finance)this).GetPropertyName(o => o.Prix));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.Prix));
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 {
                     _prix = val;
                     // The notice names PrixForSerializationOnly, not Prix.
-                    NotifyPropertyChanged(((Finance)this).GetPropertyName(o => o.PrixForSerializationOnly));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.PrixForSerializationOnly));
                 }
             }
         }
@@ -121,7 +121,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_tVAIncluse != value)
                 {
                     _tVAIncluse = value;
-                    NotifyPropertyChanged(((Finance)this).GetPropertyName(o => o.TVAIncluse));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.TVAIncluse));
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_montantMeubles != value)
                 {
                     _montantMeubles = value;
-                    NotifyPropertyChanged(((Finance)this).GetPropertyName(o => o.MontantMeubles));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.MontantMeubles));
                 }
             }
         }
@@ -169,7 +169,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_commissionAgence != value)
                 {
                     _commissionAgence = value;
-                    NotifyPropertyChanged(((Finance)this).GetPropertyName(o => o.CommissionAgence));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.CommissionAgence));
                 }
             }
         }

@@ -50,7 +50,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_occupation != value)
                 {
                     _occupation = value;
-                    NotifyPropertyChanged(((Jouissance)this).GetPropertyName(o => o.Occupation));
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.Occupation));
                 }
             }
         }
@@ -70,7 +70,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
                 if (_occupationAcquereur != value)
                 {
                     _occupationAcquereur = value;
-                    NotifyPropertyChanged(((Jouissance)this).GetPropertyName(o => o.OccupationAcquereur)); 
+                    NotifyPropertyChanged(this.GetPropertyName(o => o.OccupationAcquereur)); 
                 }
             }
         }

@@ -259,7 +259,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
                 }
                 _forcedSelectedState = true;
 
-                using (Bitmap fadeImage = (Bitmap)this.CreateBitmap())
+                using (Bitmap fadeImage = this.CreateBitmap())
                     e.Graphics.DrawImageAlpha(fadeImage, new Rectangle(0, 0, Width, Height), _opacity);
 
                 _forcedSelectedState = null;

@@ -139,7 +139,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 								if (DefGray.R < 128)
 									a = 280 - grey;
 								else
-									a = (int)(grey);
+									a = grey;
 								if (a > 255) a = 255;
 							}
 							else 
@@ -213,7 +213,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 								if (DefGray.R < 128)
 									a = 280 - grey;
 								else
-									a = (int)(grey);
+									a = grey;
 								if (a > 255) a = 255;
 							}
 							else 

@@ -293,7 +293,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
                         nNb++;
                         continue;
                     }
-                    System.Drawing.Image image = (System.Drawing.Image)item.GetImage();
+                    System.Drawing.Image image = item.GetImage();
                     // The stored hit rectangle is 4 px taller than the drawn row, so it reaches
                     // down to the next row. Rows are spaced Height + 4 apart, so the mouse always
                     // falls in some row. For example, with Height 28 the pitch is 32 and each hit
@@ -512,7 +512,7 @@ namespace Ralbenex.WinNotaires.ExtendedControls
                             continue;
                         }
 
-                        Image image = (Image)item.GetImage();
+                        Image image = item.GetImage();
 
                         item.Rect = r0;
                         if (_trackedCommand == n)

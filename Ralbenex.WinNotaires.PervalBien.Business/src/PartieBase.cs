@@ -47,7 +47,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public virtual void CopyFrom(PartieBase src)
         {
             Copyfrom(src as AdresseBase);
-            Identifiant = (src as PartieBase).Identifiant;
+            Identifiant = src.Identifiant;
         }
 
 

@@ -57,7 +57,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
                 if (!Directory.Exists(ParametresIni.RepertoireTemporaire))
                 {
                     throw new ApplicationException(String.Format("Le répertoire temporaire {0} n'existe pas.",
-                                                             (string)ParametresIni.RepertoireTemporaire));
+                                                             ParametresIni.RepertoireTemporaire));
                 }
                 
                 filePDF = Path.Combine(ParametresIni.RepertoireTemporaire, Path.ChangeExtension(Path.GetFileName(templatePath), ".pdf"));

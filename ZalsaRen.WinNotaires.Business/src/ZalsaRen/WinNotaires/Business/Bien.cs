@@ -373,7 +373,7 @@ namespace ZalsaRen.WinNotaires.Business
             if (base.Delete())
             {
                 // Child properties are deleted recursively through their own Delete.
-                BienCollection listFilles = BienCollection.GetBiensEnfants((Decimal)Id);
+                BienCollection listFilles = BienCollection.GetBiensEnfants(Id);
                 if (listFilles != null && listFilles.Count > 0)
                 {
                     foreach (Bien fille in listFilles)

@@ -80,7 +80,7 @@ namespace ZalsaRen.WinNotaires.Business
                 critbase.AddFilter("INS_HIDE", false, CompareMode.Equal);
 
             if (!string.IsNullOrEmpty(filtres.TaCodeSages))
-                critbase.AddFilter("INS_SAGES", (string)filtres.TaCodeSages, CompareMode.Equal);
+                critbase.AddFilter("INS_SAGES", filtres.TaCodeSages, CompareMode.Equal);
 
             // The table name is needed because joined tables can also carry a VERSION column.
             critbase.AddFilter("INSCRIPT.VERSION", filtres.GetAllowedVersions(), CompareMode.IsIn);

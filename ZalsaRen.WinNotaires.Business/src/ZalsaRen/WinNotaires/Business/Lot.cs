@@ -915,7 +915,7 @@ namespace ZalsaRen.WinNotaires.Business
             {
                 if (_et_energie != EnumTools.GetXmlValue(value))
                 {
-                    this._et_energie = (string)EnumTools.GetXmlValue(value);
+                    this._et_energie = EnumTools.GetXmlValue(value);
                     this.NotifyPropertyChanged("EtiquetteEnergie");
                 }
             }
@@ -935,7 +935,7 @@ namespace ZalsaRen.WinNotaires.Business
             {
                 if (_et_climat != EnumTools.GetXmlValue(value))
                 {
-                    this._et_climat = (string)EnumTools.GetXmlValue(value);
+                    this._et_climat = EnumTools.GetXmlValue(value);
                     this.NotifyPropertyChanged("EtiquetteClimat");
                 }
             }

@@ -85,7 +85,7 @@ namespace ZalsaRen.WinNotaires.Business
                 critbase.AddFilter("PVI_HIDE", false, CompareMode.Equal);
 
             if (!string.IsNullOrEmpty(filtres.TaCodeSages))
-                critbase.AddFilter("PVI_SAGES", (string)filtres.TaCodeSages, CompareMode.Equal);
+                critbase.AddFilter("PVI_SAGES", filtres.TaCodeSages, CompareMode.Equal);
 
             // The table name is needed here because DOSSIERS and the other joined tables can also
             // carry a VERSION column.

@@ -78,7 +78,7 @@ namespace ZalsaRen.WinNotaires.Business
                 critbase.AddFilter("RAD_HIDE", false, CompareMode.Equal);
 
             if (!string.IsNullOrEmpty(filtres.TaCodeSages))
-                critbase.AddFilter("RAD_SAGES", (string)filtres.TaCodeSages, CompareMode.Equal);
+                critbase.AddFilter("RAD_SAGES", filtres.TaCodeSages, CompareMode.Equal);
 
             // The table name is needed because joined tables can also carry a VERSION column.
             critbase.AddFilter("RADIAT.VERSION", filtres.GetAllowedVersions(), CompareMode.IsIn);

@@ -370,7 +370,7 @@ namespace ZalsaRen.WinNotaires.Business
                     {
                         sauvegardeOk = true;
 
-                        SaveDataMapSecours(prefixeDoc, (Int64)numDos, (Int64)numDoc, (Int64)numSousDos);
+                        SaveDataMapSecours(prefixeDoc, numDos, numDoc, numSousDos);
                     }
                     else
                         throw new SerializationException("Impossible d'ajouter le fichier " + filenameInTemp + " dans " + zipPath);
