@@ -758,12 +758,12 @@ namespace ZalsaRen.WinNotaires.Business
 
                 // With fetch option 12 the code is read from DES_ACT. The DESAACT code read below
                 // uses the same field, so the later read wins.
-                if (fetchOptions == (CriteriaFetchOptions)12)
+                if (fetchOptions == CriteriaFetchOptions.SpecialJoin1)
                     DB_String(fex, "DES_ACT.DA_CODE AS DACODED", ref _da_code);
 
                 // The full column set is read for the default option and for options 11 and 12.
                 // Any other option loads only the short list above.
-                if (fetchOptions == default(CriteriaFetchOptions) || fetchOptions == (CriteriaFetchOptions)11 || fetchOptions == (CriteriaFetchOptions)12)
+                if (fetchOptions == default(CriteriaFetchOptions) || fetchOptions == CriteriaFetchOptions.SpecialJoin || fetchOptions == CriteriaFetchOptions.SpecialJoin1)
                 {
                     DB_String(fex, "DESAACT.DA_CODE AS DACODEA", ref _da_code, 5, true);
                     DB_Decimal(fex, "DA_PTN", ref _da_ptn);
@@ -804,7 +804,7 @@ namespace ZalsaRen.WinNotaires.Business
         {
             // Options 11 and 12 need the DES_ACT columns, so they must be kept in step with the
             // same values in DBExchange.
-            if (criteria.FetchOptions == (CriteriaFetchOptions)11 || criteria.FetchOptions == (CriteriaFetchOptions)12)
+            if (criteria.FetchOptions == CriteriaFetchOptions.SpecialJoin || criteria.FetchOptions == CriteriaFetchOptions.SpecialJoin1)
                 return "DESAACT JOIN DES_ACT ON DESAACT.DA_NUM = DES_ACT.DA_NUM";
             return "DESAACT";
         }

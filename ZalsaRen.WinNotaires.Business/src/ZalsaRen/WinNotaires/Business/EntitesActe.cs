@@ -86,7 +86,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// <summary>
         /// The fetch option that makes Bien read DESAACT joined to DES_ACT.
         /// </summary>
-        private const CriteriaFetchOptions JoinDesAct = (CriteriaFetchOptions)11;
+        private const CriteriaFetchOptions JoinDesAct = CriteriaFetchOptions.SpecialJoin;
 
         public static BiensActe GetBiensActe(decimal actNum, string code)
         {
