@@ -1,5 +1,4 @@
 // Namespaces that files of this part import but where no type of the build stands (their imports stay).
-namespace Ralbenex.WinNotaires.Business.Fcd2i { }
 namespace Ralbenex.WinNotaires.Data.Constantes { }
 namespace Ralbenex.WinNotaires.Data.Util { }
 namespace Ralbenex.WinNotaires.PervalBien.Ged { }

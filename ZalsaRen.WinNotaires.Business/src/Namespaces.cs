@@ -7,7 +7,6 @@ namespace Ralbenex.Common.Tools.Interfaces { }
 namespace Ralbenex.Common.Tools.Linq { }
 namespace Ralbenex.Common.Utilities { }
 namespace Ralbenex.WinNotaires.AAE.Collections { }
-namespace Ralbenex.WinNotaires.Business.BaseJuridique { }
 namespace Ralbenex.WinNotaires.Business.TablesMere { }
 namespace Ralbenex.WinNotaires.Data.CaseMangement { }
 namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.AaseMicen { }
@@ -35,7 +34,6 @@ namespace ZalsaRen.WinNotaires.Business.BaseJuridique { }
 namespace ZalsaRen.WinNotaires.Business.DataAccess.Configuration { }
 namespace ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Collection { }
 namespace ZalsaRen.WinNotaires.Business.DatabaseItemObjects.DroitsObjects { }
-namespace ZalsaRen.WinNotaires.Business.DatabaseItemObjects.Teleactes { }
 namespace ZalsaRen.WinNotaires.Business.EDD { }
 namespace ZalsaRen.WinNotaires.Business.Exceptions { }
 namespace ZalsaRen.WinNotaires.Business.Perval.Gtk { }
@@ -56,9 +54,6 @@ namespace ZalsaRen.WinNotaires.DataAccess { }
 namespace ZalsaRen.WinNotaires.Devis { }
 namespace ZalsaRen.WinNotaires.FCF.Business.Tools { }
 namespace ZalsaRen.WinNotaires.Redaction.TablesMeres { }
-namespace ZalsaRen.Common.IO { }
-namespace ZalsaRen.Common.Zip { }
 namespace ZalsaRen.WinNotaires.Data { }
 namespace ZalsaRen.WinNotaires.Business.DataAccess { }
 namespace ZalsaRen.WinNotaires.Business.Tools { }
-namespace Ralbenex.WinNotaires.Data.Properties { }
