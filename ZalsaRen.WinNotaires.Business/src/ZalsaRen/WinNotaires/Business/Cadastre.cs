@@ -217,9 +217,7 @@ namespace ZalsaRen.WinNotaires.Business
 			// on the user's locale.
 			string strReq = "SELECT cda_num FROM cadaact WHERE cda_num=" + cle.ToString(CultureInfo.InvariantCulture);
 
-			int UB = (int)WinnotDB._connection.ExecuteScalarSQL(strReq);
-
-			return UB;
+			return (int)WinnotDB._connection.ExecuteScalarSQL(strReq);
 		}	
 
 		#region Properties

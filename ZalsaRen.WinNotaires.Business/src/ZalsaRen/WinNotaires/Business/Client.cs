@@ -459,9 +459,7 @@ namespace ZalsaRen.WinNotaires.Business
 			// The key is concatenated into the SQL text as the decimal's string form, and the
 			// scalar result is cast to int.
 			String sql = "SELECT clinum FROM client WHERE clinum=" + cle.ToString();
-			int ret = (int)WinnotDB._connection.ExecuteScalarSQL(sql);
-
-			return ret;
+			return (int)WinnotDB._connection.ExecuteScalarSQL(sql);
         }
 
 		public bool IsContact()

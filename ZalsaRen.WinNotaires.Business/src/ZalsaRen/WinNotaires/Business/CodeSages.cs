@@ -516,9 +516,7 @@ namespace ZalsaRen.WinNotaires.Business
         /// <returns>string</returns>
         public static string GetVersion(string code_sages)
         {
-            string back = "2009";
-
-            return back;
+            return "2009";
         }
 
         /// <summary>

@@ -245,9 +245,7 @@ namespace ZalsaRen.WinNotaires.Business
             // The number is turned into text and joined into the SQL directly; the cast below
             // expects the scalar to come back as an int.
             string sql = "SELECT dos_num FROM dossiers WHERE dos_num=" + cle.ToString();
-            int rslt = (int)WinnotDB._connection.ExecuteScalarSQL(sql);
-
-            return rslt;
+            return (int)WinnotDB._connection.ExecuteScalarSQL(sql);
         }
 
         #region Proprietes

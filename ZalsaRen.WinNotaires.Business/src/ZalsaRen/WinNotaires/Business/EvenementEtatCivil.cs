@@ -181,9 +181,7 @@ namespace ZalsaRen.WinNotaires.Business
 
             // Throws if no row matches, or if the scalar is not boxed as an int, because the
             // unboxing cast is direct.
-            int numconioint = (int)WinnotDB._connection.ExecuteScalarSQL(sql);
-
-            return numconioint;
+            return (int)WinnotDB._connection.ExecuteScalarSQL(sql);
         }
 
         /// <summary>

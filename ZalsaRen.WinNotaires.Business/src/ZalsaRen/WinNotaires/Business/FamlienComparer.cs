@@ -22,9 +22,7 @@ namespace ZalsaRen.WinNotaires.Business
             if (ReferenceEquals(famLien, null))
                 return 0;
 
-            int hashClino2 = famLien.Clinum2.GetHashCode();
-
-            return hashClino2;
+            return famLien.Clinum2.GetHashCode();
         }
 
         #endregion

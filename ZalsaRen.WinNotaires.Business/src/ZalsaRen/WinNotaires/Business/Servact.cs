@@ -400,9 +400,7 @@ namespace ZalsaRen.WinNotaires.Business
         {
             string stSQL = "SELECT SRA_NUM FROM SERVACT WHERE SRA_NUM=" + cle;
 
-            int iRecords = (int)WinnotDB._connection.ExecuteScalarSQL(stSQL);
-
-            return iRecords;
+            return (int)WinnotDB._connection.ExecuteScalarSQL(stSQL);
         }
 
         /// <summary>

@@ -190,9 +190,7 @@ namespace ZalsaRen.WinNotaires.Business
             }
 
             criteria.Distinct = true;
-            var toReturn = GetToPadCollection(criteria);
-            
-            return toReturn;
+            return GetToPadCollection(criteria);
         }
         public static ToPadCollection FromCodeDepartement(string filtredepartement)
         {

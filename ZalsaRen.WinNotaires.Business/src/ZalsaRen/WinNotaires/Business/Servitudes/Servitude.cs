@@ -269,9 +269,7 @@ namespace ZalsaRen.WinNotaires.Business.Servitudes
 
 			RedacDuree(tbc);
 
-			string texte = tbc.ToString();
-
-			return texte;
+			return tbc.ToString();
 		}
 
 		public static bool RedigerProprietaires(Bien fondServant, WinnotTextBuilder tbc, decimal actNum)
@@ -452,9 +450,7 @@ namespace ZalsaRen.WinNotaires.Business.Servitudes
 			rtb.Trim();
 			rtb.AppendLine().AppendLine();
 
-			string designation = rtb.ToString();
-
-			return designation;
+			return rtb.ToString();
 		}
 
 		private static void RedacProprietaires(Bien bien, WinnotTextBuilder sb, bool isConstitutionServitude, decimal numeroActe)
@@ -657,9 +653,7 @@ namespace ZalsaRen.WinNotaires.Business.Servitudes
 
 			if (servact == null) return decimal.Zero;
 
-			decimal csi = CalculerCsiAop(servact.Montant, out avecMinimum, out detail);
-
-			return csi;
+			return CalculerCsiAop(servact.Montant, out avecMinimum, out detail);
 		}
 
 		public static decimal CalculerCsiAop(decimal baseTaxable, out bool avecMinimum, out string detail)
