@@ -44,22 +44,22 @@ namespace BrideRen
         /// </summary>
         public int m_dwCookie;
 
-        public void TreeItemChanged(int a, string b, string c)
+        public void TreeItemChanged(int FolderID, string Produit, string Table)
         {
             // When no handler is attached the event is dropped without error. The component
             // receives no indication that nobody listened.
             if (m_TreeItemChangedDelegate != null)
             {
-                m_TreeItemChangedDelegate(a, b, c);
+                m_TreeItemChangedDelegate(FolderID, Produit, Table);
                 return;
             }
         }
 
-        public void TreeItemDoubleClicked(int a, string b, string c)
+        public void TreeItemDoubleClicked(int FolderID, string Produit, string Table)
         {
             if (m_TreeItemDoubleClickedDelegate != null)
             {
-                m_TreeItemDoubleClickedDelegate(a, b, c);
+                m_TreeItemDoubleClickedDelegate(FolderID, Produit, Table);
                 return;
             }
         }
@@ -105,32 +105,32 @@ namespace BrideRen
         /// </summary>
         public int m_dwCookie;
 
-        public void ItemChanged(int a)
+        public void ItemChanged(int DocID)
         {
             // When no handler is attached the event is dropped without error. Each of the three
             // list events is checked on its own, so one can be handled while the others are
             // ignored.
             if (m_ItemChangedDelegate != null)
             {
-                m_ItemChangedDelegate(a);
+                m_ItemChangedDelegate(DocID);
                 return;
             }
         }
 
-        public void DoubleClicked(int a)
+        public void DoubleClicked(int DocID)
         {
             if (m_DoubleClickedDelegate != null)
             {
-                m_DoubleClickedDelegate(a);
+                m_DoubleClickedDelegate(DocID);
                 return;
             }
         }
 
-        public void ContentChanged(int a)
+        public void ContentChanged(int unused)
         {
             if (m_ContentChangedDelegate != null)
             {
-                m_ContentChangedDelegate(a);
+                m_ContentChangedDelegate(unused);
                 return;
             }
         }
