@@ -22,7 +22,7 @@ namespace BrideRen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			System.Guid ref__IID = new System.Guid(unchecked((int)0xeb1271e2),unchecked((short)0xba83),(short)(unchecked((int)0x4e1e)),(byte)(unchecked((int)0xb9)),(byte)(unchecked((int)0x9d)),(byte)(unchecked((int)0x2)),(byte)(unchecked((int)0x10)),(byte)(unchecked((int)0x4b)),(byte)(unchecked((int)0x4b)),(byte)(unchecked((int)0xf9)),(byte)(unchecked((int)0xdf)));
 			m_ConnectionPointContainer.FindConnectionPoint(ref ref__IID, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -64,7 +64,7 @@ namespace BrideRen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			System.Guid ref__IID = new System.Guid(unchecked((int)0x6e14d177),unchecked((short)0xe79d),(short)(unchecked((int)0x43c5)),(byte)(unchecked((int)0xbd)),(byte)(unchecked((int)0x1c)),(byte)(unchecked((int)0xf8)),(byte)(unchecked((int)0xb6)),(byte)(unchecked((int)0xfd)),(byte)(unchecked((int)0x34)),(byte)(unchecked((int)0xcf)),(byte)(unchecked((int)0x80)));
 			m_ConnectionPointContainer.FindConnectionPoint(ref ref__IID, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -231,7 +231,7 @@ namespace BrideRen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			System.Guid ref__IID = new System.Guid(unchecked((int)0x141572ee),unchecked((short)0xe14a),(short)(unchecked((int)0x49b8)),(byte)(unchecked((int)0x9b)),(byte)(unchecked((int)0x75)),(byte)(unchecked((int)0x41)),(byte)(unchecked((int)0xae)),(byte)(unchecked((int)0x5f)),(byte)(unchecked((int)0x41)),(byte)(unchecked((int)0x5e)),(byte)(unchecked((int)0xa2)));
 			m_ConnectionPointContainer.FindConnectionPoint(ref ref__IID, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -267,7 +267,7 @@ namespace BrideRen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			System.Guid ref__IID = new System.Guid(unchecked((int)0xdc2260d0),(short)(unchecked((int)0x6992)),(short)(unchecked((int)0x4c47)),(byte)(unchecked((int)0xa6)),(byte)(unchecked((int)0x4f)),(byte)(unchecked((int)0xcf)),(byte)(unchecked((int)0x79)),(byte)(unchecked((int)0xca)),(byte)(unchecked((int)0xa3)),(byte)(unchecked((int)0x3)),(byte)(unchecked((int)0xc0)));
 			m_ConnectionPointContainer.FindConnectionPoint(ref ref__IID, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -478,7 +478,7 @@ namespace BrideRen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			System.Guid ref__IID = new System.Guid(unchecked((int)0xc945cb86),unchecked((short)0xc846),(short)(unchecked((int)0x4de7)),(byte)(unchecked((int)0xb6)),(byte)(unchecked((int)0xe7)),(byte)(unchecked((int)0xdf)),(byte)(unchecked((int)0xe5)),(byte)(unchecked((int)0x8b)),(byte)(unchecked((int)0x25)),(byte)(unchecked((int)0x39)),(byte)(unchecked((int)0xa2)));
 			m_ConnectionPointContainer.FindConnectionPoint(ref ref__IID, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
