@@ -323,8 +323,8 @@ namespace ZalsaRen.WinNotaires.Signature
 
         string ISignatureService.IdCarte()
         {
-            string cExtension = ((ITrustySignService)this).GetCardDN();
-            return StrExtract(cExtension, "(", ")");
+            string cCardDN = ((ITrustySignService)this).GetCardDN();
+            return StrExtract(cCardDN, "(", ")");
         }
 
         string ISignatureService.GetDN()
@@ -482,9 +482,9 @@ namespace ZalsaRen.WinNotaires.Signature
                                     Debug.WriteLine((signatureOK) ? (dn) : ("intégrité référentielle incorrecte !"));
                                     bResult &= signatureOK;
                                 }
-                                catch (Exception eee)
+                                catch (Exception ex)
                                 {
-                                    Log.ExceptionLogger.Info("ZalsaRen.WinNotaires.Signature.CheckIntegrity : exception error", eee);
+                                    Log.ExceptionLogger.Info("ZalsaRen.WinNotaires.Signature.CheckIntegrity : exception error", ex);
                                     bResult = false;
                                 }
                             }

@@ -97,12 +97,12 @@ namespace ZalsaRen.WinNotaires.SignatureOT
 
         string ISignatureServiceOT.GetIndicationsSignature(string nomPrenom)
         {
-            string CSN = CertificateHelper.GetDNFromCertificate();
+            string dn = CertificateHelper.GetDNFromCertificate();
              string date = DateTime.Now.ToShortDateString();
 
              // Argument {0} (nomPrenom) is not in the format string; only the DN and today's short
              // date appear, in the current culture.
-             return string.Format("Signé avec la carte dont le DN est \" {1} \" en date du {2}", nomPrenom, CSN,date);
+             return string.Format("Signé avec la carte dont le DN est \" {1} \" en date du {2}", nomPrenom, dn,date);
         }
 
         void ISignatureServiceOT.CheckSignature(string fluxXmlChunk)
