@@ -373,8 +373,7 @@ namespace ZalsaRen.WinNotaires.Signature
                 TrustySignService.OIDinfoCert oidType = ((TrustySignService)signer).CertificateOIDType();
                 // A flag test: true when the REAL-deposit policy bit is set, even if other bits
                 // are also set.
-                bool interdit = (oidType & TrustySignService.OIDinfoCert.Politique_de_certification_REAL_déposé_PSCE) == TrustySignService.OIDinfoCert.Politique_de_certification_REAL_déposé_PSCE;
-                return interdit;
+                return (oidType & TrustySignService.OIDinfoCert.Politique_de_certification_REAL_déposé_PSCE) == TrustySignService.OIDinfoCert.Politique_de_certification_REAL_déposé_PSCE;
             }
             else
                 return false;

@@ -17,8 +17,7 @@ namespace ZalsaRen.WinNotaires.Signature
 
         string ISignatureService.Version()
         {
-            string sResult = Marshal.PtrToStringAnsi(win32.GetModuleVersion());
-            return sResult;
+            return Marshal.PtrToStringAnsi(win32.GetModuleVersion());
         }
 
         public OIDinfoCert CertificateOIDType()
@@ -1286,9 +1285,7 @@ namespace ZalsaRen.WinNotaires.Signature
         {
             bool bResult = true;
 
-            string x = sReceive;
-
-            foreach (char c in x)
+            foreach (char c in sReceive)
             {
                 if (!Char.IsDigit(c))
                 {
