@@ -1291,8 +1291,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
                 if (!descActe.Contains(String.Format("clause id=\"{0}\"", artCgi.ModeleNum)))
                     continue;
 
-                var desants = DesignationsActe.GetDesignations(acteNum);
-                if (desants != null && desants.Count > 0)
+                var designations = DesignationsActe.GetDesignations(acteNum);
+                if (designations != null && designations.Count > 0)
                 {
                     // on crée le droit :
                     var droit = new Droits2008(artCgi.GetListeNumeros(), artCgi.Libelle);
@@ -1310,14 +1310,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common
                     // le droit concerné est généré avec le libelle concernant l'article CGI
 
                     // Complete les designations lors de la generation des droits
-                    foreach (var desant in desants)
+                    foreach (var designation in designations)
                     {
                         // The base adds up every designation. The commune ends up set from the
                         // last designation whose property resolves.
-                        droit.Basetaxable += desant.Assiet;
+                        droit.Basetaxable += designation.Assiet;
 
                         //on recupere l'immeuble de la designation
-                        GetBienForDroits(acteNum, droit, desant.Code);
+                        GetBienForDroits(acteNum, droit, designation.Code);
                     }
 
                     // on ajoute le droit

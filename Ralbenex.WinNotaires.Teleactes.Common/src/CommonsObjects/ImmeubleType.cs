@@ -565,69 +565,69 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         {
             // Any object that is not an ImmeubleType is unequal. TypeFond, IsBienDeWinNot,
             // VendeurCollection and DroitsPersonnesCollection play no part in this comparison.
-            ImmeubleType progam = obj as ImmeubleType;
-            if (progam == null)
+            ImmeubleType other = obj as ImmeubleType;
+            if (other == null)
                 return false;
-            if (Identifiant != progam.Identifiant)
+            if (Identifiant != other.Identifiant)
                 return false;
-            if (IdentifiantTa != progam.IdentifiantTa)
+            if (IdentifiantTa != other.IdentifiantTa)
                 return false;
-            if (NatureImmeuble2007 != progam.NatureImmeuble2007)
+            if (NatureImmeuble2007 != other.NatureImmeuble2007)
                 return false;
-            if (NatureImmeubleAvecSansEdd != progam.NatureImmeubleAvecSansEdd)
+            if (NatureImmeubleAvecSansEdd != other.NatureImmeubleAvecSansEdd)
                 return false;
-            if (Description != progam.Description) return false;
-            if (EddNum != progam.EddNum) return false;
+            if (Description != other.Description) return false;
+            if (EddNum != other.EddNum) return false;
             // The lazy getters mean these properties are never null here. Reading them creates
             // empty instances on both objects as a side effect.
-            if (Fonctions.AreComparable(Adresse, progam.Adresse))
+            if (Fonctions.AreComparable(Adresse, other.Adresse))
             {
-                if (Adresse != null && !Adresse.Equals(progam.Adresse))
+                if (Adresse != null && !Adresse.Equals(other.Adresse))
                     return false;
             }
             else
             {
                 return false;
             }
-            if (Fonctions.AreComparable(VolumeCollection, progam.VolumeCollection))
+            if (Fonctions.AreComparable(VolumeCollection, other.VolumeCollection))
             {
-                if (VolumeCollection != null && !VolumeCollection.Equals(progam.VolumeCollection))
+                if (VolumeCollection != null && !VolumeCollection.Equals(other.VolumeCollection))
                     return false;
             }
             else
             {
                 return false;
             }
-            if (Fonctions.AreComparable(LotCollection, progam.LotCollection))
+            if (Fonctions.AreComparable(LotCollection, other.LotCollection))
             {
-                if (LotCollection != null && !LotCollection.Equals(progam.LotCollection))
+                if (LotCollection != null && !LotCollection.Equals(other.LotCollection))
                     return false;
             }
             else
             {
                 return false;
             }
-            if (Fonctions.AreComparable(Autre_formalite_publieeCollection, progam.Autre_formalite_publieeCollection))
+            if (Fonctions.AreComparable(Autre_formalite_publieeCollection, other.Autre_formalite_publieeCollection))
             {
-                if (Autre_formalite_publieeCollection != null && !Autre_formalite_publieeCollection.Equals(progam.Autre_formalite_publieeCollection))
+                if (Autre_formalite_publieeCollection != null && !Autre_formalite_publieeCollection.Equals(other.Autre_formalite_publieeCollection))
                     return false;
             }
             else
             {
                 return false;
             }
-            if (Fonctions.AreComparable(Effet_relatifCollection, progam.Effet_relatifCollection))
+            if (Fonctions.AreComparable(Effet_relatifCollection, other.Effet_relatifCollection))
             {
-                if (Effet_relatifCollection != null && !Effet_relatifCollection.Equals(progam.Effet_relatifCollection))
+                if (Effet_relatifCollection != null && !Effet_relatifCollection.Equals(other.Effet_relatifCollection))
                     return false;
             }
             else
             {
                 return false;
             }
-            if (Fonctions.AreComparable(Proprietaires, progam.Proprietaires))
+            if (Fonctions.AreComparable(Proprietaires, other.Proprietaires))
             {
-                if (Proprietaires != null && !Proprietaires.Equals(progam.Proprietaires))
+                if (Proprietaires != null && !Proprietaires.Equals(other.Proprietaires))
                     return false;
             }
             else

@@ -164,13 +164,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
         /// </summary>
         public override string ToString()
         {
-            TexteInscriptionHelper serizlizer;
+            TexteInscriptionHelper serializer;
             if (Version >= VersionProjet.Version2008)
-                serizlizer = new TexteInscription2008();
+                serializer = new TexteInscription2008();
             else
-                serizlizer = new TexteInscription2007();
+                serializer = new TexteInscription2007();
 
-            return serizlizer.SerializeToXml(this);
+            return serializer.SerializeToXml(this);
         }
 
 
