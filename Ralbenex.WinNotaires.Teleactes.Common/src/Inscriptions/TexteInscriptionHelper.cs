@@ -84,9 +84,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
                 // remplace <par page="xx" /> par <par page="xx" >NBSP</par>
                 var regexCheckOps = new Regex(@"<par page=""(?<page>\d*)"" />", RegexOptions.CultureInvariant | RegexOptions.Compiled);
                 //  NBSP = Non-breaking space ECF hex 0xA0u00E    NO-BREAK SPACE 
-                var returnValue = regexCheckOps.Replace(flux, @"<par page=""${page}"" > </par>");
-
-                return returnValue;
+                return regexCheckOps.Replace(flux, @"<par page=""${page}"" > </par>");
             }
 
             protected abstract XmlAttributeOverrides GetXmlAttributeOverrides();

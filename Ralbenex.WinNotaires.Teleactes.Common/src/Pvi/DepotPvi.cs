@@ -122,8 +122,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         public string GetCodeSages()
         {
             // Reading Formulaire2048 creates it if absent, so this call never runs on a null form.
-            string result = Formulaire2048.GetCodeSages();
-            return result;
+            return Formulaire2048.GetCodeSages();
         }
 
 

@@ -297,8 +297,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
         public string ToMhtFile(string scriptXslt)
         {
             string xml = ToString();
-            string mht = XsltTransform.TransformSaveFluxHtmlAsMht(xml, scriptXslt);
-            return mht;
+            return XsltTransform.TransformSaveFluxHtmlAsMht(xml, scriptXslt);
         }
 		#endregion ----- NavXml -----
 

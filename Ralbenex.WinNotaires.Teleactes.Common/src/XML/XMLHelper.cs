@@ -357,8 +357,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.XML
             TextReader stringReader = new StringReader(text);
             // A schema parse problem goes to the callback instead of throwing, so loading goes on
             // with whatever XmlSchema.Read returns.
-            XmlSchema result = XmlSchema.Read(stringReader, ValidationCallBack);
-            return result;
+            return XmlSchema.Read(stringReader, ValidationCallBack);
         }
 
         // Display any validation errors.

@@ -613,8 +613,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
         
         public tLIB Add(tLIB obj)
         {
-            tLIB res = LIBCollection.Add(obj);
-            return res;
+            return LIBCollection.Add(obj);
         }
         
         /// <summary>
@@ -976,8 +975,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Virement.AO.Types
         
         public tLIB Add(tLIB obj)
         {
-            tLIB res = LIBCollection.Add(obj);
-            return res;
+            return LIBCollection.Add(obj);
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
