@@ -161,8 +161,8 @@ namespace BrideRen
     }
 
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)34)]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FControl | System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("BrideRen._DGedConnectorEvents\0\0")]
     [System.Runtime.InteropServices.Guid("729E9248-067F-4004-A42A-418AD4E021D9")]
 
@@ -182,8 +182,8 @@ namespace BrideRen
     }
 
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)34)]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FControl | System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("BrideRen._DGedDocListEvents\0\0")]
     [System.Runtime.InteropServices.Guid("E65156E2-9399-4EA8-9538-EF7E8D65F75E")]
 
@@ -243,8 +243,8 @@ namespace BrideRen
     }
 
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)34)]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FControl | System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("BrideRen._DGedDocViewerEvents\0\0")]
     [System.Runtime.InteropServices.Guid("D96B5668-99D2-4B33-876F-CD70AF41ADC1")]
     public class GedDocViewerClass : BrideRen._DGedDocViewer, BrideRen.GedDocViewer, BrideRen._DGedDocViewerEvents_Event
