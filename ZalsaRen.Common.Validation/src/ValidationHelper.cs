@@ -148,11 +148,11 @@ namespace ZalsaRen.Common.Validation
 				}
 			}
 
-			var clbis = Ralbenex.Common.Tools.Wpf.WpfHelper.GetChildDependencyObjects(dependencyObject).OfType<ListBoxItem>().ToList();
+			var listBoxItems = Ralbenex.Common.Tools.Wpf.WpfHelper.GetChildDependencyObjects(dependencyObject).OfType<ListBoxItem>().ToList();
 
-			foreach (var clbi in clbis)
+			foreach (var listBoxItem in listBoxItems)
 			{
-				var dataObj = clbi.DataContext;
+				var dataObj = listBoxItem.DataContext;
 
 				// A list item counts a result when its data object is the result's Target or
 				// reaches it through its fields, so errors on sub-objects mark the whole row.
