@@ -299,7 +299,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Pvi
         LIGNE_54_BIS,
         LIGNE_TCTNRC_BASE_5_7,
         LIGNE_TFCTC_BASE_3,
-        // added for 048e (kinds of taxation base the 2009 writer maps property types onto person types with)
+        // Used by 048 (kinds of taxation base the 2009 writer maps property types onto person types with)
         TypeBienBienProf,
         TypeBienBienNetSocial,
         TypeBienAutre,

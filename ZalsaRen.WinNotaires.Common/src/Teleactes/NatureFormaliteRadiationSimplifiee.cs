@@ -18,7 +18,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         RAST,
         /// <summary>Used by 048 (Inscriptions, Depots, Serialisation, Retour); no XML code of its own in the first commit.</summary>
         [Description("Mention")] Mention,
-        // added for 048g (XmlDataMapImporter: default nature of a simplified release, and the scope-clarifying one — clauses 0065/0121); no XML code in the first commit
+        // Used by 048 (XmlDataMapImporter: default nature of a simplified release, and the scope-clarifying one — clauses 0065/0121); no XML code in the first commit
         [Description("Mainlevée")] Mainlevee,
         [Description("Préciser la portée")] PreciserPortee
     }
