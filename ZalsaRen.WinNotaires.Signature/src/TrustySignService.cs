@@ -961,10 +961,8 @@ namespace ZalsaRen.WinNotaires.Signature
         [SuppressUnmanagedCodeSecurity]
         string ITrustySignService.GetItemResultAsString(uint hResult, uint nIndexBase0)
         {
-            string res;
             byte[] dd = ((ITrustySignService)this).GetItemResult(hResult, nIndexBase0);
-            res = Encoding.UTF8.GetString(dd).Replace("\0", "");
-            return res;
+            return Encoding.UTF8.GetString(dd).Replace("\0", "");
         }
 
         [SuppressUnmanagedCodeSecurity]
