@@ -140,7 +140,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
             // Renames a texte-acte root to texte-inscription so act text loads as an inscription.
             // Every tag ending in texte-acte, opening or closing, is rewritten.
             xml = xml.Replace(@"texte-acte>", @"texte-inscription>");
-            TexteInscription texteInscription;
             try
             {
                 // This parse only serves to report malformed input with a prefixed message; the
@@ -154,8 +153,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Inscriptions
             {
                 throw new Exception("Texte Inscription Xml : " + ex.Message);
             }
-            texteInscription = XmlSerialization.LoadFromString<TexteInscription>(xml, true);
-            return texteInscription;
+            return XmlSerialization.LoadFromString<TexteInscription>(xml, true);
         }
 
         /// <summary>
