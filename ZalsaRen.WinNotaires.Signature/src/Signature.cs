@@ -353,15 +353,15 @@ namespace ZalsaRen.WinNotaires.Signature
             if(IsTrusty2())
             {
                 string trustyVersion = signer.Version();
-                string[] s = trustyVersion.Split(char.Parse("."));
-                if (s.Length >= 3)
+                string[] trustypart = trustyVersion.Split(char.Parse("."));
+                if (trustypart.Length >= 3)
                 {
                     int major;
-                    int.TryParse(s[0], out major);
+                    int.TryParse(trustypart[0], out major);
                     int minor;
-                    int.TryParse(s[1], out minor);
+                    int.TryParse(trustypart[1], out minor);
                     int correction;
-                    int.TryParse(s[2], out correction);
+                    int.TryParse(trustypart[2], out correction);
                     // The parsed version has no effect because this branch is empty. A part that
                     // does not parse gives 0.
                     if (major >= 3 && correction >= 5)
@@ -387,7 +387,7 @@ namespace ZalsaRen.WinNotaires.Signature
         /// <returns>true si le certificat est notaire - false dans le cas contraire</returns>
         public static bool IsCertificatQualifieNotaire(CertificatOID certificatOID)
         {
-            bool oid = true;
+            bool qualifie = true;
             var signer = GetSignatureService();
             if (IsTrusty2())
             {
@@ -420,11 +420,11 @@ namespace ZalsaRen.WinNotaires.Signature
                 }
                 // A card that qualifies in either environment is accepted; the caller does not
                 // learn which one.
-                oid = environnementProduction || environnementEvaluation;
+                qualifie = environnementProduction || environnementEvaluation;
             }
             else
                 throw new InvalidOperationException("Fonction non disponible avec cette version du TrustyPack.");
-            return oid;
+            return qualifie;
         }
 
 
