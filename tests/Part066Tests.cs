@@ -36,7 +36,7 @@ public class Part066Tests
         Assert.False(a.Equals(b));
     }
 
-    // Issue 48 (models before JsonInfosGenerationPvi): what is read from the API stays in the model.
+    // What is read from the API stays in the model.
     // A model with one constructor is built through it, so an argument that the constructor drops
     // is lost from what was read.
     [Fact]
@@ -63,7 +63,7 @@ public class Part066Tests
         Assert.True(JsonConvert.DeserializeObject<JsonFormalitesActe>(formalites).Equals(JsonConvert.DeserializeObject<JsonFormalitesActe>(formalites)));
     }
 
-    // Issue 48 (JsonInfosGenerationPvi.cs onward): equal models, read from the same JSON, are one
+    // Equal models, read from the same JSON, are one
     // key of a hashed set; the interop persons keep the fiche members that their JSON gives; an
     // unreadable date from the service is no date.
     [Fact]
