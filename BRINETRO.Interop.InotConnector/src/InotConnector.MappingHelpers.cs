@@ -124,7 +124,7 @@ public partial class InotConnector : ILraConnector, IObjet, IRecherche, IFichier
         result.Item = new AdresseTypeVoie
         {
             numero = a.N,
-            typeVoie = a.Type == null ? null : (string)TranslationCache.Get((int)a.Type),
+            typeVoie = a.Type == null ? null : TranslationCache.Get((int)a.Type),
             voie = a.Adresse_1,
             extensionNumero = a.EVOI == Adresse._EVOIEnum.Bis ? EnumComplementNumeroVoie.bis :
                               a.EVOI == Adresse._EVOIEnum.Ter ? EnumComplementNumeroVoie.ter :
@@ -150,7 +150,7 @@ public partial class InotConnector : ILraConnector, IObjet, IRecherche, IFichier
             Item = new AdresseTypeVoie
             {
                 numero = a.N,
-                typeVoie = a.Type == null ? null : (string)TranslationCache.Get((int)a.Type),
+                typeVoie = a.Type == null ? null : TranslationCache.Get((int)a.Type),
                 voie = a.Adresse_1,
                 extensionNumero = a.EVOI == Immeuble._EVOIEnum.Bis_200204 ? EnumComplementNumeroVoie.bis :
                                   a.EVOI == Immeuble._EVOIEnum.Ter_200223 ? EnumComplementNumeroVoie.ter :

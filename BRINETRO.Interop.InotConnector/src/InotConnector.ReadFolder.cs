@@ -133,8 +133,8 @@ namespace BRINETRO.Interop.InotConnector
                         // The main party is still returned, just without the spouse.
                         try
                         {
-                            var linkExtensionValue = new LinkExtendedBo<Propriete_du_lien_Dossier___Personne>((long)p.conjointObjId.Value, 0u);
-                            MapperHelper.DoMapExtension(linkExtensionValue, 0, p.linkExtensionValue, (long)p.conjointObjId.Value);
+                            var linkExtensionValue = new LinkExtendedBo<Propriete_du_lien_Dossier___Personne>(p.conjointObjId.Value, 0u);
+                            MapperHelper.DoMapExtension(linkExtensionValue, 0, p.linkExtensionValue, p.conjointObjId.Value);
                             if (linkExtensionValue.Value.Presence_conjoint != null && linkExtensionValue.Value.Presence_conjoint == true)
                             {
                                 // The spouse takes the same party type as the person it is

@@ -645,8 +645,8 @@ namespace VelveRel.Inot
             {
                 NotaireIdentifiant = BoDossierRoot.NotaireIdentifiant,
                 SecretaireIdentifiant = BoDossierRoot.SecretaireIdentifiant,
-                ClercIdentifiant = (long)idUtilisateur > 0 ? idUtilisateur : (long)BoDossierRoot.ClercIdentifiant,
-                CreatorObjId = (long)idUtilisateur,
+                ClercIdentifiant = idUtilisateur > 0 ? idUtilisateur : (long)BoDossierRoot.ClercIdentifiant,
+                CreatorObjId = idUtilisateur,
                 Intitule = IntituleDoc,
 
                 ArborescenceAffichageDossier = classeur > 0 ? classeur.ToString() : string.Empty
@@ -657,7 +657,7 @@ namespace VelveRel.Inot
                 ,
                 DateDemande = DateTime.UtcNow
             };
-            long iOrig = (long) BoDossierRoot.Identifiant;
+            long iOrig = BoDossierRoot.Identifiant;
 
             // Deeds (DEED, FSIG) hang under a parent object; the document is linked with that
             // parent as root, so it shows on both the case file and the deed.
