@@ -1177,8 +1177,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             if (result == null)
                 return null;
 
-            var immeuble = MapImmeuble(result);
-            return immeuble;
+            return MapImmeuble(result);
         }
 
         public Task<string> CreerDossier(DossierType dto)
@@ -1234,8 +1233,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             {
                 LogMgr.LogError("Acte non trouvé " + idacte);
             }
-            var acte = MapActe(result, dossier);
-            return acte;
+            return MapActe(result, dossier);
         }
 
         /// <summary>
@@ -1255,9 +1253,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             if (result == null)
                 return null;
 
-            var annexe = MapElement(result, iddossier);
-
-            return annexe;
+            return MapElement(result, iddossier);
         }
 
         /// <summary>
@@ -1372,9 +1368,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             try
             {
                 var contentBinary = await _service.DownloadElement(id);
-                var downloaded = new MemoryStream(contentBinary);
-
-                return downloaded;
+                return new MemoryStream(contentBinary);
             }
             catch (Exception exc)
             {
@@ -1388,9 +1382,7 @@ namespace BRINETRO.Interop.AuthenticConnector
                     var micen = aaes.First(a => a.ElementId == id);
 
                     var contentBinary = await _service.DownloadAae(micen.DepotType, micen.MicenAaseId.Value.ToString());
-                    var downloaded = new MemoryStream(contentBinary);
-
-                    return downloaded;
+                    return new MemoryStream(contentBinary);
                 }
 
                 throw;

@@ -343,8 +343,7 @@ namespace BRINETRO.Interop.InotConnector
             var doc = _service.GetDocumentMetaData(uint.Parse(documentid));
             if (doc is null) return null;
 
-            var result = MapEdocToDocumentInterop(doc, "bien", bienid);
-            return result;
+            return MapEdocToDocumentInterop(doc, "bien", bienid);
         }
     }
 }

@@ -575,8 +575,7 @@ and PITYPE in(
             // ".pdf" = 149. Any directory part is dropped first by GetFileName.
             if (filename.Length >= 150)
                 filename = Path.GetFileName(filename).Length >= 145 ? Path.GetFileName(filename).Substring(0, 145) + Path.GetExtension(filename) : Path.GetFileName(filename);
-            var piece = new PiecesDossier() { PIELIB = filename, CDDOSS = cddoss, IDPCOD = categorie.IDPCOD, PITYPE = categorie.PITYPE, EHDTENVOI = DateTime.Now };
-            return piece;
+            return new PiecesDossier() { PIELIB = filename, CDDOSS = cddoss, IDPCOD = categorie.IDPCOD, PITYPE = categorie.PITYPE, EHDTENVOI = DateTime.Now };
         }
     }
 

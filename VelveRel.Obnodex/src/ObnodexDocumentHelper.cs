@@ -295,9 +295,7 @@ and PITYPE in(
                 stream.CopyTo(s);
             }
 
-            var index = SqlHelper.Insert(Configuration, file);
-
-            return index;
+            return SqlHelper.Insert(Configuration, file);
 
         }
 

@@ -336,8 +336,7 @@ namespace VelveRel.Inot
         /// <returns></returns>
         public PersonBase GetPersonneParent(long identifiantDocument)
         {
-            var dossier = this.dbService.GetPersonParent(identifiantDocument);
-            return dossier;
+            return this.dbService.GetPersonParent(identifiantDocument);
         }
 
         /// <summary>
@@ -776,8 +775,7 @@ namespace VelveRel.Inot
             using (SqlConnection cnxSql = new SqlConnection(this.ConnectionString))
             {
                 cnxSql.Open();
-                var entities = helper.GetObjectById<T>(cnxSql, withExtensions, autoInherit, objId);
-                return entities;
+                return helper.GetObjectById<T>(cnxSql, withExtensions, autoInherit, objId);
             }
         }
 

@@ -622,9 +622,7 @@ and linRootObjId is not null";
 
             ImmeubleFileService iService = new ImmeubleFileService(LoggerFactory, prefix);
 
-            var folder = iService.GetImmeubleFromfile(numero);
-
-            return folder;
+            return iService.GetImmeubleFromfile(numero);
         }
 
         #region demo

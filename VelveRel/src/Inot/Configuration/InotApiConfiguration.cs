@@ -88,8 +88,7 @@ namespace VelveRel.Inot.Configuration
             // A relative or badly formed address makes the Uri constructor throw
             // UriFormatException.
             var uri = new Uri(serverUrl);
-            var item = uri.Host;
-            return item;
+            return uri.Host;
         }
 
         internal static string GetLocalConfigurationFilePath(string fileName)

@@ -57,22 +57,19 @@ namespace VelveRel.Inot.Services
         public InotObject GetObjectById(long identifiant)
         {
             var dbHelper = new DatabaseAccess<InotObject>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryObjectById(identifiant));
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryObjectById(identifiant));
         }
 
         public DocumentNumerise GetDocumentNumeriseById(uint identifiant)
         {
             var dbHelper = new DatabaseAccess<DocumentNumerise>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryDocumentNumeriseById(identifiant));
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryDocumentNumeriseById(identifiant));
         }
 
         public DocumentFormalite GetDocumentFormaliteById(long identifiant)
         {
             var dbHelper = new DatabaseAccess<DocumentFormalite>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryDocumentFormaliteById(identifiant));
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryDocumentFormaliteById(identifiant));
         }
 
         public Dossier GetDossierByNumero(string numeroDeDossier) => GetDossier(new SqlSelectQueryDossierByNumero(numeroDeDossier));
@@ -88,8 +85,7 @@ namespace VelveRel.Inot.Services
             var dbHelper = new DatabaseAccess<Dossier>(LoggerFactory);
             // SelectTop caps the rows returned. For example, with maxNombreDossiersRenvoyes at 20,
             // at most 20 case files come back, even when more names match.
-            var result = dbHelper.GetListObjects(this, new SqlSelectQueryDossierBySearchingName(intitule).SelectTop(maxNombreDossiersRenvoyes));
-            return result;
+            return dbHelper.GetListObjects(this, new SqlSelectQueryDossierBySearchingName(intitule).SelectTop(maxNombreDossiersRenvoyes));
         }
 
         public PersonBase GetPersonParent(long identifiant) => GetPerson(new SqlSelectQueryPersonParentObjet(identifiant));
@@ -104,45 +100,39 @@ namespace VelveRel.Inot.Services
             // translated values. The same is done for legal persons and buildings by identifier.
             CacheTranslations();
             var dbHelper = new DatabaseAccess<PersonPhy>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryPersonById(idPersonne, true));
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryPersonById(idPersonne, true));
         }
 
         public PersonMorale GetPersonMorale(long idPersonne)
         {
             CacheTranslations();
             var dbHelper = new DatabaseAccess<PersonMorale>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryPersonById(idPersonne, false));
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryPersonById(idPersonne, false));
         }
 
         public Immeuble GetBuilding(long idImmeuble)
         {
             CacheTranslations();
             var dbHelper = new DatabaseAccess<Immeuble>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryBuildingById(idImmeuble, false));
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryBuildingById(idImmeuble, false));
         }
 
         private Dossier GetDossier(SqlSelectQueryDossierBase query)
         {
             var dbHelper = new DatabaseAccess<Dossier>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, query);
-            return objetResult;
+            return dbHelper.GetObject(this, query);
         }
 
         private PersonBase GetPerson(SqlSelectQueryPersonParentObjet query)
         {
             var dbHelper = new DatabaseAccess<PersonBase>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, query);
-            return objetResult;
+            return dbHelper.GetObject(this, query);
         }
 
         private Immeuble GetBuilding(SqlSelectQueryImmeubleParentObjet query)
         {
             var dbHelper = new DatabaseAccess<Immeuble>(LoggerFactory);
-            var objetResult = dbHelper.GetObject(this, query);
-            return objetResult;
+            return dbHelper.GetObject(this, query);
         }
 
         internal SousDossier GetSousDossier(uint identifiant)
@@ -150,8 +140,7 @@ namespace VelveRel.Inot.Services
             var dbHelper = new DatabaseAccess<SousDossier>(LoggerFactory);
             // Same query as GetDossierById, but with an empty string for the second argument, and
             // mapped to SousDossier.
-            var objetResult = dbHelper.GetObject(this, new SqlSelectQueryDossierById(identifiant, "")); 
-            return objetResult;
+            return dbHelper.GetObject(this, new SqlSelectQueryDossierById(identifiant, ""));
         }
 
         public List<SousDossier> GetSousDossiers(Dossier dossierParent)

@@ -74,8 +74,7 @@ namespace VelveRel.Inot.Belriren
         {
             // This call and the other list helpers below take a token but do not pass it on, so
             // cancelling it has no effect on them.
-            var list = await base.Get<BelrirenList<DocumentQueriesDocumentDto>>($"{type}/{idDossier}/documents?start={start}&length={pageSize}");
-            return list;
+            return await base.Get<BelrirenList<DocumentQueriesDocumentDto>>($"{type}/{idDossier}/documents?start={start}&length={pageSize}");
         }
 
 
@@ -107,8 +106,7 @@ namespace VelveRel.Inot.Belriren
 
         public async System.Threading.Tasks.Task<BelrirenList<DossierQueriesSousDossierHeaderDto>> GetFoldersOf(ItemType type, string targetId, int start = 0, int pageSize = 50, CancellationToken token = default)
         {
-            var list = await base.Get<BelrirenList<DossierQueriesSousDossierHeaderDto>>($"{type}/{targetId}/sousdossiers?start={start}&length={pageSize}");
-            return list;
+            return await base.Get<BelrirenList<DossierQueriesSousDossierHeaderDto>>($"{type}/{targetId}/sousdossiers?start={start}&length={pageSize}");
         }
 
         public async System.Threading.Tasks.Task<List<DossierQueriesComparantHeaderDto>> SousDossierComparants(string idDossier, int start = 0, int pageSize = 50, CancellationToken token = default)
@@ -127,8 +125,7 @@ namespace VelveRel.Inot.Belriren
 
         public async System.Threading.Tasks.Task<BelrirenList<DossierQueriesSousDossierHeaderDto>> ListSousDossiers(int start = 0, int pageSize = 50, CancellationToken token = default)
         {
-            var list = await base.Get<BelrirenList<DossierQueriesSousDossierHeaderDto>>($"SousDossiers?start={start}&length={pageSize}", token: token);
-            return list;
+            return await base.Get<BelrirenList<DossierQueriesSousDossierHeaderDto>>($"SousDossiers?start={start}&length={pageSize}", token: token);
         }
 
 
@@ -179,8 +176,7 @@ namespace VelveRel.Inot.Belriren
             {
                 // Text criteria are URL-encoded here; the integer branch does not need it because
                 // the value parsed as digits.
-                var list = await base.Get<BelrirenList<DossierQueriesSousDossierHeaderDto>>($"SousDossiers/Search?start={start}&length={pageSize}&search={HttpUtility.UrlEncode(critere)}", token: token);
-                return list;
+                return await base.Get<BelrirenList<DossierQueriesSousDossierHeaderDto>>($"SousDossiers/Search?start={start}&length={pageSize}&search={HttpUtility.UrlEncode(critere)}", token: token);
             }
         }
 
@@ -225,16 +221,14 @@ namespace VelveRel.Inot.Belriren
 
         public async System.Threading.Tasks.Task<BelrirenList<ImmeubleQueriesImmeubleDto>> ListeImmeubles(int start = 0, int pageSize = 50)
         {
-            var list = await base.Get<BelrirenList<ImmeubleQueriesImmeubleDto>>($"Immeubles?start={start}&length={pageSize}");
-            return list;
+            return await base.Get<BelrirenList<ImmeubleQueriesImmeubleDto>>($"Immeubles?start={start}&length={pageSize}");
         }
 
         public async System.Threading.Tasks.Task<ImmeubleQueriesImmeubleDto> Immeuble(string idImmeuble)
         {
             try
             {
-                var immeuble = await base.Get<ImmeubleQueriesImmeubleDto>($"Immeubles/{idImmeuble}");
-                return immeuble;
+                return await base.Get<ImmeubleQueriesImmeubleDto>($"Immeubles/{idImmeuble}");
             }
             catch (InvalidOperationException exc) when (exc.Message.Contains("code=404"))
             {
@@ -246,8 +240,7 @@ namespace VelveRel.Inot.Belriren
         {
             // The criterion is put into the query string without encoding here and in the partner
             // search.
-            var list = await base.Get<BelrirenList<ImmeubleQueriesImmeubleDto>>($"Immeubles/Search?start={start}&length={pageSize}&search={critere}");
-            return list;
+            return await base.Get<BelrirenList<ImmeubleQueriesImmeubleDto>>($"Immeubles/Search?start={start}&length={pageSize}&search={critere}");
         }
 
         #endregion
@@ -257,15 +250,13 @@ namespace VelveRel.Inot.Belriren
 
         public async System.Threading.Tasks.Task<BelrirenList<PartenaireQueriesPartenaireHeaderDto>> ListePartenaires(int start = 0, int pageSize = 50)
         {
-            var list = await base.Get<BelrirenList<PartenaireQueriesPartenaireHeaderDto>>($"Partenaires?start={start}&length={pageSize}");
-            return list;
+            return await base.Get<BelrirenList<PartenaireQueriesPartenaireHeaderDto>>($"Partenaires?start={start}&length={pageSize}");
         }
         public async System.Threading.Tasks.Task<PartenaireQueriesPartenaireDto> Partenaire(string idPartenaire)
         {
             try
             {
-                var partenaire = await base.Get<PartenaireQueriesPartenaireDto>($"Partenaires/{idPartenaire}");
-                return partenaire;
+                return await base.Get<PartenaireQueriesPartenaireDto>($"Partenaires/{idPartenaire}");
             }
             catch (InvalidOperationException exc) when (exc.Message.Contains("code=404"))
             {
@@ -274,8 +265,7 @@ namespace VelveRel.Inot.Belriren
         }
         public async System.Threading.Tasks.Task<BelrirenList<PartenaireQueriesPartenaireHeaderDto>> RecherchePartenaires(string critere, int start = 0, int pageSize = 50)
         {
-            var list = await base.Get<BelrirenList<PartenaireQueriesPartenaireHeaderDto>>($"Partenaires/Search?start={start}&length={pageSize}&search={critere}");
-            return list;
+            return await base.Get<BelrirenList<PartenaireQueriesPartenaireHeaderDto>>($"Partenaires/Search?start={start}&length={pageSize}&search={critere}");
         }
 
         #endregion
@@ -285,24 +275,21 @@ namespace VelveRel.Inot.Belriren
 
         public async System.Threading.Tasks.Task<BelrirenList<ClientQueriesClientHeaderDto>> ListeClients(int start = 0, int pageSize = 50)
         {
-            var list = await base.Get<BelrirenList<ClientQueriesClientHeaderDto>>($"Clients?start={start}&length={pageSize}");
-            return list;
+            return await base.Get<BelrirenList<ClientQueriesClientHeaderDto>>($"Clients?start={start}&length={pageSize}");
         }
 
         public async System.Threading.Tasks.Task<BelrirenList<ClientQueriesClientHeaderDto>> RechercheClients(string critere, int start = 0, int pageSize = 50)
         {
             // This search uses path encoding, unlike the sub-file search, so a space becomes %20
             // rather than "+".
-            var list = await base.Get<BelrirenList<ClientQueriesClientHeaderDto>>($"Clients/Search?start={start}&length={pageSize}&search={HttpUtility.UrlPathEncode(critere)}");
-            return list;
+            return await base.Get<BelrirenList<ClientQueriesClientHeaderDto>>($"Clients/Search?start={start}&length={pageSize}&search={HttpUtility.UrlPathEncode(critere)}");
         }
 
         public async System.Threading.Tasks.Task<ClientQueriesClientMoralDto> ClientMoral(string idClientMoral)
         {
             try
             {
-                var client = await base.Get<ClientQueriesClientMoralDto>($"Clients/ClientsMoraux/{idClientMoral}");
-                return client;
+                return await base.Get<ClientQueriesClientMoralDto>($"Clients/ClientsMoraux/{idClientMoral}");
             }
             catch (InvalidOperationException exc) when (exc.Message.Contains("code=404"))
             {
@@ -313,8 +300,7 @@ namespace VelveRel.Inot.Belriren
         {
             try
             {
-                var client = await base.Get<ClientQueriesClientPhysiqueDto>($"Clients/ClientsPhysiques/{idClientPhysique}");
-                return client;
+                return await base.Get<ClientQueriesClientPhysiqueDto>($"Clients/ClientsPhysiques/{idClientPhysique}");
             }
             catch (InvalidOperationException exc) when (exc.Message.Contains("code=404"))
             {

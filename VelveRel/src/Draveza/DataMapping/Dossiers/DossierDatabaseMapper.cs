@@ -22,9 +22,7 @@ namespace VelveRel.Draveza.DataMapping.Dossiers
         /// </summary>
         public override FieldsSqlValuesDictionnary GetSqlFieldsNamesAndValues(Dossier baseObject)
         {
-            FieldsSqlValuesDictionnary fields = new FieldsSqlValuesDictionnary();
-
-            return fields;
+            return new FieldsSqlValuesDictionnary();
         }
 
     }

@@ -202,8 +202,7 @@ namespace VelveRel.Inot.DataMapping.Sql
                         // written back.
                         if (!Enum.IsDefined(underlyingtype, Convert.ToInt32(v)))
                             v = -1;
-                        var value = Enum.ToObject(underlyingtype, Convert.ToInt32(v));
-                        return value;
+                        return Enum.ToObject(underlyingtype, Convert.ToInt32(v));
                     }
                     return Convert.ToInt32(v);
                 case MapperHelperEnum.AccessKey:
@@ -216,8 +215,7 @@ namespace VelveRel.Inot.DataMapping.Sql
                 case MapperHelperEnum.ExtendedArrayBo:
                     return Activator.CreateInstance(targetType, parentExtendedBo != null ? parentExtendedBo.ObjectExtensionObjId : parent.ObjectId, parentExtendedBo != null ? parentExtendedBo.ObjectExtensionId : 0, Convert.ToInt32(v));
                 case MapperHelperEnum.ZipCity:
-                    var zip = new ZipEntry(v as string);
-                    return zip;
+                    return new ZipEntry(v as string);
                 default:
                     return v;
             }
