@@ -273,7 +273,7 @@ namespace BRINETRO.Interop.InotConnector
                                 } : new List<FichierType>();
                                 // Arborescence 9999 marks an electronic document as an annex.
                                 // Every other value is treated as a supporting document.
-                                l.dto.nature = new List<string> { l.bo.Arborescence == 9999 ? "Annexe" : "Pièce" };
+                                l.dto.nature = new List<string> { l.bo.Arborescence == Values.ArborescenceAffichageDossier.AnnexeAAE ? "Annexe" : "Pièce" };
                                 return l.dto;
                             })
                         )
@@ -303,7 +303,7 @@ namespace BRINETRO.Interop.InotConnector
                         edoc.dto.fichier = edoc.bo.Nom_du_fichier != null ? new List<FichierType> {
                                     new FichierType { nomFichier = extension(edoc.bo.Nom_du_fichier), uri=$"/interop/1.0/telecharger/dossier/{dossier.id}/document/{edoc.bo.ObjectId}" }
                                 } : new List<FichierType>();
-                        edoc.dto.nature = new List<string> { edoc.bo.Arborescence == 9999 ? "Annexe" : "Pièce" };
+                        edoc.dto.nature = new List<string> { edoc.bo.Arborescence == Values.ArborescenceAffichageDossier.AnnexeAAE ? "Annexe" : "Pièce" };
                         return edoc.dto;
                     })
                 )
@@ -318,7 +318,7 @@ namespace BRINETRO.Interop.InotConnector
                                 } : new List<FichierType>();
                         // For letters at folder level, Arborescence 9999 still yields Annexe. Any
                         // other value yields Courrier, not Pièce.
-                        edoc.dto.nature = new List<string> { edoc.bo.Arborescence == 9999 ? "Annexe" : "Courrier" };
+                        edoc.dto.nature = new List<string> { edoc.bo.Arborescence == Values.ArborescenceAffichageDossier.AnnexeAAE ? "Annexe" : "Courrier" };
                         return edoc.dto;
                     })
                 ).ToList();

@@ -296,7 +296,7 @@ namespace VelveRel.Inot.Services
                 // The extension row is keyed on the identifier just assigned to obj, so it must
                 // come after CreateInotObject. Its values are written as fixed constants.
                 extensionHelper.AddObject(this, new SqlInsertQueryWithParameters<ObjectExtensionDatabaseMapper, ObjectExtension, ExtensionsDesObjets>(),
-                    new ObjectExtension(3, new string[0]) { Identifiant = obj.Identifiant, ObjProId = "XLCK", ObjValId = 20039 });
+                    new ObjectExtension(ObjectExtension.CPTCOUNT_LOCK, new string[0]) { Identifiant = obj.Identifiant, ObjProId = "XLCK", ObjValId = ObjectExtension.VALID_LOCK });
 
                 CommitTransaction();
             }
