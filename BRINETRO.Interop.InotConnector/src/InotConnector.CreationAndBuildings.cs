@@ -109,23 +109,23 @@ namespace BRINETRO.Interop.InotConnector
 
         private void InsererPartie(PartieType partie, EnumTypeDossier type, long frotId, long foldId)
         {
-            long idPapa = 0;
+            long idPersonne = 0;
             try
             {
 
                 if (partie.personne?.@ref is not null)
                 {
-                    idPapa = long.Parse(partie.personne.@ref);
-                    var pers = _service.GetPerson(idPapa);
+                    idPersonne = long.Parse(partie.personne.@ref);
+                    var pers = _service.GetPerson(idPersonne);
                     if (pers is null)
                     {
-                        idPapa = 0;
+                        idPersonne = 0;
                         LogMgr.LogWarning("L'identifiant fourni ne correspond pas à une personne : " + partie.personne.@ref);
                     }
                 }
                 // The name search runs only when no usable ref was given or the ref pointed to no
                 // person, so a valid ref always wins over the title.
-                if (idPapa == 0 && partie.personne?.intitule is not null)
+                if (idPersonne == 0 && partie.personne?.intitule is not null)
                 {
                     List<PersonElement> persRes;
                     int count;
@@ -135,14 +135,14 @@ namespace BRINETRO.Interop.InotConnector
                     if (persRes is not null && count > 0 )
                     {
                         if (count == 1)
-                            idPapa = long.Parse(persRes.First().OBJID);
+                            idPersonne = long.Parse(persRes.First().OBJID);
                         else
                         {
                             // With several homonyms, only the candidate whose Numero equals this
-                            // literal is kept; any other case leaves idPapa at 0 and the party is
+                            // literal is kept; any other case leaves idPersonne at 0 and the party is
                             // skipped.
                             var person = persRes.FirstOrDefault(pers => pers.Numero == "16074");
-                            if (person is not null) idPapa = long.Parse(person.OBJID);
+                            if (person is not null) idPersonne = long.Parse(person.OBJID);
                             else
                                 LogMgr.LogWarning("Plusieurs personnes détectées pour la personne " + partie.personne.intitule);
                         }
@@ -158,7 +158,7 @@ namespace BRINETRO.Interop.InotConnector
 
             // Without a resolved person nothing is linked; the sub-file still exists and the
             // caller still gets its id.
-            if (idPapa == 0) return;
+            if (idPersonne == 0) return;
             
             
             try 
@@ -177,13 +177,13 @@ namespace BRINETRO.Interop.InotConnector
                 // party is a physical person; all other file types get one kind regardless of
                 // party type.
                 if (type == EnumTypeDossier.hypotheque)
-                    _service.LinkEntities(frotId, foldId, idPapa, partie.type == EnumTypePartie.physique ? 20341u : 20216,
+                    _service.LinkEntities(frotId, foldId, idPersonne, partie.type == EnumTypePartie.physique ? 20341u : 20216,
                         -1, propObjId);
                 else if((type == EnumTypeDossier.mutation) || (type == EnumTypeDossier.promesseVente))
-                    _service.LinkEntities(frotId, foldId, idPapa, partie.type == EnumTypePartie.physique ? 20390u : 20008,
+                    _service.LinkEntities(frotId, foldId, idPersonne, partie.type == EnumTypePartie.physique ? 20390u : 20008,
                         -1, propObjId);
                 else
-                    _service.LinkEntities(frotId, foldId, idPapa, 20448, -1, propObjId);
+                    _service.LinkEntities(frotId, foldId, idPersonne, 20448, -1, propObjId);
             }
             catch(Exception e)
             {
