@@ -421,14 +421,14 @@ namespace BRINETRO.Interop.AuthenticConnector
             var filename = element.Nom + "." + element.FichierType.ToString().ToLower();
             filename = filename.Replace(".pdf.pdf", ".pdf").Replace(".doc.doc", ".doc").Replace(".docx.docx", ".docx");
 
-            var dlok = true;
+            var downloadable = true;
 
             // Models and explicitly inactive elements are listed without a file entry, so no
             // download link is offered for them.
             if (element.FichierType == JsonFichierTypeElement.Modele || element.FichierType == JsonFichierTypeElement.Modele)
-                dlok = false; // modele non downloadable
+                downloadable = false; // modele non downloadable
             else if (element.IsActif.HasValue && !element.IsActif.Value)
-                dlok = false; // document non downloadable
+                downloadable = false; // document non downloadable
 
             return new DocumentSimpleType()
             {
@@ -445,7 +445,7 @@ namespace BRINETRO.Interop.AuthenticConnector
                     "Autre" },
                 intitule = filename,
                 dateCreation = WSAuthenticHelper.FromAuthenticDt(element.CreationDate),
-                fichier = !dlok ? new List<FichierType>() : new List<FichierType>()
+                fichier = !downloadable ? new List<FichierType>() : new List<FichierType>()
                 {
                     new FichierType()
                     {
