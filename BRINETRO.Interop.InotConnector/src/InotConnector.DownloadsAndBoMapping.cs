@@ -124,33 +124,33 @@ namespace BRINETRO.Interop.InotConnector
             }
             if (dto.contact != null && dto.contact.Any())
             {
-                ContactType emails = dto.contact.First();
-                if (emails.email!=null && emails.email!.Any())
+                ContactType contact = dto.contact.First();
+                if (contact.email!=null && contact.email!.Any())
                 {
-                    var eperso = emails.email.FirstOrDefault(c=>c.type=="PERSO");
+                    var eperso = contact.email.FirstOrDefault(c=>c.type=="PERSO");
                     if (eperso != null) pphy.Email = eperso.Value;
-                    else if (string.IsNullOrEmpty(pphy.Email)) pphy.Email = emails.email.FirstOrDefault()!.Value;
+                    else if (string.IsNullOrEmpty(pphy.Email)) pphy.Email = contact.email.FirstOrDefault()!.Value;
                 }
-                if (emails.telephone != null && emails.telephone.Any())
+                if (contact.telephone != null && contact.telephone.Any())
                 {
-                    var tpersofixe = emails.telephone!.FirstOrDefault(t => t.type == "FIXE");
+                    var tpersofixe = contact.telephone!.FirstOrDefault(t => t.type == "FIXE");
                     if (tpersofixe != null) pphy.Tel = tpersofixe.Value;
-                    var ttro=emails.telephone!.FirstOrDefault(t => t.type == "PRO");
-                    if (ttro != null) pphy.Tel1 = ttro.Value;
-                    var tpersomobile = emails.telephone!.FirstOrDefault(t => t.type == "MOBILE");
+                    var tpro=contact.telephone!.FirstOrDefault(t => t.type == "PRO");
+                    if (tpro != null) pphy.Tel1 = tpro.Value;
+                    var tpersomobile = contact.telephone!.FirstOrDefault(t => t.type == "MOBILE");
                     if (tpersomobile != null) pphy.Tel2 = tpersomobile.Value;
-                    var tfax=emails.telephone!.FirstOrDefault(t => t.type == "FAX");
+                    var tfax=contact.telephone!.FirstOrDefault(t => t.type == "FAX");
                     if (tfax != null) pphy.Fax = tfax.Value;
-                    var tfaxpro=emails.telephone!.FirstOrDefault(t => t.type == "FAXPRO");
+                    var tfaxpro=contact.telephone!.FirstOrDefault(t => t.type == "FAXPRO");
                     if (tfaxpro != null) pphy.Fax1 = tfaxpro.Value;
                 }
-                if (emails.adresse != null && emails.adresse.Any())
+                if (contact.adresse != null && contact.adresse.Any())
                 {
-                    var dom=emails.adresse.FirstOrDefault(a=>a.type == "DOMICILE");
+                    var dom=contact.adresse.FirstOrDefault(a=>a.type == "DOMICILE");
                     if (dom != null) MapAdresseToBoEtendu(dom, pphy.Adresse);
-                    dom=emails.adresse.FirstOrDefault(a => a.type == "IMPOT");
+                    dom=contact.adresse.FirstOrDefault(a => a.type == "IMPOT");
                     if (dom != null) MapAdresseToBoEtendu(dom, pphy.Adresse1);
-                    dom=emails.adresse.FirstOrDefault(a => a.type == "ACTIVITE INDEPENDANTE");
+                    dom=contact.adresse.FirstOrDefault(a => a.type == "ACTIVITE INDEPENDANTE");
                     if (dom != null) MapAdresseToBoEtendu(dom, pphy.Adresse2);
                 }
             }
@@ -215,10 +215,10 @@ namespace BRINETRO.Interop.InotConnector
                 var commune = _cog.CommuneFromCode(codeCommuneInsee);
                 if (commune != null)
                 {
-                    var nn = CommuneInseeToInot(commune);
-                    if (inotZip.CityName != nn)
+                    var cityName = CommuneInseeToInot(commune);
+                    if (inotZip.CityName != cityName)
                     {
-                        inotZip.CityName = nn;
+                        inotZip.CityName = cityName;
                         inotZip.CityZip = _cog.CodePostalFromCodeInsee(codeCommuneInsee);
                     }
                 }
