@@ -807,7 +807,7 @@ namespace BRINETRO.Interop.WinnotConnector
             if(String.IsNullOrWhiteSpace(adr1))
                 return null;
 
-            var lvaladr1 = new AdresseTypeVoie();
+            var adresseVoie = new AdresseTypeVoie();
             var splitted = adr1.Split(new[]{' '}, StringSplitOptions.RemoveEmptyEntries);
 
             if(splitted.Length == 0) return null;
@@ -817,29 +817,29 @@ namespace BRINETRO.Interop.WinnotConnector
             {
                 if(int.TryParse(splitted[i], out int nbr))
                 {
-                    lvaladr1.numero = nbr.ToString();
+                    adresseVoie.numero = nbr.ToString();
                     continue;
                 }
 
                 if(Enum.TryParse(splitted[i], true, out BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie ecnv))
                 {
-                    lvaladr1.extensionNumero = ecnv;
+                    adresseVoie.extensionNumero = ecnv;
                     continue;
                 }
                 
-                lvaladr1.extensionNumero = BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie.Inconnu;
+                adresseVoie.extensionNumero = BRINETRO.Interop.Domain.norm02.EnumComplementNumeroVoie.Inconnu;
 
-                if(lvaladr1.typeVoie is null)
+                if(adresseVoie.typeVoie is null)
                 {
-                    lvaladr1.typeVoie = splitted[i];
+                    adresseVoie.typeVoie = splitted[i];
                     break;
                 }
                 else continue;
             }
 
-            lvaladr1.voie = string.Join(" ", splitted.Skip(i+1));
+            adresseVoie.voie = string.Join(" ", splitted.Skip(i+1));
 
-            return lvaladr1;
+            return adresseVoie;
         }
 
         DocumentSimpleType MapDocument(IGenericDocument a, string parentid, string parentnature)
