@@ -615,10 +615,10 @@ and linRootObjId is not null";
         /// <returns>l'immeuble</returns>
         public Immeuble GetBuildingFile(int numero)
         {
-            var _s = GetService;
+            var service = GetService;
 
             //next we check what will be the prefix
-            var prefix = _s.API.AliasService.GetAlias("Immeubles");
+            var prefix = service.API.AliasService.GetAlias("Immeubles");
 
             ImmeubleFileService iService = new ImmeubleFileService(LoggerFactory, prefix);
 

@@ -341,16 +341,16 @@ namespace VelveRel.Inot.Belriren
 
             // Takes the first host label and splits it on hyphens. Example: host
             // "1234-x.example.com" gives label "1234-x" and first part "1234".
-            var tenatTest = result.Host.Split('.').FirstOrDefault()?.Split('-');
+            var tenantParts = result.Host.Split('.').FirstOrDefault()?.Split('-');
             int tenantId;
             // The first part must parse as an integer to count as a tenant; the digits are
             // returned as the original text, not reformatted.
-            if (!int.TryParse(tenatTest[0], out tenantId))
+            if (!int.TryParse(tenantParts[0], out tenantId))
             {
                 return string.Empty;
             }
 
-            return tenatTest[0];
+            return tenantParts[0];
         }
     }
 
