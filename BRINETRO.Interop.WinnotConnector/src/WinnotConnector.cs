@@ -584,8 +584,8 @@ namespace BRINETRO.Interop.WinnotConnector
                     if(x == null)
                         continue;
                     try {
-                        var tmp = x.ToPiece(EnumPieceType.MailPJ, EnumPieceSource.ActiviteDossier);
-                        if (tmp == null)
+                        var piece = x.ToPiece(EnumPieceType.MailPJ, EnumPieceSource.ActiviteDossier);
+                        if (piece == null)
                             continue;
                         retPieces.Add(x);
                     } catch (Exception exc) {

@@ -154,10 +154,10 @@ namespace VelveRel.Inot.BusinessEntities
 		{
 			// The first three entries are always kept; the rest are shuffled and a random count of
 			// them is taken.
-			var tmp = "|A30|B5|CFINANCEMENT ACQUEREURS DURAND|§|A13|B3|CDECOMPTE FINANCIER|§|A31|B3|CDECOMPTE REMBOURSEMENT ANTICIPE|§|A1|B0|CCOMPROMIS DE VENTE|§|A2|B0|CDIAGNOSTICS|§|A3|B0|CPIECES COMPTA|§|A4|B0|CSYNDIC|§|A5|B0|CEmprunt|§|A6|B0|CETAT HYPO + URBANISME|§|A7|B0|CTITRE PPTE + PLANS|§|A8|B0|CETAT CIVIL|§|A9|B0|CDIVERS|§|A10|B0|CVENTE|§|A11|B0|CCOURRIERS|§|A16|B0|CEléments Plus-Value|§|A17|B0|CEléments Prorata TF/charges|§|A19|B0|CAssurance habitation|§|A22|B0|CTitre de propriété + plans|§|A23|B0|CConstruction|§|A26|B4|CCopropriété/Lotissement|§|A27|B0|CCorrespondances|§|A28|B0|CPUV|§";
+			var classeurs = "|A30|B5|CFINANCEMENT ACQUEREURS DURAND|§|A13|B3|CDECOMPTE FINANCIER|§|A31|B3|CDECOMPTE REMBOURSEMENT ANTICIPE|§|A1|B0|CCOMPROMIS DE VENTE|§|A2|B0|CDIAGNOSTICS|§|A3|B0|CPIECES COMPTA|§|A4|B0|CSYNDIC|§|A5|B0|CEmprunt|§|A6|B0|CETAT HYPO + URBANISME|§|A7|B0|CTITRE PPTE + PLANS|§|A8|B0|CETAT CIVIL|§|A9|B0|CDIVERS|§|A10|B0|CVENTE|§|A11|B0|CCOURRIERS|§|A16|B0|CEléments Plus-Value|§|A17|B0|CEléments Prorata TF/charges|§|A19|B0|CAssurance habitation|§|A22|B0|CTitre de propriété + plans|§|A23|B0|CConstruction|§|A26|B4|CCopropriété/Lotissement|§|A27|B0|CCorrespondances|§|A28|B0|CPUV|§";
 
-			var split1 = tmp.Split(new[] { '§' }, StringSplitOptions.RemoveEmptyEntries);
-			return string.Join("§", split1.Skip(3).OrderBy(i => rdm.Next()).Take(rdm.Next(tmp.Length)).Union(split1.Take(3)));
+			var split1 = classeurs.Split(new[] { '§' }, StringSplitOptions.RemoveEmptyEntries);
+			return string.Join("§", split1.Skip(3).OrderBy(i => rdm.Next()).Take(rdm.Next(classeurs.Length)).Union(split1.Take(3)));
 		}
 	}
 }
