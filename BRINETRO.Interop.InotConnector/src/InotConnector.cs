@@ -386,10 +386,10 @@ namespace BRINETRO.Interop.InotConnector
                 return null;
             if (!number.StartsWith("+"))
                 return null;
-            var nat = number.Replace("+", "00");
+            var intlPhone = number.Replace("+", "00");
             number = FormatLocal(number);
 
-            var data = _service.GetPersonForCti(number, nat);
+            var data = _service.GetPersonForCti(number, intlPhone);
             return new ListePaginee<FicheType>(data.Skip((pagination.NumeroPage - 1) * pagination.TaillePage).Take(pagination.TaillePage)
                 .Select(x =>
                 {
