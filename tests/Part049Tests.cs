@@ -259,7 +259,7 @@ public class Part049Tests : IDisposable
         Assert.Equal(2, tables[1].TableColumnCollection.Count);
     }
 
-    // Issue 48: shared flux objects (character checks, place of birth, equality, address events).
+    // Shared flux objects (character checks, place of birth, equality, address events).
 
     [Fact]
     public void Ruleset2007_CharacterCheckCoversTheWholeValue()
@@ -311,7 +311,7 @@ public class Part049Tests : IDisposable
         Assert.Contains("Adresse", noms);
     }
 
-    // Issue 48: the allowance of a 2009 taxation basis (PVI) and the accounting-exchange (AO) types of a transfer.
+    // The allowance of a 2009 taxation basis (PVI) and the accounting-exchange (AO) types of a transfer.
     [Fact]
     public void FondementTaxation2009_AllowanceOnlyForTheBasesThatUseIt()
     {
