@@ -354,7 +354,7 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.True(vendeur.Save());
 
         string xml = EchangeTransim.ExporterBien(bien.Id, vendeur.Num.ToString(), "");
-        Assert.StartsWith("<WELTANEXData", xml.Substring(xml.IndexOf("?>") + 2).Trim());
+        Assert.StartsWith("<VFPData", xml.Substring(xml.IndexOf("?>") + 2).Trim());
         Assert.Contains("<copro>non</copro>", xml);
         string fichier = Path.Combine(ParametresBDD.RepertoireTemporaire, "transim-test.xml");
         File.WriteAllText(fichier, xml.Replace("<Ville>BORDEAUX</Ville>", "<Ville>TALENCE</Ville>"));

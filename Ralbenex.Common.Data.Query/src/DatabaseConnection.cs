@@ -155,7 +155,7 @@ namespace Ralbenex.Common.Data
             if (_databaseProvider == DatabaseProvider.OleDb)
             {
                 if (DatabaseLanguage == DatabaseLanguage.FoxPro)
-                    return new WeltanexDbConnection(ConnectionString);
+                    return new VfpDbConnection(ConnectionString);
                 else
                 {
                     string cs = _connectionString;

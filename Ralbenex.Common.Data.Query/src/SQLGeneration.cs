@@ -285,7 +285,7 @@ namespace Ralbenex.Common.Data
             if (value is string)
             {
                 if (lang == DatabaseLanguage.MySql) value = (value as string).Replace("\\", "\\\\");
-                value = (value as string).Replace("'", "''"); // Gestion du double quote pour Weltanex
+                value = (value as string).Replace("'", "''"); // Gestion du double quote pour VFP
                 // FoxPro string values are trimmed and upper-cased to match the ALLTRIM(UPPER())
                 // put on the column. Contains gives '%v%', EndsWith '%v' and StartsWith 'v%'.
                 if (lang == DatabaseLanguage.FoxPro) value = ((string)value).Trim().ToUpper();
@@ -357,7 +357,7 @@ namespace Ralbenex.Common.Data
 
                     // dbf mémo format spécial     -> {^AAAA-MM-JJ HH:MM:SS}
                     if (value == DateTime.MinValue)
-                        return "CTOD(\"\")";    // C'est du WELTANEX en dur : date vide = CTOD("")
+                        return "CTOD(\"\")";    // C'est du VFP en dur : date vide = CTOD("")
                     if (allowTime)
                         return value.ToString("{^yyyy'-'MM'-'dd' 'HH':'mm':'ss}");
                     else

@@ -7,13 +7,13 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 {
   public class FoxProMainWindow : FormCaptionHook
   {
-    private static FoxProMainWindow _weltanexMainWnd;
+    private static FoxProMainWindow _vfpMainWnd;
     private System.Windows.Forms.Timer _timer;
     public event EventHandler SizeChanged;
 
     public static FoxProMainWindow Instance
     {
-      get { return _weltanexMainWnd; }
+      get { return _vfpMainWnd; }
     }
 
     /// <summary>
@@ -23,34 +23,34 @@ namespace Ralbenex.WinNotaires.ExtendedControls
     public static FoxProMainWindow EnsureCreated(Int32 handle)
     {
       ReleaseInstance();
-      if (_weltanexMainWnd == null)
+      if (_vfpMainWnd == null)
       {
         IntPtr hParentWnd = new IntPtr(handle);
-        IntPtr hWELTANEXMainWnd = IntPtr.Zero;
+        IntPtr hVFPMainWnd = IntPtr.Zero;
         do
         {
-          hWELTANEXMainWnd = hParentWnd;
-          hParentWnd = NativeMethods.GetParent(hWELTANEXMainWnd);
+          hVFPMainWnd = hParentWnd;
+          hParentWnd = NativeMethods.GetParent(hVFPMainWnd);
         }
         while (hParentWnd != IntPtr.Zero);
-        if (hWELTANEXMainWnd != IntPtr.Zero) 
-          _weltanexMainWnd = new FoxProMainWindow(hWELTANEXMainWnd);
+        if (hVFPMainWnd != IntPtr.Zero) 
+          _vfpMainWnd = new FoxProMainWindow(hVFPMainWnd);
       }
-      return _weltanexMainWnd;
+      return _vfpMainWnd;
     }
 
     public static void ReleaseInstance()
     {
-      if (_weltanexMainWnd != null)
+      if (_vfpMainWnd != null)
       {
-        _weltanexMainWnd.RestoreComposition();
-        _weltanexMainWnd.ReleaseHandle();
-        _weltanexMainWnd = null;
+        _vfpMainWnd.RestoreComposition();
+        _vfpMainWnd.ReleaseHandle();
+        _vfpMainWnd = null;
       }
     }
 
-    private FoxProMainWindow(IntPtr hWndWeltanex)
-      : base(hWndWeltanex)
+    private FoxProMainWindow(IntPtr hWndVfp)
+      : base(hWndVfp)
     {
       // The host main window always paints as active, with the top skin colour and no grayed
       // caption.

@@ -835,11 +835,11 @@ namespace Ralbenex.WinNotaires.ExtendedControls
 
                     System.Text.StringBuilder clsName = new System.Text.StringBuilder(100);
                     // GetClassName returns 0 on failure. A class name longer than the
-                    // 100-character buffer is cut off, but the "weltanex" prefix test still works.
+                    // 100-character buffer is cut off, but the "vfp" prefix test still works.
                     int length = NativeMethods.GetClassName(hWnd, clsName, clsName.Capacity);
                     if (length != 0)
                     {
-                        if (clsName.ToString().StartsWith("weltanex"))
+                        if (clsName.ToString().StartsWith("vfp"))
                         {
                             // Focus is set only when that window does not already have it.
                             if (NativeMethods.GetFocus() != hWnd)

@@ -383,7 +383,7 @@ namespace Ralbenex.WinNotaires.Business
                         configPathdebug = string.Empty;
                         try
                         {
-                            configPathdebug = "C:\\Program Files (x86)\\Microsoft Visual FoxPro 9\\weltanex9.exe.config";
+                            configPathdebug = "C:\\Program Files (x86)\\Microsoft Visual FoxPro 9\\vfp9.exe.config";
                             if (System.IO.File.Exists(configPathdebug))
                                 Ok = TraitementFichiersWinnotConfigEnEvaluation(configPathdebug, environnement);
                         }

@@ -378,9 +378,9 @@ namespace Ralbenex.WinNotaires.TransimExchange
             // element spelling the serializer produces, including the self-closing
             // "<IsBienEnCopropriete />" form.
             string strBien = XmlSerialization.ToXmlString(ex, System.Text.Encoding.Default);
-            // The receiving system expects WELTANEXData as the root element instead of the class name.
-            strBien = strBien.Replace("<EchangeTransim", "<WELTANEXData");
-            strBien = strBien.Replace("</EchangeTransim>", "</WELTANEXData>");
+            // The receiving system expects VFPData as the root element instead of the class name.
+            strBien = strBien.Replace("<EchangeTransim", "<VFPData");
+            strBien = strBien.Replace("</EchangeTransim>", "</VFPData>");
             // A total cadastral surface of 0 and every IsBienEnCopropriete element are dropped
             // from the output.
             strBien = strBien.Replace("<SurfaceCadastraleTotale>0</SurfaceCadastraleTotale>", "");

@@ -6,31 +6,31 @@ using System.Data;
 namespace Ralbenex.Common.Data
 {
     /// <summary>
-    /// Wraps an OleDbConnection and runs _weltanexScript on the session after each successful Open.
+    /// Wraps an OleDbConnection and runs _vfpScript on the session after each successful Open.
     /// </summary>
-    internal class WeltanexDbConnection:IDbConnection
+    internal class VfpDbConnection:IDbConnection
     {
         IDbConnection _base;
-        List<string> _weltanexScript;
+        List<string> _vfpScript;
 
-        public WeltanexDbConnection()
+        public VfpDbConnection()
         {
-            _weltanexScript = new List<string>();
-            _weltanexScript.Add("EXECSCRIPT([SYS(3055,640)])"); // Configuration du serveur WELTANEX pour LOCK NO
+            _vfpScript = new List<string>();
+            _vfpScript.Add("EXECSCRIPT([SYS(3055,640)])"); // Configuration du serveur VFP pour LOCK NO
             _base = new OleDbConnection();
         }
 
-        public WeltanexDbConnection(string connectionString)
+        public VfpDbConnection(string connectionString)
         {
-            _weltanexScript = new List<string>();
-            _weltanexScript.Add("EXECSCRIPT([SYS(3055,640)])"); // Configuration du serveur WELTANEX pour LOCK NO
+            _vfpScript = new List<string>();
+            _vfpScript.Add("EXECSCRIPT([SYS(3055,640)])"); // Configuration du serveur VFP pour LOCK NO
             if (string.IsNullOrEmpty(connectionString))
                 throw new ArgumentException("La chaine de connection doit être spécifiée.", "connectionString");
 
-            // The connection string must mention "weltanex", compared without regard to case. The
+            // The connection string must mention "vfp", compared without regard to case. The
             // parameterless constructor skips both checks.
-            if (connectionString.IndexOf("weltanex", StringComparison.InvariantCultureIgnoreCase) == -1)
-                throw new ArgumentException("Le driver WELTANEX n'a pas été reconnu.", "connectionString");
+            if (connectionString.IndexOf("vfp", StringComparison.InvariantCultureIgnoreCase) == -1)
+                throw new ArgumentException("Le driver VFP n'a pas été reconnu.", "connectionString");
 
             _base = new OleDbConnection(connectionString);
 
@@ -100,7 +100,7 @@ namespace Ralbenex.Common.Data
             if ( _base.State != ConnectionState.Open) return;
 
             // Runs after every Open, including reopenings of the same instance.
-            _weltanexScript.ForEach(ExecuteWeltanexCommand);
+            _vfpScript.ForEach(ExecuteVfpCommand);
 
         }
 
@@ -111,11 +111,11 @@ namespace Ralbenex.Common.Data
             _base.Dispose();
         }
 
-        private void ExecuteWeltanexCommand(string weltanexCommand)
+        private void ExecuteVfpCommand(string vfpCommand)
         {
             using (IDbCommand cmd = _base.CreateCommand())
             {
-                cmd.CommandText = weltanexCommand;
+                cmd.CommandText = vfpCommand;
                 try
                 {
                     cmd.ExecuteNonQuery();
