@@ -132,7 +132,7 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.Empty(LotsCollection.FromDesaact(relu));
     }
 
-    // Issue 46: deed parties, parcels and lots, buildings, filings, town names and counters.
+    // Deed parties, parcels and lots, buildings, filings, town names and counters.
     [Fact]
     public void Redaction_PacsCoupleLivingTogetherIsWrittenWithTheirCommonAddress()
     {
