@@ -421,14 +421,14 @@ namespace BRINETRO.Interop.AuthenticConnector
             var filename = element.Nom + "." + element.FichierType.ToString().ToLower();
             filename = filename.Replace(".pdf.pdf", ".pdf").Replace(".doc.doc", ".doc").Replace(".docx.docx", ".docx");
 
-            var dlok = true;
+            var downloadable = true;
 
             // Models and explicitly inactive elements are listed without a file entry, so no
             // download link is offered for them.
             if (element.FichierType == JsonFichierTypeElement.Modele || element.FichierType == JsonFichierTypeElement.Modele)
-                dlok = false; // modele non downloadable
+                downloadable = false; // modele non downloadable
             else if (element.IsActif.HasValue && !element.IsActif.Value)
-                dlok = false; // document non downloadable
+                downloadable = false; // document non downloadable
 
             return new DocumentSimpleType()
             {
@@ -445,7 +445,7 @@ namespace BRINETRO.Interop.AuthenticConnector
                     "Autre" },
                 intitule = filename,
                 dateCreation = WSAuthenticHelper.FromAuthenticDt(element.CreationDate),
-                fichier = !dlok ? new List<FichierType>() : new List<FichierType>()
+                fichier = !downloadable ? new List<FichierType>() : new List<FichierType>()
                 {
                     new FichierType()
                     {
@@ -1177,8 +1177,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             if (result == null)
                 return null;
 
-            var immeuble = MapImmeuble(result);
-            return immeuble;
+            return MapImmeuble(result);
         }
 
         public Task<string> CreerDossier(DossierType dto)
@@ -1234,8 +1233,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             {
                 LogMgr.LogError("Acte non trouvé " + idacte);
             }
-            var acte = MapActe(result, dossier);
-            return acte;
+            return MapActe(result, dossier);
         }
 
         /// <summary>
@@ -1255,9 +1253,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             if (result == null)
                 return null;
 
-            var annexe = MapElement(result, iddossier);
-
-            return annexe;
+            return MapElement(result, iddossier);
         }
 
         /// <summary>
@@ -1372,9 +1368,7 @@ namespace BRINETRO.Interop.AuthenticConnector
             try
             {
                 var contentBinary = await _service.DownloadElement(id);
-                var downloaded = new MemoryStream(contentBinary);
-
-                return downloaded;
+                return new MemoryStream(contentBinary);
             }
             catch (Exception exc)
             {
@@ -1388,9 +1382,7 @@ namespace BRINETRO.Interop.AuthenticConnector
                     var micen = aaes.First(a => a.ElementId == id);
 
                     var contentBinary = await _service.DownloadAae(micen.DepotType, micen.MicenAaseId.Value.ToString());
-                    var downloaded = new MemoryStream(contentBinary);
-
-                    return downloaded;
+                    return new MemoryStream(contentBinary);
                 }
 
                 throw;

@@ -39,7 +39,7 @@ namespace Ralbenex.Common.WinUI
         /// <summary>
         /// S'interface afin de gérer l'appel des instructions à chaque page d'impression
         /// </summary>
-        private PdfPrintPageEventHandler ap;
+        private PdfPrintPageEventHandler pdfPrintPage;
 
         private PageSettings _pageSettings;
         private Rectangle _pageBounds;
@@ -100,30 +100,30 @@ namespace Ralbenex.Common.WinUI
         {
             add
             {
-                PdfPrintPageEventHandler handler2;
-                // Lock-free subscription. If another thread changes ap between the read and the
+                PdfPrintPageEventHandler current;
+                // Lock-free subscription. If another thread changes pdfPrintPage between the read and the
                 // swap, CompareExchange returns the newer value and the combine is retried.
-                PdfPrintPageEventHandler ap = this.ap;
+                PdfPrintPageEventHandler handlers = this.pdfPrintPage;
                 do
                 {
-                    handler2 = ap;
-                    PdfPrintPageEventHandler value2 = (PdfPrintPageEventHandler)Delegate.Combine(handler2, value);
-                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, value2, handler2);
+                    current = handlers;
+                    PdfPrintPageEventHandler updated = (PdfPrintPageEventHandler)Delegate.Combine(current, value);
+                    handlers = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.pdfPrintPage, updated, current);
                 }
-                while (ap != handler2);
+                while (handlers != current);
             }
             remove
             {
-                PdfPrintPageEventHandler handler2;
+                PdfPrintPageEventHandler current;
                 // Same retry loop as add, removing the handler from whatever list is current.
-                PdfPrintPageEventHandler ap = this.ap;
+                PdfPrintPageEventHandler handlers = this.pdfPrintPage;
                 do
                 {
-                    handler2 = ap;
-                    PdfPrintPageEventHandler handler3 = (PdfPrintPageEventHandler)Delegate.Remove(handler2, value);
-                    ap = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.ap, handler3, handler2);
+                    current = handlers;
+                    PdfPrintPageEventHandler updated = (PdfPrintPageEventHandler)Delegate.Remove(current, value);
+                    handlers = System.Threading.Interlocked.CompareExchange<PdfPrintPageEventHandler>(ref this.pdfPrintPage, updated, current);
                 }
-                while (ap != handler2);
+                while (handlers != current);
             }
         }
         #endregion
@@ -516,14 +516,14 @@ namespace Ralbenex.Common.WinUI
 
                                 // Raised after the grid image is added, so handlers draw on the
                                 // same PDF page, on top of or below the grid.
-                                if (ap != null)
+                                if (pdfPrintPage != null)
                                 {
                                     PdfPrintPageEventArgs args = new PdfPrintPageEventArgs(document,
                                                                                            writer,
                                                                                            printPageEventArgs.MarginBounds,
                                                                                            printPageEventArgs.PageBounds,
                                                                                            printPageEventArgs.PageSettings);
-                                    ap(this, args);
+                                    pdfPrintPage(this, args);
                                 }
 
                             } while (!printPageEventArgs.Cancel && printPageEventArgs.HasMorePages);

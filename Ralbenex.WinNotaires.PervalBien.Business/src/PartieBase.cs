@@ -47,7 +47,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public virtual void CopyFrom(PartieBase src)
         {
             Copyfrom(src as AdresseBase);
-            Identifiant = (src as PartieBase).Identifiant;
+            Identifiant = src.Identifiant;
         }
 
 
@@ -55,8 +55,7 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 
         public object Clone()
         {
-            object clone= CloneTools.CreateClone(this);
-            return clone;
+            return CloneTools.CreateClone(this);
         }
 
         #endregion

@@ -17,8 +17,7 @@ namespace ZalsaRen.WinNotaires.Signature
 
         string ISignatureService.Version()
         {
-            string sResult = Marshal.PtrToStringAnsi(win32.GetModuleVersion());
-            return sResult;
+            return Marshal.PtrToStringAnsi(win32.GetModuleVersion());
         }
 
         public OIDinfoCert CertificateOIDType()
@@ -323,8 +322,8 @@ namespace ZalsaRen.WinNotaires.Signature
 
         string ISignatureService.IdCarte()
         {
-            string cExtension = ((ITrustySignService)this).GetCardDN();
-            return StrExtract(cExtension, "(", ")");
+            string cCardDN = ((ITrustySignService)this).GetCardDN();
+            return StrExtract(cCardDN, "(", ")");
         }
 
         string ISignatureService.GetDN()
@@ -482,9 +481,9 @@ namespace ZalsaRen.WinNotaires.Signature
                                     Debug.WriteLine((signatureOK) ? (dn) : ("intégrité référentielle incorrecte !"));
                                     bResult &= signatureOK;
                                 }
-                                catch (Exception eee)
+                                catch (Exception ex)
                                 {
-                                    Log.ExceptionLogger.Info("ZalsaRen.WinNotaires.Signature.CheckIntegrity : exception error", eee);
+                                    Log.ExceptionLogger.Info("ZalsaRen.WinNotaires.Signature.CheckIntegrity : exception error", ex);
                                     bResult = false;
                                 }
                             }
@@ -962,10 +961,8 @@ namespace ZalsaRen.WinNotaires.Signature
         [SuppressUnmanagedCodeSecurity]
         string ITrustySignService.GetItemResultAsString(uint hResult, uint nIndexBase0)
         {
-            string res;
             byte[] dd = ((ITrustySignService)this).GetItemResult(hResult, nIndexBase0);
-            res = Encoding.UTF8.GetString(dd).Replace("\0", "");
-            return res;
+            return Encoding.UTF8.GetString(dd).Replace("\0", "");
         }
 
         [SuppressUnmanagedCodeSecurity]
@@ -1286,9 +1283,7 @@ namespace ZalsaRen.WinNotaires.Signature
         {
             bool bResult = true;
 
-            string x = sReceive;
-
-            foreach (char c in x)
+            foreach (char c in sReceive)
             {
                 if (!Char.IsDigit(c))
                 {

@@ -99,8 +99,7 @@ namespace Ralbenex.WinNotaires.Business
                 {
                     extension = extension.Replace(".", "");
                 }
-                string newFileName = BusinessFacade.CreateDocument(numeroDossier, numeroActe, extension, Path.GetFileNameWithoutExtension(dialog.FileName), dialog.FileName);
-                return newFileName;
+                return BusinessFacade.CreateDocument(numeroDossier, numeroActe, extension, Path.GetFileNameWithoutExtension(dialog.FileName), dialog.FileName);
             }
             else
                 return string.Empty;
@@ -152,8 +151,7 @@ namespace Ralbenex.WinNotaires.Business
 
         public static string GetFcd2iUrl(Bien bien)
         {
-            String url = Fcd2i.Fcd2i.GetFcd2iUrl(bien);
-            return url;
+            return Fcd2i.Fcd2i.GetFcd2iUrl(bien);
         }
 
         #endregion
@@ -385,7 +383,7 @@ namespace Ralbenex.WinNotaires.Business
                         configPathdebug = string.Empty;
                         try
                         {
-                            configPathdebug = "C:\\Program Files (x86)\\Microsoft Visual FoxPro 9\\weltanex9.exe.config";
+                            configPathdebug = "C:\\Program Files (x86)\\Microsoft Visual FoxPro 9\\vfp9.exe.config";
                             if (System.IO.File.Exists(configPathdebug))
                                 Ok = TraitementFichiersWinnotConfigEnEvaluation(configPathdebug, environnement);
                         }

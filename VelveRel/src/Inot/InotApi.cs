@@ -336,8 +336,7 @@ namespace VelveRel.Inot
         /// <returns></returns>
         public PersonBase GetPersonneParent(long identifiantDocument)
         {
-            var dossier = this.dbService.GetPersonParent(identifiantDocument);
-            return dossier;
+            return this.dbService.GetPersonParent(identifiantDocument);
         }
 
         /// <summary>
@@ -645,8 +644,8 @@ namespace VelveRel.Inot
             {
                 NotaireIdentifiant = BoDossierRoot.NotaireIdentifiant,
                 SecretaireIdentifiant = BoDossierRoot.SecretaireIdentifiant,
-                ClercIdentifiant = (long)idUtilisateur > 0 ? idUtilisateur : (long)BoDossierRoot.ClercIdentifiant,
-                CreatorObjId = (long)idUtilisateur,
+                ClercIdentifiant = idUtilisateur > 0 ? idUtilisateur : (long)BoDossierRoot.ClercIdentifiant,
+                CreatorObjId = idUtilisateur,
                 Intitule = IntituleDoc,
 
                 ArborescenceAffichageDossier = classeur > 0 ? classeur.ToString() : string.Empty
@@ -657,7 +656,7 @@ namespace VelveRel.Inot
                 ,
                 DateDemande = DateTime.UtcNow
             };
-            long iOrig = (long) BoDossierRoot.Identifiant;
+            long iOrig = BoDossierRoot.Identifiant;
 
             // Deeds (DEED, FSIG) hang under a parent object; the document is linked with that
             // parent as root, so it shows on both the case file and the deed.
@@ -776,8 +775,7 @@ namespace VelveRel.Inot
             using (SqlConnection cnxSql = new SqlConnection(this.ConnectionString))
             {
                 cnxSql.Open();
-                var entities = helper.GetObjectById<T>(cnxSql, withExtensions, autoInherit, objId);
-                return entities;
+                return helper.GetObjectById<T>(cnxSql, withExtensions, autoInherit, objId);
             }
         }
 

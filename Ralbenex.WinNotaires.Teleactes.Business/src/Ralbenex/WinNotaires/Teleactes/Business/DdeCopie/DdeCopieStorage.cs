@@ -292,7 +292,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
 
             // Every save rewrites all the fields below, so notes, text, secondary dates and the
             // alarm are reset each time.
-            docaactBDD.Num = (int)_demandeCopieBean.NumeroDocument;
+            docaactBDD.Num = _demandeCopieBean.NumeroDocument;
             docaactBDD.DosNum = _demandeCopieBean.NumeroDossier;
             docaactBDD.ActNum = _demandeCopieBean.NumeroActe;
             docaactBDD.Titre = _demandeCopieBean.Titre;
@@ -420,8 +420,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.DdeCopie
                 if ( tempFilename != null)
                 {
                     var fichierRequisitionXml = Path.Combine(ParametresIni.RepertoireTemporaire, tempFilename);
-                    DemandeCopie demandeCopie = XmlSerialization.LoadFromFile<DemandeCopie>(fichierRequisitionXml, true);
-                    return demandeCopie;
+                    return XmlSerialization.LoadFromFile<DemandeCopie>(fichierRequisitionXml, true);
                 }
                 else
                 {

@@ -615,16 +615,14 @@ and linRootObjId is not null";
         /// <returns>l'immeuble</returns>
         public Immeuble GetBuildingFile(int numero)
         {
-            var _s = GetService;
+            var service = GetService;
 
             //next we check what will be the prefix
-            var prefix = _s.API.AliasService.GetAlias("Immeubles");
+            var prefix = service.API.AliasService.GetAlias("Immeubles");
 
             ImmeubleFileService iService = new ImmeubleFileService(LoggerFactory, prefix);
 
-            var folder = iService.GetImmeubleFromfile(numero);
-
-            return folder;
+            return iService.GetImmeubleFromfile(numero);
         }
 
         #region demo

@@ -198,14 +198,14 @@ namespace Ralbenex.GALRONEX.Business {
 			// first non-null error, and null means both steps succeeded. Participating notaries
 			// are loaded only after the Micen dossier has loaded without error.
 			return await Task<OSFErreurArgs>.Factory.StartNew(() => {
-				var result1 = OSFModelExtensionSchemaV4.ChargerDossierMicen(OSFModel, progression);
-				if(result1 != null) {
-					return result1;
+				var erreurDossierMicen = OSFModelExtensionSchemaV4.ChargerDossierMicen(OSFModel, progression);
+				if(erreurDossierMicen != null) {
+					return erreurDossierMicen;
 				}
 				#region Notaires participants
-				var result3 = OSFModelExtensionSchemaV4.ChargerNotaireParticipant(OSFModel, progression);
-				if(result3 != null) {
-					return result3;
+				var erreurNotaireParticipant = OSFModelExtensionSchemaV4.ChargerNotaireParticipant(OSFModel, progression);
+				if(erreurNotaireParticipant != null) {
+					return erreurNotaireParticipant;
 				}
 				#endregion
 				return null;
@@ -567,7 +567,7 @@ namespace Ralbenex.GALRONEX.Business {
 			}
 		}
 
-#if DOUBLON // kept copies: ProjetSignature.8.cs PreparerEtDeposerNote/Mention (they deposit with DeposerNoteRequestViewModel/DeposerMentionEtNotifierLra; the job's PreparerEtDeposerNoteOuMentionAsync is there)
+#if DOUBLON // kept copies: ProjetSignature.SignatureEtDepotNotes.cs PreparerEtDeposerNote/Mention (they deposit with DeposerNoteRequestViewModel/DeposerMentionEtNotifierLra; the job's PreparerEtDeposerNoteOuMentionAsync is there)
 		public async Task PreparerEtDeposerNote(ProgressionViewModel progression)
 		{
 			progression?.Notify("Préparation et dépôt de la note d'information...");
