@@ -969,7 +969,7 @@ namespace IO.Swagger.Model
                 if (this.InteropId != null)
                     hashCode = hashCode * 59 + this.InteropId.GetHashCode();
                 if (this.PartenairesId != null)
-                    hashCode = this.PartenairesId.Aggregate(hashCode * 59, (h, p) => h * 59 + (p != null ? p.GetHashCode() : 0));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PartenairesId);
                 if (this.SagesSPFPrimaire != null)
                     hashCode = hashCode * 59 + this.SagesSPFPrimaire.GetHashCode();
                 if (this.FichierExiste != null)

@@ -153,9 +153,9 @@ namespace IO.Swagger.Model
                 if (this.Dossier != null)
                     hashCode = hashCode * 59 + this.Dossier.GetHashCode();
                 if (this.SousDossierIntervenantList != null)
-                    hashCode = hashCode * 59 + this.SousDossierIntervenantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SousDossierIntervenantList);
                 if (this.SousDossierImmeubleList != null)
-                    hashCode = hashCode * 59 + this.SousDossierImmeubleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SousDossierImmeubleList);
                 return hashCode;
             }
         }

@@ -233,19 +233,19 @@ namespace IO.Swagger.Model
                 if (this.ActeReference != null)
                     hashCode = hashCode * 59 + this.ActeReference.GetHashCode();
                 if (this.ActeLibelleList != null)
-                    hashCode = hashCode * 59 + this.ActeLibelleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ActeLibelleList);
                 if (this.ActeIntervenantList != null)
-                    hashCode = hashCode * 59 + this.ActeIntervenantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ActeIntervenantList);
                 if (this.SousDossierIntervenantList != null)
-                    hashCode = hashCode * 59 + this.SousDossierIntervenantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SousDossierIntervenantList);
                 if (this.ActeImmeubleList != null)
-                    hashCode = hashCode * 59 + this.ActeImmeubleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ActeImmeubleList);
                 if (this.SousDossierImmeubleList != null)
-                    hashCode = hashCode * 59 + this.SousDossierImmeubleList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SousDossierImmeubleList);
                 if (this.AvantList != null)
-                    hashCode = hashCode * 59 + this.AvantList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.AvantList);
                 if (this.CourrierList != null)
-                    hashCode = hashCode * 59 + this.CourrierList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.CourrierList);
                 if (this.CopierFichiersActe != null)
                     hashCode = hashCode * 59 + this.CopierFichiersActe.GetHashCode();
                 return hashCode;

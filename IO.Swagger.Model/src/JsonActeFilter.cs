@@ -636,7 +636,7 @@ namespace IO.Swagger.Model {
         if (this.RepriseId != null)
           hashCode = hashCode * 59 + this.RepriseId.GetHashCode();
         if (this.SituationList != null)
-          hashCode = hashCode * 59 + this.SituationList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+          hashCode = hashCode * 59 + ListHash.Of(this.SituationList);
         if (this.ElementId != null)
           hashCode = hashCode * 59 + this.ElementId.GetHashCode();
         if (this.IsFavori != null)

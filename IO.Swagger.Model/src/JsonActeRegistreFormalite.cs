@@ -233,11 +233,11 @@ namespace IO.Swagger.Model
                 if (this.Repertoire != null)
                     hashCode = hashCode * 59 + this.Repertoire.GetHashCode();
                 if (this.Formalites != null)
-                    hashCode = hashCode * 59 + this.Formalites.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Formalites);
                 if (this.TypeRechercheSuivi != null)
                     hashCode = hashCode * 59 + this.TypeRechercheSuivi.GetHashCode();
                 if (this.Bureaux != null)
-                    hashCode = hashCode * 59 + this.Bureaux.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Bureaux);
                 if (this.Teleacte != null)
                     hashCode = hashCode * 59 + this.Teleacte.GetHashCode();
                 return hashCode;

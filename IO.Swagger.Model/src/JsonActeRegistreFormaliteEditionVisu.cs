@@ -170,7 +170,7 @@ namespace IO.Swagger.Model
                 if (this.CollaborateurLibelle != null)
                     hashCode = hashCode * 59 + this.CollaborateurLibelle.GetHashCode();
                 if (this.ActeRegistreFormaliteEditionList != null)
-                    hashCode = this.ActeRegistreFormaliteEditionList.Aggregate(hashCode * 59, (h, e) => h * 59 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ActeRegistreFormaliteEditionList);
                 if (this.NumeroRepertoire != null)
                     hashCode = hashCode * 59 + this.NumeroRepertoire.GetHashCode();
                 return hashCode;

@@ -193,7 +193,7 @@ namespace IO.Swagger.Model
                 if (this.ElementId != null)
                     hashCode = hashCode * 59 + this.ElementId.GetHashCode();
                 if (this.ElementIdList != null)
-                    hashCode = hashCode * 59 + this.ElementIdList.Aggregate(17, (h, e) => h * 59 + e.GetHashCode());
+                    hashCode = hashCode * 59 + ListHash.Of(this.ElementIdList);
                 return hashCode;
             }
         }

@@ -98,7 +98,7 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 if (this.Associe != null)
-                    hashCode = this.Associe.Aggregate(hashCode, (h, e) => h * 59 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Associe);
                 return hashCode;
             }
         }

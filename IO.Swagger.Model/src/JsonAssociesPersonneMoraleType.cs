@@ -99,7 +99,7 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 if (this.IndexAssocie != null)
-                    hashCode = hashCode * 59 + this.IndexAssocie.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.IndexAssocie);
                 return hashCode;
             }
         }

@@ -207,7 +207,7 @@ namespace IO.Swagger.Model
                 // set to a string whose hash is 7, the result is 41 * 59 + 7 = 2426.
                 int hashCode = 41;
                 if (this.ImmeubleLot != null)
-                    hashCode = hashCode * 59 + ListHash(this.ImmeubleLot);
+                    hashCode = hashCode * 59 + ListHash.Of(this.ImmeubleLot);
                 if (this.InformationsVendeurs != null)
                     hashCode = hashCode * 59 + this.InformationsVendeurs.GetHashCode();
                 if (this.InformationsAcquereurs != null)
@@ -215,25 +215,14 @@ namespace IO.Swagger.Model
                 if (this.DetailsVEFA != null)
                     hashCode = hashCode * 59 + this.DetailsVEFA.GetHashCode();
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + ListHash(this.Document);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.Commentaires != null)
                     hashCode = hashCode * 59 + this.Commentaires.GetHashCode();
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + ListHash(this.DonneeComplementaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + ListHash(this.DelimiterAndAny);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
-            }
-        }
-
-        private static int ListHash<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 41;
-                foreach (var item in list)
-                    hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
-                return hash;
             }
         }
 

@@ -101,7 +101,7 @@ namespace IO.Swagger.Model
                 // 2419 + a hash combined from the items in order.
                 int hashCode = 41;
                 if (this.Bien != null)
-                    hashCode = hashCode * 59 + this.Bien.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Bien);
                 return hashCode;
             }
         }

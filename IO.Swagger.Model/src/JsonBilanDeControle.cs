@@ -165,13 +165,13 @@ namespace IO.Swagger.Model
                 if (this.Positif != null)
                     hashCode = hashCode * 59 + this.Positif.GetHashCode();
                 if (this.ErrorFonctionnelMessage != null)
-                    hashCode = hashCode * 59 + this.ErrorFonctionnelMessage.Aggregate(0, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ErrorFonctionnelMessage);
                 if (this.ErrorStructureMessage != null)
-                    hashCode = hashCode * 59 + this.ErrorStructureMessage.Aggregate(0, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ErrorStructureMessage);
                 if (this.Avertissement != null)
                     hashCode = hashCode * 59 + this.Avertissement.GetHashCode();
                 if (this.AvertissementMessage != null)
-                    hashCode = hashCode * 59 + this.AvertissementMessage.Aggregate(0, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.AvertissementMessage);
                 return hashCode;
             }
         }

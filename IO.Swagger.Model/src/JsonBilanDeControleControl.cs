@@ -162,11 +162,11 @@ namespace IO.Swagger.Model
                 // = 142780.
                 int hashCode = 41;
                 if (this.ErrorStructureMessage != null)
-                    hashCode = hashCode * 59 + this.ErrorStructureMessage.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ErrorStructureMessage);
                 if (this.ErrorFonctionnelMessage != null)
-                    hashCode = hashCode * 59 + this.ErrorFonctionnelMessage.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ErrorFonctionnelMessage);
                 if (this.AvertissementMessage != null)
-                    hashCode = hashCode * 59 + this.AvertissementMessage.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.AvertissementMessage);
                 if (this.Positif != null)
                     hashCode = hashCode * 59 + this.Positif.GetHashCode();
                 if (this.Avertissement != null)

@@ -187,9 +187,9 @@ namespace IO.Swagger.Model
                 if (this.Avertissement != null)
                     hashCode = hashCode * 59 + this.Avertissement.GetHashCode();
                 if (this.ListeReferenceProduitAvecErreur != null)
-                    hashCode = hashCode * 59 + this.ListeReferenceProduitAvecErreur.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeReferenceProduitAvecErreur);
                 if (this.ListeReferenceProduitAvecAvertissement != null)
-                    hashCode = hashCode * 59 + this.ListeReferenceProduitAvecAvertissement.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeReferenceProduitAvecAvertissement);
                 return hashCode;
             }
         }

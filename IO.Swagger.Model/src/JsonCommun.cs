@@ -136,7 +136,7 @@ namespace IO.Swagger.Model
                 // FondementTaxation are skipped when null.
                 hashCode = hashCode * 59 + this.NatureCedant.GetHashCode();
                 if (this.FondementTaxation != null)
-                    hashCode = hashCode * 59 + this.FondementTaxation.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.FondementTaxation);
                 return hashCode;
             }
         }

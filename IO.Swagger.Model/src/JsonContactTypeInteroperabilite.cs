@@ -214,28 +214,14 @@ namespace IO.Swagger.Model
                 if (this.Nom != null)
                     hashCode = hashCode * 59 + this.Nom.GetHashCode();
                 if (this.Adresse != null)
-                    hashCode = hashCode * 59 + ListHash(this.Adresse);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Adresse);
                 if (this.Email != null)
-                    hashCode = hashCode * 59 + ListHash(this.Email);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Email);
                 if (this.Telephone != null)
-                    hashCode = hashCode * 59 + ListHash(this.Telephone);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Telephone);
                 if (this.Commentaires != null)
                     hashCode = hashCode * 59 + this.Commentaires.GetHashCode();
                 return hashCode;
-            }
-        }
-
-        /// <summary>
-        /// Hash of a list's elements, in order, consistent with SequenceEqual
-        /// </summary>
-        private static int ListHash<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 41;
-                foreach (var item in list)
-                    hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
-                return hash;
             }
         }
 

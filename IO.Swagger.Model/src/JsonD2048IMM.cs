@@ -116,7 +116,7 @@ namespace IO.Swagger.Model
                 if (this.Synthese2048IMM != null)
                     hash = hash * 59 + this.Synthese2048IMM.GetHashCode();
                 if (this.Depot2048IMM != null)
-                    hash = this.Depot2048IMM.Aggregate(hash * 59, (h, d) => h * 59 + (d == null ? 0 : d.GetHashCode()));
+                    hash = hash * 59 + ListHash.Of(this.Depot2048IMM);
                 return hash;
             }
         }

@@ -483,7 +483,7 @@ namespace IO.Swagger.Model
                 if (this.LibelleSages != null)
                     hashCode = hashCode * 59 + this.LibelleSages.GetHashCode();
                 if (this.ProduitPlaneteList != null)
-                    hashCode = hashCode * 59 + this.ProduitPlaneteList.Aggregate(0, (h, p) => unchecked(h * 31 + (p == null ? 0 : p.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ProduitPlaneteList);
                 if (this.Dossier != null)
                     hashCode = hashCode * 59 + this.Dossier.GetHashCode();
                 if (this.SignatureMessage != null)

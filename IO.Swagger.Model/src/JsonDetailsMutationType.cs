@@ -219,7 +219,7 @@ namespace IO.Swagger.Model {
                     hashCode = (hashCode * 59) + this.Redaction.GetHashCode();
                 // DelimiterAndAny (List<object>) 
                 if (this.DelimiterAndAny != null)
-                    hashCode = (hashCode * 59) + this.DelimiterAndAny.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
             }
         }

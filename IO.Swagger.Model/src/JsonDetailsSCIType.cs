@@ -157,7 +157,7 @@ namespace IO.Swagger.Model {
                 hashCode = (hashCode * 59) + this.ImpositionSociete.GetHashCode();
                 // Document (List<JsonDocumentSimpleType>) 
                 if (this.Document != null)
-                    hashCode = (hashCode * 59) + this.Document.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Document);
                 return hashCode;
             }
         }

@@ -195,13 +195,13 @@ namespace IO.Swagger.Model {
                     hashCode = (hashCode * 59) + this.DateLivraison.GetHashCode();
                 // Echelonnement (List<JsonEchelonnementType>) 
                 if (this.Echelonnement != null)
-                    hashCode = (hashCode * 59) + this.Echelonnement.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Echelonnement);
                 // TauxTVA (decimal?) 
                 if (this.TauxTVA != null)
                     hashCode = (hashCode * 59) + this.TauxTVA.GetHashCode();
                 // DelimiterAndAny (List<object>) 
                 if (this.DelimiterAndAny != null)
-                    hashCode = (hashCode * 59) + this.DelimiterAndAny.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
             }
         }

@@ -118,7 +118,7 @@ namespace IO.Swagger.Model {
                 int hashCode = 41;
                 // Content (List<object>) 
                 if (this.Content != null)
-                    hashCode = (hashCode * 59) + this.Content.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Content);
                 // Algorithm (string) 
                 if (this.Algorithm != null)
                     hashCode = (hashCode * 59) + this.Algorithm.GetHashCode();

@@ -136,10 +136,10 @@ namespace IO.Swagger.Model {
                 int hashCode = base.GetHashCode();
                 // Nature (List<string>) 
                 if (this.Nature != null)
-                    hashCode = (hashCode * 59) + this.Nature.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Nature);
                 // Version (List<JsonVersion>) 
                 if (this.Version != null)
-                    hashCode = (hashCode * 59) + this.Version.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Version);
                 return hashCode;
             }
         }

@@ -166,7 +166,7 @@ namespace IO.Swagger.Model {
                 if (this.FileContent != null)
                     hashCode = hashCode * 59 + this.FileContent.GetHashCode();
                 if (this.FileNames != null)
-                    hashCode = hashCode * 59 + this.FileNames.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.FileNames);
                 return hashCode;
             }
         }

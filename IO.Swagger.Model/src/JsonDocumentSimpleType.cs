@@ -143,11 +143,11 @@ namespace IO.Swagger.Model {
                 // the result before Nature, DatePeremption and Fichier are folded in.
                 int hashCode = base.GetHashCode();
                 if (this.Nature != null)
-                    hashCode = hashCode * 59 + this.Nature.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Nature);
                 if (this.DatePeremption != null)
                     hashCode = hashCode * 59 + this.DatePeremption.GetHashCode();
                 if (this.Fichier != null)
-                    hashCode = hashCode * 59 + this.Fichier.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Fichier);
                 return hashCode;
             }
         }

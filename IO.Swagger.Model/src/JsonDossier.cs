@@ -645,7 +645,7 @@ namespace IO.Swagger.Model
          if (this.InteropId != null)
             hashCode = hashCode * 59 + this.InteropId.GetHashCode();
          if (this.PartenairesId != null)
-            hashCode = hashCode * 59 + this.PartenairesId.Aggregate(41, (h, p) => h * 59 + (p == null ? 0 : p.GetHashCode()));
+            hashCode = hashCode * 59 + ListHash.Of(this.PartenairesId);
          return hashCode;
       }
 

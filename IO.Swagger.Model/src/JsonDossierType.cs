@@ -262,7 +262,7 @@ namespace IO.Swagger.Model
                 // value. In an unchecked context the products wrap instead of throwing.
                 int hashCode = base.GetHashCode();
                 if (this.Type != null)
-                    hashCode = hashCode * 59 + ListHash(this.Type);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Type);
                 if (this.DossierRattachement != null)
                     hashCode = hashCode * 59 + this.DossierRattachement.GetHashCode();
                 if (this.Parties != null)
@@ -276,22 +276,14 @@ namespace IO.Swagger.Model
                 if (this.DetailsMutation != null)
                     hashCode = hashCode * 59 + this.DetailsMutation.GetHashCode();
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + ListHash(this.Document);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + ListHash(this.DocumentActe);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DocumentActe);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + ListHash(this.DonneeComplementaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + ListHash(this.DelimiterAndAny);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
-        }
-
-        private static int ListHash<T>(List<T> list)
-        {
-            int hash = 0;
-            foreach (var item in list)
-                hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
-            return hash;
         }
     }
 }

@@ -354,9 +354,9 @@ namespace IO.Swagger.Model
                 if (this.IsActif != null)
                     hashCode = hashCode * 59 + this.IsActif.GetHashCode();
                 if (this.FichierTypeList != null)
-                    hashCode = hashCode * 59 + this.FichierTypeList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.FichierTypeList);
                 if (this.ElementTypeList != null)
-                    hashCode = hashCode * 59 + this.ElementTypeList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ElementTypeList);
                 if (this.RestrictionNonEnvoye != null)
                     hashCode = hashCode * 59 + this.RestrictionNonEnvoye.GetHashCode();
                 if (this.DossierId != null)

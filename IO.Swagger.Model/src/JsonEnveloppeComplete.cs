@@ -123,7 +123,7 @@ namespace IO.Swagger.Model
                 if (this.Enveloppe != null)
                     hashCode = hashCode * 59 + this.Enveloppe.GetHashCode();
                 if (this.DocumentCompletList != null)
-                    hashCode = hashCode * 59 + this.DocumentCompletList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.DocumentCompletList);
                 return hashCode;
             }
         }

@@ -206,7 +206,7 @@ namespace IO.Swagger.Model
                 // overflow.
                 int hashCode = 41;
                 if (this.Prenom != null)
-                    hashCode = hashCode * 59 + this.Prenom.Aggregate(17, (h, p) => unchecked(h * 31 + (p == null ? 0 : p.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Prenom);
                 if (this.Nom != null)
                     hashCode = hashCode * 59 + this.Nom.GetHashCode();
                 if (this.CodeCommuneNaissance != null)

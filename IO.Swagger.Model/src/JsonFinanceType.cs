@@ -137,7 +137,7 @@ namespace IO.Swagger.Model
                 if (this.PrixGlobal != null)
                     hashCode = hashCode * 59 + this.PrixGlobal.GetHashCode();
                 if (this.PrixBien != null)
-                    hashCode = hashCode * 59 + this.PrixBien.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PrixBien);
                 if (this.Financements != null)
                     hashCode = hashCode * 59 + this.Financements.GetHashCode();
                 return hashCode;

@@ -248,7 +248,7 @@ namespace IO.Swagger.Model
                 if (this.Type != null)
                     hashCode = hashCode * 59 + this.Type.GetHashCode();
                 if (this.Personne != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Personne);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Personne);
                 if (this.Montant != null)
                     hashCode = hashCode * 59 + this.Montant.GetHashCode();
                 if (this.Etablissement != null)
@@ -258,25 +258,14 @@ namespace IO.Swagger.Model
                 if (this.TauxInteret != null)
                     hashCode = hashCode * 59 + this.TauxInteret.GetHashCode();
                 if (this.Bien != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Bien);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Bien);
                 if (this.Commentaires != null)
                     hashCode = hashCode * 59 + this.Commentaires.GetHashCode();
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Document);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.DelimiterAndAny);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
-            }
-        }
-
-        private static int ListHashCode<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 41;
-                foreach (var item in list)
-                    hash = hash * 59 + (item != null ? item.GetHashCode() : 0);
-                return hash;
             }
         }
 

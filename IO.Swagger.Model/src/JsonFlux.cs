@@ -168,27 +168,16 @@ namespace IO.Swagger.Model
                 // before adding its own hash, so member order matters.
                 int hashCode = 41;
                 if (this.PersonnePhysique != null)
-                    hashCode = hashCode * 59 + ListHash(this.PersonnePhysique);
+                    hashCode = hashCode * 59 + ListHash.Of(this.PersonnePhysique);
                 if (this.PersonneMorale != null)
-                    hashCode = hashCode * 59 + ListHash(this.PersonneMorale);
+                    hashCode = hashCode * 59 + ListHash.Of(this.PersonneMorale);
                 if (this.Immeuble != null)
-                    hashCode = hashCode * 59 + ListHash(this.Immeuble);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Immeuble);
                 if (this.Dossier != null)
-                    hashCode = hashCode * 59 + ListHash(this.Dossier);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Dossier);
                 if (this.Version != null)
                     hashCode = hashCode * 59 + this.Version.GetHashCode();
                 return hashCode;
-            }
-        }
-
-        private static int ListHash<T>(List<T> list)
-        {
-            unchecked
-            {
-                int h = 41;
-                foreach (var item in list)
-                    h = h * 59 + (item == null ? 0 : item.GetHashCode());
-                return h;
             }
         }
 

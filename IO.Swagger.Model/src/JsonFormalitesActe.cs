@@ -176,7 +176,7 @@ namespace IO.Swagger.Model {
                 if (this.Entete != null)
                     hashCode = hashCode * 59 + this.Entete.GetHashCode();
                 if (this.Detail != null)
-                    hashCode = hashCode * 59 + this.Detail.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Detail);
                 if (this.BureauId != null)
                     hashCode = hashCode * 59 + this.BureauId.GetHashCode();
                 if (this.ActeRegistreFormaliteEdition != null)

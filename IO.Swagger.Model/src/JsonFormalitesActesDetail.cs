@@ -327,11 +327,11 @@ namespace IO.Swagger.Model {
                 if (this.DepotId != null)
                     hashCode = hashCode * 59 + this.DepotId.GetHashCode();
                 if (this.Historique != null)
-                    hashCode = hashCode * 59 + this.Historique.Aggregate(0, (h, e) => unchecked(h * 31 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Historique);
                 if (this.HistoriquePourEdition != null)
-                    hashCode = hashCode * 59 + this.HistoriquePourEdition.Aggregate(0, (h, e) => unchecked(h * 31 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.HistoriquePourEdition);
                 if (this.PlusValues != null)
-                    hashCode = hashCode * 59 + this.PlusValues.Aggregate(0, (h, e) => unchecked(h * 31 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PlusValues);
                 hashCode = hashCode * 59 + this.FormaliteTeleactesType.GetHashCode();
                 // A bool hashes to 1 for true and 0 for false, so a false flag still multiplies by
                 // 59 while a null flag adds no step. From a running value of 2419,

@@ -250,13 +250,13 @@ namespace IO.Swagger.Model
                 if (this.SiegeSocial != null)
                     hashCode = hashCode * 59 + this.SiegeSocial.GetHashCode();
                 if (this.Adresse != null)
-                    hashCode = hashCode * 59 + this.Adresse.Aggregate(41, (h, e) => h * 59 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Adresse);
                 if (this.CodeAPE != null)
                     hashCode = hashCode * 59 + this.CodeAPE.GetHashCode();
                 if (this.SoumisIS != null)
                     hashCode = hashCode * 59 + this.SoumisIS.GetHashCode();
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.Aggregate(41, (h, e) => h * 59 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
             }
         }

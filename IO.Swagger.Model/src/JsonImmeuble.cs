@@ -2675,7 +2675,7 @@ namespace IO.Swagger.Model
                 // The list's contribution is computed from its entries, in order, so lists with
                 // the same entries hash alike, in step with the comparison in Equals.
                 if (this.PartenairesId != null)
-                    hashCode = hashCode * 59 + this.PartenairesId.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PartenairesId);
                 // From here on, each non-null property multiplies the running value by 59 before
                 // its hash is added. Moving a property therefore changes the result for any record
                 // where it is set.

@@ -314,7 +314,7 @@ namespace IO.Swagger.Model
                 if (this.EdrCoproprieteDescription != null)
                     hashCode = hashCode * 59 + this.EdrCoproprieteDescription.GetHashCode();
                 if (this.ImmeubleRechercheCadastreList != null)
-                    hashCode = hashCode * 59 + this.ImmeubleRechercheCadastreList.Aggregate(0, (h, e) => unchecked(h * 59 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ImmeubleRechercheCadastreList);
                 // The result depends on settable properties. Change none of them while the
                 // instance is a Dictionary key or in a HashSet.
                 return hashCode;

@@ -235,15 +235,15 @@ namespace IO.Swagger.Model
                 if (this.Lotissement != null)
                     hashCode = hashCode * 59 + this.Lotissement.GetHashCode();
                 if (this.Lot != null)
-                    hashCode = hashCode * 59 + this.Lot.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Lot);
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + this.Document.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + this.DocumentActe.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.DocumentActe);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + this.DonneeComplementaire.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + this.DelimiterAndAny.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
             }
         }

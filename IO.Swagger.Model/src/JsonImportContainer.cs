@@ -236,7 +236,7 @@ namespace IO.Swagger.Model {
                 if (this.Intitule != null)
                     hashCode = hashCode * 59 + this.Intitule.GetHashCode();
                 if (this.Details != null)
-                    hashCode = hashCode * 59 + this.Details.Aggregate(0, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Details);
                 if (this.ExisteEnBase != null)
                     hashCode = hashCode * 59 + this.ExisteEnBase.GetHashCode();
                 if (this.Action != null)
@@ -244,7 +244,7 @@ namespace IO.Swagger.Model {
                 if (this.CheminDossier != null)
                     hashCode = hashCode * 59 + this.CheminDossier.GetHashCode();
                 if (this.PartenaireID != null)
-                    hashCode = hashCode * 59 + this.PartenaireID.Aggregate(0, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PartenaireID);
                 return hashCode;
             }
         }

@@ -109,9 +109,9 @@ namespace IO.Swagger.Model {
                 // lists null the result is 41.
                 var hashCode = 41;
                 if (this.Containers != null)
-                    hashCode = hashCode * 59 + this.Containers.Aggregate(17, (h, c) => h * 31 + (c == null ? 0 : c.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Containers);
                 if (this.ListContainer != null)
-                    hashCode = hashCode * 59 + this.ListContainer.Aggregate(17, (h, c) => h * 31 + (c == null ? 0 : c.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListContainer);
                 return hashCode;
             }
         }

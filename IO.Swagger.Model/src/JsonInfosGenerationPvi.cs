@@ -122,7 +122,7 @@ namespace IO.Swagger.Model
                 if (this.DepotIdEnCours != null)
                     hashCode = hashCode * 59 + this.DepotIdEnCours.GetHashCode();
                 if (this.PviIdList != null)
-                    hashCode = hashCode * 59 + this.PviIdList.Aggregate(17, (h, id) => h * 31 + id.GetHashCode());
+                    hashCode = hashCode * 59 + ListHash.Of(this.PviIdList);
                 return hashCode;
             }
         }

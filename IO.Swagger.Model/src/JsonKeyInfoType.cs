@@ -216,19 +216,19 @@ namespace IO.Swagger.Model
                 // 2419 + Id's hash.
                 int hashCode = 41;
                 if (this.MgmtData != null)
-                    hashCode = hashCode * 59 + this.MgmtData.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.MgmtData);
                 if (this.KeyName != null)
-                    hashCode = hashCode * 59 + this.KeyName.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.KeyName);
                 if (this.X509Data != null)
-                    hashCode = hashCode * 59 + this.X509Data.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.X509Data);
                 if (this.RetrievalMethod != null)
-                    hashCode = hashCode * 59 + this.RetrievalMethod.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.RetrievalMethod);
                 if (this.SPKIData != null)
-                    hashCode = hashCode * 59 + this.SPKIData.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SPKIData);
                 if (this.KeyValue != null)
-                    hashCode = hashCode * 59 + this.KeyValue.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.KeyValue);
                 if (this.PGPData != null)
-                    hashCode = hashCode * 59 + this.PGPData.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PGPData);
                 if (this.Id != null)
                     hashCode = hashCode * 59 + this.Id.GetHashCode();
                 return hashCode;

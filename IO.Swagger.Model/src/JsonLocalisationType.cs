@@ -146,9 +146,9 @@ namespace IO.Swagger.Model
                 if (this.Adresse != null)
                     hashCode = hashCode * 59 + this.Adresse.GetHashCode();
                 if (this.Cadastre != null)
-                    hashCode = hashCode * 59 + this.Cadastre.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Cadastre);
                 if (this.Volume != null)
-                    hashCode = hashCode * 59 + this.Volume.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Volume);
                 if (this.Assise != null)
                     hashCode = hashCode * 59 + this.Assise.GetHashCode();
                 return hashCode;

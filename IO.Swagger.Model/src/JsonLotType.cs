@@ -430,32 +430,16 @@ namespace IO.Swagger.Model
                 if (this.Servitude != null)
                     hashCode = hashCode * 59 + this.Servitude.GetHashCode();
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Document);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.DocumentActe);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DocumentActe);
                 if (this.Commentaires != null)
                     hashCode = hashCode * 59 + this.Commentaires.GetHashCode();
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.DonneeComplementaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.DelimiterAndAny);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
-            }
-        }
-
-        /// <summary>
-        /// Combines the hash codes of a list's elements in order
-        /// </summary>
-        /// <param name="list">Non-null list</param>
-        /// <returns>Hash code</returns>
-        private static int ListHashCode<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 41;
-                foreach (var item in list)
-                    hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
-                return hash;
             }
         }
 

@@ -481,9 +481,9 @@ namespace IO.Swagger.Model
                 if (this.FichierXml != null)
                     hashCode = hashCode * 59 + this.FichierXml.GetHashCode();
                 if (this.ListeAnnexes != null)
-                    hashCode = hashCode * 59 + this.ListeAnnexes.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeAnnexes);
                 if (this.ListeMentions != null)
-                    hashCode = hashCode * 59 + this.ListeMentions.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeMentions);
                 if (this.CreationDate != null)
                     hashCode = hashCode * 59 + this.CreationDate.GetHashCode();
                 if (this.Situation != null)
@@ -495,7 +495,7 @@ namespace IO.Swagger.Model
                 if (this.MentionPosterieureTitre != null)
                     hashCode = hashCode * 59 + this.MentionPosterieureTitre.GetHashCode();
                 if (this.ListeSignataires != null)
-                    hashCode = hashCode * 59 + this.ListeSignataires.Aggregate(17, (h, s) => h * 31 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeSignataires);
                 if (this.Environnement != null)
                     hashCode = hashCode * 59 + this.Environnement.GetHashCode();
                 if (this.OrigineMentionId != null)

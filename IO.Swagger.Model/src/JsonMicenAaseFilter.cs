@@ -199,7 +199,7 @@ namespace IO.Swagger.Model
                 if (this.DepotType != null)
                     hashCode = hashCode * 59 + this.DepotType.GetHashCode();
                 if (this.SituationList != null)
-                    hashCode = hashCode * 59 + this.SituationList.Aggregate(41, (h, s) => h * 59 + (s == null ? 0 : s.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SituationList);
                 if (this.OrigineMentionId != null)
                     hashCode = hashCode * 59 + this.OrigineMentionId.GetHashCode();
                 if (this.OrigineMention2Id != null)

@@ -157,7 +157,7 @@ namespace IO.Swagger.Model
                 // then adds its hash.
                 int hashCode = 41;
                 if (this.ListeMentions != null)
-                    hashCode = hashCode * 59 + this.ListeMentions.Aggregate(17, (h, m) => h * 31 + (m == null ? 0 : m.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeMentions);
                 if (this.Version != null)
                     hashCode = hashCode * 59 + this.Version.GetHashCode();
                 if (this.NatureCopieExcutoire != null)
@@ -165,7 +165,7 @@ namespace IO.Swagger.Model
                 if (this.Acte != null)
                     hashCode = hashCode * 59 + this.Acte.GetHashCode();
                 if (this.ListeAnnexes != null)
-                    hashCode = hashCode * 59 + this.ListeAnnexes.Aggregate(17, (h, a) => h * 31 + (a == null ? 0 : a.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ListeAnnexes);
                 return hashCode;
             }
         }

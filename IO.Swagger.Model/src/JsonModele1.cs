@@ -202,7 +202,7 @@ namespace IO.Swagger.Model
                 if (this.ImmeubleId != null)
                     hashCode = hashCode * 59 + this.ImmeubleId.GetHashCode();
                 if (this.LotNumeroList != null)
-                    hashCode = hashCode * 59 + this.LotNumeroList.Aggregate(17, (h, s) => unchecked(h * 31 + (s == null ? 0 : s.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.LotNumeroList);
                 return hashCode;
             }
         }

@@ -163,7 +163,7 @@ namespace IO.Swagger.Model
                 if (this.CodeCRPCEN != null)
                     hashCode = hashCode * 59 + this.CodeCRPCEN.GetHashCode();
                 if (this.Contact != null)
-                    hashCode = hashCode * 59 + this.Contact.Aggregate(0, (h, c) => h * 59 + (c == null ? 0 : c.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Contact);
                 return hashCode;
             }
         }

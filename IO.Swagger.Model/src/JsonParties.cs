@@ -99,7 +99,7 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 if (this.Partie != null)
-                    hashCode = hashCode * 59 + this.Partie.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Partie);
                 return hashCode;
             }
         }

@@ -132,11 +132,11 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 if (this.ClientPersonnePhysique != null)
-                    hashCode = hashCode * 59 + this.ClientPersonnePhysique.Aggregate(17, (h, e) => h * 31 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ClientPersonnePhysique);
                 if (this.ClientPersonneRepresentant != null)
-                    hashCode = hashCode * 59 + this.ClientPersonneRepresentant.Aggregate(17, (h, e) => h * 31 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ClientPersonneRepresentant);
                 if (this.ClientPersonneMorale != null)
-                    hashCode = hashCode * 59 + this.ClientPersonneMorale.Aggregate(17, (h, e) => h * 31 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ClientPersonneMorale);
                 return hashCode;
             }
         }

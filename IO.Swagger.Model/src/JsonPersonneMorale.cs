@@ -915,7 +915,7 @@ namespace IO.Swagger.Model
                 if (this.InteropId != null)
                     hashCode = hashCode * 59 + this.InteropId.GetHashCode();
                 if (this.PartenairesId != null)
-                    hashCode = hashCode * 59 + this.PartenairesId.Aggregate(17, (h, s) => unchecked(h * 31 + (s == null ? 0 : s.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PartenairesId);
                 return hashCode;
             }
         }

@@ -294,27 +294,16 @@ namespace IO.Swagger.Model
                 if (this.Statuts != null)
                     hashCode = hashCode * 59 + this.Statuts.GetHashCode();
                 if (this.ReleveIdentiteBancaire != null)
-                    hashCode = hashCode * 59 + ListHash(this.ReleveIdentiteBancaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.ReleveIdentiteBancaire);
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + ListHash(this.Document);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.DocumentActe != null)
-                    hashCode = hashCode * 59 + ListHash(this.DocumentActe);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DocumentActe);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + ListHash(this.DonneeComplementaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + ListHash(this.DelimiterAndAny);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
-            }
-        }
-
-        private static int ListHash<T>(List<T> list)
-        {
-            unchecked
-            {
-                int h = 0;
-                foreach (var item in list)
-                    h = h * 59 + (item == null ? 0 : item.GetHashCode());
-                return h;
             }
         }
 

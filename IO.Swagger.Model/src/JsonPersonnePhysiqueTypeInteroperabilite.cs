@@ -226,31 +226,20 @@ namespace IO.Swagger.Model
                 if (this.EtatCivil != null)
                     hashCode = hashCode * 59 + this.EtatCivil.GetHashCode();
                 if (this.Contact != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Contact);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Contact);
                 if (this.SituationsMatrimoniales != null)
                     hashCode = hashCode * 59 + this.SituationsMatrimoniales.GetHashCode();
                 if (this.Situation != null)
                     hashCode = hashCode * 59 + this.Situation.GetHashCode();
                 if (this.ReleveIdentiteBancaire != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.ReleveIdentiteBancaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.ReleveIdentiteBancaire);
                 if (this.Document != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Document);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Document);
                 if (this.DonneeComplementaire != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.DonneeComplementaire);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DonneeComplementaire);
                 if (this.DelimiterAndAny != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.DelimiterAndAny);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DelimiterAndAny);
                 return hashCode;
-            }
-        }
-
-        private static int ListHashCode<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 17;
-                foreach (var item in list)
-                    hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
-                return hash;
             }
         }
     }

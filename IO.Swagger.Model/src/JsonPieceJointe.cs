@@ -338,7 +338,7 @@ namespace IO.Swagger.Model {
                 if (this.InteropId != null)
                     hashCode = hashCode * 59 + this.InteropId.GetHashCode();
                 if (this.PartenairesId != null)
-                    hashCode = hashCode * 59 + this.PartenairesId.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.PartenairesId);
                 if (this.UtilisateurId != null)
                     hashCode = hashCode * 59 + this.UtilisateurId.GetHashCode();
                 if (this.Size != null)

@@ -241,13 +241,13 @@ namespace IO.Swagger.Model {
                 if (this.SousDossierNumero != null)
                     hashCode = hashCode * 59 + this.SousDossierNumero.GetHashCode();
                 if (this.TypeList != null)
-                    hashCode = hashCode * 59 + this.TypeList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.TypeList);
                 if (this.ElementId != null)
                     hashCode = hashCode * 59 + this.ElementId.GetHashCode();
                 if (this.NomFichier != null)
                     hashCode = hashCode * 59 + this.NomFichier.GetHashCode();
                 if (this.ElementIdList != null)
-                    hashCode = hashCode * 59 + this.ElementIdList.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ElementIdList);
                 return hashCode;
             }
         }

@@ -161,11 +161,11 @@ namespace IO.Swagger.Model
                     hash = hash * 59 + this.PrixAcquisition.GetHashCode();
                 hash = hash * 59 + this.TravauxAmelioration.GetHashCode();
                 if (this.Vendeur != null)
-                    hash = hash * 59 + this.Vendeur.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hash = hash * 59 + ListHash.Of(this.Vendeur);
                 if (this.Commentaires != null)
                     hash = hash * 59 + this.Commentaires.GetHashCode();
                 if (this.Document != null)
-                    hash = hash * 59 + this.Document.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hash = hash * 59 + ListHash.Of(this.Document);
                 return hash;
             }
         }

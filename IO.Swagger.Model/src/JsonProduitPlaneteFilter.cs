@@ -436,7 +436,7 @@ namespace IO.Swagger.Model
                 if (this.SousDossierNumero != null)
                     hashCode = hashCode * 59 + this.SousDossierNumero.GetHashCode();
                 if (this.ReferenceList != null)
-                    hashCode = hashCode * 59 + ListHash(this.ReferenceList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.ReferenceList);
                 if (this.DepotPrimaire != null)
                     hashCode = hashCode * 59 + this.DepotPrimaire.GetHashCode();
                 if (this.GenerationClient != null)
@@ -450,7 +450,7 @@ namespace IO.Swagger.Model
                 if (this.DepotId != null)
                     hashCode = hashCode * 59 + this.DepotId.GetHashCode();
                 if (this.DepotV2SituationList != null)
-                    hashCode = hashCode * 59 + ListHash(this.DepotV2SituationList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DepotV2SituationList);
                 if (this.ActeId != null)
                     hashCode = hashCode * 59 + this.ActeId.GetHashCode();
                 if (this.Reference != null)
@@ -469,7 +469,7 @@ namespace IO.Swagger.Model
                 if (this.ProduitIdFils != null)
                     hashCode = hashCode * 59 + this.ProduitIdFils.GetHashCode();
                 if (this.DepotIdList != null)
-                    hashCode = hashCode * 59 + ListHash(this.DepotIdList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DepotIdList);
                 if (this.DepotIdLien != null)
                     hashCode = hashCode * 59 + this.DepotIdLien.GetHashCode();
                 if (this.FormaliteId != null)
@@ -478,14 +478,6 @@ namespace IO.Swagger.Model
                 if (this.SansFormalite != null)
                     hashCode = hashCode * 59 + this.SansFormalite.GetHashCode();
                 return hashCode;
-        }
-
-        private static int ListHash<T>(List<T> list)
-        {
-            int hash = 41;
-            foreach (var item in list)
-                hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
-            return hash;
         }
 
         /// <summary>

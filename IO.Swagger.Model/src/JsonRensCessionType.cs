@@ -149,11 +149,11 @@ namespace IO.Swagger.Model
                 if (this.TransfertPropriete != null)
                     hashCode = hashCode * 59 + this.TransfertPropriete.GetHashCode();
                 if (this.AcquereurPersonnePhysique != null)
-                    hashCode = hashCode * 59 + this.AcquereurPersonnePhysique.Aggregate(17, (h, x) => unchecked(h * 31 + (x == null ? 0 : x.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.AcquereurPersonnePhysique);
                 if (this.AcquereurPersonneMorale != null)
-                    hashCode = hashCode * 59 + this.AcquereurPersonneMorale.Aggregate(17, (h, x) => unchecked(h * 31 + (x == null ? 0 : x.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.AcquereurPersonneMorale);
                 if (this.SirenApe != null)
-                    hashCode = hashCode * 59 + this.SirenApe.Aggregate(17, (h, x) => unchecked(h * 31 + (x == null ? 0 : x.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SirenApe);
                 return hashCode;
             }
         }

@@ -166,7 +166,7 @@ namespace IO.Swagger.Model
                 if (this.Nom != null)
                     hash = hash * 59 + this.Nom.GetHashCode();
                 if (this.Prenom != null)
-                    hash = hash * 59 + this.Prenom.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hash = hash * 59 + ListHash.Of(this.Prenom);
                 if (this.Adresse != null)
                     hash = hash * 59 + this.Adresse.GetHashCode();
                 if (this.DateNaissance != null)

@@ -360,29 +360,29 @@ namespace IO.Swagger.Model
                 if (this.Action != null)
                     hashCode = hashCode * 59 + this.Action.GetHashCode();
                     if (this.XpathCodeSafer != null)
-                    hashCode = hashCode * 59 + ListHash(this.XpathCodeSafer);
+                    hashCode = hashCode * 59 + ListHash.Of(this.XpathCodeSafer);
                 if (this.PrefixDest != null)
                     hashCode = hashCode * 59 + this.PrefixDest.GetHashCode();
                     if (this.XpathNumerotation != null)
-                    hashCode = hashCode * 59 + ListHash(this.XpathNumerotation);
+                    hashCode = hashCode * 59 + ListHash.Of(this.XpathNumerotation);
                     if (this.XpathDiaSafcom != null)
-                    hashCode = hashCode * 59 + ListHash(this.XpathDiaSafcom);
+                    hashCode = hashCode * 59 + ListHash.Of(this.XpathDiaSafcom);
                 if (this.TypeSafer != null)
                     hashCode = hashCode * 59 + this.TypeSafer.GetHashCode();
                     if (this.XpathNumerotationOrigine != null)
-                    hashCode = hashCode * 59 + ListHash(this.XpathNumerotationOrigine);
+                    hashCode = hashCode * 59 + ListHash.Of(this.XpathNumerotationOrigine);
                 if (this.Content != null)
                     hashCode = hashCode * 59 + this.Content.GetHashCode();
                 if (this.ConversationId != null)
                     hashCode = hashCode * 59 + this.ConversationId.GetHashCode();
                     if (this.CodeSafers != null)
-                    hashCode = hashCode * 59 + ListHash(this.CodeSafers);
+                    hashCode = hashCode * 59 + ListHash.Of(this.CodeSafers);
                     if (this.Numerotation != null)
-                    hashCode = hashCode * 59 + ListHash(this.Numerotation);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Numerotation);
                     if (this.NumerotationOrigine != null)
-                    hashCode = hashCode * 59 + ListHash(this.NumerotationOrigine);
+                    hashCode = hashCode * 59 + ListHash.Of(this.NumerotationOrigine);
                     if (this.DiaSafComs != null)
-                    hashCode = hashCode * 59 + ListHash(this.DiaSafComs);
+                    hashCode = hashCode * 59 + ListHash.Of(this.DiaSafComs);
                 if (this.RestUrl != null)
                     hashCode = hashCode * 59 + this.RestUrl.GetHashCode();
                 if (this.ActeId != null)
@@ -396,17 +396,6 @@ namespace IO.Swagger.Model
                 // String hashes can change between process runs, so this value is for in-memory
                 // use only.
                 return hashCode;
-            }
-        }
-
-        private static int ListHash(List<string> list)
-        {
-            unchecked
-            {
-                int hash = 17;
-                foreach (var item in list)
-                    hash = hash * 31 + (item != null ? item.GetHashCode() : 0);
-                return hash;
             }
         }
 

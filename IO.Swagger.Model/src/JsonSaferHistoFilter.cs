@@ -168,15 +168,15 @@ namespace IO.Swagger.Model
                 if (this.SaferId != null)
                     hashCode = hashCode * 59 + this.SaferId.GetHashCode();
                 if (this.Types != null)
-                    hashCode = hashCode * 59 + this.Types.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Types);
                 if (this.StartDate != null)
                     hashCode = hashCode * 59 + this.StartDate.GetHashCode();
                 if (this.EndDate != null)
                     hashCode = hashCode * 59 + this.EndDate.GetHashCode();
                 if (this.Etats != null)
-                    hashCode = hashCode * 59 + this.Etats.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Etats);
                 if (this.SaferCodes != null)
-                    hashCode = hashCode * 59 + this.SaferCodes.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SaferCodes);
                 return hashCode;
             }
         }

@@ -309,8 +309,7 @@ namespace IO.Swagger.Model
                 if (this.DateDelai != null)
                     hashCode = hashCode * 59 + this.DateDelai.GetHashCode();
                 if (this.EtatsSafers != null)
-                    foreach (var etat in this.EtatsSafers)
-                        hashCode = hashCode * 59 + (etat == null ? 0 : etat.GetHashCode());
+                    hashCode = hashCode * 59 + ListHash.Of(this.EtatsSafers);
                 if (this.ElementId != null)
                     hashCode = hashCode * 59 + this.ElementId.GetHashCode();
                 return hashCode;

@@ -113,7 +113,7 @@ namespace IO.Swagger.Model
                 // With both fields null the result is 41.
                 var hashCode = 41;
                 if (this.Content != null)
-                    hashCode = hashCode * 59 + this.Content.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Content);
                 if (this.Algorithm != null)
                     hashCode = hashCode * 59 + this.Algorithm.GetHashCode();
                 return hashCode;

@@ -114,7 +114,7 @@ namespace IO.Swagger.Model
                 // a string hashing to h it is 2419 + h.
                 var hashCode = 41;
                 if (this.Content != null)
-                    hashCode = this.Content.Aggregate(hashCode * 59, (h, item) => h * 59 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Content);
                 if (this.Algorithm != null)
                     hashCode = hashCode * 59 + this.Algorithm.GetHashCode();
                 return hashCode;

@@ -98,7 +98,7 @@ namespace IO.Swagger.Model
                 // A wrapper with no list hashes to 41.
                 var hashCode = 41;
                 if (this.SignaturePartieTemoin != null)
-                    hashCode = hashCode * 59 + this.SignaturePartieTemoin.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.SignaturePartieTemoin);
                 return hashCode;
             }
         }

@@ -180,9 +180,9 @@ namespace IO.Swagger.Model
                 if (this.SousDossierImmeuble != null)
                     hashCode = (hashCode * 59) + this.SousDossierImmeuble.GetHashCode();
                 if (this.LotList != null)
-                    hashCode = (hashCode * 59) + this.LotList.Aggregate(17, (h, x) => (h * 31) + (x == null ? 0 : x.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.LotList);
                 if (this.VolumeCadastreList != null)
-                    hashCode = (hashCode * 59) + this.VolumeCadastreList.Aggregate(17, (h, x) => (h * 31) + (x == null ? 0 : x.GetHashCode()));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.VolumeCadastreList);
                 if (this.OriginePropriete != null)
                     hashCode = (hashCode * 59) + this.OriginePropriete.GetHashCode();
                 if (this.EffetRelatif != null)

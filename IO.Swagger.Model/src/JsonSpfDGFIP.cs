@@ -138,7 +138,7 @@ namespace IO.Swagger.Model
                     if (this.HorodatageReponse != null)
                     hash = hash * 59 + this.HorodatageReponse.GetHashCode();
                     if (this.Spf != null)
-                    hash = hash * 59 + this.Spf.Aggregate(17, (h, item) => h * 31 + (item == null ? 0 : item.GetHashCode()));
+                    hash = hash * 59 + ListHash.Of(this.Spf);
                 return hash;
             }
         }

@@ -141,8 +141,7 @@ namespace IO.Swagger.Model
                     if (this.HorodatageReponse != null)
                     hashCode = hashCode * 59 + this.HorodatageReponse.GetHashCode();
                     if (this.Spf != null)
-                    foreach (var item in this.Spf)
-                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
+                    hashCode = hashCode * 59 + ListHash.Of(this.Spf);
                 return hashCode;
             }
         }

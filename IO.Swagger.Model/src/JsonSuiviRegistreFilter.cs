@@ -460,13 +460,13 @@ namespace IO.Swagger.Model
                 if (this.RechercheAvanceeVisible != null)
                     hashCode = hashCode * 59 + this.RechercheAvanceeVisible.GetHashCode();
                 if (this.TypeFormaliteList != null)
-                    hashCode = hashCode * 59 + this.TypeFormaliteList.Aggregate(17, (h, e) => unchecked(h * 31 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.TypeFormaliteList);
                 if (this.TousAucunTypeFormalite != null)
                     hashCode = hashCode * 59 + this.TousAucunTypeFormalite.GetHashCode();
                 if (this.TousAucunStatutActes != null)
                     hashCode = hashCode * 59 + this.TousAucunStatutActes.GetHashCode();
                 if (this.TypeRechercheSuiviList != null)
-                    hashCode = hashCode * 59 + this.TypeRechercheSuiviList.Aggregate(17, (h, e) => unchecked(h * 31 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.TypeRechercheSuiviList);
                 if (this.SpfId != null)
                     hashCode = hashCode * 59 + this.SpfId.GetHashCode();
                 if (this.OfficeLivreFoncierId != null)

@@ -114,23 +114,12 @@ namespace IO.Swagger.Model
             {
                 int hashCode = 41;
                 // Null lists add no step, so an instance with both lists null hashes to 41, and
-                // one with only Volume set hashes to 41 * 59 + ListHashCode(Volume).
+                // one with only Volume set hashes to 41 * 59 + ListHash.Of(Volume).
                 if (this.Volume != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Volume);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Volume);
                 if (this.Lot != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.Lot);
+                    hashCode = hashCode * 59 + ListHash.Of(this.Lot);
                 return hashCode;
-            }
-        }
-
-        private static int ListHashCode<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 17;
-                foreach (var item in list)
-                    hash = hash * 31 + (item == null ? 0 : item.GetHashCode());
-                return hash;
             }
         }
 

@@ -97,11 +97,10 @@ namespace IO.Swagger.Model
             unchecked // Overflow is fine, just wrap
             {
                 int hashCode = 41;
-                // A null list adds no step, so the hash stays at 41. Otherwise each element's
-                // hash code is folded in, in order.
+                // A null list adds no step, so the hash stays at 41. Otherwise the list's hash,
+                // taken from its elements in order, is folded in.
                 if (this.SituationPVITFCTCTCTNRC != null)
-                    foreach (var item in this.SituationPVITFCTCTCTNRC)
-                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
+                    hashCode = hashCode * 59 + ListHash.Of(this.SituationPVITFCTCTCTNRC);
                 return hashCode;
             }
         }

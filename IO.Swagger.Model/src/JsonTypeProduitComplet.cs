@@ -241,17 +241,17 @@ namespace IO.Swagger.Model
                 if (this.TypeProduit != null)
                     hashCode = hashCode * 59 + this.TypeProduit.GetHashCode();
                 if (this.QuestionList != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.QuestionList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.QuestionList);
                 if (this.ReponseList != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.ReponseList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.ReponseList);
                 if (this.SousDossierIntervenantList != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.SousDossierIntervenantList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.SousDossierIntervenantList);
                 if (this.SousDossierImmeubleList != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.SousDossierImmeubleList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.SousDossierImmeubleList);
                 if (this.ActeId != null)
                     hashCode = hashCode * 59 + this.ActeId.GetHashCode();
                 if (this.ActePossibleList != null)
-                    hashCode = hashCode * 59 + ListHashCode(this.ActePossibleList);
+                    hashCode = hashCode * 59 + ListHash.Of(this.ActePossibleList);
                 if (this.Acte != null)
                     hashCode = hashCode * 59 + this.Acte.GetHashCode();
                 if (this.UtilisateurId != null)
@@ -259,20 +259,6 @@ namespace IO.Swagger.Model
                 if (this.SousProduitIndex != null)
                     hashCode = hashCode * 59 + this.SousProduitIndex.GetHashCode();
                 return hashCode;
-            }
-        }
-
-        /// <summary>
-        /// Hashes the items of a list in order
-        /// </summary>
-        private static int ListHashCode<T>(List<T> list)
-        {
-            unchecked
-            {
-                int hash = 17;
-                foreach (var item in list)
-                    hash = hash * 31 + (item == null ? 0 : item.GetHashCode());
-                return hash;
             }
         }
 

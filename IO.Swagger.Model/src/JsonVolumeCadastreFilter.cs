@@ -256,7 +256,7 @@ namespace IO.Swagger.Model
                 if (this.Prefixe != null)
                     hashCode = hashCode * 59 + this.Prefixe.GetHashCode();
                 if (this.ImmeubleIdList != null)
-                    hashCode = hashCode * 59 + this.ImmeubleIdList.Aggregate(17, (h, x) => unchecked(h * 31 + x.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.ImmeubleIdList);
                 return hashCode;
             }
         }

@@ -118,7 +118,7 @@ namespace IO.Swagger.Model
                 // With both fields null the result stays 41.
                 int hashCode = 41;
                 if (this.Cadastre != null)
-                    hashCode = hashCode * 59 + this.Cadastre.Aggregate(0, (h, e) => unchecked(h * 31 + (e == null ? 0 : e.GetHashCode())));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Cadastre);
                 if (this.Numero != null)
                     hashCode = hashCode * 59 + this.Numero.GetHashCode();
                 return hashCode;

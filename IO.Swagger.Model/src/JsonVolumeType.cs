@@ -134,7 +134,7 @@ namespace IO.Swagger.Model
                 if (this.Numero != null)
                     hashCode = hashCode * 59 + this.Numero.GetHashCode();
                 if (this.Cadastre != null)
-                    hashCode = hashCode * 59 + this.Cadastre.Aggregate(17, (h, e) => h * 59 + (e == null ? 0 : e.GetHashCode()));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Cadastre);
                 if (this.Id != null)
                     hashCode = hashCode * 59 + this.Id.GetHashCode();
                 return hashCode;

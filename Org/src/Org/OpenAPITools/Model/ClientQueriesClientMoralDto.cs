@@ -361,9 +361,9 @@ namespace Org.OpenAPITools.Model
                 // Null fields are skipped, not counted as zero, so only set fields move the
                 // running value.
                 if (this.Actions != null)
-                    hashCode = (hashCode * 59) + this.Actions.Aggregate(0, (h, a) => unchecked((h * 59) + (a != null ? a.GetHashCode() : 0)));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Actions);
                 if (this.Liens != null)
-                    hashCode = (hashCode * 59) + this.Liens.Aggregate(0, (h, l) => unchecked((h * 59) + (l != null ? l.GetHashCode() : 0)));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Liens);
                 if (this.DateDernierAcces != null)
                     hashCode = (hashCode * 59) + this.DateDernierAcces.GetHashCode();
                 if (this.Numero != null)
@@ -389,7 +389,7 @@ namespace Org.OpenAPITools.Model
                 if (this.Adresse != null)
                     hashCode = (hashCode * 59) + this.Adresse.GetHashCode();
                 if (this.Telephones != null)
-                    hashCode = (hashCode * 59) + this.Telephones.Aggregate(0, (h, t) => unchecked((h * 59) + (t != null ? t.GetHashCode() : 0)));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Telephones);
                 return hashCode;
             }
         }

@@ -508,9 +508,9 @@ namespace Org.OpenAPITools.Model
                 // value itself.
                 hashCode = (hashCode * 59) + this.Id.GetHashCode();
                 if (this.Actions != null)
-                    hashCode = (hashCode * 59) + this.Actions.Aggregate(0, (h, a) => unchecked((h * 59) + (a != null ? a.GetHashCode() : 0)));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Actions);
                 if (this.Liens != null)
-                    hashCode = (hashCode * 59) + this.Liens.Aggregate(0, (h, l) => unchecked((h * 59) + (l != null ? l.GetHashCode() : 0)));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Liens);
                 // A nullable date's hash comes from the DateTime, which depends only on its ticks.
                 // This matches the tick-based comparison in Equals.
                 if (this.DateDernierAcces != null)
@@ -548,7 +548,7 @@ namespace Org.OpenAPITools.Model
                 if (this.RegimeProtection != null)
                     hashCode = (hashCode * 59) + this.RegimeProtection.GetHashCode();
                 if (this.Telephones != null)
-                    hashCode = (hashCode * 59) + this.Telephones.Aggregate(0, (h, t) => unchecked((h * 59) + (t != null ? t.GetHashCode() : 0)));
+                    hashCode = (hashCode * 59) + ListHash.Of(this.Telephones);
                 if (this.Email != null)
                     hashCode = (hashCode * 59) + this.Email.GetHashCode();
                 if (this.Adresse != null)

@@ -335,9 +335,9 @@ namespace Org.OpenAPITools.Model
                 if (this.Nom != null)
                     hashCode = hashCode * 59 + this.Nom.GetHashCode();
                 if (this.Actions != null)
-                    hashCode = hashCode * 59 + this.Actions.Aggregate(0, (h, a) => unchecked((h * 59) + (a != null ? a.GetHashCode() : 0)));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Actions);
                 if (this.Liens != null)
-                    hashCode = hashCode * 59 + this.Liens.Aggregate(0, (h, l) => unchecked((h * 59) + (l != null ? l.GetHashCode() : 0)));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Liens);
                 if (this.DateDernierAcces != null)
                     hashCode = hashCode * 59 + this.DateDernierAcces.GetHashCode();
                 if (this.Numero != null)

@@ -298,9 +298,9 @@ namespace Org.OpenAPITools.Model
                 hashCode = hashCode * 59 + this.Id.GetHashCode();
                 // A null member is skipped rather than folded in as zero.
                 if (this.Actions != null)
-                    hashCode = hashCode * 59 + this.Actions.Aggregate(0, (h, a) => unchecked((h * 59) + (a != null ? a.GetHashCode() : 0)));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Actions);
                 if (this.Liens != null)
-                    hashCode = hashCode * 59 + this.Liens.Aggregate(0, (h, l) => unchecked((h * 59) + (l != null ? l.GetHashCode() : 0)));
+                    hashCode = hashCode * 59 + ListHash.Of(this.Liens);
                 if (this.DateCreation != null)
                     hashCode = hashCode * 59 + this.DateCreation.GetHashCode();
                 if (this.DateModification != null)
