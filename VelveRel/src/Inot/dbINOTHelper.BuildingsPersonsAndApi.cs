@@ -29,10 +29,9 @@ namespace VelveRel.Inot
             {
                 // Connect may return null, in which case the iterator ends without results instead
                 // of throwing.
-                var conn = Connect();
-                if (conn == null) yield break;
-                try
+                using (var conn = Connect())
                 {
+                if (conn == null) yield break;
 
                 var cmd = conn.CreateCommand();
                 string val = string.Empty;
@@ -125,10 +124,6 @@ namespace VelveRel.Inot
                     yield return res;
                 }
 
-                }
-                finally
-                {
-                    conn.Dispose();
                 }
             }
         }
@@ -422,11 +417,10 @@ left outer join tUser secretaire on secretaire.objId = fold.folCSEC
 where linChildObjId = @id or linConjointId = @id
 and linRootObjId is not null";
 
-            var conn = Connect();
+            using (var conn = Connect())
+            {
             if (conn == null)
                 yield break;
-            try
-            {
 
             var cmd = new SqlCommand(query, conn);
             cmd.Parameters.AddWithValue("@id", personId);
@@ -460,10 +454,6 @@ and linRootObjId is not null";
             {
                 yield return res;
             }
-            }
-            finally
-            {
-                conn.Dispose();
             }
         }
 

@@ -40,7 +40,9 @@ namespace VelveRel.Inot
                 yield break;
             }
 
-            SqlConnection conn = this.Connect();
+            // The connection is disposed once enumeration ends or the caller stops early.
+            using (SqlConnection conn = this.Connect())
+            {
             // With no connection the sequence is simply empty, the same as a search that matched
             // nothing.
             if (conn == null)
@@ -102,17 +104,10 @@ Order by objDatCreation desc";
                 return deed;
             });
 
-            try
-            {
             foreach (DeedElement res in results)
             {
                 yield return res;
             }
-            }
-            finally
-            {
-            // The connection is disposed once enumeration ends or the caller stops early.
-            conn.Dispose();
             }
         }
 

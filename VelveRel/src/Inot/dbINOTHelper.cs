@@ -190,8 +190,8 @@ Order by NUM DESC";
         public IEnumerable<FolderElement> GetFoldersDataByNum(string numf, int objid = 0)
         {
 
-            SqlConnection conn = Connect();
-
+            using (SqlConnection conn = Connect())
+            {
             if (conn == null)
                 yield break;
 
@@ -227,16 +227,10 @@ Order by NUM DESC";
                 Notaire = reader["Notaire"].ToString(),
                 Clerc = reader["Clerc"].ToString()
             });
-            try
-            {
             foreach (FolderElement res in results)
             {
                 yield return res;
             }
-            }
-            finally
-            {
-            conn.Dispose();
             }
             yield break;
         }
