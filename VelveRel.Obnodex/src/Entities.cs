@@ -574,7 +574,10 @@ and PITYPE in(
             // name plus its extension. Example: a 160-character "x….pdf" becomes 145 characters +
             // ".pdf" = 149. Any directory part is dropped first by GetFileName.
             if (filename.Length >= 150)
-                filename = Path.GetFileName(filename).Length >= 145 ? Path.GetFileName(filename).Substring(0, 145) + Path.GetExtension(filename) : Path.GetFileName(filename);
+            {
+                var name = Path.GetFileName(filename);
+                filename = name.Length >= 145 ? name.Substring(0, 145) + Path.GetExtension(filename) : name;
+            }
             return new PiecesDossier() { PIELIB = filename, CDDOSS = cddoss, IDPCOD = categorie.IDPCOD, PITYPE = categorie.PITYPE, EHDTENVOI = DateTime.Now };
         }
     }
