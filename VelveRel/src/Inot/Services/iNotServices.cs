@@ -40,11 +40,12 @@ namespace VelveRel.Inot.Services
                 {
                     var api = new InotApi(loggerFactory);
                     bool success = api.Initialize(_FileServerINOT, _DbServerINOT, _UserID, dbINOTHelper.GetDefaultPassword(_Icare));
-                    if(!success)
-                        LogMgr.LogDebug("inotapi.initialize failed ! " + new StackTrace().ToString());
                     api.TransfertsAvecBits = dbINOTHelper.UtiliserBits;
-                    if (!success)
+                    if(!success)
+                    {
+                        LogMgr.LogDebug("inotapi.initialize failed ! " + new StackTrace().ToString());
                         return api;
+                    }
                     _inotApi = api;
                 }
                 return _inotApi;
