@@ -1134,14 +1134,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
                         if (!string.IsNullOrEmpty(choice))
                         {
-                            choice = choice.Replace("&", "&amp;");
-                            choice = choice.Replace("<", "&lt;");
-                            choice = choice.Replace(">", "&gt;");
-                            choice = choice.Replace(("\""), "&quot;");
-                            choice = choice.Replace(("'"), "&apos;");
-                            choice = choice.Replace("<","&lt;");
-                            choice = choice.Replace(">", "&gt;");
-                            choice = choice.Replace("€", "&#8364;");
+                            choice = SecurityElement.Escape(choice).Replace("€", "&#8364;");
 
                             if ((_numPage < _pages.Count) && (_numPar > _pages[_numPage]))
                                 _numPage += 1;
@@ -1283,14 +1276,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             // remplacer les caractères spéciaux, y compris dans un bookmark RMT
 
-            chars = chars.Replace("&", "&amp;");
-            chars = chars.Replace("<", "&lt;");
-            chars = chars.Replace(">", "&gt;");
-            chars = chars.Replace(("\""), "&quot;");
-            chars = chars.Replace(("'"), "&apos;");
-            chars = chars.Replace("<", "&lt;");
-            chars = chars.Replace(">", "&gt;");
-            chars = chars.Replace("€", "&#8364;");
+            chars = SecurityElement.Escape(chars).Replace("€", "&#8364;");
 
             // The last escaped text is kept in _value, which starting a run clears.
             _value = chars;
