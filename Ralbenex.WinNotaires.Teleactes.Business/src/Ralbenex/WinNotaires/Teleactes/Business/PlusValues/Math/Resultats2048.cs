@@ -364,13 +364,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
         /// </summary>
         public void ComputePlusValueNetteImposablePS()
         {
+            PviGlobalePS = new PviGlobalePS(_arguments.Fractions, _constantes.TauxAbattementExceptionnelL97 != decimal.MinValue);
+            if (!PviGlobalePS.IsValid)
+                _erreurs.AddRange(PviGlobalePS.Erreurs);
+
             // Exonération sur la plus-value globale
             if (_constantes.ExonerationPlusValueGlobalePSEnabled)
             {
-                PviGlobalePS = new PviGlobalePS(_arguments.Fractions, _constantes.TauxAbattementExceptionnelL97 != decimal.MinValue);
-                if (!PviGlobalePS.IsValid)
-                    _erreurs.AddRange(PviGlobalePS.Erreurs);
-
                 PlusValueNetteImposableGlobalePS = new PlusValueNetteImposableGlobalePS(PviGlobalePS, _arguments.ExonerationPlusValueL95GlobalePS);
                 if (!PlusValueNetteImposableGlobalePS.IsValid)
                     _erreurs.AddRange(PlusValueNetteImposableGlobalePS.Erreurs);
@@ -399,12 +399,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math
             // sans exonération sur la plus-value globale
             else
             {
-                // This branch tests the line 97 rate constant, as does the exemption branch
-                // above.
-                PviGlobalePS = new PviGlobalePS(_arguments.Fractions, _constantes.TauxAbattementExceptionnelL97 != decimal.MinValue);
-                if (!PviGlobalePS.IsValid)
-                    _erreurs.AddRange(PviGlobalePS.Erreurs);
-
                 // Without the PS exemption, PviGlobaleNettePS comes straight from the gross PS
                 // gain and the fixed abatement. The intermediate PS properties stay null.
                 PviGlobaleNettePS = new PviGlobaleNette(PviGlobalePS, _arguments.AbattementFixe);
