@@ -1394,18 +1394,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
                 if (_Adresse != value)
                 {
                     // Replacing an address unhooks the old one and hooks the new one.
-                    if (!compare && value != null)
-                    {
-                        _Adresse = value;
-                        InitEvents();
-                    }
-                    else
-                    {
-                        if (compare)
-                            _Adresse.PropertyChanged -= new PropertyChangedEventHandler(Adresse_PropertyChanged);
-                        _Adresse = value;
-                        InitEvents();
-                    }
+                    if (compare)
+                        _Adresse.PropertyChanged -= new PropertyChangedEventHandler(Adresse_PropertyChanged);
+                    _Adresse = value;
+                    InitEvents();
                     NotifyPropertyChanged("Adresse");
                 }
             }
