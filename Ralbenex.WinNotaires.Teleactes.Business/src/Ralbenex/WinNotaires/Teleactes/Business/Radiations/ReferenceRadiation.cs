@@ -117,7 +117,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Radiations
 			rad.ActeConstitutif.Lieu = dbRad.ActeLieu;
 			rad.ActeConstitutif.DateActe = dbRad.ActeDate;
 
-			rad.CodeSages = dbRad.ChCode;
+			// rad already holds dbRad's code, so the CodeSages setter would skip it; the copy is made here.
 			rad.InscriptionInitiale.CodeSages = dbRad.ChCode ?? string.Empty;
 			rad.DateInscript = dbRad.ChDate;
 
