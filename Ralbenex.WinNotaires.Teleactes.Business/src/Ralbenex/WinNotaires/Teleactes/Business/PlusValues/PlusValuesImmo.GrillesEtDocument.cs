@@ -216,17 +216,23 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         {
             get
             {
+                return DateReferenceCERFA.Year;
+            }
+        }
+
+        private DateTime DateReferenceCERFA
+        {
+            get
+            {
                 var dateref = base.Formulaire2048.Liquidation.DateDeclarationDefaultNow;
-                
-                var annee = dateref.Year;
 
                 // DateDeclarationDefaultNow can hold a date with a year before 1900, such as
-                // DateTime.MinValue with year 1. In that case the current year is used, so the
+                // DateTime.MinValue with year 1. In that case the current date is used, so the
                 // tables below still get a real year.
-                if (annee < 1900)
-                    annee = DateTime.Now.Year;
-                
-                return annee;
+                if (dateref.Year < 1900)
+                    dateref = DateTime.Now;
+
+                return dateref;
             }
         }
 
@@ -239,9 +245,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 // declaration dated 2014-06-15 fails every test up to the one at 2014-01-01 and
                 // gets Constantes2014_Janvier. A new table must be inserted in date order,
                 // otherwise it cannot be reached.
-                var dateDeclaration = base.Formulaire2048.Liquidation.DateDeclarationDefaultNow;
-                if (dateDeclaration.Year < 1900)
-                    dateDeclaration = DateTime.Now;
+                var dateDeclaration = DateReferenceCERFA;
                 if (AnneeReferenceCERFA < 2008)
                     return new Constantes2007();
                 if (AnneeReferenceCERFA < 2009)
