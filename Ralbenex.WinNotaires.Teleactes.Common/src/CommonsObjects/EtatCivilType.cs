@@ -596,7 +596,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
 
                     // The topad code only makes sense for a birth in France, so it is cleared as
                     // soon as the country stops containing "FRANCE".
-                    if (!string.IsNullOrEmpty(Libelle_pays_naissance) && !Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
+                    if (!string.IsNullOrEmpty(Libelle_pays_naissance) && !PaysNaissanceContientFrance())
                         Code_commune_naissance_topad = string.Empty;
                 }
 			}
@@ -1069,6 +1069,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         #region RG
 
         /// <summary>
+        /// The country of birth contains "FRANCE", in any case.
+        /// </summary>
+        private bool PaysNaissanceContientFrance()
+        {
+            return Libelle_pays_naissance.ToUpper().Contains("FRANCE");
+        }
+
+        /// <summary>
         /// RG48 
         /// </summary>
         /// <returns></returns>
@@ -1087,7 +1095,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg15Code_commune_naissance_topadValide()
         {
             // Code INSEE de la commune de naissance de la personne physique défini dans la liste du dictionnaire cœur technique au format Xml01 à 5 positions.
-            bool structureJuridiquePersonnePhysiqueGuid= (Libelle_pays_naissance.ToUpper().Contains("FRANCE") && string.IsNullOrEmpty(Code_commune_naissance_topad));
+            bool structureJuridiquePersonnePhysiqueGuid= (PaysNaissanceContientFrance() && string.IsNullOrEmpty(Code_commune_naissance_topad));
 
                 if (!string.IsNullOrEmpty(Commune_naissance))
                 {
@@ -1112,7 +1120,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg15Departement_naissanceValide()
         {
             // Code INSEE de la commune de naissance de la personne physique défini dans la liste du dictionnaire cœur technique au format Xml01 à 5 positions.
-            bool structureJuridiquePersonnePhysiqueGuid = (Libelle_pays_naissance.ToUpper().Contains("FRANCE") && string.IsNullOrEmpty(Departement_naissance));
+            bool structureJuridiquePersonnePhysiqueGuid = (PaysNaissanceContientFrance() && string.IsNullOrEmpty(Departement_naissance));
 
             // Null counts as missing, so a department cleared by the country setter fails this
             // when the country contains "FRANCE".
@@ -1129,7 +1137,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Code_commune_naissance_topadValide()
         {
             // Code INSEE de la commune de naissance: Le : Pays de Naissance n'est pas FRANCE
-			if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
+			if(!PaysNaissanceContientFrance())
             {
                 // Donc ce code est vide
                 if (!string.IsNullOrEmpty(Code_commune_naissance_topad))
@@ -1145,7 +1153,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Departement_naissanceValide()
         {
             // Code INSEE de la commune de naissance: Le : Pays de Naissance n'est pas FRANCE
-            if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
+            if(!PaysNaissanceContientFrance())
             {
                 // RG77 CT1_520 
                 // Il peut être renseigné avec 99 ou 990
@@ -1169,7 +1177,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         private bool Rg77Commune_naissanceValide()
         {
             // Commune de naissance: Le : Pays de Naissance n'est pas FRANCE alors je dois le renseigner
-            if(!Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
+            if(!PaysNaissanceContientFrance())
                 if(string.IsNullOrEmpty(Commune_naissance))
                     return false;
             return true;
@@ -1181,7 +1189,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects
         /// <returns></returns>
         private bool Commune_naissanceExisteDansTopad( )
         {
-            if(Libelle_pays_naissance.ToUpper().Contains("FRANCE"))
+            if(PaysNaissanceContientFrance())
 				if ( !string.IsNullOrEmpty(Commune_naissance) && string.IsNullOrEmpty( Code_commune_naissance_topad) )
 					return false;
             return true;
