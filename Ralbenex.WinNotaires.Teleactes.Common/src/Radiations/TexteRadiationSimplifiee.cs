@@ -190,14 +190,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 			{
 				using (var xtw = XmlWriter.Create(memoryStream, xmlWriterSettings))
 				{
-					var ovr = new XmlAttributeOverrides();
-                    // 2008 and 2009 each exclude a different child of the normalized part. Any
-                    // other Version value applies no override at all.
-                    if (Version == VersionProjet.Version2008)
-					    BuildOverrides2008(ovr);
-                    else if (Version == VersionProjet.Version2009)
-                        BuildOverrides2009(ovr);
-					var serializer = GetSerializer(Version, ovr);
+					var serializer = GetSerializer();
 					try { if (xtw != null) serializer.Serialize(xtw, this); }
 					catch { throw; }
 				}
@@ -252,15 +245,22 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.Radiations
 
         private static readonly Dictionary<VersionProjet, XmlSerializer> SerializerCache = new Dictionary<VersionProjet, XmlSerializer>();
 
-        private static XmlSerializer GetSerializer(VersionProjet version, XmlAttributeOverrides ovr)
+        private XmlSerializer GetSerializer()
         {
             lock (SerializerCache)
             {
                 XmlSerializer serializer;
-                if (!SerializerCache.TryGetValue(version, out serializer))
+                if (!SerializerCache.TryGetValue(Version, out serializer))
                 {
+                    var ovr = new XmlAttributeOverrides();
+                    // 2008 and 2009 each exclude a different child of the normalized part. Any
+                    // other Version value applies no override at all.
+                    if (Version == VersionProjet.Version2008)
+                        BuildOverrides2008(ovr);
+                    else if (Version == VersionProjet.Version2009)
+                        BuildOverrides2009(ovr);
                     serializer = new XmlSerializer(typeof(TexteRadiationSimplifiee), ovr);
-                    SerializerCache.Add(version, serializer);
+                    SerializerCache.Add(Version, serializer);
                 }
                 return serializer;
             }
