@@ -389,8 +389,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.EtatCivil.ExtractionPdf
             if (demandeEtatCivil.VersionEtatCivil == EnumVersionFormat.A5Demande)
             {
                 string dateEvenement = "";
-                // The event date is built as "day/month/year"; a missing day or month is taken
-                // as the first one.
+                // The event date is built as "day/month/year"; a missing day is taken as the 1st
+                // and, only then, a missing month as January (a day without a month is kept as is).
                 if (!string.IsNullOrEmpty(demandeEtatCivil.Evenement.DateEvenement.Jour))
                     dateEvenement = demandeEtatCivil.Evenement.DateEvenement.Jour + "/" + demandeEtatCivil.Evenement.DateEvenement.Mois + "/";
                 else
