@@ -43,8 +43,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // obj must be a non-null SituationPviCollection: any other type or null
-            // is never equal.
+            // Null or any other type is never equal.
             SituationPviCollection coll = obj as SituationPviCollection;
             if (coll == null)
                 return false;
