@@ -37,7 +37,6 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
 
         public static bool ListToXml(List<PaysCasier> itemsPays)
         {
-            bool res = false;
             try
             {
                 XmlSerializer xmlSer = new XmlSerializer(typeof(List<PaysCasier>));
@@ -51,17 +50,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
                 return false;
             }
-            finally
-            {
-                res = true;
-            }
 
-            return res;
+            return true;
         }
 
         public static bool XmlToList(out List<PaysCasier> itemsPays)
         {
-            bool res = false;
             // itemsPays stays null when the file cannot be read or deserialized, so callers must
             // handle a null list.
             itemsPays = null;
@@ -79,11 +73,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             {
                 return false;
             }
-            finally
-            {
-                res = true;
-            }
-            return res;
+            return true;
         }
 
         public static string FichierDesPaysPath()
