@@ -29,7 +29,7 @@ namespace ZalsaRen.WinNotaires.Business
             return FromEtat(etat, filtres, false);
         }
         /// <summary>
-        /// With onlyCount the query fetches no rows and returns a single item carrying the count;
+        /// With onlyCount the query is run in count mode and CountFromEtat counts the matching rows;
         /// without it, abstract and key fields are fetched so the tracking screen can list them.
         /// </summary>
         public static AaseBaseCollection FromEtat(EtatAase etat, FiltreSuivi filtres, bool onlyCount)

@@ -111,7 +111,7 @@ namespace ZalsaRen.WinNotaires.Business
             #endregion
 
             #region Tri
-            // Sorting is skipped in count mode, since only one aggregate row comes back.
+            // Sorting is skipped in count mode.
             if (!onlyCount)
                 criteria.Sort = "DEP_DCRE DESC";
             #endregion
