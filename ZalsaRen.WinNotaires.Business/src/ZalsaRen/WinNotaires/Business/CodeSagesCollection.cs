@@ -191,12 +191,11 @@ namespace ZalsaRen.WinNotaires.Business
         public static CodeSages GetCodeSagesFromCode(string codeSages)
         {
             CodeSages codeSagesObject = null;
-            DatabaseCriteria c = new DatabaseCriteria();
             // With a null or empty code no code is returned.
-            if (!string.IsNullOrEmpty(codeSages))
-                c.AddFilter("CODE", codeSages, CompareMode.Equal);
-            else
-                return codeSagesObject;
+            if (string.IsNullOrEmpty(codeSages))
+                return null;
+            DatabaseCriteria c = new DatabaseCriteria();
+            c.AddFilter("CODE", codeSages, CompareMode.Equal);
             CodeSagesCollection colletcion = GetCodeSages(c);
             if (colletcion != null && colletcion.Count > 0)
                 codeSagesObject = colletcion.First();
