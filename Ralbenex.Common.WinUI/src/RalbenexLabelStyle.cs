@@ -73,7 +73,7 @@ namespace Ralbenex.Common.WinUI
                 // Falls back to the base or global style's normal font when no font was set.
                 if (_font == null)
                 {
-                    return Style.FontsNormal ?? new Font("Arial", 8);
+                    return Style.FontsNormal;
                 }
                 return _font;
             }
