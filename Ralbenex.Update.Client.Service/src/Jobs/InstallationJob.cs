@@ -25,6 +25,14 @@ namespace Ralbenex.Update.Client.Service.Jobs
         #region Planification
 
         /// <summary>
+        /// Name of the job planned for a deployment id; the cleanup in PlanificationManager matches it.
+        /// </summary>
+        internal static string NomJob(string idDeploiement)
+        {
+            return "InstallationJob_" + idDeploiement;
+        }
+
+        /// <summary>
         /// One trigger and one job per deployment id, in group FU_Installation. The trigger fires
         /// once, at DateInstallation.
         /// </summary>
@@ -49,7 +57,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
                 log.InfoFormat("Planification du job {0}", typeof(InstallationJob));
                 trigger = (ISimpleTrigger)TriggerBuilder.Create().WithIdentity(triggerName).StartAt(debut).Build();
 
-                IJobDetail job = JobBuilder.Create<InstallationJob>().WithIdentity("InstallationJob_" + element.IdDeploiement, "FU_Installation").Build();
+                IJobDetail job = JobBuilder.Create<InstallationJob>().WithIdentity(NomJob(element.IdDeploiement), "FU_Installation").Build();
                 job.JobDataMap.Add("ElementDeploiement", element);
                 scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                 LogTrigger(log, trigger);

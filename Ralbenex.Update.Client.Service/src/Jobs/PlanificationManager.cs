@@ -61,7 +61,7 @@ namespace Ralbenex.Update.Client.Service.Jobs
         {
             foreach (var triggerName in Scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("FU_Installation")).GetAwaiter().GetResult())
             {
-                if (elements.Find(ed => "InstallationJob_" + ed.IdDeploiement == triggerName.Name) == null)
+                if (elements.Find(ed => InstallationJob.NomJob(ed.IdDeploiement) == triggerName.Name) == null)
                 {
                     Scheduler.DeleteJob(triggerName).GetAwaiter().GetResult();
                 }
