@@ -851,11 +851,11 @@ namespace Ralbenex.GED.Metier
         public int CompareTo(Document other)
         {
             // A document with no index sorts after one without, whatever the library.
-            if (other != null && (other.Index == null || other.Index.Count == 0)
-                && (this.Index == null || this.Index.Count == 0))
-                return 0;
-            else if (other == null || other.Index == null || other.Index.Count == 0)
+            // Two documents without an index are equal.
+            if (other == null)
                 return 1;
+            else if (other.Index == null || other.Index.Count == 0)
+                return (this.Index == null || this.Index.Count == 0) ? 0 : 1;
             else if (this.Bibliotheque == null && other.Bibliotheque == null)
                 return 0;
             else if (this.Bibliotheque == null && other.Bibliotheque != null)
