@@ -86,6 +86,22 @@ public class Part043Tests : IClassFixture<Part043Database>
         return Bien.GetBien(copro.Id);
     }
 
+    private static decimal ActeDeServitude(string rue, string titre, List<Client> proprietaires)
+    {
+        Acte acte = new Acte { Sufb = "SER" };
+        Assert.True(acte.Save());
+        Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison" };
+        maison.Adresses.ImportAdresse(rue, "", "69130", "ECULLY");
+        Assert.True(maison.Save());
+        Servitude servitude = Servitude.LoadOrCreateFromActNum(acte.Num);
+        servitude.Titre = titre;
+        Assert.True(servitude.Save());
+        servitude.ServactBDD.ImmeublesFondsServants.Add(FondServitude.CreateFondServitude(maison, new List<Cadastre>(), new List<EffetRelatif>(),
+            Bien.TypeFondServitude.FondServant, proprietaires, servitude.ServactBDD.Numero));
+        Assert.True(servitude.Save());
+        return acte.Num;
+    }
+
     private static Maison MaisonPerval(string annee)
     {
         return new Maison
@@ -514,22 +530,12 @@ public class Part043Tests : IClassFixture<Part043Database>
     [Fact]
     public void Servitude_SavedAgainWithoutReadingItsLandsKeepsThem()
     {
-        Acte acte = new Acte { Sufb = "SER" };
-        Assert.True(acte.Save());
-        Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison" };
-        maison.Adresses.ImportAdresse("2 rue du Four", "", "69130", "ECULLY");
-        Assert.True(maison.Save());
-        Servitude servitude = Servitude.LoadOrCreateFromActNum(acte.Num);
-        servitude.Titre = "Servitude de vue";
-        Assert.True(servitude.Save());
-        servitude.ServactBDD.ImmeublesFondsServants.Add(FondServitude.CreateFondServitude(maison, new List<Cadastre>(), new List<EffetRelatif>(),
-            Bien.TypeFondServitude.FondServant, new List<Client>(), servitude.ServactBDD.Numero));
-        Assert.True(servitude.Save());
+        decimal numeroActe = ActeDeServitude("2 rue du Four", "Servitude de vue", new List<Client>());
 
-        Servitude relue = Servitude.LoadOrCreateFromActNum(acte.Num);
+        Servitude relue = Servitude.LoadOrCreateFromActNum(numeroActe);
         relue.Titre = "Servitude de vue et de jour";
         Assert.True(relue.Save());
-        Assert.Single(Servitude.LoadOrCreateFromActNum(acte.Num).ServactBDD.ImmeublesFondsServants);
+        Assert.Single(Servitude.LoadOrCreateFromActNum(numeroActe).ServactBDD.ImmeublesFondsServants);
     }
 
     [Fact]
@@ -537,19 +543,9 @@ public class Part043Tests : IClassFixture<Part043Database>
     {
         Client voisin = new Client { Nom = "ROUX", Prenom = "Luc", Ville = "ECULLY" };
         Assert.True(voisin.Save());
-        Acte acte = new Acte { Sufb = "SER" };
-        Assert.True(acte.Save());
-        Bien maison = new Bien(TypeBien.Standard) { Genre = "Une maison" };
-        maison.Adresses.ImportAdresse("4 rue du Four", "", "69130", "ECULLY");
-        Assert.True(maison.Save());
-        Servitude servitude = Servitude.LoadOrCreateFromActNum(acte.Num);
-        servitude.Titre = "Servitude de passage";
-        Assert.True(servitude.Save());
-        servitude.ServactBDD.ImmeublesFondsServants.Add(FondServitude.CreateFondServitude(maison, new List<Cadastre>(), new List<EffetRelatif>(),
-            Bien.TypeFondServitude.FondServant, new List<Client> { voisin }, servitude.ServactBDD.Numero));
-        Assert.True(servitude.Save());
+        decimal numeroActe = ActeDeServitude("4 rue du Four", "Servitude de passage", new List<Client> { voisin });
 
-        Servitude relue = Servitude.LoadOrCreateFromActNum(acte.Num);
+        Servitude relue = Servitude.LoadOrCreateFromActNum(numeroActe);
         relue.UpdateRedaction();
         Assert.Contains("value='ROUX'", relue.Texte);
     }
