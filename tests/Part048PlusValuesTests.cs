@@ -81,10 +81,15 @@ public class Part048PlusValuesDeedBookmarksTests
 {
     private static Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange.XmlActeParser Parse(string body)
     {
+        return ParseBody("<ns0:acte xmlns:ns0=\"http://schemas.quavodex.fr/acte-vente-simple\"><w:p>" + body + "</w:p></ns0:acte>");
+    }
+
+    private static Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange.XmlActeParser ParseBody(string body)
+    {
         string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p048b-" + Guid.NewGuid().ToString("N") + ".xml");
         System.IO.File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>"
             + "<w:wordDocument xmlns:w=\"http://schemas.microsoft.com/office/word/2003/wordml\" xmlns:aml=\"http://schemas.microsoft.com/aml/2001/core\">"
-            + "<w:body><ns0:acte xmlns:ns0=\"http://schemas.quavodex.fr/acte-vente-simple\"><w:p>" + body + "</w:p></ns0:acte></w:body></w:wordDocument>");
+            + "<w:body>" + body + "</w:body></w:wordDocument>");
         try { return new Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange.XmlActeParser().ParseFile(file); }
         finally { System.IO.File.Delete(file); }
     }
@@ -119,17 +124,9 @@ public class Part048PlusValuesDeedBookmarksTests
     [Fact]
     public void DeedWhoseFirstElementIsAChapterIsParsedToItsEnd()
     {
-        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p048b-" + Guid.NewGuid().ToString("N") + ".xml");
-        System.IO.File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>"
-            + "<w:wordDocument xmlns:w=\"http://schemas.microsoft.com/office/word/2003/wordml\"><w:body>"
-            + "<ns0:chapitre xmlns:ns0=\"http://schemas.quavodex.fr/acte-vente-simple\"><w:p><w:r><w:t>VENTE</w:t></w:r></w:p></ns0:chapitre></w:body></w:wordDocument>");
-        try
-        {
-            string xml = new Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange.XmlActeParser().ParseFile(file).Xml;
-            Assert.StartsWith("<chapitre>", xml);
-            Assert.EndsWith("</chapitre>", xml);
-        }
-        finally { System.IO.File.Delete(file); }
+        string xml = ParseBody("<ns0:chapitre xmlns:ns0=\"http://schemas.quavodex.fr/acte-vente-simple\"><w:p><w:r><w:t>VENTE</w:t></w:r></w:p></ns0:chapitre>").Xml;
+        Assert.StartsWith("<chapitre>", xml);
+        Assert.EndsWith("</chapitre>", xml);
     }
 
     [Fact]
