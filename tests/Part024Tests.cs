@@ -195,18 +195,45 @@ public class Part024Tests
     [Fact]
     public void CryptageHelper_TokenDecryptsWithTheSharedKey()
     {
-        string token = CryptageHelper.CrypterAvecTimeStamp("ETUDE", "|");
+        string[] parts = Decrypter(CryptageHelper.CrypterAvecTimeStamp("ETUDE", "|"), "CLE_DE_CRYPTAGE").Split('|');
+        Assert.Equal("ETUDE", parts[1]);
+        Assert.InRange(long.Parse(parts[0]), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60, DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 1);
+    }
+
+    [Fact]
+    public void CryptageHelper_TokenTakesTheKeyOfTheSetting()
+    {
+        // A program whose configuration holds another key: its tokens decrypt with that key.
+        string config = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(config, "<configuration><appSettings><add key=\"CleCryptage\" value=\"AUTRE_CLE\" /></appSettings></configuration>");
+        AppDomain programme = AppDomain.CreateDomain("CleCryptage", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+        try
+        {
+            programme.DoCallBack(CrypterEtude);
+            Assert.Equal("ETUDE", Decrypter((string)programme.GetData("jeton"), "AUTRE_CLE"));
+        }
+        finally
+        {
+            AppDomain.Unload(programme);
+            System.IO.File.Delete(config);
+        }
+    }
+
+    private static void CrypterEtude()
+    {
+        AppDomain.CurrentDomain.SetData("jeton", CryptageHelper.Crypter("ETUDE"));
+    }
+
+    private static string Decrypter(string token, string cle)
+    {
         byte[] key = new byte[24];
-        Array.Copy(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("CLE_DE_CRYPTAGE")), key, 24);
+        Array.Copy(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(cle)), key, 24);
         var des = TripleDES.Create();
         des.Mode = CipherMode.ECB;
         des.Padding = PaddingMode.Zeros;
         des.Key = key;
         byte[] data = Convert.FromBase64String(token);
-        string clair = Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(data, 0, data.Length)).TrimEnd('\0');
-        string[] parts = clair.Split('|');
-        Assert.Equal("ETUDE", parts[1]);
-        Assert.InRange(long.Parse(parts[0]), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60, DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 1);
+        return Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(data, 0, data.Length)).TrimEnd('\0');
     }
 
     [Fact]

@@ -26,8 +26,8 @@ namespace ZalsaRen.Common.Cryptage
         {
             //Référence à la fonction de hachage
             var objSHA256 = new SHA256CryptoServiceProvider();
-            //Clé de cryptage en tableau de byte
-            var keys = System.Text.Encoding.UTF8.GetBytes("CLE_DE_CRYPTAGE");
+            //Clé de cryptage (réglage CleCryptage de l'application) en tableau de byte
+            var keys = System.Text.Encoding.UTF8.GetBytes(System.Configuration.ConfigurationManager.AppSettings["CleCryptage"]);
 
             //La clé de cryptage doit avoir 24 octets. Ici 
             //on prend les 24 premiers octets du hash obtenu à l'aide du SHA256.
