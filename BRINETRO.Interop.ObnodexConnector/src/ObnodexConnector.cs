@@ -658,6 +658,7 @@ namespace BRINETRO.Interop.ObnodexConnector
 
 	    public async Task<DocumentActeType> LireDossierActe(string dossierid, string acteid)
 	    {
+		    VerifierConfidentialiteDossier(dossierid);
 		    // The ids must be numeric. int.Parse throws FormatException otherwise.
 		    var parsed = int.Parse(acteid);
 		    var actes = _service.Documents.GetDocumentsOfFolder(int.Parse(dossierid), true, false, false);
@@ -666,6 +667,7 @@ namespace BRINETRO.Interop.ObnodexConnector
 
 	    public async Task<DocumentSimpleType> LireDossierActeAnnexe(string dossierid, string acteid, string documentid)
 	    {
+		    VerifierConfidentialiteDossier(dossierid);
 		    // GED ids are resolved against the dossier's GED library, so a GED document from
 		    // another dossier is not found.
 		    if (documentid.StartsWith("GEDONLINE!"))
@@ -682,6 +684,7 @@ namespace BRINETRO.Interop.ObnodexConnector
 
 	    public async Task<DocumentSimpleType> LireDossierDocument(string dossierid, string documentid, string nature = null)
 	    {
+		    VerifierConfidentialiteDossier(dossierid);
 		    if (documentid.StartsWith("GEDONLINE!"))
 		    {
 			    documentid = documentid.Substring(10);
