@@ -102,16 +102,16 @@ namespace BRINETRO.Interop.Stats
                 }
                 catch (Exception) // peut être fonctionner après icacls
                 {
-                    // lance la commande icacls pour donner les droits de modification à "Tout le monde" sur le dossier des statistiques
+                    // lance la commande icacls pour donner les droits de modification aux "Utilisateurs" du poste sur le dossier des statistiques
                     try
                     {
                         // Trailing separators are trimmed so a path ending in a backslash cannot
                         // escape the closing quote of the icacls argument.
                         var statsDirectory = Path.GetDirectoryName(Path.GetFullPath(file)).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-                        // Grants Everyone (S-1-1-0) modify rights on the stats folder, inherited
+                        // Grants the local Users group (S-1-5-32-545) modify rights on the stats folder, inherited
                         // by files (OI) and subfolders (CI); the retry below depends on this
                         // finishing first.
-                        using (var icacls = Process.Start("icacls", "\"" + statsDirectory + "\" /grant *S-1-1-0:(OI)(CI)M"))
+                        using (var icacls = Process.Start("icacls", "\"" + statsDirectory + "\" /grant *S-1-5-32-545:(OI)(CI)M"))
                         {
                             // Process.Start can return null, hence the null-conditional; waiting
                             // keeps the retry from racing the permission change.
