@@ -374,6 +374,20 @@ public class Part009Tests : IDisposable
         Assert.True(recueils.Complets());
     }
 
+    // Two collections at once (the office's sheets and the one a remote notary sees): moving to the next sheet in one
+    // leaves the other's current sheet.
+    [Fact]
+    public void Recueils_each_keep_their_current_sheet()
+    {
+        var premier = new Recueil { CrpcenRecueil = "45001" };
+        var office = new Recueils { premier, new Recueil { CrpcenRecueil = "75002" } };
+        var distant = new Recueils { new Recueil { CrpcenRecueil = "69003" }, new Recueil { CrpcenRecueil = "13004" } };
+        Assert.Same(premier, office.CurrentRecueil);
+        distant.NextRecueil();
+        Assert.Equal("13004", distant.CurrentRecueil.CrpcenRecueil);
+        Assert.Same(premier, office.CurrentRecueil);
+    }
+
     [Fact]
     public void Parties_read_in_their_gender()
     {

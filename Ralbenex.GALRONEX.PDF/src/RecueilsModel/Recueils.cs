@@ -14,10 +14,9 @@ namespace Ralbenex.GALRONEX.PDF.RecueilsModel
         { }
 
         /// <summary>
-        /// Static, so the cursor is shared by every Recueils instance. Advancing one collection
-        /// moves the others too.
+        /// Each collection keeps its own cursor, so advancing one leaves the others' current sheet.
         /// </summary>
-        static int indexCurrentRecueil = 0;
+        int indexCurrentRecueil = 0;
 
         /// <summary>
         /// Only brings an out-of-range cursor back to zero. It never advances the cursor.
