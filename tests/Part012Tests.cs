@@ -47,6 +47,17 @@ public class Part012Tests
         Assert.False(reponse.Success);
         Assert.False(string.IsNullOrEmpty(reponse.ErreurMessage));
     }
+
+    // A connecteur made as a COM client makes it (default mode, then its address) sends a notary's action too: the
+    // OSF is not started, so the reply says why instead of coming back empty.
+    [Fact]
+    public async Task ActionNotaire_ConnecteurParDefaut_SansOsf_DonneLErreur()
+    {
+        ISignatureContract connecteur = new WCFConnecteur { BaseAddress = ServicesAddresses.WCFBaseAddressOSF(null, ServicesAddresses.FindFreePort().ToString()) };
+        var reponse = await connecteur.NotifierModificationActeASignerAsync(new NotifierModificationActeASignerContractParameter());
+        Assert.False(reponse.Success);
+        Assert.False(string.IsNullOrEmpty(reponse.ErreurMessage));
+    }
 }
 
 [CollectionDefinition("Part012Service", DisableParallelization = true)]

@@ -10,10 +10,10 @@ namespace Ralbenex.GALRONEX.Modele.Enumerations
     {
         [EnumMember] Http,
         [EnumMember] Tcp,
-        /// <summary>No channel chosen: WCFConnecteur posts JSON to the contract's routes (HttpPostJson).</summary>
+        /// <summary>No channel chosen: WCFConnecteur posts JSON to the contract's routes (HttpPostJson), as REST does.</summary>
         [EnumMember] Auto,
-        /// <summary>JSON over HTTP to the contract's WebInvoke routes (WebRequestHelper), under the names the connecteur's files give it.</summary>
-        [EnumMember] REST,
+        /// <summary>JSON over HTTP to the contract's WebInvoke routes (WebRequestHelper), under the names the connecteur's files give it; the value of Auto.</summary>
+        [EnumMember] REST = Auto,
         Rest = REST, REST_json = REST, WEB = REST, WebRequest = REST, ForcageSerialisation = REST, WCFStandard = REST,
         /// <summary>SOAP through the generated SignatureContractClient, under the names the connecteur's files give it.</summary>
         [EnumMember] WCF,
