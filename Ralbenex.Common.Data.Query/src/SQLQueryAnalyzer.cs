@@ -236,7 +236,7 @@ namespace Ralbenex.Common.Data
                             // Values in the Access form #MM/dd/yyyy# are read by position: month
                             // at 0-1, day at 3-4, year from 6. This matches SqlDate's Access
                             // output without time.
-                            if (value.Length > 0 &&
+                            if (!string.IsNullOrEmpty(value) &&
                                 value[0] == '#' &&
                                 value[value.Length - 1] == '#')
                             {
