@@ -279,6 +279,15 @@ public class Part020Tests
     }
 
     [Fact]
+    public void SqlAnalyser_UpdateKeepsAnEqualsSignInItsValue()
+    {
+        // Only a pair's first '=' parts the column from its value.
+        var db = new Memory(DatabaseLanguage.Access);
+        Assert.Equal(1, new SQLQueryAnalyzer("UPDATE P020_PERSON SET P_NAME='A=B' WHERE P_ID=1").UpdateDataTable(db.Persons));
+        Assert.Equal("A=B", db.Persons.Rows[0]["P_NAME"]);
+    }
+
+    [Fact]
     public void OdbcDsn_CreatedAndListedInRegistry()
     {
         string name = "P020_" + Guid.NewGuid().ToString("N").Substring(0, 8);

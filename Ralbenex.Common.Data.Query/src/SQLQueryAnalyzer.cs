@@ -139,8 +139,8 @@ namespace Ralbenex.Common.Data
             {
                 // The table was read after UPDATE: only the pairs follow SET.
                 sql = sql.Substring(sql.IndexOf("SET ") + "SET ".Length);
-                // Pairs are split on ',' then '='. A value starting with a quote loses its first
-                // and last character. A pair without exactly one '=' is stored with a null value.
+                // Pairs are split on ',' then on their first '='. A value starting with a quote
+                // loses its first and last character. A pair without '=' is stored with a null value.
                 _type = SQLQueryType.Update;
 
                 // enumère les couples clé=valeurs
@@ -148,7 +148,7 @@ namespace Ralbenex.Common.Data
                 // Enumère les valeurs
                 foreach(string field in fields)
                 {
-                    string[] value = field.Split('=');
+                    string[] value = field.Split(new char[] { '=' }, 2);
                     if (value.Length == 2)
                     {
                         string v = value[1];
