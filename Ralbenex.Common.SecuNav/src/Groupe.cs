@@ -751,10 +751,10 @@ namespace Ralbenex.Common.SecuNav
 
                 if (perimetreEnCours != null)
                 {
-                    // The result is the live list for the scope, so the parent scopes' users are
-                    // added into UtilisateursPerimetres itself. The method returns null when the
-                    // code is unknown.
-                    utilisateurs = UtilisateursPerimetres[codePerimetre];
+                    // The result is a copy of the scope's list, so the parent scopes' users are
+                    // not added into UtilisateursPerimetres itself. The method returns null when
+                    // the code is unknown.
+                    utilisateurs = new StoredObjectList<Utilisateur>(new List<Utilisateur>(UtilisateursPerimetres[codePerimetre]));
 
                     // The loop climbs the parent chain until it reaches a scope with no parent. A
                     // cycle in that chain would never end.
