@@ -795,13 +795,13 @@ namespace Ralbenex.Common.SecuNav
 
                 if (perimetreEnCours != null)
                 {
-                    utilisateurs = UtilisateursPerimetres[codePerimetre];
+                    utilisateurs = new StoredObjectList<Utilisateur>(new List<Utilisateur>(UtilisateursPerimetres[codePerimetre]));
 
                     foreach (Perimetre enfant in perimetreEnCours.Perimetres)
                     {
                         // Each child is handled recursively, and every level merges its children
-                        // into its own live list. The scope lists therefore end up holding the
-                        // users of their sub-scopes.
+                        // into a copy of its list, so the scope lists themselves are left as they
+                        // are.
                         StoredObjectList<Utilisateur> utilisateursPerimetre = ObtenirUtilisateursPerimetreRecursiveDescendant(enfant.Code);
 
                         foreach (Utilisateur utilisateur in utilisateursPerimetre)
