@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Security.Principal;
+using System.Threading;
 using Ralbenex.Common.Data;
 using Ralbenex.Common.SecuNav;
 using Ralbenex.Common.SecuNav.Plugins;
@@ -150,6 +152,28 @@ public class Part022Tests
 
         Assert.True(u.VerifierMotDePasse("S3cret!"));
         Assert.False(u.VerifierMotDePasse("s3cret!"));
+    }
+
+    [Fact]
+    public void BusinessUser_IsTheConnectedUsersOwn()
+    {
+        // Two users connected one after the other (the thread's principal) each get their own business user.
+        Utilisateur durand = new Utilisateur { Login = "adurand" };
+        durand.Id = Guid.NewGuid();
+        Utilisateur martin = new Utilisateur { Login = "cmartin" };
+        martin.Id = Guid.NewGuid();
+        IPrincipal principal = Thread.CurrentPrincipal;
+        try
+        {
+            Thread.CurrentPrincipal = new GenericPrincipal(durand, null);
+            Assert.Equal(durand.Id, UtilisateurMetier.ObtenirUtilisateurConnecte<UtilisateurMetier>().Id);
+            Thread.CurrentPrincipal = new GenericPrincipal(martin, null);
+            Assert.Equal(martin.Id, UtilisateurMetier.ObtenirUtilisateurConnecte<UtilisateurMetier>().Id);
+        }
+        finally
+        {
+            Thread.CurrentPrincipal = principal;
+        }
     }
 
     [Fact]

@@ -1131,24 +1131,28 @@ namespace Ralbenex.Common.SecuNav
                 _UtilisateursMetiers = new Hashtable();
             }
 
-            if (UtilisateurConnecte == null)
+            Utilisateur connecte = UtilisateurConnecte;
+            if (connecte == null)
             {
                 return null;
             }
             else
             {
+                // One instance per business-user type and connected user.
+                Tuple<Type, Guid> cle = Tuple.Create(typeof(T), connecte.Id);
+
                 lock (_UtilisateursMetiers.SyncRoot)
                 {
                     // Création de l'utilisateur s'il n'existe pas encore dans la collection.
-                    if (!_UtilisateursMetiers.ContainsKey(typeof(T)))
+                    if (!_UtilisateursMetiers.ContainsKey(cle))
                     {
                         T nouvel = new T();
-                        nouvel.InitialiserUtilisateur(UtilisateurConnecte);
-                        _UtilisateursMetiers.Add(typeof(T), nouvel);
+                        nouvel.InitialiserUtilisateur(connecte);
+                        _UtilisateursMetiers.Add(cle, nouvel);
                     }
                 }
 
-                return (T)_UtilisateursMetiers[typeof(T)];
+                return (T)_UtilisateursMetiers[cle];
             }
         }
         #endregion
