@@ -112,4 +112,17 @@ public class Part023Tests
             Assert.Single(nav.Historique);
         }
     }
+
+    [Fact]
+    public void TopStrip_PositionedOnATagNoTabCarries_KeepsItsActiveTab()
+    {
+        using (var strip = new NavigationStripTop())
+        {
+            strip.Items.Add(new ToolStripMenuItem("Dossiers") { Tag = "Dossiers" });
+            strip.Items.Add(new ToolStripMenuItem("Actes") { Tag = "Actes" });
+            Assert.True(strip.Positionner("Actes"));
+            Assert.False(strip.Positionner("Agenda"));
+            Assert.Equal("Actes", strip.ElementActif.Tag);
+        }
+    }
 }

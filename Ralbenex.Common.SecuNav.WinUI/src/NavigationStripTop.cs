@@ -374,12 +374,12 @@ namespace Ralbenex.Common.SecuNav.WinUI
         public bool Positionner(object tag)
         {
             // Tags are compared here by reference, while FindItemFromTag uses Equals, so an equal
-            // but distinct tag still triggers a reposition.
-            if (ElementActif == null || (ElementActif != null && tag != ElementActif.Tag))
+            // but distinct tag still triggers a reposition. A tag that no item carries leaves the
+            // active tab unchanged.
+            ToolStripItem item = FindItemFromTag(tag);
+            if (item != null && (ElementActif == null || (ElementActif != null && tag != ElementActif.Tag)))
             {
-                // If no item carries the tag, ElementActif is set to null, which throws inside its
-                // setter.
-                ElementActif = FindItemFromTag(tag);
+                ElementActif = item;
 
                 // True means a new tab was requested, even when that tab equals the current one.
                 return true;
