@@ -51,6 +51,8 @@ namespace Ralbenex.Common.SecuNav.WinUI
 			this.uiRalbenexDataGrid.TabIndex = 2;
 			this.uiRalbenexDataGrid.UpdateMode = Janus.Windows.GridEX.UpdateMode.CellUpdate;
 			this.uiRalbenexDataGrid.UseGroupRowSelector = true;
+			this.uiRalbenexDataGrid.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.uiRalbenexDataGrid_PreviewKeyDown);
+			this.uiRalbenexDataGrid.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.uiRalbenexDataGrid_RowDoubleClick);
 			this.uiRalbenexDataGrid.LoadingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.uiRalbenexDataGrid_LoadingRow);
 			// 
 			// UCSecuNavListeDroits
