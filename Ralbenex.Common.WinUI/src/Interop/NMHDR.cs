@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace Ralbenex.Common.WinUI.Interop
@@ -9,10 +10,11 @@ namespace Ralbenex.Common.WinUI.Interop
 	public struct NMHDR 
 	{
 		/// <summary>
-		/// Declared as int, so a window handle in this field is cut to 32 bits in a 64-bit process.
+		/// Pointer-sized, as the native HWND and UINT_PTR fields are, so code sits at the native
+		/// offset in both 32-bit and 64-bit processes.
 		/// </summary>
-		public int hwndFrom;
-		public int idfrom;
+		public IntPtr hwndFrom;
+		public IntPtr idfrom;
 		public int code;		
 	}
 }
