@@ -289,5 +289,24 @@ namespace Ralbenex.Tests
                 Assert.Null(error);
             }
         }
+
+        [Fact]
+        public void HeaderNotification_ReadFromAMessage_GivesItsCode()
+        {
+            IntPtr entete = System.Runtime.InteropServices.Marshal.AllocHGlobal(3 * IntPtr.Size);
+            try
+            {
+                System.Runtime.InteropServices.Marshal.WriteIntPtr(entete, 0, new IntPtr(0x1234));
+                System.Runtime.InteropServices.Marshal.WriteIntPtr(entete, IntPtr.Size, new IntPtr(7));
+                System.Runtime.InteropServices.Marshal.WriteInt32(entete, 2 * IntPtr.Size, HeaderControl.Win32.HDN_ITEMDBLCLICK);
+                var message = System.Windows.Forms.Message.Create(IntPtr.Zero, HeaderControl.Win32.OCM_NOTIFY, IntPtr.Zero, entete);
+                var nmhdr = (HeaderControl.Win32.NMHDR)message.GetLParam(typeof(HeaderControl.Win32.NMHDR));
+                Assert.Equal(HeaderControl.Win32.HDN_ITEMDBLCLICK, nmhdr.code);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(entete);
+            }
+        }
     }
 }

@@ -1006,7 +1006,7 @@ namespace ZalsaRen.Common.Controls {
 			public struct NMHDR 
 			{
 				public System.IntPtr hwndFrom;
-				public int idFrom;
+				public System.IntPtr idFrom;
 				public int code;
 			}
 			#endregion
