@@ -49,6 +49,14 @@ public class Part029Tests
     }
 
     [Fact]
+    public void NumberIndex_TakesBackTheValueItGives()
+    {
+        DocIndex nombre = Index(TYPE_CHAMP.ENTIER, "42");
+        nombre.ValeurAsObject = nombre.ValeurAsObject;
+        Assert.Equal(42L, nombre.ValeurEntier);
+    }
+
+    [Fact]
     public void IndexValues_EmptyOrInvalid()
     {
         Assert.True(Index(TYPE_CHAMP.ENTIER, "").IsNullOrEmpty);

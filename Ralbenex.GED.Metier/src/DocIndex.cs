@@ -259,9 +259,10 @@ namespace Ralbenex.GED.Metier
                 }
                 return null;
             }
-            // Casts expect the exact boxed type: a number must arrive as a boxed int (cast to long
-            // afterwards), a choice as a boxed long, and a date, yes/no or identifier as non-null.
-            // Any other type throws InvalidCastException.
+            // Casts expect the exact boxed type: a choice as a boxed long, and a date, yes/no or
+            // identifier as non-null; any other type throws InvalidCastException. A number goes
+            // through Convert.ToInt64, so the boxed long the getter returns is taken back as well
+            // as a boxed int.
             set
             {
                 switch (Champ.IdTypeChamp)
@@ -276,7 +277,7 @@ namespace Ralbenex.GED.Metier
                         this.ValeurDate = (DateTime)value;
                         break;
                     case (int)TypeChamp.NOMBRE:
-                        this.ValeurEntier = (long)(int)value;
+                        this.ValeurEntier = Convert.ToInt64(value);
                         break;
                     case (int)TypeChamp.BOOLEEN:
                         this.ValeurBool = (bool)value;
