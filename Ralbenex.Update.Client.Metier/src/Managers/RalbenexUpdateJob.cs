@@ -188,9 +188,10 @@ namespace Ralbenex.Update.Client.Metier.Managers
         /// </summary>
         public void Annuler()
         {
-            // Cancel first, so BITS stops writing before the folder is removed.
-            job.Cancel();
+            // The files are listed before the cancel, as a cancelled job can no longer be read;
+            // the cancel still comes before the folder is removed, so BITS stops writing first.
             var files = job.EnumFiles();
+            job.Cancel();
             if (files.Count > 0)
             {
                 // The whole folder of the first file is deleted, with all its content, including
