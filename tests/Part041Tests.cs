@@ -106,6 +106,20 @@ public class Part041Tests : IClassFixture<Part041Database>
     }
 
     [Fact]
+    public void PrixTextWithAPoint_IsReadOnAFrenchSystem()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+        try
+        {
+            var finance = new Finance { PrixForSerializationOnly = "1234.50" };
+            Assert.Equal(1234.50m, finance.Prix);
+            Assert.Equal("1234.50", finance.PrixForSerializationOnly);
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
+    [Fact]
     public void AnneeDeConstructionDonneEpoqueEtMoinsDe5Ans()
     {
         Construction c = Maison().Designation.Maison.Construction;

@@ -97,9 +97,9 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
             set
             {
                 decimal val;
-                // Text that does not parse leaves the price unchanged. Parsing uses the current
-                // culture, while the getter always uses en-US.
-                if (decimal.TryParse(value, out val) && _prix != val)
+                // Text that does not parse leaves the price unchanged. Parsing uses en-US, as the
+                // getter does, so the getter's text is taken back in any culture.
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.GetCultureInfo("en-US"), out val) && _prix != val)
                 {
                     _prix = val;
                     // The notice names PrixForSerializationOnly, not Prix.
