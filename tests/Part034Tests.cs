@@ -131,6 +131,27 @@ public class Part034Tests
     }
 
     [Fact]
+    public void RalbenexUpdateJob_CancellingASendKeepsTheFilesToSend()
+    {
+        string dossier = NouveauDossier();
+        string fichier = Path.Combine(dossier, "a.txt");
+        File.WriteAllText(fichier, "a");
+        File.WriteAllText(Path.Combine(dossier, "b.txt"), "b");
+        BitsJob job = new BitsManager().CreateJob(RalbenexUpdateJob.ConstruireDisplayName("Envoi", Guid.NewGuid()), JobType.Upload);
+        job.AddFile("http://127.0.0.1:1/envois/a.txt", fichier);
+        try
+        {
+            new RalbenexUpdateJob(job).Annuler();
+            Assert.False(new RalbenexUpdateJob(job).Actif);
+            Assert.True(File.Exists(Path.Combine(dossier, "b.txt")));
+        }
+        finally
+        {
+            if (Directory.Exists(dossier)) Directory.Delete(dossier, true);
+        }
+    }
+
+    [Fact]
     public void RalbenexVersion_ComparesNumbersThenPilot()
     {
         Assert.True(new RalbenexVersion("1.2.3.4") < new RalbenexVersion("1.10.0.0"));

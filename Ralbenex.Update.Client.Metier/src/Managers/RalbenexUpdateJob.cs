@@ -188,14 +188,18 @@ namespace Ralbenex.Update.Client.Metier.Managers
         /// </summary>
         public void Annuler()
         {
-            // The files are listed before the cancel, as a cancelled job can no longer be read;
-            // the cancel still comes before the folder is removed, so BITS stops writing first.
+            // The files and the type are read before the cancel, as a cancelled job can no longer
+            // be read; the cancel still comes before the folder is removed, so BITS stops writing
+            // first.
             var files = job.EnumFiles();
+            bool telechargement = job.JobType == JobType.Download;
             job.Cancel();
-            if (files.Count > 0)
+            if (telechargement && files.Count > 0)
             {
-                // The whole folder of the first file is deleted, with all its content, including
-                // files that are not part of this job.
+                // Only a download leaves files of its own: an upload's file is the user's, in the
+                // send folder beside the other files to send, and is kept. The whole folder of the
+                // first file is deleted, with all its content, including files that are not part
+                // of this job.
                 string repertoire = Path.GetDirectoryName(files[0].LocalName);
                 if (!string.IsNullOrEmpty(repertoire) && Directory.Exists(repertoire))
                 {
