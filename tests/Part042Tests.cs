@@ -195,6 +195,12 @@ public class Part042Tests
         Assert.Equal("45000", pdf.AcroFields.GetField("code_commune"));
         pdf.Close();
 
+        // A form of no known kind is recorded and opened as a blank copy of its template.
+        string autre = Modele("AUTRE042.pdf", true, "observations");
+        pdf = Remplir(VariablesFormulaire.CreateFromBien(db.Bien, Formul.GetFormul(autre)), autre);
+        Assert.Equal("", pdf.AcroFields.GetField("observations"));
+        pdf.Close();
+
         Assert.Equal(FormulaireFactory.enumFormatFormulaire.INCONNU, FormulaireFactory.GetFormulaireFormat("XF2672.txt"));
         Assert.Null(FormulaireFactory.CreateFormulaireRedacteur(variables, "ABSENT042.pdf"));
     }

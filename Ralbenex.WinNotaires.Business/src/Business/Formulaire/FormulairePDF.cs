@@ -65,14 +65,14 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
 
             Write(templatePath, filePDF, docaact);
             
-            // The file is opened whatever the form type, including generic forms for which no
-            // content was written.
+            // The file is opened whatever the form type; a generic form is opened as a blank copy
+            // of its template.
             ZalsaRen.Common.Fonctions.OpenDocument(filePDF, "PDF");
         }
 
         /// <summary>
-        /// Dispatches on the form type; at most one branch matches. GENERIQUE and any unlisted type
-        /// write nothing.
+        /// Dispatches on the form type; at most one branch matches. GENERIQUE copies the template
+        /// unfilled.
         /// </summary>
         private void Write(string formulairePath, string templateCopy, DocaAct docaact)
         {
@@ -106,7 +106,7 @@ namespace Ralbenex.WinNotaires.Business.Formulaire
             }
             if (TypeFormulaire == enumTypeFormulairePdf.GENERIQUE)
             {
-                return;
+                File.Copy(formulairePath, templateCopy, true);
             }
         }
 
