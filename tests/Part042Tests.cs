@@ -297,6 +297,15 @@ public class Part042Tests
         }
     }
 
+    [Fact]
+    public void FollowUpList_RejectedDepositReplyIsReadAsADepositRow()
+    {
+        // A deposit's rejection (SI RJ) as the list reads its TAHIST row; no filing has its document number, so no field is filled.
+        var jour = new DateTime(2042, 4, 3);
+        var tahist = new Tahist { Docnum = 0, Fluxid = ((int)ZalsaRen.WinNotaires.Common.Teleactes.TypeFlux.RefusDefinitifDepot).ToString(), Horodatage = "20420403100000" };
+        Assert.Equal("DEPOT (RESULTAT DEPOT)", new Ralbenex.WinNotaires.Suivi.Edition(tahist, jour, jour).TypeFormalite);
+    }
+
     /// <summary>
     /// As `E 042 suivi-envoyer`: the card middleware's stand-in with a notary's card and the signature factory published by
     /// Remoting on 127.0.0.1:9090 (CITRIX=OUI), Planète at its stand-in on 127.0.0.1:8098 for the office's CRPCEN.

@@ -310,6 +310,7 @@ namespace Ralbenex.WinNotaires.Suivi
                         typeRetourDet = SuiviTypeRetourDetaille.Automatique;
                         return;
 
+                    case TypeFlux.RefusDefinitifDepot:
                     case TypeFlux.ResultatDepot:
                         typeFormalite = SuiviTypeFormalite.Depot;
                         typeRetourDet = SuiviTypeRetourDetaille.ResultatDepot;
@@ -424,9 +425,6 @@ namespace Ralbenex.WinNotaires.Suivi
                     case SuiviTypeFormalite.Depot:
                         typesFlux.Add(TypeFlux.RefusIntegrationDepot);
                         typesFlux.Add(TypeFlux.PreenregistrementTerminé);
-                        // RejetDepot is requested here, but GetTypeFormaliteFromFluxId has no case
-                        // for it. Such rows keep the default formality and may get no fields
-                        // filled.
                         typesFlux.Add(TypeFlux.RefusDefinitifDepot);
                         typesFlux.Add(TypeFlux.RefusDepot);
                         typesFlux.Add(TypeFlux.ResultatDepot);
