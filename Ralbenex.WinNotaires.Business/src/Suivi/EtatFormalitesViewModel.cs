@@ -713,36 +713,36 @@ namespace Ralbenex.WinNotaires.Suivi
 		{
 			var enAttenteEdition = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatEtatCivil.EnAttenteEdition, filtreSuvi.FavorisEtatTAC),
+							new ComboTreeViewModel(EtatEtatCivil.EnAttenteEdition, filtreSuvi.FavorisEtatEtatCivil),
 						};
 
 			var aEnvoyer = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatEtatCivil.AEnvoyer, filtreSuvi.FavorisEtatPerval),
+							new ComboTreeViewModel(EtatEtatCivil.AEnvoyer, filtreSuvi.FavorisEtatEtatCivil),
 						};
 
 			var enAttenteEnvoi = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatEtatCivil.EnAttenteEnvoi, filtreSuvi.FavorisEtatPerval),
+							new ComboTreeViewModel(EtatEtatCivil.EnAttenteEnvoi, filtreSuvi.FavorisEtatEtatCivil),
 						};
 
 			// Envoye labels this group, which holds both sending and processing outcomes,
 			// including errors.
 			var traitees = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatEtatCivil.EnvoyeeEnCoursDeTraitement, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.EnErreurEnvoi, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.EnAttenteExtrait, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.Traite, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.EnErreurTraitement, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.TraitementEnErreurCode02, filtreSuvi.FavorisEtatPerval),
+							new ComboTreeViewModel(EtatEtatCivil.EnvoyeeEnCoursDeTraitement, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.EnErreurEnvoi, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.EnAttenteExtrait, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.Traite, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.EnErreurTraitement, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.TraitementEnErreurCode02, filtreSuvi.FavorisEtatEtatCivil),
 						};
 
 			var abaondonnee = new List<ComboTreeViewModel>()
 						{
-							new ComboTreeViewModel(EtatEtatCivil.AClasserSansSuite, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.ClasseSansSuite, filtreSuvi.FavorisEtatPerval),
-							new ComboTreeViewModel(EtatEtatCivil.ClasseSansSuiteSansDemandeAuSNE, filtreSuvi.FavorisEtatPerval)
+							new ComboTreeViewModel(EtatEtatCivil.AClasserSansSuite, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.ClasseSansSuite, filtreSuvi.FavorisEtatEtatCivil),
+							new ComboTreeViewModel(EtatEtatCivil.ClasseSansSuiteSansDemandeAuSNE, filtreSuvi.FavorisEtatEtatCivil)
 						};
 
 			// Each label comes from the first status of its list. If a list is reordered, the
