@@ -51,6 +51,18 @@ public class Part044Tests
     }
 
     [Fact]
+    public void ProxyOffsetsPastFullKeepTheHue()
+    {
+        // The plain skin's highlight (71, 168, 255) is 72 % saturated: half more is full saturation, same blue.
+        float hue = new UISkin().HighlightColor.GetHue();
+        Color plus = new UISkinProxy() { SaturationOffset = 0.5 }.HighlightColor;
+        Assert.InRange(plus.GetHue(), hue - 1, hue + 1);
+        Assert.Equal(0, System.Math.Min(plus.R, System.Math.Min(plus.G, plus.B)));
+        // Its brightness is already full: a luminance offset leaves it so, same blue too.
+        Assert.InRange(new UISkinProxy() { LuminanceOffset = 0.2 }.HighlightColor.GetHue(), hue - 1, hue + 1);
+    }
+
+    [Fact]
     public void UnknownOrMissingStoredSkinFallsBackToDark()
     {
         UseFreshIni();

@@ -76,13 +76,14 @@ namespace Ralbenex.WinNotaires.ExtendedControls
             if (hue < 0) hue += 360;
 
             sat += SaturationOffset;
-            // Only the lower bound is clamped. A positive offset can push saturation past the top
-            // of the range ColorFromHSV expects.
+            // Kept within 0..1, the range ColorFromHSV expects.
             if (sat < 0) sat = 0;
+            if (sat > 1) sat = 1;
 
             lum += LuminanceOffset;
-            // As with saturation, the value is floored at 0 but not capped.
+            // As with saturation, the value is kept within 0..1.
             if (lum < 0) lum = 0;
+            if (lum > 1) lum = 1;
 
             return ControlTools.ColorFromHSV(hue, sat, lum);
         }
