@@ -148,6 +148,21 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.Empty(LotsCollection.FromDesaact(relu));
     }
 
+    [Fact]
+    public void Transac_LastModificationIsTheLatestByDateThenSeconds()
+    {
+        Assert.True(WinnotDB.Connection.ExecuteSQL("CREATE TABLE TRANSAC (TR_FICHIER VARCHAR(8), TR_NUMERO DECIMAL(12,0), TR_NUMERO2 DECIMAL(12,0), TR_NUMERO3 DECIMAL(12,0), " +
+            "TR_CODE VARCHAR(5), TR_DATE DATETIME, TR_SECONDE DECIMAL(5,0), TR_INIT VARCHAR(5), TR_TYPE VARCHAR(1), TR_TITRE VARCHAR(80), TR_LOCAL DECIMAL(3,0), TR_MAJ VARCHAR(1))"));
+        try
+        {
+            // Saved in this order: the day before, then the same day at 100 s and at 200 s.
+            foreach (var (code, jour, seconde) in new[] { ("A", 1, 500m), ("B", 2, 100m), ("C", 2, 200m) })
+                Assert.True(new Transac { Trfichier = "ACTES2", Trnumero = 7, Trnumero2 = 3, Trcode = code, Trdate = new DateTime(2024, 3, jour), Trseconde = seconde, Trtype = "M" }.Save());
+            Assert.Equal("C", Transac.GetLastModification("ACTES2", 7, 3).Trcode);
+        }
+        finally { WinnotDB.Connection.ExecuteSQL("DROP TABLE TRANSAC"); }
+    }
+
     // Deed parties, parcels and lots, buildings, filings, town names and counters.
     [Fact]
     public void Redaction_PacsCoupleLivingTogetherIsWrittenWithTheirCommonAddress()

@@ -109,13 +109,14 @@ namespace Ralbenex.WinNotaires.Data
         public static Transac GetLastModification(string table_name, decimal pk1, decimal pk2)
         {
             Transac t = new Transac();
-            // TR_NUMERO3 and TR_CODE are not filtered, so several "M" rows can match. Nothing here
-            // sorts them, so the row returned is not guaranteed to be the latest one.
+            // TR_NUMERO3 and TR_CODE are not filtered, so several "M" rows can match. They are
+            // sorted newest first, by date and then by the seconds of that day.
             DatabaseCriteria critere = new DatabaseCriteria(CriteriaOptimizeMode.NoResult);
             critere.AddFilter("TR_FICHIER", table_name);
             critere.AddFilter("TR_NUMERO", pk1);
             critere.AddFilter("TR_NUMERO2", pk2);
             critere.AddFilter("TR_TYPE", "M");
+            critere.OrderBy("TR_DATE", System.ComponentModel.ListSortDirection.Descending).ThenBy("TR_SECONDE", System.ComponentModel.ListSortDirection.Descending);
 
             if (t.Open(critere)) return t;
             return null;
