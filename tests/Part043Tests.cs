@@ -163,6 +163,23 @@ public class Part043Tests : IClassFixture<Part043Database>
         finally { WinnotDB.Connection.ExecuteSQL("DROP TABLE TRANSAC"); }
     }
 
+    [Fact]
+    public void AaseMention_NextIdFollowsTheHighestNumberAfterADeletion()
+    {
+        foreach (string table in new[] { "AASEMENT_I", "AASEMENT" })
+            Assert.True(WinnotDB.Connection.ExecuteSQL("CREATE TABLE " + table + " (ASM_NUM DECIMAL(12,0), ASM_TITRE VARCHAR(240), ASM_TEXTE VARCHAR(240))"));
+        try
+        {
+            for (int i = 1; i <= 3; i++)
+                Assert.True(new AaseMentionManuscriteRalbenex { Numero = i, Titre = "Mention " + i, Texte = "Lu et approuvé" }.Save()
+                    && new AaseMentionManuscriteEtude { Numero = i, Titre = "Mention " + i, Texte = "Bon pour accord" }.Save());
+            Assert.True(AaseMentionManuscriteRalbenex.GetAaseMentionManuscrite(2).Delete() && AaseMentionManuscriteEtude.GetAaseMentionManuscrite(2).Delete());
+            Assert.Equal(4, AaseMentionManuscriteRalbenexCollection.GetNextId());
+            Assert.Equal(4, AaseMentionManuscriteEtudeCollection.GetNextId());
+        }
+        finally { WinnotDB.Connection.ExecuteSQL("DROP TABLE AASEMENT_I"); WinnotDB.Connection.ExecuteSQL("DROP TABLE AASEMENT"); }
+    }
+
     // Deed parties, parcels and lots, buildings, filings, town names and counters.
     [Fact]
     public void Redaction_PacsCoupleLivingTogetherIsWrittenWithTheirCommonAddress()

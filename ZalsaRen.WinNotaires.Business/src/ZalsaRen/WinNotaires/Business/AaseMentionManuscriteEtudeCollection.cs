@@ -5,6 +5,7 @@
 /// une collection d'enregistrements AaseMentionManuscriteEtude.
 /// 
 /*****************************************************************************/
+using System.Linq;
 using Ralbenex.Common.Data;
 using ZalsaRen.WinNotaires.Common.AaseMicen;
 
@@ -44,14 +45,14 @@ namespace ZalsaRen.WinNotaires.Business
 		}
 
 		/// <summary>
-		/// Next number is the record count plus one, e.g. 4 records give 5; it can repeat an
-		/// existing number if numbers have gaps. Returns 0 when the list cannot be read.
+		/// Next number is the highest number plus one, e.g. records 1, 3 and 4 give 5 (1 when there
+		/// is none), so a gap is not reused. Returns 0 when the list cannot be read.
 		/// </summary>
 		public static int GetNextId()
 		{
 			AaseMentionManuscriteEtudeCollection list = AaseMentionManuscriteEtudeCollection.GetAaseMentionsManuscrites();
 			if (list != null)
-				return list.Count + 1;
+				return list.Count == 0 ? 1 : (int)list.Max(m => m.Numero) + 1;
 			return 0;
 		}
 	}

@@ -1,3 +1,4 @@
+using System.Linq;
 using Ralbenex.Common.Data;
 
 namespace ZalsaRen.WinNotaires.Business
@@ -20,15 +21,15 @@ namespace ZalsaRen.WinNotaires.Business
             return collec;
         }
         /// <summary>
-        /// Next id is the row count plus one, so a gap left by a deleted row gives an id already in
-        /// use; 0 is returned when the table cannot be opened.
+        /// Next id is the highest number plus one (1 for an empty table), so a gap left by a deleted
+        /// row is not reused; 0 is returned when the table cannot be opened.
         /// </summary>
         public static int GetNextId()
         {
             AaseMentionManuscriteRalbenexCollection collec = AaseMentionManuscriteRalbenexCollection.GetAaseMentionsManuscrites();
             if (collec != null)
             {
-                return collec.Count + 1;
+                return collec.Count == 0 ? 1 : (int)collec.Max(m => m.Numero) + 1;
             }
             else
             {
