@@ -180,6 +180,22 @@ public class Part043Tests : IClassFixture<Part043Database>
         finally { WinnotDB.Connection.ExecuteSQL("DROP TABLE AASEMENT_I"); WinnotDB.Connection.ExecuteSQL("DROP TABLE AASEMENT"); }
     }
 
+    [Fact]
+    public void ImmeublesClient_ClientOrPropertyNotYetSavedHasNoLinks()
+    {
+        Bien bien = new Bien(TypeBien.Standard) { Genre = "Maison" };
+        Assert.True(bien.Save());
+        Client client = new Client { Nom = "LEROY" };
+        Assert.True(client.Save());
+        ImmeublesClient liens = ImmeublesClient.FromClient(client, 0);
+        liens.Add(bien);
+        Assert.True(liens.Save());
+        Assert.Equal(client.Num, Bien.GetBien(bien.Id).Proprietaires.Single().Num);
+
+        Assert.Empty(ImmeublesClient.FromClient(new Client { Num = -1 }, 0));
+        Assert.Empty(new Bien(TypeBien.Standard).Proprietaires);
+    }
+
     // Deed parties, parcels and lots, buildings, filings, town names and counters.
     [Fact]
     public void Redaction_PacsCoupleLivingTogetherIsWrittenWithTheirCommonAddress()

@@ -18,10 +18,9 @@ namespace ZalsaRen.WinNotaires.Business
 			// activity.
 			ClientsImmeuble ic = new ClientsImmeuble(bien, sraNum);
 			var c = new Query<Desacli>();
-			// With a negative property id the property filter is skipped, which leaves the query
-			// open to every property's links.
-			if (bien.Id >= 0)
-				c.AddFilter(d => d.DaNum, bien.Id);
+			// The property filter is always set, so a property not yet saved (id -1) finds no
+			// link rather than every property's links.
+			c.AddFilter(d => d.DaNum, bien.Id);
 			// An activity of 0 or less adds no filter, so links from every activity are loaded.
 			if(sraNum > 0)
 				c.AddFilter(d => d.SraNum, sraNum);

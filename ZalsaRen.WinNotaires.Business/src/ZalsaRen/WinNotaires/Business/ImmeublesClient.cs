@@ -18,10 +18,9 @@ namespace ZalsaRen.WinNotaires.Business
 			// activity.
 			ImmeublesClient ic = new ImmeublesClient(client, sraNum);
 			var c = new Query<Desacli>();
-			// With a negative client id the client filter is skipped, which leaves the query open
-			// to every client's links.
-			if (client.Id >= 0)
-				c.AddFilter(d => d.CliNum, client.Num);
+			// The client filter is always set, so a client not yet saved (negative id) finds no
+			// link rather than every client's links.
+			c.AddFilter(d => d.CliNum, client.Num);
 			// An activity of 0 or less adds no filter, so links from every activity are loaded.
 			if(sraNum > 0)
 				c.AddFilter(d => d.SraNum, sraNum);
