@@ -379,6 +379,16 @@ public class Part043Tests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void Verrou_ManagerDisposedReleasesItsLocksAndLeavesOthersLocking()
+    {
+        using (DbLockManager verrous = new DbLockManager())
+            Assert.True(verrous.Lock("DOSSIER_T2", "ACTE"));
+        Assert.Null(DbLock.GetLock("DOSSIER_T2_ACTE"));
+        Assert.True(LockManager.Instance.AcquireLock("DOSSIER_T3"));
+        Assert.True(LockManager.Instance.ReleaseLock("DOSSIER_T3"));
+    }
+
+    [Fact]
     public void Documents_KeptInTheFileArchiveAndInTheGed()
     {
         string fichier = Path.Combine(ParametresBDD.RepertoireTemporaire, WinnotDocumentHelper.GetDocumentName("D", 7));

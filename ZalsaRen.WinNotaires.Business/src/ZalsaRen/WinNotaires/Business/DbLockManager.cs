@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZalsaRen.WinNotaires.Business
 {
     public class DbLockManager: IDisposable
     {
         private readonly LockManager lockManager;
+        private readonly List<string> locks = new List<string>();
         private bool disposed;
 
         public DbLockManager()
@@ -16,12 +18,18 @@ namespace ZalsaRen.WinNotaires.Business
         {
             // Lock and UnLock build the key the same way, so a release finds the record its
             // acquire wrote.
-            return lockManager.AcquireLock(nomFichier + "_" + nomTable);
+            if (!lockManager.AcquireLock(nomFichier + "_" + nomTable))
+                return false;
+            locks.Add(nomFichier + "_" + nomTable);
+            return true;
         }
 
         public bool UnLock(string nomFichier, string nomTable)
         {
-            return lockManager.ReleaseLock(nomFichier + "_" + nomTable);
+            if (!lockManager.ReleaseLock(nomFichier + "_" + nomTable))
+                return false;
+            locks.Remove(nomFichier + "_" + nomTable);
+            return true;
         }
 
         public void Dispose()
@@ -35,10 +43,10 @@ namespace ZalsaRen.WinNotaires.Business
             if (disposed) return;
             if (disposing)
             {
-                // This is the process-wide singleton, so once disposed, every caller of
-                // LockManager.Instance gets ObjectDisposedException.
+                // The LockManager is the process-wide singleton that every caller shares, so only
+                // the locks taken through this instance are released, and the singleton stays usable.
                 if (lockManager != null)
-                    lockManager.Dispose();
+                    locks.ForEach(lockID => lockManager.ReleaseLock(lockID));
             }
             disposed = true;
         }
