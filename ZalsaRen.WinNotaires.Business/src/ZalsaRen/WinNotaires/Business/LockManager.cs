@@ -125,13 +125,13 @@ namespace ZalsaRen.WinNotaires.Business
 
         private static void renewLocks(object state)
         {
-            DateTime dt = GetServerTime();
             if (state == null) return;
 
             lock (state)
             {
                 try
                 {
+                    DateTime dt = GetServerTime();
                     LocksCollection lc = LocksCollection.getCurrentLocks();
                     foreach (DbLock l in lc)
                     {
