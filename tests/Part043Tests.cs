@@ -360,6 +360,14 @@ public class Part043Tests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void QuotePart_EmptyShareAddedLeavesTheShareHeld()
+    {
+        QuotePart part = new QuotePart("1/2");
+        part.Add(new QuotePart(""));
+        Assert.Equal("1/2", part.Value);
+    }
+
+    [Fact]
     public void Verrou_RefusedToOthersUntilItsLeaseRunsOut()
     {
         const string fiche = "DOSSIER_T1";

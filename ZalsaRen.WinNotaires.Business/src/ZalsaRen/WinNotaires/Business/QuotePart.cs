@@ -98,9 +98,9 @@ namespace ZalsaRen.WinNotaires.Business
         /// </summary>
         public void Add(QuotePart qp)
         {
-            // An empty share to add resets the current share to "0" instead of adding.
+            // An empty share adds nothing, so the current share is left as it is.
             if (string.IsNullOrEmpty(qp._qp))
-                _qp = "0";
+                return;
             else
             {
                 string val = qp._qp;
