@@ -290,6 +290,15 @@ public class Part043Tests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void Suivi_ErinFavouriteIsItsOwnAndLeavesThePreContractOne()
+    {
+        var filtres = new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { FavorisEtatTAC = 0 };
+        filtres.FavorisEtatErin = 2;
+        Assert.Equal(0, filtres.FavorisEtatTAC);
+        Assert.Equal(2, filtres.FavorisEtatErin);
+    }
+
+    [Fact]
     public void Numeros_ANewCounterStartsAMillionAboveTheClientNumbers()
     {
         Assert.True(WinnotTools.GetID(WinnotTools.NomObjet.Dossier) > 1000000);

@@ -825,13 +825,13 @@ namespace ZalsaRen.WinNotaires.Business.Suivi
 
         public int FavorisEtatErin
         {
-            get { return _suiviFiltreBdd.FavorisEtatTAC; }
+            get { return _suiviFiltreBdd.FavorisEtatErin; }
             set
             {
-                if (_suiviFiltreBdd.FavorisEtatTAC != value)
+                if (_suiviFiltreBdd.FavorisEtatErin != value)
                 {
-                    _suiviFiltreBdd.FavorisEtatTAC = value;
-                    NotifyPropertyChanged("FavorisEtatTAC");
+                    _suiviFiltreBdd.FavorisEtatErin = value;
+                    NotifyPropertyChanged("FavorisEtatErin");
                 }
             }
         }
