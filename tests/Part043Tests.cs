@@ -680,6 +680,15 @@ public class Part043Tests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void Perval_OlderLessThanFiveYearsAnswerIsCarriedOverAsYes()
+    {
+        Maison maison = MaisonPerval("2024");
+        maison.MoinsDe5Ans = true;
+        maison.Maj4_1();
+        Assert.Equal(EnumOni.Oui, maison.MoinsDe5Ans4_1);
+    }
+
+    [Fact]
     public void Facturation_OnlyUncountedAnsweredRequestsAndInitialV4PervalDeposits()
     {
         Assert.True(new Casierjudiciaire { Numero = 1, NumeroDocument = 5, Etat = 110 }.Save());

@@ -245,9 +245,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         {
             if (_moinsDe5Ans)
             {
-                // A true MoinsDe5Ans becomes NonRenseigne and not a yes value, so the 4_1 field
-                // still has to be filled in by hand.
-                _moinsDe5Ans4_1 = EnumOni._;
+                // A true MoinsDe5Ans becomes Oui, as every old flag does in the 4_1 fields.
+                _moinsDe5Ans4_1 = EnumOni.Oui;
                 _moinsDe5Ans = false;
             }
             if (_etatFuturAchevement)
