@@ -93,8 +93,8 @@ namespace ZalsaRen.WinNotaires.Business.Perval
         }
 
         /// <summary>
-        /// Not serialized as an element of its own. When true, the floor check in ValidateEtage is
-        /// skipped.
+        /// Serialized under its property name, so the detail stored as XML keeps it when read back;
+        /// the Perval flux leaves it out. When true, the floor check in ValidateEtage is skipped.
         /// </summary>
         public bool IsEtageInconnu
         {
