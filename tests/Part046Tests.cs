@@ -131,6 +131,16 @@ public class Part046Tests : IClassFixture<Part046Database>
     }
 
     [Fact]
+    public void AcquereurCopieGardeSaProfessionEtSaCategorie()
+    {
+        var source = new Acquereur { Identifiant = "A1", Qualite = QualitePersonne.Particulier, IsPersonnePhysique = true, Profession = "Médecin",
+            CategorieSocioProfesionnelle = EnumProfession2008.Cadre_et_profession_liberale };
+        var copie = new Acquereur(source);
+        Assert.Equal("Médecin", copie.Profession);
+        Assert.Equal(EnumProfession2008.Cadre_et_profession_liberale, copie.CategorieSocioProfesionnelle);
+    }
+
+    [Fact]
     public void FichierRecuTronqueNArretePasLesAutres()
     {
         string reception = Part046Database.Reception("reception");

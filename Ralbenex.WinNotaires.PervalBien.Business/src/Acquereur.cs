@@ -232,11 +232,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
         public void CopyFrom(IPersonnePerval source)
         {
             // Scalar values are assigned through the setters, so each real change raises its
-            // notification.
+            // notification. The qualité goes first, as its setter may clear the others.
+            Qualite = source.Qualite;
             CategorieSocioProfesionnelle = source.CategorieSocioProfesionnelle;
             Identifiant = source.Identifiant;
             Profession = source.Profession;
-            Qualite = source.Qualite;
             StatutMatrimonial = source.StatutMatrimonial;
             IsPersonnePhysique = source.IsPersonnePhysique;
 
