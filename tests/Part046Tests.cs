@@ -223,6 +223,30 @@ public class Part046Tests : IClassFixture<Part046Database>
         Assert.Equal("MA", XDocument.Parse(SerialisationDescriptifPerval2008.SerializeToString(d)).Root.Element(pb + "typ_bien").Value);
     }
 
+    [Fact]
+    public void DeclarationDepuisLActeRepritLAvantContratDuBien()
+    {
+        var acte = new Acte { Dosnum = 47, Sufb = "VTE", Nom1 = "Vente", Dats = new DateTime(2026, 11, 20) };
+        Assert.True(acte.Save());
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM VAR_IVTE");
+        WinnotDB.Connection.ExecuteSQL("INSERT INTO VAR_IVTE (VAR_CODE, VAR_TYPE) VALUES ('DESGN', " + (int)TypeVariableBible.Biens + ")");
+        var maison = new Bien(TypeBien.BienClassique) { TypeBienPerval = EnumTypeBienPerval.MaisonIndividuelle };
+        maison.Adresses.ImportAdresse("4 rue Jeanne d'Arc", "", "45000", "ORLEANS");
+        Assert.True(maison.Save());
+        WinnotDB.Connection.ExecuteSQL("INSERT INTO DES_ACT (DA_CODE, DA_NUM, ACT_NUM) VALUES ('DESGN', " + maison.Id + ", " + acte.Num + ")");
+        Assert.True(new DesignationActe { ActNum = acte.Num, Code = "DESGN", PrixVente = 250000 }.Save());
+        // The preliminary contract of the file and the house, with the agency's commission.
+        WinnotDB.Connection.ExecuteSQL("DELETE FROM TAC WHERE DOC_NUM = 4610");
+        var tac = new Ralbenex.WinNotaires.AvantContrat.Business.AvantContratController { NumeroDocument = 4610, NumeroDossier = 47, NumeroBien = maison.Id };
+        tac.AvantContratBusiness.Finance.CommissionAgence.PresenceMontantAnnexe = true;
+        tac.AvantContratBusiness.Finance.CommissionAgence.Montant = 8000;
+        Assert.True(tac.Save());
+
+        DepotPerval dp = ImportFromWinnot.ImporterDepotPervalFromActeDb(Acte.GetActe(acte.Num));
+
+        Assert.Equal(8000m, dp.Descriptif.MontantCommissionAgence);
+    }
+
     private static DepotPerval Envoye(decimal numeroDocument, decimal numeroActe)
     {
         WinnotDB.Connection.ExecuteSQL("DELETE FROM PERVAL WHERE DOC_NUM = " + numeroDocument);

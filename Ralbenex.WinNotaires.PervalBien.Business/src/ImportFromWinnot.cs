@@ -57,12 +57,13 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 					vendeurs.Remove(ven);
 
 			// Order matters. ImportBiens fills NumeroBien or NumeroLot and Selecteur, which
-			// ImportFromTac reads, yet ImportFromTac runs first here. Its data from the
-			// preliminary contract can then be overridden by the deed and clause steps that
+			// ImportFromTac reads with the deed's file, so ImportFromTac runs after it. Its data
+			// from the preliminary contract can then be overridden by the clause steps that
 			// follow, such as CodeOccupation, TypeNegociation and the occupancy by the buyer.
-			ImportFromTac(dp);
 			ImportDesignations(designation, dp);
 			ImportBiens(biens, dp, acte);
+			dp.NumeroDossier = acte.Dosnum;
+			ImportFromTac(dp);
 			ImportAcquereurs(acquereursDansActe, dp, acte);
 			ImportVendeurs(vendeursDansActe, dp, acte);
 			ImportTypeIndivisionAcquereurs(acquereurs, dp);
@@ -238,10 +239,11 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
 			// Jouissance acquereur
 			dp.Descriptif.OccupeParLAcquereur = ctrl.AvantContratBusiness.Nature.Jouissance.OccupationAcquereur;
 
-			// MoinsDe5Ans applies only when the active detail supports it. It reads the apartment
-			// construction when present, otherwise the house construction.
+			// MoinsDe5Ans applies only when the active detail supports it and the contract
+			// describes a dwelling. It reads the apartment construction when present, otherwise
+			// the house construction.
 			var efa = dp.Descriptif.Selecteur.ActiveObject as IEfa;
-			if (efa != null)
+			if (efa != null && (ctrl.AvantContratBusiness.Designation.Appartement != null || ctrl.AvantContratBusiness.Designation.Maison != null))
 				efa.MoinsDe5Ans = (ctrl.AvantContratBusiness.Designation.Appartement != null
 					? ctrl.AvantContratBusiness.Designation.Appartement.Construction.MoinsDe5Ans
 					: ctrl.AvantContratBusiness.Designation.Maison.Construction.MoinsDe5Ans) == EnumOni.Oui;
