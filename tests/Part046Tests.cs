@@ -141,6 +141,17 @@ public class Part046Tests : IClassFixture<Part046Database>
     }
 
     [Fact]
+    public void AcquereursTriesParLibelle()
+    {
+        var comparer = (System.Collections.IComparer)Activator.CreateInstance(typeof(Descriptif).Assembly.GetType("Ralbenex.WinNotaires.PervalBien.Business.PartiesPretsComparer"));
+        var parties = new System.Collections.ArrayList();
+        foreach (string profession in new[] { "Notaire", "Médecin" })
+            parties.Add(new PersonnePhysiquePerval { TypePartie = EnumTypePartie.BeneficiaireAcquereur, Qualite = EnumQualitePartiePhysique.Particulier, Profession = profession });
+        parties.Sort(comparer);
+        Assert.Equal(new[] { "Médecin", "Notaire" }, parties.Cast<PersonnePhysiquePerval>().Select(p => p.Profession));
+    }
+
+    [Fact]
     public void FichierRecuTronqueNArretePasLesAutres()
     {
         string reception = Part046Database.Reception("reception");

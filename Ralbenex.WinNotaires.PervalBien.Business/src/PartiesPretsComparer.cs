@@ -16,7 +16,12 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
             if (x is PartieBase)
             {
                 if ((x as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.BeneficiaireAcquereur)
-                    return -1;
+                {
+                    if (y is PartieBase && (y as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.BeneficiaireAcquereur)
+                        return (x as Ralbenex.Common.ILibelle).Libelle.CompareTo((y as Ralbenex.Common.ILibelle).Libelle);
+                    else
+                        return -1;
+                }
                 else if ((x as PartieBase).TypePartie == ZalsaRen.WinNotaires.Common.Perval.EnumTypePartie.DisposantVendeur)
                 {
                     if (y is PartieBase)
