@@ -152,6 +152,17 @@ public class Part046Tests : IClassFixture<Part046Database>
     }
 
     [Fact]
+    public void BienPrincipalTrieEnPremier()
+    {
+        var comparer = (System.Collections.IComparer)Activator.CreateInstance(typeof(Descriptif).Assembly.GetType("Ralbenex.WinNotaires.PervalBien.Business.PartiesPretsComparer"));
+        var biens = new System.Collections.ArrayList { new BienPerval(), new BienPerval { IsBienPrincipal = true } };
+        ((BienPerval)biens[0]).Adresse.Localite = "AMIENS";
+        ((BienPerval)biens[1]).Adresse.Localite = "ORLEANS";
+        biens.Sort(comparer);
+        Assert.True(((BienPerval)biens[0]).IsBienPrincipal);
+    }
+
+    [Fact]
     public void FichierRecuTronqueNArretePasLesAutres()
     {
         string reception = Part046Database.Reception("reception");

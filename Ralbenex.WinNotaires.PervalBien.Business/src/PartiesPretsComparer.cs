@@ -56,6 +56,8 @@ namespace Ralbenex.WinNotaires.PervalBien.Business
                 {
                     if ((x as BienPerval).IsBienPrincipal)
                         return -1;
+                    else if ((y as BienPerval).IsBienPrincipal)
+                        return 1;
                     else
                         return (x as Ralbenex.Common.ILibelle).Libelle.CompareTo((y as Ralbenex.Common.ILibelle).Libelle);
                 }
