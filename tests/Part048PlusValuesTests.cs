@@ -329,4 +329,21 @@ public class Part048PlusValuesCalculTests : IClassFixture<Part048Database>
         Assert.Equal(netIR, f.NetteImposable.NetImposable);
         Assert.Equal(netPS, f.NetteImposablePS.NetImposable);
     }
+
+    // Switching the form from 2048-IMM to 2048-TAB rebuilds the display tables: the non-resident company set is emptied, its
+    // child rows (which hang on its mother rows through the tables' relation) first.
+    [Fact]
+    public void SwitchingTheFormRebuildsTheNonResidentTablesThatHoldChildRows()
+    {
+        var pvi = new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo();
+        pvi.VersionCH = ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009;
+        pvi.VersionSchemaImm2048_Saved = Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo.SchemaVersionsPVI.Loi201603a;
+        pvi.Cerfa2048_IMM_SD = true;
+        var tables = new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValueImmoToDataSetPvi(pvi);
+        System.Data.DataTable mere = tables.DataSourceNonResidente.Tables["tableMere"], fille = tables.DataSourceNonResidente.Tables["tableFille"];
+        fille.Rows.Add(fille.NewRow().ItemArray.Select((v, i) => i < 2 ? mere.Rows[0]["IdMere"] : v).ToArray());
+        pvi.Cerfa2048_TAB_SD = true;
+        Assert.Empty(fille.Rows);
+        Assert.NotEmpty(mere.Rows);
+    }
 }

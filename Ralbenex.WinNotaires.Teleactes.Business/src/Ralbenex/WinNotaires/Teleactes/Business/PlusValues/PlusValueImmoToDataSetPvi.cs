@@ -283,8 +283,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         private void CleanDataSourceTCTNRC()
         {
-            _tableMereTCTNRC.Clear();
             _tableFilleTCTNRC.Clear();
+            _tableMereTCTNRC.Clear();
             // AcceptChanges after Clear leaves the tables with no pending row states, so a later
             // refresh starts from an unchanged baseline.
             _tableMereTCTNRC.AcceptChanges();
@@ -298,8 +298,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         private void CleanDataSourceTFCTC()
         {
-            _tableMereTFCTC.Clear();
             _tableFilleTFCTC.Clear();
+            _tableMereTFCTC.Clear();
             _tableMereTFCTC.AcceptChanges();
             _tableFilleTFCTC.AcceptChanges();
         }
@@ -327,8 +327,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
 
         private void CleanDataSourceSocietesNonResidentes()
         {
-            _tableMereNonResidente.Clear();
             _tableFilleNonResidente.Clear();
+            _tableMereNonResidente.Clear();
             _tableMereNonResidente.AcceptChanges();
             _tableFilleNonResidente.AcceptChanges();
         }
