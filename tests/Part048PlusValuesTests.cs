@@ -346,4 +346,16 @@ public class Part048PlusValuesCalculTests : IClassFixture<Part048Database>
         Assert.Empty(fille.Rows);
         Assert.NotEmpty(mere.Rows);
     }
+
+    // A declaration of spring 2012 takes the February 2012 rates (allowance over 30 years, social levy 3.4), the July set
+    // (social levy 5.4) only from July 2012.
+    [Fact]
+    public void ADeclarationOfMarch2012TakesTheFebruary2012RatesAndOneOfJulyTheJulyRates()
+    {
+        var pvi = new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo();
+        pvi.Formulaire2048.Liquidation.DateDeclaration = new DateTime(2012, 3, 15);
+        Assert.IsType<Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Constantes2012_Fevrier>(pvi.Constantes2048);
+        pvi.Formulaire2048.Liquidation.DateDeclaration = new DateTime(2012, 7, 15);
+        Assert.IsType<Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Constantes2012_Juillet>(pvi.Constantes2048);
+    }
 }

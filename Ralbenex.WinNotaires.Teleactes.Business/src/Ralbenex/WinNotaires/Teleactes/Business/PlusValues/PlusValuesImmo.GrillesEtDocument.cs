@@ -260,11 +260,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                     return new Constantes2011_Janvier(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
                 if (dateDeclaration < new DateTime(2012, 2, 1))
                     return new Constantes2011_Octobre(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
-                // Intended as a distinct band between the October 2011 and July 2012 tables, but
-                // this condition repeats the one just above, so any date before 2012-02-01 has
-                // already returned Constantes2011_Octobre and Constantes2012_Fevrier is never
-                // produced by this chain.
-                if (dateDeclaration < new DateTime(2012, 2, 1))
+                // The February 2012 table (the 30-year allowance scale) holds until the social
+                // levy rises to 5.4 on 2012-07-01, where the July table starts.
+                if (dateDeclaration < new DateTime(2012, 7, 1))
                     return new Constantes2012_Fevrier(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
                 if (dateDeclaration < new DateTime(2012, 8, 17))
                     return new Constantes2012_Juillet(base.Formulaire2048.AssociesPresents.TauxImpositionCaseD);
