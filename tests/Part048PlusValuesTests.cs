@@ -358,4 +358,15 @@ public class Part048PlusValuesCalculTests : IClassFixture<Part048Database>
         pvi.Formulaire2048.Liquidation.DateDeclaration = new DateTime(2012, 7, 15);
         Assert.IsType<Ralbenex.WinNotaires.Teleactes.Business.PlusValues.Math.Constantes2012_Juillet>(pvi.Constantes2048);
     }
+
+    // Line 50 of a seller established in a non-cooperative state (ETNC), outside the EU, takes the non-EU article (*2).
+    [Fact]
+    public void Line50OfASellerEstablishedInANonCooperativeStateTakesTheNonEuArticle()
+    {
+        var ligne = new Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009
+            { BaseTaxation = Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009.FondementTaxationBase2009.Ligne50 };
+        Ralbenex.WinNotaires.Teleactes.Business.PlusValues.FondementTaxationUtils.SetDefaultArticleCGI(ligne,
+            new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo(), true, false, false, false);
+        Assert.Equal("*2", ligne.ArticleCGI.Niveau5);
+    }
 }

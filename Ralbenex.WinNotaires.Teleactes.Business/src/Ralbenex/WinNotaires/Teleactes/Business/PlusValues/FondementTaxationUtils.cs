@@ -327,12 +327,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 case FondementTaxationBase2009.LIGNE_50_BIS:
                 case FondementTaxationBase2009.Ligne100IMM:
                 case FondementTaxationBase2009.LIGNE_100_BIS_IMM:
-                    // France is tested before HorsUE, so a seller flagged as both is treated as
-                    // French. A seller with neither flag, including an ETNC-only seller, falls to
-                    // the EU non-resident article ("*1"), not the "*2" one.
+                    // France is tested first, so a seller also flagged ETNC or HorsUE is treated
+                    // as French. Otherwise an ETNC or HorsUE seller gets the non-EU article
+                    // ("*2"), as on lines 14 and 300, and any other the EU non-resident one ("*1").
                     if (isCedantFrance)
                         SetDefaultArticleCGI_Ligne50_100_France(item, plusValuesImmo, isCedantDOM);
-                    else if (isCedantHorsUE)
+                    else if (isCedantETNC || isCedantHorsUE)
                         item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] { "244", "bis", "A", "I", "1", "*2" }, "Plus value immobilière des personnes non résidentes et non ressortissantes de l'UE");
                     else
                         // “Impôt dû sur le dépôt déclaratif”
@@ -397,7 +397,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                 case FondementTaxationBase2009.Ligne300:
                 case FondementTaxationBase2009.Ligne400IMM:
                     // Lines 300 and 400 IMM follow the same flag rule as lines 14. ETNC alone is
-                    // enough for "*2" here, unlike the line 50 case.
+                    // enough for "*2" here, as in the line 50 case.
                     if (isCedantETNC || isCedantHorsUE)
                         item.ArticleCGI = new CommonsObjects.ArticleCGI2008(new string[] { "244", "bis", "A", "I", "1", "*2" }, "Plus value immobilière des personnes non résidentes et non ressortissantes de l'UE");
                     else
