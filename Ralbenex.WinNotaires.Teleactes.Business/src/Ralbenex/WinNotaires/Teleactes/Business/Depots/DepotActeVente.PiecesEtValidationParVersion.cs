@@ -167,7 +167,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 if(item != null 
                     && (item.TypeDemande == TypeEtatCivil.CentreIndependantEtatCivil || item.TypeDemande == TypeEtatCivil.MinuteEtakInfo)
                     && item.NumeroClient == idClient
-                    && (!(item.EtatEtatCivil != EtatEtatCivil.Abandonnee && item.EtatEtatCivil != EtatEtatCivil.Entierement) || item.EtatEtatCivil == EtatEtatCivil.Precomplete))
+                    && (item.EtatEtatCivil == EtatEtatCivil.Entierement || item.EtatEtatCivil == EtatEtatCivil.Precomplete))
                 {
                     var demandeEtatCivil = DemandeEtatCivil.LoadFromEtatCivil(item);
                     var docGedCollection = ZalsaRen.WinNotaires.Business.DocgedCollection.FromDocNum(demandeEtatCivil.NumeroDocument);
