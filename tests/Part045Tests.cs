@@ -166,6 +166,17 @@ public class Part045Tests : IClassFixture<Part045Database>
     }
 
     [Fact]
+    public void ShowAllListKeepsEveryCategoryBut11()
+    {
+        decimal dossier = NouveauDossier();
+        decimal envoye = Message.SaveMessageBdd(Mail("Envoi", "envoyé"), dossier, 0, null, TTypeMessageEnum.tmEnvoye);
+        decimal saisi = Message.SaveMessageBdd(Mail("Saisi", "saisi"), dossier, 0, null, TTypeMessageEnum.tmSaisi);
+        Message.SaveMessageBdd(Mail("Reçu", "reçu"), dossier, 0, null, TTypeMessageEnum.tmMailRecu);
+
+        Assert.Equal(new[] { envoye, saisi }, MessageCollection.GetListeDesMessageFromNumeroDossier(dossier, true).Select(m => m.Numero));
+    }
+
+    [Fact]
     public void NoFileNumberStoresNothing()
     {
         Assert.Equal(-1, Message.SaveMessageBdd(Mail("x", "y"), 0, 0, null, TTypeMessageEnum.tmMailRecu));

@@ -18,16 +18,14 @@ namespace Ralbenex.WinNotaires.Mail.Data
     /// <returns>liste des messages</returns>
     public static IList<Message> GetListeDesMessageFromNumeroDossier(decimal numDossier, bool toutAfficher)
     {
-      // Two filters are chained when toutAfficher is true. Otherwise a single OR criterion keeps
+      // When toutAfficher is true, every category but 11 is kept. Otherwise a single OR criterion keeps
       // only categories 2 and 4, which are the ones IsEnvoi treats as sent.
       var query = new Query<Message>();
       if (toutAfficher)
       {
-        // Both filters apply to Categorie, so only messages of category 2 pass.
         return
             query
               .AddFilter(m => m.NumeroDossier, numDossier)
-              .AddFilter(m => m.Categorie, 2, CompareMode.Equal)
               .AddFilter(m => m.Categorie, 11, CompareMode.Different)
               .OrderBy(m => m.Numero).ToList();
       }
