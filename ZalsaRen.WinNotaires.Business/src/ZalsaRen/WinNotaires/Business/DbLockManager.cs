@@ -18,17 +18,19 @@ namespace ZalsaRen.WinNotaires.Business
         {
             // Lock and UnLock build the key the same way, so a release finds the record its
             // acquire wrote.
-            if (!lockManager.AcquireLock(nomFichier + "_" + nomTable))
+            string lockID = nomFichier + "_" + nomTable;
+            if (!lockManager.AcquireLock(lockID))
                 return false;
-            locks.Add(nomFichier + "_" + nomTable);
+            locks.Add(lockID);
             return true;
         }
 
         public bool UnLock(string nomFichier, string nomTable)
         {
-            if (!lockManager.ReleaseLock(nomFichier + "_" + nomTable))
+            string lockID = nomFichier + "_" + nomTable;
+            if (!lockManager.ReleaseLock(lockID))
                 return false;
-            locks.Remove(nomFichier + "_" + nomTable);
+            locks.Remove(lockID);
             return true;
         }
 
