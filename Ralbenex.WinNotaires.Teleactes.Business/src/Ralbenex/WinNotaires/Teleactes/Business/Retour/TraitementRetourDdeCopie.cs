@@ -347,7 +347,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
         /// Marks the virement as in error with the code and label from the message. For a copy
         /// request in one of the listed states, it sets AONONTRAITABLE and logs a treatable
         /// negative advice. Otherwise it only logs a non-treatable one. Returns false when no
-        /// virement matches.
+        /// virement, or no copy request of that virement, matches.
         /// </summary>
         private static bool TraitementAOErr(int ddeVirnum, string sXmlPath)
         {
@@ -417,7 +417,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     bRetour = Historique.Historique.SauvegardeFlux(sXmlPath, (int)ddeCopie.NumeroDossier, (int)ddeCopie.NumeroActe, String.Empty, 0, TypeFlux.AVIS_OPERATION_NEGATIF_TRAITABLE, ref pathRelative);
                     if (bRetour) bRetour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), ddeCopie.NumeroDocument, String.Empty, ((int)TypeFlux.AVIS_OPERATION_NEGATIF_TRAITABLE).ToString(), DateTime.Now.ToString("yyyyMMddHHmmss"), (int)ddeCopie.NumeroActe, (int)ddeCopie.NumeroDossier, icodeErreur, libelleErreur, ParametresIni.DernierConnecte, pathRelative);
                 }
-                else
+                else if (ddeCopie != null)
                     return AOErreurNonTraitable(ddeCopie, sXmlPath, icodeErreur, libelleErreur, pathRelative);
 
             }
