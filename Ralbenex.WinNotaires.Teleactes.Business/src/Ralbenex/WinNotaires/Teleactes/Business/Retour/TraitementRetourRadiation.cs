@@ -501,7 +501,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
 
                 Radiat radiat = Radiat.GetRadiatFromVirNum(da.VirNum);
                 // Only radiations whose state is below 7 take the error. The others go to the
-                // not-processable archive.
+                // not-processable archive; with no radiation, nothing is archived.
                 if ((radiat != null) && radiat.Etat < 7)
                 {
                     radiat.DateAOPositif = DateTime.Now;
@@ -512,7 +512,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Retour
                     if (retour)
                         retour = Tahist.UpdateTaHIST(WinnotTools.GetID(WinnotTools.NomObjet.MessagePourLesEnvoisTeleactes), radiat.NumeroDocument, "", "7", DateTime.Now.ToString("yyyyMMddHHmmss"), (int)radiat.NumeroActe, (int)radiat.NumeroDossier, code, mes, ParametresIni.DernierConnecte, relativepath);
                 }
-                else
+                else if (radiat != null)
                 {
                     return AOErreurNonTraitable(radiat, sXmlPath, code, mes, relativepath);
                 }
