@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
+using Ralbenex.WinNotaires.Data;
 using Ralbenex.WinNotaires.Teleactes.Business.Requisition;
 using Ralbenex.WinNotaires.Teleactes.Business.Serialisation;
 using Ralbenex.WinNotaires.Teleactes.Common.CommonsObjects;
@@ -66,5 +68,24 @@ public class Part048FluxTests : IClassFixture<Part048Database>
         XDocument flux = XDocument.Parse(Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotSend.GetUnsignedFlux(depot, true));
         Assert.Equal("http://flux.teleactes.copernic.finances.gouv.fr/v2009", flux.Root.Name.NamespaceName);
         Assert.Contains(flux.Descendants(), e => e.Name.LocalName == "intitule-dossier" && e.Value == "VENTE MARTIN");
+    }
+
+    [Fact]
+    public void TransferRequestOfThe2005AccountingIsWrittenToItsOutbox()
+    {
+        string ini = ParametresIni.WinIni, dir = Path.Combine(Path.GetTempPath(), "p048v_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "Winnot.ini"), File.ReadAllText(ini) + "RepertoireEnvDDeVir=" + dir + "\r\n");
+        ParametresIni.WinIni = Path.Combine(dir, "Winnot.ini");
+        try
+        {
+            var virement = new Ralbenex.WinNotaires.Teleactes.Common.Virement.DemandeDeVirement
+            {
+                VersionVirement = ZalsaRen.WinNotaires.Common.Teleactes.VersionVirement.Version2005, NumeroDeDocument = 4805, Code_Sages = "7504P01", Libelle = "REQUIS MARTIN", Montant = 12
+            };
+            Assert.Equal(1, Ralbenex.WinNotaires.Teleactes.Business.Virement.VirementStorage.SaveToComptaDirectory(virement, null));
+            Assert.Equal("12.00", XDocument.Load(Directory.GetFiles(dir, "*_4805.xml").Single()).Root.Element("montant").Value);
+        }
+        finally { ParametresIni.WinIni = ini; Directory.Delete(dir, true); }
     }
 }

@@ -431,14 +431,17 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Virement
         private static int GetErrorCount(VersionVirement version, XmlDocument fluxDOM)
         {
             int errorCount;
-            // Only 2007, 2008 and 2009 have a schema here. For Version2005 this throws
-            // NotSupportedException, which SaveToComptaDirectory does not catch.
+            // Only 2007, 2008 and 2009 have a schema here; a Version2005 request has none and
+            // counts no error. Any other version throws NotSupportedException, which
+            // SaveToComptaDirectory does not catch.
             if (version == VersionVirement.VersionV4)
                 errorCount = XMLHelper.ValidateWithSchema2009(fluxDOM).Count;
             else if (version == VersionVirement.Version2008)
                 errorCount = XMLHelper.ValidateWithSchema2008(fluxDOM).Count;
             else if (version == VersionVirement.Version2007)
                 errorCount = XMLHelper.ValidateWithSchema2007(fluxDOM).Count;
+            else if (version == VersionVirement.Version2005)
+                errorCount = 0;
             else
                 throw new NotSupportedException("Version Virement non supportée");
             return errorCount;
