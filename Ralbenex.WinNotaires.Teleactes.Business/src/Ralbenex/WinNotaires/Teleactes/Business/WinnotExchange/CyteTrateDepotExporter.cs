@@ -151,6 +151,8 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
 
             return TypeDepot == TypeDepot.ConstitutionServitude
                 ? ServitudeSend.GetUnsignedFlux(DepotActeVente, true)
+                : TypeDepot == TypeDepot.AttestationImmobiliere
+                ? AtteSend.GetUnsignedFlux(DepotActeVente, true)
                 : DepotSend.GetUnsignedFlux(DepotActeVente, true);
         }
 
@@ -164,8 +166,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
             var result = Path.Combine(Path.GetTempPath(), string.Format("FQU{0:00000000}.xml", NumeroActe));
             string content;
             
-            // Attestations are serialised here by AtteSend. GetFluxFromActe sends them through
-            // DepotSend instead.
+            // Attestations are serialised by AtteSend, here as in GetFluxFromActe.
             if (TypeDepot == TypeDepot.ConstitutionServitude)
                 content = ServitudeSend.GetUnsignedFlux(DepotActeVente, true);
             else if (TypeDepot == TypeDepot.AttestationImmobiliere)
