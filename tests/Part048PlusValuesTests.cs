@@ -279,6 +279,13 @@ public class Part048PlusValuesWinnotExchangeTests : IDisposable
             client.Delete();
         }
     }
+
+    [Fact]
+    public void CompanyWhoseRegistrationHoldsItsSiretIsFiledWithItsSiren()
+    {
+        var client = new ZalsaRen.WinNotaires.Business.Client { Qualite = "SCI", Nom = "MARTIN", Prenom = "", NationaliteOuNumeroSIREN = "123 456 789 00012" };
+        Assert.Equal("123456789", WinnotDataImporter.Client2PersonneMorale(client, "1").Immatriculation);
+    }
 }
 
 /// <summary>

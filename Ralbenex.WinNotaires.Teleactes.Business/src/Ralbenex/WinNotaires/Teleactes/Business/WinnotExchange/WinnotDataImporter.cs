@@ -421,11 +421,10 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                 siret = siret.Replace(".", "");
                 var str = siret.ToString();
 
-                // A cleaned number of 10 or more characters keeps only its last 9, the SIREN; for
-                // example "123456789 00012" becomes "12345678900012", then "900012" is not kept,
-                // "00012"… the last 9 are "678900012".
+                // A cleaned number of 10 or more characters keeps only its first 9, the SIREN; for
+                // example "123456789 00012" becomes "12345678900012", of which "123456789" is kept.
                 if (str.Length >= 10)
-                    str = str.Substring(str.Length - 9);
+                    str = str.Substring(0, 9);
 
                 if (!string.IsNullOrEmpty(str))
                     newPersonne.Immatriculation = str.Replace("++++", string.Empty);
