@@ -180,6 +180,13 @@ public class Part049Tests : IDisposable
     }
 
     [Fact]
+    public void RejetTechniqueCasier_Code41_ReadBackFromXmlAs41()
+    {
+        Assert.Equal(ListeRejetTechniqueCasier.format_date_de_naissance1, RoundTrip(ListeRejetTechniqueCasier.format_date_de_naissance1));
+        Assert.Equal(ListeRejetTechniqueCasier.format_date_de_naissance, RoundTrip(ListeRejetTechniqueCasier.format_date_de_naissance));
+    }
+
+    [Fact]
     public void NormalizeAdresse_SplitsTheStreetLine()
     {
         var adresse = new AdresseType();

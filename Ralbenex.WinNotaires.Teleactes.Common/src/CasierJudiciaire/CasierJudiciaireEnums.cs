@@ -101,7 +101,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Common.CasierJudiciaire
         format_date_de_naissance = 40,
 
         [Description("Format date de naissance")]
-        [XmlEnum(Name = "Format date de naissance")]
+        [XmlEnum(Name = "Format date de naissance (41)")]
         format_date_de_naissance1 = 41,
 
         [Description("Date de naissance postérieure à la date du jour")]
