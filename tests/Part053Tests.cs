@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Xml;
+using System.Xml.Serialization;
 using ZalsaRen.Common;
 using ZalsaRen.WinNotaires.Common.Perval;
 using ZalsaRen.WinNotaires.Common.Teleactes;
@@ -34,6 +36,17 @@ public class Part053Tests
         // Prefixes that only the 2009 table binds.
         Assert.NotNull(NamespaceManager.LoadXmlNamespaceManagerTA2009(doc).LookupNamespace("requisadministrative"));
         Assert.Null(NamespaceManager.LoadXmlNamespaceManagerTA2008(doc).LookupNamespace("requisadministrative"));
+    }
+
+    [Theory]
+    [InlineData(SuiviTypeFormaliteAll.AaseActe)]
+    [InlineData(SuiviTypeFormaliteAll.DepotActe)]
+    public void SuiviTypeFormaliteAll_ReadBackFromXmlAsWritten(SuiviTypeFormaliteAll type)
+    {
+        var serializer = new XmlSerializer(typeof(SuiviTypeFormaliteAll));
+        var writer = new StringWriter();
+        serializer.Serialize(writer, type);
+        Assert.Equal(type, serializer.Deserialize(new StringReader(writer.ToString())));
     }
 
     [Fact]

@@ -7,8 +7,8 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
 
     /// <summary>
     /// Every filing kind the tracking list can show, with explicit numbers 1 to 22 and no member
-    /// for 0. Several members share the XML name "Acte" (DepotActe, AaseActe), so reading that text
-    /// from XML cannot tell them apart.
+    /// for 0. DepotActe and AaseActe, both shown as "Acte", have each their own XML name, so
+    /// reading the text back from XML gives the kind that was written.
     /// </summary>
     public enum SuiviTypeFormaliteAll
     {
@@ -62,7 +62,7 @@ namespace ZalsaRen.WinNotaires.Common.Teleactes
         #region Authentique
         [Groupe("AAE")]
         [Description("Acte")]
-        [XmlEnum("Acte")]
+        [XmlEnum("Acte (AAE)")]
         AaseActe = 10,
 
         [Groupe("AAE-Mention")]
