@@ -189,7 +189,7 @@ namespace BRINETRO.Interop.ObnodexConnector
 		    if (dossier == null) return null;
 		    // A dossier whose CCONF contains "11" is refused with DeniedException, before any data
 		    // is mapped.
-		    if (dossier.CCONF.Contains("11")) throw new DeniedException("Ce dossier est protégé par des paramètres de confidentialité, et l'interop ne permet pas d'y accéder.");
+		    if (dossier.CCONF != null && dossier.CCONF.Contains("11")) throw new DeniedException("Ce dossier est protégé par des paramètres de confidentialité, et l'interop ne permet pas d'y accéder.");
 
 		    var genre = _service.Search.GenreDossier(dossier.GDCOD);
 		    var result = new DossierType() {
@@ -718,8 +718,8 @@ namespace BRINETRO.Interop.ObnodexConnector
 	    private void VerifierConfidentialiteDossier(string dossierid)
 	    {
 		    var dossier = _service.Search.GetDossier(dossierid);
-		    // Same confidentiality rule as LireDossier. Here, though, a missing dossier or a null
-		    // CCONF passes the check.
+		    // Same confidentiality rule as LireDossier. Here, though, a missing dossier passes the
+		    // check.
 		    if (dossier?.CCONF != null && dossier.CCONF.Contains("11")) throw new DeniedException("Ce dossier est protégé par des paramètres de confidentialité, et l'interop ne permet pas d'y accéder.");
 	    }
 
