@@ -204,10 +204,10 @@ namespace BRINETRO.Interop.InotConnector
 						profession = pphy.Profession,
 						categorieSocioProfessionnelle = pphy.CSP == Personne_physique.CSP_CSOPEnum.Cadre_et_profession_liberale_20632 ? EnumProfession.cadre_sup
 							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Associe_Gerant_de_societe_20626 ? EnumProfession.chef_entreprise
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Exploitant_agricole_20630 ? EnumProfession.ele_primaire
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.ele_primaire ? EnumProfession.ele_primaire
 							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Employe_20635 ? EnumProfession.employe
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Exploitant_agricole_20630 ? EnumProfession.cadre_sup
-							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Autre_Personne_physique_20627 ? EnumProfession.inconnu
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Exploitant_agricole_20630 ? EnumProfession.Agriculteurs
+							: pphy.CSP == Personne_physique.CSP_CSOPEnum.autre_inactif ? EnumProfession.inconnu
 							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Ouvrier_20636 ? EnumProfession.ouvrier
 							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Retraite_20633 ? EnumProfession.inconnu
 							: pphy.CSP == Personne_physique.CSP_CSOPEnum.Sans_activite_professionnelle_20637 ? EnumProfession.sans_activite

@@ -176,6 +176,9 @@ public virtual CSP_CSOPEnum? CSP {get;set;}
 
 public enum CSP_CSOPEnum {
 Unmanaged=-1,
+// Pupil and other inactive person: categories that 061's LirePersonne maps and no iNot code means; negative, so never read from or written to a row.
+ele_primaire=-2,
+autre_inactif=-3,
 Officier_public_ou_ministeriel_20623=20623,
 Profession_liberale_20624=20624,
 Agent_commercial_20625=20625,
