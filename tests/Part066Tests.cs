@@ -97,6 +97,17 @@ public class Part066Tests
         }
     }
 
+    // A lot, a building or a product type built or read without an optional enum value leaves it
+    // unset, so its JSON names no value that the source never gave.
+    [Fact]
+    public void OmittedEnumValues_StayOutOfJson()
+    {
+        foreach (var json in new[] { new JsonLot(numero: "12").ToJson(), JsonConvert.DeserializeObject<JsonLot>("{\"numero\":\"12\"}").ToJson(),
+            new JsonImmeuble(nom: "Villa").ToJson(), new JsonTypeProduit(libelle: "Vente").ToJson(), JsonConvert.DeserializeObject<JsonTypeProduit>("{\"libelle\":\"Vente\"}").ToJson() })
+            Assert.DoesNotContain(": 0", json);
+        Assert.Contains("\"appartementCave\": \"OUI\"", new JsonLot(appartementCave: JsonPseudoBoolean.OUI).ToJson());
+    }
+
     [Fact]
     public void FromAuthenticDtNull_UnreadableTextIsNoDate()
     {
