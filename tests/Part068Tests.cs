@@ -111,6 +111,16 @@ public class Part068Tests
         Assert.Equal("N'2024-05-02T00:00:00'", fields["docDREL"]);
     }
 
+    // A document's model name (docMODI) and its bible (docBIBI) are two columns, each written from its own value.
+    [Fact]
+    public void Draveza_DocumentWritesModelAndBibleApart()
+    {
+        var courrier = new VelveRel.Draveza.Domain.Documents.DocumentCourrier { NomModeleBible = "Lettre type", NomBible = "12" };
+        var fields = new VelveRel.Draveza.DataMapping.Documents.DocumentCourrierDatabaseMapper<VelveRel.Draveza.Domain.Documents.DocumentCourrier>()
+            .GetSqlFieldsNamesAndValues(courrier);
+        Assert.Equal(("N'Lettre type'", "N'12'"), (fields["docMODI"], fields["docBIBI"]));
+    }
+
     // A person's record holds its name, written as Unicode text.
     [Fact]
     public void Draveza_PersonWritesItsName()

@@ -15,7 +15,7 @@ namespace VelveRel.Draveza.DataMapping.Documents
 	{
 		public override void InternalFillFromDb(SqlDataReader source, T doc)
 		{
-			doc.NomModeleBible = SqlToString(source["docBIBI"]);
+			doc.NomBible = SqlToString(source["docBIBI"]);
 			doc.ArborescenceAffichageDossier = SqlToString(source["docDIRC"]);
 			doc.CodeTrame = SqlToString(source["docMDSW"]);
 			doc.NomModeleBible = SqlToString(source["docMODI"]);
@@ -35,7 +35,7 @@ namespace VelveRel.Draveza.DataMapping.Documents
 
 			return fields.AddSql("docObjId", document.Identifiant)
 							.AddSql("docBOId", document.BOId)
-							.AddSql("docBIBI", document.NomModeleBible)
+							.AddSql("docBIBI", document.NomBible)
 							.AddSql("docDIRC", document.ArborescenceAffichageDossier)
 							.AddSql("docMDSW", document.CodeTrame)
 							.AddSql("docMODI", document.NomModeleBible)

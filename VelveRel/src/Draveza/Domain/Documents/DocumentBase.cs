@@ -16,6 +16,7 @@ namespace VelveRel.Draveza.Domain.Documents
 		{
 		}
 
+		public string NomBible { get; set; }
 		public string NomModeleBible { get; set; }
 		public string ArborescenceAffichageDossier { get; set; }
 		public string CodeTrame { get; set; }
