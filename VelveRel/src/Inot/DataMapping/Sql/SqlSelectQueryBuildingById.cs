@@ -47,8 +47,7 @@ namespace VelveRel.Inot.DataMapping.Sql
         {
             get
             {
-                // Maps rows with the person mappers chosen by the flag, not a building mapper.
-                return physique ? (IDatabaseMapperBase)new PersonnePhysiqueDatabaseMapper() : new PersonneMoraleDatabaseMapper();
+                return new ImmeubleBaseDatabaseMapper();
             }
         }
 
