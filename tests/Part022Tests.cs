@@ -177,6 +177,16 @@ public class Part022Tests
     }
 
     [Fact]
+    public void User_RefusedSave_IsRefusedAgainOnTheNextSave()
+    {
+        // A save refused (here for want of a login) leaves the user savable: the next save is refused again, not skipped.
+        Utilisateur u = new Utilisateur { NomAffiche = "Jean Dupont" };
+
+        Assert.Throws<SecuNavException>(() => u.Save());
+        Assert.Throws<SecuNavException>(() => u.Save());
+    }
+
+    [Fact]
     public void Screen_OpenToEveryone_IsAccepted()
     {
         Utilisateur u = new Utilisateur { Login = "jdupont" };

@@ -2783,19 +2783,24 @@ namespace Ralbenex.Common.SecuNav
 
             _isBeingSaved = true;
 
-            base.Save(transaction);
-
-            if (DroitsUtilisateurPerimetres != null) // Sinon les droit de l'utilisateur n'ont pas besoin d'être sauvegardés.
+            try
             {
-                DroitsUtilisateurPerimetres.Save(transaction);
-            }
+                base.Save(transaction);
 
-            if (GroupesPerimetres != null) // Sinon les droit de l'utilisateur n'ont pas besoin d'être sauvegardés.
+                if (DroitsUtilisateurPerimetres != null) // Sinon les droit de l'utilisateur n'ont pas besoin d'être sauvegardés.
+                {
+                    DroitsUtilisateurPerimetres.Save(transaction);
+                }
+
+                if (GroupesPerimetres != null) // Sinon les droit de l'utilisateur n'ont pas besoin d'être sauvegardés.
+                {
+                    GroupesPerimetres.Save(transaction);
+                }
+            }
+            finally
             {
-                GroupesPerimetres.Save(transaction);
+                _isBeingSaved = false;
             }
-
-            _isBeingSaved = false;
         }
 
         /// <summary>
