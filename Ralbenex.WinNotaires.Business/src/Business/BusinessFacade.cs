@@ -243,10 +243,12 @@ namespace Ralbenex.WinNotaires.Business
                                 WordApplication wApp = ZalsaRen.Common.Office.WordApplication.GetApplication();
                                 if (wApp != null)
                                 {
+                                    string document = null;
+                                    WordDocument wordDoc = null;
                                     try
                                     {
 
-                                        string document = acte.ExtractDocument();
+                                        document = acte.ExtractDocument();
                                         if (document != null)
                                         {
                                             // The backup is made before any change, so the
@@ -256,7 +258,7 @@ namespace Ralbenex.WinNotaires.Business
                                             WordDocument.MSWAppBarLockRemontee(document);
                                             WordDocument.MSWAppBarLockInitialisation(document);
                                             WordDocument.MSWAppBarLockDatamapBuilding(document);
-                                            WordDocument wordDoc = wApp.OpenDocument(document, false, false, false);
+                                            wordDoc = wApp.OpenDocument(document, false, false, false);
                                             if (wordDoc != null)
                                             {
                                                 MajSignetClauseFromWordDocument(document, VersionBibliotheque, acte.Dosnum, acte.Num, acte.Sufb.Trim().ToUpper());
@@ -290,6 +292,15 @@ namespace Ralbenex.WinNotaires.Business
                                     }
                                     catch (Exception)
                                     {
+                                    }
+                                    finally
+                                    {
+                                        // Also when Word fails to open the document or the update throws:
+                                        // the document is closed and the locks are released.
+                                        if (wordDoc != null) wordDoc.Close();
+                                        WordDocument.MSWAppBarUnlockRemontee(document);
+                                        WordDocument.MSWAppBarUnlockInitialisation(document);
+                                        WordDocument.MSWAppBarUnlockDatamapBuilding(document);
                                     }
                                     // Quits Word only if this call created the instance, so a Word
                                     // session the user already had stays open.
