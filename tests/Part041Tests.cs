@@ -92,6 +92,15 @@ public class Part041Tests : IClassFixture<Part041Database>
     }
 
     [Fact]
+    public void MaisonSansLotsNiPartieMaison_EstValidee()
+    {
+        AvantContratBusiness ac = Maison();
+        ac.Designation.Maison = null;
+        // A NullReferenceException in the rules is reported under the method's name.
+        Assert.DoesNotContain("Validate2010", Cles(ac, RulesetNames._2010));
+    }
+
+    [Fact]
     public void EtageTextWithAPoint_IsReadOnAFrenchSystem()
     {
         var culture = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -434,7 +434,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 		/// </summary>
 		private void ValidateSurface(ValidationResults results)
 		{
-			if (Designation.TypeBien == EnumTypeLogement.MA && Designation.Maison.Copropriete != EnumOni.Oui)
+			if (Designation.TypeBien == EnumTypeLogement.MA && Designation.Maison != null && Designation.Maison.Copropriete != EnumOni.Oui)
 			{
 				if (Designation.Maison.SurfaceTerrain == 0)
 				{
@@ -447,7 +447,7 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
 
 		private void ValidateLots(ValidationResults results)
 		{
-			if (Designation.TypeBien == EnumTypeLogement.MA)
+			if (Designation.TypeBien == EnumTypeLogement.MA && Designation.Maison != null)
 			{
 				// A house in co-ownership needs at least one lot. The error is keyed on
 				// "LotBinding", the property the UI edits.
