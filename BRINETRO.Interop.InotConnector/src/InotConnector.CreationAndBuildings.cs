@@ -141,7 +141,7 @@ namespace BRINETRO.Interop.InotConnector
                             // With several homonyms, only the candidate whose Numero equals the
                             // party's ref is kept; any other case leaves idPersonne at 0 and the party
                             // is skipped.
-                            var person = persRes.FirstOrDefault(pers => pers.Numero == partie.personne.@ref);
+                            var person = persRes.FirstOrDefault(pers => partie.personne.@ref is not null && pers.Numero == partie.personne.@ref);
                             if (person is not null) idPersonne = long.Parse(person.OBJID);
                             else
                                 LogMgr.LogWarning("Plusieurs personnes détectées pour la personne " + partie.personne.intitule);
