@@ -245,6 +245,21 @@ public class Part041Tests : IClassFixture<Part041Database>
     }
 
     [Fact]
+    public void ExportSansTypeDeBienNeChangeRienPuisMaisonExportee()
+    {
+        var bien = new Bien(TypeBien.Standard);
+        bien.DetailsPerval = new ZalsaRen.WinNotaires.Business.Perval.SelecteurDetailBien { TypeBien = ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.MaisonIndividuelle,
+            Maison = new ZalsaRen.WinNotaires.Business.Perval.Maison { NombreNiveau = 2 } };
+        var acc = new AvantContratController { AvantContratBusiness = new AvantContratBusiness() };
+        ExportToWinNot.ToPervalObject(acc, bien);
+        Assert.Equal(2, bien.DetailsPerval.Maison.NombreNiveau);
+        acc.AvantContratBusiness = Maison();
+        acc.AvantContratBusiness.Designation.Maison.NombreNiveau = 3;
+        ExportToWinNot.ToPervalObject(acc, bien);
+        Assert.Equal(3, bien.DetailsPerval.Maison.NombreNiveau);
+    }
+
+    [Fact]
     public void SansDossierDeReceptionRienNEstTraite()
     {
         Dossier(Path.Combine(Path.GetTempPath(), "winnot041-tests", "absent"));

@@ -11,12 +11,14 @@ namespace Ralbenex.WinNotaires.AvantContrat.Business
     public class ExportToWinNot
     {
         /// <summary>
-        /// Does nothing when p is null. The designation's house or apartment must be non-null for
-        /// the chosen type, because the shared fields are read before any null check.
+        /// Does nothing when p is null, or when the designation has no house or apartment for the
+        /// chosen type (for example a type still undetermined).
         /// </summary>
         public static void ToPervalObject(AvantContratController acc, IPervalObject p)
         {
             if (p == null)
+                return;
+            if (((acc.AvantContratBusiness.Designation.TypeBien == EnumTypeLogement.AP) ? (object)acc.AvantContratBusiness.Designation.Appartement : acc.AvantContratBusiness.Designation.Maison) == null)
                 return;
 
             // Any type other than Appartement reads from Maison, so the logement and construction
