@@ -115,6 +115,14 @@ public class Part042Tests
     }
 
     [Fact]
+    public void DocumentFromAMissingTemplate_IsRefusedAndNotRecorded()
+    {
+        string modele = Path.Combine(ParametresIni.RepertoireTemporaire, "absent042.docx");
+        Assert.Throws<ApplicationException>(() => BusinessFacade.CreateDocument(db.Dossier.Num, db.Acte.Num, "DOCX", "Sans modèle", modele));
+        Assert.DoesNotContain(DocaActCollection.GetFromDossier(db.Dossier.Num), d => d.Titre == "Sans modèle");
+    }
+
+    [Fact]
     public void CertifiedCopy_ExtractsTheDeedAndEndsWithoutWord_UnknownTypeDoesNothing()
     {
         var etapes = new List<string>();

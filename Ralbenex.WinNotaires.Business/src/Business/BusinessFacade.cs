@@ -51,8 +51,6 @@ namespace Ralbenex.WinNotaires.Business
         public static void CreateAndOpenExcelDocument(decimal numeroDossier, decimal numeroActe)
         {
             String modelPath = Path.Combine(ParametresIni.RepertoireDesDonnees, "NouveauClasseur.xlsx");
-            // CreateDocument saves the database record before it checks the model, so a missing
-            // model leaves a record with no file behind it.
             string newFileName = BusinessFacade.CreateDocument(numeroDossier, numeroActe, "XLSX", "Nouveau document Excel", modelPath);
             if (String.IsNullOrEmpty(newFileName))
                 throw new ApplicationException(String.Format("Impossible d'ouvrir le document {0}. Celui-ci n'existe pas.", newFileName));
@@ -109,7 +107,7 @@ namespace Ralbenex.WinNotaires.Business
         /// Saves the record first because its new Num gives the target file name, then copies the
         /// model there. An extension that starts with neither "xls" nor "pdf" leaves Code unset.
         /// The copy does not overwrite, so an existing target file makes it throw, with the copy
-        /// error as the inner exception.
+        /// error as the inner exception. A missing model or a failed copy deletes the record again.
         /// </summary>
         public static string CreateDocument(decimal numeroDossier, decimal numeroActe, string documentExtension, string documentName, string modelPath)
         {
@@ -132,7 +130,10 @@ namespace Ralbenex.WinNotaires.Business
             docAct.Save();
             string newFileName = Path.Combine(DataHelper.GetPathAndCreateItIfNotExists(numeroDossier, numeroActe), WinnotDocumentHelper.GetDocumentName("D", docAct.Num, documentExtension));
             if (!File.Exists(modelPath))
+            {
+                docAct.Delete();
                 throw new ApplicationException(String.Format("Le fichier modèle {0} n'existe pas.", modelPath) + Environment.NewLine + "Opération interrompue");
+            }
 
             try
             {
@@ -140,6 +141,7 @@ namespace Ralbenex.WinNotaires.Business
             }
             catch (Exception exception)
             {
+                docAct.Delete();
                 throw new ApplicationException(String.Format("L'opération de copie du fichier {0} vers {1} a échoué", modelPath, newFileName) + Environment.NewLine + "Opération interrompue", exception);
             }
 
