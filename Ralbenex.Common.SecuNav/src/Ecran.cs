@@ -701,10 +701,9 @@ namespace Ralbenex.Common.SecuNav
       StoredObjectList<ElementNavigation> elnavs = LoadCollection<ElementNavigation>("ID_ECRAN");
       foreach (ElementNavigation elnav in elnavs)
       {
-        elnav.Delete();
+        elnav.Delete(transaction);
       }
-      // The referrers are saved outside the given transaction, like the element deletions above.
-      elnavr.Save();
+      elnavr.Save(transaction);
 
       // Supprime l'Ecran
       base.Delete(transaction);
