@@ -65,6 +65,28 @@ public class Part043Database : IDisposable
     }
 }
 
+/// <summary>Family links read from either client's side, and the exchange export of a co-ownership property.</summary>
+public class Part043LiensEtTransimTests : IClassFixture<Part043Database>
+{
+    public Part043LiensEtTransimTests(Part043Database db)
+    {
+        ParametresIni.WriteWinIniValue("DernierConnecte", "ADM");
+    }
+
+    [Fact]
+    public void Famlien_ParentLinkStoredFromTheParentsSideReadsAsParent()
+    {
+        Client enfant = new Client { Nom = "ROUX", Prenom = "Jules" }, pere = new Client { Nom = "ROUX", Prenom = "Henri" };
+        Assert.True(enfant.Save() && pere.Save());
+        // Stored from the father's side: Jules is Henri's child.
+        Assert.True(new Famlien { Clinum1 = pere.Num, Clinum2 = enfant.Num, Typelien = (decimal)enumTypeFamLien.Enfant }.Save());
+
+        Famlien lien = Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client.Famliens.LienExistantEntreDeuxClients(enfant.Num, pere.Num).Single();
+        Assert.Equal((enfant.Num, pere.Num, (decimal)enumTypeFamLien.Parent), (lien.Clinum1, lien.Clinum2, lien.Typelien));
+        Assert.Equal((decimal)enumTypeFamLien.Parent, Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client.Famliens.GetParentsFromClient(enfant.Num).Single().Typelien);
+    }
+}
+
 public class Part043Tests : IClassFixture<Part043Database>
 {
     private readonly Part043Database _db;

@@ -34,8 +34,8 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client
             if (!open && !open2)
                 return null;
 
-            // Swaps the two client numbers on reversed rows so every returned link reads from
-            // cliNum's side.
+            // Swaps the two client numbers on reversed rows, and turns Parent into Enfant and back,
+            // so every returned link reads from cliNum's side.
             if (open2 && ls2.Any())
             {
                 foreach (var lien in ls2)
@@ -43,6 +43,10 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client
                     var clinum1Save = lien.Clinum2;
                     lien.Clinum2 = lien.Clinum1;
                     lien.Clinum1 = clinum1Save;
+                    if (lien.Typelien == (decimal)enumTypeFamLien.Parent)
+                        lien.Typelien = (decimal)enumTypeFamLien.Enfant;
+                    else if (lien.Typelien == (decimal)enumTypeFamLien.Enfant)
+                        lien.Typelien = (decimal)enumTypeFamLien.Parent;
                 }
             }
 
@@ -135,7 +139,8 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client
             if (!open && !open2)
                 return null;
 
-            // After the swap Clinum1 is always cliNum, matching rows from the direct query.
+            // After the swap Clinum1 is always cliNum and the type is typeLien, matching rows from
+            // the direct query.
             if (open2 && ls2.Any())
             {
                 foreach (var lien in ls2)
@@ -143,6 +148,7 @@ namespace Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client
                     var clinum1Save = lien.Clinum2;
                     lien.Clinum2 = lien.Clinum1;
                     lien.Clinum1 = clinum1Save;
+                    lien.Typelien = (decimal)typeLien;
                 }
             }
 
