@@ -85,6 +85,15 @@ public class Part043LiensEtTransimTests : IClassFixture<Part043Database>
         Assert.Equal((enfant.Num, pere.Num, (decimal)enumTypeFamLien.Parent), (lien.Clinum1, lien.Clinum2, lien.Typelien));
         Assert.Equal((decimal)enumTypeFamLien.Parent, Ralbenex.WinNotaires.Data.DatabaseItemObjects.Client.Famliens.GetParentsFromClient(enfant.Num).Single().Typelien);
     }
+
+    [Fact]
+    public void Transim_PropertyWithoutPervalTypeIsExported()
+    {
+        Bien bien = new Bien(TypeBien.Standard) { Genre = "Maison" };
+        bien.Adresses.ImportAdresse("1 place du Marché", "", "33000", "BORDEAUX");
+        Assert.True(bien.Save());
+        Assert.Contains("<Nature>Maison</Nature>", EchangeTransim.ExporterBien(bien.Id, "", ""));
+    }
 }
 
 public class Part043Tests : IClassFixture<Part043Database>

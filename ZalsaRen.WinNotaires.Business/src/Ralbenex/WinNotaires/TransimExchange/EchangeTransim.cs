@@ -329,8 +329,9 @@ namespace Ralbenex.WinNotaires.TransimExchange
             bt.Details = bien.DetailsPerval;
 
             // Runs after Details is assigned, so the 4.1 fields are folded into the object that
-            // will be serialized.
-            RepairPerval3(bt.Details.ActiveObject);
+            // will be serialized; details without a Perval type have nothing to fold.
+            if (bt.Details.ActiveObject != null)
+                RepairPerval3(bt.Details.ActiveObject);
 
             bt.Copropriete = new Copro_Type();
             bt.Copropriete.copro = bien.Copropriete != null ? BoolFr.oui : BoolFr.non;
