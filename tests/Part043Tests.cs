@@ -87,6 +87,24 @@ public class Part043LiensEtTransimTests : IClassFixture<Part043Database>
     }
 
     [Fact]
+    public void Transim_CoproChildTakesItsLotDetailsWithTheir41FieldsFolded()
+    {
+        Bien mere = new Bien(TypeBien.CoproMere) { Texte = "Immeuble" };
+        mere.Adresses.ImportAdresse("8 rue Neuve", "", "75011", "PARIS");
+        Assert.True(mere.Save());
+        Lot lot = new Lot(mere) { Numero = "4", Nature = "Appartement" };
+        lot.DetailsPerval = new SelecteurDetailBien { Appartement = new Appartement { PresenceChauffageCentral = EnumOni.Oui } };
+        Assert.True(lot.Save());
+        Bien fille = new Bien(Bien.GetBien(mere.Id)) { Genre = "Appartement" };
+        fille.DetailsPerval = new SelecteurDetailBien { Appartement = new Appartement() };
+        fille.Lots.Add(Lot.GetLot(lot.Id));
+        Assert.True(fille.Save());
+
+        string xml = EchangeTransim.ExporterBien(fille.Id, "", "");
+        Assert.Contains("<on_chauffage_central>true</on_chauffage_central>", xml);
+    }
+
+    [Fact]
     public void Transim_PropertyWithoutPervalTypeIsExported()
     {
         Bien bien = new Bien(TypeBien.Standard) { Genre = "Maison" };

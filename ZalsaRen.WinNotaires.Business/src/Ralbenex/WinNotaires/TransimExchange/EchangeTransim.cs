@@ -328,11 +328,6 @@ namespace Ralbenex.WinNotaires.TransimExchange
 
             bt.Details = bien.DetailsPerval;
 
-            // Runs after Details is assigned, so the 4.1 fields are folded into the object that
-            // will be serialized; details without a Perval type have nothing to fold.
-            if (bt.Details.ActiveObject != null)
-                RepairPerval3(bt.Details.ActiveObject);
-
             bt.Copropriete = new Copro_Type();
             bt.Copropriete.copro = bien.Copropriete != null ? BoolFr.oui : BoolFr.non;
             if (bien.Copropriete != null && bien.Copropriete.CoproprieteMere != null)
@@ -364,6 +359,12 @@ namespace Ralbenex.WinNotaires.TransimExchange
                 }
                 bt.Copropriete.lot = lots.ToArray();
             }
+
+            // Runs after Details is last assigned (a lot's details may replace the property's above),
+            // so the 4.1 fields are folded into the object that will be serialized; details without
+            // a Perval type have nothing to fold.
+            if (bt.Details.ActiveObject != null)
+                RepairPerval3(bt.Details.ActiveObject);
 
             List<ClientType> listcl = new List<ClientType>();
             foreach (Client c in proprietaires)
