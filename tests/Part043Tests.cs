@@ -754,4 +754,15 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.Equal(new[] { 1m }, PervalInfoCollection.GetPervalAFacturer().Cast<PervalInfo>().Select(p => p.Numero));
         Assert.Equal(new[] { 1m, 2m }, PervalInfoCollection.GetHierarchyFromDepotInitial(1).Select(p => p.Numero).OrderBy(n => n));
     }
+
+    // Releases and remote signing sessions.
+    [Fact]
+    public void Radiat_ChosenSlipIsSavedAndLoadedBack()
+    {
+        DocaAct bordereau = new DocaAct { DosNum = 48 };
+        Assert.True(bordereau.Save());
+        Radiat radiation = new Radiat { Numero = WinnotTools.GetID(WinnotTools.NomObjet.RegistreDesFormalites), Titre = "RADIATION 48", Bordereau = bordereau };
+        Assert.True(radiation.Save());
+        Assert.Equal(bordereau.Num, Radiat.GetRadiat(radiation.Numero).Bordereau?.Num);
+    }
 }

@@ -234,6 +234,7 @@ namespace ZalsaRen.WinNotaires.Business
                 DB_Decimal(fex, "RADIAT.DOS_NUM AS DOS_NUM", ref _dos_num);
                 DB_Decimal(fex, "RADIAT.ACT_NUM AS ACT_NUM", ref _act_num);
                 DB_Decimal(fex, "RADIAT.DOC_NUM AS DOC_NUM", ref _doc_num);
+                DB_Decimal(fex, "BORDOCNUM", ref _bor_num);
                 DB_Decimal(fex, "RAD_NUM", ref _rad_num);
                 // The lengths passed to the string mappings give the size of each column, for
                 // example 32 characters for the title and 5 for the user's initials.
