@@ -765,4 +765,21 @@ public class Part043Tests : IClassFixture<Part043Database>
         Assert.True(radiation.Save());
         Assert.Equal(bordereau.Num, Radiat.GetRadiat(radiation.Numero).Bordereau?.Num);
     }
+
+    [Fact]
+    public void SeanceAd_UncheckedEnvironmentIsNeitherListedNorCounted()
+    {
+        Assert.True(WinnotDB.Connection.ExecuteSQL("CREATE TABLE SEANCESAD (seanceId VARCHAR(40), dt_maj VARCHAR(30), etat DECIMAL(4,0), crpcenNI VARCHAR(10), officeNI VARCHAR(10), " +
+            "objet VARCHAR(80), dt_init VARCHAR(30), dt_cloture VARCHAR(30), dt_purge VARCHAR(30), dt_demarra VARCHAR(30), env DECIMAL(2,0))"));
+        try
+        {
+            var etat = ZalsaRen.WinNotaires.Common.AaseMicen.EtatAaseDistance.AttenteExecutantPouvoirParapheur;
+            foreach (var (id, env) in new[] { ("S-PROD", Ralbenex.WinNotaires.AAE.Enumerations.EnvironnementType.V4Production), ("S-TEST", Ralbenex.WinNotaires.AAE.Enumerations.EnvironnementType.V4Test) })
+                Assert.True(WinnotDB.Connection.ExecuteSQL("INSERT INTO SEANCESAD (seanceId, etat, env) VALUES ('" + id + "', " + (int)etat + ", " + (int)env + ")"));
+            var filtres = new ZalsaRen.WinNotaires.Business.Suivi.FiltreSuivi { AaseProdV4 = true, AaseTestV4 = false };
+            Assert.Equal(new[] { "S-PROD" }, SeanceAdCollection.SuiviFromEtat(etat, filtres).Select(s => s.AADSeanceId));
+            Assert.Equal(1, SeanceAdCollection.CountSuiviFromEtat(etat, filtres));
+        }
+        finally { WinnotDB.Connection.ExecuteSQL("DROP TABLE SEANCESAD"); }
+    }
 }

@@ -118,10 +118,14 @@ namespace ZalsaRen.WinNotaires.Business
             if (onlyCount)
                 options = CriteriaFetchOptions.OnlyJoin;
 
-            // The filtres argument is accepted but never added to the criteria; only the state
-            // filters the query.
+            // Each unchecked environment adds a "different from" filter on the session's env.
             DatabaseCriteria criteria = new DatabaseCriteria(CriteriaOptimizeMode.HasFetch, options);
             criteria.AddFilter("etat", (decimal)etat);
+            if (!filtres.AaseEval) criteria.AddFilter("env", (decimal)EnvironnementType.V3Evaluation, CompareMode.Different);
+            if (!filtres.AaseProd) criteria.AddFilter("env", (decimal)EnvironnementType.V3Production, CompareMode.Different);
+            if (!filtres.AaseTest) criteria.AddFilter("env", (decimal)EnvironnementType.V3Test, CompareMode.Different);
+            if (!filtres.AaseProdV4) criteria.AddFilter("env", (decimal)EnvironnementType.V4Production, CompareMode.Different);
+            if (!filtres.AaseTestV4) criteria.AddFilter("env", (decimal)EnvironnementType.V4Test, CompareMode.Different);
 
             return GetSeancesAd(criteria);
 
