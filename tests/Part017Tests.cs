@@ -226,6 +226,19 @@ namespace Ralbenex.Tests
             Assert.Equal(Color.FromArgb(0x33, 0x66, 0x99).ToArgb(), skin.ControlColor.ToArgb());
         }
 
+        [Fact]
+        public void StyleSheet_TextBoxBackgroundTakesTheRuleColourInPixelUnits()
+        {
+            var skin = CssRenderer.FromCssString("input[type=\"text\"] { background-color: #ff0000; }");
+            using (var page = new Bitmap(20, 10))
+            using (var g = Graphics.FromImage(page))
+            {
+                g.PageUnit = GraphicsUnit.Pixel;
+                skin.PaintTextBoxBackground(null, new PaintControlStateArgs(g, new Rectangle(0, 0, 20, 10), ControlState.Normal));
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), page.GetPixel(10, 5).ToArgb());
+            }
+        }
+
         public class ClickableDayView : DayView
         {
             public void Press(Point pt)

@@ -611,14 +611,13 @@ namespace ZalsaRen.Common.Controls
                     }
                 }
 
-                // In pixel units, a two-stop gradient or a solid colour goes through the
-                // ControlTools helpers. Note that the solid case fills with defaultColor, not the
-                // parsed colour.
+                // In pixel units, a two-stop gradient or an opaque solid colour goes through the
+                // ControlTools helpers.
                 if (g.PageUnit == GraphicsUnit.Pixel && colors != null && colors.Colors.Length == 2)
                     ControlTools.DrawGradient(g, bounds, colors.Colors[0], colors.Colors[1], vertical);
                 else
-                   if (g.PageUnit == GraphicsUnit.Pixel && colors == null && defaultColor.A == 255)
-                    ControlTools.FillSolidRect(g, bounds, defaultColor);
+                   if (g.PageUnit == GraphicsUnit.Pixel && colors == null && color.A == 255)
+                    ControlTools.FillSolidRect(g, bounds, color);
                 else
                     g.FillRectangle(brush, bounds);
                 DrawImage(image, g, bounds, null, imageRepeat);
