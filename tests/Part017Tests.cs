@@ -239,6 +239,43 @@ namespace Ralbenex.Tests
             }
         }
 
+        public class DayAfterEditor : System.Drawing.Design.UITypeEditor
+        {
+            public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+            {
+                return System.Drawing.Design.UITypeEditorEditStyle.Modal;
+            }
+
+            public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+            {
+                return ((DateTime)value).AddDays(1);
+            }
+        }
+
+        public class Rendezvous
+        {
+            [Editor(typeof(DayAfterEditor), typeof(System.Drawing.Design.UITypeEditor))]
+            public DateTime Signature { get; set; }
+        }
+
+        [Fact]
+        public void PropertyEditor_TypeEditorOfADateGetsAndGivesADate()
+        {
+            var rdv = new Rendezvous { Signature = new DateTime(2024, 12, 24) };
+            using (var form = new System.Windows.Forms.Form())
+            using (var editor = new ZalsaRen.Common.Controls.PropertyEditor.PropertyEditorControl())
+            {
+                form.Controls.Add(editor);
+                editor.DataSource = rdv;
+                form.Show();
+                TextBoxEx box = null;
+                foreach (System.Windows.Forms.Control c in editor.Controls)
+                    box = c as TextBoxEx ?? box;
+                ((System.Windows.Forms.Button)box.Controls[0]).PerformClick();
+                Assert.Equal(new DateTime(2024, 12, 25), rdv.Signature);
+            }
+        }
+
         public class ClickableDayView : DayView
         {
             public void Press(Point pt)

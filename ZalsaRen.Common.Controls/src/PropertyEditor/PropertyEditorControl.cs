@@ -898,7 +898,7 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
 
         /// <summary>
         /// Serves as the editor service for a UITypeEditor on a text box; the editor receives the
-        /// box text.
+        /// value of the property bound to the box.
         /// </summary>
         class MyServiceProvider : IServiceProvider, IWindowsFormsEditorService
         {
@@ -915,11 +915,16 @@ namespace ZalsaRen.Common.Controls.PropertyEditor
             private void _tb_ButtonClick(object sender, System.EventArgs e)
             {
 
-                // The editor must return a string; a null or empty result leaves the text
-                // unchanged.
-                string newstr = (string)_uiEditor.EditValue(this, _tb.Text);
-                if (!string.IsNullOrEmpty(newstr))
-                    _tb.Text = newstr;
+                // The editor gets and returns the property's own type; a null or empty result
+                // leaves the value unchanged.
+                Binding b = _tb.DataBindings["Text"];
+                PropertyDescriptor pd = b.BindingManagerBase.GetItemProperties().Find(b.BindingMemberInfo.BindingField, false);
+                object newval = _uiEditor.EditValue(this, pd.GetValue(b.BindingManagerBase.Current));
+                if (newval != null && !"".Equals(newval))
+                {
+                    pd.SetValue(b.BindingManagerBase.Current, newval);
+                    b.ReadValue();
+                }
 
             }
             public object GetService(Type serviceType)
