@@ -376,4 +376,21 @@ public class Part048PlusValuesCalculTests : IClassFixture<Part048Database>
             new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo(), true, false, false, false);
         Assert.Equal("*2", ligne.ArticleCGI.Niveau5);
     }
+
+    // Lines 50, 100 IMM, 51 and 101 IMM of a French seller whose global exemption (lines 45 and 95) is left empty: no
+    // exemption, so the standard article 150 U.
+    [Fact]
+    public void LinesOfAFrenchSellerWhoseGlobalExemptionIsLeftEmptyTakeTheStandardArticle()
+    {
+        foreach (var b in new[] { Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009.FondementTaxationBase2009.Ligne50,
+            Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009.FondementTaxationBase2009.Ligne100IMM,
+            Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009.FondementTaxationBase2009.Ligne51,
+            Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009.FondementTaxationBase2009.Ligne101IMM })
+        {
+            var ligne = new Ralbenex.WinNotaires.Teleactes.Common.Pvi.FondementTaxation2009 { BaseTaxation = b };
+            Ralbenex.WinNotaires.Teleactes.Business.PlusValues.FondementTaxationUtils.SetDefaultArticleCGI(ligne,
+                new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo(), false, false, false, true);
+            Assert.Equal("150 U", ligne.ArticleCGI.Numero + " " + ligne.ArticleCGI.Niveau1 + ligne.ArticleCGI.Niveau2);
+        }
+    }
 }

@@ -454,14 +454,14 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                                 .Where(fraction => fraction != null
                                         && !fraction.NetteImposable.ExonerationPlusValue.IsNullOrEmptyOrZero())
                                 .Sum(fraction => decimal.Parse(fraction.NetteImposable.ExonerationPlusValue))
-                        + decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale);
+                        + (plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale.IsNullOrEmptyOrZero() ? decimal.Zero : decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale));
             else if (item.BaseTaxation == FondementTaxationBase2009.Ligne100IMM ||
                      item.BaseTaxation == FondementTaxationBase2009.LIGNE_100_BIS_IMM)
                 exoPV = plusValuesImmo.Formulaire2048.PlusValueDetail
                                 .Where(fraction => fraction != null
                                         && !fraction.NetteImposablePS.ExonerationPlusValue.IsNullOrEmptyOrZero())
                                 .Sum(fraction => decimal.Parse(fraction.NetteImposablePS.ExonerationPlusValue))
-                        + decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL95GlobalePS);
+                        + (plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL95GlobalePS.IsNullOrEmptyOrZero() ? decimal.Zero : decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL95GlobalePS));
 
             // Example: fraction exemptions "1000", "0" and a null fraction, plus a global value of
             // "500", give 1000 + 500 = 1500. Since that is above 0, the 150 U II 1° bis article is
@@ -498,7 +498,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
             // Unlike the line 50 path, the global value is compared on its own rather than added
             // to the fraction sum. Either one being positive is enough. Example: a fraction sum of
             // 0 with a global value of "200" takes this branch.
-            if (exoPV > decimal.Zero || decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale) > decimal.Zero)
+            if (exoPV > decimal.Zero || (!plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale.IsNullOrEmptyOrZero() && decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL45Globale) > decimal.Zero))
             {
                 // When an exemption exists but PlusValueA is empty or zero, no article is
                 // assigned, and the line keeps whatever ArticleCGI it already had.
@@ -520,7 +520,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.PlusValues
                                     && !fraction.NetteImposablePS.ExonerationPlusValue.IsNullOrEmptyOrZero())
                                 .Sum(fraction => decimal.Parse(fraction.NetteImposablePS.ExonerationPlusValue));
 
-            if (exoPV > decimal.Zero || decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL95GlobalePS) > decimal.Zero)
+            if (exoPV > decimal.Zero || (!plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL95GlobalePS.IsNullOrEmptyOrZero() && decimal.Parse(plusValuesImmo.Formulaire2048.PlusValueTotale.ExonerationPlusValueL95GlobalePS) > decimal.Zero))
             {
                 // As on line 51, if an exemption exists but PlusValueA_PS is empty, the existing
                 // article is kept.
