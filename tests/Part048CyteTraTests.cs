@@ -121,4 +121,27 @@ public class Part048CyteTraTests : IClassFixture<Part048Database>
             File.Delete(path);
         }
     }
+
+    // An attestation takes its acquéreurs from the dossier's roles: an heir who renounced there is left out of the filing.
+    // (The properties' lookup further on, BienCollection.FromActe, needs the office's own schema and stops the run here.)
+    [Fact]
+    public void AnAcquereurWhoRenouncedInTheDossierIsLeftOutOfTheAttestationFiling()
+    {
+        var dossier = new ZalsaRen.WinNotaires.Business.Dossier { Nom = "SUCCESSION MARTIN" };
+        Assert.True(dossier.Save());
+        var acte = new ZalsaRen.WinNotaires.Business.Acte { Dosnum = dossier.Num, Sufb = "ATT", Nom1 = "Attestation", Dats = DateTime.Today };
+        Assert.True(acte.Save());
+        var heritiers = new[] { "MARTIN", "DURAND" }.Select(nom => new ZalsaRen.WinNotaires.Business.Client
+            { Nom = nom, Prenom = "Paul", Qualite = "Monsieur", Type = ZalsaRen.WinNotaires.Common.TypeClientWinnot.PersonnePhysique }).ToArray();
+        foreach (var heritier in heritiers)
+        {
+            Assert.True(heritier.Save());
+            Part048Database.Executer("INSERT INTO CLIAACT (CLI_NUM, ACT_NUM, CA_CODE) VALUES (?, ?, ?)", heritier.Num, acte.Num, "ECACQ");
+            Part048Database.Executer("INSERT INTO CLIADOS (DOS_NUM, CLI_NUM, CLA_ROLE, VAR_CODE, VAR_RENONC) VALUES (?, ?, ?, ?, ?)",
+                dossier.Num, heritier.Num, "ECACQ", "HER", heritier.Nom == "DURAND");
+        }
+        var exporter = new CyteTrateDepotExporter((int)acte.Num, TypeDepot.AttestationImmobiliere);
+        try { exporter.Initialiser(); } catch (System.Data.Odbc.OdbcException) { }
+        Assert.Equal(heritiers[0].Num.ToString(), Assert.Single(exporter.DepotActeVente.Acquereurs).Identifiant);
+    }
 }

@@ -512,9 +512,7 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.WinnotExchange
                     }
                 }
             }
-            _acquereurs = ClientCollection.FromActeAcquereur(NumeroActe);
 
-            // Only the collection from FromActeAcquereur is used from here on.
             if (Acquereurs != null && Acquereurs.Any())
             {
                 AddConjoints(_acquereurs, NumeroActe, "ECACQ");
