@@ -151,6 +151,14 @@ public class Part020Tests
     }
 
     [Fact]
+    public void Queries_AFailedQueryThrows()
+    {
+        var db = MariaDb();
+        Assert.Equal("DURAND", db.QueryValues("SELECT P_NAME FROM P020_PERSON WHERE P_ID = 1")[0][0]);
+        Assert.Throws<System.Data.Odbc.OdbcException>(() => db.QueryValues("SELECT P_NAME FROM P020_MISSING"));
+    }
+
+    [Fact]
     public void JoinedQuery_AnyIsFalseWithoutRows()
     {
         MariaDb();

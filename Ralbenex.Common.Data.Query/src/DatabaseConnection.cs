@@ -333,6 +333,7 @@ namespace Ralbenex.Common.Data
             {
                 if (dbc != null && DatabaseItem.Transaction == null)
                     dbc.Dispose();
+                throw;
             }
             return values.ToArray();
         }
