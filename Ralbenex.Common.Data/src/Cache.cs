@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 
 namespace Ralbenex.Common.Data
 {
@@ -73,9 +74,9 @@ namespace Ralbenex.Common.Data
         {
             if (_internalCache == null)
                 ReloadCache(transaction);
-            // The cached list itself is returned, not a copy. Changes a caller makes to it change
-            // the cache.
-            return _internalCache;
+            // A copy of the cached list is returned, taken under the provider's lock, so a caller
+            // can enumerate it while another thread adds or removes items.
+            return _internalCache != null ? new StoredObjectList<T>(new List<T>(_internalCache)) : null;
         }
         #endregion
 
