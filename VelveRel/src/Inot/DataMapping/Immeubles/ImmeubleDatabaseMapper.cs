@@ -29,6 +29,7 @@ namespace VelveRel.Inot.DataMapping.Immeubles
 			i.MotsClefs = SqlToString(source["immWKEY"]);
 			i.ReferenceCadastrale = SqlToString(source["immREFC"]);
 			i.DateAcquisition = SqlToDateTime(source["immDACQ"]);
+			i.Valeur = source["immIVAL"] == System.DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(source["immIVAL"]);
 		}
 		public override FieldsSqlValuesDictionnary GetSqlFieldsNamesAndValues(Immeuble obj)
 		{
