@@ -183,6 +183,25 @@ public class Part048PlusValuesReferentielCasierTests : IDisposable
         Assert.False(CollectionPaysCasier.ListToXml(new System.Collections.Generic.List<PaysCasier> { new PaysCasier { rpCode = "99100", rpLibCOG = "FRANCE", rpCodeNum3 = "250" } }));
         Assert.Null(CollectionPaysCasier.GetPaysFromLibelle("FRANCE"));
     }
+
+    [Fact]
+    public void BirthTownWrittenWithAccentsAndLowercaseIsFoundAmongSeveralTownsOfItsDepartment()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p048e-cjn-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir);
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Winnot.ini"), "[QUAVODEX]\r\nrepertoiredossiers=" + dir + "\r\n");
+        Ralbenex.WinNotaires.Data.ParametresIni.WinIni = System.IO.Path.Combine(dir, "Winnot.ini");
+        string communes = System.IO.Path.Combine(dir, "c.json");
+        System.IO.File.WriteAllText(communes, "[{\"rcCodeDep\":\"42\",\"rcCodeCom\":\"218\",\"rcNom\":\"SAINT-ÉTIENNE\"},"
+            + "{\"rcCodeDep\":\"42\",\"rcCodeCom\":\"225\",\"rcNom\":\"SAINT-ÉTIENNE-LE-MOLARD\"},"
+            + "{\"rcCodeDep\":\"75\",\"rcCodeCom\":\"056\",\"rcNom\":\"PARIS\"},"
+            + "{\"rcCodeDep\":\"75\",\"rcCodeCom\":\"108\",\"rcNom\":\"PARIS 8E ARRONDISSEMENT\"}]");
+        Assert.True(CollectionCommuneCasier.ListToXml(CollectionCommuneCasier.LoadFromJSonFile(communes)));
+
+        Assert.Equal("218", Assert.Single(CollectionCommuneCasier.FromCpostToCasJud("42000", "Saint-Étienne")).rcCodeCom);
+        Assert.Equal("108", Assert.Single(CollectionCommuneCasier.FromCpostToCasJud("75008", "Paris")).rcCodeCom);
+        CollectionCommuneCasier.ListCommunesCasier = null;
+    }
 }
 
 /// <summary>

@@ -179,12 +179,12 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             if (!numArrondissement.IsNullOrEmptyOrZero()) listCommuneFounded = listCommuneFounded.FindAll((o) => o.rcNom.IndexOf(" " + numArrondissement + "e", StringComparison.CurrentCultureIgnoreCase) >= 0);
 
             // With several matches, only those whose unaccented uppercase name equals
-            // villeFormated are kept, so villeFormated must already be uppercase. Several exact
+            // villeFormated, unaccented and uppercased too, are kept. Several exact
             // matches are deduplicated only when exactly one CheckSum repeats. One or no exact
             // match replaces the list, which may leave it empty.
             if (listCommuneFounded.Count > 0 && listCommuneFounded.Count != 1)
             {
-                var listCommunesExactName = listCommuneFounded.FindAll((t) => t.ArticleAndNom.SupprimerAccents().ToUpper() == villeFormated);
+                var listCommunesExactName = listCommuneFounded.FindAll((t) => t.ArticleAndNom.SupprimerAccents().ToUpper() == villeFormated.SupprimerAccents().ToUpper());
                 if (listCommunesExactName.Count > 1)
                 {
                     var listDuplicatedCommunes = listCommunesExactName.GroupBy(v => v.CheckSum).Where(g => g.Count() > 1).ToList();
@@ -214,13 +214,13 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.CasierJudiciaire
             string arrondissement = "";
             if (!string.IsNullOrEmpty(codePostal))
             {
-                switch (ville)
+                switch (ville.ToUpper())
                 {
                     case "PARIS":
                     case "MARSEILLE":
                     case "LYON":
-                        // The last two digits are read as a number, e.g. "13005" gives "5". Only
-                        // these exact uppercase names qualify.
+                        // The last two digits are read as a number, e.g. "13005" gives "5". These
+                        // names qualify whatever their case.
                         arrondissement = codePostal.Substring(codePostal.Length - 2).ToInteger().ToString();
                         break;
                 }
