@@ -119,6 +119,21 @@ public class Part048FormalitesTests : IClassFixture<Part048Database>
         Assert.Equal((int)EtatInscription.EnvoyeeEnCoursDeTraitement, (int)Inscript.GetInscript(autre.Numero).Etat);
     }
 
+    [Fact]
+    public void PostFormalitiesOfAFilingWaitUntilEachOfItsDeclarationsIsValidated()
+    {
+        Func<EtatPvi, bool> signable = seconde =>
+        {
+            var depot = new Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente
+                { Etat = EtatDepot.EnvoiBo, Inscriptions = new Ralbenex.WinNotaires.Teleactes.Business.Inscriptions.InscriptionHypothecaireCollection() };
+            foreach (EtatPvi etat in new[] { EtatPvi.PVIValidee, seconde })
+                depot.PlusValues.Add(new Ralbenex.WinNotaires.Teleactes.Business.PlusValues.PlusValuesImmo { Etat = etat });
+            return depot.CanSignFormalitePost;
+        };
+        Assert.False(signable(EtatPvi.EnCoursDePreparation));
+        Assert.True(signable(EtatPvi.PVIValidee));
+    }
+
     // A registration and a release (full and simplified), as the creation screens make them (version from the SPF code):
     // saved (INSCRIPT/RADIAT, DOCAACT, XML in the archive), read back, checked against the 2009 rules, written as flux.
     [Fact]

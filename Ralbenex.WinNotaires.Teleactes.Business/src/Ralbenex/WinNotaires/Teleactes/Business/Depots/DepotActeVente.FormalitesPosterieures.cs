@@ -601,11 +601,11 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
         {
             foreach (InscriptionHypothecaire inscr in _inscriptions)
                 if (inscr.Etat < EtatInscription.AOValidee) return false;
-            // With no declarations this returns true. Otherwise one declaration at Valide or
-            // beyond is enough, even if others are behind.
-            bool ret = (_plusValues.Count <= 0);
+            // With no declarations this returns true. Otherwise every declaration must be at
+            // Valide or beyond.
+            bool ret = true;
             foreach (PlusValuesImmo pvi in _plusValues)
-                if (pvi.Etat >= EtatPvi.PVIValidee) ret = true;
+                if (pvi.Etat < EtatPvi.PVIValidee) ret = false;
             return ret;
         }
 
