@@ -71,6 +71,35 @@ public class Part048FluxTests : IClassFixture<Part048Database>
     }
 
     [Fact]
+    public void RectifyingAttestationThatRenamesTheSellerButKeepsTheBuyerIsNotWarnedAsUnmodified()
+    {
+        Func<string, string, Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe> partie = (id, nom) =>
+        {
+            var p = new Ralbenex.WinNotaires.Teleactes.Common.Depot.PartiesActe { Identifiant = id, ClientPersonnePhysique = new PersonnePhysiqueType() };
+            p.ClientPersonnePhysique.Etat_civil.Nom = nom;
+            return p;
+        };
+        var regul = new Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect.RegulElement { ElementsAModifierDepot = new Ralbenex.WinNotaires.Teleactes.Business.Depots.AttRect.ElementsModifiablesDepot() };
+        regul.ElementsAModifierDepot.Acquereurs.Add(partie("1", "MARTIN"));
+        regul.ElementsAModifierDepot.Vendeurs.Add(partie("2", "DURAND"));
+        var depot = new Ralbenex.WinNotaires.Teleactes.Business.Depots.DepotActeVente
+        {
+            CodeSages = "7504P01", Titre = "ATTR MARTIN", VersionCH = ZalsaRen.WinNotaires.Common.Teleactes.VersionProjet.Version2009,
+            TypeDeDepot = ZalsaRen.WinNotaires.Common.Teleactes.TypeDepot.AttestationRectificative, ReguLElement = regul
+        };
+        depot.Acquereurs.Add(partie("1", "MARTIN"));
+        depot.Vendeurs.Add(partie("2", "DUPONT"));
+
+        string erreurs = string.Empty;
+        ZalsaRen.Common.Validation.ValidItem.IsValidObject(depot, depot.Ruleset, ref erreurs);
+        Assert.DoesNotContain("vous n’avez pas modifié", erreurs);
+        depot.Vendeurs[0].ClientPersonnePhysique.Etat_civil.Nom = "DURAND";
+        erreurs = string.Empty;
+        ZalsaRen.Common.Validation.ValidItem.IsValidObject(depot, depot.Ruleset, ref erreurs);
+        Assert.Contains("vous n’avez pas modifié", erreurs);
+    }
+
+    [Fact]
     public void TransferRequestOfThe2005AccountingIsWrittenToItsOutbox()
     {
         string ini = ParametresIni.WinIni, dir = Path.Combine(Path.GetTempPath(), "p048v_" + Guid.NewGuid().ToString("N"));

@@ -423,16 +423,19 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
 
 
 
-            // Returns false as soon as one acquéreur, vendeur or bien equals its saved counterpart
-            // by Identifiant and Equals. True only if every matched pair differs.
+            // Returns true as soon as one acquéreur, vendeur or bien differs from its saved
+            // counterpart of the same Identifiant. False only if every matched pair is equal, and
+            // true when no pair matched at all.
+            bool compared = false;
             for (int i = 0; i < cloneAcquereur.Count; i++)
             {
                 for (int j = 0; j < this.Acquereurs.Count; j++)
                 {
                     if (cloneAcquereur[i].Identifiant == this.Acquereurs[j].Identifiant)
                     {
-                        if (cloneAcquereur[i].Equals(this.Acquereurs[j]))
-                            return false;
+                        compared = true;
+                        if (!cloneAcquereur[i].Equals(this.Acquereurs[j]))
+                            return true;
                     }
                 }
             }
@@ -443,8 +446,9 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                 {
                     if (cloneVendeur[i].Identifiant == this.Vendeurs[j].Identifiant)
                     {
-                        if (cloneVendeur[i].Equals(this.Vendeurs[j]))
-                            return false;
+                        compared = true;
+                        if (!cloneVendeur[i].Equals(this.Vendeurs[j]))
+                            return true;
                     }
                 }
             }
@@ -458,17 +462,18 @@ namespace Ralbenex.WinNotaires.Teleactes.Business.Depots
                     // entry of the saved set with no match in the current lists is ignored.
                     if (cloneBien[i].Immeuble.Identifiant == this.ImmeubleActeCollection[j].Immeuble.Identifiant)
                     {
+                        compared = true;
                         // A bien counts as unchanged only when both the Immeuble and its
-                        // DroitAcquereurCollection compare equal. A change to either one lets the
-                        // loop continue.
-                        if (cloneBien[i].Immeuble.Equals(this.ImmeubleActeCollection[j].Immeuble)
-                            && cloneBien[i].DroitAcquereurCollection.Equals(this.ImmeubleActeCollection[j].DroitAcquereurCollection)
+                        // DroitAcquereurCollection compare equal. A change to either one counts
+                        // as a modification.
+                        if (!cloneBien[i].Immeuble.Equals(this.ImmeubleActeCollection[j].Immeuble)
+                            || !cloneBien[i].DroitAcquereurCollection.Equals(this.ImmeubleActeCollection[j].DroitAcquereurCollection)
                             )
-                            return false;
+                            return true;
                     }
                 }
             }
-            return true;
+            return !compared;
         }
 
 
