@@ -490,10 +490,10 @@ public class Part043Tests : IClassFixture<Part043Database>
         bien.Adresses.ImportAdresse("5 chemin des Vignes", "", "33000", "BORDEAUX");
         bien.DetailsPerval = new SelecteurDetailBien { TypeBien = ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.MaisonIndividuelle, Maison = MaisonPerval("1975") };
         Assert.True(bien.Save());
-        Client vendeur = new Client { Nom = "MARTIN", Qualite = "Madame" };
-        Assert.True(vendeur.Save());
+        Client vendeur = new Client { Nom = "MARTIN", Qualite = "Madame" }, couple = new Client { Nom = "LEROY", Qualite = "Monsieur et Madame" };
+        Assert.True(vendeur.Save() && couple.Save());
 
-        string xml = EchangeTransim.ExporterBien(bien.Id, vendeur.Num.ToString(), "");
+        string xml = EchangeTransim.ExporterBien(bien.Id, vendeur.Num + ";" + couple.Num, "");
         Assert.StartsWith("<VFPData", xml.Substring(xml.IndexOf("?>") + 2).Trim());
         Assert.Contains("<copro>non</copro>", xml);
         string fichier = Path.Combine(ParametresBDD.RepertoireTemporaire, "transim-test.xml");
@@ -505,6 +505,7 @@ public class Part043Tests : IClassFixture<Part043Database>
         Bien importe = Bien.GetBien(bien.Id);
         Assert.Equal("TALENCE", importe.Ville);
         Assert.Equal(ZalsaRen.WinNotaires.Common.Perval.EnumTypeBienPerval.MaisonIndividuelle, importe.DetailsPerval.TypeBien);
+        Assert.Equal(SituationMatrimonialeClient.Marie, Client.GetClient(couple.Num).Situation);
         Assert.False(EchangeTransim.ImporterBien(fichier, 0, 0, null));
     }
 

@@ -630,7 +630,7 @@ namespace Ralbenex.WinNotaires.TransimExchange
             if (clt.qualite.ToUpper() == "MONSIEUR ET MADAME")
             {
                 client.Qualite = "Monsieur";
-                client.Situation = SituationMatrimonialeClient.Divorce;
+                client.Situation = SituationMatrimonialeClient.Marie;
             }
             else if (clt.qualite.ToUpper() == "MONSIEUR"
                 || clt.qualite.ToUpper() == "MADAME"
