@@ -74,9 +74,10 @@ namespace Ralbenex.Common.Data
         {
             if (_internalCache == null)
                 ReloadCache(transaction);
-            // A copy of the cached list is returned, taken under the provider's lock, so a caller
-            // can enumerate it while another thread adds or removes items.
-            return _internalCache != null ? new StoredObjectList<T>(new List<T>(_internalCache)) : null;
+            // The cached list itself is returned, not a copy. AddItem and RemoveItem replace the
+            // list rather than change it, so a caller can enumerate it while another thread adds or
+            // removes items; changes a caller makes to it change the cache.
+            return _internalCache;
         }
         #endregion
 
@@ -89,14 +90,18 @@ namespace Ralbenex.Common.Data
         {
             //add item if doesn't exist.
             if (!_internalCache.Contains((T)item))
-                _internalCache.Add(item);
+                _internalCache = new StoredObjectList<T>(new List<T>(_internalCache) { (T)item });
         }
 
         public void RemoveItem(object item)
         {
             // Remove item if exists.
             if (_internalCache.Contains((T)item))
-                _internalCache.Remove((T)item);
+            {
+                List<T> items = new List<T>(_internalCache);
+                items.Remove((T)item);
+                _internalCache = new StoredObjectList<T>(items);
+            }
         }
         #endregion
     }

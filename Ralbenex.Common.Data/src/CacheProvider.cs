@@ -80,7 +80,7 @@ namespace Ralbenex.Common.Data
                         _caches.Add(type, newCache);
                     }
 
-                    // Returns a copy of the cached list. See Cache.GetAll.
+                    // Returns the cached list itself. See Cache.GetAll.
                     return _caches[type].GetAll(transaction) as StoredObjectList<T>;
                 }
             }
